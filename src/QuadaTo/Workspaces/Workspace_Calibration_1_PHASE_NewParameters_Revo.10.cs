@@ -1,0 +1,1214 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+using RenviLin.Aurora;
+using QuadaTo;
+using RenviLin.Aurora.Aurora_GlobalSettings;
+using QuadaTo.UtilityClasses.LabelTranslation;
+using AuroraComm = RenviLin.Aurora.AuroraComm;
+using WaitForm = RenviLin.Aurora.AuroraLog.WaitForm;
+
+namespace QuadaTo.Workspaces
+{
+    public partial class Workspace_Calibration_1_PHASE_NewParameters_Revo : System.Windows.Forms.UserControl
+    {
+        #region "iDISCHARGE ph.A SET BUTTON CLICK - NEW PARAMETERS"
+
+        private void butIdischargePhaseA_SET_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            #region "Wait for refresh measure thread to terminate and stop monitoring"
+
+            // This waits until the measure refresh thread has stopped, so that it cannot talk to
+            // the device during the writes. DoEvents keeps the UI responsive while waiting. Any
+            // exception simply ends the wait without a message.
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                {
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                    {
+                        Application.DoEvents();
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            // Monitoring is stopped before writing. It is restarted in the last region after the
+            // settings are refreshed.
+            timerCalibrationMonitoring.Stop();
+
+            MonitoringBar.Stop();
+
+            #endregion
+
+            #region "Evaluate and set temporary calibration parameters"
+
+            // The charge and discharge limits and the default battery powers are reset to their
+            // _DEF values. This happens before the storage parameter lists are written further
+            // down.
+            textIChargeMax.Text = textIChargeMax_DEF.Text;
+
+            textIDischargeMax.Text = textIDischargeMax_DEF.Text;
+
+            textBatteryDefaultPowerCharge.Text = textBatteryDefaultPowerCharge_DEF.Text;
+
+            textBatteryDefaultPowerDischarge.Text = textBatteryDefaultPowerDischarge_DEF.Text;
+
+            // All four reference values are parsed in both modes. A non-numeric entry throws here,
+            // even when explicit factors are selected.
+            float ReadMinVal = Convert.ToSingle(textIdischargePhaseA_ReadMinVal.Text);
+
+            float ReadMaxVal = Convert.ToSingle(textIdischargePhaseA_ReadMaxVal.Text);
+
+            float MeasMinVal = Convert.ToSingle(textIdischargePhaseA_MeasMinVal.Text);
+
+            float MeasMaxVal = Convert.ToSingle(textIdischargePhaseA_MeasMaxVal.Text);
+
+            float K;
+
+            float Q;
+
+            // The gain is the slope between the two reference points and Q is an offset applied
+            // before the gain, so Meas = K * (Read + Q). For example, readings 0 and 10 against
+            // measurements 1 and 21 give K = 20 / 10 = 2 and Q = 21 / 2 - 10 = 0.5; check with 2 *
+            // (0 + 0.5) = 1.
+            switch (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text])
+            {
+                case 0:
+
+                    if (!checkUseExplicitFactors.Checked)
+                    {
+                        K = 1;
+                        // Equal readings would divide by zero and give an infinite or NaN gain, so
+                        // K keeps the neutral value 1 instead.
+                        if (ReadMaxVal != ReadMinVal)
+                        {
+                            K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                        }
+
+                        Q = 0;
+                        // K is 0 when both measurements are equal, and Q would then come from a
+                        // division by zero, so Q stays 0.
+                        if (K != 0)
+                        {
+                            Q = (MeasMaxVal / K) - ReadMaxVal;
+                        }
+
+                        // The factors are shown with three decimals. In explicit-factor mode these
+                        // same boxes are read back, so what the user sees is what gets used.
+                        textIdischargePhaseA_K_CH1.Text = K.ToString("0.000");
+                        textIdischargePhaseA_Q_CH1.Text = Q.ToString("0.000");
+
+                    }
+
+                    else
+                    {
+                        // In explicit-factor mode the typed factors are used and the reference
+                        // readings above are ignored. Convert.ToSingle throws on text that is not
+                        // a number, and this happens before service mode is entered, so nothing
+                        // has been written yet.
+                        K = Convert.ToSingle(textIdischargePhaseA_K_CH1.Text);
+                        Q = Convert.ToSingle(textIdischargePhaseA_Q_CH1.Text);
+                    }
+
+                    break;
+
+                case 1:
+
+                    if (!checkUseExplicitFactors.Checked)
+                    {
+                        K = 1;
+                        if (ReadMaxVal != ReadMinVal)
+                        {
+                            K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                        }
+
+                        Q = 0;
+                        if (K != 0)
+                        {
+                            Q = (MeasMaxVal / K) - ReadMaxVal;
+                        }
+
+                        textIdischargePhaseA_K_CH2.Text = K.ToString("0.000");
+                        textIdischargePhaseA_Q_CH2.Text = Q.ToString("0.000");
+
+                    }
+
+                    else
+                    {
+                        K = Convert.ToSingle(textIdischargePhaseA_K_CH2.Text);
+                        Q = Convert.ToSingle(textIdischargePhaseA_Q_CH2.Text);
+                    }
+
+                    break;
+
+                case 2:
+
+                    if (!checkUseExplicitFactors.Checked)
+                    {
+                        K = 1;
+                        if (ReadMaxVal != ReadMinVal)
+                        {
+                            K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                        }
+
+                        Q = 0;
+                        if (K != 0)
+                        {
+                            Q = (MeasMaxVal / K) - ReadMaxVal;
+                        }
+
+                        textIdischargePhaseA_K_CH3.Text = K.ToString("0.000");
+                        textIdischargePhaseA_Q_CH3.Text = Q.ToString("0.000");
+
+                    }
+
+                    else
+                    {
+                        K = Convert.ToSingle(textIdischargePhaseA_K_CH3.Text);
+                        Q = Convert.ToSingle(textIdischargePhaseA_Q_CH3.Text);
+                    }
+
+                    break;
+
+                // A charger index other than 0 to 2 leaves every factor box as it is, but the
+                // write loops below still run for that group.
+                default:
+
+
+
+                    break;
+            }
+
+            #endregion
+
+            #region "Save all parameters for CHARGER"
+
+            Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct();
+
+            bool WriteAborted = false;
+
+            // The progress total counts every entry of the four lists. Each loop advances the bar
+            // for every entry it visits, including entries the filter skips, so the bar only
+            // reaches the end if nothing aborts.
+            WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count + PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List.Count + PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+
+            // Parameters are only written while the unit is in service mode. The matching call
+            // that turns it off runs after the loops on every path, because an abort only breaks
+            // out of a loop.
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            for (int i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
+            {
+                // Only parameter 7824 is written here, and only for the POW_Charger node whose
+                // group byte matches the selected charger. Entries for other chargers are left as
+                // they are.
+                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7824 &&
+                   (PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Charger) &&
+                   (PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._GroupByte == ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text]))
+                {
+                    PARS_LIST_GUI.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                    // A blocking error sets WriteAborted, which skips all later loops. The already
+                    // written parameters are not rolled back.
+                    if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
+                    {
+                        WriteAborted = true;
+                        break;
+                    }
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            // Offset factor parameters
+
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_Q.Parameter_GUI_List.Count; i++)
+            {
+                // Parameter 7825 is the offset written alongside 7824 for the same charger group.
+                if (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == 7825 &&
+                   (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Charger) &&
+                   (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._GroupByte == ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text]))
+                {
+                    PARS_LIST_GUI_Q.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false,
+                        RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+                    if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
+                    {
+                        WriteAborted = true;
+                        break;
+                    }
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            // The storage current and supply-power lists are written in full, without any index
+            // filter.
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List.Count; i++)
+            {
+                PARS_LIST_GUI_STORAGE_I.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List[i]._ID))
+                {
+                    WriteAborted = true;
+                    break;
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List.Count; i++)
+            {
+                PARS_LIST_GUI_STORAGE_P_SUP.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List[i]._ID))
+                {
+                    // No flag is set here because no loop follows.
+                    break;
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            // Service mode is left even after an aborted write.
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+
+            WaitForm.Hide();
+
+            #endregion
+
+            #region "Refresh parameters and restart monitoring"
+
+            // The settings are re-read from the device so the screen shows the stored values
+            // rather than the typed ones.
+            RefreshCalibrationSettings();
+
+            timerCalibrationMonitoring.Start();
+
+            // The monitoring bar runs only when factors are derived from live readings.
+            if (!checkUseExplicitFactors.Checked)
+            {
+                MonitoringBar.Start();
+            }
+
+            #endregion
+
+            // The main form is re-enabled only on this path. An exception thrown earlier in the
+            // method would leave it disabled.
+            MainForm.Enabled = true;
+
+            return;
+        }
+
+        #endregion
+
+        #region "iDISCHARGE ph.B SET BUTTON CLICK - NEW PARAMETERS"
+
+        /// <summary>
+        /// This is the same sequence as phase A, with parameters 7826 and 7827 in place of 7824 and
+        /// 7825.
+        /// </summary>
+        private void butIdischargePhaseB_SET_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            #region "Wait for refresh measure thread to terminate and stop monitoring"
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                {
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                    {
+                        Application.DoEvents();
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+
+            timerCalibrationMonitoring.Stop();
+
+            MonitoringBar.Stop();
+
+            #endregion
+
+            #region "Evaluate and set temporary calibration parameters"
+
+            textIChargeMax.Text = textIChargeMax_DEF.Text;
+
+            textIDischargeMax.Text = textIDischargeMax_DEF.Text;
+
+            textBatteryDefaultPowerCharge.Text = textBatteryDefaultPowerCharge_DEF.Text;
+
+            textBatteryDefaultPowerDischarge.Text = textBatteryDefaultPowerDischarge_DEF.Text;
+
+            float ReadMinVal = Convert.ToSingle(textIdischargePhaseB_ReadMinVal.Text);
+
+            float ReadMaxVal = Convert.ToSingle(textIdischargePhaseB_ReadMaxVal.Text);
+
+            float MeasMinVal = Convert.ToSingle(textIdischargePhaseB_MeasMinVal.Text);
+
+            float MeasMaxVal = Convert.ToSingle(textIdischargePhaseB_MeasMaxVal.Text);
+
+            float K;
+
+            float Q;
+
+            switch (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text])
+            {
+                case 0:
+
+                    if (!checkUseExplicitFactors.Checked)
+                    {
+                        K = 1;
+                        if (ReadMaxVal != ReadMinVal)
+                        {
+                            K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                        }
+
+                        Q = 0;
+                        if (K != 0)
+                        {
+                            Q = (MeasMaxVal / K) - ReadMaxVal;
+                        }
+
+                        textIdischargePhaseB_K_CH1.Text = K.ToString("0.000");
+                        textIdischargePhaseB_Q_CH1.Text = Q.ToString("0.000");
+
+                    }
+
+                    else
+                    {
+                        K = Convert.ToSingle(textIdischargePhaseB_K_CH1.Text);
+                        Q = Convert.ToSingle(textIdischargePhaseB_Q_CH1.Text);
+                    }
+
+                    break;
+
+                case 1:
+
+                    if (!checkUseExplicitFactors.Checked)
+                    {
+                        K = 1;
+                        if (ReadMaxVal != ReadMinVal)
+                        {
+                            K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                        }
+
+                        Q = 0;
+                        if (K != 0)
+                        {
+                            Q = (MeasMaxVal / K) - ReadMaxVal;
+                        }
+
+                        textIdischargePhaseB_K_CH2.Text = K.ToString("0.000");
+                        textIdischargePhaseB_Q_CH2.Text = Q.ToString("0.000");
+
+                    }
+
+                    else
+                    {
+                        K = Convert.ToSingle(textIdischargePhaseB_K_CH2.Text);
+                        Q = Convert.ToSingle(textIdischargePhaseB_Q_CH2.Text);
+                    }
+
+                    break;
+
+                case 2:
+
+                    if (!checkUseExplicitFactors.Checked)
+                    {
+                        K = 1;
+                        if (ReadMaxVal != ReadMinVal)
+                        {
+                            K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                        }
+
+                        Q = 0;
+                        if (K != 0)
+                        {
+                            Q = (MeasMaxVal / K) - ReadMaxVal;
+                        }
+
+                        textIdischargePhaseB_K_CH3.Text = K.ToString("0.000");
+                        textIdischargePhaseB_Q_CH3.Text = Q.ToString("0.000");
+
+                    }
+
+                    else
+                    {
+                        K = Convert.ToSingle(textIdischargePhaseB_K_CH3.Text);
+                        Q = Convert.ToSingle(textIdischargePhaseB_Q_CH3.Text);
+                    }
+
+                    break;
+
+                default:
+                    break;
+            }
+
+            #endregion
+
+            #region "Save all parameters for CHARGER"
+
+            Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct();
+
+            bool WriteAborted = false;
+
+            WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count + PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List.Count + PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            for (int i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
+            {
+                // This is the phase B gain parameter, written only for the selected charger group.
+                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7826 &&
+                   (PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Charger) &&
+                   (PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._GroupByte == ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text]))
+                {
+                    PARS_LIST_GUI.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+                    if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
+                    {
+                        WriteAborted = true;
+                        break;
+                    }
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            // Offset factor parameters
+
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_Q.Parameter_GUI_List.Count; i++)
+            {
+                // This is the phase B offset parameter, written only for the selected charger
+                // group.
+                if (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == 7827 &&
+                   (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Charger) &&
+                   (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._GroupByte == ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text]))
+                {
+                    PARS_LIST_GUI_Q.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false,
+                        RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+                    if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
+                    {
+                        WriteAborted = true;
+                        break;
+                    }
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List.Count; i++)
+            {
+                PARS_LIST_GUI_STORAGE_I.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_STORAGE_I.Parameter_GUI_List[i]._ID))
+                {
+                    WriteAborted = true;
+                    break;
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List.Count; i++)
+            {
+                PARS_LIST_GUI_STORAGE_P_SUP.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_STORAGE_P_SUP.Parameter_GUI_List[i]._ID))
+                {
+                    break;
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+
+            WaitForm.Hide();
+
+            #endregion
+
+            #region "Refresh parameters and restart monitoring"
+
+            RefreshCalibrationSettings();
+
+            timerCalibrationMonitoring.Start();
+
+            if (!checkUseExplicitFactors.Checked)
+            {
+                MonitoringBar.Start();
+            }
+
+            #endregion
+
+            MainForm.Enabled = true;
+
+            return;
+
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The Enter key and losing focus apply the same rule, so keep this handler and the Leave
+        /// handler in step. Values are clamped to 0 to 10 and shown with three decimals, and text
+        /// that is not a number becomes 0.000.
+        /// </summary>
+        private void textDiodeVoltageDrop_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                try
+                {
+                    // For example, 12.5 becomes 10.000, and -1 becomes 0.000.
+                    float Vf = Convert.ToSingle(textDiodeVoltageDrop.Text);
+
+                    if (Vf < 0)
+                    {
+                        textDiodeVoltageDrop.Text = "0.000";
+                    }
+                    else if (Vf > 10)
+                    {
+                        textDiodeVoltageDrop.Text = "10.000";
+                    }
+                    else
+                    {
+                        textDiodeVoltageDrop.Text = Vf.ToString("0.000");
+                    }
+                }
+                catch
+                {
+                    textDiodeVoltageDrop.Text = "0.000";
+                }
+            }
+        }
+
+        /// <summary>
+        /// This is the same clamping as the KeyPress handler for textDiodeVoltageDrop.
+        /// </summary>
+        private void textDiodeVoltageDrop_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                float Vf = Convert.ToSingle(textDiodeVoltageDrop.Text);
+
+                if (Vf < 0)
+                {
+                    textDiodeVoltageDrop.Text = "0.000";
+                }
+                else if (Vf > 10)
+                {
+                    textDiodeVoltageDrop.Text = "10.000";
+                }
+                else
+                {
+                    textDiodeVoltageDrop.Text = Vf.ToString("0.000");
+                }
+            }
+            catch
+            {
+                textDiodeVoltageDrop.Text = "0.000";
+            }
+        }
+
+        #region "SET ALL PARAMETERS BUTTON CLICK"
+
+        /// <summary>
+        /// This writes every entry of the gain and offset lists for all chargers, without the index
+        /// filter used by the phase buttons.
+        /// </summary>
+        private void butSetAll_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            #region "Wait for refresh measure thread to terminate and stop monitoring"
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                {
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                    {
+                        Application.DoEvents();
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+
+            timerCalibrationMonitoring.Stop();
+
+            MonitoringBar.Stop();
+
+            #endregion
+
+            #region "Save all parameters"
+
+            Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct();
+
+            bool WriteAborted = false;
+
+            // The total counts only the two lists written here.
+            WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            for (int j = 0; j < PARS_LIST_GUI.Parameter_GUI_List.Count; j++)
+            {
+                PARS_LIST_GUI.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI.Parameter_GUI_List[j], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI.Parameter_GUI_List[j]._ID))
+                {
+                    WriteAborted = true;
+                    break;
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            // Offset factor parameters
+
+            for (int i = 0; !WriteAborted && i < PARS_LIST_GUI_Q.Parameter_GUI_List.Count; i++)
+            {
+                PARS_LIST_GUI_Q.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
+                {
+                    // The last loop needs no abort flag. Service mode is still left below.
+                    break;
+                }
+
+                WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+
+            WaitForm.Hide();
+
+            #endregion
+
+            #region "Refresh parameters and restart monitoring"
+
+            RefreshCalibrationSettings();
+
+            timerCalibrationMonitoring.Start();
+
+            if (!checkUseExplicitFactors.Checked)
+            {
+                MonitoringBar.Start();
+            }
+
+            #endregion
+
+            MainForm.Enabled = true;
+
+            return;
+        }
+
+        #endregion
+
+        private void comboBoxManualVinEnableInputChannel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // SelectedItem is null while the list has no selection. Skipping that case avoids a
+            // label of "Ch. 0".
+            if (comboBoxManualVinEnableInputChannel.SelectedItem != null)
+            {
+                DisplayVinRefTextBoxes(comboBoxManualVinEnableInputChannel.SelectedIndex);
+
+                labelVinRef.Text = "Ch. " + (comboBoxManualVinEnableInputChannel.SelectedIndex + 1).ToString();
+            }
+        }
+
+        /// <summary>
+        /// All eight boxes are hidden first, so at most one is visible. An index outside 0 to 7
+        /// leaves all of them hidden.
+        /// </summary>
+        private void DisplayVinRefTextBoxes(int ChannelIndex)
+        {
+            textVinRef_CH1.Visible = false;
+
+            textVinRef_CH2.Visible = false;
+
+            textVinRef_CH3.Visible = false;
+
+            textVinRef_CH4.Visible = false;
+
+            textVinRef_CH5.Visible = false;
+
+            textVinRef_CH6.Visible = false;
+
+            textVinRef_CH7.Visible = false;
+
+            textVinRef_CH8.Visible = false;
+
+            switch (ChannelIndex)
+            {
+                case 0:
+                    textVinRef_CH1.Visible = true;
+                    break;
+
+                case 1:
+                    textVinRef_CH2.Visible = true;
+                    break;
+
+                case 2:
+                    textVinRef_CH3.Visible = true;
+                    break;
+
+                case 3:
+                    textVinRef_CH4.Visible = true;
+                    break;
+
+                case 4:
+                    textVinRef_CH5.Visible = true;
+                    break;
+
+                case 5:
+                    textVinRef_CH6.Visible = true;
+                    break;
+
+                case 6:
+                    textVinRef_CH7.Visible = true;
+                    break;
+
+                case 7:
+                    textVinRef_CH8.Visible = true;
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// A set bit in the register means the channel's manual Vin is disabled, so a set bit
+        /// clears the checkbox. Only the first InputChannels bits are read, and at most eight have
+        /// checkboxes.
+        /// </summary>
+        private void SetManualVinEnableCheckBoxesFromValue(string MPPTConfRegValueString)
+        {
+            uint ConfRegValue = 0;
+
+            uint mask = 1;
+
+            try
+            {
+                // Text that cannot be parsed leaves the value at 0, which checks every channel
+                // box.
+                ConfRegValue = Convert.ToUInt32(MPPTConfRegValueString);
+            }
+            catch
+            {
+            }
+
+            for (int i = 0; i < Convert.ToInt32(UnitSelection.UnitRow["InputChannels"]); i++)
+            {
+                switch (i)
+                {
+                    case 0:
+                        // The mask is 1 shifted left by i, so it equals the constant tested in
+                        // each case, and the test is simply whether bit i is set. For example, the
+                        // value 5 with four channels clears Ch1 and Ch3 and checks Ch2 and Ch4.
+                        if ((ConfRegValue & mask) == 0x01)
+                        {
+                            checkManualVinEnableCh1.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh1.Checked = true;
+                        }
+                        break;
+
+                    case 1:
+                        if ((ConfRegValue & mask) == 0x02)
+                        {
+                            checkManualVinEnableCh2.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh2.Checked = true;
+                        }
+                        break;
+
+                    case 2:
+                        if ((ConfRegValue & mask) == 0x04)
+                        {
+                            checkManualVinEnableCh3.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh3.Checked = true;
+                        }
+                        break;
+
+                    case 3:
+                        if ((ConfRegValue & mask) == 0x08)
+                        {
+                            checkManualVinEnableCh4.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh4.Checked = true;
+                        }
+                        break;
+
+                    case 4:
+                        if ((ConfRegValue & mask) == 0x10)
+                        {
+                            checkManualVinEnableCh5.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh5.Checked = true;
+                        }
+                        break;
+
+                    case 5:
+                        if ((ConfRegValue & mask) == 0x20)
+                        {
+                            checkManualVinEnableCh6.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh6.Checked = true;
+                        }
+                        break;
+
+                    case 6:
+                        if ((ConfRegValue & mask) == 0x40)
+                        {
+                            checkManualVinEnableCh7.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh7.Checked = true;
+                        }
+                        break;
+
+                    case 7:
+                        if ((ConfRegValue & mask) == 0x80)
+                        {
+                            checkManualVinEnableCh8.Checked = false;
+                        }
+                        else
+                        {
+                            checkManualVinEnableCh8.Checked = true;
+                        }
+                        break;
+                    default:
+                        break;
+                }
+
+                // The mask shifts on every pass, including passes past eight channels that match
+                // no case.
+                mask <<= 1;
+            }
+        }
+
+        /// <summary>
+        /// This is the inverse of SetManualVinEnableCheckBoxesFromValue. An unchecked box sets its
+        /// bit and a checked box clears it. Bits above the unit's channel count are kept from the
+        /// passed value.
+        /// </summary>
+        private string GetValueFromManualVinEnableCheckBoxes(string MPPTConfRegValueString)
+        {
+            uint ConfRegValue = 0;
+
+            uint mask = 1;
+
+            try
+            {
+                // If the text cannot be parsed, the result is built from 0, so any higher bits
+                // from the input are lost.
+                ConfRegValue = Convert.ToUInt32(MPPTConfRegValueString);
+            }
+            catch
+            {
+            }
+
+            for (int i = 0; i < Convert.ToInt32(UnitSelection.UnitRow["InputChannels"]); i++)
+            {
+                switch (i)
+                {
+                    case 0:
+
+                        if (!checkManualVinEnableCh1.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 1:
+
+                        if (!checkManualVinEnableCh2.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 2:
+
+                        if (!checkManualVinEnableCh3.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 3:
+
+                        if (!checkManualVinEnableCh4.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 4:
+
+                        if (!checkManualVinEnableCh5.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 5:
+
+                        if (!checkManualVinEnableCh6.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 6:
+
+                        if (!checkManualVinEnableCh7.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+
+                    case 7:
+
+                        if (!checkManualVinEnableCh8.Checked)
+                        {
+                            ConfRegValue |= mask;
+                        }
+                        else
+                        {
+                            ConfRegValue &= ~mask;
+                        }
+                        break;
+                    default:
+                        break;
+                }
+
+                mask <<= 1;
+            }
+
+            // For example, the input "0" with only Ch2 unchecked returns "2".
+            return ConfRegValue.ToString();
+        }
+
+        /// <summary>
+        /// The set point is clamped to 0 to 7, and text that is not a number becomes 0.000. For
+        /// example, 7.25 becomes 7.000.
+        /// </summary>
+        private void textCalibrationStorageCurrentSetPoint_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                try
+                {
+                    float Ctrl = Convert.ToSingle(textCalibrationStorageCurrentSetPoint.Text);
+
+                    if (Ctrl < 0)
+                    {
+                        textCalibrationStorageCurrentSetPoint.Text = "0.000";
+                    }
+                    else if (Ctrl > 7)
+                    {
+                        textCalibrationStorageCurrentSetPoint.Text = "7.000";
+                    }
+                    else
+                    {
+                        textCalibrationStorageCurrentSetPoint.Text = Ctrl.ToString("0.000");
+                    }
+                }
+                catch
+                {
+                    textCalibrationStorageCurrentSetPoint.Text = "0.000";
+                }
+            }
+        }
+
+        /// <summary>
+        /// This is the same rule as the KeyPress handler for the set point.
+        /// </summary>
+        private void textCalibrationStorageCurrentSetPoint_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                float Ctrl = Convert.ToSingle(textCalibrationStorageCurrentSetPoint.Text);
+
+                if (Ctrl < 0)
+                {
+                    textCalibrationStorageCurrentSetPoint.Text = "0.000";
+                }
+                else if (Ctrl > 7)
+                {
+                    textCalibrationStorageCurrentSetPoint.Text = "7.000";
+                }
+                else
+                {
+                    textCalibrationStorageCurrentSetPoint.Text = Ctrl.ToString("0.000");
+                }
+            }
+            catch
+            {
+                textCalibrationStorageCurrentSetPoint.Text = "0.000";
+            }
+        }
+
+        /// <summary>
+        /// The delay is clamped to 0 to 10, but text that is not a number falls back to 1.000
+        /// rather than 0.000. Keep this in step with the Leave handler.
+        /// </summary>
+        private void textStorageGetDelay_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                try
+                {
+                    float Ctrl = Convert.ToSingle(textStorageGetDelay.Text);
+
+                    if (Ctrl < 0)
+                    {
+                        textStorageGetDelay.Text = "0.000";
+                    }
+                    else if (Ctrl > 10)
+                    {
+                        textStorageGetDelay.Text = "10.000";
+                    }
+                    else
+                    {
+                        textStorageGetDelay.Text = Ctrl.ToString("0.000");
+                    }
+                }
+                catch
+                {
+                    // Note that this fallback differs from the 0.000 used for a negative delay.
+                    textStorageGetDelay.Text = "1.000";
+                }
+            }
+        }
+
+        /// <summary>
+        /// This is the same rule as the KeyPress handler for the delay.
+        /// </summary>
+        private void textStorageGetDelay_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                float Ctrl = Convert.ToSingle(textStorageGetDelay.Text);
+
+                if (Ctrl < 0)
+                {
+                    textStorageGetDelay.Text = "0.000";
+                }
+                else if (Ctrl > 10)
+                {
+                    textStorageGetDelay.Text = "10.000";
+                }
+                else
+                {
+                    textStorageGetDelay.Text = Ctrl.ToString("0.000");
+                }
+            }
+            catch
+            {
+                textStorageGetDelay.Text = "1.000";
+            }
+        }
+
+        #region "Storage charger index selection changed"
+
+        private void comboBoxCalibrationStorageChargerIndex_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The labels are updated only while the storage group is enabled.
+            if (groupCalibrationStorage.Enabled)
+            {
+                // The indexer throws KeyNotFoundException if the combo text is not a key of
+                // ChargerListDict. The channel shown is the dictionary value plus 1, so value 0
+                // shows as "Ch.1".
+                DisplayStorageCalibrationTextBoxes(ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text]);
+
+                labelVbattBatterySide.Text = "Vbatt batt. side Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [V]";
+
+                labelVbattChargerSide.Text = "Vbatt Ch. side Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [V]";
+
+                labelVbulkCharger.Text = "V-BULK Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [V]";
+
+                labelIchargePhaseA.Text = "I charge ph.A Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [A]";
+
+                labelIchargePhaseB.Text = "I charge ph.B Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [A]";
+
+                labelIdischargePhaseA.Text = "I discharge ph.A Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [A]";
+
+                labelIdischargePhaseB.Text = "I discharge ph.B Ch." + (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text] + 1).ToString() + " [A]";
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,3236 @@
+namespace QuadaTo.Workspaces
+{
+    partial class Workspace_Parameters_Sys
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Workspace_Parameters_Sys));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.rtextIDdata = new System.Windows.Forms.RichTextBox();
+            this.contextMenuStrip_gridVARS = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.panelListVARSmenu = new System.Windows.Forms.Panel();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.butClearREAD_Marked = new System.Windows.Forms.Button();
+            this.butClearWRITE_Marked = new System.Windows.Forms.Button();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.saveFileDialog_XML = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialog_XML = new System.Windows.Forms.OpenFileDialog();
+            this.panelGS_States = new System.Windows.Forms.Panel();
+            this.butGS_Refresh = new System.Windows.Forms.Button();
+            this.labelCOUNTRY_timer = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.labelCOUNTRY_conf = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.labelCOUNTRY_index = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.labelMODEL_load_policy = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.labelMODEL_new_ID = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.labelGRID_load_policy = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.labelGRID_new_ID = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.labelUSER_State_Memory = new System.Windows.Forms.Label();
+            this.labelGS_State_Memory = new System.Windows.Forms.Label();
+            this.labelGS_State_Operative = new System.Windows.Forms.Label();
+            this.labelGS_State_Main = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.labelMODEL_actual_ID = new System.Windows.Forms.Label();
+            this.labelGRID_actual_ID = new System.Windows.Forms.Label();
+            this.toolTip_butGS_Refresh = new System.Windows.Forms.ToolTip(this.components);
+            this.butReadVARS = new System.Windows.Forms.Button();
+            this.checkWriteMarked = new System.Windows.Forms.CheckBox();
+            this.butWriteVARS = new System.Windows.Forms.Button();
+            this.checkReadChecked = new System.Windows.Forms.CheckBox();
+            this.checkReadBackAfterWrite = new System.Windows.Forms.CheckBox();
+            this.checkReadAlsoConfValue = new System.Windows.Forms.CheckBox();
+            this.checkReadAlsoRunTimeValue = new System.Windows.Forms.CheckBox();
+            this.butValues_Save = new System.Windows.Forms.Button();
+            this.butValues_Load = new System.Windows.Forms.Button();
+            this.checkSaveOnlyReadMarkedValues = new System.Windows.Forms.CheckBox();
+            this.tabOption_Slots = new System.Windows.Forms.TabControl();
+            this.tabOptions_User = new System.Windows.Forms.TabPage();
+            this.groupTesting = new System.Windows.Forms.GroupBox();
+            this.butTesting_Start = new System.Windows.Forms.Button();
+            this.comboTesting_Options = new System.Windows.Forms.ComboBox();
+            this.butUserPars_Search_Prv = new System.Windows.Forms.Button();
+            this.butUserPars_Search_Next = new System.Windows.Forms.Button();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.textUserPars_Search = new System.Windows.Forms.TextBox();
+            this.checkUpdateRelatedParsByForm = new System.Windows.Forms.CheckBox();
+            this.comboTargetNodeId = new System.Windows.Forms.ComboBox();
+            this.checkAccessTargetNode = new System.Windows.Forms.CheckBox();
+            this.pictureBox12 = new System.Windows.Forms.PictureBox();
+            this.pictureBox11 = new System.Windows.Forms.PictureBox();
+            this.gridVARS = new System.Windows.Forms.DataGridView();
+            this.CH_DESC = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_W_VAR = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.CH_R_VAR = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.CH_PAR_ID_Index = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_PAR_ID_DataType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_PAR_ID_OwnerId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_PAR_ID_OwnerGroup = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_RANGE_Conf = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_RANGE_MIN = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_RANGE_MAX = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_RANGE_STEP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_MU = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_READ = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_W_REAL = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_VAL_NODE_CONF = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_VAL_NODE_RUN_TIME = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabOptions_GlobalSettings = new System.Windows.Forms.TabPage();
+            this.grouper1 = new CallaVio.Controls.Grouper();
+            this.checkCOUNTRY_Freeze = new System.Windows.Forms.CheckBox();
+            this.gridCountryTable = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GRID_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.LANG_CODE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.butCOUNTRY_Reset = new System.Windows.Forms.Button();
+            this.butCOUNTRY_Get = new System.Windows.Forms.Button();
+            this.label25 = new System.Windows.Forms.Label();
+            this.butCOUNTRY_Load = new System.Windows.Forms.Button();
+            this.textCOUNTRY_Index = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.comboCOUNTRY_Load_Policy = new System.Windows.Forms.ComboBox();
+            this.groupMODEL = new CallaVio.Controls.Grouper();
+            this.label91 = new System.Windows.Forms.Label();
+            this.comboMODEL_Load_Policy = new System.Windows.Forms.ComboBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.butMODEL_Get_Objects = new System.Windows.Forms.Button();
+            this.butMODEL_Load = new System.Windows.Forms.Button();
+            this.comboMODEL_Objects = new System.Windows.Forms.ComboBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.textMODEL_ID_High = new System.Windows.Forms.TextBox();
+            this.textMODEL_ID_Low = new System.Windows.Forms.TextBox();
+            this.groupGRID = new CallaVio.Controls.Grouper();
+            this.label96 = new System.Windows.Forms.Label();
+            this.checkGRID_Freeze = new System.Windows.Forms.CheckBox();
+            this.comboGRID_Objects = new System.Windows.Forms.ComboBox();
+            this.comboGRID_Load_Policy = new System.Windows.Forms.ComboBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.butGRID_Get_Objects = new System.Windows.Forms.Button();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.textGRID_ID_High = new System.Windows.Forms.TextBox();
+            this.butGRID_Load = new System.Windows.Forms.Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.textGRID_ID_Low = new System.Windows.Forms.TextBox();
+            this.tabOptions_DeratingSlots = new System.Windows.Forms.TabPage();
+            this.groupDeratingSlot_Settings = new CallaVio.Controls.Grouper();
+            this.legendDeratingSlot_Graph = new NationalInstruments.UI.WindowsForms.Legend();
+            this.butDeratingSlot_Graph_Monitor = new System.Windows.Forms.Button();
+            this.graphDeratingSlot = new RenviLin.RenviLin_Graph();
+            this.butDeratingSlot_Set = new System.Windows.Forms.Button();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.checkDeratingSlot_SaturateOnOstart = new System.Windows.Forms.CheckBox();
+            this.checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop = new System.Windows.Forms.CheckBox();
+            this.label72 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop = new System.Windows.Forms.TextBox();
+            this.checkDeratingSlot_Conf_RampEnable_Increase = new System.Windows.Forms.CheckBox();
+            this.checkDeratingSlot_Conf_RampEnable_Decrease = new System.Windows.Forms.CheckBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Conf_UI_Status_BitIndex = new System.Windows.Forms.TextBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Conf_POW_Status_BitIndex = new System.Windows.Forms.TextBox();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.label71 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Ostart = new System.Windows.Forms.TextBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_RampSlope = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Ostop = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Istop = new System.Windows.Forms.TextBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Istart = new System.Windows.Forms.TextBox();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.textDeratingSlot_OutputId_Label = new System.Windows.Forms.TextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_OutputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.comboDeratingSlot_OutputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_OutputId_Index = new System.Windows.Forms.TextBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.butDeratingSlot_Set_InputOffset = new System.Windows.Forms.Button();
+            this.textDeratingSlot_InputId_Label = new System.Windows.Forms.TextBox();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_Ioffset = new System.Windows.Forms.TextBox();
+            this.textDeratingSlot_InputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.comboDeratingSlot_InputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.textDeratingSlot_InputId_Index = new System.Windows.Forms.TextBox();
+            this.checkDeratingSlot_Enable = new System.Windows.Forms.CheckBox();
+            this.butDeratingSlot_Get = new System.Windows.Forms.Button();
+            this.label32 = new System.Windows.Forms.Label();
+            this.comboDeratingSlot_Sel = new System.Windows.Forms.ComboBox();
+            this.tabOptions_ThermalProtectionSlots = new System.Windows.Forms.TabPage();
+            this.label51 = new System.Windows.Forms.Label();
+            this.comboThermalProtectionSlot_Sel = new System.Windows.Forms.ComboBox();
+            this.grouper2 = new CallaVio.Controls.Grouper();
+            this.checkThermalProtectionSlot_UTH_Enable = new System.Windows.Forms.CheckBox();
+            this.butThermalProtectionSlot_Set = new System.Windows.Forms.Button();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_UTH_RestoreHysteresis = new System.Windows.Forms.TextBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_UTH = new System.Windows.Forms.TextBox();
+            this.label43 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_OTH_RestoreHysteresis = new System.Windows.Forms.TextBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_OTH = new System.Windows.Forms.TextBox();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.textThermalProtectionSlot_InputId_Label = new System.Windows.Forms.TextBox();
+            this.label69 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_Ioffset = new System.Windows.Forms.TextBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_InputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.comboThermalProtectionSlot_InputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label50 = new System.Windows.Forms.Label();
+            this.textThermalProtectionSlot_InputId_Index = new System.Windows.Forms.TextBox();
+            this.checkThermalProtectionSlot_OTH_Enable = new System.Windows.Forms.CheckBox();
+            this.butThermalProtectionSlot_Get = new System.Windows.Forms.Button();
+            this.tabOption_FanSlots = new System.Windows.Forms.TabPage();
+            this.label59 = new System.Windows.Forms.Label();
+            this.comboFanSlot_Sel = new System.Windows.Forms.ComboBox();
+            this.grouper3 = new CallaVio.Controls.Grouper();
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.textFanSlot_OnwerId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label60 = new System.Windows.Forms.Label();
+            this.comboFanSlot_OnwerId_DataType = new System.Windows.Forms.ComboBox();
+            this.label61 = new System.Windows.Forms.Label();
+            this.textFanSlot_OnwerId_Index = new System.Windows.Forms.TextBox();
+            this.butFanSlot_Set = new System.Windows.Forms.Button();
+            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.label73 = new System.Windows.Forms.Label();
+            this.textFanSlot_IHysteresis = new System.Windows.Forms.TextBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.textFanSlot_SFault = new System.Windows.Forms.TextBox();
+            this.label47 = new System.Windows.Forms.Label();
+            this.textFanSlot_IMax = new System.Windows.Forms.TextBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.textFanSlot_IMin = new System.Windows.Forms.TextBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.textFanSlot_OutputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.comboFanSlot_OutputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label55 = new System.Windows.Forms.Label();
+            this.textFanSlot_OutputId_Index = new System.Windows.Forms.TextBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.textFanSlot_InputId_Label = new System.Windows.Forms.TextBox();
+            this.label70 = new System.Windows.Forms.Label();
+            this.textFanSlot_Ioffset = new System.Windows.Forms.TextBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.textFanSlot_InputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.comboFanSlot_InputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label58 = new System.Windows.Forms.Label();
+            this.textFanSlot_InputId_Index = new System.Windows.Forms.TextBox();
+            this.checkFanSlot_Enable = new System.Windows.Forms.CheckBox();
+            this.butFanSlot_Get = new System.Windows.Forms.Button();
+            this.tabOption_DIO = new System.Windows.Forms.TabPage();
+            this.tabDIO = new System.Windows.Forms.TabControl();
+            this.tabDIO_DIN = new System.Windows.Forms.TabPage();
+            this.label39 = new System.Windows.Forms.Label();
+            this.comboDINSlot_Sel = new System.Windows.Forms.ComboBox();
+            this.grouper4 = new CallaVio.Controls.Grouper();
+            this.butDINSlot_Set = new System.Windows.Forms.Button();
+            this.groupDINSlot = new System.Windows.Forms.GroupBox();
+            this.checkDIN_CustomMode = new System.Windows.Forms.CheckBox();
+            this.textDIN_CustomMode = new System.Windows.Forms.TextBox();
+            this.comboDINMode = new System.Windows.Forms.ComboBox();
+            this.label64 = new System.Windows.Forms.Label();
+            this.textDINDebouncing = new System.Windows.Forms.TextBox();
+            this.label65 = new System.Windows.Forms.Label();
+            this.textDINTrigger = new System.Windows.Forms.TextBox();
+            this.label66 = new System.Windows.Forms.Label();
+            this.checkDINSlot_Enable = new System.Windows.Forms.CheckBox();
+            this.butDINSlot_Get = new System.Windows.Forms.Button();
+            this.tabDIO_DOUT = new System.Windows.Forms.TabPage();
+            this.label67 = new System.Windows.Forms.Label();
+            this.grouper5 = new CallaVio.Controls.Grouper();
+            this.gridAlarmContact_Conf = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn18 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column9 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column10 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Column11 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.butDOUTSlot_Set = new System.Windows.Forms.Button();
+            this.groupDOUTSlot = new System.Windows.Forms.GroupBox();
+            this.textDOUT_CustomMode = new System.Windows.Forms.TextBox();
+            this.checkDOUT_CustomMode = new System.Windows.Forms.CheckBox();
+            this.comboDOUTMode = new System.Windows.Forms.ComboBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label62 = new System.Windows.Forms.Label();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.label63 = new System.Windows.Forms.Label();
+            this.checkDOUTSlot_Enable = new System.Windows.Forms.CheckBox();
+            this.butDOUTSlot_Get = new System.Windows.Forms.Button();
+            this.comboDOUTSlot_Sel = new System.Windows.Forms.ComboBox();
+            this.tabOptions_PwmSlots = new System.Windows.Forms.TabPage();
+            this.comboPwmSlot_Sel = new System.Windows.Forms.ComboBox();
+            this.grouper6 = new CallaVio.Controls.Grouper();
+            this.groupBox15 = new System.Windows.Forms.GroupBox();
+            this.comboPwmSlot_Conf_OutputMode_CH_B_D = new System.Windows.Forms.ComboBox();
+            this.label86 = new System.Windows.Forms.Label();
+            this.comboPwmSlot_Conf_OutputMode_CH_A_C = new System.Windows.Forms.ComboBox();
+            this.label85 = new System.Windows.Forms.Label();
+            this.comboPwmSlot_Conf_CounterClearMode = new System.Windows.Forms.ComboBox();
+            this.label76 = new System.Windows.Forms.Label();
+            this.comboPwmSlot_Conf_ClockEdgeMode = new System.Windows.Forms.ComboBox();
+            this.label75 = new System.Windows.Forms.Label();
+            this.comboPwmSlot_Conf_Prescaler = new System.Windows.Forms.ComboBox();
+            this.label74 = new System.Windows.Forms.Label();
+            this.checkPwmSlot_Enable = new System.Windows.Forms.CheckBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.label78 = new System.Windows.Forms.Label();
+            this.textPwmSlot_OutputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label79 = new System.Windows.Forms.Label();
+            this.comboPwmSlot_OutputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label80 = new System.Windows.Forms.Label();
+            this.textPwmSlot_OutputId_Index = new System.Windows.Forms.TextBox();
+            this.groupBox14 = new System.Windows.Forms.GroupBox();
+            this.label81 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.textPwmSlot_Ioffset = new System.Windows.Forms.TextBox();
+            this.textPwmSlot_InputId_DeviceId = new System.Windows.Forms.TextBox();
+            this.label83 = new System.Windows.Forms.Label();
+            this.comboPwmSlot_InputId_DataType = new System.Windows.Forms.ComboBox();
+            this.label84 = new System.Windows.Forms.Label();
+            this.textPwmSlot_InputId_Index = new System.Windows.Forms.TextBox();
+            this.butPwmSlot_Set = new System.Windows.Forms.Button();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.label77 = new System.Windows.Forms.Label();
+            this.textPwmSlot_MinimumDuty = new System.Windows.Forms.TextBox();
+            this.butPwmSlot_Get = new System.Windows.Forms.Button();
+            this.timerDeratingSlot_Graph = new System.Windows.Forms.Timer(this.components);
+            this.panelListVARSmenu.SuspendLayout();
+            this.panelGS_States.SuspendLayout();
+            this.tabOption_Slots.SuspendLayout();
+            this.tabOptions_User.SuspendLayout();
+            this.groupTesting.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridVARS)).BeginInit();
+            this.tabOptions_GlobalSettings.SuspendLayout();
+            this.grouper1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCountryTable)).BeginInit();
+            this.groupMODEL.SuspendLayout();
+            this.groupGRID.SuspendLayout();
+            this.tabOptions_DeratingSlots.SuspendLayout();
+            this.groupDeratingSlot_Settings.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.legendDeratingSlot_Graph)).BeginInit();
+            this.groupBox4.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.tabOptions_ThermalProtectionSlots.SuspendLayout();
+            this.grouper2.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.groupBox8.SuspendLayout();
+            this.tabOption_FanSlots.SuspendLayout();
+            this.grouper3.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.groupBox7.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabOption_DIO.SuspendLayout();
+            this.tabDIO.SuspendLayout();
+            this.tabDIO_DIN.SuspendLayout();
+            this.grouper4.SuspendLayout();
+            this.groupDINSlot.SuspendLayout();
+            this.tabDIO_DOUT.SuspendLayout();
+            this.grouper5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridAlarmContact_Conf)).BeginInit();
+            this.groupDOUTSlot.SuspendLayout();
+            this.tabOptions_PwmSlots.SuspendLayout();
+            this.grouper6.SuspendLayout();
+            this.groupBox15.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox14.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // rtextIDdata
+            // 
+            resources.ApplyResources(this.rtextIDdata, "rtextIDdata");
+            this.rtextIDdata.BackColor = System.Drawing.Color.Gainsboro;
+            this.rtextIDdata.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.rtextIDdata.Name = "rtextIDdata";
+            this.rtextIDdata.ReadOnly = true;
+            this.toolTip_butGS_Refresh.SetToolTip(this.rtextIDdata, resources.GetString("rtextIDdata.ToolTip"));
+            // 
+            // contextMenuStrip_gridVARS
+            // 
+            resources.ApplyResources(this.contextMenuStrip_gridVARS, "contextMenuStrip_gridVARS");
+            this.contextMenuStrip_gridVARS.Name = "contextMenuStrip_gridVARS";
+            this.toolTip_butGS_Refresh.SetToolTip(this.contextMenuStrip_gridVARS, resources.GetString("contextMenuStrip_gridVARS.ToolTip"));
+            // 
+            // panelListVARSmenu
+            // 
+            resources.ApplyResources(this.panelListVARSmenu, "panelListVARSmenu");
+            this.panelListVARSmenu.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.panelListVARSmenu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelListVARSmenu.Controls.Add(this.label2);
+            this.panelListVARSmenu.Controls.Add(this.label1);
+            this.panelListVARSmenu.Controls.Add(this.butClearREAD_Marked);
+            this.panelListVARSmenu.Controls.Add(this.butClearWRITE_Marked);
+            this.panelListVARSmenu.Name = "panelListVARSmenu";
+            this.toolTip_butGS_Refresh.SetToolTip(this.panelListVARSmenu, resources.GetString("panelListVARSmenu.ToolTip"));
+            // 
+            // label2
+            // 
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label2, resources.GetString("label2.ToolTip"));
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label1, resources.GetString("label1.ToolTip"));
+            // 
+            // butClearREAD_Marked
+            // 
+            resources.ApplyResources(this.butClearREAD_Marked, "butClearREAD_Marked");
+            this.butClearREAD_Marked.BackgroundImage = global::QuadaTo.Properties.Resources.cancel;
+            this.butClearREAD_Marked.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butClearREAD_Marked.Name = "butClearREAD_Marked";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butClearREAD_Marked, resources.GetString("butClearREAD_Marked.ToolTip"));
+            this.butClearREAD_Marked.UseVisualStyleBackColor = true;
+            this.butClearREAD_Marked.Click += new System.EventHandler(this.butClearREAD_Marked_Click);
+            // 
+            // butClearWRITE_Marked
+            // 
+            resources.ApplyResources(this.butClearWRITE_Marked, "butClearWRITE_Marked");
+            this.butClearWRITE_Marked.BackgroundImage = global::QuadaTo.Properties.Resources.cancel;
+            this.butClearWRITE_Marked.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butClearWRITE_Marked.Name = "butClearWRITE_Marked";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butClearWRITE_Marked, resources.GetString("butClearWRITE_Marked.ToolTip"));
+            this.butClearWRITE_Marked.UseVisualStyleBackColor = true;
+            this.butClearWRITE_Marked.Click += new System.EventHandler(this.butClearWRITE_Marked_Click);
+            // 
+            // openFileDialog
+            // 
+            this.openFileDialog.DefaultExt = "xml";
+            resources.ApplyResources(this.openFileDialog, "openFileDialog");
+            // 
+            // saveFileDialog
+            // 
+            this.saveFileDialog.DefaultExt = "xml";
+            resources.ApplyResources(this.saveFileDialog, "saveFileDialog");
+            // 
+            // saveFileDialog_XML
+            // 
+            this.saveFileDialog_XML.DefaultExt = "xml";
+            resources.ApplyResources(this.saveFileDialog_XML, "saveFileDialog_XML");
+            // 
+            // openFileDialog_XML
+            // 
+            this.openFileDialog_XML.DefaultExt = "xml";
+            resources.ApplyResources(this.openFileDialog_XML, "openFileDialog_XML");
+            // 
+            // panelGS_States
+            // 
+            resources.ApplyResources(this.panelGS_States, "panelGS_States");
+            this.panelGS_States.BackColor = System.Drawing.Color.Gainsboro;
+            this.panelGS_States.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelGS_States.Controls.Add(this.butGS_Refresh);
+            this.panelGS_States.Controls.Add(this.labelCOUNTRY_timer);
+            this.panelGS_States.Controls.Add(this.label28);
+            this.panelGS_States.Controls.Add(this.labelCOUNTRY_conf);
+            this.panelGS_States.Controls.Add(this.label22);
+            this.panelGS_States.Controls.Add(this.labelCOUNTRY_index);
+            this.panelGS_States.Controls.Add(this.label20);
+            this.panelGS_States.Controls.Add(this.labelMODEL_load_policy);
+            this.panelGS_States.Controls.Add(this.label14);
+            this.panelGS_States.Controls.Add(this.labelMODEL_new_ID);
+            this.panelGS_States.Controls.Add(this.label16);
+            this.panelGS_States.Controls.Add(this.label18);
+            this.panelGS_States.Controls.Add(this.labelGRID_load_policy);
+            this.panelGS_States.Controls.Add(this.label12);
+            this.panelGS_States.Controls.Add(this.labelGRID_new_ID);
+            this.panelGS_States.Controls.Add(this.label10);
+            this.panelGS_States.Controls.Add(this.label8);
+            this.panelGS_States.Controls.Add(this.labelUSER_State_Memory);
+            this.panelGS_States.Controls.Add(this.labelGS_State_Memory);
+            this.panelGS_States.Controls.Add(this.labelGS_State_Operative);
+            this.panelGS_States.Controls.Add(this.labelGS_State_Main);
+            this.panelGS_States.Controls.Add(this.label5);
+            this.panelGS_States.Controls.Add(this.label6);
+            this.panelGS_States.Controls.Add(this.label4);
+            this.panelGS_States.Controls.Add(this.label3);
+            this.panelGS_States.Name = "panelGS_States";
+            this.toolTip_butGS_Refresh.SetToolTip(this.panelGS_States, resources.GetString("panelGS_States.ToolTip"));
+            // 
+            // butGS_Refresh
+            // 
+            resources.ApplyResources(this.butGS_Refresh, "butGS_Refresh");
+            this.butGS_Refresh.BackgroundImage = global::QuadaTo.Properties.Resources.refresh;
+            this.butGS_Refresh.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butGS_Refresh.Name = "butGS_Refresh";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butGS_Refresh, resources.GetString("butGS_Refresh.ToolTip"));
+            this.butGS_Refresh.UseVisualStyleBackColor = true;
+            this.butGS_Refresh.Click += new System.EventHandler(this.butGS_Refresh_Click);
+            // 
+            // labelCOUNTRY_timer
+            // 
+            resources.ApplyResources(this.labelCOUNTRY_timer, "labelCOUNTRY_timer");
+            this.labelCOUNTRY_timer.Name = "labelCOUNTRY_timer";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelCOUNTRY_timer, resources.GetString("labelCOUNTRY_timer.ToolTip"));
+            // 
+            // label28
+            // 
+            resources.ApplyResources(this.label28, "label28");
+            this.label28.Name = "label28";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label28, resources.GetString("label28.ToolTip"));
+            // 
+            // labelCOUNTRY_conf
+            // 
+            resources.ApplyResources(this.labelCOUNTRY_conf, "labelCOUNTRY_conf");
+            this.labelCOUNTRY_conf.Name = "labelCOUNTRY_conf";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelCOUNTRY_conf, resources.GetString("labelCOUNTRY_conf.ToolTip"));
+            // 
+            // label22
+            // 
+            resources.ApplyResources(this.label22, "label22");
+            this.label22.Name = "label22";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label22, resources.GetString("label22.ToolTip"));
+            // 
+            // labelCOUNTRY_index
+            // 
+            resources.ApplyResources(this.labelCOUNTRY_index, "labelCOUNTRY_index");
+            this.labelCOUNTRY_index.Name = "labelCOUNTRY_index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelCOUNTRY_index, resources.GetString("labelCOUNTRY_index.ToolTip"));
+            // 
+            // label20
+            // 
+            resources.ApplyResources(this.label20, "label20");
+            this.label20.Name = "label20";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label20, resources.GetString("label20.ToolTip"));
+            // 
+            // labelMODEL_load_policy
+            // 
+            resources.ApplyResources(this.labelMODEL_load_policy, "labelMODEL_load_policy");
+            this.labelMODEL_load_policy.Name = "labelMODEL_load_policy";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelMODEL_load_policy, resources.GetString("labelMODEL_load_policy.ToolTip"));
+            // 
+            // label14
+            // 
+            resources.ApplyResources(this.label14, "label14");
+            this.label14.Name = "label14";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label14, resources.GetString("label14.ToolTip"));
+            // 
+            // labelMODEL_new_ID
+            // 
+            resources.ApplyResources(this.labelMODEL_new_ID, "labelMODEL_new_ID");
+            this.labelMODEL_new_ID.Name = "labelMODEL_new_ID";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelMODEL_new_ID, resources.GetString("labelMODEL_new_ID.ToolTip"));
+            // 
+            // label16
+            // 
+            resources.ApplyResources(this.label16, "label16");
+            this.label16.Name = "label16";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label16, resources.GetString("label16.ToolTip"));
+            // 
+            // label18
+            // 
+            resources.ApplyResources(this.label18, "label18");
+            this.label18.Name = "label18";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label18, resources.GetString("label18.ToolTip"));
+            // 
+            // labelGRID_load_policy
+            // 
+            resources.ApplyResources(this.labelGRID_load_policy, "labelGRID_load_policy");
+            this.labelGRID_load_policy.Name = "labelGRID_load_policy";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelGRID_load_policy, resources.GetString("labelGRID_load_policy.ToolTip"));
+            // 
+            // label12
+            // 
+            resources.ApplyResources(this.label12, "label12");
+            this.label12.Name = "label12";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label12, resources.GetString("label12.ToolTip"));
+            // 
+            // labelGRID_new_ID
+            // 
+            resources.ApplyResources(this.labelGRID_new_ID, "labelGRID_new_ID");
+            this.labelGRID_new_ID.Name = "labelGRID_new_ID";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelGRID_new_ID, resources.GetString("labelGRID_new_ID.ToolTip"));
+            // 
+            // label10
+            // 
+            resources.ApplyResources(this.label10, "label10");
+            this.label10.Name = "label10";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label10, resources.GetString("label10.ToolTip"));
+            // 
+            // label8
+            // 
+            resources.ApplyResources(this.label8, "label8");
+            this.label8.Name = "label8";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label8, resources.GetString("label8.ToolTip"));
+            // 
+            // labelUSER_State_Memory
+            // 
+            resources.ApplyResources(this.labelUSER_State_Memory, "labelUSER_State_Memory");
+            this.labelUSER_State_Memory.Name = "labelUSER_State_Memory";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelUSER_State_Memory, resources.GetString("labelUSER_State_Memory.ToolTip"));
+            // 
+            // labelGS_State_Memory
+            // 
+            resources.ApplyResources(this.labelGS_State_Memory, "labelGS_State_Memory");
+            this.labelGS_State_Memory.Name = "labelGS_State_Memory";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelGS_State_Memory, resources.GetString("labelGS_State_Memory.ToolTip"));
+            // 
+            // labelGS_State_Operative
+            // 
+            resources.ApplyResources(this.labelGS_State_Operative, "labelGS_State_Operative");
+            this.labelGS_State_Operative.Name = "labelGS_State_Operative";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelGS_State_Operative, resources.GetString("labelGS_State_Operative.ToolTip"));
+            // 
+            // labelGS_State_Main
+            // 
+            resources.ApplyResources(this.labelGS_State_Main, "labelGS_State_Main");
+            this.labelGS_State_Main.Name = "labelGS_State_Main";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelGS_State_Main, resources.GetString("labelGS_State_Main.ToolTip"));
+            // 
+            // label5
+            // 
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label5, resources.GetString("label5.ToolTip"));
+            // 
+            // label6
+            // 
+            resources.ApplyResources(this.label6, "label6");
+            this.label6.Name = "label6";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label6, resources.GetString("label6.ToolTip"));
+            // 
+            // label4
+            // 
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.Name = "label4";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label4, resources.GetString("label4.ToolTip"));
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.Name = "label3";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label3, resources.GetString("label3.ToolTip"));
+            // 
+            // labelMODEL_actual_ID
+            // 
+            resources.ApplyResources(this.labelMODEL_actual_ID, "labelMODEL_actual_ID");
+            this.labelMODEL_actual_ID.Name = "labelMODEL_actual_ID";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelMODEL_actual_ID, resources.GetString("labelMODEL_actual_ID.ToolTip"));
+            // 
+            // labelGRID_actual_ID
+            // 
+            resources.ApplyResources(this.labelGRID_actual_ID, "labelGRID_actual_ID");
+            this.labelGRID_actual_ID.Name = "labelGRID_actual_ID";
+            this.toolTip_butGS_Refresh.SetToolTip(this.labelGRID_actual_ID, resources.GetString("labelGRID_actual_ID.ToolTip"));
+            // 
+            // toolTip_butGS_Refresh
+            // 
+            this.toolTip_butGS_Refresh.ToolTipTitle = "GS parameter list refresh";
+            // 
+            // butReadVARS
+            // 
+            resources.ApplyResources(this.butReadVARS, "butReadVARS");
+            this.butReadVARS.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butReadVARS.Name = "butReadVARS";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butReadVARS, resources.GetString("butReadVARS.ToolTip"));
+            this.butReadVARS.UseVisualStyleBackColor = true;
+            this.butReadVARS.Click += new System.EventHandler(this.butReadVARS_Click);
+            // 
+            // checkWriteMarked
+            // 
+            resources.ApplyResources(this.checkWriteMarked, "checkWriteMarked");
+            this.checkWriteMarked.Checked = true;
+            this.checkWriteMarked.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkWriteMarked.Name = "checkWriteMarked";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkWriteMarked, resources.GetString("checkWriteMarked.ToolTip"));
+            this.checkWriteMarked.UseVisualStyleBackColor = true;
+            this.checkWriteMarked.CheckedChanged += new System.EventHandler(this.checkWriteMarked_CheckedChanged);
+            // 
+            // butWriteVARS
+            // 
+            resources.ApplyResources(this.butWriteVARS, "butWriteVARS");
+            this.butWriteVARS.BackColor = System.Drawing.Color.Tomato;
+            this.butWriteVARS.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butWriteVARS.Name = "butWriteVARS";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butWriteVARS, resources.GetString("butWriteVARS.ToolTip"));
+            this.butWriteVARS.UseVisualStyleBackColor = false;
+            this.butWriteVARS.Click += new System.EventHandler(this.butWriteVARS_Click);
+            // 
+            // checkReadChecked
+            // 
+            resources.ApplyResources(this.checkReadChecked, "checkReadChecked");
+            this.checkReadChecked.Checked = true;
+            this.checkReadChecked.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkReadChecked.Name = "checkReadChecked";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkReadChecked, resources.GetString("checkReadChecked.ToolTip"));
+            this.checkReadChecked.UseVisualStyleBackColor = true;
+            this.checkReadChecked.CheckedChanged += new System.EventHandler(this.checkReadMarked_CheckedChanged);
+            // 
+            // checkReadBackAfterWrite
+            // 
+            resources.ApplyResources(this.checkReadBackAfterWrite, "checkReadBackAfterWrite");
+            this.checkReadBackAfterWrite.Checked = true;
+            this.checkReadBackAfterWrite.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkReadBackAfterWrite.Name = "checkReadBackAfterWrite";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkReadBackAfterWrite, resources.GetString("checkReadBackAfterWrite.ToolTip"));
+            this.checkReadBackAfterWrite.UseVisualStyleBackColor = true;
+            // 
+            // checkReadAlsoConfValue
+            // 
+            resources.ApplyResources(this.checkReadAlsoConfValue, "checkReadAlsoConfValue");
+            this.checkReadAlsoConfValue.Name = "checkReadAlsoConfValue";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkReadAlsoConfValue, resources.GetString("checkReadAlsoConfValue.ToolTip"));
+            this.checkReadAlsoConfValue.UseVisualStyleBackColor = true;
+            // 
+            // checkReadAlsoRunTimeValue
+            // 
+            resources.ApplyResources(this.checkReadAlsoRunTimeValue, "checkReadAlsoRunTimeValue");
+            this.checkReadAlsoRunTimeValue.Name = "checkReadAlsoRunTimeValue";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkReadAlsoRunTimeValue, resources.GetString("checkReadAlsoRunTimeValue.ToolTip"));
+            this.checkReadAlsoRunTimeValue.UseVisualStyleBackColor = true;
+            // 
+            // butValues_Save
+            // 
+            resources.ApplyResources(this.butValues_Save, "butValues_Save");
+            this.butValues_Save.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butValues_Save.Name = "butValues_Save";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butValues_Save, resources.GetString("butValues_Save.ToolTip"));
+            this.butValues_Save.UseVisualStyleBackColor = true;
+            this.butValues_Save.Click += new System.EventHandler(this.butValues_Save_Click);
+            // 
+            // butValues_Load
+            // 
+            resources.ApplyResources(this.butValues_Load, "butValues_Load");
+            this.butValues_Load.BackColor = System.Drawing.Color.Tomato;
+            this.butValues_Load.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butValues_Load.Name = "butValues_Load";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butValues_Load, resources.GetString("butValues_Load.ToolTip"));
+            this.butValues_Load.UseVisualStyleBackColor = false;
+            this.butValues_Load.Click += new System.EventHandler(this.butValues_Load_Click);
+            // 
+            // checkSaveOnlyReadMarkedValues
+            // 
+            resources.ApplyResources(this.checkSaveOnlyReadMarkedValues, "checkSaveOnlyReadMarkedValues");
+            this.checkSaveOnlyReadMarkedValues.Name = "checkSaveOnlyReadMarkedValues";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkSaveOnlyReadMarkedValues, resources.GetString("checkSaveOnlyReadMarkedValues.ToolTip"));
+            this.checkSaveOnlyReadMarkedValues.UseVisualStyleBackColor = true;
+            // 
+            // tabOption_Slots
+            // 
+            resources.ApplyResources(this.tabOption_Slots, "tabOption_Slots");
+            this.tabOption_Slots.Controls.Add(this.tabOptions_User);
+            this.tabOption_Slots.Controls.Add(this.tabOptions_GlobalSettings);
+            this.tabOption_Slots.Controls.Add(this.tabOptions_DeratingSlots);
+            this.tabOption_Slots.Controls.Add(this.tabOptions_ThermalProtectionSlots);
+            this.tabOption_Slots.Controls.Add(this.tabOption_FanSlots);
+            this.tabOption_Slots.Controls.Add(this.tabOption_DIO);
+            this.tabOption_Slots.Controls.Add(this.tabOptions_PwmSlots);
+            this.tabOption_Slots.Name = "tabOption_Slots";
+            this.tabOption_Slots.SelectedIndex = 0;
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOption_Slots, resources.GetString("tabOption_Slots.ToolTip"));
+            this.tabOption_Slots.SelectedIndexChanged += new System.EventHandler(this.tabOptions_SelectedIndexChanged);
+            // 
+            // tabOptions_User
+            // 
+            resources.ApplyResources(this.tabOptions_User, "tabOptions_User");
+            this.tabOptions_User.Controls.Add(this.groupTesting);
+            this.tabOptions_User.Controls.Add(this.butUserPars_Search_Prv);
+            this.tabOptions_User.Controls.Add(this.butUserPars_Search_Next);
+            this.tabOptions_User.Controls.Add(this.pictureBox1);
+            this.tabOptions_User.Controls.Add(this.textUserPars_Search);
+            this.tabOptions_User.Controls.Add(this.checkUpdateRelatedParsByForm);
+            this.tabOptions_User.Controls.Add(this.comboTargetNodeId);
+            this.tabOptions_User.Controls.Add(this.checkAccessTargetNode);
+            this.tabOptions_User.Controls.Add(this.pictureBox12);
+            this.tabOptions_User.Controls.Add(this.pictureBox11);
+            this.tabOptions_User.Controls.Add(this.butReadVARS);
+            this.tabOptions_User.Controls.Add(this.butValues_Load);
+            this.tabOptions_User.Controls.Add(this.checkSaveOnlyReadMarkedValues);
+            this.tabOptions_User.Controls.Add(this.checkWriteMarked);
+            this.tabOptions_User.Controls.Add(this.butWriteVARS);
+            this.tabOptions_User.Controls.Add(this.butValues_Save);
+            this.tabOptions_User.Controls.Add(this.checkReadChecked);
+            this.tabOptions_User.Controls.Add(this.gridVARS);
+            this.tabOptions_User.Controls.Add(this.checkReadAlsoRunTimeValue);
+            this.tabOptions_User.Controls.Add(this.panelListVARSmenu);
+            this.tabOptions_User.Controls.Add(this.checkReadAlsoConfValue);
+            this.tabOptions_User.Controls.Add(this.checkReadBackAfterWrite);
+            this.tabOptions_User.Name = "tabOptions_User";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOptions_User, resources.GetString("tabOptions_User.ToolTip"));
+            this.tabOptions_User.UseVisualStyleBackColor = true;
+            // 
+            // groupTesting
+            // 
+            resources.ApplyResources(this.groupTesting, "groupTesting");
+            this.groupTesting.Controls.Add(this.butTesting_Start);
+            this.groupTesting.Controls.Add(this.comboTesting_Options);
+            this.groupTesting.Name = "groupTesting";
+            this.groupTesting.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupTesting, resources.GetString("groupTesting.ToolTip"));
+            // 
+            // butTesting_Start
+            // 
+            resources.ApplyResources(this.butTesting_Start, "butTesting_Start");
+            this.butTesting_Start.BackColor = System.Drawing.Color.Tomato;
+            this.butTesting_Start.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butTesting_Start.Name = "butTesting_Start";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butTesting_Start, resources.GetString("butTesting_Start.ToolTip"));
+            this.butTesting_Start.UseVisualStyleBackColor = false;
+            this.butTesting_Start.Click += new System.EventHandler(this.butTesting_Start_Click);
+            // 
+            // comboTesting_Options
+            // 
+            resources.ApplyResources(this.comboTesting_Options, "comboTesting_Options");
+            this.comboTesting_Options.FormattingEnabled = true;
+            this.comboTesting_Options.Items.AddRange(new object[] {
+            resources.GetString("comboTesting_Options.Items")});
+            this.comboTesting_Options.Name = "comboTesting_Options";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboTesting_Options, resources.GetString("comboTesting_Options.ToolTip"));
+            // 
+            // butUserPars_Search_Prv
+            // 
+            resources.ApplyResources(this.butUserPars_Search_Prv, "butUserPars_Search_Prv");
+            this.butUserPars_Search_Prv.BackColor = System.Drawing.SystemColors.Control;
+            this.butUserPars_Search_Prv.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butUserPars_Search_Prv.Name = "butUserPars_Search_Prv";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butUserPars_Search_Prv, resources.GetString("butUserPars_Search_Prv.ToolTip"));
+            this.butUserPars_Search_Prv.UseVisualStyleBackColor = false;
+            this.butUserPars_Search_Prv.Click += new System.EventHandler(this.butUserPars_Search_Prv_Click);
+            // 
+            // butUserPars_Search_Next
+            // 
+            resources.ApplyResources(this.butUserPars_Search_Next, "butUserPars_Search_Next");
+            this.butUserPars_Search_Next.BackColor = System.Drawing.SystemColors.Control;
+            this.butUserPars_Search_Next.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butUserPars_Search_Next.Name = "butUserPars_Search_Next";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butUserPars_Search_Next, resources.GetString("butUserPars_Search_Next.ToolTip"));
+            this.butUserPars_Search_Next.UseVisualStyleBackColor = false;
+            this.butUserPars_Search_Next.Click += new System.EventHandler(this.butUserPars_Search_Next_Click);
+            // 
+            // pictureBox1
+            // 
+            resources.ApplyResources(this.pictureBox1, "pictureBox1");
+            this.pictureBox1.BackgroundImage = global::QuadaTo.Properties.Resources.search_bar;
+            this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.pictureBox1, resources.GetString("pictureBox1.ToolTip"));
+            // 
+            // textUserPars_Search
+            // 
+            resources.ApplyResources(this.textUserPars_Search, "textUserPars_Search");
+            this.textUserPars_Search.BackColor = System.Drawing.Color.White;
+            this.textUserPars_Search.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textUserPars_Search.Name = "textUserPars_Search";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textUserPars_Search, resources.GetString("textUserPars_Search.ToolTip"));
+            this.textUserPars_Search.Click += new System.EventHandler(this.butUserPars_Search_Next_Click);
+            this.textUserPars_Search.TextChanged += new System.EventHandler(this.textUserPars_Search_TextChanged);
+            // 
+            // checkUpdateRelatedParsByForm
+            // 
+            resources.ApplyResources(this.checkUpdateRelatedParsByForm, "checkUpdateRelatedParsByForm");
+            this.checkUpdateRelatedParsByForm.Name = "checkUpdateRelatedParsByForm";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkUpdateRelatedParsByForm, resources.GetString("checkUpdateRelatedParsByForm.ToolTip"));
+            this.checkUpdateRelatedParsByForm.UseVisualStyleBackColor = true;
+            // 
+            // comboTargetNodeId
+            // 
+            resources.ApplyResources(this.comboTargetNodeId, "comboTargetNodeId");
+            this.comboTargetNodeId.FormattingEnabled = true;
+            this.comboTargetNodeId.Name = "comboTargetNodeId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboTargetNodeId, resources.GetString("comboTargetNodeId.ToolTip"));
+            this.comboTargetNodeId.SelectedIndexChanged += new System.EventHandler(this.comboTargetNodeId_SelectedIndexChanged);
+            // 
+            // checkAccessTargetNode
+            // 
+            resources.ApplyResources(this.checkAccessTargetNode, "checkAccessTargetNode");
+            this.checkAccessTargetNode.Name = "checkAccessTargetNode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkAccessTargetNode, resources.GetString("checkAccessTargetNode.ToolTip"));
+            this.checkAccessTargetNode.UseVisualStyleBackColor = true;
+            this.checkAccessTargetNode.CheckedChanged += new System.EventHandler(this.checkAccessTargetNode_CheckedChanged);
+            // 
+            // pictureBox12
+            // 
+            resources.ApplyResources(this.pictureBox12, "pictureBox12");
+            this.pictureBox12.BackColor = System.Drawing.Color.Yellow;
+            this.pictureBox12.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox12.Name = "pictureBox12";
+            this.pictureBox12.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.pictureBox12, resources.GetString("pictureBox12.ToolTip"));
+            // 
+            // pictureBox11
+            // 
+            resources.ApplyResources(this.pictureBox11, "pictureBox11");
+            this.pictureBox11.BackColor = System.Drawing.Color.Red;
+            this.pictureBox11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox11.Name = "pictureBox11";
+            this.pictureBox11.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.pictureBox11, resources.GetString("pictureBox11.ToolTip"));
+            // 
+            // gridVARS
+            // 
+            resources.ApplyResources(this.gridVARS, "gridVARS");
+            this.gridVARS.AllowUserToAddRows = false;
+            this.gridVARS.AllowUserToDeleteRows = false;
+            this.gridVARS.AllowUserToResizeColumns = false;
+            this.gridVARS.AllowUserToResizeRows = false;
+            this.gridVARS.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.gridVARS.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.gridVARS.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.gridVARS.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.gridVARS.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.CH_DESC,
+            this.CH_W_VAR,
+            this.CH_R_VAR,
+            this.CH_PAR_ID_Index,
+            this.CH_PAR_ID_DataType,
+            this.CH_PAR_ID_OwnerId,
+            this.CH_PAR_ID_OwnerGroup,
+            this.CH_RANGE_Conf,
+            this.CH_RANGE_MIN,
+            this.CH_RANGE_MAX,
+            this.CH_RANGE_STEP,
+            this.CH_MU,
+            this.CH_READ,
+            this.CH_W_REAL,
+            this.CH_VAL_NODE_CONF,
+            this.CH_VAL_NODE_RUN_TIME});
+            this.gridVARS.ContextMenuStrip = this.contextMenuStrip_gridVARS;
+            this.gridVARS.GridColor = System.Drawing.SystemColors.ControlText;
+            this.gridVARS.MultiSelect = false;
+            this.gridVARS.Name = "gridVARS";
+            this.gridVARS.RowHeadersVisible = false;
+            this.gridVARS.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
+            this.gridVARS.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.toolTip_butGS_Refresh.SetToolTip(this.gridVARS, resources.GetString("gridVARS.ToolTip"));
+            this.gridVARS.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);
+            this.gridVARS.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);
+            this.gridVARS.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellEndEdit);
+            this.gridVARS.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gridVARS_CellMouseClick);
+            // 
+            // CH_DESC
+            // 
+            this.CH_DESC.FillWeight = 367.9225F;
+            resources.ApplyResources(this.CH_DESC, "CH_DESC");
+            this.CH_DESC.Name = "CH_DESC";
+            this.CH_DESC.ReadOnly = true;
+            this.CH_DESC.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_W_VAR
+            // 
+            this.CH_W_VAR.FalseValue = "false";
+            this.CH_W_VAR.FillWeight = 36.54231F;
+            resources.ApplyResources(this.CH_W_VAR, "CH_W_VAR");
+            this.CH_W_VAR.Name = "CH_W_VAR";
+            this.CH_W_VAR.TrueValue = "true";
+            // 
+            // CH_R_VAR
+            // 
+            this.CH_R_VAR.FalseValue = "false";
+            this.CH_R_VAR.FillWeight = 36.44948F;
+            resources.ApplyResources(this.CH_R_VAR, "CH_R_VAR");
+            this.CH_R_VAR.Name = "CH_R_VAR";
+            this.CH_R_VAR.TrueValue = "true";
+            // 
+            // CH_PAR_ID_Index
+            // 
+            this.CH_PAR_ID_Index.FillWeight = 119.0273F;
+            resources.ApplyResources(this.CH_PAR_ID_Index, "CH_PAR_ID_Index");
+            this.CH_PAR_ID_Index.Name = "CH_PAR_ID_Index";
+            this.CH_PAR_ID_Index.ReadOnly = true;
+            this.CH_PAR_ID_Index.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_PAR_ID_DataType
+            // 
+            this.CH_PAR_ID_DataType.FillWeight = 59.16823F;
+            resources.ApplyResources(this.CH_PAR_ID_DataType, "CH_PAR_ID_DataType");
+            this.CH_PAR_ID_DataType.Name = "CH_PAR_ID_DataType";
+            this.CH_PAR_ID_DataType.ReadOnly = true;
+            this.CH_PAR_ID_DataType.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_PAR_ID_OwnerId
+            // 
+            this.CH_PAR_ID_OwnerId.FillWeight = 101.5662F;
+            resources.ApplyResources(this.CH_PAR_ID_OwnerId, "CH_PAR_ID_OwnerId");
+            this.CH_PAR_ID_OwnerId.Name = "CH_PAR_ID_OwnerId";
+            this.CH_PAR_ID_OwnerId.ReadOnly = true;
+            this.CH_PAR_ID_OwnerId.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_PAR_ID_OwnerGroup
+            // 
+            this.CH_PAR_ID_OwnerGroup.FillWeight = 119.0273F;
+            resources.ApplyResources(this.CH_PAR_ID_OwnerGroup, "CH_PAR_ID_OwnerGroup");
+            this.CH_PAR_ID_OwnerGroup.Name = "CH_PAR_ID_OwnerGroup";
+            this.CH_PAR_ID_OwnerGroup.ReadOnly = true;
+            this.CH_PAR_ID_OwnerGroup.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_RANGE_Conf
+            // 
+            this.CH_RANGE_Conf.FillWeight = 80.98527F;
+            resources.ApplyResources(this.CH_RANGE_Conf, "CH_RANGE_Conf");
+            this.CH_RANGE_Conf.Name = "CH_RANGE_Conf";
+            this.CH_RANGE_Conf.ReadOnly = true;
+            this.CH_RANGE_Conf.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_RANGE_MIN
+            // 
+            this.CH_RANGE_MIN.FillWeight = 101.5662F;
+            resources.ApplyResources(this.CH_RANGE_MIN, "CH_RANGE_MIN");
+            this.CH_RANGE_MIN.Name = "CH_RANGE_MIN";
+            this.CH_RANGE_MIN.ReadOnly = true;
+            this.CH_RANGE_MIN.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_RANGE_MAX
+            // 
+            this.CH_RANGE_MAX.FillWeight = 101.5662F;
+            resources.ApplyResources(this.CH_RANGE_MAX, "CH_RANGE_MAX");
+            this.CH_RANGE_MAX.Name = "CH_RANGE_MAX";
+            this.CH_RANGE_MAX.ReadOnly = true;
+            this.CH_RANGE_MAX.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_RANGE_STEP
+            // 
+            this.CH_RANGE_STEP.FillWeight = 119.0273F;
+            resources.ApplyResources(this.CH_RANGE_STEP, "CH_RANGE_STEP");
+            this.CH_RANGE_STEP.Name = "CH_RANGE_STEP";
+            this.CH_RANGE_STEP.ReadOnly = true;
+            this.CH_RANGE_STEP.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_MU
+            // 
+            this.CH_MU.FillWeight = 58.43433F;
+            resources.ApplyResources(this.CH_MU, "CH_MU");
+            this.CH_MU.Name = "CH_MU";
+            this.CH_MU.ReadOnly = true;
+            this.CH_MU.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_READ
+            // 
+            this.CH_READ.FillWeight = 101.5662F;
+            resources.ApplyResources(this.CH_READ, "CH_READ");
+            this.CH_READ.Name = "CH_READ";
+            this.CH_READ.ReadOnly = true;
+            this.CH_READ.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_W_REAL
+            // 
+            this.CH_W_REAL.FillWeight = 105.3895F;
+            resources.ApplyResources(this.CH_W_REAL, "CH_W_REAL");
+            this.CH_W_REAL.Name = "CH_W_REAL";
+            this.CH_W_REAL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // CH_VAL_NODE_CONF
+            // 
+            resources.ApplyResources(this.CH_VAL_NODE_CONF, "CH_VAL_NODE_CONF");
+            this.CH_VAL_NODE_CONF.Name = "CH_VAL_NODE_CONF";
+            this.CH_VAL_NODE_CONF.ReadOnly = true;
+            // 
+            // CH_VAL_NODE_RUN_TIME
+            // 
+            resources.ApplyResources(this.CH_VAL_NODE_RUN_TIME, "CH_VAL_NODE_RUN_TIME");
+            this.CH_VAL_NODE_RUN_TIME.Name = "CH_VAL_NODE_RUN_TIME";
+            this.CH_VAL_NODE_RUN_TIME.ReadOnly = true;
+            // 
+            // tabOptions_GlobalSettings
+            // 
+            resources.ApplyResources(this.tabOptions_GlobalSettings, "tabOptions_GlobalSettings");
+            this.tabOptions_GlobalSettings.Controls.Add(this.grouper1);
+            this.tabOptions_GlobalSettings.Controls.Add(this.groupMODEL);
+            this.tabOptions_GlobalSettings.Controls.Add(this.groupGRID);
+            this.tabOptions_GlobalSettings.Name = "tabOptions_GlobalSettings";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOptions_GlobalSettings, resources.GetString("tabOptions_GlobalSettings.ToolTip"));
+            this.tabOptions_GlobalSettings.UseVisualStyleBackColor = true;
+            // 
+            // grouper1
+            // 
+            resources.ApplyResources(this.grouper1, "grouper1");
+            this.grouper1.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.grouper1.BackgroundGradientColor = System.Drawing.Color.White;
+            this.grouper1.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.grouper1.BorderColor = System.Drawing.Color.Black;
+            this.grouper1.BorderThickness = 1F;
+            this.grouper1.Controls.Add(this.checkCOUNTRY_Freeze);
+            this.grouper1.Controls.Add(this.gridCountryTable);
+            this.grouper1.Controls.Add(this.butCOUNTRY_Reset);
+            this.grouper1.Controls.Add(this.butCOUNTRY_Get);
+            this.grouper1.Controls.Add(this.label25);
+            this.grouper1.Controls.Add(this.butCOUNTRY_Load);
+            this.grouper1.Controls.Add(this.textCOUNTRY_Index);
+            this.grouper1.Controls.Add(this.label23);
+            this.grouper1.Controls.Add(this.comboCOUNTRY_Load_Policy);
+            this.grouper1.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.grouper1.GroupImage = null;
+            this.grouper1.GroupTitle = "COUNTRY selection";
+            this.grouper1.Name = "grouper1";
+            this.grouper1.PaintGroupBox = false;
+            this.grouper1.RoundCorners = 10;
+            this.grouper1.ShadowColor = System.Drawing.Color.DarkGray;
+            this.grouper1.ShadowControl = false;
+            this.grouper1.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.grouper1, resources.GetString("grouper1.ToolTip"));
+            // 
+            // checkCOUNTRY_Freeze
+            // 
+            resources.ApplyResources(this.checkCOUNTRY_Freeze, "checkCOUNTRY_Freeze");
+            this.checkCOUNTRY_Freeze.Name = "checkCOUNTRY_Freeze";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkCOUNTRY_Freeze, resources.GetString("checkCOUNTRY_Freeze.ToolTip"));
+            this.checkCOUNTRY_Freeze.UseVisualStyleBackColor = true;
+            // 
+            // gridCountryTable
+            // 
+            resources.ApplyResources(this.gridCountryTable, "gridCountryTable");
+            this.gridCountryTable.AllowUserToAddRows = false;
+            this.gridCountryTable.AllowUserToDeleteRows = false;
+            this.gridCountryTable.AllowUserToResizeColumns = false;
+            this.gridCountryTable.AllowUserToResizeRows = false;
+            this.gridCountryTable.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.gridCountryTable.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.gridCountryTable.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.gridCountryTable.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn5,
+            this.GRID_ID,
+            this.LANG_CODE});
+            this.gridCountryTable.GridColor = System.Drawing.SystemColors.ControlText;
+            this.gridCountryTable.MultiSelect = false;
+            this.gridCountryTable.Name = "gridCountryTable";
+            this.gridCountryTable.RowHeadersVisible = false;
+            this.gridCountryTable.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.Black;
+            this.gridCountryTable.RowsDefaultCellStyle = dataGridViewCellStyle3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.gridCountryTable, resources.GetString("gridCountryTable.ToolTip"));
+            // 
+            // dataGridViewTextBoxColumn5
+            // 
+            this.dataGridViewTextBoxColumn5.FillWeight = 45.91718F;
+            resources.ApplyResources(this.dataGridViewTextBoxColumn5, "dataGridViewTextBoxColumn5");
+            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.ReadOnly = true;
+            this.dataGridViewTextBoxColumn5.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            // 
+            // GRID_ID
+            // 
+            resources.ApplyResources(this.GRID_ID, "GRID_ID");
+            this.GRID_ID.MaxInputLength = 20;
+            this.GRID_ID.Name = "GRID_ID";
+            this.GRID_ID.ReadOnly = true;
+            this.GRID_ID.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.GRID_ID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            // 
+            // LANG_CODE
+            // 
+            resources.ApplyResources(this.LANG_CODE, "LANG_CODE");
+            this.LANG_CODE.MaxInputLength = 20;
+            this.LANG_CODE.Name = "LANG_CODE";
+            this.LANG_CODE.ReadOnly = true;
+            this.LANG_CODE.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.LANG_CODE.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            // 
+            // butCOUNTRY_Reset
+            // 
+            resources.ApplyResources(this.butCOUNTRY_Reset, "butCOUNTRY_Reset");
+            this.butCOUNTRY_Reset.BackColor = System.Drawing.Color.Tomato;
+            this.butCOUNTRY_Reset.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butCOUNTRY_Reset.Name = "butCOUNTRY_Reset";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butCOUNTRY_Reset, resources.GetString("butCOUNTRY_Reset.ToolTip"));
+            this.butCOUNTRY_Reset.UseVisualStyleBackColor = false;
+            this.butCOUNTRY_Reset.Click += new System.EventHandler(this.butCOUNTRY_Reset_Click);
+            // 
+            // butCOUNTRY_Get
+            // 
+            resources.ApplyResources(this.butCOUNTRY_Get, "butCOUNTRY_Get");
+            this.butCOUNTRY_Get.BackColor = System.Drawing.Color.Transparent;
+            this.butCOUNTRY_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butCOUNTRY_Get.Name = "butCOUNTRY_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butCOUNTRY_Get, resources.GetString("butCOUNTRY_Get.ToolTip"));
+            this.butCOUNTRY_Get.UseVisualStyleBackColor = false;
+            this.butCOUNTRY_Get.Click += new System.EventHandler(this.butCOUNTRY_Get_Click);
+            // 
+            // label25
+            // 
+            resources.ApplyResources(this.label25, "label25");
+            this.label25.Name = "label25";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label25, resources.GetString("label25.ToolTip"));
+            // 
+            // butCOUNTRY_Load
+            // 
+            resources.ApplyResources(this.butCOUNTRY_Load, "butCOUNTRY_Load");
+            this.butCOUNTRY_Load.BackColor = System.Drawing.Color.Tomato;
+            this.butCOUNTRY_Load.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butCOUNTRY_Load.Name = "butCOUNTRY_Load";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butCOUNTRY_Load, resources.GetString("butCOUNTRY_Load.ToolTip"));
+            this.butCOUNTRY_Load.UseVisualStyleBackColor = false;
+            this.butCOUNTRY_Load.Click += new System.EventHandler(this.butCOUNTRY_Load_Click);
+            // 
+            // textCOUNTRY_Index
+            // 
+            resources.ApplyResources(this.textCOUNTRY_Index, "textCOUNTRY_Index");
+            this.textCOUNTRY_Index.Name = "textCOUNTRY_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textCOUNTRY_Index, resources.GetString("textCOUNTRY_Index.ToolTip"));
+            this.textCOUNTRY_Index.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_HEX_KeyPress);
+            this.textCOUNTRY_Index.Leave += new System.EventHandler(this.textByte_HEX_Leave);
+            // 
+            // label23
+            // 
+            resources.ApplyResources(this.label23, "label23");
+            this.label23.Name = "label23";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label23, resources.GetString("label23.ToolTip"));
+            // 
+            // comboCOUNTRY_Load_Policy
+            // 
+            resources.ApplyResources(this.comboCOUNTRY_Load_Policy, "comboCOUNTRY_Load_Policy");
+            this.comboCOUNTRY_Load_Policy.FormattingEnabled = true;
+            this.comboCOUNTRY_Load_Policy.Name = "comboCOUNTRY_Load_Policy";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboCOUNTRY_Load_Policy, resources.GetString("comboCOUNTRY_Load_Policy.ToolTip"));
+            this.comboCOUNTRY_Load_Policy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_HEX_KeyPress);
+            this.comboCOUNTRY_Load_Policy.Leave += new System.EventHandler(this.textByte_HEX_Leave);
+            // 
+            // groupMODEL
+            // 
+            resources.ApplyResources(this.groupMODEL, "groupMODEL");
+            this.groupMODEL.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.groupMODEL.BackgroundGradientColor = System.Drawing.Color.White;
+            this.groupMODEL.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.groupMODEL.BorderColor = System.Drawing.Color.Black;
+            this.groupMODEL.BorderThickness = 1F;
+            this.groupMODEL.Controls.Add(this.label91);
+            this.groupMODEL.Controls.Add(this.comboMODEL_Load_Policy);
+            this.groupMODEL.Controls.Add(this.label21);
+            this.groupMODEL.Controls.Add(this.label13);
+            this.groupMODEL.Controls.Add(this.butMODEL_Get_Objects);
+            this.groupMODEL.Controls.Add(this.butMODEL_Load);
+            this.groupMODEL.Controls.Add(this.comboMODEL_Objects);
+            this.groupMODEL.Controls.Add(this.label17);
+            this.groupMODEL.Controls.Add(this.label15);
+            this.groupMODEL.Controls.Add(this.textMODEL_ID_High);
+            this.groupMODEL.Controls.Add(this.textMODEL_ID_Low);
+            this.groupMODEL.Controls.Add(this.labelMODEL_actual_ID);
+            this.groupMODEL.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.groupMODEL.GroupImage = null;
+            this.groupMODEL.GroupTitle = "MODEL selection";
+            this.groupMODEL.Name = "groupMODEL";
+            this.groupMODEL.PaintGroupBox = false;
+            this.groupMODEL.RoundCorners = 10;
+            this.groupMODEL.ShadowColor = System.Drawing.Color.DarkGray;
+            this.groupMODEL.ShadowControl = false;
+            this.groupMODEL.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupMODEL, resources.GetString("groupMODEL.ToolTip"));
+            // 
+            // label91
+            // 
+            resources.ApplyResources(this.label91, "label91");
+            this.label91.Name = "label91";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label91, resources.GetString("label91.ToolTip"));
+            // 
+            // comboMODEL_Load_Policy
+            // 
+            resources.ApplyResources(this.comboMODEL_Load_Policy, "comboMODEL_Load_Policy");
+            this.comboMODEL_Load_Policy.FormattingEnabled = true;
+            this.comboMODEL_Load_Policy.Name = "comboMODEL_Load_Policy";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboMODEL_Load_Policy, resources.GetString("comboMODEL_Load_Policy.ToolTip"));
+            // 
+            // label21
+            // 
+            resources.ApplyResources(this.label21, "label21");
+            this.label21.Name = "label21";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label21, resources.GetString("label21.ToolTip"));
+            // 
+            // label13
+            // 
+            resources.ApplyResources(this.label13, "label13");
+            this.label13.Name = "label13";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label13, resources.GetString("label13.ToolTip"));
+            // 
+            // butMODEL_Get_Objects
+            // 
+            resources.ApplyResources(this.butMODEL_Get_Objects, "butMODEL_Get_Objects");
+            this.butMODEL_Get_Objects.BackColor = System.Drawing.Color.Transparent;
+            this.butMODEL_Get_Objects.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butMODEL_Get_Objects.Name = "butMODEL_Get_Objects";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butMODEL_Get_Objects, resources.GetString("butMODEL_Get_Objects.ToolTip"));
+            this.butMODEL_Get_Objects.UseVisualStyleBackColor = false;
+            this.butMODEL_Get_Objects.Click += new System.EventHandler(this.butINDEX_Get_Objects_Click);
+            // 
+            // butMODEL_Load
+            // 
+            resources.ApplyResources(this.butMODEL_Load, "butMODEL_Load");
+            this.butMODEL_Load.BackColor = System.Drawing.Color.Tomato;
+            this.butMODEL_Load.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butMODEL_Load.Name = "butMODEL_Load";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butMODEL_Load, resources.GetString("butMODEL_Load.ToolTip"));
+            this.butMODEL_Load.UseVisualStyleBackColor = false;
+            this.butMODEL_Load.Click += new System.EventHandler(this.butMODEL_Load_Click);
+            // 
+            // comboMODEL_Objects
+            // 
+            resources.ApplyResources(this.comboMODEL_Objects, "comboMODEL_Objects");
+            this.comboMODEL_Objects.Name = "comboMODEL_Objects";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboMODEL_Objects, resources.GetString("comboMODEL_Objects.ToolTip"));
+            this.comboMODEL_Objects.SelectedIndexChanged += new System.EventHandler(this.comboMODEL_Objects_SelectedIndexChanged);
+            // 
+            // label17
+            // 
+            resources.ApplyResources(this.label17, "label17");
+            this.label17.Name = "label17";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label17, resources.GetString("label17.ToolTip"));
+            // 
+            // label15
+            // 
+            resources.ApplyResources(this.label15, "label15");
+            this.label15.Name = "label15";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label15, resources.GetString("label15.ToolTip"));
+            // 
+            // textMODEL_ID_High
+            // 
+            resources.ApplyResources(this.textMODEL_ID_High, "textMODEL_ID_High");
+            this.textMODEL_ID_High.Name = "textMODEL_ID_High";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textMODEL_ID_High, resources.GetString("textMODEL_ID_High.ToolTip"));
+            this.textMODEL_ID_High.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_HEX_KeyPress);
+            this.textMODEL_ID_High.Leave += new System.EventHandler(this.textByte_HEX_Leave);
+            // 
+            // textMODEL_ID_Low
+            // 
+            resources.ApplyResources(this.textMODEL_ID_Low, "textMODEL_ID_Low");
+            this.textMODEL_ID_Low.Name = "textMODEL_ID_Low";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textMODEL_ID_Low, resources.GetString("textMODEL_ID_Low.ToolTip"));
+            this.textMODEL_ID_Low.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_HEX_KeyPress);
+            this.textMODEL_ID_Low.Leave += new System.EventHandler(this.textByte_HEX_Leave);
+            // 
+            // groupGRID
+            // 
+            resources.ApplyResources(this.groupGRID, "groupGRID");
+            this.groupGRID.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.groupGRID.BackgroundGradientColor = System.Drawing.Color.White;
+            this.groupGRID.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.groupGRID.BorderColor = System.Drawing.Color.Black;
+            this.groupGRID.BorderThickness = 1F;
+            this.groupGRID.Controls.Add(this.label96);
+            this.groupGRID.Controls.Add(this.checkGRID_Freeze);
+            this.groupGRID.Controls.Add(this.comboGRID_Objects);
+            this.groupGRID.Controls.Add(this.comboGRID_Load_Policy);
+            this.groupGRID.Controls.Add(this.label11);
+            this.groupGRID.Controls.Add(this.butGRID_Get_Objects);
+            this.groupGRID.Controls.Add(this.label9);
+            this.groupGRID.Controls.Add(this.label19);
+            this.groupGRID.Controls.Add(this.textGRID_ID_High);
+            this.groupGRID.Controls.Add(this.butGRID_Load);
+            this.groupGRID.Controls.Add(this.label7);
+            this.groupGRID.Controls.Add(this.textGRID_ID_Low);
+            this.groupGRID.Controls.Add(this.labelGRID_actual_ID);
+            this.groupGRID.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.groupGRID.GroupImage = null;
+            this.groupGRID.GroupTitle = "GRID selection";
+            this.groupGRID.Name = "groupGRID";
+            this.groupGRID.PaintGroupBox = false;
+            this.groupGRID.RoundCorners = 10;
+            this.groupGRID.ShadowColor = System.Drawing.Color.DarkGray;
+            this.groupGRID.ShadowControl = false;
+            this.groupGRID.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupGRID, resources.GetString("groupGRID.ToolTip"));
+            // 
+            // label96
+            // 
+            resources.ApplyResources(this.label96, "label96");
+            this.label96.Name = "label96";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label96, resources.GetString("label96.ToolTip"));
+            // 
+            // checkGRID_Freeze
+            // 
+            resources.ApplyResources(this.checkGRID_Freeze, "checkGRID_Freeze");
+            this.checkGRID_Freeze.Name = "checkGRID_Freeze";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkGRID_Freeze, resources.GetString("checkGRID_Freeze.ToolTip"));
+            this.checkGRID_Freeze.UseVisualStyleBackColor = true;
+            // 
+            // comboGRID_Objects
+            // 
+            resources.ApplyResources(this.comboGRID_Objects, "comboGRID_Objects");
+            this.comboGRID_Objects.Name = "comboGRID_Objects";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboGRID_Objects, resources.GetString("comboGRID_Objects.ToolTip"));
+            this.comboGRID_Objects.SelectedIndexChanged += new System.EventHandler(this.comboGRID_Objects_SelectedIndexChanged);
+            // 
+            // comboGRID_Load_Policy
+            // 
+            resources.ApplyResources(this.comboGRID_Load_Policy, "comboGRID_Load_Policy");
+            this.comboGRID_Load_Policy.FormattingEnabled = true;
+            this.comboGRID_Load_Policy.Name = "comboGRID_Load_Policy";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboGRID_Load_Policy, resources.GetString("comboGRID_Load_Policy.ToolTip"));
+            // 
+            // label11
+            // 
+            resources.ApplyResources(this.label11, "label11");
+            this.label11.Name = "label11";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label11, resources.GetString("label11.ToolTip"));
+            // 
+            // butGRID_Get_Objects
+            // 
+            resources.ApplyResources(this.butGRID_Get_Objects, "butGRID_Get_Objects");
+            this.butGRID_Get_Objects.BackColor = System.Drawing.Color.Transparent;
+            this.butGRID_Get_Objects.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butGRID_Get_Objects.Name = "butGRID_Get_Objects";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butGRID_Get_Objects, resources.GetString("butGRID_Get_Objects.ToolTip"));
+            this.butGRID_Get_Objects.UseVisualStyleBackColor = false;
+            this.butGRID_Get_Objects.Click += new System.EventHandler(this.butINDEX_Get_Objects_Click);
+            // 
+            // label9
+            // 
+            resources.ApplyResources(this.label9, "label9");
+            this.label9.Name = "label9";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label9, resources.GetString("label9.ToolTip"));
+            // 
+            // label19
+            // 
+            resources.ApplyResources(this.label19, "label19");
+            this.label19.Name = "label19";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label19, resources.GetString("label19.ToolTip"));
+            // 
+            // textGRID_ID_High
+            // 
+            resources.ApplyResources(this.textGRID_ID_High, "textGRID_ID_High");
+            this.textGRID_ID_High.Name = "textGRID_ID_High";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textGRID_ID_High, resources.GetString("textGRID_ID_High.ToolTip"));
+            this.textGRID_ID_High.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_HEX_KeyPress);
+            this.textGRID_ID_High.Leave += new System.EventHandler(this.textByte_HEX_Leave);
+            // 
+            // butGRID_Load
+            // 
+            resources.ApplyResources(this.butGRID_Load, "butGRID_Load");
+            this.butGRID_Load.BackColor = System.Drawing.Color.Tomato;
+            this.butGRID_Load.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butGRID_Load.Name = "butGRID_Load";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butGRID_Load, resources.GetString("butGRID_Load.ToolTip"));
+            this.butGRID_Load.UseVisualStyleBackColor = false;
+            this.butGRID_Load.Click += new System.EventHandler(this.butGRID_Load_Click);
+            // 
+            // label7
+            // 
+            resources.ApplyResources(this.label7, "label7");
+            this.label7.Name = "label7";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label7, resources.GetString("label7.ToolTip"));
+            // 
+            // textGRID_ID_Low
+            // 
+            resources.ApplyResources(this.textGRID_ID_Low, "textGRID_ID_Low");
+            this.textGRID_ID_Low.Name = "textGRID_ID_Low";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textGRID_ID_Low, resources.GetString("textGRID_ID_Low.ToolTip"));
+            this.textGRID_ID_Low.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_HEX_KeyPress);
+            this.textGRID_ID_Low.Leave += new System.EventHandler(this.textByte_HEX_Leave);
+            // 
+            // tabOptions_DeratingSlots
+            // 
+            resources.ApplyResources(this.tabOptions_DeratingSlots, "tabOptions_DeratingSlots");
+            this.tabOptions_DeratingSlots.Controls.Add(this.groupDeratingSlot_Settings);
+            this.tabOptions_DeratingSlots.Controls.Add(this.label32);
+            this.tabOptions_DeratingSlots.Controls.Add(this.comboDeratingSlot_Sel);
+            this.tabOptions_DeratingSlots.Name = "tabOptions_DeratingSlots";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOptions_DeratingSlots, resources.GetString("tabOptions_DeratingSlots.ToolTip"));
+            this.tabOptions_DeratingSlots.UseVisualStyleBackColor = true;
+            // 
+            // groupDeratingSlot_Settings
+            // 
+            resources.ApplyResources(this.groupDeratingSlot_Settings, "groupDeratingSlot_Settings");
+            this.groupDeratingSlot_Settings.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.groupDeratingSlot_Settings.BackgroundGradientColor = System.Drawing.Color.Gainsboro;
+            this.groupDeratingSlot_Settings.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.groupDeratingSlot_Settings.BorderColor = System.Drawing.Color.Black;
+            this.groupDeratingSlot_Settings.BorderThickness = 1F;
+            this.groupDeratingSlot_Settings.Controls.Add(this.legendDeratingSlot_Graph);
+            this.groupDeratingSlot_Settings.Controls.Add(this.butDeratingSlot_Graph_Monitor);
+            this.groupDeratingSlot_Settings.Controls.Add(this.graphDeratingSlot);
+            this.groupDeratingSlot_Settings.Controls.Add(this.butDeratingSlot_Set);
+            this.groupDeratingSlot_Settings.Controls.Add(this.groupBox4);
+            this.groupDeratingSlot_Settings.Controls.Add(this.groupBox3);
+            this.groupDeratingSlot_Settings.Controls.Add(this.groupBox2);
+            this.groupDeratingSlot_Settings.Controls.Add(this.groupBox1);
+            this.groupDeratingSlot_Settings.Controls.Add(this.checkDeratingSlot_Enable);
+            this.groupDeratingSlot_Settings.Controls.Add(this.butDeratingSlot_Get);
+            this.groupDeratingSlot_Settings.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.groupDeratingSlot_Settings.GroupImage = null;
+            this.groupDeratingSlot_Settings.GroupTitle = "Slot settings";
+            this.groupDeratingSlot_Settings.Name = "groupDeratingSlot_Settings";
+            this.groupDeratingSlot_Settings.PaintGroupBox = false;
+            this.groupDeratingSlot_Settings.RoundCorners = 10;
+            this.groupDeratingSlot_Settings.ShadowColor = System.Drawing.Color.DarkGray;
+            this.groupDeratingSlot_Settings.ShadowControl = false;
+            this.groupDeratingSlot_Settings.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupDeratingSlot_Settings, resources.GetString("groupDeratingSlot_Settings.ToolTip"));
+            // 
+            // legendDeratingSlot_Graph
+            // 
+            resources.ApplyResources(this.legendDeratingSlot_Graph, "legendDeratingSlot_Graph");
+            this.legendDeratingSlot_Graph.CaptionFont = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.legendDeratingSlot_Graph.Name = "legendDeratingSlot_Graph";
+            this.toolTip_butGS_Refresh.SetToolTip(this.legendDeratingSlot_Graph, resources.GetString("legendDeratingSlot_Graph.ToolTip"));
+            // 
+            // butDeratingSlot_Graph_Monitor
+            // 
+            resources.ApplyResources(this.butDeratingSlot_Graph_Monitor, "butDeratingSlot_Graph_Monitor");
+            this.butDeratingSlot_Graph_Monitor.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDeratingSlot_Graph_Monitor.Name = "butDeratingSlot_Graph_Monitor";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDeratingSlot_Graph_Monitor, resources.GetString("butDeratingSlot_Graph_Monitor.ToolTip"));
+            this.butDeratingSlot_Graph_Monitor.UseVisualStyleBackColor = true;
+            this.butDeratingSlot_Graph_Monitor.Click += new System.EventHandler(this.butDeratingSlot_Graph_Monitor_Click);
+            // 
+            // graphDeratingSlot
+            // 
+            resources.ApplyResources(this.graphDeratingSlot, "graphDeratingSlot");
+            this.graphDeratingSlot.Name = "graphDeratingSlot";
+            this.toolTip_butGS_Refresh.SetToolTip(this.graphDeratingSlot, resources.GetString("graphDeratingSlot.ToolTip"));
+            this.graphDeratingSlot.XaxisMajorDivisionsForeColor = System.Drawing.SystemColors.ControlText;
+            this.graphDeratingSlot.XAxisVisible = true;
+            this.graphDeratingSlot.Xlabel = "";
+            this.graphDeratingSlot.YaxisMajorDivisionsForeColor = System.Drawing.SystemColors.ControlText;
+            this.graphDeratingSlot.YAxisVisible = true;
+            this.graphDeratingSlot.Ylabel = "";
+            // 
+            // butDeratingSlot_Set
+            // 
+            resources.ApplyResources(this.butDeratingSlot_Set, "butDeratingSlot_Set");
+            this.butDeratingSlot_Set.BackColor = System.Drawing.Color.Tomato;
+            this.butDeratingSlot_Set.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDeratingSlot_Set.Name = "butDeratingSlot_Set";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDeratingSlot_Set, resources.GetString("butDeratingSlot_Set.ToolTip"));
+            this.butDeratingSlot_Set.UseVisualStyleBackColor = false;
+            this.butDeratingSlot_Set.Click += new System.EventHandler(this.butDeratingSlot_Set_Click);
+            // 
+            // groupBox4
+            // 
+            resources.ApplyResources(this.groupBox4, "groupBox4");
+            this.groupBox4.Controls.Add(this.checkDeratingSlot_SaturateOnOstart);
+            this.groupBox4.Controls.Add(this.checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop);
+            this.groupBox4.Controls.Add(this.label72);
+            this.groupBox4.Controls.Add(this.textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop);
+            this.groupBox4.Controls.Add(this.checkDeratingSlot_Conf_RampEnable_Increase);
+            this.groupBox4.Controls.Add(this.checkDeratingSlot_Conf_RampEnable_Decrease);
+            this.groupBox4.Controls.Add(this.label37);
+            this.groupBox4.Controls.Add(this.textDeratingSlot_Conf_UI_Status_BitIndex);
+            this.groupBox4.Controls.Add(this.label38);
+            this.groupBox4.Controls.Add(this.textDeratingSlot_Conf_POW_Status_BitIndex);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox4, resources.GetString("groupBox4.ToolTip"));
+            // 
+            // checkDeratingSlot_SaturateOnOstart
+            // 
+            resources.ApplyResources(this.checkDeratingSlot_SaturateOnOstart, "checkDeratingSlot_SaturateOnOstart");
+            this.checkDeratingSlot_SaturateOnOstart.Name = "checkDeratingSlot_SaturateOnOstart";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDeratingSlot_SaturateOnOstart, resources.GetString("checkDeratingSlot_SaturateOnOstart.ToolTip"));
+            this.checkDeratingSlot_SaturateOnOstart.UseVisualStyleBackColor = true;
+            this.checkDeratingSlot_SaturateOnOstart.CheckedChanged += new System.EventHandler(this.checkDeratingSlot_SaturateOnOstart_CheckedChanged);
+            // 
+            // checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop
+            // 
+            resources.ApplyResources(this.checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop, "checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop");
+            this.checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop.Name = "checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop, resources.GetString("checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop.ToolTip"));
+            this.checkDeratingSlot_Conf_ReturnHysteresis_FromDeratingStop.UseVisualStyleBackColor = true;
+            // 
+            // label72
+            // 
+            resources.ApplyResources(this.label72, "label72");
+            this.label72.Name = "label72";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label72, resources.GetString("label72.ToolTip"));
+            // 
+            // textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop, "textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop");
+            this.textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop.Name = "textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop, resources.GetString("textDeratingSlot_Conf_Istart_Percent_ReturnHysteresis_FromDeratingStop.ToolTip"));
+            // 
+            // checkDeratingSlot_Conf_RampEnable_Increase
+            // 
+            resources.ApplyResources(this.checkDeratingSlot_Conf_RampEnable_Increase, "checkDeratingSlot_Conf_RampEnable_Increase");
+            this.checkDeratingSlot_Conf_RampEnable_Increase.Name = "checkDeratingSlot_Conf_RampEnable_Increase";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDeratingSlot_Conf_RampEnable_Increase, resources.GetString("checkDeratingSlot_Conf_RampEnable_Increase.ToolTip"));
+            this.checkDeratingSlot_Conf_RampEnable_Increase.UseVisualStyleBackColor = true;
+            // 
+            // checkDeratingSlot_Conf_RampEnable_Decrease
+            // 
+            resources.ApplyResources(this.checkDeratingSlot_Conf_RampEnable_Decrease, "checkDeratingSlot_Conf_RampEnable_Decrease");
+            this.checkDeratingSlot_Conf_RampEnable_Decrease.Name = "checkDeratingSlot_Conf_RampEnable_Decrease";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDeratingSlot_Conf_RampEnable_Decrease, resources.GetString("checkDeratingSlot_Conf_RampEnable_Decrease.ToolTip"));
+            this.checkDeratingSlot_Conf_RampEnable_Decrease.UseVisualStyleBackColor = true;
+            // 
+            // label37
+            // 
+            resources.ApplyResources(this.label37, "label37");
+            this.label37.Name = "label37";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label37, resources.GetString("label37.ToolTip"));
+            // 
+            // textDeratingSlot_Conf_UI_Status_BitIndex
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Conf_UI_Status_BitIndex, "textDeratingSlot_Conf_UI_Status_BitIndex");
+            this.textDeratingSlot_Conf_UI_Status_BitIndex.Name = "textDeratingSlot_Conf_UI_Status_BitIndex";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Conf_UI_Status_BitIndex, resources.GetString("textDeratingSlot_Conf_UI_Status_BitIndex.ToolTip"));
+            this.textDeratingSlot_Conf_UI_Status_BitIndex.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_KeyPress);
+            this.textDeratingSlot_Conf_UI_Status_BitIndex.Leave += new System.EventHandler(this.textByte_Leave);
+            // 
+            // label38
+            // 
+            resources.ApplyResources(this.label38, "label38");
+            this.label38.Name = "label38";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label38, resources.GetString("label38.ToolTip"));
+            // 
+            // textDeratingSlot_Conf_POW_Status_BitIndex
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Conf_POW_Status_BitIndex, "textDeratingSlot_Conf_POW_Status_BitIndex");
+            this.textDeratingSlot_Conf_POW_Status_BitIndex.Name = "textDeratingSlot_Conf_POW_Status_BitIndex";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Conf_POW_Status_BitIndex, resources.GetString("textDeratingSlot_Conf_POW_Status_BitIndex.ToolTip"));
+            // 
+            // groupBox3
+            // 
+            resources.ApplyResources(this.groupBox3, "groupBox3");
+            this.groupBox3.Controls.Add(this.label71);
+            this.groupBox3.Controls.Add(this.textDeratingSlot_Ostart);
+            this.groupBox3.Controls.Add(this.label36);
+            this.groupBox3.Controls.Add(this.textDeratingSlot_RampSlope);
+            this.groupBox3.Controls.Add(this.label34);
+            this.groupBox3.Controls.Add(this.textDeratingSlot_Ostop);
+            this.groupBox3.Controls.Add(this.label33);
+            this.groupBox3.Controls.Add(this.textDeratingSlot_Istop);
+            this.groupBox3.Controls.Add(this.label35);
+            this.groupBox3.Controls.Add(this.textDeratingSlot_Istart);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox3, resources.GetString("groupBox3.ToolTip"));
+            // 
+            // label71
+            // 
+            resources.ApplyResources(this.label71, "label71");
+            this.label71.Name = "label71";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label71, resources.GetString("label71.ToolTip"));
+            // 
+            // textDeratingSlot_Ostart
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Ostart, "textDeratingSlot_Ostart");
+            this.textDeratingSlot_Ostart.Name = "textDeratingSlot_Ostart";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Ostart, resources.GetString("textDeratingSlot_Ostart.ToolTip"));
+            this.textDeratingSlot_Ostart.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textDeratingSlot_Ostart.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label36
+            // 
+            resources.ApplyResources(this.label36, "label36");
+            this.label36.Name = "label36";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label36, resources.GetString("label36.ToolTip"));
+            // 
+            // textDeratingSlot_RampSlope
+            // 
+            resources.ApplyResources(this.textDeratingSlot_RampSlope, "textDeratingSlot_RampSlope");
+            this.textDeratingSlot_RampSlope.Name = "textDeratingSlot_RampSlope";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_RampSlope, resources.GetString("textDeratingSlot_RampSlope.ToolTip"));
+            this.textDeratingSlot_RampSlope.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textDeratingSlot_RampSlope.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label34
+            // 
+            resources.ApplyResources(this.label34, "label34");
+            this.label34.Name = "label34";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label34, resources.GetString("label34.ToolTip"));
+            // 
+            // textDeratingSlot_Ostop
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Ostop, "textDeratingSlot_Ostop");
+            this.textDeratingSlot_Ostop.Name = "textDeratingSlot_Ostop";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Ostop, resources.GetString("textDeratingSlot_Ostop.ToolTip"));
+            this.textDeratingSlot_Ostop.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textDeratingSlot_Ostop.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label33
+            // 
+            resources.ApplyResources(this.label33, "label33");
+            this.label33.Name = "label33";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label33, resources.GetString("label33.ToolTip"));
+            // 
+            // textDeratingSlot_Istop
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Istop, "textDeratingSlot_Istop");
+            this.textDeratingSlot_Istop.Name = "textDeratingSlot_Istop";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Istop, resources.GetString("textDeratingSlot_Istop.ToolTip"));
+            this.textDeratingSlot_Istop.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textDeratingSlot_Istop.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label35
+            // 
+            resources.ApplyResources(this.label35, "label35");
+            this.label35.Name = "label35";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label35, resources.GetString("label35.ToolTip"));
+            // 
+            // textDeratingSlot_Istart
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Istart, "textDeratingSlot_Istart");
+            this.textDeratingSlot_Istart.Name = "textDeratingSlot_Istart";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Istart, resources.GetString("textDeratingSlot_Istart.ToolTip"));
+            this.textDeratingSlot_Istart.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textDeratingSlot_Istart.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // groupBox2
+            // 
+            resources.ApplyResources(this.groupBox2, "groupBox2");
+            this.groupBox2.Controls.Add(this.textDeratingSlot_OutputId_Label);
+            this.groupBox2.Controls.Add(this.label29);
+            this.groupBox2.Controls.Add(this.textDeratingSlot_OutputId_DeviceId);
+            this.groupBox2.Controls.Add(this.label30);
+            this.groupBox2.Controls.Add(this.comboDeratingSlot_OutputId_DataType);
+            this.groupBox2.Controls.Add(this.label31);
+            this.groupBox2.Controls.Add(this.textDeratingSlot_OutputId_Index);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox2, resources.GetString("groupBox2.ToolTip"));
+            // 
+            // textDeratingSlot_OutputId_Label
+            // 
+            resources.ApplyResources(this.textDeratingSlot_OutputId_Label, "textDeratingSlot_OutputId_Label");
+            this.textDeratingSlot_OutputId_Label.Name = "textDeratingSlot_OutputId_Label";
+            this.textDeratingSlot_OutputId_Label.ReadOnly = true;
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_OutputId_Label, resources.GetString("textDeratingSlot_OutputId_Label.ToolTip"));
+            // 
+            // label29
+            // 
+            resources.ApplyResources(this.label29, "label29");
+            this.label29.Name = "label29";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label29, resources.GetString("label29.ToolTip"));
+            // 
+            // textDeratingSlot_OutputId_DeviceId
+            // 
+            resources.ApplyResources(this.textDeratingSlot_OutputId_DeviceId, "textDeratingSlot_OutputId_DeviceId");
+            this.textDeratingSlot_OutputId_DeviceId.Name = "textDeratingSlot_OutputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_OutputId_DeviceId, resources.GetString("textDeratingSlot_OutputId_DeviceId.ToolTip"));
+            // 
+            // label30
+            // 
+            resources.ApplyResources(this.label30, "label30");
+            this.label30.Name = "label30";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label30, resources.GetString("label30.ToolTip"));
+            // 
+            // comboDeratingSlot_OutputId_DataType
+            // 
+            resources.ApplyResources(this.comboDeratingSlot_OutputId_DataType, "comboDeratingSlot_OutputId_DataType");
+            this.comboDeratingSlot_OutputId_DataType.FormattingEnabled = true;
+            this.comboDeratingSlot_OutputId_DataType.Name = "comboDeratingSlot_OutputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDeratingSlot_OutputId_DataType, resources.GetString("comboDeratingSlot_OutputId_DataType.ToolTip"));
+            // 
+            // label31
+            // 
+            resources.ApplyResources(this.label31, "label31");
+            this.label31.Name = "label31";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label31, resources.GetString("label31.ToolTip"));
+            // 
+            // textDeratingSlot_OutputId_Index
+            // 
+            resources.ApplyResources(this.textDeratingSlot_OutputId_Index, "textDeratingSlot_OutputId_Index");
+            this.textDeratingSlot_OutputId_Index.Name = "textDeratingSlot_OutputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_OutputId_Index, resources.GetString("textDeratingSlot_OutputId_Index.ToolTip"));
+            this.textDeratingSlot_OutputId_Index.TextChanged += new System.EventHandler(this.textDeratingSlot_OutputId_Index_TextChanged);
+            // 
+            // groupBox1
+            // 
+            resources.ApplyResources(this.groupBox1, "groupBox1");
+            this.groupBox1.Controls.Add(this.butDeratingSlot_Set_InputOffset);
+            this.groupBox1.Controls.Add(this.textDeratingSlot_InputId_Label);
+            this.groupBox1.Controls.Add(this.label68);
+            this.groupBox1.Controls.Add(this.label27);
+            this.groupBox1.Controls.Add(this.textDeratingSlot_Ioffset);
+            this.groupBox1.Controls.Add(this.textDeratingSlot_InputId_DeviceId);
+            this.groupBox1.Controls.Add(this.label26);
+            this.groupBox1.Controls.Add(this.comboDeratingSlot_InputId_DataType);
+            this.groupBox1.Controls.Add(this.label24);
+            this.groupBox1.Controls.Add(this.textDeratingSlot_InputId_Index);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox1, resources.GetString("groupBox1.ToolTip"));
+            // 
+            // butDeratingSlot_Set_InputOffset
+            // 
+            resources.ApplyResources(this.butDeratingSlot_Set_InputOffset, "butDeratingSlot_Set_InputOffset");
+            this.butDeratingSlot_Set_InputOffset.BackColor = System.Drawing.Color.Tomato;
+            this.butDeratingSlot_Set_InputOffset.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDeratingSlot_Set_InputOffset.Name = "butDeratingSlot_Set_InputOffset";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDeratingSlot_Set_InputOffset, resources.GetString("butDeratingSlot_Set_InputOffset.ToolTip"));
+            this.butDeratingSlot_Set_InputOffset.UseVisualStyleBackColor = false;
+            this.butDeratingSlot_Set_InputOffset.Click += new System.EventHandler(this.butDeratingSlot_Set_InputOffset_Click);
+            // 
+            // textDeratingSlot_InputId_Label
+            // 
+            resources.ApplyResources(this.textDeratingSlot_InputId_Label, "textDeratingSlot_InputId_Label");
+            this.textDeratingSlot_InputId_Label.Name = "textDeratingSlot_InputId_Label";
+            this.textDeratingSlot_InputId_Label.ReadOnly = true;
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_InputId_Label, resources.GetString("textDeratingSlot_InputId_Label.ToolTip"));
+            // 
+            // label68
+            // 
+            resources.ApplyResources(this.label68, "label68");
+            this.label68.Name = "label68";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label68, resources.GetString("label68.ToolTip"));
+            // 
+            // label27
+            // 
+            resources.ApplyResources(this.label27, "label27");
+            this.label27.Name = "label27";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label27, resources.GetString("label27.ToolTip"));
+            // 
+            // textDeratingSlot_Ioffset
+            // 
+            resources.ApplyResources(this.textDeratingSlot_Ioffset, "textDeratingSlot_Ioffset");
+            this.textDeratingSlot_Ioffset.Name = "textDeratingSlot_Ioffset";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_Ioffset, resources.GetString("textDeratingSlot_Ioffset.ToolTip"));
+            this.textDeratingSlot_Ioffset.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textDeratingSlot_Ioffset.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // textDeratingSlot_InputId_DeviceId
+            // 
+            resources.ApplyResources(this.textDeratingSlot_InputId_DeviceId, "textDeratingSlot_InputId_DeviceId");
+            this.textDeratingSlot_InputId_DeviceId.Name = "textDeratingSlot_InputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_InputId_DeviceId, resources.GetString("textDeratingSlot_InputId_DeviceId.ToolTip"));
+            this.textDeratingSlot_InputId_DeviceId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_KeyPress);
+            this.textDeratingSlot_InputId_DeviceId.Leave += new System.EventHandler(this.textByte_Leave);
+            // 
+            // label26
+            // 
+            resources.ApplyResources(this.label26, "label26");
+            this.label26.Name = "label26";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label26, resources.GetString("label26.ToolTip"));
+            // 
+            // comboDeratingSlot_InputId_DataType
+            // 
+            resources.ApplyResources(this.comboDeratingSlot_InputId_DataType, "comboDeratingSlot_InputId_DataType");
+            this.comboDeratingSlot_InputId_DataType.FormattingEnabled = true;
+            this.comboDeratingSlot_InputId_DataType.Name = "comboDeratingSlot_InputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDeratingSlot_InputId_DataType, resources.GetString("comboDeratingSlot_InputId_DataType.ToolTip"));
+            // 
+            // label24
+            // 
+            resources.ApplyResources(this.label24, "label24");
+            this.label24.Name = "label24";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label24, resources.GetString("label24.ToolTip"));
+            // 
+            // textDeratingSlot_InputId_Index
+            // 
+            resources.ApplyResources(this.textDeratingSlot_InputId_Index, "textDeratingSlot_InputId_Index");
+            this.textDeratingSlot_InputId_Index.Name = "textDeratingSlot_InputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDeratingSlot_InputId_Index, resources.GetString("textDeratingSlot_InputId_Index.ToolTip"));
+            this.textDeratingSlot_InputId_Index.TextChanged += new System.EventHandler(this.textDeratingSlot_InputId_Index_TextChanged);
+            this.textDeratingSlot_InputId_Index.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textUInt16_KeyPress);
+            this.textDeratingSlot_InputId_Index.Leave += new System.EventHandler(this.textUInt16_Leave);
+            // 
+            // checkDeratingSlot_Enable
+            // 
+            resources.ApplyResources(this.checkDeratingSlot_Enable, "checkDeratingSlot_Enable");
+            this.checkDeratingSlot_Enable.Name = "checkDeratingSlot_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDeratingSlot_Enable, resources.GetString("checkDeratingSlot_Enable.ToolTip"));
+            this.checkDeratingSlot_Enable.UseVisualStyleBackColor = true;
+            // 
+            // butDeratingSlot_Get
+            // 
+            resources.ApplyResources(this.butDeratingSlot_Get, "butDeratingSlot_Get");
+            this.butDeratingSlot_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDeratingSlot_Get.Name = "butDeratingSlot_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDeratingSlot_Get, resources.GetString("butDeratingSlot_Get.ToolTip"));
+            this.butDeratingSlot_Get.UseVisualStyleBackColor = true;
+            this.butDeratingSlot_Get.Click += new System.EventHandler(this.butDeratingSlot_Get_Click);
+            // 
+            // label32
+            // 
+            resources.ApplyResources(this.label32, "label32");
+            this.label32.Name = "label32";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label32, resources.GetString("label32.ToolTip"));
+            // 
+            // comboDeratingSlot_Sel
+            // 
+            resources.ApplyResources(this.comboDeratingSlot_Sel, "comboDeratingSlot_Sel");
+            this.comboDeratingSlot_Sel.FormattingEnabled = true;
+            this.comboDeratingSlot_Sel.Name = "comboDeratingSlot_Sel";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDeratingSlot_Sel, resources.GetString("comboDeratingSlot_Sel.ToolTip"));
+            this.comboDeratingSlot_Sel.SelectedIndexChanged += new System.EventHandler(this.comboDeratingSlot_Sel_SelectedIndexChanged);
+            // 
+            // tabOptions_ThermalProtectionSlots
+            // 
+            resources.ApplyResources(this.tabOptions_ThermalProtectionSlots, "tabOptions_ThermalProtectionSlots");
+            this.tabOptions_ThermalProtectionSlots.Controls.Add(this.label51);
+            this.tabOptions_ThermalProtectionSlots.Controls.Add(this.comboThermalProtectionSlot_Sel);
+            this.tabOptions_ThermalProtectionSlots.Controls.Add(this.grouper2);
+            this.tabOptions_ThermalProtectionSlots.Name = "tabOptions_ThermalProtectionSlots";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOptions_ThermalProtectionSlots, resources.GetString("tabOptions_ThermalProtectionSlots.ToolTip"));
+            this.tabOptions_ThermalProtectionSlots.UseVisualStyleBackColor = true;
+            // 
+            // label51
+            // 
+            resources.ApplyResources(this.label51, "label51");
+            this.label51.Name = "label51";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label51, resources.GetString("label51.ToolTip"));
+            // 
+            // comboThermalProtectionSlot_Sel
+            // 
+            resources.ApplyResources(this.comboThermalProtectionSlot_Sel, "comboThermalProtectionSlot_Sel");
+            this.comboThermalProtectionSlot_Sel.FormattingEnabled = true;
+            this.comboThermalProtectionSlot_Sel.Name = "comboThermalProtectionSlot_Sel";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboThermalProtectionSlot_Sel, resources.GetString("comboThermalProtectionSlot_Sel.ToolTip"));
+            this.comboThermalProtectionSlot_Sel.SelectedIndexChanged += new System.EventHandler(this.comboThermalProtectionSlot_Sel_SelectedIndexChanged);
+            // 
+            // grouper2
+            // 
+            resources.ApplyResources(this.grouper2, "grouper2");
+            this.grouper2.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.grouper2.BackgroundGradientColor = System.Drawing.Color.Gainsboro;
+            this.grouper2.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.grouper2.BorderColor = System.Drawing.Color.Black;
+            this.grouper2.BorderThickness = 1F;
+            this.grouper2.Controls.Add(this.checkThermalProtectionSlot_UTH_Enable);
+            this.grouper2.Controls.Add(this.butThermalProtectionSlot_Set);
+            this.grouper2.Controls.Add(this.groupBox6);
+            this.grouper2.Controls.Add(this.groupBox8);
+            this.grouper2.Controls.Add(this.checkThermalProtectionSlot_OTH_Enable);
+            this.grouper2.Controls.Add(this.butThermalProtectionSlot_Get);
+            this.grouper2.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.grouper2.GroupImage = null;
+            this.grouper2.GroupTitle = "Slot settings";
+            this.grouper2.Name = "grouper2";
+            this.grouper2.PaintGroupBox = false;
+            this.grouper2.RoundCorners = 10;
+            this.grouper2.ShadowColor = System.Drawing.Color.DarkGray;
+            this.grouper2.ShadowControl = false;
+            this.grouper2.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.grouper2, resources.GetString("grouper2.ToolTip"));
+            // 
+            // checkThermalProtectionSlot_UTH_Enable
+            // 
+            resources.ApplyResources(this.checkThermalProtectionSlot_UTH_Enable, "checkThermalProtectionSlot_UTH_Enable");
+            this.checkThermalProtectionSlot_UTH_Enable.Name = "checkThermalProtectionSlot_UTH_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkThermalProtectionSlot_UTH_Enable, resources.GetString("checkThermalProtectionSlot_UTH_Enable.ToolTip"));
+            this.checkThermalProtectionSlot_UTH_Enable.UseVisualStyleBackColor = true;
+            // 
+            // butThermalProtectionSlot_Set
+            // 
+            resources.ApplyResources(this.butThermalProtectionSlot_Set, "butThermalProtectionSlot_Set");
+            this.butThermalProtectionSlot_Set.BackColor = System.Drawing.Color.Tomato;
+            this.butThermalProtectionSlot_Set.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butThermalProtectionSlot_Set.Name = "butThermalProtectionSlot_Set";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butThermalProtectionSlot_Set, resources.GetString("butThermalProtectionSlot_Set.ToolTip"));
+            this.butThermalProtectionSlot_Set.UseVisualStyleBackColor = false;
+            this.butThermalProtectionSlot_Set.Click += new System.EventHandler(this.butThermalProtectionSlot_Set_Click);
+            // 
+            // groupBox6
+            // 
+            resources.ApplyResources(this.groupBox6, "groupBox6");
+            this.groupBox6.Controls.Add(this.label41);
+            this.groupBox6.Controls.Add(this.textThermalProtectionSlot_UTH_RestoreHysteresis);
+            this.groupBox6.Controls.Add(this.label42);
+            this.groupBox6.Controls.Add(this.textThermalProtectionSlot_UTH);
+            this.groupBox6.Controls.Add(this.label43);
+            this.groupBox6.Controls.Add(this.textThermalProtectionSlot_OTH_RestoreHysteresis);
+            this.groupBox6.Controls.Add(this.label44);
+            this.groupBox6.Controls.Add(this.textThermalProtectionSlot_OTH);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox6, resources.GetString("groupBox6.ToolTip"));
+            // 
+            // label41
+            // 
+            resources.ApplyResources(this.label41, "label41");
+            this.label41.Name = "label41";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label41, resources.GetString("label41.ToolTip"));
+            // 
+            // textThermalProtectionSlot_UTH_RestoreHysteresis
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_UTH_RestoreHysteresis, "textThermalProtectionSlot_UTH_RestoreHysteresis");
+            this.textThermalProtectionSlot_UTH_RestoreHysteresis.Name = "textThermalProtectionSlot_UTH_RestoreHysteresis";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_UTH_RestoreHysteresis, resources.GetString("textThermalProtectionSlot_UTH_RestoreHysteresis.ToolTip"));
+            this.textThermalProtectionSlot_UTH_RestoreHysteresis.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textThermalProtectionSlot_UTH_RestoreHysteresis.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label42
+            // 
+            resources.ApplyResources(this.label42, "label42");
+            this.label42.Name = "label42";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label42, resources.GetString("label42.ToolTip"));
+            // 
+            // textThermalProtectionSlot_UTH
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_UTH, "textThermalProtectionSlot_UTH");
+            this.textThermalProtectionSlot_UTH.Name = "textThermalProtectionSlot_UTH";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_UTH, resources.GetString("textThermalProtectionSlot_UTH.ToolTip"));
+            this.textThermalProtectionSlot_UTH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textThermalProtectionSlot_UTH.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label43
+            // 
+            resources.ApplyResources(this.label43, "label43");
+            this.label43.Name = "label43";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label43, resources.GetString("label43.ToolTip"));
+            // 
+            // textThermalProtectionSlot_OTH_RestoreHysteresis
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_OTH_RestoreHysteresis, "textThermalProtectionSlot_OTH_RestoreHysteresis");
+            this.textThermalProtectionSlot_OTH_RestoreHysteresis.Name = "textThermalProtectionSlot_OTH_RestoreHysteresis";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_OTH_RestoreHysteresis, resources.GetString("textThermalProtectionSlot_OTH_RestoreHysteresis.ToolTip"));
+            this.textThermalProtectionSlot_OTH_RestoreHysteresis.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textThermalProtectionSlot_OTH_RestoreHysteresis.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label44
+            // 
+            resources.ApplyResources(this.label44, "label44");
+            this.label44.Name = "label44";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label44, resources.GetString("label44.ToolTip"));
+            // 
+            // textThermalProtectionSlot_OTH
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_OTH, "textThermalProtectionSlot_OTH");
+            this.textThermalProtectionSlot_OTH.Name = "textThermalProtectionSlot_OTH";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_OTH, resources.GetString("textThermalProtectionSlot_OTH.ToolTip"));
+            this.textThermalProtectionSlot_OTH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textThermalProtectionSlot_OTH.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // groupBox8
+            // 
+            resources.ApplyResources(this.groupBox8, "groupBox8");
+            this.groupBox8.Controls.Add(this.textThermalProtectionSlot_InputId_Label);
+            this.groupBox8.Controls.Add(this.label69);
+            this.groupBox8.Controls.Add(this.textThermalProtectionSlot_Ioffset);
+            this.groupBox8.Controls.Add(this.label48);
+            this.groupBox8.Controls.Add(this.textThermalProtectionSlot_InputId_DeviceId);
+            this.groupBox8.Controls.Add(this.label49);
+            this.groupBox8.Controls.Add(this.comboThermalProtectionSlot_InputId_DataType);
+            this.groupBox8.Controls.Add(this.label50);
+            this.groupBox8.Controls.Add(this.textThermalProtectionSlot_InputId_Index);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox8, resources.GetString("groupBox8.ToolTip"));
+            // 
+            // textThermalProtectionSlot_InputId_Label
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_InputId_Label, "textThermalProtectionSlot_InputId_Label");
+            this.textThermalProtectionSlot_InputId_Label.Name = "textThermalProtectionSlot_InputId_Label";
+            this.textThermalProtectionSlot_InputId_Label.ReadOnly = true;
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_InputId_Label, resources.GetString("textThermalProtectionSlot_InputId_Label.ToolTip"));
+            // 
+            // label69
+            // 
+            resources.ApplyResources(this.label69, "label69");
+            this.label69.Name = "label69";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label69, resources.GetString("label69.ToolTip"));
+            // 
+            // textThermalProtectionSlot_Ioffset
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_Ioffset, "textThermalProtectionSlot_Ioffset");
+            this.textThermalProtectionSlot_Ioffset.Name = "textThermalProtectionSlot_Ioffset";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_Ioffset, resources.GetString("textThermalProtectionSlot_Ioffset.ToolTip"));
+            this.textThermalProtectionSlot_Ioffset.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textThermalProtectionSlot_Ioffset.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label48
+            // 
+            resources.ApplyResources(this.label48, "label48");
+            this.label48.Name = "label48";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label48, resources.GetString("label48.ToolTip"));
+            // 
+            // textThermalProtectionSlot_InputId_DeviceId
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_InputId_DeviceId, "textThermalProtectionSlot_InputId_DeviceId");
+            this.textThermalProtectionSlot_InputId_DeviceId.Name = "textThermalProtectionSlot_InputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_InputId_DeviceId, resources.GetString("textThermalProtectionSlot_InputId_DeviceId.ToolTip"));
+            this.textThermalProtectionSlot_InputId_DeviceId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textByte_KeyPress);
+            this.textThermalProtectionSlot_InputId_DeviceId.Leave += new System.EventHandler(this.textByte_Leave);
+            // 
+            // label49
+            // 
+            resources.ApplyResources(this.label49, "label49");
+            this.label49.Name = "label49";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label49, resources.GetString("label49.ToolTip"));
+            // 
+            // comboThermalProtectionSlot_InputId_DataType
+            // 
+            resources.ApplyResources(this.comboThermalProtectionSlot_InputId_DataType, "comboThermalProtectionSlot_InputId_DataType");
+            this.comboThermalProtectionSlot_InputId_DataType.FormattingEnabled = true;
+            this.comboThermalProtectionSlot_InputId_DataType.Name = "comboThermalProtectionSlot_InputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboThermalProtectionSlot_InputId_DataType, resources.GetString("comboThermalProtectionSlot_InputId_DataType.ToolTip"));
+            // 
+            // label50
+            // 
+            resources.ApplyResources(this.label50, "label50");
+            this.label50.Name = "label50";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label50, resources.GetString("label50.ToolTip"));
+            // 
+            // textThermalProtectionSlot_InputId_Index
+            // 
+            resources.ApplyResources(this.textThermalProtectionSlot_InputId_Index, "textThermalProtectionSlot_InputId_Index");
+            this.textThermalProtectionSlot_InputId_Index.Name = "textThermalProtectionSlot_InputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textThermalProtectionSlot_InputId_Index, resources.GetString("textThermalProtectionSlot_InputId_Index.ToolTip"));
+            this.textThermalProtectionSlot_InputId_Index.TextChanged += new System.EventHandler(this.textThermalProtectionSlot_InputId_Index_TextChanged);
+            this.textThermalProtectionSlot_InputId_Index.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textUInt16_KeyPress);
+            this.textThermalProtectionSlot_InputId_Index.Leave += new System.EventHandler(this.textUInt16_Leave);
+            // 
+            // checkThermalProtectionSlot_OTH_Enable
+            // 
+            resources.ApplyResources(this.checkThermalProtectionSlot_OTH_Enable, "checkThermalProtectionSlot_OTH_Enable");
+            this.checkThermalProtectionSlot_OTH_Enable.Name = "checkThermalProtectionSlot_OTH_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkThermalProtectionSlot_OTH_Enable, resources.GetString("checkThermalProtectionSlot_OTH_Enable.ToolTip"));
+            this.checkThermalProtectionSlot_OTH_Enable.UseVisualStyleBackColor = true;
+            // 
+            // butThermalProtectionSlot_Get
+            // 
+            resources.ApplyResources(this.butThermalProtectionSlot_Get, "butThermalProtectionSlot_Get");
+            this.butThermalProtectionSlot_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butThermalProtectionSlot_Get.Name = "butThermalProtectionSlot_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butThermalProtectionSlot_Get, resources.GetString("butThermalProtectionSlot_Get.ToolTip"));
+            this.butThermalProtectionSlot_Get.UseVisualStyleBackColor = true;
+            this.butThermalProtectionSlot_Get.Click += new System.EventHandler(this.butThermalProtectionSlot_Get_Click);
+            // 
+            // tabOption_FanSlots
+            // 
+            resources.ApplyResources(this.tabOption_FanSlots, "tabOption_FanSlots");
+            this.tabOption_FanSlots.Controls.Add(this.label59);
+            this.tabOption_FanSlots.Controls.Add(this.comboFanSlot_Sel);
+            this.tabOption_FanSlots.Controls.Add(this.grouper3);
+            this.tabOption_FanSlots.Name = "tabOption_FanSlots";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOption_FanSlots, resources.GetString("tabOption_FanSlots.ToolTip"));
+            this.tabOption_FanSlots.UseVisualStyleBackColor = true;
+            // 
+            // label59
+            // 
+            resources.ApplyResources(this.label59, "label59");
+            this.label59.Name = "label59";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label59, resources.GetString("label59.ToolTip"));
+            // 
+            // comboFanSlot_Sel
+            // 
+            resources.ApplyResources(this.comboFanSlot_Sel, "comboFanSlot_Sel");
+            this.comboFanSlot_Sel.FormattingEnabled = true;
+            this.comboFanSlot_Sel.Name = "comboFanSlot_Sel";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboFanSlot_Sel, resources.GetString("comboFanSlot_Sel.ToolTip"));
+            this.comboFanSlot_Sel.SelectedIndexChanged += new System.EventHandler(this.comboFanSlot_Sel_SelectedIndexChanged);
+            // 
+            // grouper3
+            // 
+            resources.ApplyResources(this.grouper3, "grouper3");
+            this.grouper3.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.grouper3.BackgroundGradientColor = System.Drawing.Color.Gainsboro;
+            this.grouper3.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.grouper3.BorderColor = System.Drawing.Color.Black;
+            this.grouper3.BorderThickness = 1F;
+            this.grouper3.Controls.Add(this.groupBox11);
+            this.grouper3.Controls.Add(this.butFanSlot_Set);
+            this.grouper3.Controls.Add(this.groupBox7);
+            this.grouper3.Controls.Add(this.groupBox9);
+            this.grouper3.Controls.Add(this.groupBox10);
+            this.grouper3.Controls.Add(this.checkFanSlot_Enable);
+            this.grouper3.Controls.Add(this.butFanSlot_Get);
+            this.grouper3.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.grouper3.GroupImage = null;
+            this.grouper3.GroupTitle = "Slot settings";
+            this.grouper3.Name = "grouper3";
+            this.grouper3.PaintGroupBox = false;
+            this.grouper3.RoundCorners = 10;
+            this.grouper3.ShadowColor = System.Drawing.Color.DarkGray;
+            this.grouper3.ShadowControl = false;
+            this.grouper3.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.grouper3, resources.GetString("grouper3.ToolTip"));
+            // 
+            // groupBox11
+            // 
+            resources.ApplyResources(this.groupBox11, "groupBox11");
+            this.groupBox11.Controls.Add(this.label45);
+            this.groupBox11.Controls.Add(this.textFanSlot_OnwerId_DeviceId);
+            this.groupBox11.Controls.Add(this.label60);
+            this.groupBox11.Controls.Add(this.comboFanSlot_OnwerId_DataType);
+            this.groupBox11.Controls.Add(this.label61);
+            this.groupBox11.Controls.Add(this.textFanSlot_OnwerId_Index);
+            this.groupBox11.Name = "groupBox11";
+            this.groupBox11.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox11, resources.GetString("groupBox11.ToolTip"));
+            // 
+            // label45
+            // 
+            resources.ApplyResources(this.label45, "label45");
+            this.label45.Name = "label45";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label45, resources.GetString("label45.ToolTip"));
+            // 
+            // textFanSlot_OnwerId_DeviceId
+            // 
+            resources.ApplyResources(this.textFanSlot_OnwerId_DeviceId, "textFanSlot_OnwerId_DeviceId");
+            this.textFanSlot_OnwerId_DeviceId.Name = "textFanSlot_OnwerId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_OnwerId_DeviceId, resources.GetString("textFanSlot_OnwerId_DeviceId.ToolTip"));
+            // 
+            // label60
+            // 
+            resources.ApplyResources(this.label60, "label60");
+            this.label60.Name = "label60";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label60, resources.GetString("label60.ToolTip"));
+            // 
+            // comboFanSlot_OnwerId_DataType
+            // 
+            resources.ApplyResources(this.comboFanSlot_OnwerId_DataType, "comboFanSlot_OnwerId_DataType");
+            this.comboFanSlot_OnwerId_DataType.FormattingEnabled = true;
+            this.comboFanSlot_OnwerId_DataType.Name = "comboFanSlot_OnwerId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboFanSlot_OnwerId_DataType, resources.GetString("comboFanSlot_OnwerId_DataType.ToolTip"));
+            // 
+            // label61
+            // 
+            resources.ApplyResources(this.label61, "label61");
+            this.label61.Name = "label61";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label61, resources.GetString("label61.ToolTip"));
+            // 
+            // textFanSlot_OnwerId_Index
+            // 
+            resources.ApplyResources(this.textFanSlot_OnwerId_Index, "textFanSlot_OnwerId_Index");
+            this.textFanSlot_OnwerId_Index.Name = "textFanSlot_OnwerId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_OnwerId_Index, resources.GetString("textFanSlot_OnwerId_Index.ToolTip"));
+            // 
+            // butFanSlot_Set
+            // 
+            resources.ApplyResources(this.butFanSlot_Set, "butFanSlot_Set");
+            this.butFanSlot_Set.BackColor = System.Drawing.Color.Tomato;
+            this.butFanSlot_Set.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butFanSlot_Set.Name = "butFanSlot_Set";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butFanSlot_Set, resources.GetString("butFanSlot_Set.ToolTip"));
+            this.butFanSlot_Set.UseVisualStyleBackColor = false;
+            this.butFanSlot_Set.Click += new System.EventHandler(this.butFanSlot_Set_Click);
+            // 
+            // groupBox7
+            // 
+            resources.ApplyResources(this.groupBox7, "groupBox7");
+            this.groupBox7.Controls.Add(this.label73);
+            this.groupBox7.Controls.Add(this.textFanSlot_IHysteresis);
+            this.groupBox7.Controls.Add(this.label46);
+            this.groupBox7.Controls.Add(this.textFanSlot_SFault);
+            this.groupBox7.Controls.Add(this.label47);
+            this.groupBox7.Controls.Add(this.textFanSlot_IMax);
+            this.groupBox7.Controls.Add(this.label52);
+            this.groupBox7.Controls.Add(this.textFanSlot_IMin);
+            this.groupBox7.Name = "groupBox7";
+            this.groupBox7.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox7, resources.GetString("groupBox7.ToolTip"));
+            // 
+            // label73
+            // 
+            resources.ApplyResources(this.label73, "label73");
+            this.label73.Name = "label73";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label73, resources.GetString("label73.ToolTip"));
+            // 
+            // textFanSlot_IHysteresis
+            // 
+            resources.ApplyResources(this.textFanSlot_IHysteresis, "textFanSlot_IHysteresis");
+            this.textFanSlot_IHysteresis.Name = "textFanSlot_IHysteresis";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_IHysteresis, resources.GetString("textFanSlot_IHysteresis.ToolTip"));
+            // 
+            // label46
+            // 
+            resources.ApplyResources(this.label46, "label46");
+            this.label46.Name = "label46";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label46, resources.GetString("label46.ToolTip"));
+            // 
+            // textFanSlot_SFault
+            // 
+            resources.ApplyResources(this.textFanSlot_SFault, "textFanSlot_SFault");
+            this.textFanSlot_SFault.Name = "textFanSlot_SFault";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_SFault, resources.GetString("textFanSlot_SFault.ToolTip"));
+            // 
+            // label47
+            // 
+            resources.ApplyResources(this.label47, "label47");
+            this.label47.Name = "label47";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label47, resources.GetString("label47.ToolTip"));
+            // 
+            // textFanSlot_IMax
+            // 
+            resources.ApplyResources(this.textFanSlot_IMax, "textFanSlot_IMax");
+            this.textFanSlot_IMax.Name = "textFanSlot_IMax";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_IMax, resources.GetString("textFanSlot_IMax.ToolTip"));
+            // 
+            // label52
+            // 
+            resources.ApplyResources(this.label52, "label52");
+            this.label52.Name = "label52";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label52, resources.GetString("label52.ToolTip"));
+            // 
+            // textFanSlot_IMin
+            // 
+            resources.ApplyResources(this.textFanSlot_IMin, "textFanSlot_IMin");
+            this.textFanSlot_IMin.Name = "textFanSlot_IMin";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_IMin, resources.GetString("textFanSlot_IMin.ToolTip"));
+            // 
+            // groupBox9
+            // 
+            resources.ApplyResources(this.groupBox9, "groupBox9");
+            this.groupBox9.Controls.Add(this.label53);
+            this.groupBox9.Controls.Add(this.textFanSlot_OutputId_DeviceId);
+            this.groupBox9.Controls.Add(this.label54);
+            this.groupBox9.Controls.Add(this.comboFanSlot_OutputId_DataType);
+            this.groupBox9.Controls.Add(this.label55);
+            this.groupBox9.Controls.Add(this.textFanSlot_OutputId_Index);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox9, resources.GetString("groupBox9.ToolTip"));
+            // 
+            // label53
+            // 
+            resources.ApplyResources(this.label53, "label53");
+            this.label53.Name = "label53";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label53, resources.GetString("label53.ToolTip"));
+            // 
+            // textFanSlot_OutputId_DeviceId
+            // 
+            resources.ApplyResources(this.textFanSlot_OutputId_DeviceId, "textFanSlot_OutputId_DeviceId");
+            this.textFanSlot_OutputId_DeviceId.Name = "textFanSlot_OutputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_OutputId_DeviceId, resources.GetString("textFanSlot_OutputId_DeviceId.ToolTip"));
+            // 
+            // label54
+            // 
+            resources.ApplyResources(this.label54, "label54");
+            this.label54.Name = "label54";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label54, resources.GetString("label54.ToolTip"));
+            // 
+            // comboFanSlot_OutputId_DataType
+            // 
+            resources.ApplyResources(this.comboFanSlot_OutputId_DataType, "comboFanSlot_OutputId_DataType");
+            this.comboFanSlot_OutputId_DataType.FormattingEnabled = true;
+            this.comboFanSlot_OutputId_DataType.Name = "comboFanSlot_OutputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboFanSlot_OutputId_DataType, resources.GetString("comboFanSlot_OutputId_DataType.ToolTip"));
+            // 
+            // label55
+            // 
+            resources.ApplyResources(this.label55, "label55");
+            this.label55.Name = "label55";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label55, resources.GetString("label55.ToolTip"));
+            // 
+            // textFanSlot_OutputId_Index
+            // 
+            resources.ApplyResources(this.textFanSlot_OutputId_Index, "textFanSlot_OutputId_Index");
+            this.textFanSlot_OutputId_Index.Name = "textFanSlot_OutputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_OutputId_Index, resources.GetString("textFanSlot_OutputId_Index.ToolTip"));
+            // 
+            // groupBox10
+            // 
+            resources.ApplyResources(this.groupBox10, "groupBox10");
+            this.groupBox10.Controls.Add(this.textFanSlot_InputId_Label);
+            this.groupBox10.Controls.Add(this.label70);
+            this.groupBox10.Controls.Add(this.textFanSlot_Ioffset);
+            this.groupBox10.Controls.Add(this.label56);
+            this.groupBox10.Controls.Add(this.textFanSlot_InputId_DeviceId);
+            this.groupBox10.Controls.Add(this.label57);
+            this.groupBox10.Controls.Add(this.comboFanSlot_InputId_DataType);
+            this.groupBox10.Controls.Add(this.label58);
+            this.groupBox10.Controls.Add(this.textFanSlot_InputId_Index);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox10, resources.GetString("groupBox10.ToolTip"));
+            // 
+            // textFanSlot_InputId_Label
+            // 
+            resources.ApplyResources(this.textFanSlot_InputId_Label, "textFanSlot_InputId_Label");
+            this.textFanSlot_InputId_Label.Name = "textFanSlot_InputId_Label";
+            this.textFanSlot_InputId_Label.ReadOnly = true;
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_InputId_Label, resources.GetString("textFanSlot_InputId_Label.ToolTip"));
+            // 
+            // label70
+            // 
+            resources.ApplyResources(this.label70, "label70");
+            this.label70.Name = "label70";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label70, resources.GetString("label70.ToolTip"));
+            // 
+            // textFanSlot_Ioffset
+            // 
+            resources.ApplyResources(this.textFanSlot_Ioffset, "textFanSlot_Ioffset");
+            this.textFanSlot_Ioffset.Name = "textFanSlot_Ioffset";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_Ioffset, resources.GetString("textFanSlot_Ioffset.ToolTip"));
+            this.textFanSlot_Ioffset.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textFloat_KeyPress);
+            this.textFanSlot_Ioffset.Leave += new System.EventHandler(this.textFloat_Leave);
+            // 
+            // label56
+            // 
+            resources.ApplyResources(this.label56, "label56");
+            this.label56.Name = "label56";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label56, resources.GetString("label56.ToolTip"));
+            // 
+            // textFanSlot_InputId_DeviceId
+            // 
+            resources.ApplyResources(this.textFanSlot_InputId_DeviceId, "textFanSlot_InputId_DeviceId");
+            this.textFanSlot_InputId_DeviceId.Name = "textFanSlot_InputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_InputId_DeviceId, resources.GetString("textFanSlot_InputId_DeviceId.ToolTip"));
+            // 
+            // label57
+            // 
+            resources.ApplyResources(this.label57, "label57");
+            this.label57.Name = "label57";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label57, resources.GetString("label57.ToolTip"));
+            // 
+            // comboFanSlot_InputId_DataType
+            // 
+            resources.ApplyResources(this.comboFanSlot_InputId_DataType, "comboFanSlot_InputId_DataType");
+            this.comboFanSlot_InputId_DataType.FormattingEnabled = true;
+            this.comboFanSlot_InputId_DataType.Name = "comboFanSlot_InputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboFanSlot_InputId_DataType, resources.GetString("comboFanSlot_InputId_DataType.ToolTip"));
+            // 
+            // label58
+            // 
+            resources.ApplyResources(this.label58, "label58");
+            this.label58.Name = "label58";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label58, resources.GetString("label58.ToolTip"));
+            // 
+            // textFanSlot_InputId_Index
+            // 
+            resources.ApplyResources(this.textFanSlot_InputId_Index, "textFanSlot_InputId_Index");
+            this.textFanSlot_InputId_Index.Name = "textFanSlot_InputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textFanSlot_InputId_Index, resources.GetString("textFanSlot_InputId_Index.ToolTip"));
+            this.textFanSlot_InputId_Index.TextChanged += new System.EventHandler(this.textFanSlot_InputId_Index_TextChanged);
+            // 
+            // checkFanSlot_Enable
+            // 
+            resources.ApplyResources(this.checkFanSlot_Enable, "checkFanSlot_Enable");
+            this.checkFanSlot_Enable.Name = "checkFanSlot_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkFanSlot_Enable, resources.GetString("checkFanSlot_Enable.ToolTip"));
+            this.checkFanSlot_Enable.UseVisualStyleBackColor = true;
+            // 
+            // butFanSlot_Get
+            // 
+            resources.ApplyResources(this.butFanSlot_Get, "butFanSlot_Get");
+            this.butFanSlot_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butFanSlot_Get.Name = "butFanSlot_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butFanSlot_Get, resources.GetString("butFanSlot_Get.ToolTip"));
+            this.butFanSlot_Get.UseVisualStyleBackColor = true;
+            this.butFanSlot_Get.Click += new System.EventHandler(this.butFanSlot_Get_Click);
+            // 
+            // tabOption_DIO
+            // 
+            resources.ApplyResources(this.tabOption_DIO, "tabOption_DIO");
+            this.tabOption_DIO.Controls.Add(this.tabDIO);
+            this.tabOption_DIO.Name = "tabOption_DIO";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOption_DIO, resources.GetString("tabOption_DIO.ToolTip"));
+            this.tabOption_DIO.UseVisualStyleBackColor = true;
+            // 
+            // tabDIO
+            // 
+            resources.ApplyResources(this.tabDIO, "tabDIO");
+            this.tabDIO.Controls.Add(this.tabDIO_DIN);
+            this.tabDIO.Controls.Add(this.tabDIO_DOUT);
+            this.tabDIO.Name = "tabDIO";
+            this.tabDIO.SelectedIndex = 0;
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabDIO, resources.GetString("tabDIO.ToolTip"));
+            this.tabDIO.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabDIO_DIN
+            // 
+            resources.ApplyResources(this.tabDIO_DIN, "tabDIO_DIN");
+            this.tabDIO_DIN.Controls.Add(this.label39);
+            this.tabDIO_DIN.Controls.Add(this.comboDINSlot_Sel);
+            this.tabDIO_DIN.Controls.Add(this.grouper4);
+            this.tabDIO_DIN.Name = "tabDIO_DIN";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabDIO_DIN, resources.GetString("tabDIO_DIN.ToolTip"));
+            this.tabDIO_DIN.UseVisualStyleBackColor = true;
+            // 
+            // label39
+            // 
+            resources.ApplyResources(this.label39, "label39");
+            this.label39.Name = "label39";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label39, resources.GetString("label39.ToolTip"));
+            // 
+            // comboDINSlot_Sel
+            // 
+            resources.ApplyResources(this.comboDINSlot_Sel, "comboDINSlot_Sel");
+            this.comboDINSlot_Sel.FormattingEnabled = true;
+            this.comboDINSlot_Sel.Name = "comboDINSlot_Sel";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDINSlot_Sel, resources.GetString("comboDINSlot_Sel.ToolTip"));
+            this.comboDINSlot_Sel.SelectedIndexChanged += new System.EventHandler(this.comboDINSlot_Sel_SelectedIndexChanged);
+            // 
+            // grouper4
+            // 
+            resources.ApplyResources(this.grouper4, "grouper4");
+            this.grouper4.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.grouper4.BackgroundGradientColor = System.Drawing.Color.Gainsboro;
+            this.grouper4.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.grouper4.BorderColor = System.Drawing.Color.Black;
+            this.grouper4.BorderThickness = 1F;
+            this.grouper4.Controls.Add(this.butDINSlot_Set);
+            this.grouper4.Controls.Add(this.groupDINSlot);
+            this.grouper4.Controls.Add(this.checkDINSlot_Enable);
+            this.grouper4.Controls.Add(this.butDINSlot_Get);
+            this.grouper4.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.grouper4.GroupImage = null;
+            this.grouper4.GroupTitle = "Slot settings";
+            this.grouper4.Name = "grouper4";
+            this.grouper4.PaintGroupBox = false;
+            this.grouper4.RoundCorners = 10;
+            this.grouper4.ShadowColor = System.Drawing.Color.DarkGray;
+            this.grouper4.ShadowControl = false;
+            this.grouper4.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.grouper4, resources.GetString("grouper4.ToolTip"));
+            // 
+            // butDINSlot_Set
+            // 
+            resources.ApplyResources(this.butDINSlot_Set, "butDINSlot_Set");
+            this.butDINSlot_Set.BackColor = System.Drawing.Color.Tomato;
+            this.butDINSlot_Set.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDINSlot_Set.Name = "butDINSlot_Set";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDINSlot_Set, resources.GetString("butDINSlot_Set.ToolTip"));
+            this.butDINSlot_Set.UseVisualStyleBackColor = false;
+            this.butDINSlot_Set.Click += new System.EventHandler(this.butDINSlot_Set_Click);
+            // 
+            // groupDINSlot
+            // 
+            resources.ApplyResources(this.groupDINSlot, "groupDINSlot");
+            this.groupDINSlot.Controls.Add(this.checkDIN_CustomMode);
+            this.groupDINSlot.Controls.Add(this.textDIN_CustomMode);
+            this.groupDINSlot.Controls.Add(this.comboDINMode);
+            this.groupDINSlot.Controls.Add(this.label64);
+            this.groupDINSlot.Controls.Add(this.textDINDebouncing);
+            this.groupDINSlot.Controls.Add(this.label65);
+            this.groupDINSlot.Controls.Add(this.textDINTrigger);
+            this.groupDINSlot.Controls.Add(this.label66);
+            this.groupDINSlot.Name = "groupDINSlot";
+            this.groupDINSlot.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupDINSlot, resources.GetString("groupDINSlot.ToolTip"));
+            // 
+            // checkDIN_CustomMode
+            // 
+            resources.ApplyResources(this.checkDIN_CustomMode, "checkDIN_CustomMode");
+            this.checkDIN_CustomMode.Name = "checkDIN_CustomMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDIN_CustomMode, resources.GetString("checkDIN_CustomMode.ToolTip"));
+            this.checkDIN_CustomMode.UseVisualStyleBackColor = true;
+            this.checkDIN_CustomMode.CheckedChanged += new System.EventHandler(this.checkDIN_CustomMode_CheckedChanged);
+            // 
+            // textDIN_CustomMode
+            // 
+            resources.ApplyResources(this.textDIN_CustomMode, "textDIN_CustomMode");
+            this.textDIN_CustomMode.Name = "textDIN_CustomMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDIN_CustomMode, resources.GetString("textDIN_CustomMode.ToolTip"));
+            // 
+            // comboDINMode
+            // 
+            resources.ApplyResources(this.comboDINMode, "comboDINMode");
+            this.comboDINMode.FormattingEnabled = true;
+            this.comboDINMode.Name = "comboDINMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDINMode, resources.GetString("comboDINMode.ToolTip"));
+            // 
+            // label64
+            // 
+            resources.ApplyResources(this.label64, "label64");
+            this.label64.Name = "label64";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label64, resources.GetString("label64.ToolTip"));
+            // 
+            // textDINDebouncing
+            // 
+            resources.ApplyResources(this.textDINDebouncing, "textDINDebouncing");
+            this.textDINDebouncing.Name = "textDINDebouncing";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDINDebouncing, resources.GetString("textDINDebouncing.ToolTip"));
+            // 
+            // label65
+            // 
+            resources.ApplyResources(this.label65, "label65");
+            this.label65.Name = "label65";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label65, resources.GetString("label65.ToolTip"));
+            // 
+            // textDINTrigger
+            // 
+            resources.ApplyResources(this.textDINTrigger, "textDINTrigger");
+            this.textDINTrigger.Name = "textDINTrigger";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDINTrigger, resources.GetString("textDINTrigger.ToolTip"));
+            // 
+            // label66
+            // 
+            resources.ApplyResources(this.label66, "label66");
+            this.label66.Name = "label66";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label66, resources.GetString("label66.ToolTip"));
+            this.label66.Click += new System.EventHandler(this.label66_Click);
+            // 
+            // checkDINSlot_Enable
+            // 
+            resources.ApplyResources(this.checkDINSlot_Enable, "checkDINSlot_Enable");
+            this.checkDINSlot_Enable.Name = "checkDINSlot_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDINSlot_Enable, resources.GetString("checkDINSlot_Enable.ToolTip"));
+            this.checkDINSlot_Enable.UseVisualStyleBackColor = true;
+            this.checkDINSlot_Enable.CheckedChanged += new System.EventHandler(this.checkDINSlot_Enable_CheckedChanged);
+            // 
+            // butDINSlot_Get
+            // 
+            resources.ApplyResources(this.butDINSlot_Get, "butDINSlot_Get");
+            this.butDINSlot_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDINSlot_Get.Name = "butDINSlot_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDINSlot_Get, resources.GetString("butDINSlot_Get.ToolTip"));
+            this.butDINSlot_Get.UseVisualStyleBackColor = true;
+            this.butDINSlot_Get.Click += new System.EventHandler(this.butDINSlot_Get_Click);
+            // 
+            // tabDIO_DOUT
+            // 
+            resources.ApplyResources(this.tabDIO_DOUT, "tabDIO_DOUT");
+            this.tabDIO_DOUT.Controls.Add(this.label67);
+            this.tabDIO_DOUT.Controls.Add(this.grouper5);
+            this.tabDIO_DOUT.Controls.Add(this.comboDOUTSlot_Sel);
+            this.tabDIO_DOUT.Name = "tabDIO_DOUT";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabDIO_DOUT, resources.GetString("tabDIO_DOUT.ToolTip"));
+            this.tabDIO_DOUT.UseVisualStyleBackColor = true;
+            // 
+            // label67
+            // 
+            resources.ApplyResources(this.label67, "label67");
+            this.label67.Name = "label67";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label67, resources.GetString("label67.ToolTip"));
+            // 
+            // grouper5
+            // 
+            resources.ApplyResources(this.grouper5, "grouper5");
+            this.grouper5.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.grouper5.BackgroundGradientColor = System.Drawing.Color.Gainsboro;
+            this.grouper5.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.grouper5.BorderColor = System.Drawing.Color.Black;
+            this.grouper5.BorderThickness = 1F;
+            this.grouper5.Controls.Add(this.gridAlarmContact_Conf);
+            this.grouper5.Controls.Add(this.butDOUTSlot_Set);
+            this.grouper5.Controls.Add(this.groupDOUTSlot);
+            this.grouper5.Controls.Add(this.checkDOUTSlot_Enable);
+            this.grouper5.Controls.Add(this.butDOUTSlot_Get);
+            this.grouper5.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.grouper5.GroupImage = null;
+            this.grouper5.GroupTitle = "Slot settings";
+            this.grouper5.Name = "grouper5";
+            this.grouper5.PaintGroupBox = false;
+            this.grouper5.RoundCorners = 10;
+            this.grouper5.ShadowColor = System.Drawing.Color.DarkGray;
+            this.grouper5.ShadowControl = false;
+            this.grouper5.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.grouper5, resources.GetString("grouper5.ToolTip"));
+            // 
+            // gridAlarmContact_Conf
+            // 
+            resources.ApplyResources(this.gridAlarmContact_Conf, "gridAlarmContact_Conf");
+            this.gridAlarmContact_Conf.AllowUserToAddRows = false;
+            this.gridAlarmContact_Conf.AllowUserToDeleteRows = false;
+            this.gridAlarmContact_Conf.AllowUserToResizeColumns = false;
+            this.gridAlarmContact_Conf.AllowUserToResizeRows = false;
+            this.gridAlarmContact_Conf.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.gridAlarmContact_Conf.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.gridAlarmContact_Conf.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.gridAlarmContact_Conf.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn18,
+            this.dataGridViewTextBoxColumn19,
+            this.Column9,
+            this.Column10,
+            this.Column11});
+            this.gridAlarmContact_Conf.GridColor = System.Drawing.SystemColors.ControlText;
+            this.gridAlarmContact_Conf.MultiSelect = false;
+            this.gridAlarmContact_Conf.Name = "gridAlarmContact_Conf";
+            this.gridAlarmContact_Conf.RowHeadersVisible = false;
+            this.gridAlarmContact_Conf.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle6.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle6.SelectionBackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle6.SelectionForeColor = System.Drawing.Color.Black;
+            this.gridAlarmContact_Conf.RowsDefaultCellStyle = dataGridViewCellStyle6;
+            this.gridAlarmContact_Conf.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Yellow;
+            this.gridAlarmContact_Conf.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.toolTip_butGS_Refresh.SetToolTip(this.gridAlarmContact_Conf, resources.GetString("gridAlarmContact_Conf.ToolTip"));
+            // 
+            // dataGridViewTextBoxColumn18
+            // 
+            this.dataGridViewTextBoxColumn18.FillWeight = 123.7418F;
+            resources.ApplyResources(this.dataGridViewTextBoxColumn18, "dataGridViewTextBoxColumn18");
+            this.dataGridViewTextBoxColumn18.Name = "dataGridViewTextBoxColumn18";
+            this.dataGridViewTextBoxColumn18.ReadOnly = true;
+            this.dataGridViewTextBoxColumn18.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn19
+            // 
+            this.dataGridViewTextBoxColumn19.FillWeight = 297.0579F;
+            resources.ApplyResources(this.dataGridViewTextBoxColumn19, "dataGridViewTextBoxColumn19");
+            this.dataGridViewTextBoxColumn19.Name = "dataGridViewTextBoxColumn19";
+            this.dataGridViewTextBoxColumn19.ReadOnly = true;
+            this.dataGridViewTextBoxColumn19.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // Column9
+            // 
+            this.Column9.FalseValue = "0";
+            resources.ApplyResources(this.Column9, "Column9");
+            this.Column9.Name = "Column9";
+            this.Column9.ReadOnly = true;
+            this.Column9.TrueValue = "1";
+            // 
+            // Column10
+            // 
+            this.Column10.FalseValue = "0";
+            resources.ApplyResources(this.Column10, "Column10");
+            this.Column10.Name = "Column10";
+            this.Column10.TrueValue = "1";
+            // 
+            // Column11
+            // 
+            resources.ApplyResources(this.Column11, "Column11");
+            this.Column11.Items.AddRange(new object[] {
+            "NO LATCH",
+            "LATCH"});
+            this.Column11.Name = "Column11";
+            // 
+            // butDOUTSlot_Set
+            // 
+            resources.ApplyResources(this.butDOUTSlot_Set, "butDOUTSlot_Set");
+            this.butDOUTSlot_Set.BackColor = System.Drawing.Color.Tomato;
+            this.butDOUTSlot_Set.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDOUTSlot_Set.Name = "butDOUTSlot_Set";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDOUTSlot_Set, resources.GetString("butDOUTSlot_Set.ToolTip"));
+            this.butDOUTSlot_Set.UseVisualStyleBackColor = false;
+            this.butDOUTSlot_Set.Click += new System.EventHandler(this.butDOUTSlot_Set_Click);
+            // 
+            // groupDOUTSlot
+            // 
+            resources.ApplyResources(this.groupDOUTSlot, "groupDOUTSlot");
+            this.groupDOUTSlot.Controls.Add(this.textDOUT_CustomMode);
+            this.groupDOUTSlot.Controls.Add(this.checkDOUT_CustomMode);
+            this.groupDOUTSlot.Controls.Add(this.comboDOUTMode);
+            this.groupDOUTSlot.Controls.Add(this.label40);
+            this.groupDOUTSlot.Controls.Add(this.textBox1);
+            this.groupDOUTSlot.Controls.Add(this.label62);
+            this.groupDOUTSlot.Controls.Add(this.textBox2);
+            this.groupDOUTSlot.Controls.Add(this.label63);
+            this.groupDOUTSlot.Name = "groupDOUTSlot";
+            this.groupDOUTSlot.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupDOUTSlot, resources.GetString("groupDOUTSlot.ToolTip"));
+            // 
+            // textDOUT_CustomMode
+            // 
+            resources.ApplyResources(this.textDOUT_CustomMode, "textDOUT_CustomMode");
+            this.textDOUT_CustomMode.Name = "textDOUT_CustomMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textDOUT_CustomMode, resources.GetString("textDOUT_CustomMode.ToolTip"));
+            // 
+            // checkDOUT_CustomMode
+            // 
+            resources.ApplyResources(this.checkDOUT_CustomMode, "checkDOUT_CustomMode");
+            this.checkDOUT_CustomMode.Name = "checkDOUT_CustomMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDOUT_CustomMode, resources.GetString("checkDOUT_CustomMode.ToolTip"));
+            this.checkDOUT_CustomMode.UseVisualStyleBackColor = true;
+            this.checkDOUT_CustomMode.CheckedChanged += new System.EventHandler(this.checkDOUT_CustomMode_CheckedChanged);
+            // 
+            // comboDOUTMode
+            // 
+            resources.ApplyResources(this.comboDOUTMode, "comboDOUTMode");
+            this.comboDOUTMode.FormattingEnabled = true;
+            this.comboDOUTMode.Name = "comboDOUTMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDOUTMode, resources.GetString("comboDOUTMode.ToolTip"));
+            this.comboDOUTMode.SelectedIndexChanged += new System.EventHandler(this.comboDOUTMode_SelectedIndexChanged);
+            // 
+            // label40
+            // 
+            resources.ApplyResources(this.label40, "label40");
+            this.label40.Name = "label40";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label40, resources.GetString("label40.ToolTip"));
+            // 
+            // textBox1
+            // 
+            resources.ApplyResources(this.textBox1, "textBox1");
+            this.textBox1.Name = "textBox1";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textBox1, resources.GetString("textBox1.ToolTip"));
+            // 
+            // label62
+            // 
+            resources.ApplyResources(this.label62, "label62");
+            this.label62.Name = "label62";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label62, resources.GetString("label62.ToolTip"));
+            // 
+            // textBox2
+            // 
+            resources.ApplyResources(this.textBox2, "textBox2");
+            this.textBox2.Name = "textBox2";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textBox2, resources.GetString("textBox2.ToolTip"));
+            // 
+            // label63
+            // 
+            resources.ApplyResources(this.label63, "label63");
+            this.label63.Name = "label63";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label63, resources.GetString("label63.ToolTip"));
+            // 
+            // checkDOUTSlot_Enable
+            // 
+            resources.ApplyResources(this.checkDOUTSlot_Enable, "checkDOUTSlot_Enable");
+            this.checkDOUTSlot_Enable.Name = "checkDOUTSlot_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkDOUTSlot_Enable, resources.GetString("checkDOUTSlot_Enable.ToolTip"));
+            this.checkDOUTSlot_Enable.UseVisualStyleBackColor = true;
+            this.checkDOUTSlot_Enable.CheckedChanged += new System.EventHandler(this.checkDOUTSlot_Enable_CheckedChanged);
+            // 
+            // butDOUTSlot_Get
+            // 
+            resources.ApplyResources(this.butDOUTSlot_Get, "butDOUTSlot_Get");
+            this.butDOUTSlot_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butDOUTSlot_Get.Name = "butDOUTSlot_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butDOUTSlot_Get, resources.GetString("butDOUTSlot_Get.ToolTip"));
+            this.butDOUTSlot_Get.UseVisualStyleBackColor = true;
+            this.butDOUTSlot_Get.Click += new System.EventHandler(this.butDOUTSlot_Get_Click);
+            // 
+            // comboDOUTSlot_Sel
+            // 
+            resources.ApplyResources(this.comboDOUTSlot_Sel, "comboDOUTSlot_Sel");
+            this.comboDOUTSlot_Sel.FormattingEnabled = true;
+            this.comboDOUTSlot_Sel.Name = "comboDOUTSlot_Sel";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboDOUTSlot_Sel, resources.GetString("comboDOUTSlot_Sel.ToolTip"));
+            this.comboDOUTSlot_Sel.SelectedIndexChanged += new System.EventHandler(this.comboDOUTSlot_Sel_SelectedIndexChanged);
+            // 
+            // tabOptions_PwmSlots
+            // 
+            resources.ApplyResources(this.tabOptions_PwmSlots, "tabOptions_PwmSlots");
+            this.tabOptions_PwmSlots.Controls.Add(this.comboPwmSlot_Sel);
+            this.tabOptions_PwmSlots.Controls.Add(this.grouper6);
+            this.tabOptions_PwmSlots.Name = "tabOptions_PwmSlots";
+            this.toolTip_butGS_Refresh.SetToolTip(this.tabOptions_PwmSlots, resources.GetString("tabOptions_PwmSlots.ToolTip"));
+            this.tabOptions_PwmSlots.UseVisualStyleBackColor = true;
+            // 
+            // comboPwmSlot_Sel
+            // 
+            resources.ApplyResources(this.comboPwmSlot_Sel, "comboPwmSlot_Sel");
+            this.comboPwmSlot_Sel.FormattingEnabled = true;
+            this.comboPwmSlot_Sel.Name = "comboPwmSlot_Sel";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_Sel, resources.GetString("comboPwmSlot_Sel.ToolTip"));
+            this.comboPwmSlot_Sel.SelectedIndexChanged += new System.EventHandler(this.ComboPwmSlot_Sel_SelectedIndexChanged);
+            // 
+            // grouper6
+            // 
+            resources.ApplyResources(this.grouper6, "grouper6");
+            this.grouper6.BackgroundColor = System.Drawing.Color.Gainsboro;
+            this.grouper6.BackgroundGradientColor = System.Drawing.Color.Gainsboro;
+            this.grouper6.BackgroundGradientMode = CallaVio.Controls.Grouper.GroupBoxGradientMode.ForwardDiagonal;
+            this.grouper6.BorderColor = System.Drawing.Color.Black;
+            this.grouper6.BorderThickness = 1F;
+            this.grouper6.Controls.Add(this.groupBox15);
+            this.grouper6.Controls.Add(this.checkPwmSlot_Enable);
+            this.grouper6.Controls.Add(this.groupBox13);
+            this.grouper6.Controls.Add(this.groupBox14);
+            this.grouper6.Controls.Add(this.butPwmSlot_Set);
+            this.grouper6.Controls.Add(this.groupBox5);
+            this.grouper6.Controls.Add(this.butPwmSlot_Get);
+            this.grouper6.CustomGroupBoxColor = System.Drawing.Color.White;
+            this.grouper6.GroupImage = null;
+            this.grouper6.GroupTitle = "Slot settings";
+            this.grouper6.Name = "grouper6";
+            this.grouper6.PaintGroupBox = false;
+            this.grouper6.RoundCorners = 10;
+            this.grouper6.ShadowColor = System.Drawing.Color.DarkGray;
+            this.grouper6.ShadowControl = false;
+            this.grouper6.ShadowThickness = 3;
+            this.toolTip_butGS_Refresh.SetToolTip(this.grouper6, resources.GetString("grouper6.ToolTip"));
+            // 
+            // groupBox15
+            // 
+            resources.ApplyResources(this.groupBox15, "groupBox15");
+            this.groupBox15.Controls.Add(this.comboPwmSlot_Conf_OutputMode_CH_B_D);
+            this.groupBox15.Controls.Add(this.label86);
+            this.groupBox15.Controls.Add(this.comboPwmSlot_Conf_OutputMode_CH_A_C);
+            this.groupBox15.Controls.Add(this.label85);
+            this.groupBox15.Controls.Add(this.comboPwmSlot_Conf_CounterClearMode);
+            this.groupBox15.Controls.Add(this.label76);
+            this.groupBox15.Controls.Add(this.comboPwmSlot_Conf_ClockEdgeMode);
+            this.groupBox15.Controls.Add(this.label75);
+            this.groupBox15.Controls.Add(this.comboPwmSlot_Conf_Prescaler);
+            this.groupBox15.Controls.Add(this.label74);
+            this.groupBox15.Name = "groupBox15";
+            this.groupBox15.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox15, resources.GetString("groupBox15.ToolTip"));
+            // 
+            // comboPwmSlot_Conf_OutputMode_CH_B_D
+            // 
+            resources.ApplyResources(this.comboPwmSlot_Conf_OutputMode_CH_B_D, "comboPwmSlot_Conf_OutputMode_CH_B_D");
+            this.comboPwmSlot_Conf_OutputMode_CH_B_D.FormattingEnabled = true;
+            this.comboPwmSlot_Conf_OutputMode_CH_B_D.Items.AddRange(new object[] {
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items1"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items2"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items3"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items4"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items5"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items6"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.Items7")});
+            this.comboPwmSlot_Conf_OutputMode_CH_B_D.Name = "comboPwmSlot_Conf_OutputMode_CH_B_D";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_Conf_OutputMode_CH_B_D, resources.GetString("comboPwmSlot_Conf_OutputMode_CH_B_D.ToolTip"));
+            // 
+            // label86
+            // 
+            resources.ApplyResources(this.label86, "label86");
+            this.label86.Name = "label86";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label86, resources.GetString("label86.ToolTip"));
+            // 
+            // comboPwmSlot_Conf_OutputMode_CH_A_C
+            // 
+            resources.ApplyResources(this.comboPwmSlot_Conf_OutputMode_CH_A_C, "comboPwmSlot_Conf_OutputMode_CH_A_C");
+            this.comboPwmSlot_Conf_OutputMode_CH_A_C.FormattingEnabled = true;
+            this.comboPwmSlot_Conf_OutputMode_CH_A_C.Items.AddRange(new object[] {
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items1"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items2"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items3"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items4"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items5"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items6"),
+            resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.Items7")});
+            this.comboPwmSlot_Conf_OutputMode_CH_A_C.Name = "comboPwmSlot_Conf_OutputMode_CH_A_C";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_Conf_OutputMode_CH_A_C, resources.GetString("comboPwmSlot_Conf_OutputMode_CH_A_C.ToolTip"));
+            // 
+            // label85
+            // 
+            resources.ApplyResources(this.label85, "label85");
+            this.label85.Name = "label85";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label85, resources.GetString("label85.ToolTip"));
+            // 
+            // comboPwmSlot_Conf_CounterClearMode
+            // 
+            resources.ApplyResources(this.comboPwmSlot_Conf_CounterClearMode, "comboPwmSlot_Conf_CounterClearMode");
+            this.comboPwmSlot_Conf_CounterClearMode.FormattingEnabled = true;
+            this.comboPwmSlot_Conf_CounterClearMode.Items.AddRange(new object[] {
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items1"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items2"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items3"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items4"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items5"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items6"),
+            resources.GetString("comboPwmSlot_Conf_CounterClearMode.Items7")});
+            this.comboPwmSlot_Conf_CounterClearMode.Name = "comboPwmSlot_Conf_CounterClearMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_Conf_CounterClearMode, resources.GetString("comboPwmSlot_Conf_CounterClearMode.ToolTip"));
+            // 
+            // label76
+            // 
+            resources.ApplyResources(this.label76, "label76");
+            this.label76.Name = "label76";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label76, resources.GetString("label76.ToolTip"));
+            // 
+            // comboPwmSlot_Conf_ClockEdgeMode
+            // 
+            resources.ApplyResources(this.comboPwmSlot_Conf_ClockEdgeMode, "comboPwmSlot_Conf_ClockEdgeMode");
+            this.comboPwmSlot_Conf_ClockEdgeMode.FormattingEnabled = true;
+            this.comboPwmSlot_Conf_ClockEdgeMode.Items.AddRange(new object[] {
+            resources.GetString("comboPwmSlot_Conf_ClockEdgeMode.Items"),
+            resources.GetString("comboPwmSlot_Conf_ClockEdgeMode.Items1"),
+            resources.GetString("comboPwmSlot_Conf_ClockEdgeMode.Items2")});
+            this.comboPwmSlot_Conf_ClockEdgeMode.Name = "comboPwmSlot_Conf_ClockEdgeMode";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_Conf_ClockEdgeMode, resources.GetString("comboPwmSlot_Conf_ClockEdgeMode.ToolTip"));
+            // 
+            // label75
+            // 
+            resources.ApplyResources(this.label75, "label75");
+            this.label75.Name = "label75";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label75, resources.GetString("label75.ToolTip"));
+            // 
+            // comboPwmSlot_Conf_Prescaler
+            // 
+            resources.ApplyResources(this.comboPwmSlot_Conf_Prescaler, "comboPwmSlot_Conf_Prescaler");
+            this.comboPwmSlot_Conf_Prescaler.FormattingEnabled = true;
+            this.comboPwmSlot_Conf_Prescaler.Items.AddRange(new object[] {
+            resources.GetString("comboPwmSlot_Conf_Prescaler.Items"),
+            resources.GetString("comboPwmSlot_Conf_Prescaler.Items1"),
+            resources.GetString("comboPwmSlot_Conf_Prescaler.Items2"),
+            resources.GetString("comboPwmSlot_Conf_Prescaler.Items3")});
+            this.comboPwmSlot_Conf_Prescaler.Name = "comboPwmSlot_Conf_Prescaler";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_Conf_Prescaler, resources.GetString("comboPwmSlot_Conf_Prescaler.ToolTip"));
+            // 
+            // label74
+            // 
+            resources.ApplyResources(this.label74, "label74");
+            this.label74.Name = "label74";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label74, resources.GetString("label74.ToolTip"));
+            // 
+            // checkPwmSlot_Enable
+            // 
+            resources.ApplyResources(this.checkPwmSlot_Enable, "checkPwmSlot_Enable");
+            this.checkPwmSlot_Enable.Name = "checkPwmSlot_Enable";
+            this.toolTip_butGS_Refresh.SetToolTip(this.checkPwmSlot_Enable, resources.GetString("checkPwmSlot_Enable.ToolTip"));
+            this.checkPwmSlot_Enable.UseVisualStyleBackColor = true;
+            // 
+            // groupBox13
+            // 
+            resources.ApplyResources(this.groupBox13, "groupBox13");
+            this.groupBox13.Controls.Add(this.label78);
+            this.groupBox13.Controls.Add(this.textPwmSlot_OutputId_DeviceId);
+            this.groupBox13.Controls.Add(this.label79);
+            this.groupBox13.Controls.Add(this.comboPwmSlot_OutputId_DataType);
+            this.groupBox13.Controls.Add(this.label80);
+            this.groupBox13.Controls.Add(this.textPwmSlot_OutputId_Index);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox13, resources.GetString("groupBox13.ToolTip"));
+            // 
+            // label78
+            // 
+            resources.ApplyResources(this.label78, "label78");
+            this.label78.Name = "label78";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label78, resources.GetString("label78.ToolTip"));
+            // 
+            // textPwmSlot_OutputId_DeviceId
+            // 
+            resources.ApplyResources(this.textPwmSlot_OutputId_DeviceId, "textPwmSlot_OutputId_DeviceId");
+            this.textPwmSlot_OutputId_DeviceId.Name = "textPwmSlot_OutputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textPwmSlot_OutputId_DeviceId, resources.GetString("textPwmSlot_OutputId_DeviceId.ToolTip"));
+            // 
+            // label79
+            // 
+            resources.ApplyResources(this.label79, "label79");
+            this.label79.Name = "label79";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label79, resources.GetString("label79.ToolTip"));
+            // 
+            // comboPwmSlot_OutputId_DataType
+            // 
+            resources.ApplyResources(this.comboPwmSlot_OutputId_DataType, "comboPwmSlot_OutputId_DataType");
+            this.comboPwmSlot_OutputId_DataType.FormattingEnabled = true;
+            this.comboPwmSlot_OutputId_DataType.Name = "comboPwmSlot_OutputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_OutputId_DataType, resources.GetString("comboPwmSlot_OutputId_DataType.ToolTip"));
+            // 
+            // label80
+            // 
+            resources.ApplyResources(this.label80, "label80");
+            this.label80.Name = "label80";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label80, resources.GetString("label80.ToolTip"));
+            // 
+            // textPwmSlot_OutputId_Index
+            // 
+            resources.ApplyResources(this.textPwmSlot_OutputId_Index, "textPwmSlot_OutputId_Index");
+            this.textPwmSlot_OutputId_Index.Name = "textPwmSlot_OutputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textPwmSlot_OutputId_Index, resources.GetString("textPwmSlot_OutputId_Index.ToolTip"));
+            // 
+            // groupBox14
+            // 
+            resources.ApplyResources(this.groupBox14, "groupBox14");
+            this.groupBox14.Controls.Add(this.label81);
+            this.groupBox14.Controls.Add(this.label82);
+            this.groupBox14.Controls.Add(this.textPwmSlot_Ioffset);
+            this.groupBox14.Controls.Add(this.textPwmSlot_InputId_DeviceId);
+            this.groupBox14.Controls.Add(this.label83);
+            this.groupBox14.Controls.Add(this.comboPwmSlot_InputId_DataType);
+            this.groupBox14.Controls.Add(this.label84);
+            this.groupBox14.Controls.Add(this.textPwmSlot_InputId_Index);
+            this.groupBox14.Name = "groupBox14";
+            this.groupBox14.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox14, resources.GetString("groupBox14.ToolTip"));
+            // 
+            // label81
+            // 
+            resources.ApplyResources(this.label81, "label81");
+            this.label81.Name = "label81";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label81, resources.GetString("label81.ToolTip"));
+            // 
+            // label82
+            // 
+            resources.ApplyResources(this.label82, "label82");
+            this.label82.Name = "label82";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label82, resources.GetString("label82.ToolTip"));
+            // 
+            // textPwmSlot_Ioffset
+            // 
+            resources.ApplyResources(this.textPwmSlot_Ioffset, "textPwmSlot_Ioffset");
+            this.textPwmSlot_Ioffset.Name = "textPwmSlot_Ioffset";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textPwmSlot_Ioffset, resources.GetString("textPwmSlot_Ioffset.ToolTip"));
+            // 
+            // textPwmSlot_InputId_DeviceId
+            // 
+            resources.ApplyResources(this.textPwmSlot_InputId_DeviceId, "textPwmSlot_InputId_DeviceId");
+            this.textPwmSlot_InputId_DeviceId.Name = "textPwmSlot_InputId_DeviceId";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textPwmSlot_InputId_DeviceId, resources.GetString("textPwmSlot_InputId_DeviceId.ToolTip"));
+            // 
+            // label83
+            // 
+            resources.ApplyResources(this.label83, "label83");
+            this.label83.Name = "label83";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label83, resources.GetString("label83.ToolTip"));
+            // 
+            // comboPwmSlot_InputId_DataType
+            // 
+            resources.ApplyResources(this.comboPwmSlot_InputId_DataType, "comboPwmSlot_InputId_DataType");
+            this.comboPwmSlot_InputId_DataType.FormattingEnabled = true;
+            this.comboPwmSlot_InputId_DataType.Name = "comboPwmSlot_InputId_DataType";
+            this.toolTip_butGS_Refresh.SetToolTip(this.comboPwmSlot_InputId_DataType, resources.GetString("comboPwmSlot_InputId_DataType.ToolTip"));
+            // 
+            // label84
+            // 
+            resources.ApplyResources(this.label84, "label84");
+            this.label84.Name = "label84";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label84, resources.GetString("label84.ToolTip"));
+            // 
+            // textPwmSlot_InputId_Index
+            // 
+            resources.ApplyResources(this.textPwmSlot_InputId_Index, "textPwmSlot_InputId_Index");
+            this.textPwmSlot_InputId_Index.Name = "textPwmSlot_InputId_Index";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textPwmSlot_InputId_Index, resources.GetString("textPwmSlot_InputId_Index.ToolTip"));
+            // 
+            // butPwmSlot_Set
+            // 
+            resources.ApplyResources(this.butPwmSlot_Set, "butPwmSlot_Set");
+            this.butPwmSlot_Set.BackColor = System.Drawing.Color.Tomato;
+            this.butPwmSlot_Set.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butPwmSlot_Set.Name = "butPwmSlot_Set";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butPwmSlot_Set, resources.GetString("butPwmSlot_Set.ToolTip"));
+            this.butPwmSlot_Set.UseVisualStyleBackColor = false;
+            this.butPwmSlot_Set.Click += new System.EventHandler(this.butPwmSlot_Set_Click);
+            // 
+            // groupBox5
+            // 
+            resources.ApplyResources(this.groupBox5, "groupBox5");
+            this.groupBox5.Controls.Add(this.label77);
+            this.groupBox5.Controls.Add(this.textPwmSlot_MinimumDuty);
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.TabStop = false;
+            this.toolTip_butGS_Refresh.SetToolTip(this.groupBox5, resources.GetString("groupBox5.ToolTip"));
+            // 
+            // label77
+            // 
+            resources.ApplyResources(this.label77, "label77");
+            this.label77.Name = "label77";
+            this.toolTip_butGS_Refresh.SetToolTip(this.label77, resources.GetString("label77.ToolTip"));
+            // 
+            // textPwmSlot_MinimumDuty
+            // 
+            resources.ApplyResources(this.textPwmSlot_MinimumDuty, "textPwmSlot_MinimumDuty");
+            this.textPwmSlot_MinimumDuty.Name = "textPwmSlot_MinimumDuty";
+            this.toolTip_butGS_Refresh.SetToolTip(this.textPwmSlot_MinimumDuty, resources.GetString("textPwmSlot_MinimumDuty.ToolTip"));
+            // 
+            // butPwmSlot_Get
+            // 
+            resources.ApplyResources(this.butPwmSlot_Get, "butPwmSlot_Get");
+            this.butPwmSlot_Get.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.butPwmSlot_Get.Name = "butPwmSlot_Get";
+            this.toolTip_butGS_Refresh.SetToolTip(this.butPwmSlot_Get, resources.GetString("butPwmSlot_Get.ToolTip"));
+            this.butPwmSlot_Get.UseVisualStyleBackColor = true;
+            this.butPwmSlot_Get.Click += new System.EventHandler(this.butPwmSlot_Get_Click);
+            // 
+            // timerDeratingSlot_Graph
+            // 
+            this.timerDeratingSlot_Graph.Interval = 50;
+            // 
+            // Workspace_Parameters_Sys
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.panelGS_States);
+            this.Controls.Add(this.tabOption_Slots);
+            this.DoubleBuffered = true;
+            this.Name = "Workspace_Parameters_Sys";
+            this.toolTip_butGS_Refresh.SetToolTip(this, resources.GetString("$this.ToolTip"));
+            this.ParentChanged += new System.EventHandler(this.Workspace_Parameters_ParentChanged);
+            this.panelListVARSmenu.ResumeLayout(false);
+            this.panelListVARSmenu.PerformLayout();
+            this.panelGS_States.ResumeLayout(false);
+            this.panelGS_States.PerformLayout();
+            this.tabOption_Slots.ResumeLayout(false);
+            this.tabOptions_User.ResumeLayout(false);
+            this.tabOptions_User.PerformLayout();
+            this.groupTesting.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox12)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridVARS)).EndInit();
+            this.tabOptions_GlobalSettings.ResumeLayout(false);
+            this.grouper1.ResumeLayout(false);
+            this.grouper1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCountryTable)).EndInit();
+            this.groupMODEL.ResumeLayout(false);
+            this.groupMODEL.PerformLayout();
+            this.groupGRID.ResumeLayout(false);
+            this.groupGRID.PerformLayout();
+            this.tabOptions_DeratingSlots.ResumeLayout(false);
+            this.tabOptions_DeratingSlots.PerformLayout();
+            this.groupDeratingSlot_Settings.ResumeLayout(false);
+            this.groupDeratingSlot_Settings.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.legendDeratingSlot_Graph)).EndInit();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.tabOptions_ThermalProtectionSlots.ResumeLayout(false);
+            this.tabOptions_ThermalProtectionSlots.PerformLayout();
+            this.grouper2.ResumeLayout(false);
+            this.grouper2.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.groupBox8.ResumeLayout(false);
+            this.groupBox8.PerformLayout();
+            this.tabOption_FanSlots.ResumeLayout(false);
+            this.tabOption_FanSlots.PerformLayout();
+            this.grouper3.ResumeLayout(false);
+            this.grouper3.PerformLayout();
+            this.groupBox11.ResumeLayout(false);
+            this.groupBox11.PerformLayout();
+            this.groupBox7.ResumeLayout(false);
+            this.groupBox7.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabOption_DIO.ResumeLayout(false);
+            this.tabDIO.ResumeLayout(false);
+            this.tabDIO_DIN.ResumeLayout(false);
+            this.grouper4.ResumeLayout(false);
+            this.grouper4.PerformLayout();
+            this.groupDINSlot.ResumeLayout(false);
+            this.groupDINSlot.PerformLayout();
+            this.tabDIO_DOUT.ResumeLayout(false);
+            this.grouper5.ResumeLayout(false);
+            this.grouper5.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridAlarmContact_Conf)).EndInit();
+            this.groupDOUTSlot.ResumeLayout(false);
+            this.groupDOUTSlot.PerformLayout();
+            this.tabOptions_PwmSlots.ResumeLayout(false);
+            this.grouper6.ResumeLayout(false);
+            this.grouper6.PerformLayout();
+            this.groupBox15.ResumeLayout(false);
+            this.groupBox15.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox14.ResumeLayout(false);
+            this.groupBox14.PerformLayout();
+            this.groupBox5.ResumeLayout(false);
+            this.groupBox5.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace RenviLin.Aurora
+{
+    public partial class AuroraLog
+    {
+        public static CheckBox checkStandAloneView = null;
+        public static ToolStripStatusLabel StatusLabel = null;
+        public static int MaxScanAddress = 64;
+    }
+}
