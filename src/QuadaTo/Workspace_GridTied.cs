@@ -516,6 +516,50 @@ namespace QuadaTo
             #endregion
             #endregion
             #endregion
+            /// <summary>
+            /// Reads the parameter list of a POWERCOM specification workbook: from the given row
+            /// down to the first empty index cell, the given column holds the parameter index and
+            /// the next three columns its data type (number or type name such as "pUINT16"),
+            /// descriptor and measure unit. The worksheet index is 1-based.
+            /// </summary>
+            private List<RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID> Get_PARS_ID_LIST_From_PCOM_Spec(string FilePath, int WorksheetIndex, char Column, int Row)
+            {
+                List<RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID> ParsList = new List<RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID>();
+                int col = char.ToUpper(Column) - 'A' + 1;
+
+                using (XLWorkbook wb = new XLWorkbook(FilePath))
+                {
+                    IXLWorksheet ws = wb.Worksheet(WorksheetIndex);
+                    for (int r = Row; ws.Cell(r, col).GetString().Trim() != ""; r++)
+                    {
+                        RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID Par = new RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID();
+                        Par.Index = Convert.ToUInt16(ws.Cell(r, col).GetString().Trim());
+
+                        string TypeStr = ws.Cell(r, col + 1).GetString().Trim();
+                        byte TypeVal;
+                        if (!byte.TryParse(TypeStr, out TypeVal))
+                        {
+                            // Type names as written in the spec: pUINT16, pINT8, float, pT_ALARMCONF ...
+                            string Name = TypeStr.ToUpper();
+                            if (Name.StartsWith("P")) Name = Name.Substring(1);
+                            if (Name.StartsWith("T_")) Name = Name.Substring(2);
+                            foreach (RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM Type in Enum.GetValues(typeof(RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM)))
+                            {
+                                if (Type.ToString().Replace("DATA_TYPE_", "").ToUpper() == Name)
+                                {
+                                    TypeVal = (byte)Type;
+                                    break;
+                                }
+                            }
+                        }
+                        Par.DataType = TypeVal;
+                        Par.Descriptor_Str = ws.Cell(r, col + 2).GetString();
+                        Par.MeasureUnit_Str = ws.Cell(r, col + 3).GetString();
+                        ParsList.Add(Par);
+                    }
+                }
+                return ParsList;
+            }
         }
     }
 }

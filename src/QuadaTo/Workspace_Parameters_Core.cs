@@ -8,9 +8,7 @@ using System.Threading;
 using RenviLin;
 using RenviLin.FileIni;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraAlarm;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Component;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo
     {
@@ -230,7 +228,7 @@ namespace QuadaTo
                                         {
                                         // The label is looked up in the alarm list loaded from the
                                         // ini file, and the cell shows the matching entry's label.
-                                        FileIni_AlarmList_Class tmpAlarmItemParameter = FileIni.FileIniClass.AlarmListLabel.Find(AlarmItem => AlarmItem.Label.Equals(alarmLabel));
+                                        FileIni_AlarmList_Class tmpAlarmItemParameter = RenviLin.FileIni.FileIniClass.AlarmListLabel.Find(AlarmItem => AlarmItem.Label.Equals(alarmLabel));
 
                                         gridAlarmContact_Conf.Rows[(Int32)i].Cells[1].Value = tmpAlarmItemParameter.Label;
                                         }
@@ -667,6 +665,25 @@ namespace QuadaTo
                     }
 
                 this.Parent.Enabled = true;
+                }
+            // The alarm grid matters only for the DOUT modes 2, 5 and 6; the latch column is
+            // shown only for mode 6 (as on the inverter setup page).
+            private void SelectedIndexChangedOnDOUTModeComboBox(int ModeIndex)
+                {
+                if (ModeIndex == 2 || ModeIndex == 5 || ModeIndex == 6)
+                    {
+                    gridAlarmContact_Conf.Columns[4].Visible = (ModeIndex == 6);
+                    gridAlarmContact_Conf.Visible = true;
+                    }
+                else
+                    gridAlarmContact_Conf.Visible = false;
+
+                Application.DoEvents();
+                }
+
+            private void comboDOUTMode_SelectedIndexChanged(object sender, EventArgs e)
+                {
+                SelectedIndexChangedOnDOUTModeComboBox(comboDOUTMode.SelectedIndex);
                 }
             }
         }

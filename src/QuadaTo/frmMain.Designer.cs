@@ -15,8 +15,8 @@ using QuadaTo.Properties;
 using QuadaTo.UtilityClasses.LabelTranslation;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
 using RenviLin.FileIni;
 using RenviLin.Registry;
 
@@ -269,6 +269,8 @@ namespace QuadaTo
 
 		private ToolStripMenuItem toolProg_ExtFlash1;
 
+		private ToolStripMenuItem toolProg_ExtFlash_DISPLAY;
+
 		private ToolStripMenuItem programMANAGERToolStripMenuItem1;
 
 		private ToolStripMenuItem toolCreateTibFile1;
@@ -394,6 +396,7 @@ namespace QuadaTo
 			this.toolProg1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.programInterfaceNEWToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolProg_ExtFlash1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolProg_ExtFlash_DISPLAY = new System.Windows.Forms.ToolStripMenuItem();
 			this.programMANAGERToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.programLABORATORYToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
@@ -635,7 +638,9 @@ namespace QuadaTo
             this.toolStripStatusLabel4,
             this.statusMaxScanAddr,
             this.toolStripStatusLabel3,
-            this.statusSetupAreaUser});
+            this.statusSetupAreaUser,
+            this.toolStripStatusLabel1,
+            this.MainProgressBar});
 			resources.ApplyResources(this.statusMainStatusBar, "statusMainStatusBar");
 			this.statusMainStatusBar.Name = "statusMainStatusBar";
 			// 
@@ -784,6 +789,7 @@ namespace QuadaTo
 			this.toolProg1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.programInterfaceNEWToolStripMenuItem1,
             this.toolProg_ExtFlash1,
+            this.toolProg_ExtFlash_DISPLAY,
             this.programMANAGERToolStripMenuItem1,
             this.programLABORATORYToolStripMenuItem2,
             this.toolStripSeparator9,
@@ -804,6 +810,12 @@ namespace QuadaTo
 			this.toolProg_ExtFlash1.Name = "toolProg_ExtFlash1";
 			resources.ApplyResources(this.toolProg_ExtFlash1, "toolProg_ExtFlash1");
 			this.toolProg_ExtFlash1.Click += new System.EventHandler(this.toolProgramExtFlash_Click);
+			// 
+			// toolProg_ExtFlash_DISPLAY
+			// 
+			this.toolProg_ExtFlash_DISPLAY.Name = "toolProg_ExtFlash_DISPLAY";
+			resources.ApplyResources(this.toolProg_ExtFlash_DISPLAY, "toolProg_ExtFlash_DISPLAY");
+			this.toolProg_ExtFlash_DISPLAY.Click += new System.EventHandler(this.toolProg_ExtFlash_DISPLAY_Click);
 			// 
 			// programMANAGERToolStripMenuItem1
 			// 
@@ -1470,8 +1482,8 @@ namespace QuadaTo
 				statusSetupAreaUser.Text = "Setup user : " + name + " " + surname + " - " + AccessLevel.ParsAreaAccess_Email;
 			}
 			AuroraUnitList.CurrentUnitListFilePath = Registry.Read("Settings", "UNIT_LIST.FilePath", Application.StartupPath + "\\CONF_files\\Aurora_UnitList.aul");
-			MyMonitor = new AuroraMonitor(TranslateLabel.GetStringFromName("AuroraPlant"), treeAuroraView, checkDisplayAsStandAlone, statusCOM, this);
 			AuroraData.UnitSelected += AuroraData_UnitSelected;
+			MyMonitor = new AuroraMonitor(TranslateLabel.GetStringFromName("AuroraPlant"), treeAuroraView, checkDisplayAsStandAlone, statusCOM, this);
 			MainFormDefHeigth = Height;
 			MainFormDefWidth = Width;
 			MainSplitterDistance = splitMainPanelSplit.SplitterDistance;
@@ -1513,6 +1525,7 @@ namespace QuadaTo
 				toolProg1.Visible = true;
 				programInterfaceNEWToolStripMenuItem1.Visible = false;
 				toolProg_ExtFlash1.Visible = false;
+				toolProg_ExtFlash_DISPLAY.Visible = false;
 				toolCreate_LangFlash.Visible = false;
 				programLABORATORYToolStripMenuItem2.Visible = false;
 				programMANAGERToolStripMenuItem1.Text = TranslateLabel.GetStringFromName("DeviceUpdate");
@@ -1529,6 +1542,7 @@ namespace QuadaTo
 				toolApp_SetAccessLevel1.Visible = false;
 				programInterfaceNEWToolStripMenuItem1.Visible = false;
 				toolProg_ExtFlash1.Visible = false;
+				toolProg_ExtFlash_DISPLAY.Visible = false;
 				toolCreate_LangFlash.Visible = false;
 				toolCreateTibFile1.Visible = false;
 				programLABORATORYToolStripMenuItem2.Visible = false;
@@ -1622,16 +1636,19 @@ namespace QuadaTo
 			{
 			default:
 				return;
-			case AuroraData.AuroraUnits.AuroraPlant:
+			case AuroraData.UnitTypes.PLANT:
 				panelWorkspace.Controls.Add(new Workspace_Plant(UnitSelection, MyMonitor, MainProgressBar, MonitoringBar));
 				break;
-			case AuroraData.AuroraUnits.GridTieInverter:
+			case AuroraData.UnitTypes.INVERTER:
 				panelWorkspace.Controls.Add(new Workspace_GridTied(UnitSelection, MyMonitor, MainProgressBar, MonitoringBar, this, treeAuroraView));
 				break;
-			case AuroraData.AuroraUnits.StringComb:
+			case AuroraData.UnitTypes.RACK:
+				panelWorkspace.Controls.Add(new Workspace_CentralRack(UnitSelection, MyMonitor, MainProgressBar, MonitoringBar));
+				break;
+			case AuroraData.UnitTypes.STRINGCOMB:
 				panelWorkspace.Controls.Add(new Workspace_StringComb(UnitSelection, MyMonitor, MainProgressBar, MonitoringBar));
 				break;
-			case AuroraData.AuroraUnits.WindBox:
+			case AuroraData.UnitTypes.WINDBOX:
 				panelWorkspace.Controls.Add(new Workspace_WindBox(UnitSelection, MyMonitor, MainProgressBar, MonitoringBar));
 				break;
 			}
@@ -1641,7 +1658,7 @@ namespace QuadaTo
 		{
 			panelWorkspace.Hide();
 			MyMonitor.AuroraDataLogger.RefreshPlantStructure(true, TranslateLabel.GetStringFromName("AuroraPlant"));
-			treeAuroraView.ShowNodeToolTips = toolApp_ShowNodeToolTips.Checked;
+			treeAuroraView.ShowNodeToolTips = itemTooltipsEnabledToolStripMenuItem.Checked;
 			panelWorkspace.Show();
 		}
 
@@ -1657,7 +1674,7 @@ namespace QuadaTo
 				{
 					panelWorkspace.Hide();
 					MyMonitor.AuroraDataLogger.RefreshPlantStructure(true, TranslateLabel.GetStringFromName("AuroraPlant"));
-					treeAuroraView.ShowNodeToolTips = toolApp_ShowNodeToolTips.Checked;
+					treeAuroraView.ShowNodeToolTips = itemTooltipsEnabledToolStripMenuItem.Checked;
 					panelWorkspace.Show();
 				}
 			}
@@ -1737,7 +1754,7 @@ namespace QuadaTo
 			Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 			LoadDefaultSettings();
 			MonitoringBar.Perc = 0;
-			treeAuroraView.ShowNodeToolTips = toolShowTreeMenuToolTips.Checked;
+			treeAuroraView.ShowNodeToolTips = itemTooltipsEnabledToolStripMenuItem.Checked;
 		}
 
 		private void buttonSaveConf_Click(object sender, EventArgs e)
@@ -1761,7 +1778,7 @@ namespace QuadaTo
 
 		private void itemTooltipsEnabledToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			treeAuroraView.ShowNodeToolTips = toolApp_ShowNodeToolTips.Checked;
+			treeAuroraView.ShowNodeToolTips = itemTooltipsEnabledToolStripMenuItem.Checked;
 		}
 
 		private void unitScanSettingsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1920,6 +1937,16 @@ namespace QuadaTo
 			}
 		}
 
+		private void button1_Click(object sender, EventArgs e)
+		{
+			byte Addr = Convert.ToByte(textWindBoxAddress.Text);
+			treeAuroraView.SelectedNode = null;
+			foreach (DataRow row in AuroraData.windboxTable.Select("Address = " + Addr))
+			{
+				row.Delete();
+			}
+		}
+
 		private void textWindBoxAddress_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (e.KeyChar == '\r')
@@ -1961,7 +1988,7 @@ namespace QuadaTo
 					panelWorkspace.Controls[0].Dispose();
 					panelWorkspace.Controls.Clear();
 				}
-				panelWorkspace.Controls.Add(new Workspace_Programming_Interface_PROD());
+				panelWorkspace.Controls.Add(new Workspace_Programming_Interface_LAB());
 			}
 		}
 

@@ -190,6 +190,16 @@ namespace QuadaTo
 				return;
 			}
 
+			// Mono's GDI+ cannot draw text from two UI threads at once (it garbles the glyphs or
+			// crashes), so under Mono the splash runs on the caller's thread: its own timers fade it
+			// out once the main window's message loop runs, and ms_oThread stays null.
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				ms_frmSplash = new frmSplashScreen();
+				ms_frmSplash.Show();
+				return;
+			}
+
 			// show the form
 			ms_oThread = new System.Threading.Thread(new ThreadStart(frmSplashScreen.ShowForm));
 			

@@ -292,6 +292,8 @@ namespace RenviLin
                     }                    
                 }
 
+                /// <summary>No pointer yet: the caller builds the real one when the slot is chosen.</summary>
+                public Data_Pointer() { }
                 public Data_Pointer(byte UnitAddress, string UnitSN, Data_ID_Base DataLink_ID_Base, byte DataLink_ID_Extended, DataType _DataType)
                 {
                     _UnitAddress = UnitAddress;

@@ -14,6 +14,17 @@ namespace RenviLin
 
             #region POWERCOM Definition
 
+            /// <summary>
+            /// Register data types of the POWERCOM parameter IDs (Parameter_ID.DataType).
+            /// </summary>
+            public static class REGISTER_TYPE
+            {
+                public const byte BIT16 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt16;
+                public const byte SBIT16 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_Int16;
+                public const byte BIT32 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt32;
+                public const byte ASTER = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt8; // RS485 address: one byte
+            }
+
 
             public static partial class POWERCOM_StandardParameter_IDs
             {

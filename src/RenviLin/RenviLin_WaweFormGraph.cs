@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using QuadaTo;

@@ -1,6 +1,6 @@
 using System;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 using RenviLin.Crc;
 using System.Threading;
 using System.Data;
@@ -12,6 +12,20 @@ using System.Collections.Generic;
 
 namespace QuadaTo.Workspaces
 {
+    /// <summary>
+    /// Receives the measures decoded by one polling pass.
+    /// </summary>
+    public delegate void AuroraDataUpdate(AuroraInverterData.AuroraMeasureList auroraMeasureList);
+
+    /// <summary>
+    /// A polling interface: load the measure list once, then poll it and hand the values to the callback.
+    /// </summary>
+    interface ICommInterfacecs
+    {
+        void InitCommInterface();
+        void TXRXData(AuroraDataUpdate auroraDataUpdate);
+    }
+
     /// <summary>
     /// Polls the selected inverter once per configured measurement, reading the list built from the
     /// collecting-list XML, and hands the decoded values to a callback.
@@ -203,8 +217,8 @@ namespace QuadaTo.Workspaces
                 System.Array.Copy(TxDataBuffer, 2, tx_diagnostic_dataBufNn, 0, 130);
                 // A reply counts only when the send returns AE_OK and the first byte of the shared
                 // RX buffer is 0. Other replies add no value for this measurement.
-                if ((RenviLin.Aurora.AuroraComm.AE_STATES)AuroraComm.TXRX.SendAuroraMessage(TxDataBuffer[(int)AuroraCom.UnitAddr], TxDataBuffer[(int)AuroraCom.Cmd], tx_diagnostic_dataBufNn, true, 3)
-                                                                                                               == RenviLin.Aurora.AuroraComm.AE_STATES.AE_OK && RenviLin.Aurora.AuroraComm.RX_Buffer[(int)AuroraCom.UnitAddr] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(TxDataBuffer[(int)AuroraCom.UnitAddr], TxDataBuffer[(int)AuroraCom.Cmd], tx_diagnostic_dataBufNn, true, 3)
+                                                                                                               == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK && RenviLin.Aurora.AuroraComm.RX_Buffer[(int)AuroraCom.UnitAddr] == 0)
                 {
                     if (RenviLin.Aurora.AuroraComm.RX_Buffer[(int)AuroraCom.UnitAddr] == 0) {
                         if (measurement.MeasDataType == "float") {

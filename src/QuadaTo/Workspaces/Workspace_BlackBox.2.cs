@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
-using QuadaTo.DataBases;
 using RenviLin.Aurora;
 
 #endregion

@@ -5,7 +5,6 @@ namespace QuadaTo.Workspaces
     using RenviLin.Aurora;
     using System.Threading;
     using System.Windows.Forms.DataVisualization.Charting;
-    using System.Windows;
 
     public partial class Workspace_BlackBox : UserControl
     {

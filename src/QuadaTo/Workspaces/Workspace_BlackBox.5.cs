@@ -426,7 +426,7 @@ namespace QuadaTo.Workspaces
                 }
                 // A failed send or a non-zero first reply byte stops the scan, and true is
                 // returned, which means the caller should not go on.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.MessageCommandCode.CC_GENERIC_ID_FRAM, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.e_SendStatus.SEND_SUCCESSFUL || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x92, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Error in the FRAM dimension reading.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using IO_Manager;
 using RenviLin.Aurora;
 
 using NationalInstruments;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using RenviLin.Aurora;
 using QuadaTo.Forms;
-using QuadaTo.Utility;
 
 namespace QuadaTo.Workspaces
 {

@@ -302,8 +302,8 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[99] = WriteDWord(this.c_BbHeader[this.u8_Header].u32_reserved)[3];
 
             // Write header parameters:
-            if ((RenviLin.Aurora.e_AURORA_MSG_ACK)(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 159, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
-                     != RenviLin.Aurora.e_AURORA_MSG_ACK.e_AURORA_MSG_NO_ERROR ||
+            if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 159, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
+                     != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                         RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
             {
                 Application.DoEvents();
@@ -358,8 +358,8 @@ namespace QuadaTo.Workspaces
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = u8_LsbKey;
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = 1;
 
-                if ((RenviLin.Aurora.e_AURORA_MSG_ACK)(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
-                     != RenviLin.Aurora.e_AURORA_MSG_ACK.e_AURORA_MSG_NO_ERROR || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
+                if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
+                     != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
                 {
                     Application.DoEvents();
                     u8_Error = true;
@@ -372,7 +372,7 @@ namespace QuadaTo.Workspaces
                         Thread.Sleep(100);
                         RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = 2;
 
-                        if (((RenviLin.Aurora.e_AURORA_MSG_ACK)(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3)) != RenviLin.Aurora.e_AURORA_MSG_ACK.e_AURORA_MSG_NO_ERROR) ||
+                        if (((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3)) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                             RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
                         {
                             Application.DoEvents();
@@ -404,8 +404,8 @@ namespace QuadaTo.Workspaces
             // bytes at the header's address are stored and polled the same way.
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = 0xFF;
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)this.c_BbHeader[this.u8_Header].e_NumEvent;
-            if ((RenviLin.Aurora.e_AURORA_MSG_ACK)(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 159, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
-                 != RenviLin.Aurora.e_AURORA_MSG_ACK.e_AURORA_MSG_NO_ERROR || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
+            if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 159, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
+                 != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
             {
                 Application.DoEvents();
                 u8_Error = true;
@@ -450,8 +450,8 @@ namespace QuadaTo.Workspaces
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = u8_LsbKey;
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = 1;
 
-                if ((RenviLin.Aurora.e_AURORA_MSG_ACK)(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
-                     != RenviLin.Aurora.e_AURORA_MSG_ACK.e_AURORA_MSG_NO_ERROR || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
+                if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3))
+                     != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0x00)
                 {
                     Application.DoEvents();
                     u8_Error = true;
@@ -464,7 +464,7 @@ namespace QuadaTo.Workspaces
                         Thread.Sleep(100);
                         RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = 2;
 
-                        if (((RenviLin.Aurora.e_AURORA_MSG_ACK)(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3)) != RenviLin.Aurora.e_AURORA_MSG_ACK.e_AURORA_MSG_NO_ERROR) ||
+                        if (((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((U8char)UnitSelection.UnitRow["Address"], 158, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3)) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                             RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
                         {
                             Application.DoEvents();

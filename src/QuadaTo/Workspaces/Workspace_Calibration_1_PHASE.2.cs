@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using QuadaTo.UtilityClasses.CommonVariables;
 using RenviLin.Aurora;
 
 namespace QuadaTo.Workspaces

@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using RenviLin.Aurora.AuroraPICCommand;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm;
 using System.Threading;
 using QuadaTo.UtilityClasses.LabelTranslation;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraLog;
 
 
 namespace QuadaTo.Workspaces

@@ -3,9 +3,11 @@ using System.Windows.Forms;
 using System.Threading;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 using QuadaTo.UtilityClasses;
+using QuadaTo.UtilityClasses.LabelTranslation;
+using LabelTranslation = QuadaTo.UtilityClasses.LabelTranslation;
 
 namespace QuadaTo.Workspaces
 {
@@ -63,7 +65,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
                 //invio il reset dell'offset
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AURORA_COMMANDS.SET_VALUE, AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
                         AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraLog.WaitForm.Hide();
@@ -99,7 +101,7 @@ namespace QuadaTo.Workspaces
 
                     AuroraComm.TX_DataBuffer[0] = (byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC;
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AURORA_COMMANDS.GET_VALUE,
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                             AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.DSP_VALUES_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC]) != 0 ||
                             AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -160,7 +162,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
             //invio il nuovo offset
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AURORA_COMMANDS.SET_VALUE,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -245,7 +247,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
             //invio valore impostato
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AURORA_COMMANDS.SET_VALUE,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_MEASURE]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -541,7 +543,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)V_OUT_DcDc_k_Register;
 
             //invio valore impostato
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AURORA_COMMANDS.SET_VALUE,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -564,7 +566,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)V_OUT_DcDc_q_Register;
 
             //invio valore impostato
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AURORA_COMMANDS.SET_VALUE,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -606,5 +608,622 @@ namespace QuadaTo.Workspaces
                 textV_OUT_DcDc_ReadMaxVal.Text = textV_OUT_DcDc_ActualVal.Text;
             }
         }
+
+        private void textVinRef_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Character 13 is Enter, so the value is tidied when the operator confirms with Enter
+            // as well as on leaving the box.
+            if (e.KeyChar == (char)13)
+            {
+                try
+                {
+                    // Strips the translated unit text first, so a value that was already formatted
+                    // can be parsed again. Convert.ToSingle uses the current culture's decimal
+                    // separator and tolerates surrounding spaces.
+                    textVinRef.Text = textVinRef.Text.Replace(TranslateLabel.GetStringFromName("Volt"), "");
+
+                    float value = Convert.ToSingle(textVinRef.Text);
+
+                    // Reformats to two decimals followed by the unit text, e.g. "230.5" becomes
+                    // "230.50" plus the translated space-and-volt suffix.
+                    textVinRef.Text = value.ToString("0.00") + TranslateLabel.GetStringFromName("SpaceAndVolt");
+                }
+                catch
+                {
+                    // Any unparsable entry, including an empty box, is replaced by the translated
+                    // default reference text rather than keeping the bad input.
+                    textVinRef.Text = TranslateLabel.GetStringFromName("TwoHundredVolt");
+                }
+            }
+        }
+
+        private void textVinRef_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                // Stripping the unit text before parsing keeps repeated focus changes from
+                // stacking suffixes, e.g. leaving the box twice still yields a single unit suffix.
+                textVinRef.Text = textVinRef.Text.Replace(TranslateLabel.GetStringFromName("Volt"), "");
+
+                float value = Convert.ToSingle(textVinRef.Text);
+
+                textVinRef.Text = value.ToString("0.00") + TranslateLabel.GetStringFromName("SpaceAndVolt");
+            }
+            catch
+            {
+                textVinRef.Text = TranslateLabel.GetStringFromName("TwoHundredVolt");
+            }
+        }
+
+        private void butSendManualVinSettings_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            // The unit suffixes shown in the text boxes are stripped before parsing. Any other
+            // text in the box makes the Convert call throw.
+            uint IsVinRampStepTime = Convert.ToUInt32(textVinRampStepTime.Text.Replace(TranslateLabel.GetStringFromName("msStep"), ""));
+            float IsVinRampTime = Convert.ToSingle(textVinRampTime.Text.Replace(TranslateLabel.GetStringFromName("sTime"), ""));
+            // Number of ramp increments. For example, a 2 s ramp with 100 ms steps gives 2 * 1000
+            // / 100 = 20 steps. The cast truncates, so 2.05 s with 100 ms steps also gives 20.
+            int Total_Step = (int)(IsVinRampTime * 1000 / IsVinRampStepTime);
+            float IvVinCh1 = 0;
+            float IvVinCh2 = 0;
+            float OneIncrementalStep = 0;
+
+            float TargetVdc = Convert.ToSingle(textVinRef.Text.Replace(TranslateLabel.GetStringFromName("Volt"), ""));
+            // Scales volts to a signed fraction of full scale times 2^15. For example, with a full
+            // scale of 1000 V, a 500 V target gives 0.5 * 32768 = 16384 (0x4000). The same
+            // conversion is reversed in RefreshManualVinSettings.
+            Int16 IuVinVal = (Int16)((TargetVdc / FS_V_IN) * (float)(Math.Pow(2, 15)));
+            // Bit 0 enables channel 1 and bit 1 enables channel 2. When neither box is checked the
+            // mask stays 0, and the ramp branch below is skipped.
+            int ManualVin_Mask = 0;
+            if (checkManualVinEnableCh1.Checked == true && checkManualVinEnableCh2.Checked == true)
+            {
+                ManualVin_Mask = 3;
+            }
+            else if (checkManualVinEnableCh1.Checked == true && checkManualVinEnableCh2.Checked == false)
+            {
+                ManualVin_Mask = 1;
+            }
+            else if (checkManualVinEnableCh1.Checked == false && checkManualVinEnableCh2.Checked == true)
+            {
+                ManualVin_Mask = 2;
+            }
+
+            // The unit is put into service mode before any parameter write. Every path below,
+            // including failed writes, reaches the call that takes it back out.
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            // A direct write is used when the ramp is off, or when no channel is enabled,
+            // because the ramp needs a starting channel reading.
+            if (checkUseVinRamp.Checked == false || ManualVin_Mask == 0)
+            {
+                AuroraComm.TX_DataBuffer[0] = 137;
+                // The parameter value goes high byte first, then low byte. For example, 16384
+                // is sent as 0x40, 0x00.
+                AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
+                AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
+
+                // A write counts as failed when the send itself fails or when the first reply
+                // byte is nonzero.
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                {
+                    // A reply code of 0x35 gets the bad-value message. Any other failure gets
+                    // the generic message.
+                    if (AuroraComm.RX_Buffer[0] == 0x35)
+                        MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else
+                        MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    // The mask is written only after the reference is accepted, so a rejected
+                    // reference never enables manual mode with an old value.
+                    AuroraComm.TX_DataBuffer[0] = 138;
+                    AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
+                    AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                    {
+                        MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+            else // Use Vin Ramp
+            {
+                // The present channel voltages are read so the ramp starts from where the unit
+                // actually is.
+                IvVinCh1 = AuroraComm.GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], 0x3B, 0x17, 0, 1);
+                IvVinCh2 = AuroraComm.GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], 0x3B, 0x1A, 0, 1);
+
+                float Diff_Ch1 = IvVinCh1 - TargetVdc;
+                if (Diff_Ch1 < 0)
+                {
+                    Diff_Ch1 = Diff_Ch1 * -1;
+                }
+
+                float Diff_Ch2 = IvVinCh2 - TargetVdc;
+                if (Diff_Ch2 < 0)
+                {
+                    Diff_Ch2 = Diff_Ch2 * -1;
+                }
+
+                // The ramp starts from the enabled channel. When both are enabled, it starts
+                // from whichever channel is farther from the target, so the ramp covers the
+                // larger gap. For example, with a 400 V target, channel 1 at 350 V and channel
+                // 2 at 380 V, the ramp starts at 350 V.
+                switch (ManualVin_Mask)
+                {
+                    case 1:
+                        IvVinCh2 = IvVinCh1;
+                        break;
+                    case 2:
+                        IvVinCh1 = IvVinCh2;
+                        break;
+                    case 3:
+                        if (Diff_Ch1 > Diff_Ch2)
+                        {
+                            IvVinCh2 = IvVinCh1;
+                        }
+                        else
+                        {
+                            IvVinCh1 = IvVinCh2;
+                        }
+                        break;
+                    default:
+                        break;
+                }
+
+                // This is signed, so the ramp also works downward. For example, going from 350
+                // V to 400 V in 20 steps gives +2.5 V per step.
+                OneIncrementalStep = (TargetVdc - IvVinCh1) / Total_Step;
+
+                // The first write is the starting voltage itself, so the unit sees no jump
+                // before the ramp begins.
+                IuVinVal = (Int16)((IvVinCh1 / FS_V_IN) * (float)(Math.Pow(2, 15)));
+                AuroraComm.TX_DataBuffer[0] = 137;
+                AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
+                AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                {
+                    if (AuroraComm.RX_Buffer[0] == 0x35)
+                        MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else
+                        MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else // CH1 values are ok
+                {
+                    AuroraComm.TX_DataBuffer[0] = 138;
+                    AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
+                    AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                    {
+                        MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else // Now increment step by step the Vin
+                    {
+                        // The flag is cleared before the timer is armed, so the first wait
+                        // lasts a full step interval.
+                        IsVinRampTimerTick = false;
+                        timerVinRampStep.Interval = (int)IsVinRampStepTime;
+                        timerVinRampStep.Enabled = true;
+                        timerVinRampStep.Start();
+                        // There are Total_Step + 1 writes. The extra write lands exactly on
+                        // the target.
+                        for (int c = 0; c < (Total_Step + 1); c++)
+                        {
+                            // Busy-waits while pumping messages, so the timer's Tick can run
+                            // on this same UI thread and set the flag.
+                            while (IsVinRampTimerTick == false)
+                            {
+                                Application.DoEvents();
+                            }
+                            IsVinRampTimerTick = false;
+                            // The timer is re-armed right after each tick, before the write,
+                            // so the time spent sending does not lengthen the step period.
+                            timerVinRampStep.Interval = (int)IsVinRampStepTime;
+                            timerVinRampStep.Enabled = true;
+                            timerVinRampStep.Start();
+
+                            IvVinCh1 += OneIncrementalStep;
+                            // The last value is forced to the target, so accumulated float
+                            // rounding cannot leave the unit slightly off.
+                            if (c == Total_Step)
+                            {
+                                IvVinCh1 = TargetVdc;
+                            }
+
+                            // The text box is updated to show the ramp's progress. Afterwards
+                            // it is overwritten by the value read back from the unit.
+                            textVinRef.Text = IvVinCh1.ToString("0.00") + TranslateLabel.GetStringFromName("SpaceAndVolt");
+                            Application.DoEvents();
+
+                            IuVinVal = (Int16)((IvVinCh1 / FS_V_IN) * (float)(Math.Pow(2, 15)));
+                            AuroraComm.TX_DataBuffer[0] = 137;
+                            AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
+                            AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
+
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                            {
+                                if (AuroraComm.RX_Buffer[0] == 0x35)
+                                    MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                else
+                                    MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                                // A rejected step ends the ramp. The unit is still taken out
+                                // of service mode below.
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+
+
+            // Reads both parameters back, so the screen shows what the unit actually holds
+            // rather than what was typed.
+            RefreshManualVinSettings();
+
+
+
+            MainForm.Enabled = true;
+        }
+
+        private void RefreshManualVinSettings()
+        {
+            MainForm.Enabled = false;
+
+            float TargetVdc;
+            AuroraComm.GetValues.GetInt16Result RequestValue_137 = AuroraComm.GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 137);
+            AuroraComm.GetValues.GetInt16Result RequestValue_138 = AuroraComm.GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 138);
+
+            if (RequestValue_137.CmdOk == true)
+            {
+                // This is the reverse of the send scaling. For example, 16384 / 32768 * 1000 V =
+                // 500 V when full scale is 1000 V.
+                TargetVdc = (float)RequestValue_137.Int16Value;
+                TargetVdc /= (float)Math.Pow(2, 15);
+                TargetVdc *= FS_V_IN;
+                textVinRef.Text = TargetVdc.ToString("0.00") + TranslateLabel.GetStringFromName("SpaceAndVolt");
+            }
+
+            if (RequestValue_138.CmdOk == true)
+            {
+                // A mask value outside 1 to 3 clears both boxes.
+                switch (RequestValue_138.Int16Value)
+                {
+                    case 1:
+                        checkManualVinEnableCh1.Checked = true;
+                        checkManualVinEnableCh2.Checked = false;
+                        break;
+                    case 2:
+                        checkManualVinEnableCh1.Checked = false;
+                        checkManualVinEnableCh2.Checked = true;
+                        break;
+                    case 3:
+                        checkManualVinEnableCh1.Checked = true;
+                        checkManualVinEnableCh2.Checked = true;
+                        break;
+                    default:
+                        checkManualVinEnableCh1.Checked = false;
+                        checkManualVinEnableCh2.Checked = false;
+                        break;
+                }
+            }
+
+            // One message is shown if either read failed, even when the other one succeeded.
+            if (RequestValue_137.CmdOk == false || RequestValue_138.CmdOk == false)
+            {
+                MessageBox.Show(TranslateLabel.GetStringFromName("CannotReadActualManualVinSettings"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            MainForm.Enabled = true;
+        }
+
+        #region Calibration handlers
+        private bool IsCalRefreshDone = true;
+
+        // Two-point calibration as butV_OUT_DcDc_SET: k and q from the read and measured MIN/MAX
+        // points (or as typed with explicit factors), the gain written as k * 2^GainShift and the
+        // offset as q over the full scale * 2^15, each with SetCalibrationValue.
+        private void SetCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ,
+                                           byte RegisterK, byte RegisterQ, int GainShift, float FullScale)
+        {
+            float k;
+            float q;
+
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch
+            {
+            }
+
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            if (!checkUseExplicitFactors.Checked)
+            {
+                float ReadMinVal = Convert.ToSingle(ReadMin.Text);
+                float ReadMaxVal = Convert.ToSingle(ReadMax.Text);
+                float MeasMinVal = Convert.ToSingle(MeasMin.Text);
+                float MeasMaxVal = Convert.ToSingle(MeasMax.Text);
+
+                k = 1;
+                if (ReadMaxVal != ReadMinVal)
+                    k = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
+                q = MeasMaxVal - (k * ReadMaxVal);
+
+                BoxK.Text = k.ToString("0.000");
+                BoxQ.Text = q.ToString("0.000");
+            }
+            else
+            {
+                k = Convert.ToSingle(BoxK.Text);
+                q = Convert.ToSingle(BoxQ.Text);
+            }
+
+            short k_Register = (short)System.Math.Round(k * System.Math.Pow(2.0, GainShift));
+            short q_Register = (RegisterQ == 208) ? Workspace_GridTied.GetConvVarFromReal(RegisterQ, q, (byte)UnitSelection.UnitRow["TypeChar"])
+                                                  : (short)System.Math.Round(q / FullScale * System.Math.Pow(2.0, 15.0));
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            if (SetCalibrationValue(RegisterK, k_Register))
+                SetCalibrationValue(RegisterQ, q_Register);
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+
+            RefreshCalibrationSettings();
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            MainForm.Enabled = true;
+        }
+
+        private void butV_IN_1_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_IN_1_ReadMinVal, textV_IN_1_ReadMaxVal, textV_IN_1_MeasMinVal, textV_IN_1_MeasMaxVal, textV_IN_1_K, textV_IN_1_Q, 147, 148, 14, FS_V_IN);
+        }
+
+        private void butV_IN_2_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_IN_2_ReadMinVal, textV_IN_2_ReadMaxVal, textV_IN_2_MeasMinVal, textV_IN_2_MeasMaxVal, textV_IN_2_K, textV_IN_2_Q, 149, 150, 14, FS_V_IN);
+        }
+
+        private void butI_OUT_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMinVal, textI_OUT_MeasMaxVal, textI_OUT_K, textI_OUT_Q, 53, 54, 14, FS_I_EFF);
+        }
+
+        private void butV_BULK_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMinVal, textV_BULK_MeasMaxVal, textV_BULK_K, textV_BULK_Q, 59, 60, 14, FS_V_BULK);
+        }
+
+        // The power gain has 13 fractional bits and its offset is converted like variable 208.
+        private void butP_OUT_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textP_OUT_ReadMinVal, textP_OUT_ReadMaxVal, textP_OUT_MeasMinVal, textP_OUT_MeasMaxVal, textP_OUT_K, textP_OUT_Q, 207, 208, 13, 1);
+        }
+
+        // Writes the DC injection threshold (variable 35) as typed, as it is read.
+        private void butDC_INJECTION_INTEG_MAX_SET_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch
+            {
+            }
+
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            SetCalibrationValue(35, Convert.ToInt16(textDC_Injection_MAX.Text));
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+
+            RefreshCalibrationSettings();
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            MainForm.Enabled = true;
+        }
+
+        private void timerCalibrationMonitoring_Tick(object sender, EventArgs e)
+        {
+            if (this.Parent == null || !IsCalRefreshDone)
+                return;
+
+            RefreshCalibrationMeasures_Thread = new System.Threading.Thread(RefreshCalibrationMeasures);
+            RefreshCalibrationMeasures_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            RefreshCalibrationMeasures_Thread.Start();
+        }
+
+        // Reads the live measures with the unit measure requests, as the three-phase screen:
+        // input currents and voltages (25, 27, 23, 26), grid voltage, current and power (1, 2,
+        // 3), grid voltage of the DC-DC (28), phase-neutral voltage (38) and bulk voltage (5).
+        private void RefreshCalibrationMeasures()
+        {
+            byte[] Measures = { 25, 27, 23, 26, 1, 2, 3, 28, 38, 5 };
+            TextBox[] Boxes = { textI_IN_1_ActualVal, textI_IN_2_ActualVal, textV_IN_1_ActualVal, textV_IN_2_ActualVal, textV_OUT_ActualVal,
+                                textI_OUT_ActualVal, textP_OUT_ActualVal, textV_OUT_DcDc_ActualVal, textV_NEUTR_ActualVal, textV_BULK_ActualVal };
+
+            IsCalRefreshDone = false;
+            for (int m = 0; m < Measures.Length; m++)
+            {
+                float ReadValue = AuroraComm.GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], 59, Measures[m], 0, 1);
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
+                {
+                    CalibrationMeasuresError();
+                    IsCalRefreshDone = true;
+                    return;
+                }
+                SetTextBox(Boxes[m], ReadValue.ToString(Boxes[m] == textP_OUT_ActualVal ? "0" : "0.000"));
+            }
+            IsCalRefreshDone = true;
+        }
+
+        private void tabCalibration_Options_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ActualPageRefresh();
+        }
+
+        // Stops the monitoring, then refreshes the selected page; the measures page restarts it.
+        private void ActualPageRefresh()
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch
+            {
+            }
+
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            if (tabCalibration_Options.SelectedTab == tabCalibration_ManualVin)
+            {
+                RefreshManualVinSettings();
+            }
+
+            if (tabCalibration_Options.SelectedTab == tabCalibration_Measures)
+            {
+                RefreshCalibrationSettings();
+                timerCalibrationMonitoring.Enabled = true;
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+            }
+
+            MainForm.Enabled = true;
+        }
+
+        private void Workspace_Calibration_1_PHASE_ParentChanged(object sender, EventArgs e)
+        {
+            StopMonitoring();
+        }
+
+        public void StopMonitoring()
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch
+            {
+            }
+
+            timerCalibrationMonitoring.Enabled = false;
+            MonitoringBar.Stop();
+
+            MainForm.Enabled = true;
+        }
+
+        // Every gain and offset box; its name without "text" is the PAR_Name of the saved file.
+        private TextBox[] CalibrationFactor_Boxes
+        {
+            get { return new TextBox[] { textI_IN_1_K, textI_IN_1_Q, textI_IN_2_K, textI_IN_2_Q, textI_OUT_K, textI_OUT_Q, textP_OUT_K, textP_OUT_Q, textV_BULK_K, textV_BULK_Q, textV_IN_1_K, textV_IN_1_Q, textV_IN_2_K, textV_IN_2_Q, textV_NEUTR_K, textV_NEUTR_Q, textV_OUT_DcDc_K, textV_OUT_DcDc_Q, textV_OUT_K, textV_OUT_Q }; }
+        }
+
+        // Reads the factors from the unit, then saves them to an XML table.
+        private void butSaveCalibrations_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch
+            {
+            }
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            RefreshCalibrationSettings();
+
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            System.Data.DataTable calibrationTable = new System.Data.DataTable("CALIBRATION_FACTORS_1_PHASE");
+            System.Data.DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
+            calibrationTable.Columns.Add("PAR_Value_Single_Phase", System.Type.GetType("System.String"));
+            calibrationTable.PrimaryKey = new System.Data.DataColumn[] { col0 };
+            foreach (TextBox Box in CalibrationFactor_Boxes)
+            {
+                System.Data.DataRow InsertRow = calibrationTable.NewRow();
+                InsertRow["PAR_Name"] = Box.Name.Substring(4);
+                InsertRow["PAR_Value_Single_Phase"] = Box.Text;
+                calibrationTable.Rows.Add(InsertRow);
+            }
+
+            saveFileDialog.FileName = "SN" + (string)UnitSelection.UnitRow["SN"] + "_Calibration_Factors.xml";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                try { calibrationTable.WriteXml(saveFileDialog.FileName); }
+                catch (Exception exc)
+                {
+                    MessageBox.Show(exc.Message, LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+            MainForm.Enabled = true;
+        }
+
+        // Loads a saved table into the factor boxes and switches to explicit factors, so each SET
+        // writes them.
+        private void butLoadCalibrations_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                System.Data.DataTable calibrationTable = new System.Data.DataTable("CALIBRATION_FACTORS_1_PHASE");
+                System.Data.DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
+                calibrationTable.Columns.Add("PAR_Value_Single_Phase", System.Type.GetType("System.String"));
+                calibrationTable.PrimaryKey = new System.Data.DataColumn[] { col0 };
+                try
+                {
+                    System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
+                    readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                    readerSettings.XmlResolver = null;
+                    using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(openFileDialog.FileName, readerSettings))
+                    {
+                        calibrationTable.ReadXml(reader);
+                    }
+                    foreach (System.Data.DataRow calib in calibrationTable.Rows)
+                        foreach (TextBox Box in CalibrationFactor_Boxes)
+                            if (Box.Name.Substring(4) == (string)calib["PAR_Name"])
+                                Box.Text = (string)calib["PAR_Value_Single_Phase"];
+                    checkUseExplicitFactors.Checked = true;
+                }
+                catch
+                {
+                    MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("WrongFileFormat"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+        }
+        #endregion
     }
 }

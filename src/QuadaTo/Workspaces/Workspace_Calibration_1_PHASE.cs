@@ -4,9 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Diagnostics;
 using RenviLin.Aurora;
-using QuadaTo.CustomEvents;
 using QuadaTo.UtilityClasses;
-using static RenviLin.Aurora.AuroraLogger;
 
 
 namespace QuadaTo.Workspaces
@@ -14,6 +12,20 @@ namespace QuadaTo.Workspaces
     // This is the main class for GridTIED Unit Calibration
     public partial class Workspace_Calibration_1_PHASE : System.Windows.Forms.UserControl
     {
+        #region Members
+        private Workspace_GridTied ParentWorkspace;
+        private AuroraData.UnitSelection UnitSelection;
+        public ActiveBar MonitoringBar;
+        private frmMain MainForm;
+        public float FS_V_EFF;
+        public float FS_I_EFF;
+        public float FS_V_IN;
+        public float FS_I_IN;
+        public float FS_V_BULK;
+        private System.Threading.Thread RefreshCalibrationMeasures_Thread;
+        private bool IsVinRampTimerTick = false;
+        #endregion
+
         // Initialization
         public Workspace_Calibration_1_PHASE(AuroraData.UnitSelection SelectedUnit, ActiveBar MyMonitoringBar, frmMain MyMainForm, Workspace_GridTied MyParent)
         {
@@ -90,7 +102,7 @@ namespace QuadaTo.Workspaces
                                                                 55,
                                                                 AuroraComm.TX_DataBuffer,
                                                                 true,
-                                                                3) != AuroraResponse.ACK
+                                                                3) != AuroraComm.SerialCommStates.COMM_OK
                                                                                                                     || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),

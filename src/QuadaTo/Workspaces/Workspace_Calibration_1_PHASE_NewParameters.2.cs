@@ -1,17 +1,9 @@
-using QuadaTo.GlobalSettings;
-using QuadaTo.GlobalSettings.Parameters_Management;
-using QuadaTo.HTML_Report_Builder.HTML_Report_Builders;
-using QuadaTo.UtilityClasses.Common_MessageBox;
 using QuadaTo.UtilityClasses.LabelTranslation;
-using QuadaTo.Workspaces.Controls;
 using NationalInstruments.UI.WindowsForms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.Aurora_GlobalSettings.FirmwareManager;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraProtocol;
-using RenviLin.Aurora.AuroraWinTools;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraLog;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -24,6 +16,100 @@ namespace QuadaTo.Workspaces
 {
   public partial class Workspace_Calibration_1_PHASE_NewParameters : UserControl
   {
+        private System.Data.DataRow[] UnitRows = new System.Data.DataRow[1];
+        private bool IsCalRefreshDone = true;
+
+        public Workspace_Calibration_1_PHASE_NewParameters(AuroraData.UnitSelection SelectedUnit, ActiveBar MyMonitoringBar, frmMain MyMainForm, Workspace_GridTied MyParent)
+        {
+            InitializeComponent();
+            this.Dock = DockStyle.Fill;
+            MainForm = MyMainForm;
+            UnitSelection = SelectedUnit;
+            ParentWorkspace = MyParent;
+            MonitoringBar = MyMonitoringBar;
+            MonitoringBar.Perc = 0;
+
+            textDiodeVoltageDrop.Text = "0.600";
+
+            // show sub firmware version only at access level 2
+            if ((int)AccessLevel.UnitWorkspace_AccessLevel == 2)
+                labelSubFW.Text = "TAR:" + UnitSelection.UnitRow["subFW_A"] + UnitSelection.UnitRow["subFW_B"] + UnitSelection.UnitRow["subFW_C"];
+            else
+                labelSubFW.Visible = false;
+
+            // Manual VIN enable tab: one check box and one combo item per input channel, up to eight.
+            CheckBox[] ManualVinEnable = { checkManualVinEnableCh1, checkManualVinEnableCh2, checkManualVinEnableCh3, checkManualVinEnableCh4,
+                                           checkManualVinEnableCh5, checkManualVinEnableCh6, checkManualVinEnableCh7, checkManualVinEnableCh8 };
+            TextBox[] VinRef = { textVinRef_CH1, textVinRef_CH2, textVinRef_CH3, textVinRef_CH4, textVinRef_CH5, textVinRef_CH6, textVinRef_CH7, textVinRef_CH8 };
+            TextBox[] VinRef_CONF = { textVinRef_CONF_CH1, textVinRef_CONF_CH2, textVinRef_CONF_CH3, textVinRef_CONF_CH4, textVinRef_CONF_CH5, textVinRef_CONF_CH6, textVinRef_CONF_CH7, textVinRef_CONF_CH8 };
+            TextBox[] VinRef_RUN = { textVinRef_RUN_CH1, textVinRef_RUN_CH2, textVinRef_RUN_CH3, textVinRef_RUN_CH4, textVinRef_RUN_CH5, textVinRef_RUN_CH6, textVinRef_RUN_CH7, textVinRef_RUN_CH8 };
+            int InputChannels = Convert.ToInt32(UnitSelection.UnitRow["InputChannels"]);
+            comboBoxManualVinEnableInputChannel.Items.Clear();
+            for (int Ch = 0; Ch < ManualVinEnable.Length; Ch++)
+                ManualVinEnable[Ch].Visible = Ch < InputChannels;
+            for (int Ch = 0; Ch < InputChannels; Ch++)
+                comboBoxManualVinEnableInputChannel.Items.Add("Channel " + (Ch + 1));
+            comboBoxManualVinEnableInputChannel.SelectedIndex = 0;
+            DisplayVinRefTextBoxes(comboBoxManualVinEnableInputChannel.SelectedIndex);
+            labelVinRef.Text = "Ch. " + (comboBoxManualVinEnableInputChannel.SelectedIndex + 1);
+
+            UnitRows[0] = SelectedUnit.UnitRow;
+            PARS_LIST_GUI = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_Q = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_MPPT = new Parameters_GUI(UnitRows);
+
+            // Gain entries (K) go into PARS_LIST_GUI, offsets (Q) into PARS_LIST_GUI_Q and the MPPT
+            // references into PARS_LIST_GUI_MPPT. The same indexes owned by a node other than the
+            // inverter DSP are the redundant (booster) measures.
+            for (int i = 0; i < MyParent._Workspace_Parameters.PARS_LIST.Count; i++)
+            {
+                Parameter_ID ID = MyParent._Workspace_Parameters.PARS_LIST[i]._ID.ID;
+                bool IsInverter = ID._Owner._Node_ID == Node_ID.POW_Inverter;
+
+                if (ID.Index == 0x0800) // MPPT configuration register
+                    BindCalibrationBox(PARS_LIST_GUI_MPPT, ID, textMPPTConfReg, textMPPTConfReg_CONF, textMPPTConfReg_RUN);
+                for (int Ch = 0; Ch < InputChannels && Ch < VinRef.Length; Ch++)
+                    if (ID.Index == AuroraUnitList.SelectInputChannelList_MPPTSetPointParIndex(Ch.ToString()))
+                        BindCalibrationBox(PARS_LIST_GUI_MPPT, ID, VinRef[Ch], VinRef_CONF[Ch], VinRef_RUN[Ch]);
+
+                switch (ID.Index)
+                {
+                    case 7728: case 7736: BindCalibrationBox(PARS_LIST_GUI, ID, textI_IN_1_K, textBox2, textBox3); break;
+                    case 7729: case 7737: BindCalibrationBox(PARS_LIST_GUI_Q, ID, textI_IN_1_Q, textBox2, textBox3); break;
+                    case 7730: case 7738: BindCalibrationBox(PARS_LIST_GUI, ID, textI_IN_2_K, textBox2, textBox3); break;
+                    case 7731: case 7739: BindCalibrationBox(PARS_LIST_GUI_Q, ID, textI_IN_2_Q, textBox2, textBox3); break;
+                    case 7720: BindCalibrationBox(PARS_LIST_GUI, ID, IsInverter ? textV_IN_1_K : textV_IN_1_redundant_K, textBox2, textBox3); break;
+                    case 7721: BindCalibrationBox(PARS_LIST_GUI_Q, ID, IsInverter ? textV_IN_1_Q : textV_IN_1_redundant_Q, textBox2, textBox3); break;
+                    case 7722: BindCalibrationBox(PARS_LIST_GUI, ID, IsInverter ? textV_IN_2_K : textV_IN_2_redundant_K, textBox2, textBox3); break;
+                    case 7723: BindCalibrationBox(PARS_LIST_GUI_Q, ID, IsInverter ? textV_IN_2_Q : textV_IN_2_redundant_Q, textBox2, textBox3); break;
+                    case 7680: BindCalibrationBox(PARS_LIST_GUI, ID, IsInverter ? textV_OUT_K : textV_OUT_redundant_K, textBox2, textBox3); break;
+                    case 7681: BindCalibrationBox(PARS_LIST_GUI_Q, ID, IsInverter ? textV_OUT_Q : textV_OUT_redundant_Q, textBox2, textBox3); break;
+                    case 7712: BindCalibrationBox(PARS_LIST_GUI, ID, IsInverter ? textV_BULK_K : textV_BULK_redundant_K, textBox2, textBox3); break;
+                    case 7713: BindCalibrationBox(PARS_LIST_GUI_Q, ID, IsInverter ? textV_BULK_Q : textV_BULK_redundant_Q, textBox2, textBox3); break;
+                    case 7688: BindCalibrationBox(PARS_LIST_GUI, ID, textI_OUT_K, textBox2, textBox3); break;
+                    case 7689: BindCalibrationBox(PARS_LIST_GUI_Q, ID, textI_OUT_Q, textBox2, textBox3); break;
+                    case 7694: BindCalibrationBox(PARS_LIST_GUI, ID, textV_FF_K, textBox2, textBox3); break;
+                    case 7695: BindCalibrationBox(PARS_LIST_GUI_Q, ID, textV_FF_Q, textBox2, textBox3); break;
+                    case 7700: BindCalibrationBox(PARS_LIST_GUI, ID, textV_BACKUP_K, textBox2, textBox3); break;
+                    case 7701: BindCalibrationBox(PARS_LIST_GUI_Q, ID, textV_BACKUP_Q, textBox2, textBox3); break;
+                    case 7708: BindCalibrationBox(PARS_LIST_GUI, ID, textV_PH1N_K, textBox2, textBox3); break;
+                    case 7710: BindCalibrationBox(PARS_LIST_GUI, ID, textV_PH2N_K, textBox2, textBox3); break;
+                }
+            }
+        }
+
+        // Binds one parameter to its box: the box is both input and display, the CONF and RUN
+        // boxes receive the stored and run-time values.
+        private void BindCalibrationBox(Parameters_GUI List, Parameter_ID ID, TextBox Box, TextBox Box_CONF, TextBox Box_RUN)
+        {
+            List.Parameter_GUI_List.Add(new Parameters_GUI.Parameter_GUI(ID, 3,
+                new Parameters_GUI.Parameter_GUI.IO_Object(Box, "Text"),
+                new Parameters_GUI.Parameter_GUI.IO_Object(Box, "Text"),
+                new Parameters_GUI.Parameter_GUI.IO_Object(Box_CONF, "Text"),
+                new Parameters_GUI.Parameter_GUI.IO_Object(Box_RUN, "Text"), null, null));
+            Box.Enabled = true;
+        }
+
 
         private void butV_BULK_redundant_SET_Click(object sender, EventArgs e)
         {

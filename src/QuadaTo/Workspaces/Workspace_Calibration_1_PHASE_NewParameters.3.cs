@@ -6,10 +6,10 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 using QuadaTo.UtilityClasses.LabelTranslation;
 
@@ -17,46 +17,6 @@ namespace QuadaTo.Workspaces
 {
     public partial class Workspace_Calibration_1_PHASE_NewParameters : UserControl
     {
-        #region Workspace_Control
-
-        private System.Windows.Forms.Timer timerCalibrationMonitoring;
-        private CheckBox checkUseExplicitFactors;
-        private TextBox textI_IN_2_Q;
-        private TextBox textI_IN_2_K;
-        private TextBox textI_IN_2_MeasMaxVal;
-        private TextBox textI_IN_2_MeasMinVal;
-        private TextBox textI_IN_2_ReadMaxVal;
-        private TextBox textI_IN_2_ReadMinVal;
-        private TextBox textI_IN_1_Q;
-        private TextBox textI_IN_1_K;
-        private TextBox textI_IN_1_MeasMaxVal;
-        private TextBox textI_IN_1_MeasMinVal;
-        private TextBox textI_IN_1_ReadMaxVal;
-        private TextBox textI_IN_1_ReadMinVal;
-        private TextBox textDiodeVoltageDrop;
-        private TextBox textV_PH2N_Q;
-        private TextBox textV_PH2N_K;
-        private TextBox textV_PH2N_MeasMaxVal;
-        private TextBox textV_PH2N_MeasMinVal;
-        private TextBox textV_PH2N_ReadMaxVal;
-        private TextBox textV_PH2N_ReadMinVal;
-        private TextBox textV_PH1N_Q;
-        private TextBox textV_PH1N_K;
-        private TextBox textV_PH1N_MeasMaxVal;
-        private TextBox textV_PH1N_MeasMinVal;
-        private TextBox textV_PH1N_ReadMaxVal;
-        private TextBox textV_PH1N_ReadMinVal;
-
-        private UnitSelection UnitSelection;
-        public ActiveBar MonitoringBar;
-
-        private frmMain MainForm;
-
-        public Thread RefreshCalibrationMeasures_Thread;
-        private Parameters_GUI PARS_LIST_GUI;
-        private Parameters_GUI PARS_LIST_GUI_Q;
-
-        #endregion
 
         #region Calibration
 

@@ -2,10 +2,8 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.Switches;
-using RenviLin.Aurora.Statistics;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 namespace QuadaTo.Workspaces
 {

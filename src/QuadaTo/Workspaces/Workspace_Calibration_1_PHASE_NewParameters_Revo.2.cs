@@ -12,6 +12,9 @@ namespace QuadaTo.Workspaces
 {
 	public partial class Workspace_Calibration_1_PHASE_NewParameters_Revo : UserControl
 	{
+		private delegate void SetTextBoxCallback(TextBox MyBox, string Text);
+		private delegate object GetObjectValueCallback(object MyObject, string PropertyName);
+
 		#region "Functions"
 		/// <summary>
 		/// Function to set a text on a text box

@@ -4,17 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using WSMBS;
-using ZipLibWrapper;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.Aurora_GlobalSettings.CalibrationRoutines;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.Aurora_GlobalSettings.Paramter_Database;
-using RenviLin.Aurora.Aurora_GlobalSettings.Devices;
-using RenviLin.Aurora.Aurora_GlobalSettings.Devices.WaveGenerators;
-using RenviLin.Aurora.Aurora_GlobalSettings.Devices.PowerMeters;
-using RenviLin.Aurora.Aurora_GlobalSettings.Devices.Rheostats;
-using RenviLin.Aurora.Aurora_GlobalSettings.UnitBlocks;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 namespace QuadaTo.Workspaces
 {

@@ -2,13 +2,12 @@ using System;
 using System.Windows.Forms;
 using QuadaTo;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using GetValues = RenviLin.Aurora.AuroraComm.GetValues;
 using PortConf = RenviLin.Aurora.AuroraComm.PortConf;
 using WaitForm = RenviLin.Aurora.AuroraLog.WaitForm;
 
 using QuadaTo.UtilityClasses.LabelTranslation;
-using QuadaTo.UtilityClasses.TreeViewNavigation;
 
 namespace QuadaTo.Workspaces
 {
@@ -36,7 +35,7 @@ namespace QuadaTo.Workspaces
             // A plain float read with no parameter-list check, so it is always requested. Only
             // CommResult is checked here, not RX_Buffer[0].
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)25, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -49,7 +48,7 @@ namespace QuadaTo.Workspaces
             #endregion
             #region I_IN_2
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)27, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -79,7 +78,7 @@ namespace QuadaTo.Workspaces
                     // The device's answer is accepted only when the transport reported no error
                     // and the first byte of the receive buffer is zero. A nonzero first byte is
                     // treated as a failure even though the transport succeeded.
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -115,7 +114,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  AuroraUnitList.SelectInputChannelList_VinMeasureIndex("0"),
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -146,7 +145,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"),
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -176,7 +175,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"),
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -207,7 +206,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  (ushort)0,
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -237,7 +236,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  (ushort)0,
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -258,7 +257,7 @@ namespace QuadaTo.Workspaces
             #endregion
             #region I_OUT
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)2, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -282,7 +281,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  (ushort)45,
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -312,7 +311,7 @@ namespace QuadaTo.Workspaces
                                                                                  (byte)1,
                                                                                  (ushort)45,
                                                                                  (byte)0, 1);
-                    if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         CalibrationMeasuresError();
                         return;
@@ -333,7 +332,7 @@ namespace QuadaTo.Workspaces
             #endregion
             #region V_BACKUP
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)180, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -346,7 +345,7 @@ namespace QuadaTo.Workspaces
             #endregion
             #region VFF
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)11, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -359,7 +358,7 @@ namespace QuadaTo.Workspaces
             #endregion
             #region V_PH1_N
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)38, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -372,7 +371,7 @@ namespace QuadaTo.Workspaces
             #endregion
             #region V_PH2_N
             val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)92, (byte)0, 1);
-            if (AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError)
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -410,7 +409,7 @@ namespace QuadaTo.Workspaces
                                                                                          (byte)1,
                                                                                          (ushort)96,
                                                                                          ChargerListDict[((string)GetObjectValue(comboBoxCalibrationStorageChargerIndex, "Text"))], 1);
-                            if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                            if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                             {
                                 CalibrationMeasuresError();
                                 return;
@@ -441,7 +440,7 @@ namespace QuadaTo.Workspaces
                                                                                          (byte)1,
                                                                                          (ushort)97,
                                                                                          ChargerListDict[((string)GetObjectValue(comboBoxCalibrationStorageChargerIndex, "Text"))], 1);
-                            if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                            if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                             {
                                 CalibrationMeasuresError();
                                 return;
@@ -472,7 +471,7 @@ namespace QuadaTo.Workspaces
                                                                                          (byte)1,
                                                                                          (ushort)45,
                                                                                          ChargerListDict[((string)GetObjectValue(comboBoxCalibrationStorageChargerIndex, "Text"))], 1);
-                            if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                            if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                             {
                                 CalibrationMeasuresError();
                                 return;
@@ -507,7 +506,7 @@ namespace QuadaTo.Workspaces
                                                                                          (byte)1,
                                                                                          (ushort)4096,
                                                                                          ChargerListDict[((string)GetObjectValue(comboBoxCalibrationStorageChargerIndex, "Text"))], 1);
-                            if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                            if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                             {
                                 CalibrationMeasuresError();
                                 return;
@@ -541,7 +540,7 @@ namespace QuadaTo.Workspaces
                                                                                          (byte)1,
                                                                                          (ushort)4097,
                                                                                          ChargerListDict[((string)GetObjectValue(comboBoxCalibrationStorageChargerIndex, "Text"))], 1);
-                            if ((AuroraComm.CommResult != GetValues.ModbusCommandsResult.MBNoError) || (AuroraComm.RX_Buffer[0] != 0x00))
+                            if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                             {
                                 CalibrationMeasuresError();
                                 return;

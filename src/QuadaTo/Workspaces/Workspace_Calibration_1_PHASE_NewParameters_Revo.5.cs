@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Runtime;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.DatalogTranslation;
-using RenviLin.Aurora.LabelTranslation;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraLog;
 using System.Linq;
 
 using QuadaTo.UtilityClasses.LabelTranslation;
@@ -253,7 +251,7 @@ namespace QuadaTo.Workspaces
                 // try blocks, so a missing key raises an exception from this method.
                 AuroraComm.TX_DataBuffer[5] = ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text];      //Address[1]
 
-                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x92, AuroraComm.TX_DataBuffer, true, 3) == AuroraComms_Result.Success)
+                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x92, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // A status byte of 0 marks a good reply. The value is then read as four
                     // little-endian bytes starting at offset 2. If the send fails or the status is
@@ -470,7 +468,7 @@ namespace QuadaTo.Workspaces
                     // A failed transfer or a non-zero status byte shows the error text. The break
                     // leaves i below Count, so the check after the loop does not overwrite that
                     // text.
-                    if ((AuroraComm.CommResult != AuroraComms_Result.Success) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         textVbattBatterySide_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");
                         break;
@@ -498,7 +496,7 @@ namespace QuadaTo.Workspaces
                 {
                     ReadValue = AuroraComm.GetValues.RequestDSPFloatValue((Byte)UnitSelection.UnitRow["Address"], 0x48, 0x01, 0x61, ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text], 1); // CHARGER_65_ADDRESS
 
-                    if ((AuroraComm.CommResult != AuroraComms_Result.Success) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         textVbattChargerSide_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");
                         break;
@@ -524,7 +522,7 @@ namespace QuadaTo.Workspaces
                 {
                     ReadValue = AuroraComm.GetValues.RequestDSPFloatValue((Byte)UnitSelection.UnitRow["Address"], 0x48, 0x01, 0x2D, ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text], 1);
 
-                    if ((AuroraComm.CommResult != AuroraComms_Result.Success) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                     {
                         textVbulkCharger_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");
                         break;
@@ -552,7 +550,7 @@ namespace QuadaTo.Workspaces
                     {
                         ReadValue = AuroraComm.GetValues.RequestDSPFloatValue((Byte)UnitSelection.UnitRow["Address"], 0x48, 0x01, 0x1000, ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text], 1); //CHARGER_4096_ADDRESS
 
-                        if ((AuroraComm.CommResult != AuroraComms_Result.Success) || (AuroraComm.RX_Buffer[0] != 0x00))
+                        if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                         {
                             textIchargePhaseA_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");
                             textIdischargePhaseA_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");
@@ -584,7 +582,7 @@ namespace QuadaTo.Workspaces
                     {
                         ReadValue = AuroraComm.GetValues.RequestDSPFloatValue((Byte)UnitSelection.UnitRow["Address"], 0x48, 0x01, 0x1001, ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text], 1); //CHARGER_4097_ADDRESS
 
-                        if ((AuroraComm.CommResult != AuroraComms_Result.Success) || (AuroraComm.RX_Buffer[0] != 0x00))
+                        if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
                         {
                             textIchargePhaseB_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");
                             textIdischargePhaseB_ActualVal.Text = TranslateLabel.GetStringFromName("LowercaseError");

@@ -5,9 +5,8 @@ using System.Data;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using WSMBS;
-using QuadaTo.Workspaces.Calibrazioni;
-using QuadaTo.Workspaces.Configurazioni;
 using QuadaTo.UtilityClasses;
+using LabelTranslation = QuadaTo.UtilityClasses.LabelTranslation;
 
 
 

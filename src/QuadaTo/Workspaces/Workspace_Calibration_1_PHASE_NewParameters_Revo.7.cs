@@ -8,13 +8,11 @@ using NationalInstruments.UI.WindowsForms;
 
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.RenviLin_Math;
 
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
 
-using RenviLin.Aurora.Aurora_GlobalSettings.Parameters_GUI;
-using RenviLin.Aurora.Aurora_GlobalSettings.Protocol_Aurora;
+using static RenviLin.Aurora.Aurora_GlobalSettings.Parameters_GUI;
 
 
 using System.Xml.XPath;
@@ -111,8 +109,7 @@ namespace QuadaTo.Workspaces
                 // Match on both the parameter index and the owning node, so only the POW_Booster
                 // copy of the redundant output gain is written, even if other nodes expose the
                 // same index.
-                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)Aurora_GlobalSettings.Aurora12s._ParID.
-                                                                       Vout_Redundant_Gain) &&
+                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7680) &&
                     (PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Aurora_GlobalSettings.Node_ID.POW_Booster))
                 {
                     PARS_LIST_GUI.Set_UserValue_Single(ref Evt_Pars, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
@@ -211,8 +208,7 @@ namespace QuadaTo.Workspaces
             {
                 // Unlike the redundant V_OUT match, this matches on the index alone, so every list
                 // entry with the VFF_Gain index is written, whatever its owning node.
-                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)Aurora_GlobalSettings.Aurora12s._ParID.
-                                                                       VFF_Gain))
+                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7694))
                 {
                     PARS_LIST_GUI.Set_UserValue_Single(ref Evt_Pars, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
                     // The first blocking error ends the scan. Service mode is still left and the
@@ -689,8 +685,7 @@ namespace QuadaTo.Workspaces
             {
                 // The main and redundant current gains are both written in the same pass over the
                 // list.
-                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)Aurora_GlobalSettings.Aurora12s._ParID.
-                                                                       Grid_Current) )
+                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7728) )
                 {
                     PARS_LIST_GUI.Set_UserValue_Single(ref Evt_Pars, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
                     if (IsBlocking_Check_Errors(Evt_Pars, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
@@ -700,8 +695,7 @@ namespace QuadaTo.Workspaces
                     }
                 }
 
-                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)Aurora_GlobalSettings.Aurora12s._ParID.
-                                                                       Grid_Current_Redundant) )
+                if ((PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7736) )
                 {
                     PARS_LIST_GUI.Set_UserValue_Single(ref Evt_Pars, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
                     if (IsBlocking_Check_Errors(Evt_Pars, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
@@ -724,16 +718,14 @@ namespace QuadaTo.Workspaces
                     // The offset for the main channel and the offset for the redundant channel are
                     // both matched in this one loop. The first blocking error stops only this
                     // loop.
-                    if ((PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)Aurora_GlobalSettings.Aurora12s._ParID.
-                                                                            Grid_Current_Off))
+                    if ((PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)7729))
                     {
                         PARS_LIST_GUI_Q.Set_UserValue_Single(ref Evt_Pars, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
                         if (IsBlocking_Check_Errors(Evt_Pars, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
                             break;
                     }
 
-                    if ((PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)Aurora_GlobalSettings.Aurora12s._ParID.
-                                                                           Grid_Current_Redundant_Off))
+                    if ((PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)7737))
                     {
                         PARS_LIST_GUI_Q.Set_UserValue_Single(ref Evt_Pars, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
                         if (IsBlocking_Check_Errors(Evt_Pars, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))

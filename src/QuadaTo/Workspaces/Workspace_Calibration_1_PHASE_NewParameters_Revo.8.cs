@@ -4,9 +4,9 @@ namespace QuadaTo.Workspaces
     using System.Windows.Forms;
     using QuadaTo.UtilityClasses.LabelTranslation;
     using RenviLin.Aurora;
-    using RenviLin.Aurora.Aurora_GlobalSettings;
-    using RenviLin.Aurora.AuroraComm;
-    using RenviLin.Aurora.AuroraLog;
+    using static RenviLin.Aurora.Aurora_GlobalSettings;
+    using static RenviLin.Aurora.AuroraComm;
+    using static RenviLin.Aurora.AuroraLog;
 
     public partial class Workspace_Calibration_1_PHASE_NewParameters_Revo : UserControl
     {

@@ -3,10 +3,10 @@ using System.Threading;
 using System.Windows.Forms;
 using QuadaTo.UtilityClasses.LabelTranslation;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 namespace QuadaTo.Workspaces
 {

@@ -5,7 +5,6 @@ using NationalInstruments.UI.WindowsForms;
 using System.Threading;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.WorkingSpace;
 using CallaVio.Controls;
 
 using QuadaTo;
@@ -490,6 +489,9 @@ namespace QuadaTo.Workspaces
         Aurora_GlobalSettings.Parameters_GUI PARS_LIST_GUI_STORAGE_CONF;        // STORAGE Configuration Parameters
 
         // Storage Modes
+        private enum StorageChannel : uint { PhaseAChannel = 1, PhaseBChannel = 2, BothChannels = 3 }   // phase channel mask
+        private enum StorageWorkMode : uint { Manual = 0, Auto = 1 }
+        private enum StorageOpMode : uint { None = 0, Charge = 1, Discharge = 2, Standby = 3 }
         StorageWorkMode MyWorkMode;
         StorageOpMode MyOpMode;
 

@@ -5,16 +5,12 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
 
-using QuadaTo.Utilities;
-using QuadaTo.BalloonToolTipModule;
-using QuadaTo.Definitions;
 using QuadaTo.UtilityClasses;
 using QuadaTo.UtilityClasses.LabelTranslation;
 
 using RenviLin.Aurora;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraInterface;
+using static RenviLin.Aurora.AuroraData;
 #endregion
 
 namespace QuadaTo.Workspaces
@@ -32,10 +28,10 @@ namespace QuadaTo.Workspaces
                 // averaging window so partial windows never mix with fresh samples. The 200 ms
                 // sleep throttles retries on the polling thread.
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                      (byte)CommandCodes.Q,
+                                      AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                                       TX_DataBuffer,
-                                      true, 1) != (int)CommError.MESS_OK) ||
-                                      (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                      true, 1) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                      (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
 					// Comm Error ... Initialize Samples Index and Buffer
 					DC_Inj_SampleNum_Actual = 0;
@@ -56,10 +52,10 @@ namespace QuadaTo.Workspaces
 				// S Phase
 				TX_DataBuffer[0] = (byte)SlaveVariables.fda_IS;
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                      (byte)CommandCodes.Q,
+                                      AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                                       TX_DataBuffer,
-                                      true, 1) != (int)CommError.MESS_OK) ||
-                                      (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                      true, 1) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                      (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
 					// Comm Error ... Initialize Samples Index and Buffer
 					DC_Inj_SampleNum_Actual = 0;
@@ -77,10 +73,10 @@ namespace QuadaTo.Workspaces
 				// T Phase
 				TX_DataBuffer[0] = (byte)SlaveVariables.fda_IT;
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                      (byte)CommandCodes.Q,
+                                      AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                                       TX_DataBuffer,
-                                      true, 1) != (int)CommError.MESS_OK) ||
-                                      (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                      true, 1) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                      (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
 					// Comm Error ... Initialize Samples Index and Buffer
 					DC_Inj_SampleNum_Actual = 0;
@@ -155,9 +151,9 @@ namespace QuadaTo.Workspaces
                 float LocalReadValue_R = 0;
                 float LocalReadValue_S = 0;
                 float LocalReadValue_T = 0;
-                LocalReadValue_R = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_IDCR, (byte)0, 1);
-                LocalReadValue_S = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_IDCS, (byte)0, 1);
-                LocalReadValue_T = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_IDCT, (byte)0, 1);
+                LocalReadValue_R = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_IDCR, (byte)0, 1);
+                LocalReadValue_S = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_IDCS, (byte)0, 1);
+                LocalReadValue_T = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_IDCT, (byte)0, 1);
 
                 SetTextBox(textDC_Inj_R_ActualVal_Meas, LocalReadValue_R.ToString("0.000"));
                 SetTextBox(textDC_Inj_S_ActualVal_Meas, LocalReadValue_S.ToString("0.000"));
@@ -173,41 +169,41 @@ namespace QuadaTo.Workspaces
         {
             float LocalReadValue = 0;
 
-            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_IDCR, (byte)0, 1);
+            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_IDCR, (byte)0, 1);
             // CommResult is checked right after each request, so it must reflect that request's
             // outcome. Adding any other comm call between the request and the check would make the
             // check test the wrong call.
-            if (CommResult != CommError.MESS_OK)
+            if (CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 SetTextBox(textDC_Inj_R_ActualVal_NEW, LocalReadValue.ToString(TranslateLabel.GetStringFromName("LowercaseError")));
             else
                 SetTextBox(textDC_Inj_R_ActualVal_NEW, LocalReadValue.ToString("0.000"));
 
-            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_IDCS, (byte)0, 1);
-            if (CommResult != CommError.MESS_OK)
+            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_IDCS, (byte)0, 1);
+            if (CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 SetTextBox(textDC_Inj_S_ActualVal_NEW, LocalReadValue.ToString(TranslateLabel.GetStringFromName("LowercaseError")));
             else
                 SetTextBox(textDC_Inj_S_ActualVal_NEW, LocalReadValue.ToString("0.000"));
 
-            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_IDCT, (byte)0, 1);
-            if (CommResult != CommError.MESS_OK)
+            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_IDCT, (byte)0, 1);
+            if (CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 SetTextBox(textDC_Inj_T_ActualVal_NEW, LocalReadValue.ToString(TranslateLabel.GetStringFromName("LowercaseError")));
             else
                 SetTextBox(textDC_Inj_T_ActualVal_NEW, LocalReadValue.ToString("0.000"));
 
-            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.DCR_OFFS_REP, (byte)0, 1);
-            if (CommResult != CommError.MESS_OK)
+            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.DCR_OFFS_REP, (byte)0, 1);
+            if (CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 SetTextBox(textDC_Inj_R_Offset_ReadValue, LocalReadValue.ToString(TranslateLabel.GetStringFromName("LowercaseError")));
             else
                 SetTextBox(textDC_Inj_R_Offset_ReadValue, LocalReadValue.ToString("0.000"));
 
-            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.DCS_OFFS_REP, (byte)0, 1);
-            if (CommResult != CommError.MESS_OK)
+            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.DCS_OFFS_REP, (byte)0, 1);
+            if (CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 SetTextBox(textDC_Inj_S_Offset_ReadValue, LocalReadValue.ToString(TranslateLabel.GetStringFromName("LowercaseError")));
             else
                 SetTextBox(textDC_Inj_S_Offset_ReadValue, LocalReadValue.ToString("0.000"));
 
-            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.DCT_OFFS_REP, (byte)0, 1);
-            if (CommResult != CommError.MESS_OK)
+            LocalReadValue = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.DCT_OFFS_REP, (byte)0, 1);
+            if (CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 SetTextBox(textDC_Inj_T_Offset_ReadValue, LocalReadValue.ToString(TranslateLabel.GetStringFromName("LowercaseError")));
             else
                 SetTextBox(textDC_Inj_T_Offset_ReadValue, LocalReadValue.ToString("0.000"));
@@ -403,10 +399,10 @@ namespace QuadaTo.Workspaces
 			TX_DataBuffer[2] = (byte)((WriteValue & 0x00FF));
 
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                  (byte)CommandCodes.RC,
+                                  AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)CommError.MESS_OK) ||
-                                  (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
 				SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -565,10 +561,10 @@ namespace QuadaTo.Workspaces
 			TX_DataBuffer[2] = (byte)((WriteValue & 0x00FF));
 
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                  (byte)CommandCodes.RC,
+                                  AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)CommError.MESS_OK) ||
-                                  (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
 				SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -626,10 +622,10 @@ namespace QuadaTo.Workspaces
 			TX_DataBuffer[2] = (byte)((WriteValue & 0x00FF));
 
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                  (byte)CommandCodes.RC,
+                                  AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)CommError.MESS_OK) ||
-                                  (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
 				SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -688,10 +684,10 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[2] = (byte)((WriteValue & 0x00FF));
 
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                  (byte)CommandCodes.RC,
+                                  AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)CommError.MESS_OK) ||
-                                  (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -763,7 +759,7 @@ namespace QuadaTo.Workspaces
                 {
                     // The frequency is read first so it can be checked against the limits derived
                     // from the unit parameters before any rescaling.
-                    float FreqVal = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)CommandCodes.V, (byte)SlaveVariables.FDA_FREQUENCY, (byte)0, 1);
+                    float FreqVal = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAL_REQUEST, (byte)SlaveVariables.FDA_FREQUENCY, (byte)0, 1);
                     GetValues.GetInt16Result tmp_GetInt16Result; 
                     tmp_GetInt16Result = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 17);   // Get Lower Limit
                     if (!tmp_GetInt16Result.CmdOk)
@@ -827,10 +823,10 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[1] = (byte)((WriteValue >> 8) & 0x00FF);
             TX_DataBuffer[2] = (byte)((WriteValue & 0x00FF));
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                  (byte)CommandCodes.RC,
+                                  AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)CommError.MESS_OK) ||
-                                  (RX_Buffer[0] != (int)CommError.MESS_OK))
+                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);

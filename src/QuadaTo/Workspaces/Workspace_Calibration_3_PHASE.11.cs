@@ -134,7 +134,7 @@ namespace QuadaTo.Workspaces
             // reply status byte is 0.
             if (
                 AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) !=
-                AuroraComm.AuroraCommunicationProtocol.AuroraProtocolMessagges.CmdOk ||
+                AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -251,7 +251,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)(CostanteGuadagno);
             if (
                 AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) !=
-                AuroraComm.AuroraCommunicationProtocol.AuroraProtocolMessagges.CmdOk ||
+                AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -638,7 +638,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(Aux_K_V_BULK >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Aux_K_V_BULK);
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) !=
-                AuroraComm.AuroraCommunicationProtocol.AuroraProtocolMessagges.CmdOk ||
+                AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 // The communication-failure exits here leave service mode on, unlike the final
@@ -657,7 +657,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(Aux_Q_V_BULK >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Aux_Q_V_BULK);
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) !=
-                AuroraComm.AuroraCommunicationProtocol.AuroraProtocolMessagges.CmdOk ||
+                AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"),
@@ -722,7 +722,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(CostanteGuadagno >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(CostanteGuadagno);
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) !=
-                AuroraComm.AuroraCommunicationProtocol.AuroraProtocolMessagges.CmdOk ||
+                AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);

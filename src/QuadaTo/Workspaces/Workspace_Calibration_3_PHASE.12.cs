@@ -3,7 +3,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
 //OWN REFERENCES
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 using QuadaTo.UtilityClasses.LabelTranslation;
 // XML Comments
 #pragma warning disable 1591
@@ -46,7 +46,7 @@ namespace QuadaTo.Workspaces
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[2]= (byte)(Data_U16);
 			// A failed send and a nonzero status byte in the reply are both treated as a
 			// communication error.
-			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdRealTimeValues, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.RESULT_TYPE.RESULT_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
+			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
 			{
 				// The failure path must also leave service mode and restart monitoring, or the
 				// unit and the form stay locked.
@@ -213,7 +213,7 @@ namespace QuadaTo.Workspaces
 			
 			// Unlike the protection-time handler, service mode is left and monitoring restarted on
 			// both outcomes after the error message.
-			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdIL_K_Offset_RS, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.RESULT_TYPE.RESULT_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
+			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdIL_K_Offset_RS, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
 			{
 				MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -256,7 +256,7 @@ namespace QuadaTo.Workspaces
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[1]= (byte)(Data_U16 >> 8);
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[2]= (byte)(Data_U16);
 			
-			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdIL_K_Offset_RS, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.RESULT_TYPE.RESULT_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
+			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdIL_K_Offset_RS, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
 			{
 				MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -300,7 +300,7 @@ namespace QuadaTo.Workspaces
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[1]= (byte)(Data_U16 >> 8);
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[2]= (byte)(Data_U16);
 			
-			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdIL_K_Offset_RS, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.RESULT_TYPE.RESULT_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
+			if(RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), RenviLin.Aurora.ConstantParameters.AuroraCmd.cmdIL_K_Offset_RS, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0 /*response OK*/)
 			{
 				MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using QuadaTo;
-using QuadaTo.UtilityClasses.UnitClasses;
 using QuadaTo.UtilityClasses.LabelTranslation;
-using QuadaTo.UtilityClasses.AuroraUtilities;
 
 using System.Threading;
 
@@ -76,7 +74,7 @@ namespace QuadaTo.Workspaces
                                                        (byte)0, 1);
             // RX_Buffer[0] is the status byte of the last reply. It is checked only when the
             // message was actually sent, so a stale buffer is not trusted.
-            if ((AuroraComm.CommResult == CommResult.MessageSent) && (AuroraComm.RX_Buffer[0] == (byte)GlobalCodes.SUCCESSFUL))
+            if ((AuroraComm.CommResult == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 IsUnitOnRow = true;
             }
@@ -107,9 +105,9 @@ namespace QuadaTo.Workspaces
                 // reply status must be SUCCESSFUL. Either failure ends the sequence at this write,
                 // and the writes already made stay on the unit.
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     // The error box is modal and appears once. The break right after it means no
                     // further writes are attempted.
@@ -120,9 +118,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -132,9 +130,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -142,9 +140,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -156,9 +154,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -166,9 +164,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -176,9 +174,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -186,9 +184,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -199,9 +197,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -209,9 +207,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -219,9 +217,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -229,9 +227,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -242,9 +240,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -252,9 +250,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -262,9 +260,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -272,9 +270,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -283,9 +281,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -293,9 +291,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -303,9 +301,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -313,9 +311,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -330,9 +328,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -340,9 +338,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -354,9 +352,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -364,9 +362,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -375,9 +373,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -385,9 +383,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -396,9 +394,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -406,9 +404,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -419,9 +417,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = 0;
                 AuroraComm.TX_DataBuffer[2] = 0;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -429,9 +427,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = 0;
                 AuroraComm.TX_DataBuffer[2] = 0;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -439,9 +437,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = 0;
                 AuroraComm.TX_DataBuffer[2] = 0;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -455,9 +453,9 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[1] = 0;
                     AuroraComm.TX_DataBuffer[2] = 0;
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                                (byte)RS485Commands.SetDecimalVariables,
+                                                                AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                                 AuroraComm.TX_DataBuffer,
-                                                                true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                                true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                     {
                         MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                     }
@@ -465,9 +463,9 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[1] = 0;
                     AuroraComm.TX_DataBuffer[2] = 0;
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                                (byte)RS485Commands.SetDecimalVariables,
+                                                                AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                                 AuroraComm.TX_DataBuffer,
-                                                                true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                                true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                     {
                         MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                     }
@@ -475,9 +473,9 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[1] = 0;
                     AuroraComm.TX_DataBuffer[2] = 0;
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                                (byte)RS485Commands.SetDecimalVariables,
+                                                                AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                                 AuroraComm.TX_DataBuffer,
-                                                                true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                                true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                     {
                         MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                     }
@@ -491,9 +489,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -501,9 +499,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x4000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x4000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -511,9 +509,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }
@@ -521,9 +519,9 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)(word_0x0000_hex >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)word_0x0000_hex;
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                                            (byte)RS485Commands.SetDecimalVariables,
+                                                            AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                                             AuroraComm.TX_DataBuffer,
-                                                            true, 3) != CommResult.MessageSent) || (AuroraComm.RX_Buffer[0] != (byte)GlobalCodes.SUCCESSFUL))
+                                                            true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error); break;
                 }

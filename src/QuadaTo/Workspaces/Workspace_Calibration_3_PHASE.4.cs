@@ -2,19 +2,13 @@ using System;
 using System.Windows.Forms;
 using QuadaTo.UtilityClasses;
 using WSMBS;
-using QuadaTo.UtilityClasses.AuroraProtocol;
-using QuadaTo.TabPages;
-using QuadaTo.Workspaces.ucMonitor;
 
-using QuadaTo.DataMonitor;
-using QuadaTo.UtilityClasses.DataMonitorEventArgsNameSpace;
 using QuadaTo.UtilityClasses.LabelTranslation;
 using System.Threading;
 using ClosedXML.Excel;
-using AuroraDataLogger;
-using QuadaTo.UtilityClasses.MessageUtils;
 using System.Windows.Forms.DataVisualization.Charting;
 using RenviLin.Aurora;
+using LabelTranslation = QuadaTo.UtilityClasses.LabelTranslation;
 
 namespace QuadaTo.Workspaces
 {
@@ -139,8 +133,8 @@ namespace QuadaTo.Workspaces
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -160,8 +154,8 @@ namespace QuadaTo.Workspaces
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -184,8 +178,8 @@ namespace QuadaTo.Workspaces
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -205,8 +199,8 @@ namespace QuadaTo.Workspaces
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -300,8 +294,8 @@ namespace QuadaTo.Workspaces
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -321,8 +315,8 @@ namespace QuadaTo.Workspaces
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -343,8 +337,8 @@ namespace QuadaTo.Workspaces
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),
                         LabelTranslation.TranslateLabel.GetStringFromName("Error"), 
@@ -367,8 +361,8 @@ namespace QuadaTo.Workspaces
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)AuroraRetCodes.ERR_OK ||
-                    AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),
                         LabelTranslation.TranslateLabel.GetStringFromName("Error"),
@@ -441,8 +435,8 @@ namespace QuadaTo.Workspaces
 
             // The scaling here depends on the unit type read from UnitRow["TypeChar"], so the same
             // K can produce different wire values on different models.
-            Int16 KPart = Workspace_GridTied.GetConvVarFromReal((byte)WSMBS.PARAMETERS_3PHASE_CALIBRATION.eP_OUT_K, K, (byte)UnitSelection.UnitRow["TypeChar"]);
-            Int16 QPart = Workspace_GridTied.GetConvVarFromReal((byte)WSMBS.PARAMETERS_3PHASE_CALIBRATION.eP_OUT_Q, Q, (byte)UnitSelection.UnitRow["TypeChar"]);
+            Int16 KPart = Workspace_GridTied.GetConvVarFromReal(207, K, (byte)UnitSelection.UnitRow["TypeChar"]);
+            Int16 QPart = Workspace_GridTied.GetConvVarFromReal(208, Q, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             const UInt16 UINT_INVALID_VALUE = 0xFFFE;
             // The -1 remap is still applied after the conversion helper, so the helper's -1 result
@@ -456,7 +450,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             //send K value
-            AuroraComm.TX_DataBuffer[0] = (byte)WSMBS.PARAMETERS_3PHASE_CALIBRATION.eP_OUT_K;
+            AuroraComm.TX_DataBuffer[0] = 207;
             AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
             if ((int)AuroraComm.TXRX.SendAuroraMessage(
@@ -464,8 +458,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -475,7 +469,7 @@ namespace QuadaTo.Workspaces
             }
 
             //send Q value
-            AuroraComm.TX_DataBuffer[0] = (byte) WSMBS.PARAMETERS_3PHASE_CALIBRATION.eP_OUT_Q;
+            AuroraComm.TX_DataBuffer[0] = 208;
             AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
             if ((int)AuroraComm.TXRX.SendAuroraMessage(
@@ -483,8 +477,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -574,8 +568,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -593,8 +587,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -680,8 +674,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -699,8 +693,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -786,8 +780,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -805,8 +799,8 @@ namespace QuadaTo.Workspaces
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)AuroraRetCodes.ERR_OK ||
-                AuroraComm.RX_Buffer[0] != (int)AuroraRetCodes.ERR_OK)
+                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();

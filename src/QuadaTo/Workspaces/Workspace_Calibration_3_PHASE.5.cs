@@ -118,7 +118,7 @@ namespace QuadaTo.Workspaces
             // A write counts as failed if the transport does not return Ok or the unit answers
             // with a non-zero first byte. On failure Q is not sent, and polling and the form are
             // restored before returning.
-            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0))
             {
                 System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -142,7 +142,7 @@ namespace QuadaTo.Workspaces
 
 
             // Q is written only after K was accepted.
-            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0))
             {
                 System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -239,7 +239,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = unchecked((byte)(CalibrationData_K >> 8));
             AuroraComm.TX_DataBuffer[2] = unchecked((byte)CalibrationData_K);
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0))
             {
                 System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -262,7 +262,7 @@ namespace QuadaTo.Workspaces
 
 
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0))
             {
                 System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -361,7 +361,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = unchecked((byte)(CalibrationData_K >> 8));
             AuroraComm.TX_DataBuffer[2] = unchecked((byte)CalibrationData_K);
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0))
             {
                 System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -384,7 +384,7 @@ namespace QuadaTo.Workspaces
 
 
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+            if ((AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0))
             {
                 System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -413,7 +413,7 @@ namespace QuadaTo.Workspaces
 
                 // A failure here comes after codes 59 and 60 were already accepted, so the unit
                 // holds the new main bulk factors but not the DC-DC ones.
-                if (AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+                if (AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0] != 0)
                 {
                     System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
 
 
 
-                if (AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraMsgReturn.Ok
+                if (AuroraComm.TXRX.SendAuroraMessage((System.Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0] != 0)
                 {
                     System.Windows.Forms.MessageBox.Show(TranslateLabel
@@ -532,7 +532,7 @@ namespace QuadaTo.Workspaces
 
             // The first failed read reports the error and skips all remaining reads, so the fields
             // after it keep values from the previous run.
-            if ((AuroraComm.CommResult != AuroraMsgReturn.Ok))
+            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 CalibrationMeasuresError();
                 return;
@@ -543,7 +543,7 @@ namespace QuadaTo.Workspaces
 
             //I_IN2
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 27, 0, 1);
-            if ((AuroraComm.CommResult != AuroraMsgReturn.Ok))
+            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 CalibrationMeasuresError();
                 return;
@@ -555,7 +555,7 @@ namespace QuadaTo.Workspaces
             //V_IN1
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 23, 0, 1);
 
-            if ((AuroraComm.CommResult != AuroraMsgReturn.Ok))
+            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 CalibrationMeasuresError();
                 return;
@@ -566,7 +566,7 @@ namespace QuadaTo.Workspaces
 
             //V_IN2
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 26, 0, 1);
-            if ((AuroraComm.CommResult != AuroraMsgReturn.Ok))
+            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 CalibrationMeasuresError();
                 return;
@@ -592,7 +592,7 @@ namespace QuadaTo.Workspaces
 
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, VGridIdx_R, 0, 1);
 
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -603,7 +603,7 @@ namespace QuadaTo.Workspaces
 
             //VGrid_S
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, VGridIdx_S, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -614,7 +614,7 @@ namespace QuadaTo.Workspaces
 
             //VGrid_T
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, VGridIdx_T, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -625,7 +625,7 @@ namespace QuadaTo.Workspaces
 
             //P_GRID
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 3, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -637,7 +637,7 @@ namespace QuadaTo.Workspaces
 
             //Igrid_R
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 39, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -648,7 +648,7 @@ namespace QuadaTo.Workspaces
 
             //Igrid_S
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 40, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -659,7 +659,7 @@ namespace QuadaTo.Workspaces
 
             //Igrid_T
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 41, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -671,7 +671,7 @@ namespace QuadaTo.Workspaces
             //Vbulk
 
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 5, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;
@@ -683,7 +683,7 @@ namespace QuadaTo.Workspaces
             //Vbulk DC-DC
 
             ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 31, 0, 1);
-            if (AuroraComm.CommResult != AuroraMsgReturn.Ok)
+            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 CalibrationMeasuresError();
                 return;

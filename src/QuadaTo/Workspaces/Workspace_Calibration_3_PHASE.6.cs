@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraLog;
 using QuadaTo.UtilityClasses;
 using QuadaTo.UtilityClasses.LabelTranslation;
 

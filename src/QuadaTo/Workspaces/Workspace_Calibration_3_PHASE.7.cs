@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraComm;
 using QuadaTo.UtilityClasses.LabelTranslation;
 
 namespace QuadaTo.Workspaces
@@ -39,7 +39,7 @@ namespace QuadaTo.Workspaces
                         
             // Each channel is read as a gain (K) register followed by its offset (Q) register. A
             // failed read of either one aborts the whole refresh.
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_IIN1);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x85);
             if (MeasuredInt.CmdOk == true)
             {
                 // Gains are fixed point with 14 fraction bits, so a raw 16384 shows as 1.000 and
@@ -62,7 +62,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_IIN1);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x86);
             if (MeasuredInt.CmdOk == true)
             {
                 // Offsets are a fraction of full scale with 15 fraction bits, scaled by FS_I_IN. A
@@ -83,7 +83,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
             
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_IIN2);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x87);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -97,7 +97,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_IIN2);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x88);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_I_IN;
@@ -115,7 +115,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VIN1);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 147);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -129,7 +129,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VIN1);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 148);
             if (MeasuredInt.CmdOk == true)
             {
                 // Input voltage offsets are scaled by FS_V_IN instead of the current full scale.
@@ -148,7 +148,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VIN2);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 149);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -162,7 +162,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VIN2);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 150);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_V_IN;
@@ -180,7 +180,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VOUTR);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x1D);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -194,7 +194,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VOUTR);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x28);
             if (MeasuredInt.CmdOk == true)
             {
                 // The output phase voltages R, S and T share the FS_V_EFF full scale. Their three
@@ -210,7 +210,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VOUTS);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x2D);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -224,7 +224,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VOUTS);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x2E);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_V_EFF;
@@ -238,7 +238,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VOUTT);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x2F);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -252,7 +252,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VOUTT);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x30);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_V_EFF;
@@ -270,7 +270,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_POUT);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 207);
             if (MeasuredInt.CmdOk == true)
             {
                 // This gain uses 13 fraction bits, unlike the other gains' 14, so a raw 8192 shows
@@ -286,13 +286,13 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_POUT);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 208);
             if (MeasuredInt.CmdOk == true)
             {
                 // The power offset has no fixed full-scale factor. It is converted by
                 // GetRealVarFromConv using the unit's TypeChar, so its scale depends on the
                 // connected model.
-                MeasuredValue = Workspace_GridTied.GetRealVarFromConv((int)Enums.REG.Q_POUT, MeasuredInt.Int16Value, (byte)(UnitSelection.UnitRow)["TypeChar"]);
+                MeasuredValue = Workspace_GridTied.GetRealVarFromConv(208, MeasuredInt.Int16Value, (byte)(UnitSelection.UnitRow)["TypeChar"]);
                 textP_OUT_Q.Text = MeasuredValue.ToString("0.000");
             }
             else
@@ -308,7 +308,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_IOUTR);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x35);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -322,7 +322,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_IOUTR);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x36);
             if (MeasuredInt.CmdOk == true)
             {
                 // The output phase currents share the FS_I_EFF full scale. For example, a raw
@@ -338,7 +338,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_IOUTS);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x37);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -352,7 +352,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_IOUTS);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x38);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_I_EFF;
@@ -366,7 +366,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_IOUTT);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x39);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -380,7 +380,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_IOUTT);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 0x3A);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_I_EFF;
@@ -398,7 +398,7 @@ namespace QuadaTo.Workspaces
             WaitForm.SetProgressBar(progress);
             Application.DoEvents();
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VBULK);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 59);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -412,7 +412,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VBULK);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 60);
             if (MeasuredInt.CmdOk == true)
             {
                 // Both bulk voltage offsets, the main one and the DC/DC one, use FS_V_BULK.
@@ -428,7 +428,7 @@ namespace QuadaTo.Workspaces
             }
 
             
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.K_VBULK_DC_DC);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 145);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 14)));
@@ -442,7 +442,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, (int)Enums.REG.Q_VBULK_DC_DC);
+            MeasuredInt = GetValues.AuroraGridTied.GetParametersUsiVar(UnitSelection.UnitRow, 146);
             if (MeasuredInt.CmdOk == true)
             {
                 MeasuredValue = (MeasuredInt.Int16Value / (float)(Math.Pow(2, 15))) * FS_V_BULK;

@@ -76,7 +76,7 @@ namespace QuadaTo.Workspaces
 
                     // A write counts as failed when the send itself fails or when the first reply
                     // byte is nonzero.
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         // A reply code of 0x35 gets the bad-value message. Any other failure gets
                         // the generic message.
@@ -92,7 +92,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 138;
                         AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -153,7 +153,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] = 137;
                     AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                     AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         if (AuroraComm.RX_Buffer[0] == 0x35)
                             MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -165,7 +165,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 138;
                         AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -212,7 +212,7 @@ namespace QuadaTo.Workspaces
                                 AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                                 AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
 
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     if (AuroraComm.RX_Buffer[0] == 0x35)
                                         MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -258,7 +258,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
 
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 // A failure on one unit is reported with its serial number, and
                                 // the loop goes on to the next unit.
@@ -274,7 +274,7 @@ namespace QuadaTo.Workspaces
                                 AuroraComm.TX_DataBuffer[0] = 138;
                                 AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
                                 AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     string SN_Name = TranslateLabel.GetStringFromName("UnitSNXWhenWritingPar138");
                                     MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue") + string.Format(SN_Name, (string)GridTable.Rows[i]["SN"]), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -328,7 +328,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = 137;
                             AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 string SN_Name = TranslateLabel.GetStringFromName("UnitSNXWhenWritingPar137");
                                 if (AuroraComm.RX_Buffer[0] == 0x35)
@@ -341,7 +341,7 @@ namespace QuadaTo.Workspaces
                                 AuroraComm.TX_DataBuffer[0] = 138;
                                 AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
                                 AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     string SN_Name = TranslateLabel.GetStringFromName("UnitSNXWhenWritingPar138");
                                     MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue") + string.Format(SN_Name, (string)GridTable.Rows[i]["SN"]), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -376,7 +376,7 @@ namespace QuadaTo.Workspaces
                                         AuroraComm.TX_DataBuffer[0] = 137;
                                         AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                                         AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
-                                        if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != ExecutionResult.EXECUTION_SUCCESS || AuroraComm.RX_Buffer[0] != 0)
+                                        if (AuroraComm.TXRX.SendAuroraMessage((byte)GridTable.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                         {
                                             string SN_Name = TranslateLabel.GetStringFromName("UnitSNXWhenWritingPar137");
                                             if (AuroraComm.RX_Buffer[0] == 0x35)

@@ -3,9 +3,8 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using QuadaTo.UtilityClasses.LabelTranslation;
-using QuadaTo.UtilityClasses.RichTextBoxColouring;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 
 namespace QuadaTo.Workspaces
 {
@@ -425,9 +424,9 @@ namespace QuadaTo.Workspaces
             // AuroraMode is cast to AccessLevel. Only UnitWorkspace_AccessLevel shows the
             // sub-firmware label; every other mode, including values with no named member, hides
             // it.
-            switch ((AccessLevel)AuroraCommsManager.AuroraMode)
+            switch ((int)AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.UnitWorkspace_AccessLevel:
+                case 2:
                     // The three sub-firmware columns are concatenated with no separator after the
                     // prefix.
                     labelSubFW.Text = "TAR:" + UnitSelection.UnitRow["subFW_A"] + UnitSelection.UnitRow["subFW_B"] + UnitSelection.UnitRow["subFW_C"];

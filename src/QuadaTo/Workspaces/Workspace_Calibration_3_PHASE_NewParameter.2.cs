@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using AuroraPOWERCOM = RenviLin.Aurora.AuroraPOWERCOM;
 using System;
 using System.Data;
@@ -1050,5 +1050,1236 @@ namespace QuadaTo.Workspaces
 
         }
 
+
+        private void butGet_I_IN_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textI_IN_ReadMinVal.Text = textI_IN_ActualVal.Text;
+            }
+            else
+            {
+                textI_IN_ReadMaxVal.Text = textI_IN_ActualVal.Text;
+            }
+        }
+
+        private void butGet_I_OUT_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textI_OUT_R_ReadMinVal.Text = textI_OUT_R_ActualVal.Text;
+            }
+            else
+            {
+                textI_OUT_R_ReadMaxVal.Text = textI_OUT_R_ActualVal.Text;
+            }
+        }
+
+        private void butGet_I_OUT_S_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textI_OUT_S_ReadMinVal.Text = textI_OUT_S_ActualVal.Text;
+            }
+            else
+            {
+                textI_OUT_S_ReadMaxVal.Text = textI_OUT_S_ActualVal.Text;
+            }
+        }
+
+        private void butGet_I_OUT_T_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textI_OUT_T_ReadMinVal.Text = textI_OUT_T_ActualVal.Text;
+            }
+            else
+            {
+                textI_OUT_T_ReadMaxVal.Text = textI_OUT_T_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_BULK_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_BULK_ReadMinVal.Text = textV_BULK_ActualVal.Text;
+            }
+            else
+            {
+                textV_BULK_ReadMaxVal.Text = textV_BULK_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_BULK_Inverter_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_BULK_Inverter_ReadMinVal.Text = textV_BULK_Inverter_ActualVal.Text;
+            }
+            else
+            {
+                textV_BULK_Inverter_ReadMaxVal.Text = textV_BULK_Inverter_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_BULK_N_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_BULK_N_ReadMinVal.Text = textV_BULK_N_ActualVal.Text;
+            }
+            else
+            {
+                textV_BULK_N_ReadMaxVal.Text = textV_BULK_N_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_BULK_P_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_BULK_P_ReadMinVal.Text = textV_BULK_P_ActualVal.Text;
+            }
+            else
+            {
+                textV_BULK_P_ReadMaxVal.Text = textV_BULK_P_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_IN_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_IN_ReadMinVal.Text = textV_IN_ActualVal.Text;
+            }
+            else
+            {
+                textV_IN_ReadMaxVal.Text = textV_IN_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_OUT_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_OUT_R_ReadMinVal.Text = textV_OUT_R_ActualVal.Text;
+            }
+            else
+            {
+                textV_OUT_R_ReadMaxVal.Text = textV_OUT_R_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_OUT_R_Booster_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_OUT_R_Booster_ReadMinVal.Text = textV_OUT_R_Booster_ActualVal.Text;
+            }
+            else
+            {
+                textV_OUT_R_Booster_ReadMaxVal.Text = textV_OUT_R_Booster_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_OUT_S_Booster_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_OUT_S_Booster_ReadMinVal.Text = textV_OUT_S_Booster_ActualVal.Text;
+            }
+            else
+            {
+                textV_OUT_S_Booster_ReadMaxVal.Text = textV_OUT_S_Booster_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_OUT_S_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_OUT_S_ReadMinVal.Text = textV_OUT_S_ActualVal.Text;
+            }
+            else
+            {
+                textV_OUT_S_ReadMaxVal.Text = textV_OUT_S_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_OUT_T_Booster_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_OUT_T_Booster_ReadMinVal.Text = textV_OUT_T_Booster_ActualVal.Text;
+            }
+            else
+            {
+                textV_OUT_T_Booster_ReadMaxVal.Text = textV_OUT_T_Booster_ActualVal.Text;
+            }
+        }
+
+        private void butGet_V_OUT_T_Click(object sender, EventArgs e)
+        {
+            if (radioCalibrationMIN.Checked)
+            {
+                textV_OUT_T_ReadMinVal.Text = textV_OUT_T_ActualVal.Text;
+            }
+            else
+            {
+                textV_OUT_T_ReadMaxVal.Text = textV_OUT_T_ActualVal.Text;
+            }
+        }
+
+        private void radioCalibrationMIN_CheckedChanged(object sender, EventArgs e)
+        {
+            // The point the Get buttons fill is shown in red.
+            if (radioCalibrationMIN.Checked)
+            {
+                textI_IN_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textI_IN_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textI_IN_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textI_IN_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_Inverter_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_Inverter_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_Inverter_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_Inverter_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_N_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_N_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_N_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_N_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_P_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_P_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_P_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_P_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_IN_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_IN_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_IN_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_IN_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_Booster_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_Booster_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_Booster_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_Booster_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_Booster_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_Booster_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_Booster_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_Booster_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_Booster_ReadMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_Booster_MeasMinVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_Booster_ReadMaxVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_Booster_MeasMaxVal.BackColor = System.Drawing.Color.White;
+            }
+            else
+            {
+                textI_IN_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textI_IN_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textI_IN_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_IN_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textI_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textI_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_Inverter_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_Inverter_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_Inverter_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_Inverter_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_N_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_N_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_N_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_N_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_P_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_P_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_BULK_P_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_BULK_P_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_IN_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_IN_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_IN_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_IN_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_Booster_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_Booster_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_R_Booster_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_R_Booster_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_Booster_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_Booster_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_S_Booster_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_S_Booster_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_Booster_ReadMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_Booster_MeasMinVal.BackColor = System.Drawing.Color.White;
+                textV_OUT_T_Booster_ReadMaxVal.BackColor = System.Drawing.Color.Red;
+                textV_OUT_T_Booster_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+            }
+        }
+
+        private void textMeasVal_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != '\r')
+                return;
+            TextBox ActiveControl = (TextBox)sender;
+
+            try
+            {
+                float Val = System.Convert.ToSingle(ActiveControl.Text);
+                ActiveControl.Text = Val.ToString("0.000");
+            }
+            catch
+            {
+                ActiveControl.Text = "0.000";
+            }
+        }
+
+        private void textMeasVal_Leave(object sender, EventArgs e)
+        {
+            TextBox ActiveControl = (TextBox)sender;
+
+            try
+            {
+                float Val = System.Convert.ToSingle(ActiveControl.Text);
+                ActiveControl.Text = Val.ToString("0.000");
+            }
+            catch
+            {
+                ActiveControl.Text = "0.000";
+            }
+        }
+
+        private void textDiodeVoltageDrop_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                try
+                {
+                    // Clamped to 0..10 with three decimals. For example "0.7" becomes "0.700" and
+                    // "12" becomes "10.000", and text that does not parse becomes "0.000".
+                    float val = Convert.ToSingle(textDiodeVoltageDrop.Text);
+                    if (val < 0)
+                        textDiodeVoltageDrop.Text = "0.000";
+                    else if (val > 10)
+                        textDiodeVoltageDrop.Text = "10.000";
+                    else
+                        textDiodeVoltageDrop.Text = val.ToString("0.000");
+                }
+                catch
+                {
+                    textDiodeVoltageDrop.Text = "0.000";
+                }
+            }
+        }
+
+        private void textDiodeVoltageDrop_Leave(object sender, System.EventArgs e)
+        {
+            try
+            {
+                // Same clamping and formatting as on Enter.
+                float val = Convert.ToSingle(textDiodeVoltageDrop.Text);
+                if (val < 0)
+                    textDiodeVoltageDrop.Text = "0.000";
+                else if (val > 10)
+                    textDiodeVoltageDrop.Text = "10.000";
+                else
+                    textDiodeVoltageDrop.Text = val.ToString("0.000");
+            }
+            catch
+            {
+                textDiodeVoltageDrop.Text = "0.000";
+            }
+        }
+
+        #region Calibration handlers
+
+        // Boxes of the input channels (CH1..CH12) and of the boosters (BST1, BST2).
+        private TextBox[] I_IN_K_Boxes { get { return new TextBox[] { textI_IN_K_CH1, textI_IN_K_CH2, textI_IN_K_CH3, textI_IN_K_CH4, textI_IN_K_CH5, textI_IN_K_CH6, textI_IN_K_CH7, textI_IN_K_CH8, textI_IN_K_CH9, textI_IN_K_CH10, textI_IN_K_CH11, textI_IN_K_CH12 }; } }
+        private TextBox[] I_IN_Q_Boxes { get { return new TextBox[] { textI_IN_Q_CH1, textI_IN_Q_CH2, textI_IN_Q_CH3, textI_IN_Q_CH4, textI_IN_Q_CH5, textI_IN_Q_CH6, textI_IN_Q_CH7, textI_IN_Q_CH8, textI_IN_Q_CH9, textI_IN_Q_CH10, textI_IN_Q_CH11, textI_IN_Q_CH12 }; } }
+        private TextBox[] V_IN_K_Boxes { get { return new TextBox[] { textV_IN_K_CH1, textV_IN_K_CH2, textV_IN_K_CH3, textV_IN_K_CH4, textV_IN_K_CH5, textV_IN_K_CH6, textV_IN_K_CH7, textV_IN_K_CH8, textV_IN_K_CH9, textV_IN_K_CH10, textV_IN_K_CH11, textV_IN_K_CH12 }; } }
+        private TextBox[] V_IN_Q_Boxes { get { return new TextBox[] { textV_IN_Q_CH1, textV_IN_Q_CH2, textV_IN_Q_CH3, textV_IN_Q_CH4, textV_IN_Q_CH5, textV_IN_Q_CH6, textV_IN_Q_CH7, textV_IN_Q_CH8, textV_IN_Q_CH9, textV_IN_Q_CH10, textV_IN_Q_CH11, textV_IN_Q_CH12 }; } }
+        private TextBox[] VinRef_Boxes { get { return new TextBox[] { textVinRef_CH1, textVinRef_CH2, textVinRef_CH3, textVinRef_CH4, textVinRef_CH5, textVinRef_CH6, textVinRef_CH7, textVinRef_CH8, textVinRef_CH9, textVinRef_CH10, textVinRef_CH11, textVinRef_CH12 }; } }
+        private TextBox[] VinRef_CONF_Boxes { get { return new TextBox[] { textVinRef_CONF_CH1, textVinRef_CONF_CH2, textVinRef_CONF_CH3, textVinRef_CONF_CH4, textVinRef_CONF_CH5, textVinRef_CONF_CH6, textVinRef_CONF_CH7, textVinRef_CONF_CH8, textVinRef_CONF_CH9, textVinRef_CONF_CH10, textVinRef_CONF_CH11, textVinRef_CONF_CH12 }; } }
+        private TextBox[] VinRef_RUN_Boxes { get { return new TextBox[] { textVinRef_RUN_CH1, textVinRef_RUN_CH2, textVinRef_RUN_CH3, textVinRef_RUN_CH4, textVinRef_RUN_CH5, textVinRef_RUN_CH6, textVinRef_RUN_CH7, textVinRef_RUN_CH8, textVinRef_RUN_CH9, textVinRef_RUN_CH10, textVinRef_RUN_CH11, textVinRef_RUN_CH12 }; } }
+        private CheckBox[] ManualVinEnable_Boxes { get { return new CheckBox[] { checkManualVinEnableCh1, checkManualVinEnableCh2, checkManualVinEnableCh3, checkManualVinEnableCh4, checkManualVinEnableCh5, checkManualVinEnableCh6, checkManualVinEnableCh7, checkManualVinEnableCh8 }; } }
+
+        private TextBox[][] Booster_Boxes
+        {
+            get
+            {
+                return new TextBox[][] {
+                    new TextBox[] { textV_OUT_R_K_BST1, textV_OUT_R_Q_BST1, textV_OUT_S_K_BST1, textV_OUT_S_Q_BST1, textV_OUT_T_K_BST1, textV_OUT_T_Q_BST1, textV_BULK_K_BST1, textV_BULK_Q_BST1 },
+                    new TextBox[] { textV_OUT_R_K_BST2, textV_OUT_R_Q_BST2, textV_OUT_S_K_BST2, textV_OUT_S_Q_BST2, textV_OUT_T_K_BST2, textV_OUT_T_Q_BST2, textV_BULK_K_BST2, textV_BULK_Q_BST2 } };
+            }
+        }
+
+        // Booster (group byte) and slot inside the booster of a flat input channel index.
+        private void SplitInputChannel(int Channel, out int Group, out int Slot)
+        {
+            Group = 0;
+            Slot = Channel;
+            if (InputChannelNumber != 0)
+            {
+                Group = Channel / InputChannelNumber;
+                Slot = Channel % InputChannelNumber;
+            }
+        }
+
+        private byte SelectedBooster
+        {
+            get { return BoosterListDict.ContainsKey((string)GetObjectValue(comboBoxCalibrationACSideBoosterIndex, "Text")) ? BoosterListDict[(string)GetObjectValue(comboBoxCalibrationACSideBoosterIndex, "Text")] : (byte)0; }
+        }
+
+        private void DisplayDCSideCalibrationTextBoxes(int ChannelIndex)
+        {
+            TextBox[][] Groups = { I_IN_K_Boxes, I_IN_Q_Boxes, V_IN_K_Boxes, V_IN_Q_Boxes };
+            foreach (TextBox[] Boxes in Groups)
+                for (int i = 0; i < Boxes.Length; i++)
+                    Boxes[i].Visible = (i == ChannelIndex);
+        }
+
+        private void DisplayACSideBoosterCalibrationTextBoxes(int BoosterIndex)
+        {
+            for (int b = 0; b < Booster_Boxes.Length; b++)
+                foreach (TextBox Box in Booster_Boxes[b])
+                    Box.Visible = (b == BoosterIndex);
+        }
+
+        private void DisplayVinRefTextBoxes(int ChannelIndex)
+        {
+            TextBox[][] Groups = { VinRef_Boxes, VinRef_CONF_Boxes, VinRef_RUN_Boxes };
+            foreach (TextBox[] Boxes in Groups)
+                for (int i = 0; i < Boxes.Length; i++)
+                    Boxes[i].Visible = (i == ChannelIndex);
+        }
+
+        private void comboBoxCalibrationDCSideInputChannel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            InputChannelSelectedIndex = comboBoxCalibrationDCSideInputChannel.SelectedIndex;
+            DisplayDCSideCalibrationTextBoxes(InputChannelSelectedIndex);
+            labelI_IN.Text = "I-IN ch. " + (InputChannelSelectedIndex + 1).ToString() + " [A]";
+            labelV_IN.Text = "V-IN ch. " + (InputChannelSelectedIndex + 1).ToString() + " [V]";
+        }
+
+        private void comboBoxCalibrationACSideBoosterIndex_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            byte Booster = SelectedBooster;
+            DisplayACSideBoosterCalibrationTextBoxes(Booster);
+            labelV_OUT_R_Booster.Text = "V-OUT-R Booster " + (Booster + 1).ToString() + " [V]";
+            labelV_OUT_S_Booster.Text = "V-OUT-S Booster " + (Booster + 1).ToString() + " [V]";
+            labelV_OUT_T_Booster.Text = "V-OUT-T Booster " + (Booster + 1).ToString() + " [V]";
+            labelV_BULK.Text = "Vb Booster " + (Booster + 1).ToString() + " [V]";
+        }
+
+        private void comboBoxManualVinEnableInputChannel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DisplayVinRefTextBoxes(comboBoxManualVinEnableInputChannel.SelectedIndex);
+            labelVinRef.Text = "Ch. " + (comboBoxManualVinEnableInputChannel.SelectedIndex + 1);
+        }
+
+        private void checkUseExplicitFactors_CheckedChanged(object sender, EventArgs e)
+        {
+            // Guided mode shows the read/measured points and the Get buttons, with K and Q read
+            // only; explicit mode hides them and K and Q are typed in.
+            bool Guided = !checkUseExplicitFactors.Checked;
+            System.Drawing.Color FactorBack = Guided ? System.Drawing.Color.LightYellow : System.Drawing.Color.White;
+
+            butSetAll.Visible = !Guided;
+            radioCalibrationMAX.Visible = Guided;
+            radioCalibrationMIN.Visible = Guided;
+            butGet_I_IN.Visible = Guided;
+            butGet_I_OUT_R.Visible = Guided;
+            butGet_I_OUT_S.Visible = Guided;
+            butGet_I_OUT_T.Visible = Guided;
+            butGet_V_BULK.Visible = Guided;
+            butGet_V_BULK_Inverter.Visible = Guided;
+            butGet_V_BULK_N.Visible = Guided;
+            butGet_V_BULK_P.Visible = Guided;
+            butGet_V_IN.Visible = Guided;
+            butGet_V_OUT_R.Visible = Guided;
+            butGet_V_OUT_R_Booster.Visible = Guided;
+            butGet_V_OUT_S.Visible = Guided;
+            butGet_V_OUT_S_Booster.Visible = Guided;
+            butGet_V_OUT_T.Visible = Guided;
+            butGet_V_OUT_T_Booster.Visible = Guided;
+            textI_IN_ReadMinVal.Visible = Guided;
+            textI_IN_ReadMaxVal.Visible = Guided;
+            textI_IN_MeasMinVal.Visible = Guided;
+            textI_IN_MeasMaxVal.Visible = Guided;
+            textI_OUT_R_ReadMinVal.Visible = Guided;
+            textI_OUT_R_ReadMaxVal.Visible = Guided;
+            textI_OUT_R_MeasMinVal.Visible = Guided;
+            textI_OUT_R_MeasMaxVal.Visible = Guided;
+            textI_OUT_S_ReadMinVal.Visible = Guided;
+            textI_OUT_S_ReadMaxVal.Visible = Guided;
+            textI_OUT_S_MeasMinVal.Visible = Guided;
+            textI_OUT_S_MeasMaxVal.Visible = Guided;
+            textI_OUT_T_ReadMinVal.Visible = Guided;
+            textI_OUT_T_ReadMaxVal.Visible = Guided;
+            textI_OUT_T_MeasMinVal.Visible = Guided;
+            textI_OUT_T_MeasMaxVal.Visible = Guided;
+            textV_BULK_ReadMinVal.Visible = Guided;
+            textV_BULK_ReadMaxVal.Visible = Guided;
+            textV_BULK_MeasMinVal.Visible = Guided;
+            textV_BULK_MeasMaxVal.Visible = Guided;
+            textV_BULK_Inverter_ReadMinVal.Visible = Guided;
+            textV_BULK_Inverter_ReadMaxVal.Visible = Guided;
+            textV_BULK_Inverter_MeasMinVal.Visible = Guided;
+            textV_BULK_Inverter_MeasMaxVal.Visible = Guided;
+            textV_BULK_N_ReadMinVal.Visible = Guided;
+            textV_BULK_N_ReadMaxVal.Visible = Guided;
+            textV_BULK_N_MeasMinVal.Visible = Guided;
+            textV_BULK_N_MeasMaxVal.Visible = Guided;
+            textV_BULK_P_ReadMinVal.Visible = Guided;
+            textV_BULK_P_ReadMaxVal.Visible = Guided;
+            textV_BULK_P_MeasMinVal.Visible = Guided;
+            textV_BULK_P_MeasMaxVal.Visible = Guided;
+            textV_IN_ReadMinVal.Visible = Guided;
+            textV_IN_ReadMaxVal.Visible = Guided;
+            textV_IN_MeasMinVal.Visible = Guided;
+            textV_IN_MeasMaxVal.Visible = Guided;
+            textV_OUT_R_ReadMinVal.Visible = Guided;
+            textV_OUT_R_ReadMaxVal.Visible = Guided;
+            textV_OUT_R_MeasMinVal.Visible = Guided;
+            textV_OUT_R_MeasMaxVal.Visible = Guided;
+            textV_OUT_R_Booster_ReadMinVal.Visible = Guided;
+            textV_OUT_R_Booster_ReadMaxVal.Visible = Guided;
+            textV_OUT_R_Booster_MeasMinVal.Visible = Guided;
+            textV_OUT_R_Booster_MeasMaxVal.Visible = Guided;
+            textV_OUT_S_ReadMinVal.Visible = Guided;
+            textV_OUT_S_ReadMaxVal.Visible = Guided;
+            textV_OUT_S_MeasMinVal.Visible = Guided;
+            textV_OUT_S_MeasMaxVal.Visible = Guided;
+            textV_OUT_S_Booster_ReadMinVal.Visible = Guided;
+            textV_OUT_S_Booster_ReadMaxVal.Visible = Guided;
+            textV_OUT_S_Booster_MeasMinVal.Visible = Guided;
+            textV_OUT_S_Booster_MeasMaxVal.Visible = Guided;
+            textV_OUT_T_ReadMinVal.Visible = Guided;
+            textV_OUT_T_ReadMaxVal.Visible = Guided;
+            textV_OUT_T_MeasMinVal.Visible = Guided;
+            textV_OUT_T_MeasMaxVal.Visible = Guided;
+            textV_OUT_T_Booster_ReadMinVal.Visible = Guided;
+            textV_OUT_T_Booster_ReadMaxVal.Visible = Guided;
+            textV_OUT_T_Booster_MeasMinVal.Visible = Guided;
+            textV_OUT_T_Booster_MeasMaxVal.Visible = Guided;
+            foreach (TextBox Box in new TextBox[] { textI_IN_K_CH1, textI_IN_K_CH10, textI_IN_K_CH11, textI_IN_K_CH12, textI_IN_K_CH2, textI_IN_K_CH3, textI_IN_K_CH4, textI_IN_K_CH5, textI_IN_K_CH6, textI_IN_K_CH7, textI_IN_K_CH8, textI_IN_K_CH9, textI_IN_Q_CH1, textI_IN_Q_CH10, textI_IN_Q_CH11, textI_IN_Q_CH12, textI_IN_Q_CH2, textI_IN_Q_CH3, textI_IN_Q_CH4, textI_IN_Q_CH5, textI_IN_Q_CH6, textI_IN_Q_CH7, textI_IN_Q_CH8, textI_IN_Q_CH9, textI_OUT_R_K, textI_OUT_R_Q, textI_OUT_S_K, textI_OUT_S_Q, textI_OUT_T_K, textI_OUT_T_Q, textV_BULK_K_BST1, textV_BULK_K_BST2, textV_BULK_K_INV, textV_BULK_N_K, textV_BULK_N_Q, textV_BULK_P_K, textV_BULK_P_Q, textV_BULK_Q_BST1, textV_BULK_Q_BST2, textV_BULK_Q_INV, textV_IN_K_CH1, textV_IN_K_CH10, textV_IN_K_CH11, textV_IN_K_CH12, textV_IN_K_CH2, textV_IN_K_CH3, textV_IN_K_CH4, textV_IN_K_CH5, textV_IN_K_CH6, textV_IN_K_CH7, textV_IN_K_CH8, textV_IN_K_CH9, textV_IN_Q_CH1, textV_IN_Q_CH10, textV_IN_Q_CH11, textV_IN_Q_CH12, textV_IN_Q_CH2, textV_IN_Q_CH3, textV_IN_Q_CH4, textV_IN_Q_CH5, textV_IN_Q_CH6, textV_IN_Q_CH7, textV_IN_Q_CH8, textV_IN_Q_CH9, textV_OUT_R_K, textV_OUT_R_K_BST1, textV_OUT_R_K_BST2, textV_OUT_R_Q, textV_OUT_R_Q_BST1, textV_OUT_R_Q_BST2, textV_OUT_S_K, textV_OUT_S_K_BST1, textV_OUT_S_K_BST2, textV_OUT_S_Q, textV_OUT_S_Q_BST1, textV_OUT_S_Q_BST2, textV_OUT_T_K, textV_OUT_T_K_BST1, textV_OUT_T_K_BST2, textV_OUT_T_Q, textV_OUT_T_Q_BST1, textV_OUT_T_Q_BST2 })
+            {
+                Box.ReadOnly = Guided;
+                Box.BackColor = FactorBack;
+            }
+        }
+
+        // Two-point calibration, as on the other calibration screens: K and Q from the read and
+        // measured MIN/MAX points (or as typed with explicit factors), then written to the unit
+        // parameters IndexK/IndexQ of the given owner (any owner when Owner is null) and group
+        // byte (any group when Group is negative).
+        private void SetCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ,
+                                           ushort IndexK, ushort IndexQ, Node_ID? Owner, int Group)
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch { }
+
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            if (checkUseExplicitFactors.Checked == false)
+            {
+                float minRead = Convert.ToSingle(ReadMin.Text);
+                float maxRead = Convert.ToSingle(ReadMax.Text);
+                float minMeas = Convert.ToSingle(MeasMin.Text);
+                float maxMeas = Convert.ToSingle(MeasMax.Text);
+
+                float k = 1;
+                if (maxRead != minRead)
+                    k = (maxMeas - minMeas) / (maxRead - minRead);
+
+                float q = 0;
+                if (k != 0)
+                    q = (maxMeas / k) - maxRead;
+
+                BoxK.Text = k.ToString("0.000");
+                BoxQ.Text = q.ToString("0.000");
+            }
+
+            WriteCalibrationParameters(delegate (Parameter_ID ID, bool IsOffset)
+            {
+                return (ID.Index == (IsOffset ? IndexQ : IndexK)) &&
+                       (Owner == null || ID._Owner._Node_ID == Owner.Value) &&
+                       (Group < 0 || ID._Owner._GroupByte == Group);
+            });
+
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            MainForm.Enabled = true;
+        }
+
+        // Writes the gain (PARS_LIST_GUI) and offset (PARS_LIST_GUI_Q) entries chosen by IsToWrite
+        // in service mode, then reads the factors back.
+        private void WriteCalibrationParameters(Func<Parameter_ID, bool, bool> IsToWrite)
+        {
+            Parameters_GUI.EVENT_Struct Errors = new Parameters_GUI.EVENT_Struct();
+            Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            bool BlockingError = false;
+            for (int l = 0; l < Lists.Length && !BlockingError; l++)
+            {
+                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
+                {
+                    if (IsToWrite(Lists[l].Parameter_GUI_List[i]._ID, l == 1))
+                    {
+                        Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
+                        if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
+                        {
+                            BlockingError = true;
+                            break;
+                        }
+                    }
+                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
+                    Application.DoEvents();
+                }
+            }
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+            AuroraLog.WaitForm.Hide();
+
+            RefreshCalibrationSettings();
+        }
+
+        private void butI_IN_SET_Click(object sender, EventArgs e)
+        {
+            int Group, Slot;
+            SplitInputChannel(InputChannelSelectedIndex, out Group, out Slot);
+            SetCalibrationFactors(textI_IN_ReadMinVal, textI_IN_ReadMaxVal, textI_IN_MeasMinVal, textI_IN_MeasMaxVal,
+                                  I_IN_K_Boxes[InputChannelSelectedIndex], I_IN_Q_Boxes[InputChannelSelectedIndex],
+                                  AuroraUnitList.SelectInputChannelList_ImmptCalGainIndex(Slot.ToString()), AuroraUnitList.SelectInputChannelList_ImmptCalOffsetIndex(Slot.ToString()),
+                                  Node_ID.POW_Booster, Group);
+        }
+
+        private void butV_IN_SET_Click(object sender, EventArgs e)
+        {
+            int Group, Slot;
+            SplitInputChannel(InputChannelSelectedIndex, out Group, out Slot);
+            SetCalibrationFactors(textV_IN_ReadMinVal, textV_IN_ReadMaxVal, textV_IN_MeasMinVal, textV_IN_MeasMaxVal,
+                                  V_IN_K_Boxes[InputChannelSelectedIndex], V_IN_Q_Boxes[InputChannelSelectedIndex],
+                                  AuroraUnitList.SelectInputChannelList_VstringCalGainIndex(Slot.ToString()), AuroraUnitList.SelectInputChannelList_VstringCalOffsetIndex(Slot.ToString()),
+                                  Node_ID.POW_Booster, Group);
+        }
+
+        private void butV_OUT_R_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_OUT_R_ReadMinVal, textV_OUT_R_ReadMaxVal, textV_OUT_R_MeasMinVal, textV_OUT_R_MeasMaxVal, textV_OUT_R_K, textV_OUT_R_Q, 7680, 7681, null, -1);
+        }
+
+        private void butV_OUT_S_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_OUT_S_ReadMinVal, textV_OUT_S_ReadMaxVal, textV_OUT_S_MeasMinVal, textV_OUT_S_MeasMaxVal, textV_OUT_S_K, textV_OUT_S_Q, 7682, 7683, null, -1);
+        }
+
+        private void butV_OUT_T_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_OUT_T_ReadMinVal, textV_OUT_T_ReadMaxVal, textV_OUT_T_MeasMinVal, textV_OUT_T_MeasMaxVal, textV_OUT_T_K, textV_OUT_T_Q, 7684, 7685, null, -1);
+        }
+
+        private void butI_OUT_R_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textI_OUT_R_ReadMinVal, textI_OUT_R_ReadMaxVal, textI_OUT_R_MeasMinVal, textI_OUT_R_MeasMaxVal, textI_OUT_R_K, textI_OUT_R_Q, 7688, 7689, null, -1);
+        }
+
+        private void butI_OUT_S_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textI_OUT_S_ReadMinVal, textI_OUT_S_ReadMaxVal, textI_OUT_S_MeasMinVal, textI_OUT_S_MeasMaxVal, textI_OUT_S_K, textI_OUT_S_Q, 7690, 7691, null, -1);
+        }
+
+        private void butI_OUT_T_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textI_OUT_T_ReadMinVal, textI_OUT_T_ReadMaxVal, textI_OUT_T_MeasMinVal, textI_OUT_T_MeasMaxVal, textI_OUT_T_K, textI_OUT_T_Q, 7692, 7693, null, -1);
+        }
+
+        private void butV_OUT_R_Booster_SET_Click(object sender, EventArgs e)
+        {
+            byte Booster = SelectedBooster;
+            SetCalibrationFactors(textV_OUT_R_Booster_ReadMinVal, textV_OUT_R_Booster_ReadMaxVal, textV_OUT_R_Booster_MeasMinVal, textV_OUT_R_Booster_MeasMaxVal,
+                                  Booster_Boxes[Booster][0], Booster_Boxes[Booster][1], 7694, 7695, Node_ID.POW_Booster, Booster);
+        }
+
+        private void butV_OUT_S_Booster_SET_Click(object sender, EventArgs e)
+        {
+            byte Booster = SelectedBooster;
+            SetCalibrationFactors(textV_OUT_S_Booster_ReadMinVal, textV_OUT_S_Booster_ReadMaxVal, textV_OUT_S_Booster_MeasMinVal, textV_OUT_S_Booster_MeasMaxVal,
+                                  Booster_Boxes[Booster][2], Booster_Boxes[Booster][3], 7696, 7697, Node_ID.POW_Booster, Booster);
+        }
+
+        private void butV_OUT_T_Booster_SET_Click(object sender, EventArgs e)
+        {
+            byte Booster = SelectedBooster;
+            SetCalibrationFactors(textV_OUT_T_Booster_ReadMinVal, textV_OUT_T_Booster_ReadMaxVal, textV_OUT_T_Booster_MeasMinVal, textV_OUT_T_Booster_MeasMaxVal,
+                                  Booster_Boxes[Booster][4], Booster_Boxes[Booster][5], 7698, 7699, Node_ID.POW_Booster, Booster);
+        }
+
+        private void butV_BULK_SET_Click(object sender, EventArgs e)
+        {
+            byte Booster = SelectedBooster;
+            SetCalibrationFactors(textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMinVal, textV_BULK_MeasMaxVal,
+                                  Booster_Boxes[Booster][6], Booster_Boxes[Booster][7], 7712, 7713, Node_ID.POW_Booster, Booster);
+        }
+
+        private void butV_BULK_Inverter_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_BULK_Inverter_ReadMinVal, textV_BULK_Inverter_ReadMaxVal, textV_BULK_Inverter_MeasMinVal, textV_BULK_Inverter_MeasMaxVal,
+                                  textV_BULK_K_INV, textV_BULK_Q_INV, 7712, 7713, Node_ID.POW_Inverter, -1);
+        }
+
+        private void butV_BULK_P_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_BULK_P_ReadMinVal, textV_BULK_P_ReadMaxVal, textV_BULK_P_MeasMinVal, textV_BULK_P_MeasMaxVal,
+                                  textV_BULK_P_K, textV_BULK_P_Q, 7862, 7863, Node_ID.POW_Inverter, -1);
+        }
+
+        private void butV_BULK_N_SET_Click(object sender, EventArgs e)
+        {
+            SetCalibrationFactors(textV_BULK_N_ReadMinVal, textV_BULK_N_ReadMaxVal, textV_BULK_N_MeasMinVal, textV_BULK_N_MeasMaxVal,
+                                  textV_BULK_N_K, textV_BULK_N_Q, 7864, 7865, Node_ID.POW_Inverter, -1);
+        }
+
+        // Explicit mode: every factor bound to the unit is written as typed.
+        private void butSetAll_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch { }
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            WriteCalibrationParameters(delegate (Parameter_ID ID, bool IsOffset) { return true; });
+
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+            MainForm.Enabled = true;
+        }
+
+        #endregion
+
+        private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
+        {
+            #region PRIORITY MANAGEMENT
+            if (EVENTS._IsAbortPending)
+            {
+                string msg_title = "";
+                string msg_string = "";
+
+                switch (EVENTS._Op_Result)
+                {
+                    case Aurora_GlobalSettings.Op_Result.Error_Communication:
+                        msg_title += "COMMUNICATION ERROR";
+                        break;
+
+                    case Aurora_GlobalSettings.Op_Result.Error_ParOutOfRange:
+                        msg_title += "PARAMETER OUT OF RANGE ERROR";
+                        break;
+
+                    case Aurora_GlobalSettings.Op_Result.Error_TargetParNotSet:
+                        msg_title += "TARGET PARAMETER NOT SET ERROR";
+                        break;
+
+                    case Aurora_GlobalSettings.Op_Result.Error_Invalid_GridModel_ObjectId:
+                        msg_title += "INVALID GRID/MODEL OBJECT";
+                        break;
+
+                    default:
+                        msg_title += "UNKNOWN ERROR";
+                        break;
+                }
+
+                msg_string += "TARGET PARAMETER:";
+                msg_string += "\r\n";
+                msg_string += "- Index: " + PAR_ID.Index.ToString();
+                msg_string += "\r\n";
+                msg_string += "- Data-type: " + Aurora_GlobalSettings.GS_GetStr_FromDataType(PAR_ID);
+                msg_string += "\r\n";
+                msg_string += "- Device ID: " + PAR_ID._Owner._Node_ID.ToString();
+                msg_string += "\r\n";
+                msg_string += "\r\n";
+                msg_string += "Do you want to continue operation?";
+                #region STATE DEPENDANCE
+                // Configuration and run-time read failures never prompt. The abort is cleared so
+                // the remaining parameters are still read.
+                switch (EVENTS._Op_Type)
+                {
+                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_Configuration:
+                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_RunTime:
+                        EVENTS._IsAbortPending = false;
+                        EVENTS._IsUserTextToBeUsed = false;
+                        break;
+
+                    default:
+                        if (MessageBox.Show(msg_string, msg_title, System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                        {
+                            EVENTS._IsAbortPending = false;
+                            EVENTS._IsUserTextToBeUsed = false;
+                        }
+                        else
+                        {
+                            return true;
+                        }
+                        break;
+                }
+                #endregion
+            }
+            #endregion
+
+            return false;
+        }
+
+        // Reads the calibration factors (K and Q lists) from the unit
+        // into their boxes, as the other calibration screens do.
+        private void RefreshCalibrationSettings()
+        {
+            Parameters_GUI.EVENT_Struct MyEvent = new Parameters_GUI.EVENT_Struct();
+            Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
+
+            MainForm.Enabled = false;
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("RefreshingCalibrationSettings"));
+            Application.DoEvents();
+
+            foreach (Parameters_GUI List in Lists)
+            {
+                for (int i = 0; i < List.Parameter_GUI_List.Count; i++)
+                {
+                    List.Get_UserValue_Single(ref MyEvent, 0, List.Parameter_GUI_List[i], false, false, false, false, 0, null, (Byte)List.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+
+                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
+                    Application.DoEvents();
+                }
+            }
+
+            AuroraLog.WaitForm.Hide();
+            MainForm.Enabled = true;
+        }
+
+
+        // Reads the measures shown in the Actual boxes: the selected input channel from its
+        // booster DSP, the grid phases with the unit measure requests (as the three-phase screen),
+        // the bulk voltages from the inverter DSP and from the selected booster.
+        private void RefreshCalibrationMeasures()
+        {
+            float Val;
+            int Group, Slot;
+            byte Address = (byte)UnitSelection.UnitRow["Address"];
+
+            IsCalRefreshDone = false;
+            AuroraComm.PortConf.ChangeAuroraPortTimeout(500);
+
+            SplitInputChannel(InputChannelSelectedIndex, out Group, out Slot);
+
+            Val = AuroraComm.GetValues.RequestDSPFloatValue(Address, (byte)65, (byte)1, AuroraUnitList.SelectInputChannelList_IinMeasureIndex(Slot.ToString()), (byte)Group, 1);
+            if (!IsMeasureOk(true)) return;
+            I_IN_CalibrationVal = Val;
+            SetTextBox(textI_IN_ActualVal, Val.ToString("0.000"));
+
+            Val = AuroraComm.GetValues.RequestDSPFloatValue(Address, (byte)65, (byte)1, AuroraUnitList.SelectInputChannelList_VinMeasureIndex(Slot.ToString()), (byte)Group, 1);
+            if (!IsMeasureOk(true)) return;
+            V_IN_CalibrationVal = Val;
+            SetTextBox(textV_IN_ActualVal, Val.ToString("0.000"));
+
+            byte[] UnitMeasures = { 61, 62, 63, 39, 40, 41 };
+            TextBox[] UnitMeasureBoxes = { textV_OUT_R_ActualVal, textV_OUT_S_ActualVal, textV_OUT_T_ActualVal, textI_OUT_R_ActualVal, textI_OUT_S_ActualVal, textI_OUT_T_ActualVal };
+            for (int m = 0; m < UnitMeasures.Length; m++)
+            {
+                Val = AuroraComm.GetValues.RequestFloatValue(Address, 59, UnitMeasures[m], 0, 1);
+                if (!IsMeasureOk(false)) return;
+                SetTextBox(UnitMeasureBoxes[m], Val.ToString("0.000"));
+            }
+
+            // Bulk voltage (DSP measure 45) of the inverter and of the selected booster, and the
+            // booster output voltages (DSP measures 0, 1, 2 for R, S, T).
+            byte Booster = SelectedBooster;
+            Val = AuroraComm.GetValues.RequestDSPFloatValue(Address, (byte)66, (byte)1, (ushort)45, (byte)0, 1);
+            if (!IsMeasureOk(true)) return;
+            SetTextBox(textV_BULK_Inverter_ActualVal, Val.ToString("0.000"));
+
+            Val = AuroraComm.GetValues.RequestDSPFloatValue(Address, (byte)65, (byte)1, (ushort)45, Booster, 1);
+            if (!IsMeasureOk(true)) return;
+            SetTextBox(textV_BULK_ActualVal, Val.ToString("0.000"));
+
+            TextBox[] BoosterVout = { textV_OUT_R_Booster_ActualVal, textV_OUT_S_Booster_ActualVal, textV_OUT_T_Booster_ActualVal };
+            for (int p = 0; p < BoosterVout.Length; p++)
+            {
+                Val = AuroraComm.GetValues.RequestDSPFloatValue(Address, (byte)65, (byte)1, (ushort)p, Booster, 1);
+                if (!IsMeasureOk(true)) return;
+                SetTextBox(BoosterVout[p], Val.ToString("0.000"));
+            }
+
+            AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
+            IsCalRefreshDone = true;
+        }
+
+        // A failed request marks every Actual box as an error and ends the refresh.
+        private bool IsMeasureOk(bool IsDspAnswer)
+        {
+            if ((AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK) && (!IsDspAnswer || AuroraComm.RX_Buffer[0] == 0x00))
+                return true;
+
+            foreach (TextBox Box in new TextBox[] { textI_IN_ActualVal, textV_IN_ActualVal, textV_OUT_R_ActualVal, textV_OUT_S_ActualVal, textV_OUT_T_ActualVal,
+                                                   textI_OUT_R_ActualVal, textI_OUT_S_ActualVal, textI_OUT_T_ActualVal, textV_BULK_ActualVal, textV_BULK_Inverter_ActualVal,
+                                                   textV_OUT_R_Booster_ActualVal, textV_OUT_S_Booster_ActualVal, textV_OUT_T_Booster_ActualVal })
+                SetTextBox(Box, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("LowercaseError"));
+
+            AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
+            IsCalRefreshDone = true;
+            return false;
+        }
+
+        // Reads the MPPT configuration register and the channel references; a channel box is
+        // checked when its enable bit (bit n for slot n of every booster) is clear.
+        private void RefreshManualVinSettings()
+        {
+            MainForm.Enabled = false;
+
+            Parameters_GUI.EVENT_Struct _EVENT = new Parameters_GUI.EVENT_Struct();
+            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_MPPT.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("RefreshingManualVinSettings"));
+            Application.DoEvents();
+            for (int i = 0; i < PARS_LIST_GUI_MPPT.Parameter_GUI_List.Count; i++)
+            {
+                PARS_LIST_GUI_MPPT.Get_UserValue_Single(ref _EVENT, 0, PARS_LIST_GUI_MPPT.Parameter_GUI_List[i], true, true, false, false, 0, null, (byte)PARS_LIST_GUI_MPPT.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+
+            try
+            {
+                uint MPPT_Reg = Convert.ToUInt32(textMPPTConfReg.Text);
+                for (int Slot = 0; Slot < ManualVinEnable_Boxes.Length; Slot++)
+                    ManualVinEnable_Boxes[Slot].Checked = ((MPPT_Reg >> Slot) & 0x01) == 0;
+            }
+            catch { }
+
+            AuroraLog.WaitForm.Hide();
+            MainForm.Enabled = true;
+        }
+
+        // Writes the MPPT configuration register (an unchecked channel sets its bit, the other
+        // bits are kept) and the channel references; with Save the stored values, otherwise the
+        // run-time ones.
+        private void butSendManualVinSettings_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            uint MPPT_Reg = 0;
+            try { MPPT_Reg = Convert.ToUInt32(textMPPTConfReg.Text); }
+            catch { }
+            for (int Slot = 0; Slot < ManualVinEnable_Boxes.Length && Slot < InputChannelNumber; Slot++)
+            {
+                if (ManualVinEnable_Boxes[Slot].Checked)
+                    MPPT_Reg &= ~((uint)1 << Slot);
+                else
+                    MPPT_Reg |= ((uint)1 << Slot);
+            }
+            textMPPTConfReg.Text = MPPT_Reg.ToString();
+
+            Parameters_GUI.EVENT_Struct Event_Struct = new Parameters_GUI.EVENT_Struct();
+            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_MPPT.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            for (int i = 0; i < PARS_LIST_GUI_MPPT.Parameter_GUI_List.Count; i++)
+            {
+                if (checkManualVin_Save.Checked)
+                    PARS_LIST_GUI_MPPT.Set_UserValue_Single(ref Event_Struct, 0, PARS_LIST_GUI_MPPT.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
+                else
+                    PARS_LIST_GUI_MPPT.Set_RunTimeValue_Single(ref Event_Struct, 0, PARS_LIST_GUI_MPPT.Parameter_GUI_List[i], false, (byte)PARS_LIST_GUI_MPPT.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                if (IsBlocking_Check_Errors(Event_Struct, PARS_LIST_GUI_MPPT.Parameter_GUI_List[i]._ID))
+                    break;
+                AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
+                Application.DoEvents();
+            }
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+            AuroraLog.WaitForm.Hide();
+
+            RefreshManualVinSettings();
+            MainForm.Enabled = true;
+        }
+
+        public void StopMonitoring()
+        {
+            MainForm.Enabled = false;
+
+            // Waits for the running measures refresh to end, then no tick can restart it.
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch { }
+
+            timerCalibrationMonitoring.Enabled = false;
+            MonitoringBar.Stop();
+
+            MainForm.Enabled = true;
+        }
+
+        private void Workspace_Calibration_3_PHASE_NewParameter_Load(object sender, EventArgs e)
+        {
+            ActualPageRefresh();
+        }
+
+        private void Workspace_Calibration_3_PHASE_NewParameter_Leave(object sender, EventArgs e)
+        {
+            StopMonitoring();
+        }
+
+        private void Workspace_Calibration_3_PHASE_NewParameter_ParentChanged(object sender, EventArgs e)
+        {
+            StopMonitoring();
+        }
+
+        private void timerCalibrationMonitoring_Tick(object sender, EventArgs e)
+        {
+            // No refresh while the workspace is not shown, and a new one only when the last has
+            // finished.
+            if (this.Parent == null || !IsCalRefreshDone)
+                return;
+
+            RefreshCalibrationMeasures_Thread = new System.Threading.Thread(RefreshCalibrationMeasures);
+            RefreshCalibrationMeasures_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
+            RefreshCalibrationMeasures_Thread.Start();
+        }
+
+        public void tabCalibration_Options_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ActualPageRefresh();
+        }
+
+        // Stops the monitoring, then refreshes the selected page and restarts the monitoring of
+        // the measures page only.
+        private void ActualPageRefresh()
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch { }
+
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            if (tabCalibration_Options.SelectedTab == tabCalibration_ManualVin)
+            {
+                RefreshManualVinSettings();
+            }
+
+            if (tabCalibration_Options.SelectedTab == tabCalibration_Measures)
+            {
+                RefreshCalibrationSettings();
+                timerCalibrationMonitoring.Enabled = true;
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+            }
+
+            MainForm.Enabled = true;
+        }
+
+        // Sets every calibration gain to 1 and every offset to 0 on the unit, as the old-protocol
+        // screen does with its calibration table, then reads the factors back.
+        private void butResetAllCalibrations_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
+                        Application.DoEvents();
+            }
+            catch { }
+
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Errors = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
+            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
+            string[] DefaultValues = { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") };
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+
+            bool BlockingError = false;
+            for (int l = 0; l < Lists.Length && !BlockingError; l++)
+            {
+                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
+                {
+                    Lists[l].Parameter_GUI_List[i]._Input_Object.SetValue(DefaultValues[l]);
+                    Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+                    if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
+                    {
+                        BlockingError = true;
+                        break;
+                    }
+                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
+                    Application.DoEvents();
+                }
+            }
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+            AuroraLog.WaitForm.Hide();
+
+            RefreshCalibrationSettings();
+            if (!BlockingError)
+                MessageBox.Show(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            MainForm.Enabled = true;
+        }
+
+        // Every gain and offset box; its name without "text" is the PAR_Name of the saved file.
+        private TextBox[] CalibrationFactor_Boxes
+        {
+            get { return new TextBox[] { textI_IN_K_CH1, textI_IN_K_CH10, textI_IN_K_CH11, textI_IN_K_CH12, textI_IN_K_CH2, textI_IN_K_CH3, textI_IN_K_CH4, textI_IN_K_CH5, textI_IN_K_CH6, textI_IN_K_CH7, textI_IN_K_CH8, textI_IN_K_CH9, textI_IN_Q_CH1, textI_IN_Q_CH10, textI_IN_Q_CH11, textI_IN_Q_CH12, textI_IN_Q_CH2, textI_IN_Q_CH3, textI_IN_Q_CH4, textI_IN_Q_CH5, textI_IN_Q_CH6, textI_IN_Q_CH7, textI_IN_Q_CH8, textI_IN_Q_CH9, textI_OUT_R_K, textI_OUT_R_Q, textI_OUT_S_K, textI_OUT_S_Q, textI_OUT_T_K, textI_OUT_T_Q, textV_BULK_K_BST1, textV_BULK_K_BST2, textV_BULK_K_INV, textV_BULK_N_K, textV_BULK_N_Q, textV_BULK_P_K, textV_BULK_P_Q, textV_BULK_Q_BST1, textV_BULK_Q_BST2, textV_BULK_Q_INV, textV_IN_K_CH1, textV_IN_K_CH10, textV_IN_K_CH11, textV_IN_K_CH12, textV_IN_K_CH2, textV_IN_K_CH3, textV_IN_K_CH4, textV_IN_K_CH5, textV_IN_K_CH6, textV_IN_K_CH7, textV_IN_K_CH8, textV_IN_K_CH9, textV_IN_Q_CH1, textV_IN_Q_CH10, textV_IN_Q_CH11, textV_IN_Q_CH12, textV_IN_Q_CH2, textV_IN_Q_CH3, textV_IN_Q_CH4, textV_IN_Q_CH5, textV_IN_Q_CH6, textV_IN_Q_CH7, textV_IN_Q_CH8, textV_IN_Q_CH9, textV_OUT_R_K, textV_OUT_R_K_BST1, textV_OUT_R_K_BST2, textV_OUT_R_Q, textV_OUT_R_Q_BST1, textV_OUT_R_Q_BST2, textV_OUT_S_K, textV_OUT_S_K_BST1, textV_OUT_S_K_BST2, textV_OUT_S_Q, textV_OUT_S_Q_BST1, textV_OUT_S_Q_BST2, textV_OUT_T_K, textV_OUT_T_K_BST1, textV_OUT_T_K_BST2, textV_OUT_T_Q, textV_OUT_T_Q_BST1, textV_OUT_T_Q_BST2 }; }
+        }
+
+        // Reads the factors from the unit, then saves every factor box to an XML table as the
+        // three-phase screen does.
+        private void butSaveCalibrations_Click(object sender, EventArgs e)
+        {
+            MainForm.Enabled = false;
+
+            try
+            {
+                if (RefreshCalibrationMeasures_Thread != null)
+                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped) System.Windows.Forms.Application.DoEvents();
+            }
+            catch { }
+            timerCalibrationMonitoring.Stop();
+            MonitoringBar.Stop();
+
+            RefreshCalibrationSettings();
+
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            DataTable calibrationTable = new DataTable("CALIBRATION_FACTORS_3_PHASE");
+            DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
+            calibrationTable.Columns.Add("PAR_Value_3_Phase", System.Type.GetType("System.String"));
+            calibrationTable.PrimaryKey = new DataColumn[] { col0 };
+            foreach (TextBox Box in CalibrationFactor_Boxes)
+            {
+                DataRow InsertRow = calibrationTable.NewRow();
+                InsertRow["PAR_Name"] = Box.Name.Substring(4);
+                InsertRow["PAR_Value_3_Phase"] = Box.Text;
+                calibrationTable.Rows.Add(InsertRow);
+            }
+
+            saveFileDialog.FileName = "SN" + (string)UnitSelection.UnitRow["SN"] + "_Calibration_Factors.xml";
+            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                try { calibrationTable.WriteXml(saveFileDialog.FileName); }
+                catch (Exception exc)
+                {
+                    MessageBox.Show(exc.Message, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                }
+            }
+            MainForm.Enabled = true;
+        }
+
+        // Loads a saved table into the factor boxes and switches to explicit factors, so SET or
+        // Set All writes them.
+        private void butLoadCalibrations_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                DataTable calibrationTable = new DataTable("CALIBRATION_FACTORS_3_PHASE");
+                DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
+                calibrationTable.Columns.Add("PAR_Value_3_Phase", System.Type.GetType("System.String"));
+                calibrationTable.PrimaryKey = new DataColumn[] { col0 };
+                try
+                {
+                    System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
+                    readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                    readerSettings.XmlResolver = null;
+                    using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(openFileDialog.FileName, readerSettings))
+                    {
+                        calibrationTable.ReadXml(reader);
+                    }
+                    foreach (DataRow calib in calibrationTable.Rows)
+                        foreach (TextBox Box in CalibrationFactor_Boxes)
+                            if (Box.Name.Substring(4) == (string)calib["PAR_Name"])
+                                Box.Text = (string)calib["PAR_Value_3_Phase"];
+                    checkUseExplicitFactors.Checked = true;
+                }
+                catch
+                {
+                    MessageBox.Show(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("WrongFileFormat"), QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+        }
     }
 }

@@ -2,8 +2,8 @@ namespace QuadaTo.Workspaces
 {
     using CallaVio.Controls;
     using RenviLin.Aurora;
-    using RenviLin.Aurora.Aurora_GlobalSettings;
-    using RenviLin.Aurora.AuroraData;
+    using static RenviLin.Aurora.Aurora_GlobalSettings;
+    using static RenviLin.Aurora.AuroraData;
     using System.ComponentModel;
     using System.Reflection;
     using System.Threading;
@@ -35,6 +35,13 @@ namespace QuadaTo.Workspaces
         /// through SetTextBox and GetObjectValue, never by touching them directly.
         /// </summary>
         private Thread RefreshCalibrationMeasures_Thread;
+
+        // Input channels per booster, boosters found on the unit, and channels shown in the DC
+        // side combo (all boosters, at most 12).
+        private int InputChannelNumber = 0;
+        private int BoosterNumber = 0;
+        private int InputChannelTotalNumber = 0;
+        private int InputChannelSelectedIndex = 0;
 
 
         /// <summary>

@@ -3,13 +3,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using QuadaTo.UtilityClasses.SoftFaultString;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using WSMBS;
 
 
-using FormToolsLib;
 
 using Parameter_GUI = RenviLin.Aurora.Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI;
 using QuadaTo.UtilityClasses.LabelTranslation;

@@ -7,15 +7,10 @@ using System.Threading;
 
 using WSMS = System.Net;
 
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraComm.AuroraCommLib;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraLog.GlobalFunctions;
-using RenviLin.Aurora.AuroraUtility.Extensions;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.Aurora_GlobalSettings.Parameters_GUI;
-using QuadaTo.DataBase;
-using QuadaTo.Formulas.Language;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.Aurora_GlobalSettings.Parameters_GUI;
 using QuadaTo.UtilityClasses.LabelTranslation;
 
 

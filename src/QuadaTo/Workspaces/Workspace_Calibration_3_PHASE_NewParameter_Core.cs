@@ -2,10 +2,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Filters.Communication.MB;
-using RenviLin.Aurora.Utils;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraData;
 
 using NationalInstruments.UI;
 using Microsoft.VisualBasic;

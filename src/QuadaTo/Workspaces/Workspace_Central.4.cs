@@ -2,8 +2,6 @@
 
 using System.Windows.Forms;
 using QuadaTo.Forms;
-using QuadaTo.Libraries;
-using QuadaTo.Tools;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DataFormats = NationalInstruments.UI.DataFormats;

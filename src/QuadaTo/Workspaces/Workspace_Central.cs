@@ -5,13 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using RenviLin;
 using RenviLin.Registry;
-using RenviLin.Registry.UI;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.HPFeasy;
-using RenviLin.HPFeasy.ConfigPlant;
-using RenviLin.HPFeasy.ConfigPlant.LogicScriptFileReader;
-using RenviLin.EEPROM_56GL;
+using static RenviLin.Aurora.AuroraData;
 
 namespace QuadaTo.Workspaces
 {

@@ -11,7 +11,7 @@ using System.Threading;
 
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm;
 
 namespace QuadaTo.Workspaces
 {
@@ -141,7 +141,7 @@ namespace QuadaTo.Workspaces
            LoadRackTypes();
 
             // --- CHECK ACCESS LEVEL ---
-            switch (AccessLevel.UnitWorkspace_AccessLevel)
+            switch ((int)AccessLevel.UnitWorkspace_AccessLevel)
             {
                 case 1:
                     {

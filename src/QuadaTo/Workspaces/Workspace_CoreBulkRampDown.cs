@@ -8,7 +8,7 @@ using NationalInstruments.UI;
 
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 
 namespace QuadaTo.Workspaces {
     public partial class Workspace_CoreBulkRampDown : System.Windows.Forms.UserControl {
@@ -209,7 +209,7 @@ namespace QuadaTo.Workspaces {
                 // cursor lands on the planned point for this voltage.
                 SetGraphCursorPosition(graph_BulkRampDown, 1, index * Convert.ToInt32(text_StepDuration.Text), Convert.ToDouble(ActualInputVoltage));
 
-                Aurora.AccurateTimeout TimeToPause = new Aurora.AccurateTimeout();
+                RenviLin.Aurora.AccurateTimeout TimeToPause = new RenviLin.Aurora.AccurateTimeout();
                 TimeToPause.AutoRestart = false;
                 TimeToPause.Timeout_ms = Convert.ToInt32(text_StepDuration.Text) * 1000;
                 TimeToPause.ScheduleTimeout();

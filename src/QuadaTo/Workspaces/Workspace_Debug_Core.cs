@@ -3,10 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraConversion;
 
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo.Workspaces
 {
@@ -86,7 +85,7 @@ namespace QuadaTo.Workspaces
                 // while the loop is still going.
                 Application.DoEvents();
                 Parameters_GUI.EVENT_Struct PARS_Event = new Parameters_GUI.EVENT_Struct();
-                PARS_LIST_GUI_GFI.Get_UserValue_Single(ref PARS_Event, (uint)0, PARS_LIST_GUI_GFI.Parameter_GUI_List[p], false, false, false, false, GS_Object_Type.Parameter, null, (byte)PARS_LIST_GUI_GFI.Parameter_GUI_List[p]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_GFI.Get_UserValue_Single(ref PARS_Event, 0, PARS_LIST_GUI_GFI.Parameter_GUI_List[p], false, false, false, false, 0, null, (byte)PARS_LIST_GUI_GFI.Parameter_GUI_List[p]._ID._Owner._Node_ID);
 
             }
 

@@ -4,10 +4,10 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 using static RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm;
 
 
 namespace QuadaTo.Workspaces
@@ -45,6 +45,11 @@ namespace QuadaTo.Workspaces
         private const int PARS_LIST_Items_NUM      = 2048;
         private const int PARS_LIST_Item_SIZE      = 45;
         private const int USER_PAR_Item_SIZE       = 24;
+
+        // Column indexes of gridVARS and gridCountryTable, in the order InitializeComponent adds them.
+        private enum Parameters_GridInd { DESC, CHECK_WRITE, CHECK_READ, PAR_ID_Index, PAR_ID_DataType, PAR_ID_OwnerId, PAR_ID_OwnerGroup,
+                                          RANGE_Conf, RANGE_MIN, RANGE_MAX, RANGE_STEP, READ, W_REAL }
+        private enum GS_Country_Table_GridInd { INDEX, GRID_ID, LANG_CODE }
 
         private GS_States GS_States = new GS_States();
         private GS_OBJECT_Info      GS_GRID_Info;

@@ -14,7 +14,7 @@ namespace QuadaTo.Workspaces
 	/// the grid language code, and the power gauge colour. Every handler uses the shared AuroraComm
 	/// buffers on the UI thread.
 	/// </summary>
-	public class Workspace_GridTied : UserControl
+	public partial class Workspace_GridTied : UserControl
 	{
         private SaveFileDialog saveFileDialog_BIN;
         private OpenFileDialog openFileDialog_BIN;
@@ -23,10 +23,7 @@ namespace QuadaTo.Workspaces
         private RadioButton radioUseAuroraConverter;
         private CheckBox checkStats_RestartUnitAfterUpload;
         private CheckBox checkPars_RestartUnitAfterUpload;
-        private CheckBox checkSetClockAfterRest;
-        private CheckBox checkStats_RestartUnitAfterReset;
         private NationalInstruments.UI.WindowsForms.Tank tankPower;
-        public AuroraMonitor MyMonitor;
         /// <summary>
         /// This is static, so every instance of the workspace acts on the same selected unit.
         /// </summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraDevice;
-using RenviLin.Aurora.AuroraDialogs;
+using static RenviLin.Aurora.AuroraData;
 using QuadaTo;
 
 

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 using RenviLin.Aurora;
+using RenviLin.Registry;
+using ClosedXML.Excel;
 
 namespace QuadaTo.Workspaces
 {
@@ -729,5 +732,99 @@ namespace QuadaTo.Workspaces
             ((NationalInstruments.UI.WindowsForms.XYGraph)graphTemperatureDerating_Power.Graph).Cursors[3].Visible = true;
         }
         #endregion
+
+        /// <summary>
+        /// Picks the data logger output file; the radio buttons choose a text or a spreadsheet
+        /// file. The path is kept in the registry, like the "no saving" choice of ClearFile.
+        /// </summary>
+        private void buttonDataLogger_SelectFile_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog FileDialog = radioDataLogger_TxtFile.Checked ? saveFileDialog : saveFileDialog_XLS;
+            FileDialog.Filter = radioDataLogger_TxtFile.Checked ? "Text files (*.txt)|*.txt" : "Excel files (*.xlsx)|*.xlsx";
+            FileDialog.OverwritePrompt = false;
+            if (FileDialog.ShowDialog() != DialogResult.OK) return;
+
+            Registry.Write("Settings", "DATA_LOGGER.FilePath", FileDialog.FileName);
+            DataLogger_File = new FileInfo(Registry.Read("Settings", "DATA_LOGGER.FilePath", "..."));
+            labelDataLogger_File.Text = DataLogger_File.FullName;
+        }
+
+        /// <summary>
+        /// Opens the logging output at session start: a text file is appended to line by line, a
+        /// spreadsheet gets a new sheet whose first row holds the grid row names (value and time
+        /// column for each). With no file chosen ("...") nothing is saved.
+        /// </summary>
+        private void OpenLogFile()
+        {
+            newfile = true;
+            DataLogger_TxtFile_SW = null;
+            DataLogger_XlsWorkbook = null;
+            if (DataLogger_File == null || labelDataLogger_File.Text == "...") return;
+
+            try
+            {
+                if (DataLogger_File.Extension.Contains("txt"))
+                {
+                    DataLogger_TxtFile_SW = new StreamWriter(DataLogger_File.FullName, true);
+                    DataLogger_TxtFile_SW.AutoFlush = true;
+                }
+                else
+                {
+                    DataLogger_XlsWorkbook = DataLogger_File.Exists ? new XLWorkbook(DataLogger_File.FullName) : new XLWorkbook();
+                    IXLWorksheet ws = DataLogger_XlsWorkbook.Worksheets.Add("Log " + DateTime.Now.ToString("yyyyMMdd HHmmss"));
+                    for (int i = 0; i < gridDataLogger.Rows.Count; i++)
+                    {
+                        ws.Cell(1, 2 * i + 1).Value = Convert.ToString(gridDataLogger.Rows[i].Cells[0].Value);
+                        ws.Cell(1, 2 * i + 2).Value = "Time";
+                    }
+                    DataLogger_XlsRow = 2;
+                }
+            }
+            catch (Exception ex)
+            {
+                DataLogger_TxtFile_SW = null;
+                DataLogger_XlsWorkbook = null;
+                MessageBox.Show("Cannot open the log file.\r\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Adds one sample line (value, time pairs in grid row order) to the open spreadsheet.
+        /// </summary>
+        private void AddLogFileXlsLine(string[] Values)
+        {
+            if (DataLogger_XlsWorkbook == null) return;
+            IXLWorksheet ws = DataLogger_XlsWorkbook.Worksheet(DataLogger_XlsWorkbook.Worksheets.Count);
+            for (int i = 0; i < Values.Length; i++)
+            {
+                ws.Cell(DataLogger_XlsRow, i + 1).Value = Values[i];
+            }
+            DataLogger_XlsRow++;
+        }
+
+        /// <summary>
+        /// Closes the logging output at session stop; the spreadsheet is written to disk here.
+        /// </summary>
+        private void CloseLogFile()
+        {
+            try
+            {
+                if (DataLogger_TxtFile_SW != null)
+                {
+                    DataLogger_TxtFile_SW.Close();
+                }
+                if (DataLogger_XlsWorkbook != null)
+                {
+                    DataLogger_XlsWorkbook.SaveAs(DataLogger_File.FullName);
+                    DataLogger_XlsWorkbook.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Cannot save the log file.\r\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            DataLogger_TxtFile_SW = null;
+            DataLogger_XlsWorkbook = null;
+        }
     }
 }

@@ -6,11 +6,8 @@ using System.Data.OleDb;
 using System.Text;
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraDAQ;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraPLCopen;
-using RenviLin.Aurora.WorkSpaces;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
@@ -80,7 +77,7 @@ namespace QuadaTo.Workspaces
 
             // The fallback for bad text depends on the access level: "0.3" for levels 1 and 3,
             // "0.00" for level 2. Level 0 and any other level leave the text untouched.
-            switch (AccessLevel.UnitWorkspace_AccessLevel)
+            switch ((int)AccessLevel.UnitWorkspace_AccessLevel)
             {
                 default: return;
                 case 0: break;
@@ -591,7 +588,7 @@ namespace QuadaTo.Workspaces
             for (int k = 0; k < 4; k++) AuroraComm.TX_DataBuffer[5 - k] = Val_Byte[k];
 
             // Send value...
-            int ReturnValue = AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
+            int ReturnValue = (int)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
             // A send counts as good only if the call returns 0 and the first reply byte is 0.
             // Either non-zero result aborts before the graph refresh.
             if ((ReturnValue != 0) || (AuroraComm.RX_Buffer[0] != 0))
@@ -637,7 +634,7 @@ namespace QuadaTo.Workspaces
             for (int k = 0; k < 4; k++) AuroraComm.TX_DataBuffer[5 - k] = Val_Byte[k];
 
             // Send value...
-            int ReturnValue = AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
+            int ReturnValue = (int)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
             if ((ReturnValue != 0) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -677,7 +674,7 @@ namespace QuadaTo.Workspaces
             for (int k = 0; k < 4; k++) AuroraComm.TX_DataBuffer[5 - k] = Val_Byte[k];
 
             // Send value...
-            int ReturnValue = AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
+            int ReturnValue = (int)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
             if ((ReturnValue != 0) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -716,7 +713,7 @@ namespace QuadaTo.Workspaces
             for (int k = 0; k < 4; k++) AuroraComm.TX_DataBuffer[5 - k] = Val_Byte[k];
 
             // Send value...
-            int ReturnValue = AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
+            int ReturnValue = (int)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, (byte)3);
             if ((ReturnValue != 0) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -912,6 +909,25 @@ namespace QuadaTo.Workspaces
 
             MessageBox.Show("New MPPT mode set.\r\n\r\nThe system will scan the RS485 line in order to read-back the new unit settings...", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
             MyMonitor.AuroraDataLogger.RefreshPlantStructure(true, "Aurora Plant");
+        }
+
+        private void butSetHW_SubVersion_Click(object sender, EventArgs e)
+        {
+            AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
+            // Same write as the model and MPPT type: the two hex characters go out as one 16-bit
+            // identity variable, char0 first. 0xD8 is the identity variable between the model (0xD7)
+            // and the alarm contact mode (0xD9) that nothing else uses.
+            AuroraComm.TX_DataBuffer[0] = 0xD8;
+            AuroraComm.TX_DataBuffer[1] = Convert.ToByte(textHW_SubVersion_char0.Text, 16);
+            AuroraComm.TX_DataBuffer[2] = Convert.ToByte(textHW_SubVersion_char1.Text, 16);
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            {
+                AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
+                MessageBox.Show("Cannot set HW sub-version!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
+            MessageBox.Show("New HW sub-version set.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
     }

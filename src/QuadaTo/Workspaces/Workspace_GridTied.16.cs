@@ -6,18 +6,13 @@ using System.Windows.Forms;
 using RenviLin;
 using Microsoft.VisualBasic;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraFunctions;
-using RenviLin.Aurora.AuroraChart;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm;
 using RenviLin.Crc;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Dsp;
-using RenviLin.Logging.Uscp;
-using RenviLin.Uscp.TypeC;
-using RenviLin.Uscp.TypeC.TypeC08_GridCodes;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
 using ClosedXML.Excel;
 using NationalInstruments.UI.WindowsForms;
+using Boolean = System.Boolean;
 
 namespace QuadaTo.Workspaces
 {
@@ -271,13 +266,13 @@ namespace QuadaTo.Workspaces
                 // The converted value is sent high byte first, after the variable code.
                 AuroraComm.TX_DataBuffer[1] = (byte)((pSlopeConv >> 8) & 0x00FF);
                 AuroraComm.TX_DataBuffer[2] = (byte)((pSlopeConv) & 0x00FF);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.WRITE_TARG_CONV_VAR, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.WRITE_TARG_CONV_VAR, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     Boolean IsOutOfRange = false;
                     // The unit's error code is only meaningful when the exchange itself succeeded;
                     // otherwise the failure is reported as a communication error.
-                    if (AuroraComm.CommResult == DATA_EXCHANGE_RESULT.OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
                     {
                         IsOutOfRange = true;
                     }
@@ -302,11 +297,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = (int)VARIABLES.TARGET_CONV_VAR.VSTART;
                 AuroraComm.TX_DataBuffer[1] = (byte)((vStartConv >> 8) & 0x00FF);
                 AuroraComm.TX_DataBuffer[2] = (byte)((vStartConv) & 0x00FF);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.WRITE_TARG_CONV_VAR, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.WRITE_TARG_CONV_VAR, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     Boolean IsOutOfRange = false;
-                    if (AuroraComm.CommResult == DATA_EXCHANGE_RESULT.OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
                     {
                         IsOutOfRange = true;
                     }
@@ -331,11 +326,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = (int)VARIABLES.TARGET_CONV_VAR.TPROT_UV;
                 AuroraComm.TX_DataBuffer[1] = (byte)((tProtUvConv >> 8) & 0x00FF);
                 AuroraComm.TX_DataBuffer[2] = (byte)((tProtUvConv) & 0x00FF);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.WRITE_TARG_CONV_VAR, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.WRITE_TARG_CONV_VAR, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     Boolean IsOutOfRange = false;
-                    if (AuroraComm.CommResult == DATA_EXCHANGE_RESULT.OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
                     {
                         IsOutOfRange = true;
                     }
@@ -426,7 +421,7 @@ namespace QuadaTo.Workspaces
                 else
                     AuroraComm.TX_DataBuffer[2] = 0;      //Last point
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
@@ -446,11 +441,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = floatBytes[2];
                 AuroraComm.TX_DataBuffer[4] = floatBytes[1];
                 AuroraComm.TX_DataBuffer[5] = floatBytes[0];
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     Boolean IsOutOfRange = false;
-                    if (AuroraComm.CommResult == DATA_EXCHANGE_RESULT.OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
                     {
                         IsOutOfRange = true;
                     }
@@ -477,11 +472,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = floatBytes[2];
                 AuroraComm.TX_DataBuffer[4] = floatBytes[1];
                 AuroraComm.TX_DataBuffer[5] = floatBytes[0];
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     Boolean IsOutOfRange = false;
-                    if (AuroraComm.CommResult == DATA_EXCHANGE_RESULT.OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == (int)VARIABLES.CMD_ERRORS.VALUE_OUT_OF_RANGE)
                     {
                         IsOutOfRange = true;
                     }
@@ -520,7 +515,7 @@ namespace QuadaTo.Workspaces
                 // The timeout is raised to 2000 ms for this reply only, and set back to 300 ms on
                 // failure or on the default reply path. Cases 1–3 leave it at 2000.
                 AuroraComm.PortConf.ChangeAuroraPortTimeout(2000);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != DATA_EXCHANGE_RESULT.OK ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)VARIABLES.CMDS.SET_WIND_TABLE, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)VARIABLES.CMD_ERRORS.NONE)
                 {
                     AuroraComm.PortConf.ChangeAuroraPortTimeout(300);

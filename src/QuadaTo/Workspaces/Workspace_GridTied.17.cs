@@ -83,7 +83,7 @@ namespace QuadaTo.Workspaces
                 // selects the row, 0x01 writes X and 0x02 writes Y. Byte 0 keeps the row index for
                 // all three. A reply whose first byte is not zero counts as a failure, just like a
                 // transport error.
-                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
                     AuroraLog.WaitForm.Hide();
@@ -102,7 +102,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = (byteArr[2]);
                 AuroraComm.TX_DataBuffer[4] = (byteArr[1]);
                 AuroraComm.TX_DataBuffer[5] = (byteArr[0]);
-                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
                     AuroraLog.WaitForm.Hide();
@@ -118,7 +118,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = (byteArr[2]);
                 AuroraComm.TX_DataBuffer[4] = (byteArr[1]);
                 AuroraComm.TX_DataBuffer[5] = (byteArr[0]);
-                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
                     AuroraLog.WaitForm.Hide();
@@ -137,7 +137,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = 0x0A;
                 AuroraComm.TX_DataBuffer[2] = WindTable_CRC_L;
                 AuroraComm.TX_DataBuffer[3] = WindTable_CRC_H;
-                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 109, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
                     AuroraLog.WaitForm.Hide();
@@ -408,7 +408,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(intTemp >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)intTemp;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -441,14 +441,14 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(I16tempVal >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)I16tempVal;
 
-            AuroraComm.TXRX_Result result = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3);
-            if (result != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+            AuroraComm.SerialCommStates result = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3);
+            if (result != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 bool valueOutOfRangeError = false;
 
                 // A reply of 0x35 over a working link means the unit rejected the value as out of
                 // range for this model. Any other failure is reported as a communication error.
-                if (AuroraComm.CommResult == AuroraComm.TXRX_Result.OK && AuroraComm.RX_Buffer[0] == 0x35)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x35)
                     valueOutOfRangeError = true;
 
                 AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
@@ -485,12 +485,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(I16tempVal >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)I16tempVal;
 
-            AuroraComm.TXRX_Result result = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3);
-            if (result != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+            AuroraComm.SerialCommStates result = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3);
+            if (result != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 bool valueOutOfRangeError = false;
 
-                if (AuroraComm.CommResult == AuroraComm.TXRX_Result.OK && AuroraComm.RX_Buffer[0] == 0x35)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x35)
                     valueOutOfRangeError = true;
 
                 AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
@@ -535,12 +535,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(I16tempVal >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)I16tempVal;
 
-            AuroraComm.TXRX_Result result = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3);
-            if (result != AuroraComm.TXRX_Result.OK || AuroraComm.RX_Buffer[0] != 0)
+            AuroraComm.SerialCommStates result = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 0x37, AuroraComm.TX_DataBuffer, true, 3);
+            if (result != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 bool valueOutOfRangeError = false;
 
-                if (AuroraComm.CommResult == AuroraComm.TXRX_Result.OK && AuroraComm.RX_Buffer[0] == 0x35)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x35)
                     valueOutOfRangeError = true;
 
                 AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);

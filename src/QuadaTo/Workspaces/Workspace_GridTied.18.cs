@@ -37,7 +37,7 @@ namespace QuadaTo.Workspaces
 
             // The write counts as done only when the send returns OK and the unit replies with
             // status byte 0; anything else is reported as a communication error.
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -72,7 +72,7 @@ namespace QuadaTo.Workspaces
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = 1;
             }
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -107,7 +107,7 @@ namespace QuadaTo.Workspaces
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = 1;
             }
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -232,7 +232,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(value_u16 >> 8);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)value_u16;
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -268,7 +268,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(value_u16 >> 8);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)value_u16;
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -301,7 +301,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(value_u16 >> 8);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)value_u16;
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -334,7 +334,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(value_u16 >> 8);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)value_u16;
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -566,7 +566,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[5] = (byte)vBulk_boost;
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(vBulk_boost >> 8);
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ERROR.OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -593,7 +593,7 @@ namespace QuadaTo.Workspaces
 
                 // The float is shown only when the overall comm result is OK and the reply status
                 // byte is 0.
-                if ((RenviLin.Aurora.AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.ERROR.OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
+                if ((RenviLin.Aurora.AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
                 {
                     textUtility_ReadMeasure_Val.Text = "error";
                 }
@@ -633,7 +633,7 @@ namespace QuadaTo.Workspaces
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = 0; // row 0
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(i * 4);
                 //send
-                if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.ERROR.OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
+                if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
                 {
                     // Any failed request blanks both rows, turns all three LEDs off, clears the
                     // blink flags and counts one more consecutive fault, so a partial row is never
@@ -663,7 +663,7 @@ namespace QuadaTo.Workspaces
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = 1; // row 1
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(i * 4);
                 //send
-                if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.ERROR.OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
+                if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
                 {
                     textDisplayRow1.Text = "";
                     textDisplayRow2.Text = "";
@@ -688,7 +688,7 @@ namespace QuadaTo.Workspaces
 
             //read LED status
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = 201;
-            if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.ERROR.OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
+            if ((RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0))
             {
                 textDisplayRow1.Text = "";
                 textDisplayRow2.Text = "";

@@ -4,7 +4,8 @@ using System.Threading;
 using System.Resources;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraBoot;
+using static RenviLin.Aurora.AuroraData;
 
 using System.Windows.Forms.DataVisualization.Charting;
 using NationalInstruments.UI;
@@ -50,7 +51,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x00;
             // A transport error or a nonzero first reply byte counts as no accessory, and polling
             // is skipped.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ResultCode.NoError) || (AuroraComm.RX_Buffer[0] != (byte)0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)0))
             {
                 BoolRet = false;
             } else {
@@ -59,7 +60,7 @@ namespace QuadaTo.Workspaces
                 // ends the loop and marks the result false.
                 do
                 {
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.ResultCode.NoError) || (AuroraComm.RX_Buffer[0] != (byte)0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)0))
                     {
                         BoolRet = false;
                         break;

@@ -11,7 +11,6 @@ namespace QuadaTo.Workspaces
 {
     public partial class Workspace_GridTied : UserControl
     {
-        private List<PartnerDevice> PartnerDevice_List; // handle partner devices
         private float[] PowerGraphBuffer;
 
         /************************************************************************
@@ -25,10 +24,10 @@ namespace QuadaTo.Workspaces
             // other command is sent at the same time; it is enabled again only at the end, so an
             // exception in between would leave it disabled.
             MainForm.Enabled = false;
-            bool FounNodeOk;
+            bool FounNodeOk = false;
 
             // Update the Node when changing InverterAddress
-            NewIntercom_NodeId[] IntercomNode_Array = SetValues.FindIntercomNodeIds((byte)UnitSelection.UnitRow["Address"], out FounNodeOk);
+            NewIntercom_NodeId[] IntercomNode_Array = SetValues.FindIntercomNodeIds((byte)UnitSelection.UnitRow["Address"], ref FounNodeOk);
 
             if (FounNodeOk)
             {
@@ -66,10 +65,10 @@ namespace QuadaTo.Workspaces
                     if (CheckName_OK)
                     {
                         // destination board exists...
-                        bool OeePresent;
+                        bool OeePresent = false;
                         byte Esito = SetValues.ucFindNewIntercomNode_and_SetAsTarget((byte)UnitSelection.UnitRow["Address"],
                                                                                      IntercomNode_Array[IdxConta].TypeChar,
-                                                                                     out OeePresent);
+                                                                                     ref OeePresent);
 
                         // Only a zero result counts as success; any other value leaves the entry
                         // as it stood before this refresh, apart from the link cleared above.

@@ -4,16 +4,13 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 
-using Manager_Tools;
-using Script_Personalization;
 
 using RenviLin.Aurora;
+using static RenviLin.Aurora.AuroraBoot;
 using static RenviLin.Aurora.AuroraComm;
 using static RenviLin.Aurora.AuroraComm.TXRX;
 using static RenviLin.Aurora.AuroraData;
 using static RenviLin.Aurora.AuroraLog;
-using RenviLin.Gruppo_C_Life_Manager;
-using RenviLin.Script;
 
 using WSMBS;
 
@@ -56,7 +53,7 @@ namespace QuadaTo.Workspaces
                     TX_DataBuffer[0] = 227;
                     TX_DataBuffer[1] =(byte)(UsiVar227Value >> 8);
                     TX_DataBuffer[2] = (byte)UsiVar227Value;
-                    if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.SET_USI_VAR, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                    if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.VAR_WRITING_GRID_TIED, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -73,7 +70,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[3] = 0x49;
                 TX_DataBuffer[4] = 0x42;
                 TX_DataBuffer[5] = 0x53;
-                if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.SEND_COMMAND, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.DEBUG_COMMAND, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                 {
                     // Reply code 0x34 means this unit does not accept the selector over SW
                     // commands. Any other failure is reported as a plain comm error.
@@ -89,7 +86,7 @@ namespace QuadaTo.Workspaces
                 // Command 101 is sent only after 150 was accepted. Only byte 0 is rewritten, so
                 // bytes 1 to 5 still hold the 150 payload.
                 TX_DataBuffer[0] = 101;
-                if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.SEND_COMMAND, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.DEBUG_COMMAND, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -105,7 +102,7 @@ namespace QuadaTo.Workspaces
                     TX_DataBuffer[0] = 227;
                     TX_DataBuffer[1] = (byte)(UsiVar227Value >> 8);
                     TX_DataBuffer[2] = (byte)UsiVar227Value;
-                    if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.SET_USI_VAR, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                    if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.VAR_WRITING_GRID_TIED, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -117,7 +114,7 @@ namespace QuadaTo.Workspaces
 
                 // The reset reply is not checked, because the unit restarts straight away.
                 System.Threading.Thread.Sleep(1000);
-                SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.AURORA_RESET, TX_DataBuffer, true, 1);
+                SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.SUPERVISOR_RESTART, TX_DataBuffer, true, 1);
 
                 // Ten one-second steps with DoEvents keep the wait panel painting while the unit
                 // restarts.
@@ -136,7 +133,7 @@ namespace QuadaTo.Workspaces
 
                 // The scan is limited to the configured unit's address so the read-back does not
                 // walk the whole line. The previous limit is restored right after.
-                byte PreviousAddressRange = AuroraLog.MaxScanAddress;
+                byte PreviousAddressRange = (byte)AuroraLog.MaxScanAddress;
                 AuroraLog.MaxScanAddress = (byte)UnitSelection.UnitRow["Address"];
                 MyMonitor.AuroraDataLogger.RefreshPlantStructure(true, "Aurora Plant");
                 AuroraLog.MaxScanAddress = PreviousAddressRange;
@@ -168,7 +165,7 @@ namespace QuadaTo.Workspaces
                     // NewCountryCode. The overwritten value stays in effect for the following
                     // units as well.
                     TX_DataBuffer[0] = 100;
-                    if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCmd.SEND_COMMAND, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                    if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCommands.DEBUG_COMMAND, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Comm. error on unit at address: " + TX_Buffer[0].ToString() + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         SetValues.UnitServiceMode((byte)UnitTable.Rows[i]["Address"], (string)UnitTable.Rows[i]["SN"], false);
@@ -196,7 +193,7 @@ namespace QuadaTo.Workspaces
                     TX_DataBuffer[0] = 227;
                     TX_DataBuffer[1] = (byte)(UsiVar227Value >> 8);
                     TX_DataBuffer[2] = (byte)UsiVar227Value;
-                    if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCmd.SET_USI_VAR, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                    if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCommands.VAR_WRITING_GRID_TIED, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Comm. error on unit at address: " + TX_Buffer[0].ToString() + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         SetValues.UnitServiceMode((byte)UnitTable.Rows[i]["Address"], (string)UnitTable.Rows[i]["SN"], false);
@@ -214,7 +211,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[3] = 0x49;
                 TX_DataBuffer[4] = 0x42;
                 TX_DataBuffer[5] = 0x53;
-                if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCmd.SEND_COMMAND, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCommands.DEBUG_COMMAND, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                 {
                     // Reply code 0x34 marks a unit that refuses SW selector changes, and it stops
                     // the batch.
@@ -229,7 +226,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 TX_DataBuffer[0] = 101;
-                if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCmd.SEND_COMMAND, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCommands.DEBUG_COMMAND, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Comm. error on unit at address: " + TX_Buffer[0].ToString() + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     SetValues.UnitServiceMode((byte)UnitTable.Rows[i]["Address"], (string)UnitTable.Rows[i]["SN"], false);
@@ -247,7 +244,7 @@ namespace QuadaTo.Workspaces
                     TX_DataBuffer[0] = 227;
                     TX_DataBuffer[1] = (byte)(UsiVar227Value >> 8);
                     TX_DataBuffer[2] = (byte)UsiVar227Value;
-                    if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCmd.SET_USI_VAR, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+                    if (SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCommands.VAR_WRITING_GRID_TIED, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Comm. error on unit at address: " + TX_Buffer[0].ToString() + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         SetValues.UnitServiceMode((byte)UnitTable.Rows[i]["Address"], (string)UnitTable.Rows[i]["SN"], false);
@@ -258,7 +255,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 System.Threading.Thread.Sleep(1000);
-                SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCmd.AURORA_RESET, TX_DataBuffer, true, 1);
+                SendAuroraMessage((byte)UnitTable.Rows[i]["Address"], AuroraCommands.SUPERVISOR_RESTART, TX_DataBuffer, true, 1);
 
                 // Convert.ToByte throws on non-numeric text or values above 255, so the delay is 0
                 // to 255 s.
@@ -291,7 +288,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 105;
             TX_DataBuffer[1] = (byte)(InputModeSelector >> 8);
             TX_DataBuffer[2] = (byte)InputModeSelector;
-            if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.SET_USI_VAR, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+            if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.VAR_WRITING_GRID_TIED, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 // Reply code 0x35 means input mode cannot be set over SW commands on this unit.
                 if (RX_Buffer[0] == 0x35)
@@ -311,7 +308,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 211;
             TX_DataBuffer[1] = (byte)(InputModeSelector >> 8);
             TX_DataBuffer[2] = (byte)InputModeSelector;
-            if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.SET_USI_VAR, TX_DataBuffer, true, 3) != GlobalErrors.TX_OK || RX_Buffer[0] != 0)
+            if (SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.VAR_WRITING_GRID_TIED, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 if (RX_Buffer[0] == 0x35)
                     MessageBox.Show("Cannot set input-mode with SW commands on this unit!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -328,7 +325,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
             // The unit is reset so the new mode takes effect, and the reply is not checked.
-            SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCmd.AURORA_RESET, TX_DataBuffer, true, 1);
+            SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraCommands.SUPERVISOR_RESTART, TX_DataBuffer, true, 1);
             // This blocks the UI thread for 20 s with no DoEvents while the unit restarts.
             System.Threading.Thread.Sleep(20000);
             MainForm.Enabled = true;
@@ -336,7 +333,7 @@ namespace QuadaTo.Workspaces
 
             // The read-back scan is limited to this unit's address, and the previous limit is
             // restored afterwards.
-            byte PreviousAddressRange = AuroraLog.MaxScanAddress;
+            byte PreviousAddressRange = (byte)AuroraLog.MaxScanAddress;
             AuroraLog.MaxScanAddress = (byte)UnitSelection.UnitRow["Address"];
             MyMonitor.AuroraDataLogger.RefreshPlantStructure(true, "Aurora Plant");
             AuroraLog.MaxScanAddress = PreviousAddressRange;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RenviLin.Aurora;
 using NationalInstruments.UI;
 using RenviLin;
-using RenviLin.WSMBS;
 using System.Windows.Forms.DataVisualization.Charting;
 using ClosedXML.Excel;
 
@@ -296,7 +295,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void RefreshBDEW_Settings()
         {
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 153, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 153, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 textPowLimit_Read.Text = "error";
                 textCosPhi_Read.Text = "error";
@@ -390,7 +389,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(wValue >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)wValue;
             // A non-zero first reply byte counts as a failure even when the transport reports Ok.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok) ||
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK) ||
                 (AuroraComm.RX_Buffer[0] != 0))
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -430,7 +429,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 93;
             AuroraComm.TX_DataBuffer[1] = (byte)(wValue >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)wValue;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok) ||
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK) ||
                 (AuroraComm.RX_Buffer[0] != 0))
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -504,7 +503,7 @@ namespace QuadaTo.Workspaces
             // Byte 4 is not written here, so it keeps whatever an earlier command left in the
             // shared TX buffer.
             AuroraComm.TX_DataBuffer[5] = bConnectToGrig_Ramp;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 151, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok) ||
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 151, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK) ||
                 (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -693,7 +692,7 @@ namespace QuadaTo.Workspaces
                     break;
             }
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 152, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok) ||
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 152, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK) ||
                 (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -751,7 +750,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 92;
             AuroraComm.TX_DataBuffer[1] = (byte)(wValue >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)wValue;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok) ||
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK) ||
                 (AuroraComm.RX_Buffer[0] != 0))
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -783,10 +782,10 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[0] = (byte)i;
                 AuroraComm.TX_DataBuffer[1] = 0x00;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 120, AuroraComm.TX_DataBuffer, true) != AuroraComm.CommResultType.Ok) ||
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 120, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK) ||
                     (AuroraComm.RX_Buffer[0] != 0))
                 {
-                    if ((AuroraComm.CommResult == AuroraComm.CommResultType.Ok) && (AuroraComm.RX_Buffer[0] == 52))
+                    if ((AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 52))
                     {
                         gridAutotest[1, i].Value = "Not supported";
                     }

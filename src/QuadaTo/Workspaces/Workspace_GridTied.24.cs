@@ -13,10 +13,7 @@ using NationalInstruments;
 
 using RenviLin.Aurora;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraData.AuroraPlots;
-using RenviLin.Aurora.AuroraData.AuroraExport;
-using RenviLin.Aurora.AuroraData.AuroraTranslations;
+using static RenviLin.Aurora.AuroraData;
 
 namespace QuadaTo.Workspaces
 {
@@ -155,7 +152,6 @@ namespace QuadaTo.Workspaces
         }
 
         //Special Functions
-        bool IsBDEW_RefreshEnabled = false;
         private void butSpecFunc_Vout_THR_Set_Click(object sender, EventArgs e)
         {
             // The timed settings refresh and monitoring are paused so their traffic cannot

@@ -10,7 +10,6 @@ namespace QuadaTo.Workspaces
 {
 	public partial class Workspace_GridTied : UserControl
 	{
-        private bool IsBDEW_RefreshEnabled;
 
         private void butCompensateDcInjection_Click(object sender, EventArgs e)
         {
@@ -140,7 +139,7 @@ namespace QuadaTo.Workspaces
             // A send counts as failed when the return code is not OK or when the unit's first
             // reply byte is non-zero. Either case shows the error and returns false, which makes
             // every caller stop at that step.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Command, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Command, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
@@ -160,7 +159,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x5F;
             AuroraComm.TX_DataBuffer[1] = (byte)(Temp16Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Temp16Val);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Service mode is switched off before the error message, so the unit is not left
                 // in service mode when the write fails.
@@ -193,7 +192,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x27;
             AuroraComm.TX_DataBuffer[1] = (byte)(Temp16Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Temp16Val);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -222,7 +221,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x4F;
             AuroraComm.TX_DataBuffer[1] = (byte)(Temp16Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Temp16Val);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -251,7 +250,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x5E;
             AuroraComm.TX_DataBuffer[1] = (byte)(Temp16Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Temp16Val);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -288,7 +287,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x4A;
             AuroraComm.TX_DataBuffer[1] = (byte)(Temp16Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Temp16Val);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 0x01) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 0x01) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -330,7 +329,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x55;
             AuroraComm.TX_DataBuffer[1] = (byte)(Temp16Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Temp16Val);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 0x01) != AuroraComm.TXRX.RetCode.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 0x01) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);

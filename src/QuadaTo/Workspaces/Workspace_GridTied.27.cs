@@ -353,7 +353,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] |= 0x00;
                     AuroraComm.TX_DataBuffer[1] = (byte)((i * 2) + k);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.ComStatus.OK || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         timerCosPhiMode10_Monitoring.Start();
@@ -459,7 +459,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[4] = val[1];
                         AuroraComm.TX_DataBuffer[5] = val[0];
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.ComStatus.OK || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                             MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -529,7 +529,7 @@ namespace QuadaTo.Workspaces
                                 AuroraComm.TX_DataBuffer[4] = val[1];
                                 AuroraComm.TX_DataBuffer[5] = val[0];
 
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)InvList.Rows[j]["Address"], 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.ComStatus.OK || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)InvList.Rows[j]["Address"], 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     // Units written before a failure keep the new table, and units
                                     // after it are left unchanged. The loop does not roll anything
@@ -690,7 +690,6 @@ namespace QuadaTo.Workspaces
             SetGraphCursorPosition(graphCosPhi_Q_U, 1, AllP, X, true);
         }
 
-        private delegate void SetGraphCursorPosition_Callback(RenviLin.RenviLin_Graph MyGraph, int CursorIndex, double XPosition, double YPosition, bool Visible);
         /// <summary>
         /// Called from the poll thread, this marshals the update onto the UI thread with a blocking
         /// Invoke.
@@ -710,7 +709,6 @@ namespace QuadaTo.Workspaces
             }
         }
 
-        private delegate void SetGraphCursorLabelYFormat_Callback(RenviLin.RenviLin_Graph MyGraph, int CursorIndex, NationalInstruments.UI.FormatStringMode MyFormat, string MyStr);
         private void SetGraphCursorLabelYFormat(RenviLin.RenviLin_Graph MyGraph, int CursorIndex, NationalInstruments.UI.FormatStringMode MyFormat, string MyStr)
         {
             if (MyGraph.InvokeRequired)
@@ -731,7 +729,6 @@ namespace QuadaTo.Workspaces
             }
         }
 
-        private delegate void SetTextVisibleCallback(TextBox MyBox, bool Visible);
         private void SetTextBoxVisible(TextBox MyBox, bool Visible)
         {
             if (MyBox.InvokeRequired)
@@ -745,7 +742,6 @@ namespace QuadaTo.Workspaces
             }
         }
 
-        private delegate void SetTextCallback(TextBox MyBox, string Text);
         /// <summary>
         /// Exceptions are swallowed because the box may already be disposed when a late poll
         /// arrives.
@@ -789,7 +785,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 90; //Variable Number
             AuroraComm.TX_DataBuffer[1] = (byte)(datai >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)datai;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.ComStatus.OK || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

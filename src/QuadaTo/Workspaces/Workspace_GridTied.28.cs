@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Globalization;
-using QuadaTo.WorkspaceModel;
-using QuadaTo.Dialogs;
 using RenviLin.Aurora;
 using NationalInstruments.UI.WindowsForms;
 using ClosedXML.Excel;
@@ -957,5 +955,18 @@ namespace QuadaTo.Workspaces
             }
         }
             #endregion
+
+        /// <summary>
+        /// The same-model restriction is shown only while the ParsMode switch is on (all units).
+        /// </summary>
+        private void switchActPow_ParsMode_Click(object sender, EventArgs e)
+        {
+            checkActPow_RestrictSetupOnlyToSameModels.Visible = switchActPow_ParsMode.Value;
+        }
+
+        private void switchReactPow_ParsMode_Click(object sender, EventArgs e)
+        {
+            checkReactPow_RestrictSetupOnlyToSameModels.Visible = switchReactPow_ParsMode.Value;
+        }
     }
 }

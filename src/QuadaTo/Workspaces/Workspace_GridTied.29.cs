@@ -9,11 +9,10 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using RenviLin.Aurora.AuroraSimDriver;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraLog;
 using System.Runtime.InteropServices;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 
 #endregion
 
@@ -42,7 +41,7 @@ namespace QuadaTo.Workspaces
             {
                 // Command 151 sends the power reduction frame only to the selected unit. A
                 // non-zero first reply byte counts as a failure.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 151, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.AuroraComm_Result.OK
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 151, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
                     || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MainForm.Enabled = true;
@@ -83,7 +82,7 @@ namespace QuadaTo.Workspaces
                         )
                     )
                     {
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)InvTable.Rows[i]["Address"], 151, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.AuroraComm_Result.OK
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)InvTable.Rows[i]["Address"], 151, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
                             || AuroraComm.RX_Buffer[0] != 0)
                         {
                             AuroraLog.WaitForm.Hide();
@@ -119,30 +118,7 @@ namespace QuadaTo.Workspaces
         #endregion
 
         #region Generalized functions
-        /// <summary>
-        /// Result of one variable write: status, the address and SN for error messages, and the
-        /// value read back both as the raw 16-bit number and converted to its real value.
-        /// </summary>
-        struct VarSetup
-        {
-            //Result of the setup
-            public VarSetupResult Result;
 
-            //For error identification
-            public byte LastAccessedAddr;
-
-            //For error identification
-            public string SN;
-
-            //Read back value (converted and real)
-            public short VarReadbackValue_Conv;
-            public float VarReadbackValue_Real;
-
-
-
-        }
-
-        enum VarSetupResult : byte { OK, COMM_ERROR, VAL_OUT_OF_RANGE };
 
         /// <summary>
         /// Writes one variable to the selected unit or to every matching unit of the rack. Each
@@ -184,7 +160,7 @@ namespace QuadaTo.Workspaces
                                                            55,
                                                            AuroraComm.TX_DataBuffer,
                                                            true,
-                                                           3) != AuroraComm.AuroraComm_Result.OK
+                                                           3) != AuroraComm.SerialCommStates.COMM_OK
                    ||
                    AuroraComm.RX_Buffer[0] != 0)
                 {
@@ -272,7 +248,7 @@ namespace QuadaTo.Workspaces
                                                                55,
                                                                AuroraComm.TX_DataBuffer,
                                                                true,
-                                                               3) != AuroraComm.AuroraComm_Result.OK
+                                                               3) != AuroraComm.SerialCommStates.COMM_OK
                             ||
                             AuroraComm.RX_Buffer[0] != 0
                         )
@@ -454,7 +430,7 @@ namespace QuadaTo.Workspaces
                                                                    55,
                                                                    AuroraComm.TX_DataBuffer,
                                                                    true,
-                                                                   3) != AuroraComm.AuroraComm_Result.OK
+                                                                   3) != AuroraComm.SerialCommStates.COMM_OK
                                 ||
                                 AuroraComm.RX_Buffer[0] != 0
                     )
@@ -554,7 +530,7 @@ namespace QuadaTo.Workspaces
                                                                        55,
                                                                        AuroraComm.TX_DataBuffer,
                                                                        true,
-                                                                       3) != AuroraComm.AuroraComm_Result.OK
+                                                                       3) != AuroraComm.SerialCommStates.COMM_OK
                                     ||
                                     AuroraComm.RX_Buffer[0] != 0
                                 )
@@ -623,7 +599,7 @@ namespace QuadaTo.Workspaces
                                         bool IsValToBeReadBack,//True if these values have to be read back, false otherwise.
                                         bool IsValToBeSetOnAllUnits,//In case the setup is meant to be done only on one Aurora unit this flag must be False. True otherwise.
                                         bool IsSetupRestrictedToSelectedModel, //Setup only to the inverters having the same model as the selected one
-                                        bool ContinueIfError
+                                        bool ContinueIfError = false
                                        )
         {
             for (int i = 0; i < VarTextBox_Objects.Length; i++)

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
-using QuadaTo.Classes;
 using CallaVio.Controls;
 namespace QuadaTo.Workspaces
 {

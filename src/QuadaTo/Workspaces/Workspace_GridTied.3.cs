@@ -2,22 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using QuadaTo.Custom.CustomPages;
-using QuadaTo.Custom.GraphElements;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Linq;
-using SharpTools;
 using static RenviLin.Aurora.AuroraProblems;
 using static RenviLin.Aurora.AuroraComm;
 using static RenviLin.Aurora.AuroraUnitList;
 using static RenviLin.Aurora.AuroraLog;
-using QuadaTo.ExtensionMethods;
+using ExtensionMethods;
 using RenviLin.Aurora;
 using System.Threading;
 using System.Diagnostics;
-using WSMBS_FormUtility;
-using PartnerMessages;
 
 namespace QuadaTo.Workspaces
 {
@@ -319,7 +314,7 @@ namespace QuadaTo.Workspaces
                                                102,
                                                TX_DataBuffer,
                                                true, 3) !=
-                        TXRXExitStates.ALL_OK
+                        AuroraComm.SerialCommStates.COMM_OK
                         ||
                         (RX_Buffer[0] != (byte)ProcessedValue.CmdOK))
                     {
@@ -778,7 +773,7 @@ namespace QuadaTo.Workspaces
                                            AuroraCommands.ServiceMode.READ_PARAMETERS_FROM_INVERTERS,
                                            TX_DataBuffer,
                                            true, 3) !=
-                    TXRXExitStates.ALL_OK
+                    AuroraComm.SerialCommStates.COMM_OK
                     ||
                     (RX_Buffer[0] != (byte)ProcessedValue.CmdOK))
                 {
@@ -858,7 +853,7 @@ namespace QuadaTo.Workspaces
                                            AuroraCommands.ServiceMode.READ_RACK_PARAMETERS,
                                            TX_DataBuffer,
                                            true, 3) !=
-                    TXRXExitStates.ALL_OK
+                    AuroraComm.SerialCommStates.COMM_OK
                     ||
                     (RX_Buffer[0] != (byte)ProcessedValue.CmdOK))
                 {
@@ -876,7 +871,7 @@ namespace QuadaTo.Workspaces
                                            AuroraCommands.ServiceMode.READ_RACK_PARAMETERS,
                                            TX_DataBuffer,
                                            true, 3) !=
-                    TXRXExitStates.ALL_OK
+                    AuroraComm.SerialCommStates.COMM_OK
                     ||
                     (RX_Buffer[0] != (byte)ProcessedValue.CmdOK))
                 {
@@ -904,7 +899,7 @@ namespace QuadaTo.Workspaces
                                            AuroraCommands.ServiceMode.READ_PARAMETERS_FROM_INVERTERS,
                                            TX_DataBuffer,
                                            true, 3) !=
-                    TXRXExitStates.ALL_OK
+                    AuroraComm.SerialCommStates.COMM_OK
                     ||
                     (RX_Buffer[0] != (byte)ProcessedValue.CmdOK))
                 {
@@ -982,7 +977,7 @@ namespace QuadaTo.Workspaces
                                            AuroraCommands.ServiceMode.READ_PARAMETERS_FROM_INVERTERS,
                                            TX_DataBuffer,
                                            true, 3) !=
-                    TXRXExitStates.ALL_OK
+                    AuroraComm.SerialCommStates.COMM_OK
                     ||
                     (RX_Buffer[0] != (byte)ProcessedValue.CmdOK))
                 {
@@ -1096,7 +1091,7 @@ namespace QuadaTo.Workspaces
                                 DialogResult dr = MessageBox.Show("Display Only Storage System Parameter?", "?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dr == DialogResult.Yes)
                                 {
-                                    Calibration_Interface_1_PHASE_NewParameters_Storage = new Workspace_Calibration_1_PHASE_NewParameters_Storage(UnitSelection, MonitoringBar, MainForm, this);
+                                    Calibration_Interface_1_PHASE_NewParameters_Storage = new Workspace_Calibration_1_PHASE_NewParameters_Revo(UnitSelection, MonitoringBar, MainForm, this);
                                     tabCalibration.Controls.Add(Calibration_Interface_1_PHASE_NewParameters_Storage);
                                 }
                                 else if (dr == DialogResult.No)
@@ -1135,7 +1130,7 @@ namespace QuadaTo.Workspaces
                             DialogResult dr = MessageBox.Show("Display Only Storage System Parameter?", "?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dr == DialogResult.Yes)
                             {
-                                Calibration_Interface_3_PHASE_NewParameters_Storage = new Workspace_Calibration_3_PHASE_NewParameters_Storage(UnitSelection, MonitoringBar, MainForm, this);
+                                Calibration_Interface_3_PHASE_NewParameters_Storage = new Workspace_Calibration_3_PHASE_NewParameter(UnitSelection, MonitoringBar, MainForm, this);
                                 tabCalibration.Controls.Add(Calibration_Interface_3_PHASE_NewParameters_Storage);
                             }
                             else if (dr == DialogResult.No)

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 
 namespace QuadaTo.Workspaces
 {
@@ -125,7 +128,7 @@ namespace QuadaTo.Workspaces
             
             // The launch button needs both factory access and scan enabled. This must run after
             // the 0xDC read has set the switch.
-            if ((int)AccessLevel.UnitWorkspace_AccessLevel == (int)AccessLevelSetting.Factory)
+            if (AccessLevel.UnitWorkspace_AccessLevel == AccessLevel.AccessLevel_Type.FACTORY)
             {
                 butScan_Launch.Visible = switchScan_Enable.Value;
             }
@@ -536,6 +539,277 @@ namespace QuadaTo.Workspaces
             {
                 switchAI_Passive.Value = false;
             }
+        }
+
+        /// <summary>
+        /// Writes the ground fault settings (Min Riso 0xDF, Time Riso 0xDE, Min Vgnd 0xF8) from
+        /// their edit boxes, then re-checks any box still marked as edited.
+        /// </summary>
+        private void butSetup_GFI_Set_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+
+            List<VarTextBox_Object> lvtbo = new List<VarTextBox_Object>();
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textMinR_ISO;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0xDF;
+            lvtbo[lvtbo.Count - 1].OutputBox = textMinR_ISO_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0.00";
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textTimeR_ISO;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0xDE;
+            lvtbo[lvtbo.Count - 1].OutputBox = textTimeR_ISO_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0";
+
+            // Min Vgnd is only shown, and so only written, while ground fault management is on.
+            if (panelMinVgnd.Visible)
+            {
+                lvtbo.Add(new VarTextBox_Object());
+                lvtbo[lvtbo.Count - 1].InputBox = textMinVgnd;
+                lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0xF8;
+                lvtbo[lvtbo.Count - 1].OutputBox = textMinVgnd_Read;
+                lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0";
+            }
+
+            VarTextBox_Object[] inputTextbox = lvtbo.ToArray();
+            SetVarFromTextBox_Multiple(ref inputTextbox, true, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked, false);
+
+            if (textMinR_ISO.BackColor == Color.Red)
+                textSetup_GFI_Value_TextChanged(textMinR_ISO, null);
+            if (textTimeR_ISO.BackColor == Color.Red)
+                textSetup_GFI_Value_TextChanged(textTimeR_ISO, null);
+            if (textMinVgnd.BackColor == Color.Red)
+                textSetup_GFI_Value_TextChanged(textMinVgnd, null);
+        }
+
+        /// <summary>
+        /// An edit box turns red while its text differs from the value read from the unit.
+        /// </summary>
+        private void textSetup_GFI_Value_TextChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+
+            if (boxObj == textMinR_ISO)
+            {
+                if (boxObj.Text != textMinR_ISO_Read.Text) boxObj.BackColor = Color.Red;
+                else boxObj.BackColor = Color.White;
+            }
+            if (boxObj == textTimeR_ISO)
+            {
+                if (boxObj.Text != textTimeR_ISO_Read.Text) boxObj.BackColor = Color.Red;
+                else boxObj.BackColor = Color.White;
+            }
+            if (boxObj == textMinVgnd)
+            {
+                if (boxObj.Text != textMinVgnd_Read.Text) boxObj.BackColor = Color.Red;
+                else boxObj.BackColor = Color.White;
+            }
+        }
+
+        /// <summary>
+        /// A new read value is copied into its edit box.
+        /// </summary>
+        private void textSetup_GFI_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+
+            if (boxObj == textMinR_ISO_Read) textMinR_ISO.Text = boxObj.Text;
+            if (boxObj == textTimeR_ISO_Read) textTimeR_ISO.Text = boxObj.Text;
+            if (boxObj == textMinVgnd_Read) textMinVgnd.Text = boxObj.Text;
+        }
+
+        /// <summary>
+        /// Writes the average output voltage derating threshold (variable 0x0A).
+        /// </summary>
+        private void butSetup_ACside_VoutAvgDerating_Set_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+
+            VarTextBox_Object[] inputTextbox = new VarTextBox_Object[1];
+            inputTextbox[0] = new VarTextBox_Object();
+            inputTextbox[0].InputBox = textVoutAvgDerating_THR;
+            inputTextbox[0].Var_Object.VarNum = 0x0A;
+            inputTextbox[0].OutputBox = textVoutAvgDerating_THR_Read;
+            inputTextbox[0].OutputboxFormatStr = "0.0";
+            SetVarFromTextBox_Multiple(ref inputTextbox, true, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked, false);
+
+            if (textVoutAvgDerating_THR.BackColor == Color.Red)
+                textSetup_VoutAvgDerating_Value_TextChanged(textVoutAvgDerating_THR, null);
+        }
+
+        private void textSetup_VoutAvgDerating_Value_TextChanged(object sender, EventArgs e)
+        {
+            if (textVoutAvgDerating_THR.Text != textVoutAvgDerating_THR_Read.Text) textVoutAvgDerating_THR.BackColor = Color.Red;
+            else textVoutAvgDerating_THR.BackColor = Color.White;
+        }
+
+        private void textSetup_VoutAvgDerating_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            textVoutAvgDerating_THR.Text = textVoutAvgDerating_THR_Read.Text;
+        }
+
+        /// <summary>
+        /// Writes the over-frequency derating settings (0x60 start frequency, 0x4A slew rate, 0x3E
+        /// restore time, 0xC6 intentional delay, 0x55 derating type).
+        /// </summary>
+        private void butSetup_ACside_OFderating_Set_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+
+            List<VarTextBox_Object> lvtbo = new List<VarTextBox_Object>();
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textMaxFAC_ForDeratingStart;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0x60;
+            lvtbo[lvtbo.Count - 1].OutputBox = textMaxFAC_ForDeratingStart_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0.00";
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textOF_Derating_SlewRate;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0x4A;
+            lvtbo[lvtbo.Count - 1].OutputBox = textOF_Derating_SlewRate_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0.00";
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textRestoreTime_AfterOFDerating;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0x3E;
+            lvtbo[lvtbo.Count - 1].OutputBox = textRestoreTime_AfterOFDerating_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0";
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textOFDerating_IntentionalDelay_ms;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0xC6;
+            lvtbo[lvtbo.Count - 1].OutputBox = textOFDerating_IntentionalDelay_ms_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0";
+
+            lvtbo.Add(new VarTextBox_Object());
+            lvtbo[lvtbo.Count - 1].InputBox = textOF_DeratingType;
+            lvtbo[lvtbo.Count - 1].Var_Object.VarNum = 0x55;
+            lvtbo[lvtbo.Count - 1].OutputBox = textOF_DeratingType_Read;
+            lvtbo[lvtbo.Count - 1].OutputboxFormatStr = "0";
+
+            VarTextBox_Object[] inputTextbox = lvtbo.ToArray();
+            SetVarFromTextBox_Multiple(ref inputTextbox, true, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked, false);
+
+            foreach (TextBox box in new TextBox[] { textMaxFAC_ForDeratingStart, textOF_Derating_SlewRate, textRestoreTime_AfterOFDerating, textOFDerating_IntentionalDelay_ms, textOF_DeratingType })
+            {
+                if (box.BackColor == Color.Red)
+                    textSetup_ACside_OFderating_Value_TextChanged(box, null);
+            }
+        }
+
+        private void textSetup_ACside_OFderating_Value_TextChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+            TextBox readObj = null;
+
+            if (boxObj == textMaxFAC_ForDeratingStart) readObj = textMaxFAC_ForDeratingStart_Read;
+            if (boxObj == textOF_Derating_SlewRate) readObj = textOF_Derating_SlewRate_Read;
+            if (boxObj == textRestoreTime_AfterOFDerating) readObj = textRestoreTime_AfterOFDerating_Read;
+            if (boxObj == textOFDerating_IntentionalDelay_ms) readObj = textOFDerating_IntentionalDelay_ms_Read;
+            if (boxObj == textOF_DeratingType) readObj = textOF_DeratingType_Read;
+            if (readObj == null) return;
+
+            if (boxObj.Text != readObj.Text) boxObj.BackColor = Color.Red;
+            else boxObj.BackColor = Color.White;
+        }
+
+        private void textSetup_ACside_OFderating_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+
+            if (boxObj == textMaxFAC_ForDeratingStart_Read) textMaxFAC_ForDeratingStart.Text = boxObj.Text;
+            if (boxObj == textOF_Derating_SlewRate_Read) textOF_Derating_SlewRate.Text = boxObj.Text;
+            if (boxObj == textRestoreTime_AfterOFDerating_Read) textRestoreTime_AfterOFDerating.Text = boxObj.Text;
+            if (boxObj == textOFDerating_IntentionalDelay_ms_Read) textOFDerating_IntentionalDelay_ms.Text = boxObj.Text;
+            if (boxObj == textOF_DeratingType_Read) textOF_DeratingType.Text = boxObj.Text;
+        }
+
+        /// <summary>
+        /// The combo position is the derating type value written to variable 0x55.
+        /// </summary>
+        private void comboOF_DeratingType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboOF_DeratingType.SelectedIndex >= 0)
+                textOF_DeratingType.Text = comboOF_DeratingType.SelectedIndex.ToString();
+        }
+
+        private void textSetup_SpecialFunction_AlarmContact_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            textAlarmContact_Mode.Text = textAlarmContact_Mode_Read.Text;
+        }
+
+        /// <summary>
+        /// The multi-unit options are shown only while the ParsMode switch is on.
+        /// </summary>
+        private void switchSetup_ParsMode_Click(object sender, EventArgs e)
+        {
+            checkSetup_RestrictSetupOnlyToSameModels.Visible = switchSetup_ParsMode.Value;
+            checkBoxContinueIfError.Visible = switchSetup_ParsMode.Value;
+        }
+
+        /// <summary>
+        /// Sets the inner clock of the selected unit, or of every unit (same model only, if so
+        /// restricted) while the ParsMode switch is on.
+        /// </summary>
+        private void butSetInnerClock_Setup_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+
+            if (switchSetup_ParsMode.Value == false)
+            {
+                if (AuroraComm.SetValues.SetUnitClock(UnitSelection.UnitRow, dateDebugClock_Setup.Value) == false)
+                {
+                    MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            else
+            {
+                DataTable InvertersTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
+                AuroraLog.WaitForm.DisplayWaitPanel(0, InvertersTable.Rows.Count, 0, "Setting clocks...");
+                for (int x = 0; x < InvertersTable.Rows.Count; x++)
+                {
+                    AuroraLog.WaitForm.SetProgressBar(x + 1); Application.DoEvents();
+                    if ((byte)InvertersTable.Rows[x]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"] || checkSetup_RestrictSetupOnlyToSameModels.Checked == false)
+                    {
+                        if (AuroraComm.SetValues.SetUnitClock(InvertersTable.Rows[x], dateDebugClock_Setup.Value) == false)
+                        {
+                            MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            AuroraLog.WaitForm.Hide();
+                            return;
+                        }
+                    }
+                }
+                AuroraLog.WaitForm.Hide();
+            }
+            MessageBox.Show("New time set!", "OK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        private void radioUseSystemTime_Setup_Click(object sender, EventArgs e)
+        {
+            if (radioUseSystemTime_Setup.Checked == true)
+            {
+                timerUpdateSystemClock_Setup.Enabled = true;
+                dateDebugClock_Setup.Enabled = false;
+            }
+            else
+            {
+                timerUpdateSystemClock_Setup.Enabled = false;
+                dateDebugClock_Setup.Enabled = true;
+            }
+        }
+
+        private void dateDebugClock_Setup_ValueChanged(object sender, EventArgs e)
+        {
+            textDateTimeDebugClock_Setup.Text = dateDebugClock_Setup.Value.ToLongDateString();
+        }
+
+        private void timerUpdateSystemClock_Setup_Tick(object sender, EventArgs e)
+        {
+            dateDebugClock_Setup.Value = DateTime.Now;
         }
     }
 }

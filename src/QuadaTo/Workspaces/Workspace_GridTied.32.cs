@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WSMBS;
 using System.IO.Ports;
+using RenviLin.Aurora;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
@@ -19,14 +20,14 @@ namespace QuadaTo.Workspaces
             if (switchScan_Enable.Value) variable_Value = 1;
             
             VarSetup vs = SetVar(220, variable_Value, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
-            if (vs.Result != VarSetupResult.Success)
+            if (vs.Result != VarSetupResult.OK)
             {
                 switch (vs.Result)
                 {
-                    case VarSetupResult.CommunicationError:
+                    case VarSetupResult.COMM_ERROR:
                         MessageBox.Show("Communication error on address " + vs.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case VarSetupResult.VarOutOfRangeError:
+                    case VarSetupResult.VAL_OUT_OF_RANGE:
                         MessageBox.Show("Value out of range error on address " + vs.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                 }
@@ -34,7 +35,7 @@ namespace QuadaTo.Workspaces
 
             // The scan launch button is only shown at the grid-tied access level and while scan is
             // enabled; a failed write does not stop this.
-            if (AccessLevel.UnitWorkspace_AccessLevel == AccessLevelManager.UnitWorkspaces.GridTiedInverter)
+            if (AccessLevel.UnitWorkspace_AccessLevel == AccessLevel.AccessLevel_Type.FACTORY)
             {
                 butScan_Launch.Visible = switchScan_Enable.Value;
             }
@@ -248,14 +249,14 @@ namespace QuadaTo.Workspaces
             if (switchSlowRamp_Enable.Value) reg93 |= 0x0001;
 
             VarSetup vs = SetVar(93, reg93, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
-            if (vs.Result != VarSetupResult.Success)
+            if (vs.Result != VarSetupResult.OK)
             {
                 switch (vs.Result)
                 {
-                    case VarSetupResult.CommunicationError:
+                    case VarSetupResult.COMM_ERROR:
                         MessageBox.Show("Communication error on address " + vs.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case VarSetupResult.VarOutOfRangeError:
+                    case VarSetupResult.VAL_OUT_OF_RANGE:
                         MessageBox.Show("Value out of range error on address " + vs.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                 }
@@ -685,5 +686,160 @@ namespace QuadaTo.Workspaces
             }
         }
 
+
+        /// <summary>
+        /// A new converted read value is copied into its converted edit box.
+        /// </summary>
+        private void textTripTime_FAC_Prot_CONV_Read_TextChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+
+            if (boxObj == textTripTime_MaxFAC_HighProt_CONV_Read) textTripTime_MaxFAC_HighProt_CONV.Text = boxObj.Text;
+            if (boxObj == textTripTime_MaxFAC_LowProt_CONV_Read) textTripTime_MaxFAC_LowProt_CONV.Text = boxObj.Text;
+            if (boxObj == textTripTime_MinFAC_LowProt_CONV_Read) textTripTime_MinFAC_LowProt_CONV.Text = boxObj.Text;
+            if (boxObj == textTripTime_MinFAC_HighProt_CONV_Read) textTripTime_MinFAC_HighProt_CONV.Text = boxObj.Text;
+        }
+
+        /// <summary>
+        /// Turns an edited frequency trip time back into the raw word kept in the matching raw
+        /// box: the inverse of the read decoding, i.e. seconds times 1000 when the scale switch is
+        /// on, and counts above 0x7FFF stored in units of ten with bit 15 set (e.g. 50000 becomes
+        /// 0x8000 | 5000). Text that does not parse leaves the raw box as it is.
+        /// </summary>
+        private void textTripTime_FAC_Prot_CONV_TextChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+            uint temp;
+            try
+            {
+                float value = Convert.ToSingle(boxObj.Text);
+                if (switchTripTime_FAC_Scale.Value) value *= 1000.0f;
+                temp = (uint)Math.Round(value);
+                if (temp > 0x7FFF) temp = (temp / 10) | 0x8000;
+            }
+            catch
+            {
+                return;
+            }
+
+            if (boxObj == textTripTime_MaxFAC_HighProt_CONV) textTripTime_MaxFAC_HighProt.Text = temp.ToString();
+            if (boxObj == textTripTime_MaxFAC_LowProt_CONV) textTripTime_MaxFAC_LowProt.Text = temp.ToString();
+            if (boxObj == textTripTime_MinFAC_LowProt_CONV) textTripTime_MinFAC_LowProt.Text = temp.ToString();
+            if (boxObj == textTripTime_MinFAC_HighProt_CONV) textTripTime_MinFAC_HighProt.Text = temp.ToString();
+        }
+
+        /// <summary>
+        /// The raw trip-time boxes carry the edited (red) mark; it is shown on the converted box
+        /// the user edits.
+        /// </summary>
+        private void textTripTime_FAC_Prot_BackColorChanged(object sender, EventArgs e)
+        {
+            TextBox boxObj = (TextBox)sender;
+
+            if (boxObj == textTripTime_MaxFAC_HighProt) textTripTime_MaxFAC_HighProt_CONV.BackColor = boxObj.BackColor;
+            if (boxObj == textTripTime_MaxFAC_LowProt) textTripTime_MaxFAC_LowProt_CONV.BackColor = boxObj.BackColor;
+            if (boxObj == textTripTime_MinFAC_LowProt) textTripTime_MinFAC_LowProt_CONV.BackColor = boxObj.BackColor;
+            if (boxObj == textTripTime_MinFAC_HighProt) textTripTime_MinFAC_HighProt_CONV.BackColor = boxObj.BackColor;
+        }
+
+        /// <summary>
+        /// This handler must stay subscribed even though it is empty: the write is done on Click.
+        /// </summary>
+        private void switchSlowRamp_Enable_StateChanged(object sender, ActionEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The grid protection enable switches and the status word bits they own (a set bit
+        /// disables the protection); the same masks as switchGridProt_Enable_Click.
+        /// </summary>
+        private NationalInstruments.UI.WindowsForms.Switch[] GridProt_Switches()
+        {
+            return new NationalInstruments.UI.WindowsForms.Switch[] { switchMaxVAC_HighProt_Enable, switchMaxVAC_LowProt_Enable, switchMinVAC_LowProt_Enable, switchMinVAC_HighProt_Enable,
+                                                                      switchMinVAC_HighProt_Enable1, switchMinVAC_HighProt_2_Enable, switchMaxFAC_HighProt_Enable, switchMaxFAC_LowProt_Enable,
+                                                                      switchMinFAC_LowProt_Enable, switchMinFAC_HighProt_Enable };
+        }
+        private static readonly ushort[] GridProt_Masks = { 0x2020, 0x1010, 0x0808, 0x0404, 0x0040, 0x0080, 0x0002, 0x0200, 0x0100, 0x0001 };
+
+        /// <summary>
+        /// Reads the protection status word of the selected unit and shows each protection as
+        /// enabled unless its bits are set; the edit and read boxes of a disabled protection are
+        /// greyed, as switchGridProt_Enable_Click does. A failed read leaves every protection
+        /// shown as enabled.
+        /// </summary>
+        private void Setup_RefreshAcSide_GridProt()
+        {
+            ushort DI_STATUS = 0;
+
+            AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            {
+                DI_STATUS = AuroraComm.RX_Buffer[2];
+                DI_STATUS <<= 8;
+                DI_STATUS |= AuroraComm.RX_Buffer[3];
+            }
+
+            NationalInstruments.UI.WindowsForms.Switch[] Switches = GridProt_Switches();
+            for (int i = 0; i < Switches.Length; i++)
+            {
+                Switches[i].Value = (DI_STATUS & GridProt_Masks[i]) == 0;
+            }
+
+            TextBox[][] Boxes = {
+                new TextBox[] { textMaxVAC_HighProt, textTripTime_MaxVAC_HighProt, textMaxVAC_HighProt_Read, textTripTime_MaxVAC_HighProt_Read },
+                new TextBox[] { textMaxVAC_LowProt, textTripTime_MaxVAC_LowProt, textMaxVAC_LowProt_Read, textTripTime_MaxVAC_LowProt_Read },
+                new TextBox[] { textMinVAC_LowProt, textTripTime_MinVAC_LowProt, textMinVAC_LowProt_Read, textTripTime_MinVAC_LowProt_Read },
+                new TextBox[] { textMinVAC_HighProt, textTripTime_MinVAC_HighProt, textMinVAC_HighProt_Read, textTripTime_MinVAC_HighProt_Read },
+                new TextBox[] { textMinVAC_HighProt1, textTripTime_MinVAC_HighProt1, textMinVAC_HighProt_Read1, textTripTime_MinVAC_HighProt_Read1 },
+                new TextBox[] { textTripTime_MinVAC_HighProt_2, textTripTime_MinVAC_HighProt_2_Read },
+                new TextBox[] { textMaxFAC_HighProt, textTripTime_MaxFAC_HighProt_CONV, textMaxFAC_HighProt_Read, textTripTime_MaxFAC_HighProt_CONV_Read },
+                new TextBox[] { textMaxFAC_LowProt, textTripTime_MaxFAC_LowProt_CONV, textMaxFAC_LowProt_Read, textTripTime_MaxFAC_LowProt_CONV_Read },
+                new TextBox[] { textMinFAC_LowProt, textTripTime_MinFAC_LowProt_CONV, textMinFAC_LowProt_Read, textTripTime_MinFAC_LowProt_CONV_Read },
+                new TextBox[] { textMinFAC_HighProt, textTripTime_MinFAC_HighProt_CONV, textMinFAC_HighProt_Read, textTripTime_MinFAC_HighProt_CONV_Read } };
+            for (int i = 0; i < Switches.Length; i++)
+            {
+                foreach (TextBox Box in Boxes[i]) Box.Enabled = Switches[i].Value;
+            }
+        }
+
+        /// <summary>
+        /// Writes the protection status word composed from all the enable switches (a disabled
+        /// protection sets its bits, the other bits keep the value read from the unit), on the
+        /// selected unit or on all units with the ParsMode switch, then reads it back.
+        /// </summary>
+        private void butSetup_ACside_GridProt_Set_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+
+            ushort DI_STATUS = 0;
+            AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            {
+                DI_STATUS = AuroraComm.RX_Buffer[2];
+                DI_STATUS <<= 8;
+                DI_STATUS |= AuroraComm.RX_Buffer[3];
+            }
+
+            NationalInstruments.UI.WindowsForms.Switch[] Switches = GridProt_Switches();
+            for (int i = 0; i < Switches.Length; i++)
+            {
+                if (Switches[i].Value) DI_STATUS &= (ushort)~GridProt_Masks[i];
+                else DI_STATUS |= GridProt_Masks[i];
+            }
+
+            ParentForm.Enabled = false;
+            VarSetup res = SetVar((byte)Globals.Variables.LIMIT_FLAGS, DI_STATUS, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
+            switch (res.Result)
+            {
+                case VarSetupResult.COMM_ERROR:
+                    MessageBox.Show("Communication error on address " + res.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                case VarSetupResult.VAL_OUT_OF_RANGE:
+                    MessageBox.Show("Value out of range error on address " + res.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+            }
+            Setup_RefreshAcSide_GridProt();
+            ParentForm.Enabled = true;
+        }
     }
 }

@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using ClosedXML.Excel;
 
 using RenviLin.Aurora;
+using static RenviLin.Aurora.AuroraBoot;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Drawing.Printing;
@@ -238,7 +239,7 @@ namespace QuadaTo.Workspaces
 
             DI_STATUS_OLD = 0;
 
-            AuroraComm.TX_DataBuffer[0] = (byte)eReadVars.__VAR_INV_STATUS2__;
+            AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
             
             // The current status word is read first so that only this protection's bits change
             // when the word is written back as a whole.
@@ -268,16 +269,16 @@ namespace QuadaTo.Workspaces
             // SetVar takes a float. Every ushort up to 65535 fits exactly in a float, so the
             // status word passes through unchanged.
             float TEMP_FLOAT = DI_STATUS_OLD;
-            VarSetup res = SetVar((byte)eReadVars.__VAR_INV_STATUS2__, TEMP_FLOAT, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
+            VarSetup res = SetVar((byte)Globals.Variables.LIMIT_FLAGS, TEMP_FLOAT, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
 
             switch ((int)res.Result)
             {
-                case (int)SetVarResult.COMM_ERROR:
+                case (int)VarSetupResult.COMM_ERROR:
                     MessageBox.Show("Communication error on address " + res.LastAccessedAddr.ToString() + ".",
                     "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
 
-                case (int)SetVarResult.OUT_OF_RANGE:
+                case (int)VarSetupResult.VAL_OUT_OF_RANGE:
                     MessageBox.Show("Value out of range error on address " + res.LastAccessedAddr.ToString() + ".",
                     "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
@@ -301,7 +302,7 @@ namespace QuadaTo.Workspaces
 
             DI_STATUS_OLD = 0;
 
-            AuroraComm.TX_DataBuffer[0] = (byte)eReadVars.__VAR_INV_STATUS2__;
+            AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
 
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
             {
@@ -324,16 +325,16 @@ namespace QuadaTo.Workspaces
             }
 
             float TEMP_FLOAT = DI_STATUS_OLD;
-            VarSetup res = SetVar((byte)eReadVars.__VAR_INV_STATUS2__, TEMP_FLOAT, false, ((NationalInstruments.UI.WindowsForms.Boolean)switchSetup_ParsMode).Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
+            VarSetup res = SetVar((byte)Globals.Variables.LIMIT_FLAGS, TEMP_FLOAT, false, ((NationalInstruments.UI.WindowsForms.Boolean)switchSetup_ParsMode).Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
 
             switch ((int)res.Result)
             {
-                case (int)SetVarResult.COMM_ERROR:
+                case (int)VarSetupResult.COMM_ERROR:
                     MessageBox.Show("Communication error on address " + res.LastAccessedAddr.ToString() + ".",
                     "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
 
-                case (int)SetVarResult.OUT_OF_RANGE:
+                case (int)VarSetupResult.VAL_OUT_OF_RANGE:
                     MessageBox.Show("Value out of range error on address " + res.LastAccessedAddr.ToString() + ".",
                     "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
@@ -387,14 +388,14 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[5] = (byte)0xFF;
                 // check result
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                    122, AuroraComm.TX_DataBuffer, true, 3) == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                    122, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                 }
                 else
                 {
                     // A reply of 53 is reported as the feature being unavailable on this unit. Any
                     // other failure is reported as a communication error.
-                    if (AuroraComm.CommResult == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
                     {
                         byte tempAddress;
                         tempAddress = (byte)UnitSelection.UnitRow["Address"];
@@ -449,12 +450,12 @@ namespace QuadaTo.Workspaces
 
                             // check result
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)assetsTable.Rows[i]["Address"],
-                                122, AuroraComm.TX_DataBuffer, true, 3) == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                                122, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                             {
                             }
                             else
                             {
-                                if (AuroraComm.CommResult == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
+                                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
                                 {
                                     byte tempAddress;
                                     tempAddress = (byte)assetsTable.Rows[i]["Address"];
@@ -547,12 +548,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[5] = (byte)0xFF;
                 // check result
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                    122, AuroraComm.TX_DataBuffer, true, 3) == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                    122, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                 }
                 else
                 {
-                    if (AuroraComm.CommResult == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
                     {
                         byte tempAddress;
                         tempAddress = (byte)UnitSelection.UnitRow["Address"];
@@ -601,14 +602,14 @@ namespace QuadaTo.Workspaces
 
                             // check result
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)assetsTable.Rows[i]["Address"],
-                                122, AuroraComm.TX_DataBuffer, true, 3) == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                                122, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                             {
                             }
                             else
                             {
                                 // Error 53 means the feature is unavailable and lets the user skip
                                 // this unit. Any other error ends the loop.
-                                if (AuroraComm.CommResult == ErrorCodes.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
+                                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 53)
                                 {
                                     byte tempAddress;
                                     tempAddress = (byte)assetsTable.Rows[i]["Address"];

@@ -7,17 +7,9 @@ using NationalInstruments.UI.WindowsForms;
 
 using ICSharpCode.SharpZipLib.Zip;
 
-using RenviLin.Statistics;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraDatalogger;
-using RenviLin.Aurora.AuroraExceptions;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraParameters;
-using RenviLin.Aurora.AuroraProductionLog;
-using RenviLin.Aurora.AuroraRs485.AuroraRs485;
-using RenviLin.Aurora.AuroraSettings;
-using RenviLin.Aurora.AuroraWiznetLib;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 using QuadaTo.Forms;
 
 using WSMBS;
@@ -54,10 +46,6 @@ namespace QuadaTo.Workspaces {
         /// </summary>
         bool IsWorkspaceLoadedOnForm = false;
 
-        /// <summary>
-        /// Display parameters
-        /// </summary>
-        static UnitSelection UnitSelection;
 
         #region Immunity_Tests_Panel
 
@@ -99,7 +87,6 @@ namespace QuadaTo.Workspaces {
 
         #region Setup_Panel
 
-        private CheckBox checkSetup_RestrictSetupOnlyToSameModels;
 
         /// <summary>
         /// Single parameter or complete setup switch mode
@@ -110,9 +97,6 @@ namespace QuadaTo.Workspaces {
 
         #region _OEM___debug_controls
 
-        private Switch switchVoutAvgDerating_Set;
-        private Panel panelMinVgnd;
-        private Switch switchGroundingKit;
 
         private TextBox textDebug_GF_Memory_NewFlashPointer;
         private TextBox textDebug_GF_Memory_RamByte_Value;
@@ -122,7 +106,6 @@ namespace QuadaTo.Workspaces {
 
         #region (Inner class used by the DataGridView)
 
-        private DataGridViewTextBoxColumn Value;
 
         /// <summary>
         /// Last value: PAC
@@ -367,6 +350,7 @@ namespace QuadaTo.Workspaces {
 
             // Loop till workspace has loaded in the display.
             while (IsWorkspaceLoadedOnForm == false) { Application.DoEvents(); };
+            waitPanel.Close();
         }
 
         #region Configuration_Panel

@@ -24,7 +24,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x0B;
             }
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x62, AuroraComm.TX_DataBuffer, true) == AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x62, AuroraComm.TX_DataBuffer, true) == AuroraComm.SerialCommStates.COMM_OK
                 && AuroraComm.RX_Buffer[0] == 0x00)
             {
                 int TX_Address;
@@ -48,7 +48,7 @@ namespace QuadaTo.Workspaces
                 byte cur_pos = (byte)(gridFill_Log.Rows.Count - 1);
                 AuroraComm.TX_DataBuffer[2] = cur_pos;
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x35, AuroraComm.TX_DataBuffer, true) == AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x35, AuroraComm.TX_DataBuffer, true) == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == 0x00)
                 {
                     //Modifico l'indice totale del LOG
@@ -71,7 +71,7 @@ namespace QuadaTo.Workspaces
 
                     // The index bytes are written to the unit before this range check runs, so
                     // out-of-range values still reach the unit even when no records follow.
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x35, AuroraComm.TX_DataBuffer, true) == AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x35, AuroraComm.TX_DataBuffer, true) == AuroraComm.SerialCommStates.COMM_OK
                         && AuroraComm.RX_Buffer[0] == 0x00 && cur_pos != 0xFF && len != 0xFF && len != 0x00)
                     {
                         //Riempio il LOG
@@ -145,7 +145,7 @@ namespace QuadaTo.Workspaces
                                                         
                                 // If any chunk of a record fails, the whole fill stops. Records
                                 // already written stay in the unit.
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x17, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x17, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                                || AuroraComm.RX_Buffer[0] != 0x00)
                                 {
                                     bWriteFailed = true;
@@ -281,14 +281,14 @@ namespace QuadaTo.Workspaces
 
                                 // Any other failed reply shows an error and also ends the reading
                                 // of this unit.
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitsToProgram.Rows[x]["Address"], 0x83, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitsToProgram.Rows[x]["Address"], 0x83, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                                 || AuroraComm.RX_Buffer[0] != 0x00) 
                                 {
                                     // A negative reply with code 0x35 means the item index is past
                                     // the end of the log. In that case reading ends for this unit
                                     // without an error message.
                                     bComm_OK = true;
-                                    if (AuroraComm.CommResult == AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK && AuroraComm.RX_Buffer[0] == 0x35)
+                                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x35)
                                     {
                                         break;
                                     }
@@ -448,7 +448,7 @@ namespace QuadaTo.Workspaces
                             // and success branches.
                             AuroraComm.SetValues.UnitServiceMode((byte)Inverters.Rows[x]["Address"], (String)Inverters.Rows[x]["SN"], true);
                             AuroraComm.TX_DataBuffer[0] = 0x14;
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)Inverters.Rows[x]["Address"], 0x62, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)Inverters.Rows[x]["Address"], 0x62, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                             || AuroraComm.RX_Buffer[0] != 0x00)
                             {
                                 MessageBox.Show("SN" + Inverters.Rows[x]["SN"] + "- Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -562,10 +562,10 @@ namespace QuadaTo.Workspaces
             // The text is converted again here, so a value that was never normalised by Enter or
             // Leave can throw.
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(textDebug_SimulateAlarm_Code.Text);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                 ||AuroraComm.RX_Buffer[0] != 0x00)
             {
-                if (AuroraComm.CommResult == AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == '4')
                 {
                     MessageBox.Show("Alarm code out of range!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -611,7 +611,7 @@ namespace QuadaTo.Workspaces
                     {
                         //Invio comando per avviare l'aggiornamento
                         AuroraComm.TX_DataBuffer[0] = (byte)'Z';
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0] != 0x00)
                         {
                             MessageBox.Show("Cannot launch update.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -624,7 +624,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
                         // This send passes an extra argument, 1, which the other sends in this
                         // file do not.
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x0D, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x0D, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0] != 0x00)
                         {
                             MessageBox.Show("Cannot launch update.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -648,7 +648,7 @@ namespace QuadaTo.Workspaces
             // The same 'Z' command that starts an update after a flash write is sent here on its
             // own.
             AuroraComm.TX_DataBuffer[0] = (byte)'Z';
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
             || AuroraComm.RX_Buffer[0] != 0x00)
             {
                 MessageBox.Show("Cannot restore update.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -663,7 +663,7 @@ namespace QuadaTo.Workspaces
         private void butDebug_ProgramTIB_StartUpdate_Click(object sender, EventArgs e)
         {
             AuroraComm.TX_DataBuffer[0] = 0x5B;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0] != 0x00)
             {
                 MessageBox.Show("Cannot start update.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -678,7 +678,7 @@ namespace QuadaTo.Workspaces
 
             AuroraComm.TX_DataBuffer[0] = (byte)0xD4;
             AuroraComm.TX_DataBuffer[1] = (byte)0x00;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.MESSAGE_MANAGE_RESULT.ACK_OK
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0] != 0x00)
             {
                 textDebug_FwUpdateOnEthernetBoard_Info_UpdateState.Text = "???";

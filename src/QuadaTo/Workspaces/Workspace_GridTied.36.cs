@@ -36,7 +36,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 3;
 
             Byte ReadRetVal;
-            ReadRetVal = AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"],
+            ReadRetVal = (Byte)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"],
                                                83, AuroraComm.TX_DataBuffer, true, 3);
 
             // A nonzero return value means the exchange itself failed; a nonzero first reply byte
@@ -289,7 +289,7 @@ namespace QuadaTo.Workspaces
                 
                 AuroraComm.TX_DataBuffer[0] = ParIndex;
                 Byte ReadRetVal;
-                ReadRetVal = AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"],
+                ReadRetVal = (Byte)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"],
                                                    MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3);
 
                 // On any failure the row is reset to zeros rather than left holding the old value,
@@ -432,7 +432,7 @@ namespace QuadaTo.Workspaces
 
 
                         Byte ReadRetVal;
-                        ReadRetVal = AuroraComm.TXRX.SendAuroraMessage((Byte)MyInverters.Rows[i]["Address"],
+                        ReadRetVal = (Byte)AuroraComm.TXRX.SendAuroraMessage((Byte)MyInverters.Rows[i]["Address"],
                                                             102, AuroraComm.TX_DataBuffer, true, 3);
 
                         if (ReadRetVal != 0 || AuroraComm.RX_Buffer[0] != 0)

@@ -8,6 +8,7 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
 using RenviLin.Aurora;
+using static RenviLin.Aurora.AuroraBoot;
 
 namespace QuadaTo.Workspaces
 {

@@ -41,16 +41,16 @@ namespace QuadaTo.Workspaces
             FP_Val = UStemp;
             VarSetup VS = SetVar(213, FP_Val, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
 
-            if (VS.Result != RetVal.RET_OK)
+            if (VS.Result != VarSetupResult.OK)
             {
                 switch (VS.Result)
                 {
-                    case RetVal.COM_ERROR:
+                    case VarSetupResult.COMM_ERROR:
                         {
                             System.Windows.Forms.MessageBox.Show("Communication error on address " + VS.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
                         }
-                    case RetVal.VALUE_OUT_OF_RANGE:
+                    case VarSetupResult.VAL_OUT_OF_RANGE:
                         {
                             System.Windows.Forms.MessageBox.Show("Value out of range error on address " + VS.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
@@ -120,7 +120,7 @@ namespace QuadaTo.Workspaces
             if (Debug_TriggerOnAlarm_AlarmSignalDelaySteps_100ms > 0)
                 Debug_TriggerOnAlarm_AlarmSignalDelaySteps_100ms--;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 50, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.RetValues.RET_OK &&
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 50, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                 AuroraComm.RX_Buffer[0] == 0)
             {
                 // The alarm code is taken from byte 5 of the reply. It is compared as decimal text
@@ -199,7 +199,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[4 - n + 1] = ArrayTmp[n];
                         }
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)dt.Rows[iUnitCounter]["Address"], (byte)0x81, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.RetValues.RET_OK ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)dt.Rows[iUnitCounter]["Address"], (byte)0x81, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             OK_Ret = false;
@@ -254,7 +254,7 @@ namespace QuadaTo.Workspaces
                     {
                         // A unit is skipped only when this query succeeds and RX_Buffer[1] equals
                         // 0x7C. A failed query counts as "not 0x7C", so the unit is still written.
-                        if(AuroraComm.TXRX.SendAuroraMessage((byte)dt.Rows[iUnitCounter]["Address"], (byte)0x32, AuroraComm.TX_Buffer, true, 3) != AuroraComm.RetValues.RET_OK ||
+                        if(AuroraComm.TXRX.SendAuroraMessage((byte)dt.Rows[iUnitCounter]["Address"], (byte)0x32, AuroraComm.TX_Buffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[1] != 0x7C)
                         {
                             // Service mode is opened before the write and closed again below for
@@ -270,7 +270,7 @@ namespace QuadaTo.Workspaces
                             else
                                 AuroraComm.TX_DataBuffer[1] = 0x00;
 
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)dt.Rows[iUnitCounter]["Address"], (byte)0x66, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.RetValues.RET_OK ||
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)dt.Rows[iUnitCounter]["Address"], (byte)0x66, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 OK_Ret = false;
@@ -347,7 +347,7 @@ namespace QuadaTo.Workspaces
 
                     AuroraComm.TX_DataBuffer[0] = ba[1];
                     AuroraComm.TX_DataBuffer[1] = ba[0];
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, (byte)0x36, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.RetValues.RET_OK ||
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, (byte)0x36, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                         AuroraComm.RX_Buffer[0] != 0)
                     {
                         return false;
@@ -359,7 +359,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = ba[1];
                             AuroraComm.TX_DataBuffer[1] = ba[0];
                             AuroraComm.TX_DataBuffer[2] = 0x00;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, (byte)0x35, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.RetValues.RET_OK ||
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, (byte)0x35, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 return false;
@@ -532,6 +532,7 @@ namespace QuadaTo.Workspaces
                 listAlarmLog_ColumnSorter.Order = SortOrder.Ascending;
             }
 
+            listAlarmsLog.ListViewItemSorter = listAlarmLog_ColumnSorter;
             listAlarmsLog.Sort();
         }
 
@@ -557,6 +558,7 @@ namespace QuadaTo.Workspaces
                 listVarLog_ColumnSorter.Order = SortOrder.Ascending;
             }
 
+            listVarsLog.ListViewItemSorter = listVarLog_ColumnSorter;
             listVarsLog.Sort();
         }
 
@@ -587,7 +589,44 @@ namespace QuadaTo.Workspaces
                 listUpdateLog_ColumnSorter.SortColumn = e.Column;
                 listUpdateLog_ColumnSorter.Order = SortOrder.Ascending;
             }
+            listUpdatesLog.ListViewItemSorter = listUpdateLog_ColumnSorter;
             listUpdatesLog.Sort(); // Call the sort method to manually sort
+        }
+
+        /// <summary>
+        /// Sorts the log lists on the clicked column. TypeSortColumn picks how the texts compare:
+        /// 0 as numbers, 1 as plain text, 2 as date and time. A text that does not parse as the
+        /// chosen type is compared as plain text.
+        /// </summary>
+        private class ListViewColumnSorter : System.Collections.IComparer
+        {
+            public int SortColumn = 0;
+            public SortOrder Order = SortOrder.None;
+            public int TypeSortColumn = 1;
+
+            public int Compare(object x, object y)
+            {
+                ListViewItem ItemX = (ListViewItem)x;
+                ListViewItem ItemY = (ListViewItem)y;
+                string TextX = SortColumn < ItemX.SubItems.Count ? ItemX.SubItems[SortColumn].Text : "";
+                string TextY = SortColumn < ItemY.SubItems.Count ? ItemY.SubItems[SortColumn].Text : "";
+                int Result;
+                double NumX, NumY;
+                DateTime DateX, DateY;
+
+                if (TypeSortColumn == 0 && double.TryParse(TextX, out NumX) && double.TryParse(TextY, out NumY))
+                    Result = NumX.CompareTo(NumY);
+                else if (TypeSortColumn == 2 && DateTime.TryParse(TextX, out DateX) && DateTime.TryParse(TextY, out DateY))
+                    Result = DateX.CompareTo(DateY);
+                else
+                    Result = String.Compare(TextX, TextY);
+
+                if (Order == SortOrder.Ascending)
+                    return Result;
+                if (Order == SortOrder.Descending)
+                    return -Result;
+                return 0;
+            }
         }
 
         #endregion
@@ -652,7 +691,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[4] = 0;
                     AuroraComm.TX_DataBuffer[5] = 0;
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 2, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.RetValues.RET_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 2, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         MessageBox.Show("ERROR", "Comm. error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
@@ -687,5 +726,13 @@ namespace QuadaTo.Workspaces
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// Writes the remote on/off enable together with the manual-start flag (variable 213).
+        /// </summary>
+        private void switchRemoteOnOff_Enable_Click(object sender, EventArgs e)
+        {
+            RemoteOnOff_Enable();
+        }
     }
 }

@@ -106,7 +106,7 @@ namespace QuadaTo.Workspaces
                                 if (AuroraComm.TXRX.SendAuroraMessage((byte)inverterTable.Rows[i]["Address"], 0x83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     log_read = true;
-                                    if (AuroraComm.CommResult == AuroraComm.AuroraCommCommandResult.Ok && AuroraComm.RX_Buffer[0] == 0x35)   //if log is empty
+                                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x35)   //if log is empty
                                         break;
                                     else
                                     {
@@ -173,13 +173,13 @@ namespace QuadaTo.Workspaces
                             }
                             else
                             {
-                                string data_type = value._ByteArray[0].ToString();
+                                string data_type_code = value._ByteArray[0].ToString();
                                 string data_type_str = "";
-                                if (data_type == "0")
+                                if (data_type_code == "0")
                                     data_type_str = "SN";
-                                else if (data_type == "1")
+                                else if (data_type_code == "1")
                                     data_type_str = "PN";
-                                else if (data_type == "2")
+                                else if (data_type_code == "2")
                                     data_type_str = "WY";
 
                                 char data_set_source_type = (char)value._ByteArray[1];

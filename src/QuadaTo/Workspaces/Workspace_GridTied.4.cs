@@ -7,19 +7,13 @@ using System.Diagnostics;
 using System.IO.Compression;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraData;
 using RenviLin;
-using RenviLin.Device;
-using RenviLin.Protocol.Modbus;
-using RenviLin.Protocol.Aurora;
-using RenviLin.Protocol.ModbusServer;
 using RenviLin.FileIni;
 
-using DataExchangeDLL;
 
 using NationalInstruments.UI;
-using NationalInstruments.UI.Internal.TypeConverters;
 
 using Microsoft.VisualBasic;
 using QuadaTo.Properties;
@@ -422,7 +416,7 @@ namespace QuadaTo.Workspaces {
 
                 // Below the ADVANCED access level the counters are shown in kWh. Integer division
                 // truncates, so 1999 Wh is shown as 1. At ADVANCED the raw Wh are shown.
-                if ((int)AccessLevel.UnitWorkspace_AccessLevel != (int)AccessLevelSelect.ADVANCED) {
+                if (AccessLevel.UnitWorkspace_AccessLevel != AccessLevel.AccessLevel_Type.FACTORY) {
                     ene_tot = ene_tot / 1000;
                     ene_par = ene_par / 1000;
                     ene_tod = ene_tod / 1000;
@@ -1088,7 +1082,7 @@ namespace QuadaTo.Workspaces {
 
                     groupEnergy.Text = " Energy [Wh] ";
 
-                    if ((int)AccessLevel.UnitWorkspace_AccessLevel != (int)AccessLevelSelect.ADVANCED) {
+                    if (AccessLevel.UnitWorkspace_AccessLevel != AccessLevel.AccessLevel_Type.FACTORY) {
                         ene_tot = ene_tot / 1000;
                         ene_par = ene_par / 1000;
                         ene_tod = ene_tod / 1000;
@@ -1356,7 +1350,7 @@ namespace QuadaTo.Workspaces {
 
                     groupEnergy_TRIO50.Text = " Energy [Wh] ";
 
-                    if ((int)AccessLevel.UnitWorkspace_AccessLevel != (int)AccessLevelSelect.ADVANCED) {
+                    if (AccessLevel.UnitWorkspace_AccessLevel != AccessLevel.AccessLevel_Type.FACTORY) {
                         ene_tot = ene_tot / 1000;
                         ene_par = ene_par / 1000;
                         ene_tod = ene_tod / 1000;

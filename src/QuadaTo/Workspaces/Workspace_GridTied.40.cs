@@ -9,14 +9,9 @@ using System.Xml.Serialization;
 using CallaVio.Controls;
 using RenviLin.Aurora;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraDB_Access;
-using RenviLin.Aurora.AuroraDB_Access.DB;
-using RenviLin.Aurora.AuroraDSP_EEPROM.Actual_EEPROM_Definition;
-using RenviLin.Aurora.AuroraExceptionInfo;
-using RenviLin.Aurora.AuroraICMD_EEPROM;
+using static RenviLin.Aurora.AuroraData;
 using static RenviLin.Aurora.AuroraPOWERCOM;
-using RenviLin.Aurora.Aurora_EventsLog;
+using static RenviLin.Aurora.Aurora_EventsLog;
 
 #endregion
 
@@ -28,7 +23,6 @@ namespace QuadaTo.Workspaces
 
         private SaveFileDialog saveFileDialog;
         private OpenFileDialog openFileDialog;
-        private RadioButton radioReadProblems_Alarm;
         private ComboBox comboPOWERCOM_Commands_Operative_Op;
         private TextBox textPOWERCOM_Commands_Operative_OutputData;
         private ComboBox comboPOWERCOM_Commands_Operative_Cmd;
@@ -41,19 +35,13 @@ namespace QuadaTo.Workspaces
         private ComboBox comboPOWERCOM_Commands_Debug_Booster_NodeId;
         private ComboBox comboPOWERCOM_Commands_Debug_Booster_Target;
         private TextBox textPOWERCOM_Commands_Debug_Booster_InputData;
-        private DataGridViewTextBoxColumn Value;
         private GroupBox groupPowerEnergy_Battery;
         private Grouper groupTemperature_Battery;
-        private ListView listProblemsLog;
         private ID_TABLE_List ID_TABLE_List;
         private ID_BMS_TABLE_LIST ID_BMS_TABLE_List;
         private DataType POWERCOM_Commands_Operative_DataType;
         private DataType POWERCOM_Commands_Debug_Booster_DataType;
 
-        /// <summary>
-        /// Static, so every instance of this workspace shares the same selected unit.
-        /// </summary>
-        private static UnitSelection UnitSelection;
         #endregion
 
         #region Methods

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Security.Policy;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Properties;
 using System.Threading;
 using RenviLin;
 using QuadaTo;

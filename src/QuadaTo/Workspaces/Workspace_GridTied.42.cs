@@ -7,7 +7,6 @@ using System.Data;
 using RenviLin.Aurora;
 using WaitForm = RenviLin.Aurora.AuroraLog.WaitForm;
 
-using RenviLin.Aurora.Util;
 using NationalInstruments.UI.WindowsForms;
 using WSMBS;
 
@@ -40,7 +39,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0xca;
             // The 16-bit value comes back big-endian in RX_Buffer[2] (high byte) and RX_Buffer[3]
             // (low byte). RX_Buffer[0] == 0 is treated as the unit's OK status.
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 Int16 Value;
                 Value = AuroraComm.RX_Buffer[2];
@@ -93,7 +92,7 @@ namespace QuadaTo.Workspaces
             // The read-back after the write displays what the unit actually stored, not what was
             // typed.
             AuroraComm.TX_DataBuffer[0] = 0x41;
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 Int16 Value;
                 Value = AuroraComm.RX_Buffer[2];
@@ -147,7 +146,7 @@ namespace QuadaTo.Workspaces
                     {
                         executed = 0;
                         AuroraComm.TX_DataBuffer[0] = 5;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                         {
                             Value = AuroraComm.RX_Buffer[2];
                             Value <<= 8;
@@ -182,7 +181,7 @@ namespace QuadaTo.Workspaces
                         // reads it.
                         AuroraComm.TX_DataBuffer[1] = (byte)(executed >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)executed;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraXmit.RetVal.ERR_NONE ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show((string)Inverters.Rows[j]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -226,7 +225,7 @@ namespace QuadaTo.Workspaces
                     {
                         executed = 0;
                         AuroraComm.TX_DataBuffer[0] = 4;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                         {
                             Value = AuroraComm.RX_Buffer[2];
                             Value <<= 8;
@@ -260,7 +259,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 4;
                         AuroraComm.TX_DataBuffer[1] = (byte)(executed >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)executed;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraXmit.RetVal.ERR_NONE ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show((string)Inverters.Rows[j]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -305,7 +304,7 @@ namespace QuadaTo.Workspaces
                     {
                         executed = 0;
                         AuroraComm.TX_DataBuffer[0] = 4;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                         {
                             Value = AuroraComm.RX_Buffer[2];
                             Value <<= 8;
@@ -340,7 +339,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 4;
                         AuroraComm.TX_DataBuffer[1] = (byte)(executed >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)executed;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraXmit.RetVal.ERR_NONE ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show((string)Inverters.Rows[j]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -436,7 +435,7 @@ namespace QuadaTo.Workspaces
                         // Both variables are read before either one is written, so a read failure
                         // on this unit stops the loop before anything is written to it.
                         AuroraComm.TX_DataBuffer[0] = 4;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                         {
                             Value = AuroraComm.RX_Buffer[2];
                             Value <<= 8;
@@ -468,7 +467,7 @@ namespace QuadaTo.Workspaces
                         }
 
                         AuroraComm.TX_DataBuffer[0] = 5;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraXmit.RetVal.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                         {
                             Value2 = AuroraComm.RX_Buffer[2];
                             Value2 <<= 8;
@@ -498,7 +497,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 4;
                         AuroraComm.TX_DataBuffer[1] = (byte)(executed >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)executed;
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraXmit.RetVal.ERR_NONE ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show((string)Inverters.Rows[j]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -508,7 +507,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = 5;
                             AuroraComm.TX_DataBuffer[1] = (byte)(executed_Passive >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)executed_Passive;
-                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraXmit.RetVal.ERR_NONE ||
+                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)Inverters.Rows[j]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 MessageBox.Show((string)Inverters.Rows[j]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -10,57 +10,21 @@ using System.Drawing;
 using System.Linq;
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
 using ClosedXML.Excel;
 
 namespace QuadaTo.Workspaces
 {
     public partial class Workspace_GridTied : UserControl
     {
-        public const int MCU_VARS_NUM = 56;
 
-        public ListViewItem.ListViewSubItem SI { get; set; }
 
         public const int SPI_EEPROM_TOTAL_SIZE = 0xFFFF;
 
-        private CheckBox checkSetup_RestrictSetupOnlyToSameModels;
-        private Switch switchSetup_ParsMode;
-        private Switch switch_preesistent_reactive;
-        private Button button_set_k_lvrt;
-        private TextBox textK_LVRT_Read;
-        private TextBox textK_LVRT_Set;
-        private Button button_LFRT_SET;
-        private Button button_HFRT_SET;
-        private Button button_LVRT_SET;
-        private TextBox TEXT_LFRT_READ;
-        private TextBox TEXT_LFRT_SET;
-        private Button button_HVRT_SET;
-        private TextBox TEXT_HFRT_READ;
-        private TextBox TEXT_HFRT_SET;
-        private TextBox TEXT_HVRT_READ;
-        private TextBox TEXT_LVRT_READ;
-        private TextBox TEXT_LVRT_SET;
-        private TextBox TEXT_HVRT_SET;
-        private TextBox TEXT_HVRT_APPOGGIO;
-        private TextBox textSPLIT_SINGLE_PHASE_HVRT;
-        private DataGridViewTextBoxColumn Value;
-        private ComboBox comboBox_SelectBattery;
-        private DataGridView Grid_BatteryInfoSelected;
         private TextBox VAC;
-        private ListView listENE_Buffer_SystemEnergy;
-        private CheckBox checkBox_REACT_Prod;
-        private CheckBox checkBox_Energy_to_loads;
-        private CheckBox checkBox_REACT_Regen;
-        private CheckBox checkBox_Battery_Discharg;
-        private CheckBox checkBox_Energy_to_Grid;
-        private CheckBox checkBox_Battery_Charg;
-        private CheckBox checkbox_Energy_from_Grid;
-        private TextBox text_days_SystemEnergy;
-        private RenviLin.RenviLin_Graph graphENE_Buffer_SistemEnergy;
         private ComboBox combo_ESS_ENERGY_Slot_Selection;
 
-        public List<string> Energie;
         private void button_set_acside_LVRTHVRT_Click(object sender, EventArgs e)
         {
             short wData = 0;
@@ -175,11 +139,11 @@ namespace QuadaTo.Workspaces
 
                 switch (VS.Result)
                 {
-                    case VarSetup.Result_t.COMM_FAILED:
+                    case VarSetupResult.COMM_ERROR:
                         MessageBox.Show("Communication error on address " + VS.LastAccessedAddr.ToString() + ".",
                             "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case VarSetup.Result_t.OUTOFRANGE:
+                    case VarSetupResult.VAL_OUT_OF_RANGE:
                         MessageBox.Show("Value out of range error on address " + VS.LastAccessedAddr.ToString() + ".",
                             "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
@@ -234,11 +198,11 @@ namespace QuadaTo.Workspaces
 
                 switch (VS.Result)
                 {
-                    case VarSetup.Result_t.COMM_FAILED:
+                    case VarSetupResult.COMM_ERROR:
                         MessageBox.Show("Communication error on address " + VS.LastAccessedAddr.ToString() + ".",
                             "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case VarSetup.Result_t.OUTOFRANGE:
+                    case VarSetupResult.VAL_OUT_OF_RANGE:
                         MessageBox.Show("Value out of range error on address " + VS.LastAccessedAddr.ToString() + ".",
                             "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
@@ -441,11 +405,11 @@ namespace QuadaTo.Workspaces
 
             switch (VS.Result)
             {
-                case VarSetup.Result_t.COMM_FAILED:
+                case VarSetupResult.COMM_ERROR:
                     MessageBox.Show("Communication error on address " + VS.LastAccessedAddr.ToString() + ".",
                         "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
-                case VarSetup.Result_t.OUTOFRANGE:
+                case VarSetupResult.VAL_OUT_OF_RANGE:
                     MessageBox.Show("Value out of range error on address " + VS.LastAccessedAddr.ToString() + ".",
                         "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
@@ -526,7 +490,6 @@ namespace QuadaTo.Workspaces
         #region Variabili esterne
 
 
-        private static AuroraData.UnitSelection UnitSelection;
 
         #endregion
         public void but_Read_SystemEnergy_Click(object sender, EventArgs e)
@@ -689,7 +652,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = dataBufVariable;
 
                     if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 
-                        (byte)Globals.Commands.BufferReadingESS, AuroraComm.TX_DataBuffer)) == (int)AuroraComm.TXRX.SendResult_t.OK 
+                        (byte)Aurora_Command.COMMAND_111_ENERGIE_DAILY_READ, AuroraComm.TX_DataBuffer)) == (int)AuroraComm.SerialCommStates.COMM_OK 
                             && AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Selector 0 is decoded as a big-endian float and every other selector as
@@ -716,7 +679,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = (byte)(pointer >> 8); // higher
 
                 if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 
-                    (byte)Globals.Commands.ReadFromOneAddres, AuroraComm.TX_DataBuffer)) == (int)AuroraComm.TXRX.SendResult_t.OK 
+                    (byte)Aurora_Command.COMMAND_79_MEMORY_READ, AuroraComm.TX_DataBuffer)) == (int)AuroraComm.SerialCommStates.COMM_OK 
                         && AuroraComm.RX_Buffer[0] == 0)
                 {
                     // Unlike the variable reads above, this pointer comes back with its high byte

@@ -1,10 +1,7 @@
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.WSMBS;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.Commissioning;
-using RenviLin.Aurora.UserControls;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -26,25 +23,17 @@ namespace QuadaTo.Workspaces
         //          Variables defined by DESIGNER
         //============================================================
 
-        private CheckBox checkSetup_RestrictSetupOnlyToSameModels;
-        private NationalInstruments.UI.WindowsForms.Switch switchSetup_ParsMode;
-        private DataGridViewTextBoxColumn Value;
-        private ListView listENE_Buffer_SystemEnergy;
-        private RenviLin_Graph graphENE_Buffer_SistemEnergy;
         private GroupBox groupFans;
         private DataGridView dataGridView_InverterStatusRegState;
         private DataGridView dataGridView_InverterAlarmState;
         private DataGridView dataGridView_CrtlRegState;
         private DataGridView dataGridView_FirstAlarmState;
         private DataGridView dataGridView_GridStatusReg;
-        private TextBox text_RadioFrequencyInjection_Read;
-        private TextBox text_RadioFrequencyInjection_Set;
 
         //============================================================
         //         Variabili definite con questo file
         //============================================================
         public List<string> Energie;
-        private static AuroraData.UnitSelection UnitSelection;
         /// <summary>
         /// Plots one energy series from listENE_Buffer_SystemEnergy. energia indexes Energie, so it
         /// must be a valid index or the lookup throws. A name not listed below changes no plot or
@@ -814,7 +803,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0x02] = 0x01;
             // A transport error or a nonzero first response byte counts as a failure. In that case
             // no polling happens.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)UnitRequest.VAR_REQ_DSP_SETUP, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RX_ResponseErr.NoError
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
                 || AuroraComm.RX_Buffer[0x00] != 0x00)
             {
                 MessageBox.Show("Communication error", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -840,7 +829,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0x00] = 0x5A;
                     AuroraComm.TX_DataBuffer[0x01] = (byte)Operation;
                     AuroraComm.TX_DataBuffer[0x02] = 0x00;
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)UnitRequest.VAR_REQ_DSP_SETUP, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.RX_ResponseErr.NoError
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0x00] != 0x00)
                     {
                         MessageBox.Show("Communication error", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

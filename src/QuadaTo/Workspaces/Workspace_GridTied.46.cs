@@ -7,9 +7,10 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraTestInterface;
+using static RenviLin.Aurora.AuroraBoot;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraTestInterface;
 
 namespace QuadaTo.Workspaces
 {
@@ -147,7 +148,7 @@ namespace QuadaTo.Workspaces
                     dataformat);//Type
 
                 // Update link state
-                if (Debug_TDI_GP_DataList[e.RowIndex]._State == GP_Data.State.OK)
+                if (Debug_TDI_GP_DataList[e.RowIndex]._State == Data_Op_Result.Ok)
                 {
                     gridDebug_TDI_GP_Data.Rows[e.RowIndex].Cells["CH_TDI_Link"].Value = "LINK - OK";
                     gridDebug_TDI_GP_Data.Rows[e.RowIndex].Cells["CH_TDI_Link"].Style.Font = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
@@ -178,7 +179,7 @@ namespace QuadaTo.Workspaces
                 Value_Get Value = Debug_TDI_GP_DataList[e.RowIndex]._Value;
 
                 // Check State
-                if (Debug_TDI_GP_DataList[e.RowIndex]._State == GP_Data.State.OK)
+                if (Debug_TDI_GP_DataList[e.RowIndex]._State == Data_Op_Result.Ok)
                 {
                     // Recover Parameter data from Datagrid
                     DataType dataformat;
@@ -222,7 +223,7 @@ namespace QuadaTo.Workspaces
                 // state is reported.
                 Debug_TDI_GP_DataList[e.RowIndex]._Value = _new_Value;
 
-                if (Debug_TDI_GP_DataList[e.RowIndex]._State != GP_Data.State.OK)
+                if (Debug_TDI_GP_DataList[e.RowIndex]._State != Data_Op_Result.Ok)
                 {
                     // report error
                     MessageBox.Show("Operation error <" + (Debug_TDI_GP_DataList[e.RowIndex]._State).ToString() + ">.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -7,9 +7,9 @@ using System.Resources;
 using ClosedXML.Excel;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraTestInterface;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraTestInterface;
 
 namespace QuadaTo.Workspaces
 {
@@ -24,18 +24,12 @@ namespace QuadaTo.Workspaces
 		private Aurora_GlobalSettings.Parameters_GUI Workspace_ReactivePower_PARS_LIST_GUI = null;
 		public Workspace_Parameters _Workspace_Parameters;
 		public Workspace_Parameters_Core _Workspace_Parameters_Core;
-        private ListView listENE_Buffer;
         private Data_Explicit Workspace_ReactivePower_Testing_Mode9_Input_Offset;
         private Data_Explicit Workspace_ReactivePower_Testing_Mode9_Input_Lockin_Offset;
         private Data_Explicit Workspace_ReactivePower_Testing_Mode10_Input_Offset;
         private Data_Explicit Workspace_ReactivePower_Testing_Mode10_Input_Lockin_Offset;
-        private DataGridViewTextBoxColumn Value;
-        private DataGridView dataGridViewStatisticDebug;
-        private DataGridView dataGridViewSelectBuffer;
-        private DataGridViewTextBoxColumn Index;
         private GroupBox groupCosPhi_Q_U_Test;
         private TextBox textCosPhi_Q_U_Vnom;
-		private static UnitSelection UnitSelection;
         private Button butCosPhi_Q_U_IntentionalDelay_Set;
         private Label labelCosPhi_Q_U_IntentionalDelay;
         private TextBox textCosPhi_Q_U_IntentionalDelay;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraTestInterface;
+using static RenviLin.Aurora.AuroraTestInterface;
 using System.Threading;
 using System.Data;
 
@@ -81,13 +81,13 @@ namespace QuadaTo.Workspaces
 
             // The fP test group is disabled if either of the two offsets could not be read as
             // valid, so the test settings are never sent to a unit that lacks them.
-            if (Workspace_ReactivePower_Testing_Mode9_Input_Offset._State != Data_Explicit.State.Valid || Workspace_ReactivePower_Testing_Mode9_Input_Lockin_Offset._State != Data_Explicit.State.Valid) { groupCosPhi_fP_Test.Enabled = false; }
+            if (Workspace_ReactivePower_Testing_Mode9_Input_Offset._State != Data_Op_Result.Ok || Workspace_ReactivePower_Testing_Mode9_Input_Lockin_Offset._State != Data_Op_Result.Ok) { groupCosPhi_fP_Test.Enabled = false; }
 
             Workspace_ReactivePower_Testing_Mode10_Input_Offset = new Data_Explicit((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], Data_ID_Base.Power_Reactive_Mode10_Input_Offset, 0, DataType.DATA_TYPE_Float);
             Workspace_ReactivePower_Testing_Mode10_Input_Lockin_Offset = new Data_Explicit((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], Data_ID_Base.Power_Reactive_Mode10_Input_Lockin_Offset, 0, DataType.DATA_TYPE_Float);
 
             // The same check, for the Q(U) test offsets.
-            if (Workspace_ReactivePower_Testing_Mode10_Input_Offset._State != Data_Explicit.State.Valid || Workspace_ReactivePower_Testing_Mode10_Input_Lockin_Offset._State != Data_Explicit.State.Valid) { groupCosPhi_Q_U_Test.Enabled = false; }
+            if (Workspace_ReactivePower_Testing_Mode10_Input_Offset._State != Data_Op_Result.Ok || Workspace_ReactivePower_Testing_Mode10_Input_Lockin_Offset._State != Data_Op_Result.Ok) { groupCosPhi_Q_U_Test.Enabled = false; }
         }
 
         private void butCosPhi_Q_U_IntentionalDelay_Set_Click(object sender, EventArgs e)
@@ -226,7 +226,7 @@ namespace QuadaTo.Workspaces
                 Debug_UartTraffic_Loss_Percentage = ((float)Debug_UartTraffic_Transfers_Failed / (float)(Debug_UartTraffic_Transfers_Ok + Debug_UartTraffic_Transfers_Failed));
                 Debug_UartTraffic_Loss_Percentage *= 100;
 
-                AuroraComm.PortConf.ChangeAuroraPortTimeout();
+                AuroraComm.PortConf.ChangeAuroraPortTimeout(AuroraComm.AURORA_DEFAULT_TIMEOUT);
                 Thread.Sleep((int)Debug_UartTraffic_Transfer_Period_ms);
 
                 // The text boxes are updated through SetTextBox because this runs on the worker
@@ -270,7 +270,6 @@ namespace QuadaTo.Workspaces
             else { Debug_SD_Update_Monitoring_Thread = new Thread(Debug_SD_Update_Monitoring); Debug_SD_Update_Monitoring_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US"); Debug_SD_Update_Monitoring_Thread.Start(); }
         }
 
-        private enum SD_Card_State { Invalid, Valid, Not_Available };
         private enum SD_Update_State { Invalid, Processing, Done, Error_Parsing_Target_File, Error_Launching_Update, Waiting_User_Response, Analysis_In_Progress, Target_Files_Correct, Target_Files_Not_Found, NoData, Not_Available };
         /// <summary>
         /// One monitoring pass. The same request is sent twice: the first reply supplies the card
@@ -286,12 +285,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x0A;
             // Reply byte 2 is read as the card state. A byte outside the enum range still casts
             // and is shown as its number.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) { try { _SD_Card_State = (SD_Card_State)AuroraComm.RX_Buffer[2]; } catch { } }
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) { try { _SD_Card_State = (SD_Card_State)AuroraComm.RX_Buffer[2]; } catch { } }
             SetTextBox(textDebug_SD_Card_State, _SD_Card_State.ToString());
 
             //Get SD update feedback status
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x0A;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) 
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) 
             { 
                 // In this reply, byte 4 is the update state, byte 3 the total number of targets
                 // and byte 2 the processed count.
@@ -316,7 +315,7 @@ namespace QuadaTo.Workspaces
             // Subcommand 0x64 with data byte 2 = 1 launches the SD update. The refuse handler
             // sends the same frame with 0.
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x64; AuroraComm.TX_DataBuffer[2] = 0x01; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = 0x00; AuroraComm.TX_DataBuffer[5] = 0x00;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
 
             // Service mode is cleared and monitoring restarted whatever the reply was.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -332,7 +331,7 @@ namespace QuadaTo.Workspaces
 
             // Same frame as the launch request, except data byte 2 = 0 refuses the update.
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x64; AuroraComm.TX_DataBuffer[2] = 0x00; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = 0x00; AuroraComm.TX_DataBuffer[5] = 0x00;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             timerDebug_FwUpdate.Start(); MonitoringBar.Start();
@@ -352,7 +351,7 @@ namespace QuadaTo.Workspaces
                 // The combo index is sent as the field number, so the order of combo items must
                 // match the unit's field numbering.
                 AuroraComm.TX_DataBuffer[3] = (byte)comboDebug_AlarmProfile_Field.SelectedIndex;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -380,7 +379,7 @@ namespace QuadaTo.Workspaces
                 // Low byte goes to data byte 4 and high byte to byte 5 on a little-endian host,
                 // which matches how the read handler decodes the value.
                 AuroraComm.TX_DataBuffer[4] = _value_Array[0]; AuroraComm.TX_DataBuffer[5] = _value_Array[1];
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
             }
             catch { }
             // Sits outside the try, so service mode is cleared even when parsing or sending fails.
@@ -393,7 +392,7 @@ namespace QuadaTo.Workspaces
             try
             {
                 AuroraComm.TX_DataBuffer[0] = 0x0F1; AuroraComm.TX_DataBuffer[1] = 0x65;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
             }
             catch { }
             // Cleared outside the try, so the unit never stays in service mode because of an
@@ -409,7 +408,7 @@ namespace QuadaTo.Workspaces
                 // Group 0xF2 with byte 1 = the global state code to simulate. The code must fit in
                 // a byte, or nothing is sent.
                 AuroraComm.TX_DataBuffer[0] = 0x0F2; AuroraComm.TX_DataBuffer[1] = Convert.ToByte(textDebug_SimulateGlobalState_Code.Text);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FW_UPDATE, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
             }
             catch { }
             // Cleared outside the try for the same reason as in the alarm handlers.
@@ -430,7 +429,7 @@ namespace QuadaTo.Workspaces
         {
             MainForm.Enabled = false;
             // Same as the controller version, but for the supervisor node.
-            textBox_ss.Text = SndCommandStatistics_Group((byte)Aurora_GlobalSettings.Node_ID.UI_SystemSupervisor, Convert.ToInt32(textBox_offset.Text), Convert.ToInt32(textBox_Ndays.Text));
+            textBox_ss.Text = SndCommandStatistics_Group((byte)Aurora_GlobalSettings.Node_ID.POW_Supervisor, Convert.ToInt32(textBox_offset.Text), Convert.ToInt32(textBox_Ndays.Text));
             MainForm.Enabled = true;
         }
     }

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Text;
 using System.Drawing;
 using RenviLin.Aurora;
+using static RenviLin.Aurora.AuroraBoot;
 using System.Windows.Forms;
 using System.Data;
 using System.Xml.Serialization;
 using System.Xml;
-using RenviLin.Aurora.CustomClasses;
 using VersionReadingParameters = RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters;
 using Application = System.Windows.Forms.Application;
 using MessageBox = System.Windows.Forms.MessageBox;
@@ -75,7 +75,7 @@ namespace QuadaTo.Workspaces
 
                 AuroraComm.TX_DataBuffer[0] = 17; // Global statistics, type of request
                 //Read day offset
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraInterface.CommandState.IDLE &&
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                     AuroraComm.RX_Buffer[0] == 0)
                 {
                     // The day offset comes back in RX_Buffer[4] (high byte) and RX_Buffer[5] (low
@@ -203,7 +203,7 @@ namespace QuadaTo.Workspaces
                 Bytes = BitConverter.GetBytes(freeze_timeout);
                 AuroraComm.TX_DataBuffer[2] = Bytes[0];
                 AuroraComm.TX_DataBuffer[3] = Bytes[1];
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraInterface.CommandState.IDLE)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -293,7 +293,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)Alarm_Num[i];
                     AuroraComm.TX_DataBuffer[3] = (byte)j;
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraInterface.CommandState.IDLE &&
+                    if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                         AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Each value is a 16-bit number read from RX_Buffer bytes 2 and 3 in
@@ -528,14 +528,14 @@ namespace QuadaTo.Workspaces
             temp_float = GetRealVarFromConv(205, temp_int, Convert.ToByte(UnitSelection.UnitRow["TypeChar"]));
 
             VarSetup RES = SetVar(205, temp_float, false, switchSetup_ParsMode.Value, checkSetup_RestrictSetupOnlyToSameModels.Checked);
-            if (RES.Result != SetupResults.SUCCESS)
+            if (RES.Result != VarSetupResult.OK)
             {
                 switch (RES.Result)
                 {
-                    case SetupResults.COM_ERROR:
+                    case VarSetupResult.COMM_ERROR:
                         MessageBox.Show("Communication error on address " + RES.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case SetupResults.OUTOFRANGE_ERROR:
+                    case VarSetupResult.VAL_OUT_OF_RANGE:
                         MessageBox.Show("Value out of range error on address " + RES.LastAccessedAddr.ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                 }

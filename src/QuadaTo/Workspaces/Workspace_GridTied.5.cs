@@ -1,7 +1,7 @@
 namespace QuadaTo.Workspaces
 {
     using RenviLin.Aurora;
-    using RenviLin.Aurora.AuroraData;
+    using static RenviLin.Aurora.AuroraData;
     using System;
     using System.Data;
     using System.Drawing;

@@ -16,7 +16,6 @@ namespace QuadaTo.Workspaces
 {
     public partial class Workspace_GridTied : UserControl
     {
-        static AuroraData.UnitSelection UnitSelection = null;
 
         #region PROBLEMS
 
@@ -384,15 +383,6 @@ namespace QuadaTo.Workspaces
             Not_Available = 0xFF
         }
 
-        public enum SD_Update_State : byte
-        {
-            Idle,
-            Running,
-            Completed_OK,
-            Refused,
-            Completed_Failed,
-            Not_Available = 0xFF
-        }
 
         /// <summary>
         /// Sorts grid rows by the integer in cell 0 read as a string. A cell that fails to parse or
@@ -919,12 +909,6 @@ namespace QuadaTo.Workspaces
             Counters_Slot_13 = 0x0D * 48,
             Counters_Slot_14 = 0x0E * 48,
             Counters_Slot_15 = 0x0F * 48,
-        }
-        public enum ParsBackup_Operation : byte
-        {
-            Download,
-            Upload,
-            Reset
         }
         public enum AntiIslandingDebugPanel_Modes
         {

@@ -113,7 +113,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = offcet;
                 // A read counts only if the transport returns COMM_OK and status byte 0 of the
                 // reply is 0. The 4 data bytes start at RX_Buffer[2], most significant byte first.
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     // The checkbox decides whether the same 4 bytes are shown as unsigned or as
                     // two's complement. For example, FF FF FF FE shows 4294967294 unsigned and -2
@@ -145,7 +145,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (YESTERDAY)
                 AuroraComm.TX_DataBuffer[0] = (byte)(1 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     if (!checkStatistics_Counters_ENE_Sign.Checked)
                         listStatsCounters.Items[ROW_ENE_YESTERDAY].SubItems[2].Text = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString();
@@ -170,7 +170,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (THIS WEEK)
                 AuroraComm.TX_DataBuffer[0] = (byte)(2 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     if (!checkStatistics_Counters_ENE_Sign.Checked)
                         listStatsCounters.Items[ROW_ENE_THIS_WEEK].SubItems[2].Text = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString();
@@ -195,7 +195,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (LAST WEEK)
                 AuroraComm.TX_DataBuffer[0] = (byte)(3 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     if (!checkStatistics_Counters_ENE_Sign.Checked)
                         listStatsCounters.Items[ROW_ENE_LAST_WEEK].SubItems[2].Text = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString();
@@ -220,7 +220,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (THIS MONTH)
                 AuroraComm.TX_DataBuffer[0] = (byte)(4 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     if (!checkStatistics_Counters_ENE_Sign.Checked)
                         listStatsCounters.Items[ROW_ENE_THIS_MONTH].SubItems[2].Text = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString();
@@ -245,7 +245,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (LAST MONTH)
                 AuroraComm.TX_DataBuffer[0] = (byte)(5 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     if (!checkStatistics_Counters_ENE_Sign.Checked)
                         listStatsCounters.Items[ROW_ENE_LAST_MONTH].SubItems[2].Text = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString();
@@ -270,7 +270,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (THIS YEAR)
                 AuroraComm.TX_DataBuffer[0] = (byte)(6 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     // The yearly counters arrive as a 4-byte big-endian float and are shown
                     // rounded to whole units by the "0" format. The signed checkbox has no effect
@@ -295,7 +295,7 @@ namespace QuadaTo.Workspaces
 
                 // Energy measurement (LAST YEAR)
                 AuroraComm.TX_DataBuffer[0] = (byte)(7 + offcet);
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     // Float, like this year. Rounded to whole units.
                     listStatsCounters.Items[ROW_ENE_LAST_YEAR].SubItems[2].Text = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2).ToString("0");
@@ -318,7 +318,7 @@ namespace QuadaTo.Workspaces
 
                 // Fixed index, independent of the selected slot.
                 AuroraComm.TX_DataBuffer[0] = 9;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     listStatsCounters.Items[ROW_ENERGY_DAILY_PRODUCTION].SubItems[2].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                 }
@@ -340,7 +340,7 @@ namespace QuadaTo.Workspaces
 
                 // Fixed index, independent of the selected slot.
                 AuroraComm.TX_DataBuffer[0] = 11;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     listStatsCounters.Items[ROW_ENERGY_WEEKLY_AVG_PROD].SubItems[2].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                 }
@@ -364,12 +364,12 @@ namespace QuadaTo.Workspaces
                 // the counter is treated as unsupported. That case shows "not available", and the
                 // readout goes on instead of stopping.
                 AuroraComm.TX_DataBuffer[0] = 43;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     listStatsCounters.Items[ROW_GRID_AVERAGE_FREQUENCY_MIN].SubItems[2].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                 else
                 {
                     // Handle communication error
-                    if (AuroraComm.CommResult == AuroraCommResult.COMM_OK)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                         listStatsCounters.Items[ROW_GRID_AVERAGE_FREQUENCY_MIN].SubItems[2].Text = "not available";
                     else
                     {
@@ -390,12 +390,12 @@ namespace QuadaTo.Workspaces
 
                 // Same unsupported handling as the minimum frequency read above.
                 AuroraComm.TX_DataBuffer[0] = 44;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     listStatsCounters.Items[ROW_GRID_AVERAGE_FREQUENCY_MAX].SubItems[2].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                 else
                 {
                     // Handle communication error
-                    if (AuroraComm.CommResult == AuroraCommResult.COMM_OK)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                         listStatsCounters.Items[ROW_GRID_AVERAGE_FREQUENCY_MAX].SubItems[2].Text = "not available";
                     else
                     {
@@ -416,7 +416,7 @@ namespace QuadaTo.Workspaces
 
                 // Display events summary
                 AuroraComm.TX_DataBuffer[0] = 12;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     listStatsCounters.Items[ROW_EVENTS_SUMMARY].SubItems[2].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                 else
                 {
@@ -436,7 +436,7 @@ namespace QuadaTo.Workspaces
 
                 // Time counter, seconds since 1 January 2000
                 AuroraComm.TX_DataBuffer[0] = 15;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     myCounter = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2));
                     // The base date is rebuilt each time because myTime is reused by the next time
@@ -463,7 +463,7 @@ namespace QuadaTo.Workspaces
 
                 // Time counter, seconds since 1 January 2000
                 AuroraComm.TX_DataBuffer[0] = 16;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     myCounter = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2));
                     myTime = new DateTime(2000, 1, 1, 0, 0, 0, 0);
@@ -490,7 +490,7 @@ namespace QuadaTo.Workspaces
 
                 // Wrong packets total counter
                 AuroraComm.TX_DataBuffer[0] = 17;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_STATISTICS_COUNTERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     Int32 tempInt;
                     tempInt = (AuroraComm.RX_Buffer[4] << 8);
@@ -544,7 +544,7 @@ namespace QuadaTo.Workspaces
                     // In this branch every successful reply is reversed before decoding. The
                     // stored memory holds the low byte first, but the converter expects the high
                     // byte first.
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -567,7 +567,7 @@ namespace QuadaTo.Workspaces
                         param = 0x7FDD;
                         AuroraComm.TX_DataBuffer[1] = (byte)param;
                         AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             // Invert order of first 4 bytes in read data to ensure correct byte order
                             temp[0] = AuroraComm.RX_Buffer[2];
@@ -612,7 +612,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -634,7 +634,7 @@ namespace QuadaTo.Workspaces
                         param = 0x7FE1;
                         AuroraComm.TX_DataBuffer[1] = (byte)param;
                         AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             // Invert order of first 4 bytes in read data to ensure correct byte order
                             temp[0] = AuroraComm.RX_Buffer[2];
@@ -682,7 +682,7 @@ namespace QuadaTo.Workspaces
                             param = 0x6E8C;
                             AuroraComm.TX_DataBuffer[1] = (byte)param;
                             AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                             {
                                 // Invert order of first 4 bytes in read data to ensure correct byte order
                                 temp[0] = AuroraComm.RX_Buffer[2];
@@ -697,7 +697,7 @@ namespace QuadaTo.Workspaces
                                 // Show the data in the list view            
                                 listStatsCounters.Items[ROW_GRID_AVERAGE_FREQUENCY_MIN].SubItems[3].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                             }
-                            else if (AuroraComm.CommResult != AuroraCommResult.COMM_OK)
+                            else if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                                 commError = true;
                             break;
                     }
@@ -732,7 +732,7 @@ namespace QuadaTo.Workspaces
                             param = 0x6E90;
                             AuroraComm.TX_DataBuffer[1] = (byte)param;
                             AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                             {
                                 // Invert order of first 4 bytes in read data to ensure correct byte order
                                 temp[0] = AuroraComm.RX_Buffer[2];
@@ -747,7 +747,7 @@ namespace QuadaTo.Workspaces
                                 // Show the data in the list view            
                                 listStatsCounters.Items[ROW_GRID_AVERAGE_FREQUENCY_MAX].SubItems[3].Text = Convert.ToUInt32(AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString();
                             }
-                            else if (AuroraComm.CommResult != AuroraCommResult.COMM_OK)
+                            else if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                                 commError = true;
                             break;
                     }
@@ -781,7 +781,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -803,7 +803,7 @@ namespace QuadaTo.Workspaces
                         param = 0x7FD9;
                         AuroraComm.TX_DataBuffer[1] = (byte)param;
                         AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             // Invert order of first 4 bytes in read data to ensure correct byte order
                             temp[0] = AuroraComm.RX_Buffer[2];
@@ -851,7 +851,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -913,7 +913,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -971,7 +971,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1029,7 +1029,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1087,7 +1087,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1145,7 +1145,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1205,7 +1205,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1256,7 +1256,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1306,7 +1306,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Invert order of first 4 bytes in read data to ensure correct byte order
                         temp[0] = AuroraComm.RX_Buffer[2];
@@ -1359,7 +1359,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[1] = (byte)param;
                     AuroraComm.TX_DataBuffer[0] = (byte)(param >> 8);
                     // No byte reversal here. Each field is taken from its own byte.
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommResult.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], CMD_GET_EXTENDED_LEGACY_OPERATING_PARAMETERS, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         // Bytes 2 and 3 hold the wrong packets counter (low byte first)
                         Int32 tempInt;

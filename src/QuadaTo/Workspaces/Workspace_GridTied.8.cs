@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Threading;
@@ -648,5 +649,181 @@ namespace QuadaTo.Workspaces
             }
         }
         #endregion
+
+        /// <summary>
+        /// Initializes the total and/or partial energy counters of the selected slot to the typed
+        /// values (COMMAND_108 manual operations 0x04 and 0x05, framed by operation 0x13 as in the
+        /// field reset). With the ParsMode switch on, every unit of the plant (same model only,
+        /// if so restricted) is initialized.
+        /// </summary>
+        private void butInitEnergy_Click(object sender, EventArgs e)
+        {
+            if (!checkInitEnergy_TOT.Checked && !checkInitEnergy_PAR.Checked) return;
+            if (MessageBox.Show("Do you wish to proceed with energy initialization?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
+
+            UInt32 EneTot = 0;
+            UInt32 EnePar = 0;
+            try
+            {
+                if (checkInitEnergy_TOT.Checked) EneTot = Convert.ToUInt32(textInitEnergy_TOT.Text);
+                if (checkInitEnergy_PAR.Checked) EnePar = Convert.ToUInt32(textInitEnergy_PAR.Text);
+            }
+            catch
+            {
+                MessageBox.Show("Bad energy value!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            // Slot offset of the selected counters slot (0 when nothing matches)
+            byte slotOffset = 0;
+            string[] slotNames = Enum.GetNames(typeof(STATISTICS_COUNTERS_Cmd_108));
+            Array slotValues = Enum.GetValues(typeof(STATISTICS_COUNTERS_Cmd_108));
+            for (int i = 0; i < slotNames.Length; i++)
+            {
+                if (slotNames[i] == (string)comboStatistics_InitializeEnergy_SlotSelection.SelectedItem)
+                {
+                    slotOffset = (byte)slotValues.GetValue(i);
+                    break;
+                }
+            }
+
+            List<DataRow> Units = new List<DataRow>();
+            if (switchInitEnergy_ParsMode.Value)
+            {
+                DataTable InvTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
+                foreach (DataRow Row in InvTable.Rows)
+                {
+                    if ((byte)Row["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"] || checkInitEnergy_RestrictSetupOnlyToSameModels.Checked == false)
+                        Units.Add(Row);
+                }
+            }
+            else
+            {
+                Units.Add(UnitSelection.UnitRow);
+            }
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, Units.Count, 0, "Initializing energy...");
+            bool InitOk = true;
+            for (int u = 0; u < Units.Count && InitOk; u++)
+            {
+                byte Address = (byte)Units[u]["Address"];
+                AuroraLog.WaitForm.SetProgressBar(u + 1);
+                Application.DoEvents();
+
+                AuroraComm.SetValues.UnitServiceMode(Address, (string)Units[u]["SN"], true);
+
+                AuroraComm.TX_DataBuffer[1] = 0x01;
+                List<byte> Ops = new List<byte>();
+                List<UInt32> Vals = new List<UInt32>();
+                Ops.Add(0x13); Vals.Add(0);
+                if (checkInitEnergy_TOT.Checked) { Ops.Add((byte)(0x04 + slotOffset)); Vals.Add(EneTot); }
+                if (checkInitEnergy_PAR.Checked) { Ops.Add((byte)(0x05 + slotOffset)); Vals.Add(EnePar); }
+                Ops.Add(0x13); Vals.Add(3600);
+
+                for (int k = 0; k < Ops.Count; k++)
+                {
+                    AuroraComm.TX_DataBuffer[0] = Ops[k];
+                    AuroraComm.TX_DataBuffer[5] = (byte)(Vals[k]);
+                    AuroraComm.TX_DataBuffer[4] = (byte)(Vals[k] >> 8);
+                    AuroraComm.TX_DataBuffer[3] = (byte)(Vals[k] >> 16);
+                    AuroraComm.TX_DataBuffer[2] = (byte)(Vals[k] >> 24);
+                    if (AuroraComm.TXRX.SendAuroraMessage(Address, (byte)Aurora_Command.COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                        AuroraComm.RX_Buffer[0] != 0)
+                    {
+                        InitOk = false;
+                        break;
+                    }
+                }
+
+                AuroraComm.SetValues.UnitServiceMode(Address, (string)Units[u]["SN"], false);
+            }
+            AuroraLog.WaitForm.Hide();
+
+            if (InitOk)
+                MessageBox.Show("Energy initialized.", "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            else
+                MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// Each energy value box is usable only while its check box is ticked.
+        /// </summary>
+        private void checkInitEnergy_TOT_CheckedChanged(object sender, EventArgs e)
+        {
+            textInitEnergy_TOT.Enabled = checkInitEnergy_TOT.Checked;
+            butInitEnergy.Enabled = checkInitEnergy_TOT.Checked || checkInitEnergy_PAR.Checked;
+        }
+
+        private void checkInitEnergy_PAR_CheckedChanged(object sender, EventArgs e)
+        {
+            textInitEnergy_PAR.Enabled = checkInitEnergy_PAR.Checked;
+            butInitEnergy.Enabled = checkInitEnergy_TOT.Checked || checkInitEnergy_PAR.Checked;
+        }
+
+        /// <summary>
+        /// An empty energy box cannot be sent: the button is enabled only while every ticked box
+        /// holds a value.
+        /// </summary>
+        private void textInitEnergy_TOT_TextChanged(object sender, EventArgs e)
+        {
+            butInitEnergy.Enabled = !(checkInitEnergy_TOT.Checked && textInitEnergy_TOT.Text == "") && !(checkInitEnergy_PAR.Checked && textInitEnergy_PAR.Text == "");
+        }
+
+        private void textInitEnergy_PAR_TextChanged(object sender, EventArgs e)
+        {
+            textInitEnergy_TOT_TextChanged(sender, e);
+        }
+
+        /// <summary>
+        /// The same-model restriction is shown only while the ParsMode switch is on.
+        /// </summary>
+        private void switchInitEnergy_ParsMode_Click(object sender, EventArgs e)
+        {
+            checkInitEnergy_RestrictSetupOnlyToSameModels.Visible = switchInitEnergy_ParsMode.Value;
+        }
+
+        /// <summary>
+        /// Ticking "keep" on a field-reset counter opens its re-init panel; the re-init value is
+        /// usable only while its own check box is ticked.
+        /// </summary>
+        private void checkKeepTotalEnergy_CheckedChanged(object sender, EventArgs e)
+        {
+            panelInit_Ene_TOT.Visible = checkKeepTotalEnergy.Checked;
+        }
+
+        private void checkKeepPartialEnergy_CheckedChanged(object sender, EventArgs e)
+        {
+            panelInit_Ene_PAR.Visible = checkKeepPartialEnergy.Checked;
+        }
+
+        private void checkKeepPPeakAbs_CheckedChanged(object sender, EventArgs e)
+        {
+            panelInit_PPeak_ABS.Visible = checkKeepPPeakAbs.Checked;
+        }
+
+        private void checkKeepPPeakTod_CheckedChanged(object sender, EventArgs e)
+        {
+            panelInit_PPeak_TOD.Visible = checkKeepPPeakTod.Checked;
+        }
+
+        private void checkReinit_Ene_TOT_CheckedChanged(object sender, EventArgs e)
+        {
+            textRenit_Ene_TOT.Enabled = checkReinit_Ene_TOT.Checked;
+        }
+
+        private void checkReinit_Ene_PAR_CheckedChanged(object sender, EventArgs e)
+        {
+            textRenit_Ene_PAR.Enabled = checkReinit_Ene_PAR.Checked;
+        }
+
+        private void checkReinit_PPeak_ABS_CheckedChanged(object sender, EventArgs e)
+        {
+            textRenit_PPeak_ABS.Enabled = checkReinit_PPeak_ABS.Checked;
+        }
+
+        private void checkReinit_PPeak_TOD_CheckedChanged(object sender, EventArgs e)
+        {
+            textRenit_PPeak_TOD.Enabled = checkReinit_PPeak_TOD.Checked;
+        }
     }
 }

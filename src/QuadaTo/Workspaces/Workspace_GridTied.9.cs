@@ -21,24 +21,8 @@ namespace QuadaTo.Workspaces
         public const int ALARM_LOG_START_ADDR = 3072;
         public const int WARNING_LOG_START_ADDR = 4272;
         public const int ALARM_LOG_INDEX_ADDR = 6172;
-        private RadioButton radioReadAlarms;
-        private ListView listAlarmsLog;
-        private TextBox textInnerRecordPointerToWrite;
-        private TextBox textInnerRecordsNumToWrite;
-        private TextBox textInnerRecordPointer;
-        private TextBox textInnerRecordsNum;
-        private CheckBox checkGraphRecord0;
-        private CheckBox checkGraphRecord1;
-        private CheckBox checkGraphRecord2;
-        private CheckBox checkGraphRecord3;
-        private CheckBox checkGraphRecord4;
-        private RenviLin_Graph graphInnerRecord;
-        private CheckBox checkEventLog_RestrictSetupOnlyToSameModels;
-        private NationalInstruments.UI.WindowsForms.Switch switchEventLog_Mode;
-        private DataGridViewTextBoxColumn Value;
         private List<double> InnerRecord_Time;
         private List<double>[] InnerRecord_Val;
-        private static AuroraData.UnitSelection UnitSelection;
         private void butReadInnerRecord_Click(object sender, EventArgs e)
         {
             uint RecordElementsAddr;
@@ -511,6 +495,10 @@ namespace QuadaTo.Workspaces
                 }
             }
             this.ResizeListViewColumns(this.listAlarmsLog);
+        }
+
+        private void listAlarmsLog_Resize(object sender, EventArgs e)
+        {
         }
     }
 }

@@ -12,25 +12,11 @@ namespace QuadaTo.Workspaces
     using System.Resources;
 
     using CallaVio.Controls;
-    using PowerCommands;
-    using Loggers;
-    using WaveRecordManagers;
-    using WavePlayers;
-    using DatalogsExtraction;
-    using Monitorings;
-    using CommunicationsManager;
-    using ProtocolManager;
 
-    using BDEW_PF_Settings;
-    using ModuleUtility;
-    using AuroraFixVars;
-    using Peripherals.RemoteAPS.Parser;
 
     using System.Security.Cryptography;
 
     using ClosedXML.Excel;
-    using Peripherals.RemoteAPS;
-    using Peripherals.Simulator;
 
     public partial class Workspace_GridTied : UserControl
     {

@@ -841,11 +841,11 @@ namespace QuadaTo.Workspaces
         {
             TextBox t = (TextBox)sender;
 
-            switch (AccessLevel.UnitWorkspace_AccessLevel)
+            switch ((int)AccessLevel.UnitWorkspace_AccessLevel)
             {
                 default:
                     return;
-                case (int)Aurora_Settings_Madbus.AccessLev.INSTALLER:
+                case (int)AccessLevel.AccessLevel_Type.INSTALLER:
                     if (e.KeyChar == (char)Keys.Enter)
                     {
                         try
@@ -859,8 +859,8 @@ namespace QuadaTo.Workspaces
                         }
                     }
                     return;
-                case (int)Aurora_Settings_Madbus.AccessLev.AFFILIATED:
-                case (int)Aurora_Settings_Madbus.AccessLev.EXPERT:
+                case (int)AccessLevel.AccessLevel_Type.LITE:
+                case (int)AccessLevel.AccessLevel_Type.FACTORY:
                     if (e.KeyChar == (char)Keys.Enter)
                     {
                         try
@@ -1027,11 +1027,11 @@ namespace QuadaTo.Workspaces
             TextBox t = (TextBox)sender;
 
             if (e.KeyChar == ',') e.KeyChar = '.';
-            switch (AccessLevel.UnitWorkspace_AccessLevel)
+            switch ((int)AccessLevel.UnitWorkspace_AccessLevel)
             {
                 default:
                     return;
-                case (int)Aurora_Settings_Madbus.AccessLev.INSTALLER:
+                case (int)AccessLevel.AccessLevel_Type.INSTALLER:
                     // Two decimals are shown; on failure installers get "0.00", while the other
                     // two levels get "0.0".
                     if (e.KeyChar == (char)Keys.Enter)
@@ -1047,8 +1047,8 @@ namespace QuadaTo.Workspaces
                         }
                     }
                     return;
-                case (int)Aurora_Settings_Madbus.AccessLev.AFFILIATED:
-                case (int)Aurora_Settings_Madbus.AccessLev.EXPERT:
+                case (int)AccessLevel.AccessLevel_Type.LITE:
+                case (int)AccessLevel.AccessLevel_Type.FACTORY:
                     if (e.KeyChar == (char)Keys.Enter)
                     {
                         try

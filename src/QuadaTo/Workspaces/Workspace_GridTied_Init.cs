@@ -5,17 +5,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Timers;
-using Wuerth.Cei.WSmbs.Protocol;
-using Wuerth.Cei.WSmbs.Protocol.BlockCommand;
-using Wuerth.Cei.WSmbs.Transport.Serial;
-using Wuerth.Cei.WSmbs.Utility;
-using Wuerth.Cei.WSmbs.Protocol.BlockCommand.CoreBfcs;
-using Wuerth.Cei.WSmbs.Protocol.BlockCommand.Common.Extended;
 using CallaVio.Controls;
 
-using QuadaTo.Workspaces.AurDataBin;
-using QuadaTo.Workspaces.CL;
-using QuadaTo.Workspaces.CL.InvControllers.CR;
 using Microsoft.Win32;
 
 namespace QuadaTo.Workspaces

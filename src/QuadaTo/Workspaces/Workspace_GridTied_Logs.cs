@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using RenviLin.Aurora;
+using static RenviLin.Aurora.Aurora_EventsLog.LOG_Variables;
 using static RenviLin.Aurora.AuroraComm;
 using static RenviLin.Aurora.AuroraLog;
 using ClosedXML.Excel;
@@ -45,7 +46,7 @@ namespace QuadaTo.Workspaces
 
                         // A read counts as successful only when the send returns 0 and the first
                         // reply byte is also 0.
-                        if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], CMD.VAR_R_4BYTE, TX_DataBuffer, true, 3) == 0 && RX_Buffer[0] == 0)
+                        if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0 && RX_Buffer[0] == 0)
                         {
                             _lastIdx = RX_Buffer[2];
                             i = RX_Buffer[3];
@@ -96,7 +97,7 @@ namespace QuadaTo.Workspaces
                                     TX_DataBuffer[0] = (Byte)((Int32)VarsLogAddress >> 8);
                                     VarsLogAddress += 4;
 
-                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], CMD.VAR_R_4BYTE, TX_DataBuffer, true, 3) == 0
+                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0
                                         && RX_Buffer[0] == 0)
                                     {
                                         _time_bytes[j * 4] = RX_Buffer[2];
@@ -128,7 +129,7 @@ namespace QuadaTo.Workspaces
                                     TX_DataBuffer[0] = (Byte)((Int32)VarsPswlogAddress >> 8);
                                     VarsPswlogAddress += 4;
 
-                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], CMD.VAR_R_4BYTE, TX_DataBuffer, true, 3) == 0
+                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0
                                         && RX_Buffer[0] == 0)
                                     {
                                         psw_bytes[j * 4] = RX_Buffer[2];
@@ -189,22 +190,22 @@ namespace QuadaTo.Workspaces
                                     //__ Write PSW source
                                     switch ((Byte)psw_bytes[6])
                                     {
-                                        case (byte)psw_source.INTERNAL:
+                                        case (byte)Aurora_EventsLog.LOG_Variables_ChangeSource.Internal:
                                             Item.SubItems.Add("Internal");
                                             break;
-                                        case (byte)psw_source.EXTERNAL:
+                                        case (byte)Aurora_EventsLog.LOG_Variables_ChangeSource.External:
                                             Item.SubItems.Add("External");
                                             break;
-                                        case (byte)psw_source.PM_BOARD:
+                                        case (byte)Aurora_EventsLog.LOG_Variables_ChangeSource.Power_Management:
                                             Item.SubItems.Add("PM");
                                             break;
-                                        case (byte)psw_source.DISPLAY:
+                                        case (byte)Aurora_EventsLog.LOG_Variables_ChangeSource.Display:
                                             Item.SubItems.Add("Display");
                                             break;
-                                        case (byte)psw_source.SERVICE_PORT:
+                                        case (byte)Aurora_EventsLog.LOG_Variables_ChangeSource.Service_Board:
                                             Item.SubItems.Add("Service board");
                                             break;
-                                        case (byte)psw_source.ENE_CARD:
+                                        case (byte)Aurora_EventsLog.LOG_Variables_ChangeSource.Ethernet_Board:
                                             Item.SubItems.Add("Ethernet board");
                                             break;
                                         default:
@@ -281,7 +282,7 @@ namespace QuadaTo.Workspaces
                                 TX_DataBuffer[0] = 11;
                             }
 
-                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], CMD.EVENT_LOG_RST, TX_DataBuffer, true, 3) != 0
+                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], AuroraCommands.RESET_LOG, TX_DataBuffer, true, 3) != 0
                                 || RX_Buffer[0] != 0)
                             {
                                 MessageBox.Show((String)RackTable.Rows[k]["SN"] + "- Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -328,7 +329,7 @@ namespace QuadaTo.Workspaces
                             // log.
                             TX_DataBuffer[0] = (Byte)12;
 
-                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], CMD.EVENT_LOG_RST, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], AuroraCommands.RESET_LOG, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
                             {
                                 MessageBox.Show((String)RackTable.Rows[k]["SN"] + "- Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 SetValues.UnitServiceMode((Byte)RackTable.Rows[k]["Address"], (String)RackTable.Rows[k]["SN"], false);
@@ -634,7 +635,7 @@ namespace QuadaTo.Workspaces
             //=== CHECK EEPROM SIZE
             TX_DataBuffer[0] = (Byte)VAR.CODE_EEPROM_SIZE;
 
-            if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], CMD.GET_ALL_VARS, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+            if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_READ_INFO, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -655,7 +656,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 1;
             // The unit is told to change speed before the local port switches. Switching the port
             // first would leave this command sent at a speed the unit is not using.
-            TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], CMD.RS232_SPEED_SETTING, TX_DataBuffer, true, 3);
+            TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 3);
 
             //--------------------------------
             //--- Change baudrate to 115200bps
@@ -692,7 +693,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[3] = (Byte)((Int32)i >> 16);
                 TX_DataBuffer[4] = (Byte)((Int32)i >> 24);
 
-                if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], CMD.BD_DSP_AND_READ_EEPROM, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+                if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_DOWNLOAD, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     _readError = true;
@@ -715,7 +716,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 0;
             // The unit and the port are returned to normal speed even after a read error, so
             // further commands at 19200 bps reach the unit.
-            TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], CMD.RS232_SPEED_SETTING, TX_DataBuffer, true, 3);
+            TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 3);
 
             //--- Change baudrate to 19200bps
             if (radioUseAuroraConverter.Checked)

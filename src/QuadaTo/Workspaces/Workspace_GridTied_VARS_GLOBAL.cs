@@ -1582,5 +1582,182 @@ namespace QuadaTo.Workspaces
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// Same content as butSaveToXml_Click (read columns 5 and 6, read flag, label; one row per
+        /// grid row), written as a worksheet whose first row holds the column names.
+        /// </summary>
+        private void butSaveToXls_Click(object sender, EventArgs e)
+        {
+            string[] ColNames = { "Number", "Value_REAL", "Value_CONV", "Value_ReadFlag", "Value_Description" };
+
+            saveFileDialog_XLS.Filter = "Excel files (*.xlsx)|*.xlsx";
+            saveFileDialog_XLS.FileName = "SN" + (string)UnitSelection.UnitRow["SN"] + "_GLOBAL_VARS.xlsx";
+            if (saveFileDialog_XLS.ShowDialog() != DialogResult.OK) return;
+
+            try
+            {
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                {
+                    ClosedXML.Excel.IXLWorksheet ws = wb.Worksheets.Add("VAR");
+                    for (int c = 0; c < ColNames.Length; c++)
+                        ws.Cell(1, c + 1).Value = ColNames[c];
+                    foreach (DataGridViewRow row in gridVARS.Rows)
+                    {
+                        ws.Cell(row.Index + 2, 1).Value = row.Index.ToString();
+                        ws.Cell(row.Index + 2, 2).Value = (string)row.Cells[5].Value;
+                        ws.Cell(row.Index + 2, 3).Value = (string)row.Cells[6].Value;
+                        ws.Cell(row.Index + 2, 4).Value = (string)row.Cells[2].Value;
+                        ws.Cell(row.Index + 2, 5).Value = (string)row.Cells[0].Value;
+                    }
+                    wb.SaveAs(saveFileDialog_XLS.FileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Loads a worksheet written by butSaveToXls_Click the way butLoadFromXml_Click loads a
+        /// "_VARS" file: write flags cleared, then each row (by position) put in the write columns,
+        /// marked for writing and shown red; undefined and read-only rows get zero.
+        /// </summary>
+        private void butLoadFromXls_Click(object sender, EventArgs e)
+        {
+            openFileDialog_XLS.Filter = "Excel files (*.xlsx)|*.xlsx";
+            if (openFileDialog_XLS.ShowDialog() != DialogResult.OK) return;
+
+            try
+            {
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(openFileDialog_XLS.FileName))
+                {
+                    ClosedXML.Excel.IXLWorksheet ws = wb.Worksheet(1);
+                    DataGridViewCheckBoxCell cb;
+                    string ppp;
+                    ushort myword;
+                    int rr;
+
+                    for (rr = 0; rr < gridVARS.Rows.Count; rr++)
+                    {
+                        ppp = (string)gridVARS.Rows[rr].Cells[0].Value;
+                        if (!ppp.Contains("undefined") && !ppp.Contains("read-only"))
+                        {
+                            cb = (DataGridViewCheckBoxCell)gridVARS.Rows[rr].Cells[1];
+                            cb.Value = cb.FalseValue;
+                            gridVARS.Rows[rr].Cells[3].Style.BackColor = Color.White;
+                            gridVARS.Rows[rr].Cells[3].Style.SelectionBackColor = Color.White;
+                            gridVARS.Rows[rr].Cells[4].Style.BackColor = Color.White;
+                            gridVARS.Rows[rr].Cells[4].Style.SelectionBackColor = Color.White;
+                            gridVARS.Rows[rr].Cells[11].Value = "External";
+                            gridVARS.Rows[rr].Cells[12].Value = "-NONE-";
+                        }
+                    }
+                    checkWriteMarked.Checked = true;
+
+                    for (rr = 0; rr < gridVARS.Rows.Count && ws.Cell(rr + 2, 1).GetString() != ""; rr++)
+                    {
+                        ppp = (string)gridVARS.Rows[rr].Cells[0].Value;
+                        if (ppp.Contains("undefined") || ppp.Contains("read-only"))
+                        {
+                            gridVARS.Rows[rr].Cells[3].Value = "0.00000";
+                            gridVARS.Rows[rr].Cells[4].Value = radioHEX.Checked ? "0x0000" : "0";
+                        }
+                        else
+                        {
+                            gridVARS.Rows[rr].Cells[3].Value = ws.Cell(rr + 2, 2).GetString();
+                            ppp = ws.Cell(rr + 2, 3).GetString();
+                            if (ppp.Contains("x"))
+                                myword = Convert.ToUInt16(ppp.Replace("x", ""), 16);
+                            else
+                                myword = Convert.ToUInt16(ppp);
+                            gridVARS.Rows[rr].Cells[4].Value = radioHEX.Checked ? "0x" + myword.ToString("X4") : myword.ToString();
+
+                            cb = (DataGridViewCheckBoxCell)gridVARS.Rows[rr].Cells[1];
+                            cb.Value = cb.TrueValue;
+                            gridVARS.Rows[rr].Cells[3].Style.BackColor = Color.Red;
+                            gridVARS.Rows[rr].Cells[3].Style.SelectionBackColor = Color.Red;
+                            gridVARS.Rows[rr].Cells[4].Style.BackColor = Color.Red;
+                            gridVARS.Rows[rr].Cells[4].Style.SelectionBackColor = Color.Red;
+                        }
+                        gridVARS.Rows[rr].Cells[5].Value = "0.00000";
+                        gridVARS.Rows[rr].Cells[7].Value = "0.00000";
+                        gridVARS.Rows[rr].Cells[6].Value = radioHEX.Checked ? "0x0000" : "0";
+                        gridVARS.Rows[rr].Cells[8].Value = radioHEX.Checked ? "0x0000" : "0";
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Loads the default values from the opened workbook into columns 9 and 10, like
+        /// butGetDefValFromINIFile_Click does from the .ini file: on the chosen worksheet, the
+        /// value of VAR n is in the chosen column at the start row plus n (hex when it holds "x").
+        /// </summary>
+        private void butLoadDefVal_Click(object sender, EventArgs e)
+        {
+            string[] tmpString = null;
+            string VAR_Descr = "";
+            char[] InfoSeparator = new char[] { ':' };
+            byte VarNum = 0;
+
+            butCopyDEF.Enabled = false;
+            AuroraLog.WaitForm.DisplayWaitPanel(0, gridVARS.Rows.Count, 0, "Reading DEF values from .xls file...");
+            try
+            {
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(MyDefValXlsFile_Info.FullName))
+                {
+                    ClosedXML.Excel.IXLWorksheet ws = wb.Worksheet((string)comboWorksheet.SelectedItem);
+                    int StartRow = Convert.ToInt32(textXLSRow.Text);
+                    string Column = textXLSColumn.Text.Trim().ToUpper();
+
+                    for (int iRow = 0; iRow < gridVARS.Rows.Count; iRow++)
+                    {
+                        AuroraLog.WaitForm.SetProgressBar(iRow + 1);
+                        Application.DoEvents();
+
+                        gridVARS.Rows[iRow].Cells[9].Value = "< NONE >";
+                        gridVARS.Rows[iRow].Cells[10].Value = "< NONE >";
+
+                        VAR_Descr = (string)gridVARS.Rows[iRow].Cells[0].Value;
+                        tmpString = VAR_Descr.Split(InfoSeparator);
+                        VarNum = Convert.ToByte(tmpString[0]);
+                        string tmpS = ws.Cell(StartRow + VarNum, Column).GetString().Trim();
+                        if (tmpS == "" || VAR_Descr.Contains("(undefined)")) continue;
+
+                        ushort VarVal;
+                        try
+                        {
+                            if (tmpS.Contains("x"))
+                                VarVal = Convert.ToUInt16(tmpS.Replace("0x", "").Replace("x", ""), 16);
+                            else
+                                VarVal = Convert.ToUInt16(tmpS);
+                        }
+                        catch
+                        {
+                            continue;
+                        }
+
+                        if (radioHEX.Checked)
+                            gridVARS.Rows[iRow].Cells[10].Value = "0x" + VarVal.ToString("X4");
+                        else
+                            gridVARS.Rows[iRow].Cells[10].Value = VarVal.ToString();
+                        gridVARS.Rows[iRow].Cells[9].Value = Workspace_GridTied.GetRealVarFromConv(VarNum, (short)VarVal, (byte)UnitSelection.UnitRow["TypeChar"]).ToString("0.00000");
+                    }
+                }
+                butCopyDEF.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                AuroraLog.WaitForm.Hide();
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            AuroraLog.WaitForm.Hide();
+        }
     }
 }

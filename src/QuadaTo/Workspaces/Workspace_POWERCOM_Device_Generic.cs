@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Data;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraData.AuroraInverterData;
-using RenviLin.Aurora.AuroraEvents;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData.AuroraInverterData;
 using Microsoft.CSharp;
 using System.CodeDom.Compiler;
 using System.CodeDom;
@@ -185,7 +184,7 @@ namespace QuadaTo.Workspaces
 
             // Level 2 appends the sub-version to the firmware label chosen above. For example, a
             // version of "X" with sub "Y" shows as "X (sub Y)".
-            switch (AccessLevel.UnitWorkspace_AccessLevel)
+            switch ((int)AccessLevel.UnitWorkspace_AccessLevel)
             {
                 //------------------------------------------------------------------------------
                 case 0:
@@ -250,7 +249,7 @@ namespace QuadaTo.Workspaces
         private void workspaceGeneric_tabpageSelected(object sender, TabControlEventArgs e)
         {
             // A new handle is created for every selection, always on the shared AuroraComm port.
-            AuroraComm_Ext commHandle = new AuroraComm_Ext(AuroraComm.AuroraPort);
+            AuroraComm_ExtNewReact commHandle = new AuroraComm_ExtNewReact(AuroraComm.AuroraPort);
             if (e.TabPage.Name == tabStates.Name)
             {
                 // The bar is stopped and given 100 ms before this tab opens its own connection on
@@ -578,7 +577,7 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            AuroraComm_Ext commHandle = new AuroraComm_Ext(AuroraComm.AuroraPort);
+            AuroraComm_ExtNewReact commHandle = new AuroraComm_ExtNewReact(AuroraComm.AuroraPort);
             // The Visible checks depend on the LostFocus handlers, which hide a page when it loses
             // focus.
             if (tabMain.SelectedTab == tabStates && tabStates.Visible)

@@ -1,9 +1,7 @@
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.Controls;
-using RenviLin.Aurora.UI;
-using RenviLin.Aurora.UI.ParEditor;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -170,9 +168,9 @@ namespace QuadaTo.Workspaces
                 // disabled above, so no click can start a second download while this one runs.
                 Application.DoEvents();
                 byte[] Data = new byte[4];
-                if ((ReturnCode)Aurora_GlobalSettings.GS_Get_HeaderSection_Data((byte)UnitSelection.UnitRow["Address"],
+                if ((Op_Result)Aurora_GlobalSettings.GS_Get_HeaderSection_Data((byte)UnitSelection.UnitRow["Address"],
                                                                                 Aurora_GlobalSettings.Header_Section.Index,
-                                                                                (UInt16)i, ref Data) == ReturnCode.Ok)
+                                                                                (UInt16)i, ref Data) == Op_Result.Ok)
                 {
                     for (int j = 0; j < 4; j++)
                         if ((i + j) < INDEX_SIZE) INDEX_DATA[i + j] = Data[j];
@@ -245,9 +243,9 @@ namespace QuadaTo.Workspaces
                 WaitForm.SetProgressBar(i);
                 Application.DoEvents();
                 byte[] Data = new byte[4];
-                if ((ReturnCode)Aurora_GlobalSettings.GS_Get_HeaderSection_Data((byte)UnitSelection.UnitRow["Address"],
+                if ((Op_Result)Aurora_GlobalSettings.GS_Get_HeaderSection_Data((byte)UnitSelection.UnitRow["Address"],
                                                                                 Aurora_GlobalSettings.Header_Section.Index,
-                                                                                (UInt16)i, ref Data) != ReturnCode.Ok)
+                                                                                (UInt16)i, ref Data) != Op_Result.Ok)
                 {
                     MessageBox.Show("Error during the download process.", "INDEX", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -283,9 +281,9 @@ namespace QuadaTo.Workspaces
                 WaitForm.SetProgressBar(i);
                 Application.DoEvents();
                 byte[] Data = new byte[4];
-                if ((ReturnCode)Aurora_GlobalSettings.GS_Get_HeaderSection_Data((byte)UnitSelection.UnitRow["Address"],
+                if ((Op_Result)Aurora_GlobalSettings.GS_Get_HeaderSection_Data((byte)UnitSelection.UnitRow["Address"],
                                                                                 Aurora_GlobalSettings.Header_Section.CountryTable,
-                                                                                (UInt16)i, ref Data) == ReturnCode.Ok)
+                                                                                (UInt16)i, ref Data) == Op_Result.Ok)
                 {
                     for (int j = 0; j < 4; j++)
                         if ((i + j) < COUNTRY_TABLE_SIZE) COUNTRY_DATA[i + j] = Data[j];
@@ -407,7 +405,7 @@ namespace QuadaTo.Workspaces
             Aurora_GlobalSettings.GS_OBJECT_ID GRIDID = new Aurora_GlobalSettings.GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
             // Only the address and serial number are sent; reset depends on nothing else in the
             // form.
-            if ((ReturnCode)Aurora_GlobalSettings.GS_Reset_COUNTRY((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"]) != ReturnCode.Ok)
+            if ((Op_Result)Aurora_GlobalSettings.GS_Reset_COUNTRY((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"]) != Op_Result.Ok)
             {
                 MessageBox.Show("Operation error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -25,7 +25,7 @@ namespace QuadaTo.Workspaces
             // n, and the under-temperature (UTH) disable bit at bit n + 16. A set bit means the
             // protection is off, so each checkbox shows the inverse of its bit.
             ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_DisableRegister.Clone();
-            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                 if ((RetVal.UI32 & (1 << Slot)) != 0)
                     this.checkThermalProtectionSlot_OTH_Enable.Checked = false;
                 else
@@ -45,7 +45,7 @@ namespace QuadaTo.Workspaces
                 // and that the k-th entries of all slots are 5 apart.
                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[0].Clone();
                 ParameID.Index += (UInt16)(5 * Slot);
-                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                     // The packed identifier holds the index in bits 0-15, the data type in bits
                     // 16-23 and the device id in bits 24-31. For example, 0x03080123 gives index
                     // 0x0123 (291), type byte 0x08 and device 3.
@@ -64,22 +64,22 @@ namespace QuadaTo.Workspaces
 
                     ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[1].Clone();
                     ParameID.Index += (UInt16)(5 * Slot);
-                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                         textThermalProtectionSlot_OTH.Text = RetVal.Float.ToString("0.000");
 
                         ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[2].Clone();
                         ParameID.Index += (UInt16)(5 * Slot);
-                        if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                        if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                             textThermalProtectionSlot_OTH_RestoreHysteresis.Text = RetVal.Float.ToString("0.000");
 
                             ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[3].Clone();
                             ParameID.Index += (UInt16)(5 * Slot);
-                            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                 textThermalProtectionSlot_UTH.Text = RetVal.Float.ToString("0.000");
 
                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[4].Clone();
                                 ParameID.Index += (UInt16)(5 * Slot);
-                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                     textThermalProtectionSlot_UTH_RestoreHysteresis.Text = RetVal.Float.ToString("0.000");
 
                                     // Command 83 with sub-function 0x02 reads the current offset.
@@ -90,7 +90,7 @@ namespace QuadaTo.Workspaces
                                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = UNIT_RESTART_Startup_Timeout_s;
                                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)((Slot << 4)|0x02);
 
-                                    if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                    if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) {
                                         if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)//ok
                                         {
                                             float Ioffset = RenviLin.Aurora.AuroraUtility.Convert4ByteBigEndianInFloat(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
@@ -126,7 +126,7 @@ namespace QuadaTo.Workspaces
             // Read-modify-write: the register is read again from the device so that only this
             // slot's two bits change and the other slots' bits keep their values on the unit.
             ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_DisableRegister.Clone();
-            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                 // An unchecked box sets the disable bit and a checked box clears it, mirroring the
                 // read.
                 if (this.checkThermalProtectionSlot_OTH_Enable.Checked == false)
@@ -139,7 +139,7 @@ namespace QuadaTo.Workspaces
                 else
                     RetVal.UI32 = (RetVal.UI32 & (UInt32)(~(1 << (Slot + 16))));
 
-                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.UI32.ToString()), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.UI32.ToString()), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                     // The conversions throw on empty or non-numeric text and on values above 65535
                     // or 255. That exception aborts the handler after the disable register has
                     // already been written and with service mode still on.
@@ -156,7 +156,7 @@ namespace QuadaTo.Workspaces
                     RetVal.UI32 |= (((UInt32)devID) << 24);
                     ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[0].Clone();
                     ParameID.Index += (UInt16)(5 * Slot);
-                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.UI32.ToString()), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.UI32.ToString()), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                         // The floats are formatted with "0.000" before being turned into parameter
                         // bytes, so anything past three decimals is rounded away. Convert.ToSingle
                         // and ToString both use the current culture, so the decimal separator must
@@ -165,22 +165,22 @@ namespace QuadaTo.Workspaces
 
                         ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[1].Clone();
                         ParameID.Index += (UInt16)(5 * Slot);
-                        if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                        if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                             RetVal.Float = Convert.ToSingle(this.textThermalProtectionSlot_OTH_RestoreHysteresis.Text);
 
                             ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[2].Clone();
                             ParameID.Index += (UInt16)(5 * Slot);
-                            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                 RetVal.Float = Convert.ToSingle(this.textThermalProtectionSlot_UTH.Text);
 
                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[3].Clone();
                                 ParameID.Index += (UInt16)(5 * Slot);
-                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                     RetVal.Float = Convert.ToSingle(this.textThermalProtectionSlot_UTH_RestoreHysteresis.Text);
 
                                     ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_Slot_FIRST[4].Clone();
                                     ParameID.Index += (UInt16)(5 * Slot);
-                                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.Float.ToString("0.000")), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                         // This byte is a literal 11, where the read puts
                                         // UNIT_RESTART_Startup_Timeout_s in the same position. The
                                         // slot and the 0x02 sub-function are packed as in the
@@ -227,7 +227,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID ParameID;
             RenviLin.Aurora.Aurora_GlobalSettings.Parameter_Value_Get RetVal = null;
             ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_DisableRegister.Clone();
-            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                 // The fan disable register uses bit n for slot n, and a set bit clears the enable
                 // checkbox.
                 if ((RetVal.UI32 & (1 << Slot)) != 0)
@@ -240,7 +240,7 @@ namespace QuadaTo.Workspaces
                 // input, and 3 to 6 are floats.
                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[0].Clone();
                 ParameID.Index += (UInt16)(7 * Slot);
-                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                     UInt16 Index = (UInt16)RetVal.UI32;
                     RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM Datatype = (RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM)(byte)(RetVal.UI32 >> 16);
                     byte devID = (byte)(RetVal.UI32 >> 24);
@@ -250,7 +250,7 @@ namespace QuadaTo.Workspaces
 
                     ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[1].Clone();
                     ParameID.Index += (UInt16)(7 * Slot);
-                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                         Index = (UInt16)RetVal.UI32;
                         Datatype = (RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM)(byte)(RetVal.UI32 >> 16);
                         devID = (byte)(RetVal.UI32 >> 24);
@@ -261,7 +261,7 @@ namespace QuadaTo.Workspaces
 
                         ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[2].Clone();
                         ParameID.Index += (UInt16)(7 * Slot);
-                        if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                        if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                             Index = (UInt16)RetVal.UI32;
                             Datatype = (RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM)(byte)(RetVal.UI32 >> 16);
                             devID = (byte)(RetVal.UI32 >> 24);
@@ -271,12 +271,12 @@ namespace QuadaTo.Workspaces
 
                             ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[3].Clone();
                             ParameID.Index += (UInt16)(7 * Slot);
-                            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                            if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                 textFanSlot_Ion_Defrost.Text = RetVal.Float.ToString("0.000");
 
                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[4].Clone();
                                 ParameID.Index += (UInt16)(7 * Slot);
-                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                     textFanSlot_Ion_Cooling.Text = RetVal.Float.ToString("0.000");
 
                                     ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[5].Clone();
@@ -285,7 +285,7 @@ namespace QuadaTo.Workspaces
                                     // box is disabled and the chain still continues. This differs
                                     // from elements 0-4 and 6, where a failure stops everything
                                     // after it.
-                                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) != RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) != RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                         this.textFanSlot_IHysteresis.Enabled = false;
                                     }
                                     else {
@@ -294,7 +294,7 @@ namespace QuadaTo.Workspaces
                                     }
                                     ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[6].Clone();
                                     ParameID.Index += (UInt16)(7 * Slot);
-                                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                    if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                         textFanSlot_SFault.Text = RetVal.Float.ToString("0.000");
 
                                         RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = UNIT_RESTART_Startup_Timeout_s;
@@ -302,7 +302,7 @@ namespace QuadaTo.Workspaces
                                         // the slot in the high nibble as in the thermal read.
                                         RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)((Slot << 4) | 0x01);
 
-                                        if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                        if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) {
                                             if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)//ok
                                             {
                                                 float Ioffset = RenviLin.Aurora.AuroraUtility.Convert4ByteBigEndianInFloat(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
@@ -317,7 +317,7 @@ namespace QuadaTo.Workspaces
                                                 // its own, so one missing entry does not hide the
                                                 // others.
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.groupBox_inputmeasureforcingfanstop.Enabled = true;
                                                     Index = (UInt16)RetVal.UI32;
                                                     Datatype = (RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID.DataType_POWERCOM)(byte)(RetVal.UI32 >> 16);
@@ -333,7 +333,7 @@ namespace QuadaTo.Workspaces
 
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[1].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.textFanSlot_IMinForcingStop.Enabled = true;
                                                     textFanSlot_IMinForcingStop.Text = RetVal.Float.ToString("0.000");
                                                 }
@@ -343,7 +343,7 @@ namespace QuadaTo.Workspaces
 
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[2].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.textFanSlot_IHysteresisForcingFanStop.Enabled = true;
                                                     textFanSlot_IHysteresisForcingFanStop.Text = RetVal.Float.ToString("0.000");
                                                 }
@@ -357,7 +357,7 @@ namespace QuadaTo.Workspaces
                                                 // is sent.
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[4].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.groupBoxInputOff.Enabled = true;
 
                                                     // This request overwrites TX_DataBuffer and the RX
@@ -366,7 +366,7 @@ namespace QuadaTo.Workspaces
                                                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = UNIT_RESTART_Startup_Timeout_s;
                                                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)((Slot << 4) | 0x04);
 
-                                                    if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                    if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) {
                                                         if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)//ok
                                                         {
                                                             Ioffset = RenviLin.Aurora.AuroraUtility.Convert4ByteBigEndianInFloat(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
@@ -392,7 +392,7 @@ namespace QuadaTo.Workspaces
 
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[3].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.groupBoxFanConfiguration.Enabled = true;
                                                     // The configuration word uses bit 0 for speed-fault
                                                     // enable, bit 1 for clearing and bit 2 for
@@ -418,7 +418,7 @@ namespace QuadaTo.Workspaces
 
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[5].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.textFanSlot_Ioff_Defrost.Enabled = true;
                                                     textFanSlot_Ioff_Defrost.Text = RetVal.Float.ToString("0.000");
                                                 }
@@ -427,7 +427,7 @@ namespace QuadaTo.Workspaces
                                                 }
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[6].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.textFanSlot_Ioff_Cooling.Enabled = true;
                                                     textFanSlot_Ioff_Cooling.Text = RetVal.Float.ToString("0.000");
                                                 }
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
 
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[7].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.textFanSlot_FanOnTime.Enabled = true;
                                                     // The device value is divided by 1000 using integer
                                                     // division, so the fraction is dropped: 2500 shows
@@ -451,7 +451,7 @@ namespace QuadaTo.Workspaces
 
                                                 ParameID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[8].Clone();
                                                 ParameID.Index += (UInt16)(Slot * 16);
-                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.ErrorCode.GENERIC_OK) {
+                                                if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, ref RetVal) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
                                                     this.textFanSlot_FanFaultTripTime.Enabled = true;
                                                     // The same ÷1000 truncation applies here as for the
                                                     // fan on time.

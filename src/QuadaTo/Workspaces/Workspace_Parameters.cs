@@ -8,11 +8,11 @@ using System.ComponentModel;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using RenviLin.Micro880;
 using WSMBS;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraTestInterface;
 
 namespace QuadaTo.Workspaces
 {
@@ -22,6 +22,33 @@ namespace QuadaTo.Workspaces
         private DataRow[] UnitRows = new DataRow[1];
         public List<UserParameter_Item> PARS_LIST = new List<UserParameter_Item>();
         public Aurora_GlobalSettings.Node_ID Target_NodeId = Aurora_GlobalSettings.Node_ID.POW_Booster;
+        public byte Target_ModuleIndex = 0;
+
+        private Workspace_GridTied ParentWorkspace = null;
+        private UnitSelection UnitSelection = null;
+
+        public GS_OBJECT_Info GS_GRID_Info;
+        public GS_OBJECT_Info GS_MODEL_Info;
+        public GS_COUNTRY_Info GS_COUNTRY_Info;
+        public GS_Index INDEX;
+        public GS_Country_Table COUNTRY_TABLE;
+
+        private bool IsRefreshed_PARS_LIST = false;
+        private Parameters_GUI PARS_LIST_GUI = null;
+
+        private Data_Pointer DeratingSlot_Input = null;
+        private Data_Explicit DeratingSlot_Input_Offset = null;
+        private Data_Explicit DeratingSlot_Output_SetPoint = null;
+        private Data_Explicit DeratingSlot_Output_RunPoint = null;
+        private System.Threading.Thread DeratingSlot_Graph_RunPoint_Refresh_Thread = null;
+
+        private const int INDEX_SIZE = 1986;
+        private const int COUNTRY_TABLE_SIZE = 768;
+        private const int PARS_LIST_Items_NUM = 2048;
+        private const int PARS_LIST_Item_SIZE = 45;
+        private const int USER_PAR_Item_SIZE = 25;
+        private int UserPars_Search_LastIndex = -1;
+        public const int UNIT_RESTART_Startup_Timeout_s = 10;
 
         public Workspace_Parameters(Workspace_GridTied MyParent, AuroraData.UnitSelection MySelection, string POWERCOM_Parameters_FilePath)
         {

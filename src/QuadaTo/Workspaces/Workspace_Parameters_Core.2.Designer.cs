@@ -1,4 +1,3 @@
-using QuadaTo.Devices;
 using ClosedXML.Excel;
 using CallaVio.Controls;
 using NationalInstruments.UI.WindowsForms;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using RenviLin.Registry;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraLog;
 using System.Data;
 
 

@@ -1,6 +1,5 @@
 #region Using directives
 
-using QuadaTo.Settings;
 using Microsoft.VisualBasic.FileIO;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
@@ -58,13 +57,13 @@ namespace QuadaTo.Workspaces
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             Parameter_ID parID;
-            Parameter_Value_Get parValRead;
+            Parameter_Value_Get parValRead = null;
             // The disable register holds one bit per slot, and a set bit means the slot is
             // disabled. The register is read, changed and written back so the bits of other slots
             // keep their values.
             parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Derating_DisableRegister.Clone();
 
-            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
             {
                 // An unchecked Enable box sets the slot's bit and a checked one clears it. With
                 // slot 2, a clear register becomes 0x4 when the box is unchecked.
@@ -196,7 +195,7 @@ namespace QuadaTo.Workspaces
                                                         // final argument 3 is passed to SendAuroraMessage as
                                                         // given.
                                                         if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83,
-                                                                                        AuroraComm.TX_DataBuffer, true, 3) == (byte)AuroraComm.TXRX_Error.OK)
+                                                                                        AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                                         {
                                                             // The reply's status byte is read but not checked.
                                                             byte status = AuroraComm.RX_Buffer[0];
@@ -239,12 +238,12 @@ namespace QuadaTo.Workspaces
 
             if (e.ColumnIndex == 12)
                 if (e.Button == MouseButtons.Left)
-                    if ((PARS_LIST[e.RowIndex]._ID.ID._Owner._Group == Parameter_ID.Owner.Group.GENERIC_GLOBAL_VAR && (PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)POWERCOM_IdDataType.INT16 ||
-                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)POWERCOM_IdDataType.SINT16 ||
-                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)POWERCOM_IdDataType.FLOAT)) ||
+                    if ((PARS_LIST[e.RowIndex]._ID.ID._Owner._Group == Parameter_ID.Owner.Group.POWERCOM && (PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_POWERCOM.DATA_TYPE_UInt16 ||
+                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_POWERCOM.DATA_TYPE_Int16 ||
+                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_POWERCOM.DATA_TYPE_Float)) ||
                         (PARS_LIST[e.RowIndex]._ID.ID._Owner._Group == Parameter_ID.Owner.Group.INTERCOM && (PARS_LIST[e.RowIndex]._ID.ID.DataType == UNIT_RESTART_Startup_Timeout_s ||
-                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)INTERCOM_DataType.UNIT_RESTART_DisableDecoupling ||
-                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)INTERCOM_DataType.UNDERVOLTAGE_POWERSAVING_Param_2))
+                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_INTERCOM.DATA_TYPE_UInt16 ||
+                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_INTERCOM.DATA_TYPE_UInt8))
                        )
                     {
                         // The cell has to hold a string that parses as a UInt32; a null or
@@ -260,12 +259,12 @@ namespace QuadaTo.Workspaces
                     }
             if (e.ColumnIndex == 13)
                 if (e.Button == MouseButtons.Left)
-                    if ((PARS_LIST[e.RowIndex]._ID.ID._Owner._Group == Parameter_ID.Owner.Group.GENERIC_GLOBAL_VAR && (PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)POWERCOM_IdDataType.INT16 ||
-                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)POWERCOM_IdDataType.SINT16 ||
-                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)POWERCOM_IdDataType.FLOAT)) ||
+                    if ((PARS_LIST[e.RowIndex]._ID.ID._Owner._Group == Parameter_ID.Owner.Group.POWERCOM && (PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_POWERCOM.DATA_TYPE_UInt16 ||
+                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_POWERCOM.DATA_TYPE_Int16 ||
+                                                                                                                       PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_POWERCOM.DATA_TYPE_Float)) ||
                         (PARS_LIST[e.RowIndex]._ID.ID._Owner._Group == Parameter_ID.Owner.Group.INTERCOM && (PARS_LIST[e.RowIndex]._ID.ID.DataType == UNIT_RESTART_Startup_Timeout_s ||
-                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)INTERCOM_DataType.UNIT_RESTART_DisableDecoupling ||
-                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)INTERCOM_DataType.UNDERVOLTAGE_POWERSAVING_Param_2))
+                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_INTERCOM.DATA_TYPE_UInt16 ||
+                                                                                                             PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_INTERCOM.DATA_TYPE_UInt8))
                         )
                     {
                         uint u32 = Convert.ToUInt32((string)gridVARS.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
@@ -317,9 +316,9 @@ namespace QuadaTo.Workspaces
             Parent.Enabled = false;
 
             Parameter_ID parID;
-            Parameter_Value_Get parValRead;
+            Parameter_Value_Get parValRead = null;
             parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_DisableRegister.Clone();
-            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
             {
                 // The low 16 bits disable over-temperature per slot and the high 16 bits disable
                 // under-temperature, so slot 1 uses bits 1 and 17. A set bit shows as an unchecked
@@ -334,7 +333,7 @@ namespace QuadaTo.Workspaces
                 // identifier, and elements 1-4 are OTH, OTH hysteresis, UTH and UTH hysteresis.
                 parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_Slot_FIRST[0].Clone();
                 parID.Index += (ushort)(5 * slot);
-                if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+                if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
                 {
                     ushort index = (ushort)parValRead.UI32;
                     // Unpacks the same layout the Set handler writes: index in bits 0-15, type in
@@ -354,7 +353,7 @@ namespace QuadaTo.Workspaces
 
                     parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_Slot_FIRST[1].Clone();
                     parID.Index += (ushort)(5 * slot);
-                    if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+                    if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
                     {
                         // The tooltip shows the computed index, which helps match a field to the
                         // unit's parameter table.
@@ -362,19 +361,19 @@ namespace QuadaTo.Workspaces
                         textThermalProtectionSlot_OTH.Text = parValRead.Float.ToString("0.000");
                         parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_Slot_FIRST[2].Clone();
                         parID.Index += (ushort)(5 * slot);
-                        if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+                        if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
                         {
                             tp1.SetToolTip(label43, "Index: " + parID.Index.ToString());
                             textThermalProtectionSlot_OTH_RestoreHysteresis.Text = parValRead.Float.ToString("0.000");
                             parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_Slot_FIRST[3].Clone();
                             parID.Index += (ushort)(5 * slot);
-                            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+                            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
                             {
                                 tp1.SetToolTip(label42, "Index: " + parID.Index.ToString());
                                 textThermalProtectionSlot_UTH.Text = parValRead.Float.ToString("0.000");
                                 parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_Slot_FIRST[4].Clone();
                                 parID.Index += (ushort)(5 * slot);
-                                if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+                                if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
                                 {
                                     tp1.SetToolTip(label41, "Index: " + parID.Index.ToString());
                                     textThermalProtectionSlot_UTH_RestoreHysteresis.Text = parValRead.Float.ToString("0.000");
@@ -386,10 +385,10 @@ namespace QuadaTo.Workspaces
                                     // nibble, so slot 1 gives 0x12.
                                     AuroraComm.TX_DataBuffer[1] = (byte)(((byte)slot << 4) | 0b0010);
                                     if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83,
-                                                                                    AuroraComm.TX_DataBuffer, true, 3) == (byte)AuroraComm.TXRX_Error.OK)
+                                                                                    AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                     {
 
-                                        if (AuroraComm.RX_Buffer[0] == (byte)AuroraComm.STATUS_VAR_RX.Read_OK)
+                                        if (AuroraComm.RX_Buffer[0] == 0)
                                         {
                                             // The reply carries a status byte, then the float
                                             // big-endian starting at offset 2.
@@ -420,12 +419,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             Parameter_ID parID;
-            Parameter_Value_Get parValRead;
+            Parameter_Value_Get parValRead = null;
             parID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_ThermalProtection_DisableRegister.Clone();
 
             // Both halves of the disable register are changed together in one write, and the bits
             // of other slots keep their values.
-            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, out parValRead) == 0)
+            if (GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], parID, ref parValRead) == 0)
             {
                 if (!checkThermalProtectionSlot_OTH_Enable.Checked) parValRead.UI32 |= (uint)1 << slot;
                 else parValRead.UI32 &= ~((uint)1 << slot);
@@ -483,7 +482,7 @@ namespace QuadaTo.Workspaces
                                         AuroraComm.TX_DataBuffer[5] = fBytes[0];
 
                                         if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83,
-                                                                                        AuroraComm.TX_DataBuffer, true, 3) == (byte)AuroraComm.TXRX_Error.OK)
+                                                                                        AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                         {
                                             // The status byte is read but not acted on.
                                             byte status = AuroraComm.RX_Buffer[0];

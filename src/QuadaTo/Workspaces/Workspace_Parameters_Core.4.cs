@@ -28,7 +28,7 @@ namespace QuadaTo.Workspaces
             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_DisableRegister.Clone();
             // Each read runs only after the previous one returned SUCCESS, so after a failure the
             // later fields keep their old contents.
-            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
             {
                 // The register holds disable flags, one bit per slot; a set bit means the slot is
                 // disabled, so the checkbox shows the inverse.
@@ -48,7 +48,7 @@ namespace QuadaTo.Workspaces
                 // item k lives at the first slot's item k plus 7 * Sel; for example, IMax of slot
                 // 3 is FIRST[4].Index + 21.
                 PID.Index += (ushort)(7 * Sel);
-                if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                 {
                     ushort Index = (ushort)PVG.UI32;
                     // The 32-bit value packs an id as index in bits 0..15, data type in bits
@@ -65,7 +65,7 @@ namespace QuadaTo.Workspaces
                     //Fan Input ID
                     PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[1].Clone();
                     PID.Index += (ushort)(7 * Sel);
-                    if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                    if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                     {
                         Index = (ushort)PVG.UI32;
                         DataType = (Parameter_ID.DataType_POWERCOM)(byte)(PVG.UI32 >> 16);
@@ -80,7 +80,7 @@ namespace QuadaTo.Workspaces
                         //Fan Output ID
                         PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[2].Clone();
                         PID.Index += (ushort)(7 * Sel);
-                        if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                        if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                         {
                             Index = (ushort)PVG.UI32;
                             DataType = (Parameter_ID.DataType_POWERCOM)(byte)(PVG.UI32 >> 16);
@@ -94,7 +94,7 @@ namespace QuadaTo.Workspaces
                             //Fan IMin
                             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[3].Clone();
                             PID.Index += (ushort)(7 * Sel);
-                            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                             {
                                 toolTip.SetToolTip(label52, "Index: " + PID.Index.ToString());
                                 textFanSlot_IMin.Text = PVG.Float.ToString("0.000");
@@ -103,7 +103,7 @@ namespace QuadaTo.Workspaces
                                 //Fan IMax
                                 PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[4].Clone();
                                 PID.Index += (ushort)(7 * Sel);
-                                if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                                if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                                 {
                                     toolTip.SetToolTip(label47, "Index: " + PID.Index.ToString());
                                     textFanSlot_IMax.Text = PVG.Float.ToString("0.000");
@@ -112,7 +112,7 @@ namespace QuadaTo.Workspaces
                                     //Fan Hysteresis
                                     PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[5].Clone();
                                     PID.Index += (ushort)(7 * Sel);
-                                    if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                                    if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                                     {
                                         toolTip.SetToolTip(label46, "Index: " + PID.Index.ToString());
                                         textFanSlot_IHysteresis.Text = PVG.Float.ToString("0.000");
@@ -121,7 +121,7 @@ namespace QuadaTo.Workspaces
                                         //Fan SFault
                                         PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[6].Clone();
                                         PID.Index += (ushort)(7 * Sel);
-                                        if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                                        if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                                         {
                                             toolTip.SetToolTip(label73, "Index: " + PID.Index.ToString());
                                             textFanSlot_SFault.Text = PVG.Float.ToString("0.000");
@@ -141,7 +141,7 @@ namespace QuadaTo.Workspaces
                                             // checked separately.
                                             if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) == 0)
                                             {
-                                                if (AuroraComm.RX_Buffer[0] == (byte)Aurora_GlobalSettings.Error_Codes.SUCCESS)
+                                                if (AuroraComm.RX_Buffer[0] == (byte)Aurora_GlobalSettings.Op_Result.Ok)
                                                 {
                                                     // The reply's first byte is a status code; the
                                                     // four-byte big-endian float begins at offset 2,
@@ -178,7 +178,7 @@ namespace QuadaTo.Workspaces
             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_DisableRegister.Clone();
             // The disable register is read first and only this slot's bit is changed, so the other
             // slots' enable states are written back unchanged.
-            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
             {
                 if (!checkFanSlot_Enable.Checked)
                 {
@@ -192,7 +192,7 @@ namespace QuadaTo.Workspaces
                 }
                 // Each write runs only if the previous one returned SUCCESS, so the first failure
                 // stops the remaining items and leaves the later ones on the unit unchanged.
-                if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                 {
                     //Fan Onwer ID
                     ushort Index = Convert.ToUInt16(textFanSlot_OnwerId_Index.Text);
@@ -208,7 +208,7 @@ namespace QuadaTo.Workspaces
                     PVG.UI32 |= (uint)(DeviceID << 24);
                     PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[0].Clone();
                     PID.Index += (ushort)(7 * Sel);
-                    if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                    if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                     {
                         //Fan Input ID
                         Index = Convert.ToUInt16(textFanSlot_InputId_Index.Text);
@@ -219,7 +219,7 @@ namespace QuadaTo.Workspaces
                         PVG.UI32 |= (uint)(DeviceID << 24);
                         PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[1].Clone();
                         PID.Index += (ushort)(7 * Sel);
-                        if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                        if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                         {
                             //Fan Output ID
                             Index = Convert.ToUInt16(textFanSlot_OutputId_Index.Text);
@@ -230,31 +230,31 @@ namespace QuadaTo.Workspaces
                             PVG.UI32 |= (uint)(DeviceID << 24);
                             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[2].Clone();
                             PID.Index += (ushort)(7 * Sel);
-                            if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                            if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                             {
                                 //Fan IMin
                                 PVG.Float = Convert.ToSingle(textFanSlot_IMin.Text);
                                 PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[3].Clone();
                                 PID.Index += (ushort)(7 * Sel);
-                                if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                                if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                                 {
                                     //Fan IMax
                                     PVG.Float = Convert.ToSingle(textFanSlot_IMax.Text);
                                     PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[4].Clone();
                                     PID.Index += (ushort)(7 * Sel);
-                                    if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                                    if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                                     {
                                         //Fan Hysteresis
                                         PVG.Float= Convert.ToSingle(textFanSlot_IHysteresis.Text);
                                         PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[5].Clone();
                                         PID.Index += (ushort)(7 * Sel);
-                                        if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                                        if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                                         {
                                             //Fan SFault
                                             PVG.Float = Convert.ToSingle(textFanSlot_SFault.Text);
                                             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Fan_Slot_FIRST[6].Clone();
                                             PID.Index += (ushort)(7 * Sel);
-                                            if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                                            if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.Float.ToString("0.000")), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                                             {
                                                 //Fan Offset Current
                                                 AuroraComm.TX_DataBuffer[0] = 0x0b; //Macro Command
@@ -304,7 +304,7 @@ namespace QuadaTo.Workspaces
             Parameter_ID PID = null;
             Parameter_Value_Get PVG = null;
             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DIN_DisableRegister.Clone();
-            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
             {
                 if ((PVG.UI32 & (1 << Sel)) > 0)
                 {
@@ -320,7 +320,7 @@ namespace QuadaTo.Workspaces
                 // DIN slots use blocks of 3 indices (mode, trigger, debounce), so slot Sel's item
                 // k is FIRST[k].Index + 3 * Sel.
                 PID.Index += (ushort)(3 * Sel);
-                if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                 {
                     // Mode values of 0x10000 and above hold a custom mode as the value minus
                     // 0x10000, so 0x10005 shows custom mode 5; lower values are combo positions.
@@ -342,7 +342,7 @@ namespace QuadaTo.Workspaces
                     //DIN Debouncing Time
                     PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DIN_Slot_FIRST[2].Clone();
                     PID.Index += (ushort)(3 * Sel);
-                    if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                    if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                     {
                         toolTip.SetToolTip(label64, "Index: " + PID.Index.ToString());
                         textDINDebouncing.Text = PVG.UI32.ToString("0");
@@ -350,7 +350,7 @@ namespace QuadaTo.Workspaces
                         //DIN Trigger
                         PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DIN_Slot_FIRST[1].Clone();
                         PID.Index += (ushort)(3 * Sel);
-                        if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+                        if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
                         {
                             toolTip.SetToolTip(label65, "Index: " + PID.Index.ToString());
                             textDINTrigger.Text = PVG.UI32.ToString("0");
@@ -374,7 +374,7 @@ namespace QuadaTo.Workspaces
             Parameter_ID PID = null;
             Parameter_Value_Get PVG = null;
             PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DIN_DisableRegister.Clone();
-            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)GS_Status_Codes.SUCCESS)
+            if ((byte)GS_Get_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, ref PVG) == (byte)Op_Result.Ok)
             {
                 if (!checkDINSlot_Enable.Checked)
                 {
@@ -384,7 +384,7 @@ namespace QuadaTo.Workspaces
                 {
                     PVG.UI32 &= ~(uint)(1 << Sel);
                 }
-                if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                 {
                     //DIN Mode
                     if (checkDIN_CustomMode.Checked)
@@ -399,13 +399,13 @@ namespace QuadaTo.Workspaces
                     }
                     PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DIN_Slot_FIRST[0].Clone();
                     PID.Index += (ushort)(3 * Sel);
-                    if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                    if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                     {
                         //DIN Trigger
                         PVG.UI32 = Convert.ToUInt32(textDINTrigger.Text);
                         PID = POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DIN_Slot_FIRST[1].Clone();
                         PID.Index += (ushort)(3 * Sel);
-                        if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)GS_Status_Codes.SUCCESS)
+                        if ((byte)GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], PID, GS_GetParvalueBytes_FromStr(PID, PVG.UI32.ToString()), false, Op_Access_TargetParameter_FormOptions.None) == (byte)Op_Result.Ok)
                         {                            
                             //DIN Debouncing Time
                             PVG.UI32 = Convert.ToUInt32(textDINDebouncing.Text);

@@ -15,11 +15,10 @@ using WSMBS;
 using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using ICSharpCode.SharpZipLib.Checksums;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 
 
 
@@ -262,7 +261,7 @@ namespace QuadaTo.Workspaces
         }
 
         //--------------------------------------------------------------------------------------------------------------
-        private void Refresh_GoGoRelays_Settings(Boolean IsRequired_SlotSelection_Refresh)
+        private void Refresh_GoGoRelays_Settings(System.Boolean IsRequired_SlotSelection_Refresh)
         {
             // The parent form stays disabled while the read requests run. Every path, including
             // the goto exits, reaches Err, which enables it again.
@@ -282,7 +281,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = PAR_ID_GoGoRelays_Relay_Selection.DataType;
                 AuroraComm.TX_DataBuffer[3] = 0;
 
-                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraError.NO_ERROR)
+                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     goto Err;
@@ -316,7 +315,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = PAR_ID_GoGoRelays_Slot_Selection.DataType;
                 AuroraComm.TX_DataBuffer[3] = 0;
 
-                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraError.NO_ERROR)
+                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     goto Err;
@@ -351,7 +350,7 @@ namespace QuadaTo.Workspaces
 
             // The reads below are nested. Days, start and stop are only requested if every earlier
             // read succeeded, so a failure leaves the later fields showing their previous values.
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraError.NO_ERROR)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -378,7 +377,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = PAR_ID_GoGoRelays_Slot_DaysOfWeek.DataType;
                     AuroraComm.TX_DataBuffer[3] = 0;
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraError.NO_ERROR)
+                    if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -477,7 +476,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[2] = PAR_ID_GoGoRelays_Slot_Time_Start.DataType;
                             AuroraComm.TX_DataBuffer[3] = 0;
 
-                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraError.NO_ERROR)
+                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -515,7 +514,7 @@ namespace QuadaTo.Workspaces
                                     AuroraComm.TX_DataBuffer[2] = PAR_ID_GoGoRelays_Slot_Time_Stop.DataType;
                                     AuroraComm.TX_DataBuffer[3] = 0;
 
-                                    if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraError.NO_ERROR)
+                                    if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
@@ -577,7 +576,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[4] = 0;
                 AuroraComm.TX_DataBuffer[5] = (byte)(comboGoGoRelays_Relay_Sel.SelectedIndex);
 
-                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraError.NO_ERROR || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -614,7 +613,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[4] = 0;
                 AuroraComm.TX_DataBuffer[5] = (byte)(comboGoGoRelays_Slot_Sel.SelectedIndex);
 
-                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraError.NO_ERROR || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -648,7 +647,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = 0;
             AuroraComm.TX_DataBuffer[5] = (byte)comboGoGoRelays_Relay_Mode.SelectedIndex;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraError.NO_ERROR || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -704,7 +703,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[4] = 0;
                 AuroraComm.TX_DataBuffer[5] = DaysOfWeekByte;
 
-                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraError.NO_ERROR || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -726,7 +725,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[4] = (byte)((TimeInSeconds >> 8) & 0x00FF);
                     AuroraComm.TX_DataBuffer[5] = (byte)(TimeInSeconds & 0x00FF);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraError.NO_ERROR || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -741,7 +740,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[4] = (byte)((TimeInSeconds >> 8) & 0x00FF);
                         AuroraComm.TX_DataBuffer[5] = (byte)(TimeInSeconds & 0x00FF);
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraError.NO_ERROR || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             MessageBox.Show("Cannot access internal settings.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -813,7 +812,7 @@ namespace QuadaTo.Workspaces
         /// Returns true on the first row whose tag matches exactly. Index and data type must fit in
         /// a byte, or Convert.ToByte throws.
         /// </summary>
-        Boolean IsPresent_PAR_ID_Get_FromParsGrid(string Tag, ref INTERCOM_PAR_ID ID)
+        System.Boolean IsPresent_PAR_ID_Get_FromParsGrid(string Tag, ref INTERCOM_PAR_ID ID)
         {
             for (int i = 0; i < gridPars.Rows.Count; i++)
             {

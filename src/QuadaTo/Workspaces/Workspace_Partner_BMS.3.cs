@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo.Workspaces
 {
@@ -141,27 +141,26 @@ namespace QuadaTo.Workspaces
                             // converted. Any type not listed falls back to a float reading.
                             switch (new_id_string.ID.DataType)
                             {
-                                case DataTypes.T_FLOAT: // floating point
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float: // floating point
                                     item.SubItems.Add(new_value.Float.ToString());
                                     break;
-                                case DataTypes.T_UNSIGNED32: // unsigned long
-                                case DataTypes.T_TIME:
-                                case DataTypes.T_DATE: 
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt32: // unsigned long
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_DateTimeSecs:
                                     item.SubItems.Add(new_value.UI32.ToString());
                                     break;
-                                case DataTypes.T_UNSIGNED16: // unsigned short
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt16: // unsigned short
                                     item.SubItems.Add(new_value.UI16.ToString());  
                                     break;
-                                case DataTypes.T_UNSIGNED8: // unsigned char
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt8: // unsigned char
                                     item.SubItems.Add(new_value.UI8.ToString());  
                                     break;
-                                case DataTypes.T_SIGNED32: // long
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int32: // long
                                     item.SubItems.Add(new_value.I32.ToString());  
                                     break;
-                                case DataTypes.T_SIGNED16: // signed short
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int16: // signed short
                                     item.SubItems.Add(new_value.I16.ToString()); 
                                     break;
-                                case DataTypes.T_SIGNED8: // signed char
+                                case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int8: // signed char
                                     item.SubItems.Add(new_value.I8.ToString());  
                                     break;
                                 default:

@@ -1,11 +1,8 @@
 using System;
 using System.Drawing.Drawing2D;
-using QuadaTo.Communication;
-using QuadaTo.Utilities;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using System.Windows.Forms.DataVisualization.Charting;
-using Utilities;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 

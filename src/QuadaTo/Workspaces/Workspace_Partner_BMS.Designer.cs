@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using RenviLin.Aurora.Resources;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.Workspaces;
+using static RenviLin.Aurora.AuroraData;
 namespace QuadaTo.Workspaces
 {
     public partial class Workspace_Partner_BMS : System.Windows.Forms.UserControl
@@ -46,8 +44,8 @@ namespace QuadaTo.Workspaces
                 //### error checking for comm ###
                 if (
                     (AuroraComm.TXRX.SendAuroraMessage
-                    ((byte)UnitSelection.UnitRow["Address"], (byte)AuroraDef.AddrCode.RS_RQ__READ_STRUCT,
-                        AuroraComm.TX_DataBuffer, false, 1) != AuroraDef.CommResult.Comm_OK) ||
+                    ((byte)UnitSelection.UnitRow["Address"], 116,
+                        AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK) ||
                     (AuroraComm.RX_Buffer[0] != 0))
                 {
                     return;
@@ -217,8 +215,8 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = 27;   //Command Type
 
             if ((AuroraComm.TXRX.SendAuroraMessage
-                    ((byte)UnitSelection.UnitRow["Address"], (byte)AuroraDef.AddrCode.RS_RQ__READ_COMMBOARD_PARTNER_DATA, 
-                    AuroraComm.TX_DataBuffer, true, 1) != AuroraDef.CommResult.Comm_OK))
+                    ((byte)UnitSelection.UnitRow["Address"], 117, 
+                    AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK))
             {
                 return;
             }
@@ -284,24 +282,24 @@ namespace QuadaTo.Workspaces
                 //### error checking for comm ###
                 if (
                     (AuroraComm.TXRX.SendAuroraMessage
-                    ((byte)UnitSelection.UnitRow["Address"], (byte)AuroraDef.AddrCode.RS_RQ__READ_COMMBOARD_PARTNER_DATA,
-                        AuroraComm.TX_DataBuffer, true, 3) != AuroraDef.CommResult.Comm_OK) ||
+                    ((byte)UnitSelection.UnitRow["Address"], 117,
+                        AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) ||
                     (AuroraComm.RX_Buffer[0] != 0))
                 {
                     //..................................
                     String ExecResult = "";
 
-                    if (AuroraComm.CommResult != AuroraDef.CommResult.Comm_OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         ExecResult = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\n" +
                                      "Do you wish to continue the operation?";
                     }
-                    else if(AuroraComm.RX_Buffer[0] == (int)AuroraDef.ExceptionResponsesCode.ERR__PROTECTED_READ__VALUE_NOT_AVAILABLE__56)
+                    else if(AuroraComm.RX_Buffer[0] == 56)
                     {
                         ExecResult = "Value not available error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\n" +
                                      "Do you wish to continue the operation?";
                     }
-                    else if(AuroraComm.RX_Buffer[0] == (int)AuroraDef.ExceptionResponsesCode.ErrorCode_52)
+                    else if(AuroraComm.RX_Buffer[0] == 52)
                     {
                         ExecResult = "Undefined parameter error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\n" +
                                      "Do you wish to continue the operation?";
@@ -512,24 +510,24 @@ namespace QuadaTo.Workspaces
                         //error checking for comm
                         if (
                             (AuroraComm.TXRX.SendAuroraMessage
-                            ((byte)UnitSelection.UnitRow["Address"], (byte)AuroraDef.AddrCode.RQ_RS__WRITE_COMMBOARD_REGISTER,
-                            AuroraComm.TX_DataBuffer, true, 1) != AuroraDef.CommResult.Comm_OK) ||
+                            ((byte)UnitSelection.UnitRow["Address"], 127,
+                            AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) ||
                             (AuroraComm.RX_Buffer[0] != 0))
                         {
                             //..................................
                             String ExecResult = "";
 
-                            if (AuroraComm.CommResult != AuroraDef.CommResult.Comm_OK)
+                            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExecResult = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\n" +
                                              "Do you wish to continue the operation?";
                             }
-                            else if (AuroraComm.RX_Buffer[0] == (int)AuroraDef.ExceptionResponsesCode.ERR__PROTECTED_READ__VALUE_NOT_AVAILABLE__56)
+                            else if (AuroraComm.RX_Buffer[0] == 56)
                             {
                                 ExecResult = "Value not available error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\n" +
                                              "Do you wish to continue the operation?";
                             }
-                            else if (AuroraComm.RX_Buffer[0] == (int)AuroraDef.ExceptionResponsesCode.ErrorCode_52)
+                            else if (AuroraComm.RX_Buffer[0] == 52)
                             {
                                 ExecResult = "Undefined parameter error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\n" +
                                              "Do you wish to continue the operation?";

@@ -565,17 +565,17 @@ namespace QuadaTo.Workspaces
                 // Reads send 3 bytes (subcommand, port or pin ID, one more byte) with message 145;
                 // writes below use the same message with a different length.
                 byte txlen = 3;
-                ReturnTypes RetVal = AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, txlen);
+                AuroraComm.SerialCommStates RetVal = AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, txlen);
 
                 // Any transport failure or a non-zero status byte in RX_Buffer[0] counts as an
                 // error; the values are only decoded when both checks pass.
-                if (RetVal != ReturnTypes.MsgAccepted || AuroraComm.RX_Buffer[0] != 0)
+                if (RetVal != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string msg = "";
 
                     // Only status codes 0x38 and 0x34 get their own text here. Any other non-zero
                     // status leaves msg empty, so the Yes/No prompt is shown with no text.
-                    if (AuroraComm.CommResult == ReturnTypes.MsgAccepted)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         switch (AuroraComm.RX_Buffer[0])
                         {
@@ -715,15 +715,15 @@ namespace QuadaTo.Workspaces
                             }
 
                             byte txlen = 1;
-                            ReturnTypes RetVal = AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, txlen);
+                            AuroraComm.SerialCommStates RetVal = AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, txlen);
 
                             // Unlike reading, every unknown status gets a message here through the
                             // default case.
-                            if (RetVal != ReturnTypes.MsgAccepted || AuroraComm.RX_Buffer[0] != 0)
+                            if (RetVal != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 string msg = "";
 
-                                if (AuroraComm.CommResult == ReturnTypes.MsgAccepted)
+                                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     switch (AuroraComm.RX_Buffer[0])
                                     {

@@ -7,8 +7,7 @@ using System.Globalization;
 using System.Threading;
 using RenviLin.Aurora;
 using QuadaTo;
-using QuadaTo.BootLoaders;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 using NationalInstruments.UI.WindowsForms;
 
 namespace QuadaTo.Workspaces
@@ -296,7 +295,7 @@ namespace QuadaTo.Workspaces
                     groupARC_FAULT_Settings.Visible = false;
                     break;                        
 
-                case AccessLevel.AccessLevel_Type.QA:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     tabMain.TabPages.Remove(tabPars);
                     tabMain.TabPages.Remove(tabDebug);
                     groupSPD_Settings.Visible = true;
@@ -320,7 +319,7 @@ namespace QuadaTo.Workspaces
 
                 // Customer service loses States, ANA settings, Parameters and Debug, so state
                 // polling never runs at this level.
-                case AccessLevel.AccessLevel_Type.CUSTOMER_SERVICE:
+                case AccessLevel.AccessLevel_Type.LITE:
                     tabMain.TabPages.Remove(tabStates);
                     tabMain.TabPages.Remove(tabANA_Settings);
                     tabMain.TabPages.Remove(tabPars);

@@ -63,7 +63,7 @@ namespace QuadaTo.Workspaces
 			// A non-zero send result or a non-zero status byte counts as failure. All inputs are
 			// then treated as not fitted, so their LEDs and labels are hidden below.
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-												  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+												  117, 
 												  AuroraComm.TX_DataBuffer, 
 												  true, 1) != 0 
 				||
@@ -147,7 +147,7 @@ namespace QuadaTo.Workspaces
 			// their current state.
 			switch( AccessLevel.UnitWorkspace_AccessLevel )
 			{
-				case AccessLevel.AccessLevelNames.Developer:
+				case AccessLevel.AccessLevel_Type.FACTORY:
 					if( (switchSPD_DC_1_Used.Value == false)
 						&&
 						(switchSPD_DC_2_Used.Value == false)
@@ -169,7 +169,7 @@ namespace QuadaTo.Workspaces
 
 			switch( AccessLevel.UnitWorkspace_AccessLevel )
 			{
-				case AccessLevel.AccessLevelNames.Developer:
+				case AccessLevel.AccessLevel_Type.FACTORY:
 					if( (switchARC_FAULT_DC_1_Used.Value == false)
 						&&
 						(switchARC_FAULT_DC_2_Used.Value == false) )
@@ -218,7 +218,7 @@ namespace QuadaTo.Workspaces
 				AuroraComm.TX_DataBuffer[0] = 0x02;
 				AuroraComm.TX_DataBuffer[1] = (byte) i;
 				if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-													  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+													  117, 
 													  AuroraComm.TX_DataBuffer, 
 													  true, 1) != 0 
 					||
@@ -441,7 +441,7 @@ namespace QuadaTo.Workspaces
 				AuroraComm.TX_DataBuffer[0] = 0x02;
 				AuroraComm.TX_DataBuffer[1] = (byte) i;
 				if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-													  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+													  117, 
 													  AuroraComm.TX_DataBuffer, 
 													  true, 1) != 0 
 					||
@@ -535,7 +535,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 0x02;
 			AuroraComm.TX_DataBuffer[1] = 23;
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-												  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+												  117, 
 												  AuroraComm.TX_DataBuffer, 
 												  true, 1) != 0 
 				||
@@ -553,7 +553,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 0x02;
 			AuroraComm.TX_DataBuffer[1] = 24;
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-												  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+												  117, 
 												  AuroraComm.TX_DataBuffer, 
 												  true, 1) != 0 
 				||
@@ -571,7 +571,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 0x02;
 			AuroraComm.TX_DataBuffer[1] = 25;
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-												  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+												  117, 
 												  AuroraComm.TX_DataBuffer, 
 												  true, 1) != 0 
 				||
@@ -589,7 +589,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 0x02;
 			AuroraComm.TX_DataBuffer[1] = 26;
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-												  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+												  117, 
 												  AuroraComm.TX_DataBuffer, 
 												  true, 1) != 0 
 				||
@@ -643,7 +643,7 @@ namespace QuadaTo.Workspaces
 				AuroraComm.TX_DataBuffer[0] = 0x02;
 				AuroraComm.TX_DataBuffer[1] = (byte) i;
 				if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-													  (byte) AuroraMsgTX_Commands.CmdGroup3_Read, 
+													  117, 
 													  AuroraComm.TX_DataBuffer, 
 													  true, 3) != 0 
 					||
@@ -657,7 +657,7 @@ namespace QuadaTo.Workspaces
 					// A failed serial exchange is reported as an RS485 error. A reply whose status
 					// byte is 0x38 is reported as a CAN intercom error. Any other non-zero status
 					// ends the read with no message.
-					if( AuroraComm.CommResult != AuroraComm.ComResult_enum.Return_OK )
+					if( AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK )
 					{
 						MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					} else {
@@ -812,7 +812,7 @@ namespace QuadaTo.Workspaces
 						}
 
 						if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-															  (byte) AuroraMsgTX_Commands.CmdGroup3_Write, 
+															  127, 
 															  AuroraComm.TX_DataBuffer, 
 															  true, 1) != 0
 							||
@@ -827,7 +827,7 @@ namespace QuadaTo.Workspaces
 
 							AuroraLog.WaitForm.Hide();
 
-							if( AuroraComm.CommResult != AuroraComm.ComResult_enum.Return_OK )
+							if( AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK )
 							{
 								MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}

@@ -52,14 +52,14 @@ namespace QuadaTo.Workspaces
             }
 
             // Success needs both NO_ERROR and a reply whose first byte is 0x00.
-            if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.ErrorCode.NO_ERROR) || (AuroraComm.RX_Buffer[0] != 0x00))
+            if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 WaitForm.Hide();
 
                 // Only a bus error or a 0x38 reply shows a message. Any other nonzero reply closes
                 // silently.
-                if (AuroraComm.CommResult != AuroraComm.ErrorCode.NO_ERROR)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -86,7 +86,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = 0x01;
             else
                 AuroraComm.TX_DataBuffer[1] = 0;
-            if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.ErrorCode.NO_ERROR) || (AuroraComm.RX_Buffer[0] != 0x00))
+            if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -103,7 +103,7 @@ namespace QuadaTo.Workspaces
             // Only byte 0 is written. Later bytes keep whatever an earlier command left in the
             // shared buffer.
             AuroraComm.TX_DataBuffer[0] = 0xd1;
-            if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.ErrorCode.NO_ERROR) || (AuroraComm.RX_Buffer[0] != 0x00))
+            if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -128,7 +128,7 @@ namespace QuadaTo.Workspaces
                         if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                 50,
                                                                 AuroraComm.TX_DataBuffer,
-                                                                true, 1) == AuroraComm.ErrorCode.NO_ERROR) && (AuroraComm.RX_Buffer[0] == 0x00))
+                                                                true, 1) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0x00))
                         {
                             // The handler ignores sender and args, so nulls are fine. It also
                             // re-enables the parent form before this method returns.

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Threading;
 using RenviLin.Aurora;
 using WSMBS;
-using RenviLin.Mac;
-using RenviLin.Utility;
 using NationalInstruments.UI;
 using System.Diagnostics;
 

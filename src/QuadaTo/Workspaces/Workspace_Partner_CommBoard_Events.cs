@@ -55,9 +55,9 @@ namespace QuadaTo.Workspaces
             // A call counts as failed on a transport error or on any non-zero status in
             // RX_Buffer[0]. Only 0x38 gets its own message; other non-zero statuses return without
             // one.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -121,10 +121,10 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = (byte)(CommBoard_DIN_Mask >> 16);
             AuroraComm.TX_DataBuffer[2] = (byte)(CommBoard_DIN_Mask >> 24);
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -142,7 +142,7 @@ namespace QuadaTo.Workspaces
 
             // Only Factory access updates the state groups. For other levels the method ends here,
             // after a successful write.
-            if (this.AccessLevel.UnitWorkspace_AccessLevel != TDebugUI.AccessLevel.Factory) return;
+            if (AccessLevel.UnitWorkspace_AccessLevel != AccessLevel.AccessLevel_Type.FACTORY) return;
 
             // A group is hidden only when every switch belonging to it is off.
             if (this.switchSPD_DC_1_Used.Value == false && this.switchSPD_DC_2_Used.Value == false && this.switchSPD_AC_Used.Value == false) this.groupSPD_States.Visible = false;
@@ -227,12 +227,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = tmpbytes[1];
             AuroraComm.TX_DataBuffer[5] = tmpbytes[0];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Every failure path leaves service mode before returning.
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -257,11 +257,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = tmpbytes[1];
             AuroraComm.TX_DataBuffer[5] = tmpbytes[0];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -287,11 +287,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = (byte)chr[2];
             AuroraComm.TX_DataBuffer[5] = (byte)chr[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -340,11 +340,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = tmpbytes[1];
             AuroraComm.TX_DataBuffer[5] = tmpbytes[0];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -367,11 +367,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = tmpbytes[1];
             AuroraComm.TX_DataBuffer[5] = tmpbytes[0];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -394,11 +394,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = (byte)chr[2];
             AuroraComm.TX_DataBuffer[5] = (byte)chr[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -485,11 +485,11 @@ namespace QuadaTo.Workspaces
                 value = "----";
             }
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -547,11 +547,11 @@ namespace QuadaTo.Workspaces
                 value = "----";
             }
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -606,11 +606,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[5] = (byte)'-';
             }
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != ProtocolResult.NoError) || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-                if (AuroraComm.CommResult != ProtocolResult.NoError)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }

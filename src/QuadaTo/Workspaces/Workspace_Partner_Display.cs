@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using QuadaTo.Properties;
 using CallaVio.Controls;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 
 #endregion
 
@@ -123,7 +123,7 @@ namespace QuadaTo.Workspaces
             {
                 #region BASIC
 
-                case AccessLevel.AccessLevel_Type.BASIC:
+                case AccessLevel.AccessLevel_Type.LITE:
                     ///NO HIDE OPERATION ARE NEEDED
                     break;
 
@@ -131,7 +131,7 @@ namespace QuadaTo.Workspaces
 
                 #region ADVANCED
 
-                case AccessLevel.AccessLevel_Type.ADVANCED:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     ///NO HIDE OPERATION ARE NEEDED
                     break;
 
@@ -147,7 +147,7 @@ namespace QuadaTo.Workspaces
 
                 #region SERVICE
 
-                case AccessLevel.AccessLevel_Type.SERVICE:
+                default:
                     ///NO HIDE OPERATION ARE NEEDED
                     break;
 

@@ -5,19 +5,12 @@ using System.Timers;
 using System.Threading;
 
 using RenviLin;
-using RenviLin.WSMBS;
 using WSMBS;
 using NationalInstruments;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.ActiveMonitoring;
-using RenviLin.Aurora.Udp;
-using RenviLin.Aurora.PacketTransmission;
-using QuadaTo.devlog;
-using RenviLin.Aurora.GridTied;
-using QuadaTo.Misc;
+using static RenviLin.Aurora.AuroraData;
 
 namespace QuadaTo.Workspaces
 {
@@ -380,11 +373,11 @@ namespace QuadaTo.Workspaces
 
 			switch (AccessLevel.UnitWorkspace_AccessLevel)
 			{
-                case AccessLevel.AccessLevel_Type.BASIC:
+                case AccessLevel.AccessLevel_Type.LITE:
 					break;
 				case AccessLevel.AccessLevel_Type.INSTALLER:
 					break;
-                case AccessLevel.AccessLevel_Type.SERVICE:
+                default:
 					break;
                 case AccessLevel.AccessLevel_Type.FACTORY:
 					break;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using QuadaTo;
 using QuadaTo.Workspaces;
-using QuadaTo.ReportFactory;
 
 namespace QuadaTo.Workspaces
 {
@@ -176,10 +175,7 @@ namespace QuadaTo.Workspaces
             // tabs.
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.AccessLevel_Type.READ_ONLY:
-                    tabMain.TabPages.Remove(tabPars);
-                    break;
-                case AccessLevel.AccessLevel_Type.USER:
+                case AccessLevel.AccessLevel_Type.LITE:
                     tabMain.TabPages.Remove(tabPars);
                     // A USER keeps the global and string settings tabs only while the parameters
                     // area is unblocked. The tabPars tab is hidden from a USER either way.
@@ -300,7 +296,7 @@ namespace QuadaTo.Workspaces
             // gridPars row of the same name. Command 117 is sent to the address of the selected
             // unit.
             AuroraComm.TX_DataBuffer[0] = 0x03; AuroraComm.TX_DataBuffer[1] =(byte)74; //Current check THR (ch. 1)
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraLib.CmdOutcome.MsgOk)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 // A first reply byte of 0x00 means success. The value is a 4-byte big-endian float
                 // starting at offset 2. Both a transport failure and a non-zero status show "???".
@@ -315,18 +311,18 @@ namespace QuadaTo.Workspaces
             // The same request is repeated with only the index changed, so the TX buffer must be
             // refilled before each send.
             AuroraComm.TX_DataBuffer[0] = 0x03; AuroraComm.TX_DataBuffer[1] = (byte)75; //Current check THR (ch. 2)
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraLib.CmdOutcome.MsgOk)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
             { if (AuroraComm.RX_Buffer[0] == 0x00) { AnswerValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);textCurrentCheckTHR_CH2_Read.Text = AnswerValue.ToString("0.000"); } else { textCurrentCheckTHR_CH2_Read.Text = "???"; } } else { textCurrentCheckTHR_CH2_Read.Text = "???"; }
             AuroraComm.TX_DataBuffer[0] = 0x03; AuroraComm.TX_DataBuffer[1] = (byte)77; //Overcurrent THR (ch.1)
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraLib.CmdOutcome.MsgOk)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
             { if (AuroraComm.RX_Buffer[0] == 0x00) { AnswerValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2); textOC_THR_CH1_Read.Text = AnswerValue.ToString("0.000"); } else { textOC_THR_CH1_Read.Text = "???"; } } else { textOC_THR_CH1_Read.Text = "???"; }
             AuroraComm.TX_DataBuffer[0] = 0x03; AuroraComm.TX_DataBuffer[1] = (byte)78; //Overcurrent THR (ch.2)
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraLib.CmdOutcome.MsgOk)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
             { if (AuroraComm.RX_Buffer[0] == 0x00) { AnswerValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2); textOC_THR_CH2_Read.Text = AnswerValue.ToString("0.000"); } else { textOC_THR_CH2_Read.Text = "???"; } } else { textOC_THR_CH2_Read.Text = "???"; }
 
             // The trip time is shown with no decimals, so a reply of 12.6 is displayed as "13".
             AuroraComm.TX_DataBuffer[0] = 0x03; AuroraComm.TX_DataBuffer[1] = (byte)81; // Current check trip time
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraLib.CmdOutcome.MsgOk)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00) { AnswerValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2); textCurrentCheckTripTime_Read.Text = AnswerValue.ToString("0"); } else { textCurrentCheckTripTime_Read.Text = "???"; }
             }

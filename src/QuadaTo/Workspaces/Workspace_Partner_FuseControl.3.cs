@@ -51,18 +51,18 @@ namespace QuadaTo.Workspaces
                 Thread.Sleep(50);
 
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
+                AuroraComm.TX_DataBuffer[0] = 0x03;
                 // The address is the string 1A register plus the loop index, so strings 1A to 1E
                 // and 2A to 2E must sit at ten consecutive addresses. The cast to byte keeps only
                 // the low 8 bits of the sum.
-                AuroraComm.TX_DataBuffer[1] = (byte)(AuroraDefines.MEASURE_ADDRESS_STATE_SWITCH_DC_STRING_1A + Conta);
+                AuroraComm.TX_DataBuffer[1] = (byte)(0x40 + Conta);
                 // A string whose request gets no ACK, or whose reply does not start with the OK
                 // code, is skipped. Its controls keep whatever state and visibility they had from
                 // an earlier refresh.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando complesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Two facts come out of one reading. The switch is on for any value other
                         // than zero. The controls are shown unless the value is negative. For
@@ -258,15 +258,15 @@ namespace QuadaTo.Workspaces
                 Thread.Sleep(50);
 
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
+                AuroraComm.TX_DataBuffer[0] = 0x03;
                 // Each string uses its own address at 64 plus the index, so this set of ten must
                 // also be consecutive. A value other than zero turns the sensor switch on and
                 // shows that string's tolerance box, label and set button. Zero hides all three.
                 AuroraComm.TX_DataBuffer[1] = (byte)(64 + Conta);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando comlesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Here a negative reading counts as on, because only zero hides the
                         // controls. This differs from the switch area above.
@@ -367,14 +367,14 @@ namespace QuadaTo.Workspaces
                 Thread.Sleep(50);
 
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
+                AuroraComm.TX_DataBuffer[0] = 0x03;
                 // The weight boxes show the raw float with three decimals whatever its sign. For
                 // example, 1.23456 is shown as "1.235", with the separator of the current culture.
-                AuroraComm.TX_DataBuffer[1] = (byte)(AuroraDefines.MEASURE_ADDRESS_STATE_SWITCH_DC_STRING_1A + Conta);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                AuroraComm.TX_DataBuffer[1] = (byte)(0x40 + Conta);
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando comlesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         MeasuredValue_Float = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 
@@ -431,15 +431,15 @@ namespace QuadaTo.Workspaces
                 Thread.Sleep(50);
 
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
+                AuroraComm.TX_DataBuffer[0] = 0x03;
                 // Tolerances are read from 54 plus the index. The text is written even when the
                 // tolerance box was hidden in the sensor area, so a hidden box still holds the
                 // latest value.
                 AuroraComm.TX_DataBuffer[1] = (byte)(54 + Conta);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando comlesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         MeasuredValue_Float = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 
@@ -522,12 +522,12 @@ namespace QuadaTo.Workspaces
                 Thread.Sleep(50);
 
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
-                AuroraComm.TX_DataBuffer[1] = (byte)(AuroraDefines.MEASURE_ADDRESS_STATE_SWITCH_DC_STRING_1A + Conta);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                AuroraComm.TX_DataBuffer[0] = 0x03;
+                AuroraComm.TX_DataBuffer[1] = (byte)(0x40 + Conta);
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando comlesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Visible is the default for each string that answers. A string that does
                         // not answer leaves its rows as they were.
@@ -656,12 +656,12 @@ namespace QuadaTo.Workspaces
                 Thread.Sleep(50);
 
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
-                AuroraComm.TX_DataBuffer[1] = (byte)(AuroraDefines.MEASURE_ADDRESS_STATE_SWITCH_DC_STRING_1A + Conta);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                AuroraComm.TX_DataBuffer[0] = 0x03;
+                AuroraComm.TX_DataBuffer[1] = (byte)(0x40 + Conta);
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando comlesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Enabled on the LED means the switch is on, so zero gives a disabled LED.
                         // Visible means the unit gave a value that is not negative. For example, 0
@@ -781,14 +781,14 @@ namespace QuadaTo.Workspaces
             for (int Conta = 0; Conta < 10; Conta++)    // 15
             {
                 // comando continuo
-                AuroraComm.TX_DataBuffer[0] = AuroraDefines.TRANSLATOR_CHANNEL_A;
+                AuroraComm.TX_DataBuffer[0] = 0x03;
                 // This loop has no 50 ms pause, unlike the others, so requests here go out one
                 // right after another.
                 AuroraComm.TX_DataBuffer[1] = (byte)(64 + Conta);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraDefines.REQ_MSG_READ_FORMATTED_REAL_DATA, AuroraComm.TX_DataBuffer, true, 1) == RenviLin.Aurora.Instruments.InstrumentCommunication.ReturnValues.RX_ACK)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // comando comlesso conpleto
-                    if (AuroraComm.RX_Buffer[0] == AuroraDefines.INV_TRANSCODIFIED_STATE_CMD_OK)
+                    if (AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Enabled follows the sensor setting: any value other than zero enables
                         // it. Visibility follows the string LED of the same index, so a string

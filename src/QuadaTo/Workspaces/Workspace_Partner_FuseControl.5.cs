@@ -505,10 +505,8 @@ namespace QuadaTo.Workspaces
 
                     switch (AccessLevel.UnitWorkspace_AccessLevel)
                     {
-                        case AccessLevel.Installer:
-                        case AccessLevel.OEM:
-                        case AccessLevel.Service:
-                        case AccessLevel.Trainer:
+                        case AccessLevel.AccessLevel_Type.LITE:
+                        case AccessLevel.AccessLevel_Type.INSTALLER:
                             {
                                 if (TempFloat < 0.0)
                                 {
@@ -545,10 +543,8 @@ namespace QuadaTo.Workspaces
 
                 switch (AccessLevel.UnitWorkspace_AccessLevel)
                 {
-                    case AccessLevel.Installer:
-                    case AccessLevel.OEM:
-                    case AccessLevel.Service:
-                    case AccessLevel.Trainer:
+                    case AccessLevel.AccessLevel_Type.LITE:
+                    case AccessLevel.AccessLevel_Type.INSTALLER:
                         {
                             if (TempFloat < 0.0)
                             {

@@ -1,9 +1,8 @@
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Windows.Forms;
 using System.Threading;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
@@ -16,7 +15,6 @@ namespace QuadaTo.Workspaces
     {
         private UnitSelection UnitSelection;
         public ActiveBar MonitoringBar;
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.RichTextBox rtextIDdata;
         private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.TabPage tabID;

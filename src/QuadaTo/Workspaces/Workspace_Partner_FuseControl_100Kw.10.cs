@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using RenviLin.Aurora;
-using Workspace_GridTied;
+using static QuadaTo.Workspaces.Workspace_GridTied;
 
 namespace QuadaTo.Workspaces
 {

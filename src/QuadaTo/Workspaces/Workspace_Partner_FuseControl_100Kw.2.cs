@@ -1,6 +1,4 @@
 using QuadaTo.Properties;
-using QuadaTo.ui;
-using QuadaTo.vars;
 using ClosedXML.Excel;
 using System.ComponentModel;
 using System.Diagnostics.Contracts;

@@ -138,7 +138,7 @@ namespace QuadaTo.Workspaces
                     }
 
                     break;
-                case AccessLevel.AccessLevel_Type.SERVICE:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     tabMain.TabPages.Remove(tabPars);
                     break;
             }
@@ -281,7 +281,7 @@ namespace QuadaTo.Workspaces
             // Each request goes to the unit address with command 0x75; element 0 keeps the partner
             // StructID, element 1 picks the quantity, and elements 2 and 3 are extra selector
             // bytes, zero unless a quantity needs one.
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.RetCodes.DONE)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -294,7 +294,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(0x98);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(0);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(0);
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.RetCodes.DONE)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -308,7 +308,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(0xC3);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(0x0B);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(0);
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.RetCodes.DONE)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -322,7 +322,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(0x94);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(0);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(0);
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.RetCodes.DONE)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -333,7 +333,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(0x9C);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(0);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(0);
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.RetCodes.DONE)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                 {

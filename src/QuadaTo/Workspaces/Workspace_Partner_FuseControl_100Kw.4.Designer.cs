@@ -46,7 +46,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer_temp1[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -62,7 +62,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer_vreff[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -78,7 +78,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer_temp2[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -93,7 +93,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer_temp3[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -109,7 +109,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer_itot_4[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -125,7 +125,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { itot_temp5[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -141,7 +141,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { vtot_temp6[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -157,7 +157,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { vtot_temp7[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -172,7 +172,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { vtot_temp8[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -188,7 +188,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer_Active_Slot[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -204,7 +204,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { alpha_temp6[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));
@@ -220,7 +220,7 @@ namespace QuadaTo.Workspaces {
                     AuroraComm.TX_DataBuffer[3] = (byte)(register_address);
                     AuroraComm.TX_DataBuffer[2] = (byte)(register_address >> 8);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != Errors.TX_OK) { return; }
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)(UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, alternate_receive_address, 1) != AuroraComm.SerialCommStates.COMM_OK) { return; }
                     if (AuroraComm.RX_Buffer[0] != 0) { return; }
                     for (int i = 0; i < 4; i++) { ReceiveBuffer[(j * 4) + i] = AuroraComm.RX_Buffer[2 + i]; }
                     register_address = (Convert.ToUInt16(register_address + 4));

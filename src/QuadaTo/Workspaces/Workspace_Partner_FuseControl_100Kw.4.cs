@@ -3,7 +3,6 @@ using System.Data.Odbc;
 using System.Threading;
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Monitoring;
 using NationalInstruments.UI;
 using System.Data.OleDb;
 using System.Drawing.Printing;
@@ -11,8 +10,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Drawing.Imaging;
 using NationalInstruments.UI.WindowsForms;
 using System.Diagnostics;
-using QuadaTo.Utility_Functions;
-using QuadaTo.Utilities;
 namespace QuadaTo.Workspaces
 {
 public partial class Workspace_Partner_FuseControl_100Kw : UserControl

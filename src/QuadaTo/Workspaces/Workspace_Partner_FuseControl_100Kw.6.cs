@@ -402,10 +402,8 @@ namespace QuadaTo.Workspaces
             float fVal = Convert.ToSingle(tb.Text);
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-              case AccessLevel.Superuser:
-              case AccessLevel.Admin:
-              case AccessLevel.Installer:
-              case AccessLevel.Service:
+              case AccessLevel.AccessLevel_Type.LITE:
+              case AccessLevel.AccessLevel_Type.INSTALLER:
                 // Only negatives are caught, so 0 passes unchanged.
                 if (fVal < 0)fVal = 1;
               break;
@@ -426,10 +424,8 @@ namespace QuadaTo.Workspaces
           float fVal = Convert.ToSingle(tb.Text);
           switch (AccessLevel.UnitWorkspace_AccessLevel)
           {
-            case AccessLevel.Superuser:
-            case AccessLevel.Admin:
-            case AccessLevel.Installer:
-            case AccessLevel.Service:
+            case AccessLevel.AccessLevel_Type.LITE:
+            case AccessLevel.AccessLevel_Type.INSTALLER:
               if (fVal < 0) fVal = 1;
               break;
           }
@@ -453,10 +449,8 @@ namespace QuadaTo.Workspaces
             float fVal = Convert.ToSingle(tb.Text);
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-              case AccessLevel.Superuser:
-              case AccessLevel.Admin:
-              case AccessLevel.Installer:
-              case AccessLevel.Service:
+              case AccessLevel.AccessLevel_Type.LITE:
+              case AccessLevel.AccessLevel_Type.INSTALLER:
                 if (fVal < 0) fVal = 1;
                 break;
             }
@@ -476,10 +470,8 @@ namespace QuadaTo.Workspaces
           float fVal = Convert.ToSingle(tb.Text);
           switch (AccessLevel.UnitWorkspace_AccessLevel)
           {
-            case AccessLevel.Superuser:
-            case AccessLevel.Admin:
-            case AccessLevel.Installer:
-            case AccessLevel.Service:
+            case AccessLevel.AccessLevel_Type.LITE:
+            case AccessLevel.AccessLevel_Type.INSTALLER:
               if (fVal < 0) fVal = 1;
               break;
           }

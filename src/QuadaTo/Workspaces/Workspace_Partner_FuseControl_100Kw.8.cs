@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.IO;
-using QuadaTo.Scripting;
 using System.Windows.Forms;
 using System.Threading;
 using System.Resources;
 using RenviLin.Aurora;
-using QuadaTo.Communications;
-using QuadaTo.DataStructures;
-using QuadaTo.Workspaces.Workspace_GridTied;
+using static QuadaTo.Workspaces.Workspace_GridTied;
 using ClosedXML.Excel;
 
 namespace QuadaTo.Workspaces
@@ -111,7 +108,7 @@ namespace QuadaTo.Workspaces
 
             switch ((byte)datatype)
             {
-                case (byte)DataTags.DATA_TYPE_floating:
+                case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float:
                     // New rows start with a zero value whose format matches their type: three
                     // decimals for floating values, a plain integer otherwise.
                     gridPars.Rows[gridPars.Rows.Count - 1].Cells[1].Value = "0.000";
@@ -204,7 +201,7 @@ namespace QuadaTo.Workspaces
            
             switch (DataType)
             {
-                case (byte)DataTags.DATA_TYPE_floating:
+                case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float:
                     gridMeasures.Rows[gridMeasures.Rows.Count - 1].Cells[1].Value = "0.000";
                     break;
 
@@ -328,14 +325,14 @@ namespace QuadaTo.Workspaces
             // The write counts as failed if the transfer fails or if the first reply byte is
             // non-zero. In either case service mode is switched off again before returning, so the
             // unit is never left in service mode.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)MsgCodes.SetValue, AuroraComm.TX_DataBuffer, true, 1) != ResultCodes.PXMBFE_STAT_SUCCESS) || (AuroraComm.RX_Buffer[0] != (byte)0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != (byte)0))
             {
                 AuroraComm.SetValues.UnitServiceMode((byte)(UnitSelection.UnitRow["Address"]), (string)(UnitSelection.UnitRow["SN"]), false);
-                if (AuroraComm.CommResult != ResultCodes.PXMBFE_STAT_SUCCESS)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     System.Windows.Forms.MessageBox.Show("RS485 comm. error.", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
-                else if ((Resources)AuroraComm.RX_Buffer[0] == Resources.AURORA_RESPONSE_INTERCOMMUNICATION_UART_MSG_TO_RX_INVALID)
+                else if (AuroraComm.RX_Buffer[0] == 0x38)
                 {
                     System.Windows.Forms.MessageBox.Show("CAN intercom comm. error.", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
@@ -382,7 +379,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 // LIMIT TO MASTER
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)MsgCodes.GetStatus, AuroraComm.TX_DataBuffer, true, 1) != ResultCodes.PXMBFE_STAT_SUCCESS) || (AuroraComm.RX_Buffer[0] != (byte)Resources.AURORA_RESPONSE_OK))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     // A failed read marks only this row and moves on to the next, so one error
                     // does not stop the whole calibration refresh.
@@ -395,35 +392,35 @@ namespace QuadaTo.Workspaces
                 // whose offset matches no type code leaves its cell unchanged.
                 switch (AuroraComm.TX_DataBuffer[3])
                 {
-                    case ((byte)DataTags.DATA_TYPE_floating):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Float):
                         float String_Current1_Measures = (float)AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = String_Current1_Measures.ToString("0.000");
                         break;
-                    case ((byte)DataTags.DATA_TYPE_uint32_t):
-                    case ((byte)DataTags.DATA_TYPE_uint32_t_PercentValue):
-                    case ((byte)DataTags.DATA_TYPE_uint16_t_BinaryValue):
-                    case ((byte)DataTags.DATA_TYPE_uint32_t_ADCRawValue):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_UInt32):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_DateTimeSecs):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_IP_Addr):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_TextStr):
                         uint reading_u32 = (uint)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_u32.ToString("0");
                         break;
-                    case ((byte)DataTags.DATA_TYPE_int16_t):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_UInt16):
                         UInt16 reading_u16 = (UInt16)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_u16.ToString("0");
                         break;
-                    case ((byte)DataTags.DATA_TYPE_uint8_t_Hex):
-                    case ((byte)DataTags.DATA_TYPE_uint8_t_ADCRawValue):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_UInt8):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Bool):
                         byte reading_u8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_u8.ToString("0");
                         break;
-                    case ((byte)DataTags.DATA_TYPE_sint32_t):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Int32):
                         int reading_s32 = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_s32.ToString("0");
                         break;
-                    case ((byte)DataTags.DATA_TYPE_sint16_t):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Int16):
                         Int16 reading_s16 = (Int16)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_s16.ToString("0");
                         break;
-                    case ((byte)DataTags.DATA_TYPE_sint8_t):
+                    case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Int8):
                         byte reading_s8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_s8.ToString("0");
                         break;

@@ -120,7 +120,7 @@ namespace QuadaTo.Workspaces
                 string errstr = "";
                 // A transport failure is checked before the status byte, because RX_Buffer may not
                 // hold a reply when the transmission itself failed.
-                if (AuroraComm.CommResult != AuroraCard.ResultType.TRANSMISSION_OK)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     errstr = "Communication error when writing par. (" + (string)dataGridView_calibrationFuse.Rows[par_index].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                 else if (AuroraComm.RX_Buffer[0] == 0x38)
                     errstr = "Value not available error when writing par. (" + (string)dataGridView_calibrationFuse.Rows[par_index].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
@@ -210,7 +210,7 @@ namespace QuadaTo.Workspaces
                 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
             {
                 string errstr = "";
-                if (AuroraComm.CommResult != AuroraCard.ResultType.TRANSMISSION_OK)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     errstr = "Communication error when writing par. (" + (string)dataGridView_calibrationFuse.Rows[par_index].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                 else if (AuroraComm.RX_Buffer[0] == 0x38)
                     errstr = "Value not available error when writing par. (" + (string)dataGridView_calibrationFuse.Rows[par_index].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
@@ -275,7 +275,7 @@ namespace QuadaTo.Workspaces
                     3) != 0 || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string errstr = "";
-                    if (AuroraComm.CommResult != AuroraCard.ResultType.TRANSMISSION_OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         errstr = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     else if (AuroraComm.RX_Buffer[0] == 0x38)
                         errstr = "Value not available error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
@@ -339,7 +339,7 @@ namespace QuadaTo.Workspaces
                     3) != 0 || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string errstr = "";
-                    if (AuroraComm.CommResult != AuroraCard.ResultType.TRANSMISSION_OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         errstr = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     else if (AuroraComm.RX_Buffer[0] == 0x38)
                         errstr = "Value not available error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";

@@ -1,19 +1,12 @@
 using CallaVio.Controls;
 using Microsoft.VisualBasic;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraDevices;
-using RenviLin.Aurora.AuroraTool.Controls;
-using RenviLin.Aurora.AuroraTool.DockContents;
-using RenviLin.Aurora.AuroraTool.Language;
-using RenviLin.UnderFW.Commands;
+using static RenviLin.Aurora.AuroraData;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using Utilities;
-using WeifenLuo.WinFormsUI;
-using Workspace_GridTied;
+using static QuadaTo.Workspaces.Workspace_GridTied;
 
 namespace QuadaTo.Workspaces
 {

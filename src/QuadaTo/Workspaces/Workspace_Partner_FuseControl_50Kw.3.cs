@@ -7,10 +7,10 @@ using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraData.AuroraInverterData.Partner_Devices;
-using RenviLin.Aurora.AuroraData.AuroraInverterData.Partner_Devices.Fuse_Control_50KW;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData.AuroraInverterData.Partner_Devices;
+using static RenviLin.Aurora.AuroraData.AuroraInverterData.Partner_Devices.Fuse_Control_50KW;
+using static RenviLin.Aurora.AuroraComm;
 
 
 namespace QuadaTo.Workspaces
@@ -29,7 +29,7 @@ namespace QuadaTo.Workspaces
         public List<CalibrationPar> Calibration_Pars = new List<CalibrationPar>();
 
         //
-        public Workspace_Partner_FuseControl_50Kw(UnitSelection SelectedUnit, ActiveBar MyMonitoringBar, Workspaces.frmMain MyMainForm, Workspaces.Workspace_GridTied.PartnerDevice PartnerData)
+        public Workspace_Partner_FuseControl_50Kw(UnitSelection SelectedUnit, ActiveBar MyMonitoringBar, QuadaTo.frmMain MyMainForm, Workspaces.Workspace_GridTied.PartnerDevice PartnerData)
         {
             // The designer controls must exist before anything below touches grids, tabs or
             // labels, so this call has to stay first.
@@ -117,7 +117,7 @@ namespace QuadaTo.Workspaces
             {
                 // Levels with no case here, FACTORY among them, keep every tab except the
                 // self-test wizard, which is always removed above.
-                case AccessLevel.AccessLevel_Type.USER:
+                case AccessLevel.AccessLevel_Type.LITE:
                    
                     //
                     //elimina le tabPage di gesitone protetta dell'USC
@@ -129,7 +129,7 @@ namespace QuadaTo.Workspaces
 
                 // OEM keeps the tabs but loses every write path: selection and state columns,
                 // configure panels, read/write buttons and mark-to-write.
-                case AccessLevel.AccessLevel_Type.OEM:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
 
                     //
                     //elimina le tabPage di gesitone protetta dell'USC
@@ -328,13 +328,13 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0x00;
 
-            byte SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                ((byte)AuroraCommands.Commands.Command_feR_D),
+            byte SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                0x75,
                                                                 AuroraComm.TX_DataBuffer, true, 3);
 
             // A value counts only when there is no transport error and the reply's first byte is
             // 0x00. Any other status leaves the textbox unchanged.
-            if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+            if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
 
@@ -350,11 +350,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0x00;
 
-            SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                ((byte)AuroraCommands.Commands.Command_feR_D),
+            SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                0x75,
                                                                 AuroraComm.TX_DataBuffer, true, 3);
 
-            if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+            if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
 
@@ -370,11 +370,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x0B;
             AuroraComm.TX_DataBuffer[3] = 0x00;
 
-            SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                ((byte)AuroraCommands.Commands.Command_feR_D),
+            SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                0x75,
                                                                 AuroraComm.TX_DataBuffer, true, 3);
 
-            if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+            if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
                 // Only the low 16 bits of the 32-bit value survive the cast to Int16. For example,
@@ -389,11 +389,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0x00;
 
-            SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                ((byte)AuroraCommands.Commands.Command_feR_D),
+            SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                0x75,
                                                                 AuroraComm.TX_DataBuffer, true, 3);
 
-            if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+            if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
 
@@ -407,11 +407,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0x00;
 
-            SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                ((byte)AuroraCommands.Commands.Command_feR_D),
+            SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                0x75,
                                                                 AuroraComm.TX_DataBuffer, true, 3);
 
-            if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+            if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
 
@@ -459,11 +459,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = 101;
                 AuroraComm.TX_DataBuffer[3] = 0x00;
 
-                byte SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                    ((byte)AuroraCommands.Commands.Command_feR_D),
+                byte SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                    0x75,
                                                                     AuroraComm.TX_DataBuffer, true, 1);
 
-                if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+                if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                     (AuroraComm.RX_Buffer[0] == 0x00))
                 {
                     bool ShowSwitch = false;
@@ -888,11 +888,11 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 12;
             AuroraComm.TX_DataBuffer[3] = 0x00;
 
-            byte SendResult1 = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                ((byte)AuroraCommands.Commands.Command_feR_D),
+            byte SendResult1 = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                0x75,
                                                                 AuroraComm.TX_DataBuffer, true, 1);
 
-            if ((SendResult1 == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+            if ((SendResult1 == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
                 // Only the low byte of the reply is kept, so flag bits above 7 are lost.
@@ -959,11 +959,11 @@ namespace QuadaTo.Workspaces
                 // up, are never touched here.
                 AuroraComm.TX_DataBuffer[1] = (byte)(44 + StringMeasure_Cnt);  //STRING_CURRENT_1A
 
-                byte SendResult = AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
-                                                                    ((byte)AuroraCommands.Commands.Command_feR_D),
+                byte SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
+                                                                    0x75,
                                                                     AuroraComm.TX_DataBuffer, true, 1);
 
-                if ((SendResult == (byte)AuroraComm.Protocol.GlobalErrors.NO_ERROR) &&
+                if ((SendResult == (byte)AuroraComm.SerialCommStates.COMM_OK) &&
                     (AuroraComm.RX_Buffer[0] == 0x00))
                 {
                     // Visibility is the only result here. A non-negative value shows the rows, and

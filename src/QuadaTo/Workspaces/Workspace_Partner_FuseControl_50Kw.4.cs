@@ -1,18 +1,15 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using System.Windows;
 
 using QuadaTo.Workspaces;
-using QuadaTo.Workspaces.Systems_Calibration;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraAlarms;
+using static RenviLin.Aurora.AuroraData;
 using RenviLin.Aurora;
 using System.Drawing;
-using Workspace_GridTied;
+using static QuadaTo.Workspaces.Workspace_GridTied;
 using System.IO.Compression;
 using System.Xml.Serialization;
-using RenviLin.Aurora.AuroraData.AuroraInverterData.Partner_Devices.Fuse_Control_50KW;
+using static RenviLin.Aurora.AuroraData.AuroraInverterData.Partner_Devices.Fuse_Control_50KW;
 namespace QuadaTo.Workspaces
 {
     public partial class Workspace_Partner_FuseControl_50Kw : UserControl
@@ -51,7 +48,7 @@ namespace QuadaTo.Workspaces
             // WE_Accepted and RX_Buffer[0] is 0. In every other case the field keeps its previous
             // value, so a failed read leaves a stale weight that the lamp logic below still
             // displays.
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -67,7 +64,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(164);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -78,7 +75,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(165);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -89,7 +86,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(166);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -100,7 +97,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(167);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -111,7 +108,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(168);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -122,7 +119,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(169);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -133,7 +130,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(170);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -144,7 +141,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(171);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -155,7 +152,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(172);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -166,7 +163,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(173);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -177,7 +174,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(174);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -188,7 +185,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(175);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -199,7 +196,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(176);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -210,7 +207,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(177);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
@@ -221,7 +218,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(178);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(101);
             AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0x00);
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.Aurora_RX_Codes.WE_Accepted)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToByte(117), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {

@@ -42,8 +42,8 @@ namespace QuadaTo.Workspaces
                     // A row counts as read only if the transport succeeds and the unit's first
                     // reply byte is Ok. Otherwise the row shows "error" and the loop carries on
                     // with the next row.
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != Error.CommError.NoError
-                        || AuroraComm.RX_Buffer[0] != (byte)Error.InnerError.Ok)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
+                        || AuroraComm.RX_Buffer[0] != 0)
                     {
                         gridMeasures.Rows[i].Cells[1].Value = "error";
                     }
@@ -59,45 +59,45 @@ namespace QuadaTo.Workspaces
                                 // The reply payload starts at RX offset 2 and is a 4-byte
                                 // big-endian value.
                                 value = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value.ToString(StringFormats.Float3Dec_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value.ToString("0.000");
                                 break;
                             case 0x0A:
                             case 0x14:
                             case 0x1E:
                             case 0x6E:
                                 uint value_uint32 = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value_uint32.ToString(StringFormats.Int32_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value_uint32.ToString("0");
                                 break;
                             case 0x0B:
                                 // Only the low 16 bits of the 32-bit reply are kept. For example,
                                 // 0x00012345 shows as 9029 (0x2345).
                                 ushort value_uint16 = (ushort)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value_uint16.ToString(StringFormats.Int32_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value_uint16.ToString("0");
                                 break;
                             case 0x0C:
                             case 0x78:
                                 // Only the low 8 bits are kept. For example, 0x00000123 shows as
                                 // 35 (0x23).
                                 byte value_uint8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value_uint8.ToString(StringFormats.Int32_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value_uint8.ToString("0");
                                 break;
                             case 0x64:
                                 // The unsigned 32-bit value is reinterpreted as signed, so
                                 // 0xFFFFFFFE shows as -2.
                                 int value_int32 = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value_int32.ToString(StringFormats.Int32_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value_int32.ToString("0");
                                 break;
                             case 0x65:
                                 // The low 16 bits are reinterpreted as signed, so 0x0000FFFF shows
                                 // as -1.
                                 short value_int16 = (short)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value_int16.ToString(StringFormats.Int32_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value_int16.ToString("0");
                                 break;
                             case 0x66:
                                 // This is cast to an unsigned byte, so 0xFF shows as 255, not as a
                                 // negative number.
                                 byte value_int8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                                gridMeasures.Rows[i].Cells[1].Value = value_int8.ToString(StringFormats.Int32_FormatString);
+                                gridMeasures.Rows[i].Cells[1].Value = value_int8.ToString("0");
                                 break;
                         }
                     }
@@ -114,7 +114,7 @@ namespace QuadaTo.Workspaces
                     // The edited value is reformatted to three decimals. If it does not parse, the
                     // edit is cancelled.
                     float d = Convert.ToSingle((string)gridPars.Rows[e.RowIndex].Cells[1].Value);
-                    gridPars.Rows[e.RowIndex].Cells[1].Value = d.ToString(StringFormats.Float3Dec_FormatString);
+                    gridPars.Rows[e.RowIndex].Cells[1].Value = d.ToString("0.000");
                 }
                 catch
                 {
@@ -197,14 +197,14 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = 0x00;
             AuroraComm.TX_DataBuffer[4] = _buffer[1];
             AuroraComm.TX_DataBuffer[5] = _buffer[0];
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)SystemParameters.Sys_Message_ID.SetValue, AuroraComm.TX_DataBuffer, true, 1) != Error.CommError.NoError
-                || AuroraComm.RX_Buffer[0] != (byte)Error.InnerError.Ok)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
+                || AuroraComm.RX_Buffer[0] != 0)
             {   // comm. or inner error - show the reason
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 // A message is shown only for a transport error or a CAN intercom error. Any other
                 // inner error code returns without a message.
-                if (AuroraComm.CommResult != Error.CommError.NoError) MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (AuroraComm.RX_Buffer[0] == (byte)Error.InnerError.CAN_IntercomSettingError) MessageBox.Show("CAN intercom comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else if (AuroraComm.RX_Buffer[0] == 0x38) MessageBox.Show("CAN intercom comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // Every exit path must re-enable the main form, because it was disabled at entry.
                 MainForm.Enabled = true;
@@ -341,12 +341,12 @@ namespace QuadaTo.Workspaces
             Byte[] _buffer = BitConverter.GetBytes(readvalue);
             AuroraComm.TX_DataBuffer[2] = _buffer[3]; AuroraComm.TX_DataBuffer[3] = _buffer[2];
             AuroraComm.TX_DataBuffer[4] = _buffer[1]; AuroraComm.TX_DataBuffer[5] = _buffer[0];
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 118, AuroraComm.TX_DataBuffer, true, 1) != Error.CommError.NoError
-                || AuroraComm.RX_Buffer[0] != (byte)Error.InnerError.Ok)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 118, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
+                || AuroraComm.RX_Buffer[0] != 0)
             {   // comm. or inner error - show the reason
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-                if (AuroraComm.CommResult != Error.CommError.NoError) MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (AuroraComm.RX_Buffer[0] == (byte)Error.InnerError.CAN_IntercomSettingError) MessageBox.Show("CAN intercom comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else if (AuroraComm.RX_Buffer[0] == 0x38) MessageBox.Show("CAN intercom comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 MainForm.Enabled = true;
                 return;
@@ -391,8 +391,8 @@ namespace QuadaTo.Workspaces
             // BitConverter's little-endian output.
             AuroraComm.TX_DataBuffer[2] = _buffer[3]; AuroraComm.TX_DataBuffer[3] = _buffer[2];
             AuroraComm.TX_DataBuffer[4] = _buffer[1]; AuroraComm.TX_DataBuffer[5] = _buffer[0];
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)SystemParameters.Sys_Message_ID.SetValue, AuroraComm.TX_DataBuffer, true, 1) != Error.CommError.NoError
-                || AuroraComm.RX_Buffer[0] != (byte)Error.InnerError.Ok)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
+                || AuroraComm.RX_Buffer[0] != 0)
             {   // comm. or inner error - show the reason
                 // Unlike the other setters, this path shows one generic message and still falls
                 // through to leave service mode and refresh.
@@ -448,12 +448,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = 0x00;
             AuroraComm.TX_DataBuffer[4] = _buffer[1];
             AuroraComm.TX_DataBuffer[5] = _buffer[0];
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)SystemParameters.Sys_Message_ID.SetValue, AuroraComm.TX_DataBuffer, true, 1) != Error.CommError.NoError
-                || AuroraComm.RX_Buffer[0] != (byte)Error.InnerError.Ok)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
+                || AuroraComm.RX_Buffer[0] != 0)
             {   // comm. or inner error - show the reason
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-                if (AuroraComm.CommResult != Error.CommError.NoError) MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (AuroraComm.RX_Buffer[0] == (byte)Error.InnerError.CAN_IntercomSettingError) MessageBox.Show("CAN intercom comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else if (AuroraComm.RX_Buffer[0] == 0x38) MessageBox.Show("CAN intercom comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 MainForm.Enabled = true;
                 return;
@@ -473,7 +473,7 @@ namespace QuadaTo.Workspaces
                 try
                 {
                     float val = Convert.ToSingle(tb.Text);
-                    tb.Text = val.ToString(StringFormats.Float3Dec_FormatString);
+                    tb.Text = val.ToString("0.000");
                 }
                 catch
                 {
@@ -488,7 +488,7 @@ namespace QuadaTo.Workspaces
             try
             {
                 float val = Convert.ToSingle(tb.Text);
-                tb.Text = val.ToString(StringFormats.Float3Dec_FormatString);
+                tb.Text = val.ToString("0.000");
             }
             catch
             {
@@ -505,10 +505,8 @@ namespace QuadaTo.Workspaces
                     float val = Convert.ToSingle(tb.Text);
                     switch ((Int32)AccessLevel.UnitWorkspace_AccessLevel)
                     {
-                        case (Int32)OperationRange.AccessLevel.Service:
-                        case (Int32)OperationRange.AccessLevel.Engineering:
-                        case (Int32)OperationRange.AccessLevel.Production:
-                        case (Int32)OperationRange.AccessLevel.Demo:
+                        case (Int32)AccessLevel.AccessLevel_Type.LITE:
+                        case (Int32)AccessLevel.AccessLevel_Type.INSTALLER:
                             // At the listed access levels, a negative entry is replaced by 1, not
                             // 0. At other levels, negatives are kept.
                             if (val < 0) val = 1;
@@ -517,7 +515,7 @@ namespace QuadaTo.Workspaces
 
                     // The value is parsed as a float but shown with the integer format, so the
                     // text box ends up showing a whole number.
-                    tb.Text = val.ToString(StringFormats.Int32_FormatString);
+                    tb.Text = val.ToString("0");
                 }
                 catch
                 {
@@ -534,15 +532,13 @@ namespace QuadaTo.Workspaces
                 float val = Convert.ToSingle(tb.Text);
                 switch ((Int32)AccessLevel.UnitWorkspace_AccessLevel)
                 {
-                    case (Int32)OperationRange.AccessLevel.Service:
-                    case (Int32)OperationRange.AccessLevel.Engineering:
-                    case (Int32)OperationRange.AccessLevel.Production:
-                    case (Int32)OperationRange.AccessLevel.Demo:
+                    case (Int32)AccessLevel.AccessLevel_Type.LITE:
+                    case (Int32)AccessLevel.AccessLevel_Type.INSTALLER:
                         if (val < 0) val = 1;
                         break;
                 }
 
-                tb.Text = val.ToString(StringFormats.Int32_FormatString);
+                tb.Text = val.ToString("0");
             }
             catch
             {
@@ -559,15 +555,13 @@ namespace QuadaTo.Workspaces
                     float val = Convert.ToSingle(tb.Text);
                     switch ((Int32)AccessLevel.UnitWorkspace_AccessLevel)
                     {
-                        case (Int32)OperationRange.AccessLevel.Service:
-                        case (Int32)OperationRange.AccessLevel.Engineering:
-                        case (Int32)OperationRange.AccessLevel.Production:
-                        case (Int32)OperationRange.AccessLevel.Demo:
+                        case (Int32)AccessLevel.AccessLevel_Type.LITE:
+                        case (Int32)AccessLevel.AccessLevel_Type.INSTALLER:
                             if (val < 0) val = 1;
                             break;
                     }
 
-                    tb.Text = val.ToString(StringFormats.Float3Dec_FormatString);
+                    tb.Text = val.ToString("0.000");
                 }
                 catch
                 {
@@ -583,15 +577,13 @@ namespace QuadaTo.Workspaces
                 float val = Convert.ToSingle(tb.Text);
                 switch ((Int32)AccessLevel.UnitWorkspace_AccessLevel)
                 {
-                    case (Int32)OperationRange.AccessLevel.Service:
-                    case (Int32)OperationRange.AccessLevel.Engineering:
-                    case (Int32)OperationRange.AccessLevel.Production:
-                    case (Int32)OperationRange.AccessLevel.Demo:
+                    case (Int32)AccessLevel.AccessLevel_Type.LITE:
+                    case (Int32)AccessLevel.AccessLevel_Type.INSTALLER:
                         if (val < 0) val = 1;
                         break;
                 }
 
-                tb.Text = val.ToString(StringFormats.Float3Dec_FormatString);
+                tb.Text = val.ToString("0.000");
             }
             catch
             {
@@ -606,7 +598,7 @@ namespace QuadaTo.Workspaces
                 try
                 {
                     float val = Convert.ToSingle(tb.Text);
-                    tb.Text = val.ToString(StringFormats.Int32_FormatString);
+                    tb.Text = val.ToString("0");
                 }
                 catch
                 {
@@ -620,7 +612,7 @@ namespace QuadaTo.Workspaces
             try
             {
                 float val = Convert.ToSingle(tb.Text);
-                tb.Text = val.ToString(StringFormats.Int32_FormatString);
+                tb.Text = val.ToString("0");
             }
             catch
             {

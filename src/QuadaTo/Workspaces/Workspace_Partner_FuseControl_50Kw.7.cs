@@ -82,7 +82,7 @@ namespace QuadaTo.Workspaces
 
             // A non-zero first reply byte means the unit refused the value even though the link
             // worked. The error box does not stop the remaining writes.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x7F, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.ERROR_NO_ERROR ||
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x7F, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -177,7 +177,7 @@ namespace QuadaTo.Workspaces
                 // A working link whose reply code is anything other than 0x35 is reported as out
                 // of range. A failed link, or reply code 0x35, is reported as a communication
                 // error.
-                if (AuroraComm.CommResult == AuroraComm.ERROR_NO_ERROR && AuroraComm.RX_Buffer[0] != 0x35)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] != 0x35)
                 {
                     MessageBox.Show("Parameter value is out of range.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -875,7 +875,7 @@ namespace QuadaTo.Workspaces
                     // is still shown.
                     string txt = "";
 
-                    if (AuroraComm.CommResult != AuroraComm.ERROR_NO_ERROR)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         txt = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     }

@@ -129,11 +129,11 @@ namespace QuadaTo.Workspaces
                         // non-zero. Status codes 56 and 52 get their own messages; all others are
                         // reported as a communication error.
                         if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1))
-                        != AuroraComm.TXRX.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                        != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             {
                                 string str1;
-                                if (AuroraComm.CommResult != AuroraComm.TXRX.COMM_OK)
+                                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     str1 = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                                 }
@@ -439,7 +439,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = aBytes[2];
             AuroraComm.TX_DataBuffer[4] = aBytes[1];
             AuroraComm.TX_DataBuffer[5] = aBytes[0];
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1)) != AuroraComm.TXRX.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1)) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -474,7 +474,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[3] = (byte)offset;
                     AuroraComm.TX_DataBuffer[2] = (byte)(offset >> 8);
                 }
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1)) != AuroraComm.TXRX.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1)) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     // A failed row shows "error", and polling continues with the next row.
                     dataGridView_calibrationFuse.Rows[i].Cells[1].Value = "error";

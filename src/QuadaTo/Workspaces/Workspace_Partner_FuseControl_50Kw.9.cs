@@ -157,11 +157,11 @@ namespace QuadaTo.Workspaces
                                                   127,
                                                   AuroraComm.TX_DataBuffer,
                                                   true,
-                                                  1) != AuroraComm.TXRX.MessageResult.OK ||
+                                                  1) != AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 string message = "";
-                if (AuroraComm.CommResult != AuroraComm.TXRX.MessageResult.OK)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     message = "Communication error when writing par. (" + (string)dataGridView_calibrationFuse.Rows[row_idx].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                 else
                 {
@@ -274,13 +274,13 @@ namespace QuadaTo.Workspaces
                                                   127,
                                                   AuroraComm.TX_DataBuffer,
                                                   true,
-                                                  1) != AuroraComm.TXRX.MessageResult.OK ||
+                                                  1) != AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != 0)
             {
                 // The Q write fails on the same conditions as the K write; a failed K write that
                 // the user chose to continue past does not stop this one.
                 string message = "";
-                if (AuroraComm.CommResult != AuroraComm.TXRX.MessageResult.OK)
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     message = "Communication error when writing par. (" + (string)dataGridView_calibrationFuse.Rows[row_idx].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                 else
                 {
@@ -372,14 +372,14 @@ namespace QuadaTo.Workspaces
                                                        117,
                                                        AuroraComm.TX_DataBuffer,
                                                        true,
-                                                       3) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                       3) != AuroraComm.SerialCommStates.COMM_OK) ||
                     AuroraComm.RX_Buffer[0] != 0)
                 {
                     // On a non-OK transfer, or a reply code other than 56 or 52, message can stay
                     // empty and the dialog shows no text. The error text is taken from gridPars
                     // rows, not from the calibration grid.
                     string message = "";
-                    if (AuroraComm.CommResult != AuroraComm.TXRX.MessageResult.OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         message = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     else
                     {
@@ -455,13 +455,13 @@ namespace QuadaTo.Workspaces
                                                        117,
                                                        AuroraComm.TX_DataBuffer,
                                                        true,
-                                                       3) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                       3) != AuroraComm.SerialCommStates.COMM_OK) ||
                      AuroraComm.RX_Buffer[0] != 0)
                 {
                     // message stays empty for reply codes other than 56 and 52, and its text comes
                     // from gridPars rows.
                     string message = "";
-                    if (AuroraComm.CommResult != AuroraComm.TXRX.MessageResult.OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         message = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     else
                     {
@@ -611,7 +611,7 @@ namespace QuadaTo.Workspaces
                                                         127,
                                                         AuroraComm.TX_DataBuffer,
                                                         true,
-                                                        1) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                        1) != AuroraComm.SerialCommStates.COMM_OK) ||
                     AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter on Unit with SN : " + UnitRows[0]["SN"].ToString(),
                                     "ERROR",
@@ -634,7 +634,7 @@ namespace QuadaTo.Workspaces
                                                         127,
                                                         AuroraComm.TX_DataBuffer,
                                                         true,
-                                                        1) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                        1) != AuroraComm.SerialCommStates.COMM_OK) ||
                     AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter on Unit with SN : " + UnitRows[0]["SN"].ToString(),
                                     "ERROR",
@@ -655,7 +655,7 @@ namespace QuadaTo.Workspaces
                                                         127,
                                                         AuroraComm.TX_DataBuffer,
                                                         true,
-                                                        1) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                        1) != AuroraComm.SerialCommStates.COMM_OK) ||
                     AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter on Unit with SN : " + UnitRows[0]["SN"].ToString(),
                                     "ERROR",
@@ -680,7 +680,7 @@ namespace QuadaTo.Workspaces
                                                        127,
                                                        AuroraComm.TX_DataBuffer,
                                                        true,
-                                                       1) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                       1) != AuroraComm.SerialCommStates.COMM_OK) ||
                     AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter on Unit with SN : " + UnitRows[0]["SN"].ToString(),
                                     "ERROR",
@@ -703,7 +703,7 @@ namespace QuadaTo.Workspaces
                                                         127,
                                                         AuroraComm.TX_DataBuffer,
                                                         true,
-                                                        1) != AuroraComm.TXRX.MessageResult.OK) ||
+                                                        1) != AuroraComm.SerialCommStates.COMM_OK) ||
                     AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter on Unit with SN : " + UnitRows[0]["SN"].ToString(),
                                     "ERROR",

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using System.IO;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo.Workspaces { 
   
@@ -51,7 +51,7 @@ namespace QuadaTo.Workspaces {
                string strMessageBoxText = "";
                // A link failure is reported before any reply code, because RX_Buffer holds no
                // valid reply in that case.
-               if (AuroraComm.CommResult != StatusCode.NONE) {
+               if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) {
                   strMessageBoxText = "Communication error when reading par. (" + (string)gridPars.Rows[r].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                }
                else if (AuroraComm.RX_Buffer[0] == 0x38) {
@@ -78,46 +78,46 @@ namespace QuadaTo.Workspaces {
                // leaves the value cell unchanged.
                byte Type = Convert.ToByte((string)gridPars.Rows[r].Cells[5].Value);
                switch (Type) {
-                  case (byte)TDataType.FLOAT:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float:
                      fLoadData = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 			               gridPars.Rows[r].Cells[1].Value = fLoadData.ToString("0.000");
                      break;
-                  case (byte)TDataType.ASCII:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_TextStr:
                      // The four characters come in reverse byte order: bytes 2..5 holding
                      // 'D','C','B','A' show as "ABCD". The write path stores them the same way.
                      gridPars.Rows[r].Cells[1].Value = (char)AuroraComm.RX_Buffer[5] + "" + (char)AuroraComm.RX_Buffer[4] + "" + (char)AuroraComm.RX_Buffer[3] + "" + (char)AuroraComm.RX_Buffer[2];
                      break;
-                  case (byte)TDataType.UINT32:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt32:
                   // Date/time and IP address values are shown as the raw unsigned 32-bit number,
                   // and the edit check expects the same form.
-                  case (byte)TDataType.DATETIME:
-                  case (byte)TDataType.IPADDRESS:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_DateTimeSecs:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_IP_Addr:
                      uiLoadData = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                      gridPars.Rows[r].Cells[1].Value = uiLoadData.ToString("0");
                      break;
-                  case (byte)TDataType.UINT16:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt16:
                      // Narrower types keep only the low bits of the 4-byte big-endian word, so
                      // bytes 00 00 01 2C show as 300.
                      usiLoadData = (ushort)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                      gridPars.Rows[r].Cells[1].Value = usiLoadData.ToString("0");
                      break;
-                  case (byte)TDataType.UINT8:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt8:
                      ubLoadData = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                      gridPars.Rows[r].Cells[1].Value = ubLoadData.ToString("0");
                      break;
-                  case (byte)TDataType.INT32:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int32:
 			               // The cast reinterprets the bits in the default unchecked context, so
 			               // 0xFFFFFFFF shows as -1.
 			               iLoadData = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 			               gridPars.Rows[r].Cells[1].Value = iLoadData.ToString("0");
                      break;
-                  case (byte)TDataType.INT16:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int16:
                      // The cast to short restores the sign from the low 16 bits, so 0x0000FFFE
                      // shows as -2.
                      siLoadData = (short)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 			               gridPars.Rows[r].Cells[1].Value = siLoadData.ToString("0");
                      break;
-                  case (byte)TDataType.INT8:
+                  case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int8:
 			               ubLoadData = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 			               gridPars.Rows[r].Cells[1].Value = ubLoadData.ToString("0");
                      break;
@@ -152,7 +152,7 @@ namespace QuadaTo.Workspaces {
                   AuroraComm.TX_DataBuffer[1] = Convert.ToByte((string)gridPars.Rows[r].Cells[5].Value);
                   
                   switch (AuroraComm.TX_DataBuffer[1]) {
-                     case (byte)TDataType.FLOAT:
+                     case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float:
                         float fLoadData = Convert.ToSingle((string)gridPars.Rows[r].Cells[1].Value);
                         // BitConverter returns bytes in machine order, and the reversal puts them
                         // most significant first: 1.0f goes out as 3F 80 00 00.
@@ -162,7 +162,7 @@ namespace QuadaTo.Workspaces {
                         AuroraComm.TX_DataBuffer[4] = FloatBuffer[1];
                         AuroraComm.TX_DataBuffer[5] = FloatBuffer[0];
                         break;
-                     case (byte)TDataType.ASCII:
+                     case (byte)Aurora_Intercom.DataType.DATA_TYPE_TextStr:
                         string strAscii = (string)gridPars.Rows[r].Cells[1].Value;
                         // Exactly four characters are sent, so "AB" becomes "AB  " and longer text
                         // is cut. The first character lands in byte 5, matching the read side.
@@ -178,7 +178,7 @@ namespace QuadaTo.Workspaces {
                         AuroraComm.TX_DataBuffer[4] = (byte)achASCII[1];
                         AuroraComm.TX_DataBuffer[5] = (byte)achASCII[0];
                         break;
-                     case (byte)TDataType.INT32:
+                     case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int32:
                         int iLoadData = Convert.ToInt32((string)gridPars.Rows[r].Cells[1].Value);
                         byte[] IntBuffer = BitConverter.GetBytes(iLoadData);
                         AuroraComm.TX_DataBuffer[2] = IntBuffer[3];
@@ -186,7 +186,7 @@ namespace QuadaTo.Workspaces {
                         AuroraComm.TX_DataBuffer[4] = IntBuffer[1];
                         AuroraComm.TX_DataBuffer[5] = IntBuffer[0];
                         break;
-                     case (byte)TDataType.INT16:
+                     case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int16:
                         short siLoadData = Convert.ToInt16((string)gridPars.Rows[r].Cells[1].Value);
                         byte[] IntShortBuffer = BitConverter.GetBytes(siLoadData);
                         // The upper two bytes are zero, not sign-extended, so -2 goes out as 00 00
@@ -196,7 +196,7 @@ namespace QuadaTo.Workspaces {
                         AuroraComm.TX_DataBuffer[4] = IntShortBuffer[1];
                         AuroraComm.TX_DataBuffer[5] = IntShortBuffer[0];
                         break;
-                     case (byte)TDataType.INT8:
+                     case (byte)Aurora_Intercom.DataType.DATA_TYPE_Int8:
                         byte ubLoadData = Convert.ToByte((string)gridPars.Rows[r].Cells[1].Value);
                         AuroraComm.TX_DataBuffer[2] = 0x00;
                         AuroraComm.TX_DataBuffer[3] = 0x00;
@@ -206,7 +206,7 @@ namespace QuadaTo.Workspaces {
                      // UINT32 and every type code without its own case, including UINT16, UINT8,
                      // date/time and IP address, is sent as an unsigned 32-bit number: 300 goes
                      // out as 00 00 01 2C.
-                     case (byte)TDataType.UINT32:
+                     case (byte)Aurora_Intercom.DataType.DATA_TYPE_UInt32:
                       default:
                         uint uiLoadData = Convert.ToUInt32((string)gridPars.Rows[r].Cells[1].Value);
                         byte[] Buffer = BitConverter.GetBytes(uiLoadData);
@@ -220,7 +220,7 @@ namespace QuadaTo.Workspaces {
                   // A first reply byte of zero means the unit accepted the value.
                   if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0x00) {
                     string strMessageBoxText;
-                    if (AuroraComm.CommResult != StatusCode.NONE) {
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) {
                       strMessageBoxText = "Communication error when writing par. (" + (string)gridPars.Rows[r].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     }
                     else if (AuroraComm.RX_Buffer[0] == 0x38) {
@@ -478,7 +478,7 @@ namespace QuadaTo.Workspaces {
          gridMeasures.Rows.Add(1);
 
          switch (typeCode) {
-            case (byte)TDataType.FLOAT:
+            case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float:
                gridMeasures.Rows[gridMeasures.Rows.Count - 1].Cells[1].Value = "0.000";
                break;
             default:
@@ -516,7 +516,7 @@ namespace QuadaTo.Workspaces {
          gridPars.Rows[gridPars.Rows.Count - 1].Cells[4].Style.SelectionBackColor = Color.LightGray;
 
          switch (typeCode) {
-           case (byte)TDataType.FLOAT:
+           case (byte)Aurora_Intercom.DataType.DATA_TYPE_Float:
              gridPars.Rows[gridPars.Rows.Count - 1].Cells[1].Value = "0.000";
              break;
            default:

@@ -9,8 +9,8 @@ using System.Diagnostics;
 
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraData;                                               // Necessário para fazer load na base de dados.
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraData;                                               // Necessário para fazer load na base de dados.
 
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
@@ -187,7 +187,7 @@ namespace QuadaTo.Workspaces
             }
 
             //Display waiting panel
-            WaitForm.DisplayWaitPanel(0, gridIO.Rows.Count, formPosition: 0, text: "Reading IO controls...");
+            WaitForm.DisplayWaitPanel(0, gridIO.Rows.Count, 0, "Reading IO controls...");
 
             for (int i = 0; i < gridIO.Rows.Count; i++)
             {
@@ -306,7 +306,7 @@ namespace QuadaTo.Workspaces
             }
 
             //Display waiting panel
-            WaitForm.DisplayWaitPanel(0, gridIO.Rows.Count, formPosition: 0, text: "Writing IO controls...");
+            WaitForm.DisplayWaitPanel(0, gridIO.Rows.Count, 0, "Writing IO controls...");
 
             // Outputs are written only with the unit in service mode. Both ways out of the loop,
             // the abort below and the normal end, switch it off again. Any new early return must

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Xml.Serialization;
 using QuadaTo;
-using QuadaTo.Ports;
 
 namespace QuadaTo.Workspaces
 {
@@ -25,7 +24,5 @@ namespace QuadaTo.Workspaces
         /// <summary>
         /// For Invoke, so labels and text boxes update on the UI thread.
         /// </summary>
-        private delegate void SetLabelCallback(Label MyBox, string Text);
-        private delegate void SetTextCallback(TextBox MyBox, string Text);
     }
 }

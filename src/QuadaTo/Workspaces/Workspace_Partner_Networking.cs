@@ -10,19 +10,8 @@ using System.Data;
 using System.IO;
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Dli;
-using RenviLin.Utility;
-using RenviLin.Variables;
-using QuadaTo.DeviceSW;
-using QuadaTo.ModbusDevices;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 using QuadaTo;
-using QuadaTo.Workspaces.ECG;
-using QuadaTo.Workspaces.GridTied;
-using AuroraCommunication.MasterAS.Types;
-using QuadaTo.Compatibility;
-using QuadaTo.Workspaces.GridTied.Firmware;
-using WSMBSClient;
 
 
 namespace QuadaTo.Workspaces
@@ -680,15 +669,14 @@ namespace QuadaTo.Workspaces
 
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.AccessLevel_Type.REVISION:
                 case AccessLevel.AccessLevel_Type.FACTORY:
-                case AccessLevel.AccessLevel_Type.USER:
+                case AccessLevel.AccessLevel_Type.LITE:
                     {
                         break;
                     }
                 // SERVICE users cannot edit, load or save the measure list. Every other level
                 // keeps the panel visible.
-                case AccessLevel.AccessLevel_Type.SERVICE:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     {
                         //Measures configuration panel
                         panelMeasures_Configure.Visible = false;
@@ -985,7 +973,7 @@ namespace QuadaTo.Workspaces
                       116, 
                       RenviLin.Aurora.AuroraComm.TX_DataBuffer, 
                       true,
-                      1) != WSMBS.enumError.ERR_NONE ||
+                      1) != AuroraComm.SerialCommStates.COMM_OK ||
                       RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
                 {
                     gridMeasures.Rows[x].Cells[1].Value = "error";

@@ -340,14 +340,14 @@ namespace QuadaTo.Workspaces
             // changes nothing.
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.AccessLevel_Type.ADVANCED:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     {
                         this.groupPMU_Settings_Pregulation.Visible = true;
                         this.groupPMU_Settings_Qregulation.Visible = true;
                         break;
                     }
 
-                case AccessLevel.AccessLevel_Type.BASIC:
+                case AccessLevel.AccessLevel_Type.LITE:
                     {
                         this.tabMain.TabPages.Remove(this.tabPars);
                         this.groupPMU_Settings_Pregulation.Visible = false;
@@ -386,7 +386,7 @@ namespace QuadaTo.Workspaces
                         break;
                     }
 
-                case AccessLevel.AccessLevel_Type.NONE:
+                default:
                     {
                         this.tabMain.TabPages.Remove(this.tabANA_Settings);
                         this.tabMain.TabPages.Remove(this.tabAUX_RS485);

@@ -117,7 +117,7 @@ namespace QuadaTo.Workspaces
                 // COMM_OK.
                 if (
                     (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117,
-                        AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.CommResults.CommID.COMM_OK)
+                        AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                     || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     string error_message = "";
@@ -125,7 +125,7 @@ namespace QuadaTo.Workspaces
                     // This reads CommResult rather than the value just returned by
                     // SendAuroraMessage. The branch relies on that property reflecting the last
                     // send.
-                    if (AuroraComm.CommResult != AuroraComm.CommResults.CommID.COMM_OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         error_message = "Communication error when reading par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     }
@@ -442,11 +442,11 @@ namespace QuadaTo.Workspaces
                         // Command 127 is the write. The status byte is checked the same way as on
                         // read.
                         if (
-                            (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.CommResults.CommID.COMM_OK)
+                            (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             || (AuroraComm.RX_Buffer[0] != 0))
                         {
                             string error_message = "";
-                            if (AuroraComm.CommResult != AuroraComm.CommResults.CommID.COMM_OK)
+                            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 error_message = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                             }

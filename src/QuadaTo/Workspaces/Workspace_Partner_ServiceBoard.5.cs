@@ -44,8 +44,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
             AuroraComm.TX_DataBuffer[4] = temp_bytes[1];
             AuroraComm.TX_DataBuffer[5] = temp_bytes[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -65,8 +65,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
             AuroraComm.TX_DataBuffer[4] = temp_bytes[1];
             AuroraComm.TX_DataBuffer[5] = temp_bytes[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -82,8 +82,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
             AuroraComm.TX_DataBuffer[4] = temp_bytes[1];
             AuroraComm.TX_DataBuffer[5] = temp_bytes[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -103,8 +103,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = (byte)temp_c[2];
             AuroraComm.TX_DataBuffer[4] = (byte)temp_c[1];
             AuroraComm.TX_DataBuffer[5] = (byte)temp_c[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -143,8 +143,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
             AuroraComm.TX_DataBuffer[4] = temp_bytes[1];
             AuroraComm.TX_DataBuffer[5] = temp_bytes[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -160,8 +160,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
             AuroraComm.TX_DataBuffer[4] = temp_bytes[1];
             AuroraComm.TX_DataBuffer[5] = temp_bytes[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -176,8 +176,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
             AuroraComm.TX_DataBuffer[4] = temp_bytes[1];
             AuroraComm.TX_DataBuffer[5] = temp_bytes[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -193,8 +193,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[3] = (byte)temp_c[2];
             AuroraComm.TX_DataBuffer[4] = (byte)temp_c[1];
             AuroraComm.TX_DataBuffer[5] = (byte)temp_c[0];
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL||AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK||AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                     ParentForm.Enabled = true;
@@ -245,10 +245,10 @@ namespace QuadaTo.Workspaces{
             // bytes must stay in step with the string assigned to unit.
             if(switchAN1_enable.Value){AuroraComm.TX_DataBuffer[5] = 0x57; AuroraComm.TX_DataBuffer[4] = 0x2F; AuroraComm.TX_DataBuffer[3] = 0x6D; AuroraComm.TX_DataBuffer[2] = 0x71; unit="W/mq";}
             else{AuroraComm.TX_DataBuffer[5] = 0x2D; AuroraComm.TX_DataBuffer[4] = 0x2D; AuroraComm.TX_DataBuffer[3] = 0x2D; AuroraComm.TX_DataBuffer[2] = 0x2D;}
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL || AuroraComm.RX_Buffer[0]!=0){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0]!=0){
                 // Status 56 and status 52 from the unit get their own messages. Any other non-zero
                 // status shows nothing, but the handler still returns early.
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }else if (AuroraComm.RX_Buffer[0] == 56){MessageBox.Show("Parameter not available error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }else if (AuroraComm.RX_Buffer[0] == 52){MessageBox.Show("Undefined parameter error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);}
                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false); 
@@ -275,8 +275,8 @@ namespace QuadaTo.Workspaces{
             // on both sides of the unit string match the four bytes sent.
             if(switchAN2_enable.Value){AuroraComm.TX_DataBuffer[5] = 0x20; AuroraComm.TX_DataBuffer[4] = 0xB0; AuroraComm.TX_DataBuffer[3] = 0x43; AuroraComm.TX_DataBuffer[2] = 0x20; unit=" °C ";}
             else{AuroraComm.TX_DataBuffer[5] = 0x2D; AuroraComm.TX_DataBuffer[4] = 0x2D; AuroraComm.TX_DataBuffer[3] = 0x2D; AuroraComm.TX_DataBuffer[2] = 0x2D;}
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL || AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }else if (AuroraComm.RX_Buffer[0] == 56){MessageBox.Show("Parameter not available error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }else if (AuroraComm.RX_Buffer[0] == 52){MessageBox.Show("Undefined parameter error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);}
                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false); 
@@ -299,8 +299,8 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[1] = 0x6E;
             if(switchPTC_enable.Value){AuroraComm.TX_DataBuffer[5] = 0x20; AuroraComm.TX_DataBuffer[4] = 0xB0; AuroraComm.TX_DataBuffer[3] = 0x43; AuroraComm.TX_DataBuffer[2] = 0x20;}
             else{AuroraComm.TX_DataBuffer[5] = 0x2D; AuroraComm.TX_DataBuffer[4] = 0x2D; AuroraComm.TX_DataBuffer[3] = 0x2D; AuroraComm.TX_DataBuffer[2] = 0x2D;}
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL || AuroraComm.RX_Buffer[0]!=0){
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x7F, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0]!=0){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }else if (AuroraComm.RX_Buffer[0] == 56){MessageBox.Show("Parameter not available error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }else if (AuroraComm.RX_Buffer[0] == 52){MessageBox.Show("Undefined parameter error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);}
                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false); 
@@ -321,12 +321,12 @@ namespace QuadaTo.Workspaces{
             AuroraComm.TX_DataBuffer[1] = 0x06;
             if(switchPTC_enable.Value){AuroraComm.TX_DataBuffer[2] = 0xB0; AuroraComm.TX_DataBuffer[3] = 0x43; AuroraComm.TX_DataBuffer[4] = 0x20; AuroraComm.TX_DataBuffer[5] = 0x20;}
             else{AuroraComm.TX_DataBuffer[2] = 0x2D; AuroraComm.TX_DataBuffer[3] = 0x2D; AuroraComm.TX_DataBuffer[4] = 0x2D; AuroraComm.TX_DataBuffer[5] = 0x2D;}
-            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x76, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm_Result.SUCCESSFUL || AuroraComm.RX_Buffer[0]!=0x00){
+            if(AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), (byte)0x76, AuroraComm.TX_DataBuffer, true, 1)!=AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0]!=0x00){
                 // Service mode is turned off and the wait form is hidden before any message box
                 // appears, so the error does not show behind the wait form.
                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                 AuroraLog.WaitForm.Hide();
-                if(AuroraComm.CommResult!=AuroraComm_Result.SUCCESSFUL){
+                if(AuroraComm.CommResult!=AuroraComm.SerialCommStates.COMM_OK){
                     MessageBox.Show("RS485 comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);  
                 }else if (AuroraComm.RX_Buffer[0] == 56){
                     // On this command, status 56 is reported as an intercom error rather than as a

@@ -7,13 +7,11 @@ using System.Windows.Forms;
 //RenviLin Libraries
 using RenviLin.Aurora;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 //User Interface
-using Samplex.SvgControls;
 using CallaVio.Controls;
 using WSMBS;
 using QuadaTo.Properties;
-using VariableActions;
 
 namespace QuadaTo.Workspaces {
     public partial class Workspace_Partner_ServiceBoard : UserControl {
@@ -64,8 +62,8 @@ namespace QuadaTo.Workspaces {
 
             // A nonzero reply code with a successful send falls through here without a message,
             // and the handler carries on as if the write worked.
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -112,8 +110,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)AUX_RS485_Protocol_a[1];
             TX_DataBuffer[5] = (byte)AUX_RS485_Protocol_a[0];//LSB
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -131,8 +129,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)AUX_RS485_BaudRate_a[1];
             TX_DataBuffer[5] = (byte)AUX_RS485_BaudRate_a[0];//LSB
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -172,8 +170,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)PMU_Mode_a[1];
             TX_DataBuffer[5] = (byte)PMU_Mode_a[0];//LSB
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -217,8 +215,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = Convert.ToByte(textP_Settings_Timeout.Text);
             TX_DataBuffer[5] = Convert.ToByte(textP_Settings_Mode.Text);
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -258,8 +256,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = Convert.ToByte(textQ_Settings_Timeout.Text);
             TX_DataBuffer[5] = Convert.ToByte(textQ_Settings_Mode.Text);
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -316,8 +314,8 @@ namespace QuadaTo.Workspaces {
                 TX_DataBuffer[2] = (byte)'-';
             }
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else if (RX_Buffer[0] == 56) {
@@ -373,8 +371,8 @@ namespace QuadaTo.Workspaces {
                 TX_DataBuffer[2] = (byte)'-';
             }
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else if (RX_Buffer[0] == 56) {
@@ -427,8 +425,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)HW_CONF_bits_a[1];
             TX_DataBuffer[5] = (byte)HW_CONF_bits_a[0];//LSB
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -459,8 +457,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)HW_CONF_bits_a2[1];
             TX_DataBuffer[5] = (byte)HW_CONF_bits_a2[0];//LSB
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -484,8 +482,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)HW_CONF_bits_a2[1];
             TX_DataBuffer[5] = (byte)HW_CONF_bits_a2[0];//LSB
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -509,8 +507,8 @@ namespace QuadaTo.Workspaces {
             TX_DataBuffer[4] = (byte)(c[1]);
             TX_DataBuffer[5] = (byte)(c[0]);
 
-            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SUCCESS || RX_Buffer[0] != 0) {
-                if (CommResult != SUCCESS) {
+            if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
+                if (CommResult != SerialCommStates.COMM_OK) {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Conectar las variables monitorizadas
                     SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);

@@ -164,11 +164,8 @@ namespace QuadaTo.Workspaces
                 case AccessLevel.AccessLevel_Type.INSTALLER:
                     //All feature enabled
                     break;
-                case AccessLevel.AccessLevel_Type.USER:
-                    //All feature enabled
-                    break;
                 // Visitors get no configure panel, so they cannot insert, load or save measures.
-                case AccessLevel.AccessLevel_Type.VISITOR:
+                case AccessLevel.AccessLevel_Type.LITE:
                     //Read-only access
                     panelMeasures_Configure.Visible = false;
                     break;

@@ -543,7 +543,7 @@ namespace QuadaTo.Workspaces
                 // Only a successful reply with status byte 0 counts. The energy reads are tried
                 // only after the power read succeeds, and the partial read only after the total
                 // read succeeds.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)mydatatable.Rows[i]["Address"], (byte)59, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.ErrorCodes.NO_ERROR
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)mydatatable.Rows[i]["Address"], (byte)59, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == 0)
                 {
                     totalAcPower += AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
@@ -559,7 +559,7 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[0] = (byte)cmd1;
                     AuroraComm.TX_DataBuffer[1] = 0;
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)mydatatable.Rows[i]["Address"], cmd0, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.ErrorCodes.NO_ERROR
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)mydatatable.Rows[i]["Address"], cmd0, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK
                         && AuroraComm.RX_Buffer[0] == 0)
                     {
                         // This is a UInt32 sum and it wraps on overflow in an unchecked build.
@@ -575,7 +575,7 @@ namespace QuadaTo.Workspaces
                         }
                         AuroraComm.TX_DataBuffer[0] = (byte)cmd1;
                         AuroraComm.TX_DataBuffer[1] = 0;
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)mydatatable.Rows[i]["Address"], cmd0, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.ErrorCodes.NO_ERROR
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)mydatatable.Rows[i]["Address"], cmd0, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK
                             && AuroraComm.RX_Buffer[0] == 0)
                         {
                             myDayPARenergy += AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);

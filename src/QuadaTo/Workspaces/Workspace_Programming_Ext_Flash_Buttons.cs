@@ -32,9 +32,9 @@ namespace QuadaTo.Workspaces
                 listLANG_OBJECT.Clear();
                 listMODEL_OBJECT.Clear();
 
-                treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.GRID].Nodes.Clear();
-                treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.LANG].Nodes.Clear();
-                treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.MODEL].Nodes.Clear();
+                treeExtFlash.Nodes[0].Nodes.Clear();
+                treeExtFlash.Nodes[1].Nodes.Clear();
+                treeExtFlash.Nodes[2].Nodes.Clear();
 
                 #region INIT GRID
 
@@ -206,7 +206,7 @@ namespace QuadaTo.Workspaces
 
             // Tables are written in tree order, and the load adds nodes in table order, so the
             // tree order of each kind comes back as it was saved.
-            foreach (TreeNode myNode in treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.GRID].Nodes)
+            foreach (TreeNode myNode in treeExtFlash.Nodes[0].Nodes)
             {
                 index = 0;
                 // Each tree node is matched to its object by node name. Grid nodes are named after
@@ -252,7 +252,7 @@ namespace QuadaTo.Workspaces
 
             #region LANG
 
-            foreach (TreeNode myNode in treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.LANG].Nodes)
+            foreach (TreeNode myNode in treeExtFlash.Nodes[1].Nodes)
             {
                 index = 0;
                 while (index < listLANG_OBJECT.Count)
@@ -288,7 +288,7 @@ namespace QuadaTo.Workspaces
 
             #region MODEL
 
-            foreach (TreeNode myNode in treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.MODEL].Nodes)
+            foreach (TreeNode myNode in treeExtFlash.Nodes[2].Nodes)
             {
                 index = 0;
                 while (index < listMODEL_OBJECT.Count)
@@ -376,7 +376,7 @@ namespace QuadaTo.Workspaces
                 #region IMPORT FROM BIN
                 // A binary file is only recorded as the current path; nothing is read from it
                 // here.
-                case (int)FLASH_TYPE.BIN:
+                case 0:
                     if (openFileDialog_XML_BIN.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         textCurrentFilePath.Text = openFileDialog_XML_BIN.FileName;
@@ -386,7 +386,7 @@ namespace QuadaTo.Workspaces
                 #endregion
 
                 #region IMPORT FROM XML
-                case (int)FLASH_TYPE.XML:
+                case 1:
                 // XML is also used for any unexpected selection in the flash type combo.
                 default:
                     MyDataSet = new DataSet();
@@ -418,9 +418,9 @@ namespace QuadaTo.Workspaces
                             listLANG_OBJECT.Clear();
                             listMODEL_OBJECT.Clear();
 
-                            treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.GRID].Nodes.Clear();
-                            treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.LANG].Nodes.Clear();
-                            treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.MODEL].Nodes.Clear();
+                            treeExtFlash.Nodes[0].Nodes.Clear();
+                            treeExtFlash.Nodes[1].Nodes.Clear();
+                            treeExtFlash.Nodes[2].Nodes.Clear();
 
                             #region INIT GRID
 
@@ -641,7 +641,7 @@ namespace QuadaTo.Workspaces
                                     // A node is added with empty text first, so its Index is known
                                     // before the name and text are built from it. For example "0.
                                     // A (Main)".
-                                    TreeNode myNode = treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.GRID].Nodes.Add("");
+                                    TreeNode myNode = treeExtFlash.Nodes[0].Nodes.Add("");
                                     myNode.Name = "GRID_" + MyGRID_OBJECT.MyID_Char.ToString();
                                     myNode.Text = myNode.Index.ToString() + ". " + MyGRID_OBJECT.MyID_Char.ToString() + " (" + MyGRID_OBJECT.MyID_Label + ")";
                                     myNode.ImageIndex = 1;
@@ -684,7 +684,7 @@ namespace QuadaTo.Workspaces
                                         MyLANG_OBJECT.MESSAGES[j] = (string)MyDataSet.Tables[(int)i].Rows[(int)j]["MSG_String"];
                                     }
 
-                                    TreeNode myNode = treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.LANG].Nodes.Add("");
+                                    TreeNode myNode = treeExtFlash.Nodes[1].Nodes.Add("");
                                     // Language nodes are named by their position in the tree,
                                     // while grid nodes use the ID character and model nodes use
                                     // the model number.
@@ -758,7 +758,7 @@ namespace QuadaTo.Workspaces
                                             MyMODEL_OBJECT.PARS[j] = Convert.ToSingle((string)MyDataSet.Tables[(int)i].Rows[(int)j]["MODEL_PAR_Value"]);
                                     }
 
-                                    TreeNode myNode = treeExtFlash.Nodes[(int)Workspace_Programming_Ext_Addon.TYPE.MODEL].Nodes.Add("MODEL_" + MyMODEL_OBJECT.MyID_Number.ToString());
+                                    TreeNode myNode = treeExtFlash.Nodes[2].Nodes.Add("MODEL_" + MyMODEL_OBJECT.MyID_Number.ToString());
                                     myNode.Name = "MODEL_" + MyMODEL_OBJECT.MyID_Number.ToString();
                                     myNode.Text = "MODEL CODE (" + MyMODEL_OBJECT.MyID_Number.ToString() + ")";
                                     myNode.ImageIndex = 3;

@@ -13,17 +13,12 @@ using ClosedXML.Excel;
 
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.WSM;
 using RenviLin.DragDrop;
 using RenviLin.FileIni;
-using RenviLin.GlobalSetting;
-using RenviLin.Xls_Report_Gen;
-using RenviLin.LogFile;
 
 using System.Resources;
 
 using QuadaTo.Properties;
-using QuadaTo.UnClassed;
 using QuadaTo.Workspaces;
 
 namespace QuadaTo.Workspaces

@@ -169,7 +169,7 @@ namespace QuadaTo.Workspaces
                     // Erases the whole chip in one command. The longer timeout and the pause that
                     // follows give the erase time to finish before the first write.
                     AuroraComm.TX_DataBuffer[0] = 0;
-                    if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_Erase, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.CommErr.OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_Erase, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "FAILED!";
                         writeFailed = true;
@@ -200,7 +200,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[4] = 2;
                         AuroraComm.TX_DataBuffer[5] = 0;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteBlock, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.CommErr.OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteBlock, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "FAILED!";
                             writeFailed = true;
@@ -250,7 +250,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[2] = (byte)(a >> 16);
                         AuroraComm.TX_DataBuffer[3] = (byte)(a >> 24);
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetAddress, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.CommErr.OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetAddress, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "\r\n--> GRID object " + LoopCnt.ToString() + "... FAILED! (set write-address operation)";
                             writeFailed = true;
@@ -289,7 +289,7 @@ namespace QuadaTo.Workspaces
                             for (byte n = 0; n < 128; n++)
                                 Chk += AuroraComm.TX_DataBuffer[n];
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.CommErr.OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 out_of_sync_cnt++;
                                 if (out_of_sync_cnt > 20)
@@ -319,7 +319,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 0;
                         AuroraComm.TX_DataBuffer[1] = 0;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteFlashBlock, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.CommErr.OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteFlashBlock, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "\r\n--> GRID object " + LoopCnt.ToString() + "... FAILED! (write 1 KB operation)";
                             writeFailed = true;
@@ -342,7 +342,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[7] = (byte)(j >> 16);
                         AuroraComm.TX_DataBuffer[8] = (byte)(j >> 24);
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_CheckSum, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.CommErr.OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_CheckSum, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "\r\n--> GRID object " + LoopCnt.ToString() + "... FAILED! (read write block checksum)";
                             writeFailed = true;
@@ -423,7 +423,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[2] = (byte)(loadcycles >> 16);
                             AuroraComm.TX_DataBuffer[3] = (byte)(loadcycles >> 24);
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetAddress, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.CommErr.OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetAddress, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 textCmdLog.Text += "\r\n--> LANG object " + LoopCnt.ToString() + "... FAILED! (set write-address operation)";
                                 writeFailed = true;
@@ -454,7 +454,7 @@ namespace QuadaTo.Workspaces
                                 for (byte n = 0; n < 128; n++)
                                     Chk += AuroraComm.TX_DataBuffer[n];
 
-                                if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.CommErr.OK)
+                                if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     out_of_sync_cnt++;
                                     if (out_of_sync_cnt > 20)
@@ -486,7 +486,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = 0;
                             AuroraComm.TX_DataBuffer[1] = 0;
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteFlashBlock, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.CommErr.OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteFlashBlock, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 textCmdLog.Text += "\r\n--> LANG object " + LoopCnt.ToString() + "... FAILED! (write 1 KB operation)";
                                 writeFailed = true;
@@ -509,7 +509,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[7] = (byte)(j >> 16);
                             AuroraComm.TX_DataBuffer[8] = (byte)(j >> 24);
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_CheckSum, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.CommErr.OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_CheckSum, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 textCmdLog.Text += "\r\n--> LANG object " + LoopCnt.ToString() + "... FAILED! (read write block checksum)";
                                 writeFailed = true;
@@ -569,7 +569,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)(MemStart >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(MemStart >> 24);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetAddress, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.CommErr.OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetAddress, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "FAILED! (set write-address operation)";
                 }
@@ -620,7 +620,7 @@ namespace QuadaTo.Workspaces
                         }
                     }
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.CommErr.OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "FAILED! (fill-buffer operation - INDEX)";
                     }
@@ -649,7 +649,7 @@ namespace QuadaTo.Workspaces
                                 }
                             }
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.CommErr.OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_FillBuffer, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 textCmdLog.Text += "FAILED! (fill-buffer operation - COUNTRY TABLE)";
                                 writeFailed = true;
@@ -664,7 +664,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = 0;
                             AuroraComm.TX_DataBuffer[1] = 0;
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteFlashBlock, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.CommErr.OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_WriteFlashBlock, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 textCmdLog.Text += "FAILED! (write 1 KB operation)";
                             }

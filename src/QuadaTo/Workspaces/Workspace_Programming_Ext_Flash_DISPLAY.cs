@@ -7,7 +7,6 @@ namespace QuadaTo.Workspaces
   using System.Windows.Forms;
 
   using WSMBS;
-  using WSMBS.Protocols.GenericMDB;
   using System.IO;
   using ClosedXML.Excel;
   using ClosedXML;

@@ -350,7 +350,7 @@ namespace QuadaTo.Workspaces
                         //Set interface in fast mode for programming purpose
                         AuroraComm.TX_DataBuffer[0] = 0x01;
                         //FAST = 115200 bps
-                        AuroraComm.TXRX.SendAuroraMessage(MyAddr, ACSII_COMMAND.SET_FUNCTION, AuroraComm.TX_DataBuffer, true, 1);
+                        AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 1);
                     }
                 }
 
@@ -392,7 +392,7 @@ namespace QuadaTo.Workspaces
                 // This is sent at the fast rate before the port drops back to 19200, because the
                 // unit is still listening at 115200.
                 AuroraComm.TX_DataBuffer[0] = 0x00;//Normal mode (19200 bps)!
-                AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, ACSII_COMMAND.SET_FUNCTION, AuroraComm.TX_DataBuffer, true, 10);
+                AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 10);
             }
 
             //AURORA USB CONVERTER
@@ -524,7 +524,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[4] = 0x00;
                     AuroraComm.TX_DataBuffer[5] = (byte)MyMCU_Row["EXT_FLASH_ID"];
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, ACSII_COMMAND.DOWNLOAD_FLASH_BLOCK, AuroraComm.TX_DataBuffer, true, 50) != ERROR_CODES.RESULT_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, AuroraComm.AuroraCommands.EXT_FLASH_READ, AuroraComm.TX_DataBuffer, true, 50) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "FAILED!";
                         return false;
@@ -563,7 +563,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[4] = 0x00;
                         AuroraComm.TX_DataBuffer[5] = (byte)MyMCU_Row["EXT_FLASH_ID"];
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, ACSII_COMMAND.DOWNLOAD_FLASH_BLOCK, AuroraComm.TX_DataBuffer, true, 50) != ERROR_CODES.RESULT_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, AuroraComm.AuroraCommands.EXT_FLASH_READ, AuroraComm.TX_DataBuffer, true, 50) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "FAILED!";
                             return false;
@@ -624,7 +624,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[4] = 0x00;
                     AuroraComm.TX_DataBuffer[5] = (byte)MyMCU_Row["EXT_FLASH_ID"];
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, ACSII_COMMAND.DOWNLOAD_FLASH_BLOCK, AuroraComm.TX_DataBuffer, true, 50) != ERROR_CODES.RESULT_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, AuroraComm.AuroraCommands.EXT_FLASH_READ, AuroraComm.TX_DataBuffer, true, 50) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "FAILED!";
                         return false;
@@ -663,7 +663,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[4] = 0x00;
                         AuroraComm.TX_DataBuffer[5] = (byte)MyMCU_Row["EXT_FLASH_ID"];
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, ACSII_COMMAND.DOWNLOAD_FLASH_BLOCK, AuroraComm.TX_DataBuffer, true, 50) != ERROR_CODES.RESULT_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)MyAddr, AuroraComm.AuroraCommands.EXT_FLASH_READ, AuroraComm.TX_DataBuffer, true, 50) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "FAILED!";
                             return false;

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing;
-using UnvUtils;
 using ClosedXML.Excel;
 
 using RenviLin.Aurora;
@@ -273,22 +272,22 @@ namespace QuadaTo.Workspaces
             // not listed in the switch is neither logged nor stopped, and the read goes on.
             if ((char)MyMCU_Row["ID_char"] != 'C')
             {
-                ErrName_Type ErrName;
+                byte ErrName;
                 DropNotRespIntError = false;
 
                 // DropNotRespIntError is passed by ref and reset to false before each call.
                 ErrName = SetValues.ucFindNewIntercomNode_and_SetAsTarget(MyAddr, (char)(MyMCU_Row["ID_char"]), ref DropNotRespIntError);
                 switch (ErrName)
                 {
-                    case ErrName_Type.NO_ERROR:
+                    case 0x00:
                         textCmdLog.Text += "OK (new node)";
                         break;
 
-                    case ErrName_Type.DROP_PACKET_NOT_RESPONDING_ERROR:
+                    case 0x01:
                         textCmdLog.Text += "OK (old node)";
                         break;
 
-                    case ErrName_Type.TIMEOUT_ERROR:
+                    case 0x03:
                         textCmdLog.Text += "FAILED! (new node but maybe not present)";
                         return;
                 }
@@ -338,7 +337,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[0] = 1;
                 // This is skipped when the unit is already in boot mode, which is why the baud
                 // change below still runs in that case.
-                TXRX.SendAuroraMessage(MyAddr, (byte)ComUnvCmds.ucSetSerialMode, TX_DataBuffer, true, 1);
+                TXRX.SendAuroraMessage(MyAddr, AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 1);
 
 
             }
@@ -387,7 +386,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[3] = 0x00;
                 TX_DataBuffer[4] = (byte)((char)(MyMCU_Row["ID_char"]));
 
-                if (TXRX.SendAuroraMessage(MyAddr, (byte)ComUnvCmds.ucGetExt, TX_DataBuffer, true, 1) != ErrName_Type.NO_ERROR)
+                if (TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PROGRAM_FLASH_FAT, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "FAILED!";
                     // Jumping to HOPSEXIT instead of returning still restores the normal serial
@@ -506,7 +505,7 @@ namespace QuadaTo.Workspaces
                 // A data byte of 0 returns the unit to normal serial mode. This is sent before the
                 // local side drops back to 19200, while both ends still run at the fast rate.
                 TX_DataBuffer[0] = 0;
-                TXRX.SendAuroraMessage(MyAddr, (byte)ComUnvCmds.ucSetSerialMode, TX_DataBuffer, true, 3);
+                TXRX.SendAuroraMessage(MyAddr, AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 3);
             }
 
 

@@ -484,7 +484,7 @@ namespace QuadaTo.Workspaces
                             // it is set to 0x00 before the second 96, which returns the lower
                             // half.
                             AuroraComm.TX_DataBuffer[0] = 0x01;
-                            if (AuroraComm.TXRX.SendAuroraMessage(i, 96, AuroraComm.TX_DataBuffer, true, 1) == AuroraCommunication.ERR_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(i, 96, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 AuthKey[4] = AuroraComm.RX_Buffer[2];
                                 AuthKey[5] = AuroraComm.RX_Buffer[3];
@@ -500,14 +500,14 @@ namespace QuadaTo.Workspaces
                                 // The flags change only when request 97 succeeds and RX_Buffer[0]
                                 // is 0. A reply byte of 0 marks that DSP programmed; otherwise the
                                 // earlier values stay.
-                                if ((AuroraComm.TXRX.SendAuroraMessage(i, 97, AuroraComm.TX_DataBuffer, true, 3) == AuroraCommunication.ERR_OK) && (AuroraComm.RX_Buffer[0] == 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage(i, 97, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                                 {
                                     IsDspProgrammed[0] = (AuroraComm.RX_Buffer[2] == 0);
                                     IsDspProgrammed[1] = (AuroraComm.RX_Buffer[3] == 0);
                                 }
 
                                 AuroraComm.TX_DataBuffer[0] = 0x00;
-                                if (AuroraComm.TXRX.SendAuroraMessage(i, 96, AuroraComm.TX_DataBuffer, true, 1) == AuroraCommunication.ERR_OK)
+                                if (AuroraComm.TXRX.SendAuroraMessage(i, 96, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     AuthKey[0] = AuroraComm.RX_Buffer[2];
                                     AuthKey[1] = AuroraComm.RX_Buffer[3];
@@ -516,7 +516,7 @@ namespace QuadaTo.Workspaces
                                 }
 
                                 char DeviceId = '-';
-                                if (AuroraComm.TXRX.SendAuroraMessage(i, 58, AuroraComm.TX_DataBuffer, true, 1) == AuroraCommunication.ERR_OK)
+                                if (AuroraComm.TXRX.SendAuroraMessage(i, 58, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                     DeviceId = (char)AuroraComm.RX_Buffer[2];
 
                                 // Version sources by device id: central models read the MCU from B
@@ -607,7 +607,7 @@ namespace QuadaTo.Workspaces
                             ((checkUseSingleAddr.Checked == true) && (Convert.ToByte(textSingleAddr.Text) == i)))
                         {
                             // Request 251 returns the whole 8-byte key in RX_Buffer[6..13].
-                            if (AuroraComm.TXRX.SendAuroraMessage(i, 251, AuroraComm.TX_DataBuffer, true, 1) == AuroraCommunication.ERR_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(i, 251, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 AuthKey[0] = AuroraComm.RX_Buffer[6];
                                 AuthKey[1] = AuroraComm.RX_Buffer[7];

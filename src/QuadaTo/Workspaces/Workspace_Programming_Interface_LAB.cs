@@ -561,7 +561,7 @@ namespace QuadaTo.Workspaces
             // full editable grid.
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.AccessLevel_Type.FAE:
+                case AccessLevel.AccessLevel_Type.LITE:
                     gridProgProgress.ShowCellToolTips = false;
                     gridProgProgress.Columns[1].Visible = false;
                     gridProgProgress.Columns[2].Visible = false;
@@ -570,14 +570,14 @@ namespace QuadaTo.Workspaces
                     break;
                 case AccessLevel.AccessLevel_Type.FACTORY:
                     break;
-                case AccessLevel.AccessLevel_Type.RD:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     gridProgProgress.ShowCellToolTips = false;
                     gridProgProgress.Columns[1].Visible = false;
                     gridProgProgress.Columns[2].Visible = false;
                     for (Int32 i = 0; i < gridProgProgress.Rows.Count; i++) { gridProgProgress.Rows[i].Visible = false; }
                     butStartProg.Text = "START UPDATE";
                     break;
-                case AccessLevel.AccessLevel_Type.SALES:
+                default:
                     gridProgProgress.ShowCellToolTips = false;
                     gridProgProgress.Columns[1].Visible = false;
                     gridProgProgress.Columns[2].Visible = false;
@@ -1102,7 +1102,7 @@ namespace QuadaTo.Workspaces
 
             // The model check only runs when the device answers. If the query does not return
             // ReceivedOk, the code falls through and programming starts without a model check.
-            if (AuroraComm.TXRX.SendAuroraMessage(RS485_Add, 0x3A, AuroraComm.TX_DataBuffer, true, 10) == AuroraComm.TXRX_Result.ReceivedOk)
+            if (AuroraComm.TXRX.SendAuroraMessage(RS485_Add, 0x3A, AuroraComm.TX_DataBuffer, true, 10) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 Byte DSP_Model_Code = AuroraComm.RX_Buffer[2];
                 // The model code is the third byte of the reply. Codes listed with a bare break

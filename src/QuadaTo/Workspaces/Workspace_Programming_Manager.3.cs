@@ -7,9 +7,8 @@ using System.IO;
 
 using ICSharpCode.SharpZipLib.Zip;
 
-using RenviLin.iBoot;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraBoot;
+using static RenviLin.Aurora.AuroraBoot;
 
 
 namespace QuadaTo.Workspaces
@@ -34,9 +33,8 @@ namespace QuadaTo.Workspaces
             // existing filter.
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.Level.Service:
-                case AccessLevel.Level.Production:
-                case AccessLevel.Level.NPI:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
+                case AccessLevel.AccessLevel_Type.LITE:
                     openFileDialog.Filter = "TIB files (*.tib)|*.tib";
                     break;
             }
@@ -106,7 +104,7 @@ namespace QuadaTo.Workspaces
 
                     switch (AccessLevel.UnitWorkspace_AccessLevel)
                     {
-                        case AccessLevel.Level.Admin:
+                        case AccessLevel.AccessLevel_Type.FACTORY:
                             // Cancel returns with programming and TEST still disabled and the file
                             // list unchanged.
                             if (AurPaswForm.ShowDialog() == DialogResult.Cancel)
@@ -117,9 +115,8 @@ namespace QuadaTo.Workspaces
                             AurPaswForm.Dispose();
                             break;
 
-                        case AccessLevel.Level.Service:
-                        case AccessLevel.Level.Production:
-                        case AccessLevel.Level.NPI:
+                        case AccessLevel.AccessLevel_Type.INSTALLER:
+                        case AccessLevel.AccessLevel_Type.LITE:
                             PSW = "<UPDATE_ARCHIVE_PASSWORD>";
                             break;
                     }
@@ -177,9 +174,8 @@ namespace QuadaTo.Workspaces
                     // file list.
                     switch (AccessLevel.UnitWorkspace_AccessLevel)
                     {
-                        case AccessLevel.Level.Service:
-                        case AccessLevel.Level.Production:
-                        case AccessLevel.Level.NPI:
+                        case AccessLevel.AccessLevel_Type.INSTALLER:
+                        case AccessLevel.AccessLevel_Type.LITE:
                             System.Windows.Forms.MessageBox.Show("This access level allows device update only by using .ZIP archive.", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000);
                             return;
                     }
@@ -235,10 +231,9 @@ namespace QuadaTo.Workspaces
             {
                 switch (AccessLevel.UnitWorkspace_AccessLevel)
                 {
-                    case AccessLevel.Level.Admin:
-                    case AccessLevel.Level.Service:
-                    case AccessLevel.Level.Production:
-                    case AccessLevel.Level.NPI:
+                    case AccessLevel.AccessLevel_Type.FACTORY:
+                    case AccessLevel.AccessLevel_Type.INSTALLER:
+                    case AccessLevel.AccessLevel_Type.LITE:
                         butSelectProgFiles.Text = "Change Update Files";
                         break;
 
@@ -253,10 +248,9 @@ namespace QuadaTo.Workspaces
             {
                 switch (AccessLevel.UnitWorkspace_AccessLevel)
                 {
-                    case AccessLevel.Level.Admin:
-                    case AccessLevel.Level.Service:
-                    case AccessLevel.Level.Production:
-                    case AccessLevel.Level.NPI:
+                    case AccessLevel.AccessLevel_Type.FACTORY:
+                    case AccessLevel.AccessLevel_Type.INSTALLER:
+                    case AccessLevel.AccessLevel_Type.LITE:
                         butSelectProgFiles.Text = "Select Update Files";
                         break;
                 }

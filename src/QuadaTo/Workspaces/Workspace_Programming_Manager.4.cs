@@ -7,9 +7,6 @@ using RenviLin.Aurora;
 using static RenviLin.Aurora.AuroraLog;
 using static RenviLin.Aurora.AuroraComm;
 using static RenviLin.Aurora.AuroraBoot;
-using RenviLin.Aurora.Wiring;
-using RenviLin.Aurora.Data_Provision;
-using RenviLin.Aurora.Data_Provision.Excel;
 using System.Threading;
 
 namespace QuadaTo.Workspaces
@@ -41,7 +38,7 @@ namespace QuadaTo.Workspaces
 
             switch (AccessLevel.UnitWorkspace_AccessLevel)
             {
-                case AccessLevel.Levels.ItalyOembi:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     confirm_message += "- Update file (ver. " + labelUpdateVersion.Text + ") will be uploaded.\r\n";
                     confirm_message += "- Country settings will be automatically reloaded at the end of the update process.\r\n\r\n";
                     confirm_message += "Do you really wish to start operation?";
@@ -304,7 +301,7 @@ namespace QuadaTo.Workspaces
                             if ((checkSafeUpdateMode.Checked == true) && (APU_Unit_List[ip_unit].SN.Length == 6))
                             {
                                 TX_DataBuffer[0] = 15;
-                                if ((TXRX.SendAuroraMessage(unit_address_aurora, 56, TX_DataBuffer, true, 3) == TXRX_Outcome.OK) && (RX_Buffer[0] == 0x00))
+                                if ((TXRX.SendAuroraMessage(unit_address_aurora, 56, TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (RX_Buffer[0] == 0x00))
                                 {
                                     // The reply carries the value big-endian in bytes 2 and 3. For
                                     // example, bytes 0x01 and 0x2C give (1 << 8) + 44 = 300. It is
@@ -313,7 +310,7 @@ namespace QuadaTo.Workspaces
                                     uiPrevMaxMains = (UInt16)((RX_Buffer[2] << 8) + RX_Buffer[3]);
 
                                     TX_DataBuffer[0] = 38;
-                                    if ((TXRX.SendAuroraMessage(unit_address_aurora, 56, TX_DataBuffer, true, 3) == TXRX_Outcome.OK) && (RX_Buffer[0] == 0x00))
+                                    if ((TXRX.SendAuroraMessage(unit_address_aurora, 56, TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (RX_Buffer[0] == 0x00))
                                     {
                                         // Read with the same byte layout as uiPrevMaxMains. Both
                                         // values stay 0 if either read fails. The restore further
@@ -529,11 +526,11 @@ namespace QuadaTo.Workspaces
                                     {
                                         switch (AccessLevel.UnitWorkspace_AccessLevel)
                                         {
-                                            case AccessLevel.Levels.Debug:
+                                            case AccessLevel.AccessLevel_Type.FACTORY:
                                                 txtReport += "(NEW_VER: " + FwUp.Node_Check._TARGET_FW_Version_New._String + " - CURR_VER: " + FwUp.Node_Check._TARGET_FW_Version_Actual._String + ") ";
                                                 break;
 
-                                            case AccessLevel.Levels.ItalyOembi:
+                                            case AccessLevel.AccessLevel_Type.INSTALLER:
                                                 // Builds a short code from characters 1 to 3 of the
                                                 // new and the current version strings. Character 0
                                                 // is dropped. Strings shorter than 4 characters add
@@ -727,11 +724,11 @@ namespace QuadaTo.Workspaces
 
                                         switch (AccessLevel.UnitWorkspace_AccessLevel)
                                         {
-                                            case AccessLevel.Levels.Debug:
+                                            case AccessLevel.AccessLevel_Type.FACTORY:
                                                 txtReport += "(NEW_VER: " + fw_check.NEW_Version + " - CURR_VER: " + fw_check.ACT_Version + ") ";
                                                 break;
 
-                                            case AccessLevel.Levels.ItalyOembi:
+                                            case AccessLevel.AccessLevel_Type.INSTALLER:
                                                 if ((fw_check.NEW_Version.Length >= 4) && (fw_check.ACT_Version.Length >= 4))
                                                 {
                                                     char[] vn = fw_check.NEW_Version.ToCharArray();
@@ -760,7 +757,7 @@ namespace QuadaTo.Workspaces
                                                 is_update_skipped = true;
                                                 break;
 
-                                            case FwVersionCheckResults.FW_ARE_EQUAL:
+                                            case FwVersionCheckResults.NEW_FW_IS_EQUAL:
                                                 if (checkUpdateIfFwIsLowerOrEqual.Checked)
                                                 {
                                                     Boolean should_update = true;
@@ -917,11 +914,11 @@ namespace QuadaTo.Workspaces
 
                                                 switch (AccessLevel.UnitWorkspace_AccessLevel)
                                                 {
-                                                    case AccessLevel.Levels.Debug:
+                                                    case AccessLevel.AccessLevel_Type.FACTORY:
                                                         txtReport += "(NEW_VER: " + fw_check.NEW_Version + " - CURR_VER: " + fw_check.ACT_Version + ") ";
                                                         break;
 
-                                                    case AccessLevel.Levels.ItalyOembi:
+                                                    case AccessLevel.AccessLevel_Type.INSTALLER:
                                                         if ((fw_check.NEW_Version.Length >= 4) && (fw_check.ACT_Version.Length >= 4)) { char[] vn = fw_check.NEW_Version.ToCharArray(); char[] va = fw_check.ACT_Version.ToCharArray(); txtReport += "(Result code n" + vn[1] + vn[2] + vn[3] + va[1] + va[2] + va[3] + "a) "; }
                                                         break;
                                                 }
@@ -950,7 +947,7 @@ namespace QuadaTo.Workspaces
                                                         is_update_skipped = true;
                                                         break;
 
-                                                    case FwVersionCheckResults.FW_ARE_EQUAL:
+                                                    case FwVersionCheckResults.NEW_FW_IS_EQUAL:
                                                         if (checkUpdateIfFwIsLowerOrEqual.Checked)
                                                         {
                                                             // DSP a uses node 10 and DSP b uses node 11.
@@ -1076,11 +1073,11 @@ namespace QuadaTo.Workspaces
 
                                                 switch (AccessLevel.UnitWorkspace_AccessLevel)
                                                 {
-                                                    case AccessLevel.Levels.Debug:
+                                                    case AccessLevel.AccessLevel_Type.FACTORY:
                                                         txtReport += "(NEW_VER: " + fw_check.NEW_Version + " - CURR_VER: " + fw_check.ACT_Version + ") ";
                                                         break;
 
-                                                    case AccessLevel.Levels.ItalyOembi:
+                                                    case AccessLevel.AccessLevel_Type.INSTALLER:
                                                         if ((fw_check.NEW_Version.Length >= 4) && (fw_check.ACT_Version.Length >= 4)) { char[] vn = fw_check.NEW_Version.ToCharArray(); char[] va = fw_check.ACT_Version.ToCharArray(); txtReport += "(Result code n" + vn[1] + vn[2] + vn[3] + va[1] + va[2] + va[3] + "a) "; }
                                                         break;
                                                 }
@@ -1106,7 +1103,7 @@ namespace QuadaTo.Workspaces
                                                         is_update_skipped = true;
                                                         break;
 
-                                                    case FwVersionCheckResults.FW_ARE_EQUAL:
+                                                    case FwVersionCheckResults.NEW_FW_IS_EQUAL:
                                                         if (checkUpdateIfFwIsLowerOrEqual.Checked)
                                                         {
                                                             FwUp = UpdateFW_DSP(APU_Unit_List[ip_unit].ProgFile_List[ip_dsp_mcu].Info.FullName, unit_address_aurora, APU_Unit_List[ip_unit].APU_Row, APU_Unit_List[ip_unit].ProgFile_List[ip_dsp_mcu].ProgId, 11, radioUseAuroraConverter.Checked, true, (String)APU_Unit_List[ip_unit].Device_List[ip_dsp_mcu]["PROG_METHOD"]);
@@ -1261,11 +1258,11 @@ namespace QuadaTo.Workspaces
 
                                                 switch (AccessLevel.UnitWorkspace_AccessLevel)
                                                 {
-                                                    case AccessLevel.Levels.Debug:
+                                                    case AccessLevel.AccessLevel_Type.FACTORY:
                                                         txtReport += "(NEW_VER: " + fw_check.NEW_Version + " - CURR_VER: " + fw_check.ACT_Version + ") ";
                                                         break;
 
-                                                    case AccessLevel.Levels.ItalyOembi:
+                                                    case AccessLevel.AccessLevel_Type.INSTALLER:
                                                         if ((fw_check.NEW_Version.Length >= 4) && (fw_check.ACT_Version.Length >= 4)) { char[] vn = fw_check.NEW_Version.ToCharArray(); char[] va = fw_check.ACT_Version.ToCharArray(); txtReport += "(Result code n" + vn[1] + vn[2] + vn[3] + va[1] + va[2] + va[3] + "a) "; }
                                                         break;
                                                 }
@@ -1289,7 +1286,7 @@ namespace QuadaTo.Workspaces
                                                         is_update_skipped = true;
                                                         break;
 
-                                                    case FwVersionCheckResults.FW_ARE_EQUAL:
+                                                    case FwVersionCheckResults.NEW_FW_IS_EQUAL:
                                                         if (checkUpdateIfFwIsLowerOrEqual.Checked)
                                                         {
                                                             FwUp = UpdateFW_MCU(APU_Unit_List[ip_unit].ProgFile_List[ip_dsp_mcu].Info.FullName, unit_address_aurora, APU_Unit_List[ip_unit].APU_ModelChar, APU_Unit_List[ip_unit].ProgFile_List[ip_dsp_mcu].ProgId, APU_Unit_List[ip_unit].ProgFile_List[ip_dsp_mcu].ProgNum, radioUseAuroraConverter.Checked, true, checkJumpFwBackup.Checked, (String)APU_Unit_List[ip_unit].Device_List[ip_dsp_mcu]["PROG_METHOD"], specialCaseMCU);

@@ -5,11 +5,8 @@ using System.IO;
 using System.Threading;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraBoot;
-using RenviLin.Aurora.AuroraBoot.FlashApplicationBU;
-using RenviLin.Aurora.AuroraBoot.SlaveSelectionMask;
-using RenviLin.Aurora.AuroraGroup;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraBoot;
+using static RenviLin.Aurora.AuroraLog;
 using GS_State_Main = RenviLin.Aurora.Aurora_GlobalSettings.GS_State_Main;
 
 namespace QuadaTo.Workspaces
@@ -52,7 +49,7 @@ namespace QuadaTo.Workspaces
                 // therefore set back to 0 before every request 137, and request 50 below reuses
                 // the buffer as it stands.
                 AuroraComm.TX_DataBuffer[0] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {// no comm error
@@ -63,7 +60,7 @@ namespace QuadaTo.Workspaces
                         // member changes this test.
                         if (Unit_State_Main.ToString() != "Initializing")
                         {
-                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 if (AuroraComm.RX_Buffer[0] == 0)
                                 {// no comm error
@@ -111,7 +108,7 @@ namespace QuadaTo.Workspaces
                         // sent with data 2. A clean reply to it is enough to move on to the second
                         // step.
                         AuroraComm.TX_DataBuffer[0] = 2;
-                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                         {//try to acknowledge Init Message bit 
                             if (AuroraComm.RX_Buffer[0] == 0)
                             {// no comm error
@@ -159,14 +156,14 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
 
                 AuroraComm.TX_DataBuffer[0] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {// no comm error
                         GS_State_Main Unit_State_Main = (GS_State_Main)AuroraComm.RX_Buffer[2];
                         if (Unit_State_Main.ToString() != "Initializing")
                         {
-                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 if (AuroraComm.RX_Buffer[0] == 0)
                                 {// no comm error
@@ -222,7 +219,7 @@ namespace QuadaTo.Workspaces
                     else
                     {
                         AuroraComm.TX_DataBuffer[0] = 2;
-                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                         {//try to acknowledge Init Message bit 
                             if (AuroraComm.RX_Buffer[0] == 0)
                             {// no comm error
@@ -297,14 +294,14 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
 
                 AuroraComm.TX_DataBuffer[0] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {// no comm error
                         GS_State_Main Unit_State_Main = (GS_State_Main)AuroraComm.RX_Buffer[2];
                         if (Unit_State_Main.ToString() != "Initializing")
                         {
-                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 if (AuroraComm.RX_Buffer[0] == 0)
                                 {// no comm error
@@ -344,7 +341,7 @@ namespace QuadaTo.Workspaces
                     else
                     {
                         AuroraComm.TX_DataBuffer[0] = 2;
-                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                         {//try to acknowledge Init Message bit 
                             if (AuroraComm.RX_Buffer[0] == 0)
                             {// no comm error
@@ -386,14 +383,14 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
 
                 AuroraComm.TX_DataBuffer[0] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                if (AuroraComm.TXRX.SendAuroraMessage(Address, 137, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {// no comm error
                         GS_State_Main Unit_State_Main = (GS_State_Main)AuroraComm.RX_Buffer[2];
                         if (Unit_State_Main.ToString() != "Initializing")
                         {
-                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                            if (AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 if (AuroraComm.RX_Buffer[0] == 0)
                                 {// no comm error
@@ -439,7 +436,7 @@ namespace QuadaTo.Workspaces
                     else
                     {
                         AuroraComm.TX_DataBuffer[0] = 2;
-                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == (ushort)Aurora_CommErrorType.NoCommError)
+                        if (AuroraComm.TXRX.SendAuroraMessage(Address, 72, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                         {//try to acknowledge Init Message bit 
                             if (AuroraComm.RX_Buffer[0] == 0)
                             {// no comm error
@@ -484,34 +481,6 @@ namespace QuadaTo.Workspaces
         #endregion
 
         //debug
-        public struct TEST_PingPong_FW
-        {
-            /// <summary>
-            /// A null paths array leaves FW_File_Paths null and FW_Files_List empty. Each path
-            /// becomes one FileInfo, duplicates included. Because this struct holds references,
-            /// copies of it share the same array and list.
-            /// </summary>
-            public TEST_PingPong_FW(string[] paths)
-            {
-                FW_File_Paths = paths;
-                if (FW_File_Paths != null)
-                {
-                    FW_Files_List = new List<FileInfo>();
-                    foreach (string path in FW_File_Paths)
-                    {
-                        FW_Files_List.Add(new FileInfo(path));
-                    }
-                }
-                else
-                {
-                    FW_Files_List = new List<FileInfo>();
-                }
-            }
-
-            public string[] FW_File_Paths;
-
-            public List<FileInfo> FW_Files_List;
-        }
 
         /// <summary>
         /// Debug cyclic update: runs the normal start-programming handler repeatedly on the first
@@ -719,9 +688,9 @@ namespace QuadaTo.Workspaces
                         // Only the unit workspace level is asked for a password, and cancelling
                         // returns with ProgFile_List unchanged and the start buttons disabled. The
                         // programming levels use a fixed password without a prompt.
-                        switch (AuroraGlobalVariables.AccessLevel)
+                        switch (AccessLevel.MainForm_AccessLevel)
                         {
-                            case AccessLevel.UnitWorkspace_AccessLevel:
+                            case AccessLevel.AccessLevel_Type.hmi:
                                 // workspace accesslevel, end user: show password form
                                 if (PSWDE.ShowDialog() == DialogResult.Cancel)
                                 {
@@ -731,13 +700,13 @@ namespace QuadaTo.Workspaces
                                 PSWDE.Dispose();
                                 break;
 
-                            case AccessLevel.ProgrammingWorkspace_AccessLevel:
-                            case AccessLevel.TotalWorkspace_AccessLevel:
-                            case AccessLevel.CalibrationWorkspace_AccessLevel:
+                            case AccessLevel.AccessLevel_Type.admin:
+                            case AccessLevel.AccessLevel_Type.guru:
+                            case AccessLevel.AccessLevel_Type.pars:
                                 // workspace accesslevel, any programming level: no show form, assume standard password
                                 pswd = "<ZIP_UPDATE_PASSWORD>";
                                 break;
-                        }//switch (AuroraGlobalVariables.AccessLevel)
+                        }//switch (AccessLevel.MainForm_AccessLevel)
                         #endregion
 
                         if (LoadFromZip(File_Paths[0], pswd))
@@ -793,13 +762,13 @@ namespace QuadaTo.Workspaces
                     {
                         // Plain files are refused for the programming, total and calibration
                         // levels, so only the other levels reach the list below.
-                        switch (AuroraGlobalVariables.AccessLevel)
+                        switch (AccessLevel.MainForm_AccessLevel)
                         {
-                            case AccessLevel.ProgrammingWorkspace_AccessLevel:
+                            case AccessLevel.AccessLevel_Type.admin:
                                 // workspace accesslevel, programming user: only .zip allowed
-                            case AccessLevel.TotalWorkspace_AccessLevel:
+                            case AccessLevel.AccessLevel_Type.guru:
                                 // workspace accesslevel, total user: only .zip allowed
-                            case AccessLevel.CalibrationWorkspace_AccessLevel:
+                            case AccessLevel.AccessLevel_Type.pars:
                                 // workspace accesslevel, calibration user: only .zip allowed
                                 #region MessageBox
                                 System.Windows.Forms.MessageBox.Show("This access level allows device update only by using .ZIP archive.",
@@ -851,12 +820,12 @@ namespace QuadaTo.Workspaces
             // keeps its current text.
             if (ProgFile_List.Count > 0)
             {
-                switch (AuroraGlobalVariables.AccessLevel)
+                switch (AccessLevel.MainForm_AccessLevel)
                 {
-                    case AccessLevel.UnitWorkspace_AccessLevel:
-                    case AccessLevel.ProgrammingWorkspace_AccessLevel:
-                    case AccessLevel.TotalWorkspace_AccessLevel:
-                    case AccessLevel.CalibrationWorkspace_AccessLevel:
+                    case AccessLevel.AccessLevel_Type.hmi:
+                    case AccessLevel.AccessLevel_Type.admin:
+                    case AccessLevel.AccessLevel_Type.guru:
+                    case AccessLevel.AccessLevel_Type.pars:
                         butSelectProgFiles.Text = "Change Update Files";
                         break;
                 }
@@ -866,12 +835,12 @@ namespace QuadaTo.Workspaces
             }//if (ProgFile_List.Count > 0) {
             else
             {
-                switch (AuroraGlobalVariables.AccessLevel)
+                switch (AccessLevel.MainForm_AccessLevel)
                 {
-                    case AccessLevel.UnitWorkspace_AccessLevel:
-                    case AccessLevel.ProgrammingWorkspace_AccessLevel:
-                    case AccessLevel.TotalWorkspace_AccessLevel:
-                    case AccessLevel.CalibrationWorkspace_AccessLevel:
+                    case AccessLevel.AccessLevel_Type.hmi:
+                    case AccessLevel.AccessLevel_Type.admin:
+                    case AccessLevel.AccessLevel_Type.guru:
+                    case AccessLevel.AccessLevel_Type.pars:
                         butSelectProgFiles.Text = "Select Update Files";
                         break;
                 }
@@ -1019,19 +988,6 @@ namespace QuadaTo.Workspaces
             {
                 return false;
             }
-        }
-
-        /// <summary> 
-        /// Pulire le risorse in uso.
-        /// </summary>
-        /// <param name="disposing">ha valore true se le risorse gestite devono essere eliminate, false in caso contrario.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }//public partial class Workspace_Programming_Manager : UserControl
 }//namespace QuadaTo.Workspaces

@@ -5,7 +5,7 @@ using System.IO;
 using System.Data;
 using System.IO.Compression;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraBoot;
+using static RenviLin.Aurora.AuroraBoot;
 namespace QuadaTo.Workspaces
 {
     public partial class Workspace_Programming_Manager : UserControl
@@ -45,7 +45,6 @@ namespace QuadaTo.Workspaces
         public TEST_PingPong_FW TEST_PingPong_FW_2 = new TEST_PingPong_FW(null);
         #endregion
         #region CONTROLS
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.RichTextBox rtextIDdata;
         private System.Windows.Forms.Button butRefresh_APU_List;
         private CallaVio.Controls.Grouper groupComm_Settings;
@@ -98,6 +97,7 @@ namespace QuadaTo.Workspaces
         private System.Windows.Forms.CheckBox checkUseBootLevelForDisplayTarget;
         private CallaVio.Controls.Grouper groupProductionOptions;
         private System.Windows.Forms.CheckBox checkProductionOptions_SkipPowercomDevices;
+        private System.Windows.Forms.CheckBox checkProductionOptions_SkipLorlelioDevices;
         private System.Windows.Forms.Button butTEST;
         private CallaVio.Controls.Grouper groupParsReloadOptions;
         private System.Windows.Forms.ComboBox comboParsReloadOptions;
@@ -161,12 +161,11 @@ namespace QuadaTo.Workspaces
                         break;
                     }
                 case AccessLevel.AccessLevel_Type.LITE:
-                case AccessLevel.AccessLevel_Type.PRODUCTION:
                     {
                         butSelectProgFiles.Text = "Select Update Files";
                         break;
                     }
-                case AccessLevel.AccessLevel_Type.ADVANCED:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     {
                         break;
                     }
@@ -232,7 +231,7 @@ namespace QuadaTo.Workspaces
                 // application. The four reply bytes from index 2 form the key used to look up the
                 // device table.
                 if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 96, AuroraComm.TX_DataBuffer, true, 1)
-                    == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                    == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     Temp_Array[4] = AuroraComm.RX_Buffer[2];
                     Temp_Array[5] = AuroraComm.RX_Buffer[3];
@@ -244,7 +243,7 @@ namespace QuadaTo.Workspaces
                     string APU_Address_Check = System.Text.Encoding.ASCII.GetString(AuroraComm.RX_Buffer, 2, 4);
                     //TOPOLOGY CHECK -----------------
                     if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 97, AuroraComm.TX_DataBuffer, true, 3)
-                        == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                        == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (AuroraComm.RX_Buffer[0] == 0)
                         {
@@ -266,7 +265,7 @@ namespace QuadaTo.Workspaces
                     // into Temp_Array[0..3].
                     AuroraComm.TX_DataBuffer[0] = 0;
                     if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 96, AuroraComm.TX_DataBuffer, true, 1)
-                        == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                        == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         Temp_Array[0] = AuroraComm.RX_Buffer[2];
                         Temp_Array[1] = AuroraComm.RX_Buffer[3];
@@ -276,7 +275,7 @@ namespace QuadaTo.Workspaces
                     char MainModelChar = (char)'-';
                     char BooLineOwnerID = (char)'-';
                     if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 58, AuroraComm.TX_DataBuffer, true, 1)
-                     == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                     == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         MainModelChar = (char)AuroraComm.RX_Buffer[2];
                     }
@@ -334,7 +333,7 @@ namespace QuadaTo.Workspaces
                     // char. If the call fails, the value stays empty, and an empty SN hides the "
                     // - SN" suffix in the grid.
                     if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 63, AuroraComm.TX_DataBuffer, true, 1)
-                       == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                       == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         for (int i = 0; i < 6; i++)
                         { SN += (char)AuroraComm.RX_Buffer[i]; }
@@ -343,7 +342,7 @@ namespace QuadaTo.Workspaces
                     //PN ------------
                     string PN = "";
                     if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 52, AuroraComm.TX_DataBuffer, true, 1)
-                       == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                       == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         for (int i = 0; i < 6; i++)
                         { PN += (char)AuroraComm.RX_Buffer[i]; }
@@ -351,7 +350,7 @@ namespace QuadaTo.Workspaces
                     //WY ------------
                     string WY = "";
                     if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 65, AuroraComm.TX_DataBuffer, true, 1)
-                       == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                       == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         // Only reply bytes 2 to 5 are used here, so WY is always four characters
                         // long when the call succeeds.
@@ -366,7 +365,7 @@ namespace QuadaTo.Workspaces
                     // A single unit that supports the new settings management turns
                     // IsSupported_GS_NewManagement on for the whole scan. The reload-options
                     // group, however, follows whichever unit answered last.
-                    if (Aurora_GlobalSettings.GS_Get_MainStates(rs485_addr, SN, ref MainStates) == AuroraReturnStates.GS_PPROCESS_OK)
+                    if (Aurora_GlobalSettings.GS_Get_MainStates(rs485_addr, SN, ref MainStates) == Aurora_GlobalSettings.Op_Result.Ok)
                     {
                         IsSupported_GS_NewManagement = true;
                         if (AccessLevel.UnitWorkspace_AccessLevel == AccessLevel.AccessLevel_Type.FACTORY
@@ -447,7 +446,7 @@ namespace QuadaTo.Workspaces
                 AuroraLog.WaitForm.SetProgressBar(loadScale);
                 Application.DoEvents();
                 if (AuroraComm.TXRX.SendAuroraMessage(rs485_addr, 251, AuroraComm.TX_DataBuffer, true, 1)
-                    == AuroraReturnStates.AURORA_SINGLE_OPERATION_SUCCESS)
+                    == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     Temp_Array[0] = AuroraComm.RX_Buffer[6];
                     Temp_Array[1] = AuroraComm.RX_Buffer[7];

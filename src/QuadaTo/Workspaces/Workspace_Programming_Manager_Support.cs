@@ -11,10 +11,6 @@ using RenviLin;
 using RenviLin.Aurora;
 using RenviLin.Registry;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.LogSupport;
-using RenviLin.Aurora.GeneralSupport;
-using RenviLin.Aurora.GridConverter_Support;
-using RenviLin.Aurora.ProgrammingSupport.File_Loader;
 
 namespace QuadaTo.Workspaces
 {
@@ -31,7 +27,7 @@ namespace QuadaTo.Workspaces
 			// tried.
 			for(Retries = 0; Retries < 5; Retries++)
 			{
-				if(TXRX.SendAuroraMessage(Addr, (Byte)(Status.MAIN_SW_REV_NUMBER.getCode()), TX_DataBuffer, true, 1) == (Byte)TXRX_Errors.NEW_MESSAGE)
+				if(TXRX.SendAuroraMessage(Addr, AuroraCommands.FW_READING, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
 				{
 					return true;
 				}
@@ -62,7 +58,7 @@ namespace QuadaTo.Workspaces
 
 			// The probe sends flash id 0 in byte 1.
 			TX_DataBuffer[1] = 0;
-			if(TXRX.SendAuroraMessage(Addr, (Byte)(Status.SET_EXT_FLASH_ID.getCode()), TX_DataBuffer, true, 1) == (Byte)TXRX_Errors.NEW_MESSAGE)
+			if(TXRX.SendAuroraMessage(Addr, AuroraCommands.BOOT_FW_READING, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
 			{
 				Answer = true;
 			}
@@ -94,7 +90,7 @@ namespace QuadaTo.Workspaces
 			Boolean			Answer = false;
 
 			TX_DataBuffer[0] = 1;
-			TXRX.SendAuroraMessage(Addr, (Byte)(Status.FORCE_COLD_RESTART.getCode()), TX_DataBuffer, true, 1);
+			TXRX.SendAuroraMessage(Addr, AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 1);
 
 			if(UseAuroraConverter)
 			{
@@ -115,13 +111,13 @@ namespace QuadaTo.Workspaces
 			Thread.Sleep(1000);
 			// Byte 1 carries the flash id to probe, and byte 0 stays 1 from the restart above.
 			TX_DataBuffer[1] = ExtFlashId;
-			if(TXRX.SendAuroraMessage(Addr, (Byte)(Status.SET_EXT_FLASH_ID.getCode()), TX_DataBuffer, true, 1) == (Byte)TXRX_Errors.NEW_MESSAGE)
+			if(TXRX.SendAuroraMessage(Addr, AuroraCommands.BOOT_FW_READING, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
 			{
 				Answer = true;
 			}
 
 			TX_DataBuffer[0] = 0;
-			TXRX.SendAuroraMessage(Addr, (Byte)(Status.FORCE_COLD_RESTART.getCode()), TX_DataBuffer, true, 1);
+			TXRX.SendAuroraMessage(Addr, AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 1);
 
 			if(UseAuroraConverter)
 			{
@@ -246,7 +242,7 @@ namespace QuadaTo.Workspaces
 				Registry.Write("PROG_MANAGER.Programming", "SafeUpdateMode", "FALSE");
 			}
 
-			if(checkProductionOptions_SkipPowercomDevices.Checked)
+			if(checkProductionOptions_SkipLorlelioDevices.Checked)
 			{
 				Registry.Write("PROG_MANAGER.Programming", "PRODUCTION_SkipPowercomDevices", "TRUE");
 			}
@@ -308,7 +304,7 @@ namespace QuadaTo.Workspaces
 			textRangeAddr_MIN.Text = str;
 
 			// The default upper limit is AddrLimits.MAX.
-			str = Registry.Read("PROG_MANAGER.Communication", "RangeAddr_MAX_VALUE", ((Byte)AddrLimits.MAX).ToString());
+			str = Registry.Read("PROG_MANAGER.Communication", "RangeAddr_MAX_VALUE", (MAX_AURORA_ADDRESS).ToString());
 			textRangeAddr_MAX.Text = str;
 
 			str = Registry.Read("PROG_MANAGER.Programming", "ProgFolderPath", "---");
@@ -398,12 +394,12 @@ namespace QuadaTo.Workspaces
 			str = Registry.Read("PROG_MANAGER.Programming", "PRODUCTION_SkipPowercomDevices", "FALSE");
 			if(str == "FALSE")
 			{
-				checkProductionOptions_SkipPowercomDevices.Checked = false;
+				checkProductionOptions_SkipLorlelioDevices.Checked = false;
 			}
 
 			else
 			{
-				checkProductionOptions_SkipPowercomDevices.Checked = true;
+				checkProductionOptions_SkipLorlelioDevices.Checked = true;
 			}
 
 			str = Registry.Read("PROG_MANAGER.Programming", "UseOldRestartCheck", "FALSE");
@@ -446,9 +442,34 @@ namespace QuadaTo.Workspaces
 
 		#region CHECK OFFLINE UNIT AND FW VERSION ALIGNMENT DEFINITIONS
 
+		// Request and reply byte positions and selectors of the version reads below. The values
+		// are those AuroraBoot.CheckFwVersionAlignment sends for the same targets: DSP a/b read
+		// variable 110/28 with command 130 (version big-endian in reply bytes 2-3); the power
+		// stages read the partner area (116) with [0] stage 0-2, [1] 0 then 1 and the word
+		// count 1 then 26 big-endian in [2..3], presence in reply byte 2, version from byte 2.
+		// The EXTnn ids are the numbers their names carry.
+		private enum FlashIDs : byte		{ BL_FLASH = 28, MAIN_FLASH = 110, EXT11_FLASH = 11, EXT12_FLASH = 12, EXT13_FLASH = 13, EXT100_FLASH = 100 }
+		private enum COMMON_Values : byte	{ EXT_FLASH_ID = 0 }
+		private enum AppControl : byte		{ VERSION_H = 2, VERSION_L = 3 }
+		private enum BootloaderControl : byte	{ BOOT_VERSION_H = 2, BOOT_VERSION_L = 3 }
+		private enum DCC_Values : byte		{ SELECTED_FW_MOD = 1, DCC_REG_POS_H = 2, DCC_REG_POS_L = 3, FLASH_PRESENCE = 2 }
+		private enum OpMode : byte			{ WRITE = 0, READ = 1 }
+		private enum DCC_Registers : ushort	{ SACRIFICE_RESERVED = 1, FW_MILESTONE = 26 }
+		private enum DCC_Start_Data : byte	{ FW_MILESTONE = 2 }
+
+		private static class FirmwareID
+		{
+			public enum SELECT : byte		{ PowerStage1 = 0, PowerStage2 = 1, PowerStage3 = 2 }
+		}
+
+		// Flags read (67): reply byte 2 holds the length of the digital-status block; a board
+		// whose power stage is off line answers with the high-power rev. C length.
+		private enum RS_Position : byte		{ LENGTH = 2 }
+		private enum LenLimits : byte		{ DigitalStatusHighPowerRevC = 0xFF }
+
 		public Boolean IsPowercomOffLine(Byte MyAddr)
 		{
-			if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DIGITAL_SIGNALS_STATUS.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+			if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.FLAGS_READING, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 			{
 				// The unit counts as this kind only when it answers and the reply length equals
 				// DigitalStatusHighPowerRevC. No reply also returns false.
@@ -546,7 +567,7 @@ namespace QuadaTo.Workspaces
 
 						for(k = 0; k < 4; k++)
 						{
-							FwVersion = FwVersion + (Char)(Buffer[(Int32)FileRows.ROW_1_1 + k]);
+							FwVersion = FwVersion + (Char)(Buffer[34 + k]);
 						}
 					}
 				}
@@ -573,14 +594,14 @@ namespace QuadaTo.Workspaces
 				switch(HexId[0])
 				{
 					case 'C':
-						TX_DataBuffer[0] = (Byte)(FirmwareID.SELECT.GTS);
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.FIRMWARE_RELEASE.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						TX_DataBuffer[0] = 2;
+						if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.SUB_FW_READING, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							FwVersion = "";
 
 							for(i = 0; i < 4; i++)
 							{
-								FwVersion = FwVersion + (Char)(RX_Buffer[(Byte)PE_Starting_Byte.DI_GTS.getCode() + i]);
+								FwVersion = FwVersion + (Char)(RX_Buffer[2 + i]);
 							}
 						}
 						break;
@@ -609,7 +630,7 @@ namespace QuadaTo.Workspaces
 						// gives H = 0x01 and L = 0x23.
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							Byte Presence = RX_Buffer[(Byte)DCC_Values.FLASH_PRESENCE];
 							if(Presence != 0)
@@ -618,7 +639,7 @@ namespace QuadaTo.Workspaces
 								Pos = (UInt16)(DCC_Registers.FW_MILESTONE);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-								if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+								if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 								{
 									FwVersion = "";
 
@@ -664,7 +685,7 @@ namespace QuadaTo.Workspaces
 						Pos = (UInt16)(DCC_Registers.SACRIFICE_RESERVED);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							Byte Presence = RX_Buffer[(Byte)DCC_Values.FLASH_PRESENCE];
 							if(Presence != 0)
@@ -673,7 +694,7 @@ namespace QuadaTo.Workspaces
 								Pos = (UInt16)(DCC_Registers.FW_MILESTONE);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-								if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+								if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 								{
 									FwVersion = "";
 
@@ -716,7 +737,7 @@ namespace QuadaTo.Workspaces
 						Pos = (UInt16)(DCC_Registers.SACRIFICE_RESERVED);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							Byte Presence = RX_Buffer[(Byte)DCC_Values.FLASH_PRESENCE];
 							if(Presence != 0)
@@ -725,7 +746,7 @@ namespace QuadaTo.Workspaces
 								Pos = (UInt16)(DCC_Registers.FW_MILESTONE);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-								if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+								if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 								{
 									FwVersion = "";
 
@@ -753,7 +774,7 @@ namespace QuadaTo.Workspaces
 
 					case 'A':
 						TX_DataBuffer[(Byte)COMMON_Values.EXT_FLASH_ID] = (Byte)FlashIDs.MAIN_FLASH;
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.READ_EXT_FLASH_HEADER.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						if(TXRX.SendAuroraMessage(MyAddr, 130, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							UInt16		V;
 
@@ -775,7 +796,7 @@ namespace QuadaTo.Workspaces
 
 					case 'B':
 						TX_DataBuffer[(Byte)COMMON_Values.EXT_FLASH_ID] = (Byte)FlashIDs.BL_FLASH;
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.READ_EXT_FLASH_HEADER.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						if(TXRX.SendAuroraMessage(MyAddr, 130, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							UInt16		V;
 
@@ -802,7 +823,7 @@ namespace QuadaTo.Workspaces
 						Pos = (UInt16)(DCC_Registers.SACRIFICE_RESERVED);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 						TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-						if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+						if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 						{
 							Byte Presence = RX_Buffer[(Byte)DCC_Values.FLASH_PRESENCE];
 							if(Presence != 0)
@@ -811,7 +832,7 @@ namespace QuadaTo.Workspaces
 								Pos = (UInt16)(DCC_Registers.FW_MILESTONE);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_H] = (Byte)(Pos >> 8);
 								TX_DataBuffer[(Byte)DCC_Values.DCC_REG_POS_L] = (Byte)Pos;
-								if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.DSP_CODE_CONTROL.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+								if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.READ_PARTNER_DEVICES_AREA, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 								{
 									FwVersion = "";
 
@@ -845,14 +866,14 @@ namespace QuadaTo.Workspaces
 			{
 				// "FLASH" reads four version characters from the reply's ARG_L field. With no
 				// reply it stays "----".
-				TX_DataBuffer[0] = (Byte)Program.EXT_FLASH;
-				if(TXRX.SendAuroraMessage(MyAddr, (Byte)(Status.CUSTOM_TEST_LOOPS.getCode()), TX_DataBuffer, true, 3) == (Byte)TXRX_Errors.NEW_MESSAGE)
+				TX_DataBuffer[0] = 0;
+				if(TXRX.SendAuroraMessage(MyAddr, AuroraCommands.EXT_FLASH_VER_ID_READ, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK)
 				{
 					FwVersion = "";
 
 					for(i = 0; i < 4; i++)
 					{
-						FwVersion = FwVersion + (Char)(RX_Buffer[(Byte)Test_Loops.ARG_L + i]);
+						FwVersion = FwVersion + (Char)(RX_Buffer[2 + i]);
 					}
 				}
 			}

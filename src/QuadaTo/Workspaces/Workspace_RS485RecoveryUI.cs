@@ -8,7 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 namespace QuadaTo.Workspaces
 {
@@ -56,7 +56,7 @@ namespace QuadaTo.Workspaces
 
         public frmMain.DataSharing SharedData;
         private SerialLink_Slots _SerialLink_Slots;
-        public Modbus.ModbusMasterSerial mm;
+        public WSMBS.WSMBSControl mm;
 
         /// <summary>
         /// Constructor
@@ -116,7 +116,7 @@ namespace QuadaTo.Workspaces
                 // Aurora protocol - read Serial Number
                 AuroraLog.StatusLabel.Text = "Working on AuroraProtocol " + AuroraComm.AuroraPort.PortName + " at " + AuroraComm.AuroraPort.BaudRate.ToString() + "bps...";
                 Application.DoEvents();
-                if (AuroraComm.TXRX.SendAuroraMessage(i, 50, AuroraComm.TX_DataBuffer, true, 2) == AuroraComm.TXRX.CommResult.OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(i, 50, AuroraComm.TX_DataBuffer, true, 2) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // Aurora device found => check S/N which should contain 6 digits and update list
 

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraComm.AuroraCommands;
+using static RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm.AuroraCommands;
 
 using ExtensionMethods;
 

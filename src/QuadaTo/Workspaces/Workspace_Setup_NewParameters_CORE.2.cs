@@ -136,7 +136,7 @@ namespace QuadaTo.Workspaces
                         true,
                         false,
                         false,
-                        RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type.NODE,
+                        default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type),
                         null,
                         (byte)PARS_LIST_GUI_MANUAL_VIN.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
@@ -253,7 +253,7 @@ namespace QuadaTo.Workspaces
                     false,
                     false,
                     false,
-                    Aurora_GlobalSettings.GS_Object_Type.NODE,
+                    default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type),
                     null,
                     (byte)PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
@@ -384,7 +384,7 @@ namespace QuadaTo.Workspaces
                     false,
                     false,
                     false,
-                    Aurora_GlobalSettings.GS_Object_Type.NODE,
+                    default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type),
                     null,
                     (byte)PARS_LIST_GUI_GFI.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
@@ -414,7 +414,7 @@ namespace QuadaTo.Workspaces
                     false,
                     false,
                     false,
-                    Aurora_GlobalSettings.GS_Object_Type.NODE,
+                    default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type),
                     null,
                     (byte)PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
@@ -472,7 +472,7 @@ namespace QuadaTo.Workspaces
                     false,
                     false,
                     false,
-                    Aurora_GlobalSettings.GS_Object_Type.NODE,
+                    default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type),
                     null,
                     (byte)PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
@@ -502,7 +502,7 @@ namespace QuadaTo.Workspaces
                     false,
                     false,
                     false,
-                    Aurora_GlobalSettings.GS_Object_Type.NODE,
+                    default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type),
                     null,
                     (byte)PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }

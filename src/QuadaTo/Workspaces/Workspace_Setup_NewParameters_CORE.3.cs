@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using RenviLin.Aurora;
 using static RenviLin.Aurora.Aurora_GlobalSettings;
 using static RenviLin.Aurora.Aurora_GlobalSettings.Parameters_GUI;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraComm.AuroraCommands;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraComm.AuroraCommands;
 
 namespace QuadaTo.Workspaces
 {

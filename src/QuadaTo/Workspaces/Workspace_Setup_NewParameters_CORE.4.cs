@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Data;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 using QuadaTo.Forms;
 
@@ -48,7 +48,7 @@ namespace QuadaTo.Workspaces
                     false,
                     0,
                     null,
-                    PARS_LIST_GUI_MPPT.Parameter_GUI_List[i]._ID._Owner._Node_ID
+                    (byte)PARS_LIST_GUI_MPPT.Parameter_GUI_List[i]._ID._Owner._Node_ID
                     );
             }
             Application.DoEvents();

@@ -8,11 +8,9 @@ using System.Resources;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using PVI_Parameters_Core;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using WaveformsToolKit;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 
 namespace QuadaTo.Workspaces
@@ -176,7 +174,7 @@ namespace QuadaTo.Workspaces
             // The specific service-mode/write sequence below runs only when this probe (command
             // 50) fails or its reply lacks '|' at position 1. A unit that answers the probe
             // normally receives no command.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)auxTable.Rows[i]["Address"], 50, AuroraComm.TX_Buffer, true, 3) != ErrorCodes.OK) || (AuroraComm.RX_Buffer[1] != '|'))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)auxTable.Rows[i]["Address"], 50, AuroraComm.TX_Buffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[1] != '|'))
             {
               // Service mode is entered before the write and left after it, on both success and
               // failure.
@@ -192,17 +190,17 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = 1;     // OFF
               else
                 AuroraComm.TX_DataBuffer[1] = 0;     // ON
-              if ((AuroraComm.TXRX.SendAuroraMessage((byte)auxTable.Rows[i]["Address"], (byte)RenviLin.Aurora.AuroraComm.SetValues.CommandID.SET_REMOTEONOFF, AuroraComm.TX_DataBuffer, true, 3)) != ErrorCodes.OK || (AuroraComm.RX_Buffer[0] != (byte)ErrorCodes.OK))
+              if ((AuroraComm.TXRX.SendAuroraMessage((byte)auxTable.Rows[i]["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.SYSTEM_COMMAND, AuroraComm.TX_DataBuffer, true, 3)) != AuroraComm.SerialCommStates.COMM_OK || (AuroraComm.RX_Buffer[0] != 0))
               {
                 // Reused as a success flag: false after a failed write, so the loop stops at the
                 // first unit that fails, after service mode is turned off.
                 Eprom_Based_Change_RequiresUnitRestart = false;
 
-                if (AuroraComm.RX_Buffer[0] != (byte)ErrorCodes.OK)
+                if (AuroraComm.RX_Buffer[0] != 0)
                 {
                   // This error code is reported as the operation not being available; every other
                   // reply or transport failure is reported as a communication error.
-                  if (AuroraComm.RX_Buffer[0] == (byte)ErrorCodes.EnableFlashErase_ERROR)
+                  if (AuroraComm.RX_Buffer[0] == AuroraComm.GetValues.NACK_Rack)
                     MessageBox.Show("Operation not available error on address " + auxTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                   else
                     MessageBox.Show("Communication error on address " + auxTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraComm.AuroraCommands;
-using RenviLin.Aurora.AuroraComm.UserFunctions;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.GlobalSetting;
-using RenviLin.Aurora.GlobalSettings;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm.AuroraCommands;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using System.Linq;
-using RenviLin.Aurora.UpgradeFactoryPerUK.Local_Functions;
 
 namespace QuadaTo.Workspaces
 {

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using NationalInstruments.UI.WindowsForms;
 
 namespace QuadaTo.Workspaces

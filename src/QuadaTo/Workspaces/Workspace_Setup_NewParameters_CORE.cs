@@ -1,17 +1,21 @@
-using CUSTOMIZABLE_RESOURCES;
 using System.ComponentModel;
 using System.Windows.Forms;
 
 using NationalInstruments.UI.WindowsForms;                  //For Switch, Led, ...
 using RenviLin.Aurora;                                  //For ActiveBar, ActiveLabel, ActiveCell, ...
-using QuadaTo.Interface;                        //For Side_Menu, Toolbar
-using RenviLin.Aurora.Aurora_GlobalSettings;            //For Aurora_GlobalSettings class....
-using RenviLin.Aurora.AuroraData;                       //For Unit_Info ...
+using static RenviLin.Aurora.Aurora_GlobalSettings;            //For Aurora_GlobalSettings class....
+using static RenviLin.Aurora.AuroraData;                       //For Unit_Info ...
 
 namespace QuadaTo.Workspaces
 {
     public partial class Workspace_Setup_NewParameters_CORE : UserControl
     {
+        // Parameter indexes the handlers pick out of their lists: the voltage and frequency
+        // protection registers (the ones the protection switches write alone) and the
+        // ride-through and scan registers (as the INVERTER page writes them).
+        private enum PAR_INDEX : ushort { Vmax_HighProt_Status = 513, Fmax_HighProt_Status = 769 };
+        private enum ID : ushort { CURR_FEED_J = 256, SPECIAL_COMMAND = 3114, SPECIAL_COMMAND_0 = 3116, SPECIAL_COMMAND_2 = 3118, SPECIAL_COMMAND_4 = 3120 };
+
         public Workspace_GridTied ParentWorkspace;
         UnitSelection UnitSelection;
 
@@ -29,6 +33,36 @@ namespace QuadaTo.Workspaces
         Parameters_GUI PARS_LIST_GUI_HVRT;
         Parameters_GUI PARS_LIST_GUI_AC_ANTIISLANDING;
         Parameters_GUI PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE;
+
+        System.Data.DataRow[] UnitRows = new System.Data.DataRow[1];
+
+        public Workspace_Setup_NewParameters_CORE(UnitSelection SelectedUnit,
+                                                  ActiveBar MyMonitoringBar,
+                                                  frmMain MyMainForm,
+                                                  Workspace_GridTied MyParent)
+        {
+            InitializeComponent();
+            this.Dock = DockStyle.Fill;
+
+            MainForm = MyMainForm;
+            UnitSelection = SelectedUnit;
+            ParentWorkspace = MyParent;
+            MonitoringBar = MyMonitoringBar;
+
+            // The parameter lists take an array of unit rows; the selected unit is the only one.
+            UnitRows[0] = SelectedUnit.UnitRow;
+            PARS_LIST_GUI_DC = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDCONN = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDPROT = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_MPPT = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_MANUAL_VIN = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_OFDERATING = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_AVGDERATING = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_GFI = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_HVRT = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_ANTIISLANDING = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE = new Parameters_GUI(UnitRows);
+        }
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tabSetup_Options;

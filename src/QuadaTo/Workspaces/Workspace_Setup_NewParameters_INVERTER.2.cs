@@ -4,9 +4,8 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora_Plot;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraLog;
 
 using ExtensionMethods;
 using WSMBS;
@@ -74,7 +73,7 @@ namespace QuadaTo.Workspaces
             if (tabSetup_Options.SelectedTab == tabSetup_ACside)
             {
                 //----------apply 2 components gf support or not-----------
-                if (RenviLin.Aurora.AuroraUtility.GetAuroraUnitOutputType((byte)UnitSelection.UnitRow["TypeChar"]) == "SINGLE-PHASE")
+                if (RenviLin.Aurora.AuroraUtility.GetAuroraUnitOutputType((byte)UnitSelection.UnitRow["TypeChar"], (byte)UnitSelection.UnitRow["SecondaryTypeChar"]) == "SINGLE-PHASE")
                 {
                     // Single-phase units have no voltage grid support group, so fault ride-through
                     // is docked to the top to fill the space left; any other output type shows
@@ -216,7 +215,7 @@ namespace QuadaTo.Workspaces
             {
                 // Each parameter is read one by one from the node that owns it, with the progress
                 // bar advancing after each read; DoEvents keeps the wait panel painting.
-                PARS_LIST_GUI_NIGHT_MODE.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_NIGHT_MODE.Parameter_GUI_List[i], false, false, false, false, 0, null, PARS_LIST_GUI_NIGHT_MODE.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_NIGHT_MODE.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_NIGHT_MODE.Parameter_GUI_List[i], false, false, false, false, 0, null, (byte)PARS_LIST_GUI_NIGHT_MODE.Parameter_GUI_List[i]._ID._Owner._Node_ID);
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
@@ -297,7 +296,7 @@ namespace QuadaTo.Workspaces
             Application.DoEvents();
             for (int i = 0; i < PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List.Count; i++)
             {
-                PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List[i], false, false, false, false, 0, null, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List[i], false, false, false, false, 0, null, (byte)PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List[i]._ID._Owner._Node_ID);
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
@@ -477,7 +476,7 @@ namespace QuadaTo.Workspaces
             Application.DoEvents();
             for (int i = 0; i < PARS_LIST_GUI_GFI.Parameter_GUI_List.Count; i++)
             {
-                PARS_LIST_GUI_GFI.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_GFI.Parameter_GUI_List[i], false, false, false, false, 0, null, PARS_LIST_GUI_GFI.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_GFI.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_GFI.Parameter_GUI_List[i], false, false, false, false, 0, null, (byte)PARS_LIST_GUI_GFI.Parameter_GUI_List[i]._ID._Owner._Node_ID);
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
@@ -512,7 +511,7 @@ namespace QuadaTo.Workspaces
             Application.DoEvents();
             for (int i = 0; i < PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List.Count; i++)
             {
-                PARS_LIST_GUI_AC_ANTIISLANDING.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List[i], false, false, false, false, 0, null, PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_AC_ANTIISLANDING.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List[i], false, false, false, false, 0, null, (byte)PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
@@ -567,7 +566,7 @@ namespace QuadaTo.Workspaces
             Application.DoEvents();
             for (int i = 0; i < PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List.Count; i++)
             {
-                PARS_LIST_GUI_AC_AVGDERATING.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List[i], false, false, false, false, 0, null, PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_AC_AVGDERATING.Get_UserValue_Single(ref this_EVENT, 0, PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List[i], false, false, false, false, 0, null, (byte)PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }

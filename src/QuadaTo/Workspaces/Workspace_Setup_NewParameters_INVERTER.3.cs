@@ -1,26 +1,15 @@
 using ClosedXML.Excel;
-using CSI_MultiObject;
-using CSI_SequenceHandler;
-using DataBaseManager;
-using Device_SlotIndex;
-using ExcelSequenceHandler;
-using Manager;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using NationalInstruments.UI.WindowsForms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraLog;
-using RS232_ModbusRTU_ModbusTCP;
-using RS232_ModbusRTU_ModbusTCP_CEI021;
-using SamplesGeneration;
-using SortArray;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraLog;
 using System;
 using System.Drawing;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using ZipSharp;
 
 namespace QuadaTo.Workspaces
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Drawing;
 using System.Data;
 
 
@@ -8,6 +9,7 @@ using static RenviLin.Aurora.Aurora_GlobalSettings;
 
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo.Workspaces
 {
@@ -365,7 +367,7 @@ namespace QuadaTo.Workspaces
 
             for (int x = 0; x < PARS_LIST_GUI_DEBUG.Parameter_GUI_List.Count; x++)
             {
-                PARS_LIST_GUI_DEBUG.Get_UserValue_Single(ref EVENTS, 0, PARS_LIST_GUI_DEBUG.Parameter_GUI_List[x], false, false, false, false, Aurora_GlobalSettings.GS_Object_Type.None, null, (byte)PARS_LIST_GUI_DEBUG.Parameter_GUI_List[x]._ID._Owner._Node_ID);
+                PARS_LIST_GUI_DEBUG.Get_UserValue_Single(ref EVENTS, 0, PARS_LIST_GUI_DEBUG.Parameter_GUI_List[x], false, false, false, false, default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type), null, (byte)PARS_LIST_GUI_DEBUG.Parameter_GUI_List[x]._ID._Owner._Node_ID);
                 AuroraLog.WaitForm.SetProgressBar(x + 1); Application.DoEvents();
             }
 
@@ -480,6 +482,165 @@ namespace QuadaTo.Workspaces
             if (textT_UV.BackColor == System.Drawing.Color.Red) { textSetup_CCside_Value_TextChanged(textT_UV, null); }
             if (textScan_Period.BackColor == System.Drawing.Color.Red) { textSetup_CCside_Value_TextChanged(textScan_Period, null); }
             if (textMPPT_Amp.BackColor == System.Drawing.Color.Red) { textSetup_CCside_Value_TextChanged(textMPPT_Amp, null); }
+        }
+
+        private void textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Enter commits the value, clamped to the min/max range like the Pac box.
+            if (e.KeyChar == (char)13)
+            {
+                textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac_Leave(sender, e);
+            }
+        }
+
+        private void textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                float locVal = Convert.ToSingle(textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac.Text);
+                if (locVal < f32_MaxAbsoluteSacMINValue) textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac.Text = f32_MaxAbsoluteSacMINValue.ToString("0.0");
+                else if (locVal > f32_MaxAbsoluteSacMAXValue) textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac.Text = f32_MaxAbsoluteSacMAXValue.ToString("0.0");
+                else textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac.Text = locVal.ToString("0.0");
+            }
+            catch
+            {
+                textSetup_ACside_OutputRating_Settings_MaxAbsoluteSac.Text = f32_MaxAbsoluteSacMAXValue.ToString("0.0");
+            }
+        }
+
+        private void checkDOUTSlot_Enable_CheckedChanged(object sender, EventArgs e)
+        {
+            // A disabled slot keeps its mode and alarm configuration, but they cannot be edited.
+            comboDOUTMode.Enabled = checkDOUTSlot_Enable.Checked;
+            gridAlarmContact_Conf.Enabled = checkDOUTSlot_Enable.Checked;
+        }
+
+        // The read-back configuration register shows one enable bit per input channel (bit n for
+        // channel n + 1) in the Enable grid; the edit box follows the read-back box.
+        private void textSetup_CCside_MPPT_ManualVin_ConfigReg_Read_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                UInt32 ConfigReg = Convert.ToUInt32(textSetup_CCside_MPPT_ManualVin_ConfigReg_Read.Text);
+                for (int x = 0; x < dataSetup_CCside_MPPT_ManualVin_Enable.RowCount; x++)
+                    dataSetup_CCside_MPPT_ManualVin_Enable[1, x].Value = ((ConfigReg >> x) & 0x01) == 0x01;
+            }
+            catch { }
+            textSetup_CCside_MPPT_ManualVin_ConfigReg2.Text = textSetup_CCside_MPPT_ManualVin_ConfigReg_Read.Text;
+        }
+
+        private void textSetup_CCside_MPPT_ManualVin_ConfigReg2_TextChanged(object sender, EventArgs e)
+        {
+            if (textSetup_CCside_MPPT_ManualVin_ConfigReg2.Text != textSetup_CCside_MPPT_ManualVin_ConfigReg_Read.Text)
+                textSetup_CCside_MPPT_ManualVin_ConfigReg2.BackColor = Color.Red;
+            else
+                textSetup_CCside_MPPT_ManualVin_ConfigReg2.BackColor = Color.White;
+        }
+
+        // A click on an enable check box rebuilds the configuration register to write, bit n for
+        // channel n + 1.
+        private void dataSetup_CCside_MPPT_ManualVin_Enable_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex != 1 || e.RowIndex < 0)
+                return;
+            dataSetup_CCside_MPPT_ManualVin_Enable.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            UInt32 ConfigReg = 0;
+            try
+            {
+                ConfigReg = Convert.ToUInt32(textSetup_CCside_MPPT_ManualVin_ConfigReg_Read.Text) & ~(((UInt32)1 << dataSetup_CCside_MPPT_ManualVin_Enable.RowCount) - 1);
+            }
+            catch { }
+            for (int x = 0; x < dataSetup_CCside_MPPT_ManualVin_Enable.RowCount; x++)
+                if (Convert.ToBoolean(dataSetup_CCside_MPPT_ManualVin_Enable[1, x].Value))
+                    ConfigReg |= (UInt32)0x01 << x;
+            textSetup_CCside_MPPT_ManualVin_ConfigReg2.Text = ConfigReg.ToString();
+        }
+
+        // Column 1 holds the reference read from the unit, column 2 the one to write.
+        private void dataSetup_CCside_MPPT_ManualVin_References_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                dataSetup_CCside_MPPT_ManualVin_References.InvalidateRow(e.RowIndex);
+        }
+
+        private void dataSetup_CCside_MPPT_ManualVin_References_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex != 2 || e.RowIndex < 0)
+                return;
+            if (Convert.ToString(dataSetup_CCside_MPPT_ManualVin_References[2, e.RowIndex].Value) != Convert.ToString(dataSetup_CCside_MPPT_ManualVin_References[1, e.RowIndex].Value))
+                e.CellStyle.BackColor = Color.Red;
+            else
+                e.CellStyle.BackColor = Color.White;
+        }
+
+        // The actual reference read for a channel goes to its row of the References grid, and the
+        // value to write follows it.
+        private void SetManualVinReference(int Channel, TextBox ActualBox)
+        {
+            if (Channel >= dataSetup_CCside_MPPT_ManualVin_References.RowCount)
+                return;
+            dataSetup_CCside_MPPT_ManualVin_References[1, Channel].Value = ActualBox.Text;
+            dataSetup_CCside_MPPT_ManualVin_References[2, Channel].Value = ActualBox.Text;
+        }
+
+        private void text_actualVin_Ref_ch1_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(0, text_actualVin_Ref_ch1);
+        }
+
+        private void text_actualVin_Ref_ch2_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(1, text_actualVin_Ref_ch2);
+        }
+
+        private void text_actualVin_Ref_ch3_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(2, text_actualVin_Ref_ch3);
+        }
+
+        private void text_actualVin_Ref_ch4_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(3, text_actualVin_Ref_ch4);
+        }
+
+        private void text_actualVin_Ref_ch5_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(4, text_actualVin_Ref_ch5);
+        }
+
+        private void text_actualVin_Ref_ch6_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(5, text_actualVin_Ref_ch6);
+        }
+
+        private void text_actualVin_Ref_ch7_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(6, text_actualVin_Ref_ch7);
+        }
+
+        private void text_actualVin_Ref_ch8_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(7, text_actualVin_Ref_ch8);
+        }
+
+        private void text_actualVin_Ref_ch9_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(8, text_actualVin_Ref_ch9);
+        }
+
+        private void text_actualVin_Ref_ch10_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(9, text_actualVin_Ref_ch10);
+        }
+
+        private void text_actualVin_Ref_ch11_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(10, text_actualVin_Ref_ch11);
+        }
+
+        private void text_actualVin_Ref_ch12_TextChanged(object sender, EventArgs e)
+        {
+            SetManualVinReference(11, text_actualVin_Ref_ch12);
         }
     }
 }

@@ -4,8 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraLog;
-using RenviLin.Aurora.AuroraWindows;
+using static RenviLin.Aurora.AuroraLog;
 using NationalInstruments.UI;
 
 namespace QuadaTo.Workspaces
@@ -44,7 +43,7 @@ namespace QuadaTo.Workspaces
                 UnitRows[0] = devTable.Rows[i];
                 Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct newEvent = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
                 // Units in McuOnly parameter mode get no parameter writes.
-                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraEnumerator.DSPMode.McuOnly)
+                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraData.AuroraData_ParametersMode.OLD_FixedMap)
                 {
                     // A unit is written only when it is the selected address or when "apply to
                     // all" is on. When the same-model restriction is checked, its TypeChar must
@@ -202,17 +201,17 @@ namespace QuadaTo.Workspaces
 
                         // The write succeeds only if the transport reports Talk_OK and the unit
                         // answers DATA_WRITE_OK in RX_Buffer[0].
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)devTable.Rows[i]["Address"], (byte)AuroraEnumerator.CommandMessage.SET_REMOTEOFF, AuroraComm.TX_DataBuffer, true, 3) != AuroraEnumerator.DSP_TalkResult.Talk_OK || AuroraComm.RX_Buffer[0] != (byte)AuroraEnumerator.DSP_CommunicationState.DATA_WRITE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)devTable.Rows[i]["Address"], AuroraComm.AuroraCommands.SYSTEM_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             bRes = false;
-                            if (AuroraComm.RX_Buffer[0] != (byte)UNO_Enumerator.DSP_CommunicationState.DATA_WRITE_OK)
+                            if (AuroraComm.RX_Buffer[0] != 0)
                             {
                                 byte dspError = AuroraComm.RX_Buffer[0];
 
                                 // An OP_NOT_AVAILABLE status gets its own message; any other
                                 // status or a transport failure is reported as a communication
                                 // error.
-                                if (dspError == (byte)UNO_Enumerator.DSP_CommunicationState.ERROR_Comm_OP_NOT_AVAILABLE)
+                                if (dspError == AuroraComm.GetValues.NACK_Rack)
                                     MessageBox.Show("Operation not available error on address " + devTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 else
                                     MessageBox.Show("Communication error on address " + devTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -283,7 +282,7 @@ namespace QuadaTo.Workspaces
                     {
                         // GS_Reset_COUNTRY is given the address and serial number and returns a
                         // status. Anything other than DATA_WRITE_OK stops the remaining units.
-                        if ((byte)Aurora_GlobalSettings.GS_Reset_COUNTRY((byte)devTable.Rows[i]["Address"], (string)devTable.Rows[i]["SN"]) != (byte)UNO_Enumerator.DSP_CommunicationState.DATA_WRITE_OK)
+                        if ((byte)Aurora_GlobalSettings.GS_Reset_COUNTRY((byte)devTable.Rows[i]["Address"], (string)devTable.Rows[i]["SN"]) != 0)
                         {
                             MessageBox.Show("Operation error on address " + devTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
@@ -327,7 +326,7 @@ namespace QuadaTo.Workspaces
                 progress++;
                 // The unit counts as back up only when the transport succeeds and the reply status
                 // byte is TALK_OK.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraEnumerator.CommandMessage.GET_FIRMWARE_VERSION, AuroraComm.TX_DataBuffer, true, 3) == AuroraEnumerator.DSP_TalkResult.Talk_OK && AuroraComm.RX_Buffer[0] == (byte)AuroraEnumerator.DSP_CommunicationState.TALK_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.FW_READING, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                     break;
                 System.Threading.Thread.Sleep(1000);
             }
@@ -365,14 +364,14 @@ namespace QuadaTo.Workspaces
                         byte[] b = BitConverter.GetBytes(reg);
                         for (int j = 0; j < 4; j++)
                             AuroraComm.TX_DataBuffer[4 - j + 1] = b[j];
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)devTable.Rows[i]["Address"], (byte)AuroraEnumerator.CommandMessage.SET_SPECIAL_FUNCTION_CONFIG, AuroraComm.TX_DataBuffer, true, 3) != AuroraEnumerator.DSP_TalkResult.Talk_OK || AuroraComm.RX_Buffer[0] != (byte)AuroraEnumerator.DSP_CommunicationState.DATA_WRITE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)devTable.Rows[i]["Address"], (byte)AuroraEnumerator.CommandMessage.SET_SPECIAL_FUNCTION_CONFIG, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             bRes = false;
-                            if (AuroraComm.RX_Buffer[0] != (byte)UNO_Enumerator.DSP_CommunicationState.DATA_WRITE_OK)
+                            if (AuroraComm.RX_Buffer[0] != 0)
                             {
                                 byte dspError = AuroraComm.RX_Buffer[0];
 
-                                if (dspError == (byte)UNO_Enumerator.DSP_CommunicationState.ERROR_Comm_OP_NOT_AVAILABLE)
+                                if (dspError == AuroraComm.GetValues.NACK_Rack)
                                     MessageBox.Show("Operation not available error on address " + devTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 else
                                     MessageBox.Show("Communication error on address " + devTable.Rows[i]["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -430,7 +429,7 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
                 UnitRows[0] = devTable.Rows[i];
                 Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct newEvent = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraEnumerator.DSPMode.McuOnly)
+                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraData.AuroraData_ParametersMode.OLD_FixedMap)
                 {
                     if (((byte)devTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"]) || switchApplyToAllUnits.Value)
                     {
@@ -489,7 +488,7 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
                 UnitRows[0] = devTable.Rows[i];
                 Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct newEvent = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraEnumerator.DSPMode.McuOnly)
+                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraData.AuroraData_ParametersMode.OLD_FixedMap)
                 {
                     if (((byte)devTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"]) || switchApplyToAllUnits.Value)
                     {
@@ -563,7 +562,7 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
                 UnitRows[0] = devTable.Rows[i];
                 Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct newEvent = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraEnumerator.DSPMode.McuOnly)
+                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraData.AuroraData_ParametersMode.OLD_FixedMap)
                 {
                     if (((byte)devTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"]) || switchApplyToAllUnits.Value)
                     {
@@ -631,7 +630,7 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
                 UnitRows[0] = devTable.Rows[i];
                 Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct newEvent = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraEnumerator.DSPMode.McuOnly)
+                if ((byte)devTable.Rows[i]["ParametersMode"] != (byte)AuroraData.AuroraData_ParametersMode.OLD_FixedMap)
                 {
                     if (((byte)devTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"]) || switchApplyToAllUnits.Value)
                     {

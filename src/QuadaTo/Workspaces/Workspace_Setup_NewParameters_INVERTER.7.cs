@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Data;
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.Aurora_GlobalSettings;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
+using static RenviLin.Aurora.AuroraComm;
 
 namespace QuadaTo.Workspaces {
 	public partial class Workspace_Setup_NewParameters_INVERTER : System.Windows.Forms.UserControl {

@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.AuroraComm;
+using static RenviLin.Aurora.Aurora_GlobalSettings;
 using WSMBS;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo.Workspaces
 {
@@ -602,5 +604,585 @@ namespace QuadaTo.Workspaces
 
         #endregion Common functions
 
+
+        private void butSetup_ACside_OFderating_Set_Click(object sender, System.EventArgs e)
+    {
+      DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
+
+      #region  SET Parameters Value
+      //##################################################################
+      // SET Parameters Value
+      //##################################################################
+      WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count, 0, "PARS WRITE");
+      for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
+      {
+        UnitRows[0] = auxTable.Rows[i];
+
+        if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+          continue;
+
+        Parameters_GUI.EVENT_Struct Event;
+        Event = new Parameters_GUI.EVENT_Struct();
+        Application.DoEvents();
+        Application.DoEvents();
+
+        if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
+        {
+          if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
+          {
+            for (int iPars = 0; iPars < PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count; iPars++)
+            {
+              WaitForm.SetProgressBar(iPars);
+
+              PARS_LIST_GUI_AC_OFDERATING.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
+
+              if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[iPars]._ID))
+                break;
+            }
+          }
+        }
+        Application.DoEvents();
+      }
+      #endregion END - SET Parameters Value
+      #region FINISH
+      //##################################################################
+      // FINISH
+      //##################################################################
+      UnitRows[0] = UnitSelection.UnitRow;
+      WaitForm.Hide();
+
+      Setup_RefreshAcSide_OFderating();
+
+
+      //##################################################################
+      // FINISH
+      //##################################################################
+      if (textMaxFAC_ForDeratingStart.BackColor == Color.Red)
+        textSetup_ACside_OFderating_Value_TextChanged(textMaxFAC_ForDeratingStart, null);
+      if (textOF_Derating_SlewRate.BackColor == Color.Red)
+        textSetup_ACside_OFderating_Value_TextChanged(textOF_Derating_SlewRate, null);
+      if (textRestoreTime_AfterOFDerating.BackColor == Color.Red)
+        textSetup_ACside_OFderating_Value_TextChanged(textRestoreTime_AfterOFDerating, null);
+
+      #endregion // END - FINISH
+    }
+
+        private void butSetup_GFI_Set_Click(object sender, System.EventArgs e)
+    {
+
+      // Unlike the grid-protection and derating writes, this one asks for no confirmation and does
+      // not lock the form.
+      DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
+
+      #region  SET Parameters Value
+      //##################################################################
+      // SET Parameters Value
+      //##################################################################
+      WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_GFI.Parameter_GUI_List.Count, 0, "PARS WRITE");
+      for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
+      {
+        UnitRows[0] = auxTable.Rows[i];
+
+        if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+          continue;
+
+        Parameters_GUI.EVENT_Struct Event;
+        Event = new Parameters_GUI.EVENT_Struct();
+        Application.DoEvents();
+        Application.DoEvents();
+
+
+        if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
+        {
+          if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
+          {
+            for (int iPars = 0; iPars < PARS_LIST_GUI_GFI.Parameter_GUI_List.Count; iPars++)
+            {
+              WaitForm.SetProgressBar(iPars);
+
+              PARS_LIST_GUI_GFI.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_GFI.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
+
+              if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_GFI.Parameter_GUI_List[iPars]._ID))
+                break;
+            }
+          }
+        }
+        Application.DoEvents();
+      }
+      #endregion END - SET Parameters Value
+      #region FINISH
+      //##################################################################
+      // FINISH
+      //##################################################################
+      UnitRows[0] = UnitSelection.UnitRow;
+      WaitForm.Hide();
+
+      Setup_Refresh_GFI();
+
+
+      //##################################################################
+      // FINISH
+      //##################################################################
+      if (textMinR_ISO.BackColor == Color.Red)
+        textSetup_GFI_Value_TextChanged(textMinR_ISO, null);
+      if (textTimeR_ISO.BackColor == Color.Red)
+        textSetup_GFI_Value_TextChanged(textTimeR_ISO, null);
+      if (textMaxVgnd.BackColor == Color.Red)
+        textSetup_GFI_Value_TextChanged(textMaxVgnd, null);
+      #endregion END - FINISH
+
+    }
+
+        private void button_set_k_lvrt_Click(object sender, EventArgs e)
+    {
+      // The LVRT button writes the HVRT parameter list and refreshes the HVRT view.
+      DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
+
+      #region  SET Parameters Value
+      //##################################################################
+      // SET Parameters Value
+      //##################################################################
+      WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count, 0, "PARS WRITE");
+      for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
+      {
+        UnitRows[0] = auxTable.Rows[i];
+
+        if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+          continue;
+
+        Parameters_GUI.EVENT_Struct Event;
+        Event = new Parameters_GUI.EVENT_Struct();
+        Application.DoEvents();
+        Application.DoEvents();
+
+        if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
+        {
+          if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
+          {
+            for (int iPars = 0; iPars < PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count; iPars++)
+            {
+              WaitForm.SetProgressBar(iPars);
+
+              PARS_LIST_GUI_HVRT.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_HVRT.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
+
+              if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_HVRT.Parameter_GUI_List[iPars]._ID))
+                break;
+            }
+          }
+        }
+        Application.DoEvents();
+      }
+      #endregion END - SET Parameters Value
+      #region FINISH
+      //##################################################################
+      // FINISH
+      //##################################################################
+      UnitRows[0] = UnitSelection.UnitRow;
+      WaitForm.Hide();
+
+      Setup_RefreshAcSide_HVRT();
+
+      #endregion END - FINISH
+
+
+    }
+
+        private void comboOF_DeratingType_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      UInt32 auxValue;
+      UInt32 ConfigRead = 0x0000;
+
+      if (comboOF_DeratingType.SelectedItem != null)
+      {
+        // Throws if the read-back text is empty or non-numeric.
+        ConfigRead = Convert.ToUInt32(textOF_DeratingType_Read.Text);
+
+        // Clears bits 8..11, the derating-type field, and keeps every other bit of the read
+        // configuration.
+        ConfigRead &= 0xFFFFF0FF;
+
+        auxValue = 0;
+
+        if (comboOF_DeratingType.SelectedIndex == 0)
+          auxValue |= 0x0000;
+
+        if (comboOF_DeratingType.SelectedIndex == 1)
+          auxValue |= 0x0100;
+
+        if (comboOF_DeratingType.SelectedIndex == 2)
+          auxValue |= 0x0200;
+
+
+        // Index 1 puts 1 into the field, index 2 puts 2. Example: read 0x0305 with index 2 gives
+        // 0x0205 (517). Any other index leaves the field at zero.
+        ConfigRead |= auxValue;
+
+        textOF_DeratingType.Text = ConfigRead.ToString();
+      }
+
+
+    }
+
+        private void switchGroundingKit_Click_1(object sender, EventArgs e)
+        {
+            uint value = 0;
+            uint orig = Convert.ToUInt32(text_gndkitenable_read.Text);
+            // Only bit 18 (mask 0x40000) is cleared. The sense is inverted: the switch on leaves
+            // the bit at 0, and the switch off sets it.
+            orig = orig & 0xFFFBFFFF; // set bit 18 to 0
+            // Worked example: a read-back value of 262145 (0x40001) gives 1 with the switch on and
+            // 262145 with the switch off.
+            if (switchGroundingKit.Value)
+                value = 0x0; // Enable
+            else
+                value = 0x40000; // Disable
+
+            orig = orig | value;
+
+            text_gndkitenable.Text = orig.ToString();
+
+            DataTable rack_inverterTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
+
+            // As in the derating switch, the progress range and step follow the GFI parameter
+            // list, not the units.
+            WaitForm.DisplayWaitPanel(0,
+                PARS_LIST_GUI_GFI.Parameter_GUI_List.Count,
+                0,
+                "PARS WRITE");
+
+            for (int i = 0; i < rack_inverterTable.Rows.Count; i++)
+            {
+                UnitRows[0] = rack_inverterTable.Rows[i];
+
+                if ((byte)rack_inverterTable.Rows[i]["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                {
+                    // Unit is skipped
+                    Application.DoEvents();
+                    continue;
+                }
+
+                Parameters_GUI.EVENT_Struct Event_ToReturn = new Parameters_GUI.EVENT_Struct();
+                Application.DoEvents();
+                // fix Warnings making Unit Selection list change back to single board if any boards had warnings during setup.
+                Application.DoEvents();
+
+                if ((byte)rack_inverterTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"] || switchApplyToAllUnits.Value)
+                {
+                    if (((byte)rack_inverterTable.Rows[i]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"]) ||
+                        (checkRestrictSetupOnlyToSameModels.Checked == false))
+                    {
+                        for (int pNumber = 0; pNumber < PARS_LIST_GUI_GFI.Parameter_GUI_List.Count; pNumber++)
+                        {
+                            // Only the entry with index 3328 in the GFI list is written for each
+                            // unit.
+                            if (PARS_LIST_GUI_GFI.Parameter_GUI_List[pNumber]._ID.Index == 3328)
+                            {
+                                WaitForm.SetProgressBar(pNumber);
+
+                                PARS_LIST_GUI_GFI.Set_UserValue_Single(ref Event_ToReturn, 0,
+                                    PARS_LIST_GUI_GFI.Parameter_GUI_List[pNumber],
+                                    true, // Write
+                                    Op_Access_TargetParameter_FormOptions.None);
+                                if (IsBlocking_Check_Errors(Event_ToReturn, PARS_LIST_GUI_GFI.Parameter_GUI_List[pNumber]._ID))
+                                {
+                                    // A blocking error stops only this unit's parameter loop; the
+                                    // remaining units are still tried.
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+
+                Application.DoEvents();
+            }
+
+            // This puts the target back on the selected unit before the GFI values are read back.
+            UnitRows[0] = UnitSelection.UnitRow;
+            WaitForm.Hide();
+            Setup_Refresh_GFI();
+        }
+
+        private void switch_releaseramp_Click(object sender, EventArgs e)
+        {
+            uint value = 0;
+            uint orig = Convert.ToUInt32(textOF_DeratingType_Read.Text);
+            // Only bit 4 (mask 0x10) is cleared; all other bits keep their read-back values.
+            // Convert.ToUInt32 throws on empty, non-numeric or negative text, so the read-back box
+            // must hold a valid unsigned number before this switch is used.
+            orig = orig & 0xFFFFFFEF; // set bit 4 to 0
+
+            // Worked example: a read-back value of 19 (0x13) masks to 3. The switch on gives 3 |
+            // 0x10 = 19; the switch off leaves 3.
+            if (switch_releaseramp.Value)
+                value = 0x10; // Enable
+            else
+                value = 0x0; // Disable
+
+            orig = orig | value;
+
+            // The edit box gets the new word before any unit is written, so it holds the combined
+            // value for the whole loop.
+            textOF_DeratingType.Text = orig.ToString();
+
+            DataTable rack_inverterTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
+
+            // The progress range is the length of the parameter list, not the number of units. The
+            // bar is later set to the parameter position, so it does not advance per unit here.
+            WaitForm.DisplayWaitPanel(0,
+                                      PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count,
+                                      0,
+                                      "PARS WRITE");
+
+            for (int i = 0; i < rack_inverterTable.Rows.Count; i++)
+            {
+                // UnitRows[0] points at the unit being written for the rest of this pass. It is
+                // set back to the selected unit after the loop, and an exception before that point
+                // leaves it on the last unit visited.
+                UnitRows[0] = rack_inverterTable.Rows[i];
+
+                // Units of the system-controller type are never written by this handler.
+                if ((byte)rack_inverterTable.Rows[i]["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                {
+                    // Unit is skipped
+                    Application.DoEvents();
+                    continue;
+                }
+
+                Parameters_GUI.EVENT_Struct Event_ToReturn = new Parameters_GUI.EVENT_Struct();
+                Application.DoEvents();
+                // fix Warnings making Unit Selection list change back to single board if any boards had warnings during setup.
+                Application.DoEvents();
+
+                // A unit is written only if it is the selected unit or "apply to all" is on. It
+                // must then also share the selected unit's TypeChar, unless the same-model
+                // restriction is unchecked.
+                if ((byte)rack_inverterTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"] || switchApplyToAllUnits.Value)
+                {
+                    if (((byte)rack_inverterTable.Rows[i]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"]) ||
+                        (checkRestrictSetupOnlyToSameModels.Checked == false))
+                    {
+                        for (int pNumber = 0; pNumber < PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count; pNumber++)
+                        {
+                            // Only the entry with index 1280 is written; every other entry in the
+                            // list is passed over.
+                            if (PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[pNumber]._ID.Index == 1280)
+                            {
+                                WaitForm.SetProgressBar(pNumber);
+
+                                PARS_LIST_GUI_AC_OFDERATING.Set_UserValue_Single(ref Event_ToReturn, 0,
+                                    PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[pNumber],
+                                    true, // Write
+                                    Op_Access_TargetParameter_FormOptions.None);
+                                if (IsBlocking_Check_Errors(Event_ToReturn, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[pNumber]._ID))
+                                {
+                                    // This break leaves only the parameter loop. The outer loop
+                                    // still goes on to the next unit.
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+
+                Application.DoEvents();
+            }
+
+            // This restores the selected unit as the target, so later reads and writes on the page
+            // do not go to the last rack unit visited.
+            UnitRows[0] = UnitSelection.UnitRow;
+            WaitForm.Hide();
+            // Reading the values back updates the read-back boxes, and through them the edit boxes
+            // and their red or white colouring.
+            Setup_RefreshAcSide_OFderating();
+        }
+
+        private void textSetup_ACside_GridConn_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textMaxVAC_BeforeConn_Read)
+                    textMaxVAC_BeforeConn.Text = currentTextBox.Text;
+            if (currentTextBox == textMinVAC_BeforeConn_Read)
+                textMinVAC_BeforeConn.Text = currentTextBox.Text;
+            if (currentTextBox == textMaxFAC_BeforeConn_Read)
+                textMaxFAC_BeforeConn.Text = currentTextBox.Text;
+            if (currentTextBox == textMinFAC_BeforeConn_Read)
+                textMinFAC_BeforeConn.Text = currentTextBox.Text;
+            if (currentTextBox == textTimeForGridCheck_Read)
+                textTimeForGridCheck.Text = currentTextBox.Text;
+            if (currentTextBox == textTimeForGridCheck_AfterGridFault_Read)
+                textTimeForGridCheck_AfterGridFault.Text = currentTextBox.Text;
+            if (currentTextBox == textSlowRamp_SlewRate_Read)
+                textSlowRamp_SlewRate.Text = currentTextBox.Text;
+        }
+
+        private void textSetup_ACside_GridConn_Value_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textMaxVAC_BeforeConn)
+            {
+                // The comparison is on text, not on numbers, so "50" and "50.0" count as different
+                // and show red.
+                if (currentTextBox.Text != textMaxVAC_BeforeConn_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textMinVAC_BeforeConn)
+            {
+                if (currentTextBox.Text != textMinVAC_BeforeConn_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textMaxFAC_BeforeConn)
+            {
+                if (currentTextBox.Text != textMaxFAC_BeforeConn_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textMinFAC_BeforeConn)
+            {
+                if (currentTextBox.Text != textMinFAC_BeforeConn_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textTimeForGridCheck)
+            {
+                if (currentTextBox.Text != textTimeForGridCheck_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textTimeForGridCheck_AfterGridFault)
+            {
+                if (currentTextBox.Text != textTimeForGridCheck_AfterGridFault_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textSlowRamp_SlewRate)
+            {
+                if (currentTextBox.Text != textSlowRamp_SlewRate_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+        }
+
+        private void textSetup_ACside_OFderating_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textMaxFAC_ForDeratingStart_Read)
+                textMaxFAC_ForDeratingStart.Text = currentTextBox.Text;
+            if (currentTextBox == textOF_Derating_SlewRate_Read)
+                textOF_Derating_SlewRate.Text = currentTextBox.Text;
+            // The switch handler for the release ramp reads its base word from the read-back box,
+            // not from this edit box.
+            if (currentTextBox == textOF_DeratingType_Read)
+                textOF_DeratingType.Text = currentTextBox.Text;
+            if (currentTextBox == textRestoreTime_AfterOFDerating_Read)
+                textRestoreTime_AfterOFDerating.Text = currentTextBox.Text;
+        }
+
+        private void textSetup_ACside_OFderating_Value_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textMaxFAC_ForDeratingStart)
+            {
+                if (currentTextBox.Text != textMaxFAC_ForDeratingStart_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textOF_Derating_SlewRate)
+            {
+                if (currentTextBox.Text != textOF_Derating_SlewRate_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            // The derating-type word is shown both as a number and in a combo box, so both take
+            // the same colour.
+            if (currentTextBox == textOF_DeratingType)
+            {
+                if (currentTextBox.Text != textOF_DeratingType_Read.Text)
+                {
+                    currentTextBox.BackColor = Color.Red;
+                    comboOF_DeratingType.BackColor = Color.Red;
+                }
+                else
+                {
+                    currentTextBox.BackColor = Color.White;
+                    comboOF_DeratingType.BackColor = Color.White;
+                }
+
+            }
+            if (currentTextBox == textRestoreTime_AfterOFDerating)
+            {
+                if (currentTextBox.Text != textRestoreTime_AfterOFDerating_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+        }
+
+        private void textSetup_GFI_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textMinR_ISO_Read)
+                textMinR_ISO.Text = currentTextBox.Text;
+            if (currentTextBox == textTimeR_ISO_Read)
+                textTimeR_ISO.Text = currentTextBox.Text;
+            if (currentTextBox == textMaxVgnd_Read)
+                textMaxVgnd.Text = currentTextBox.Text;
+        }
+
+        private void textSetup_GFI_Value_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textMinR_ISO)
+            {
+                if (currentTextBox.Text != textMinR_ISO_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textTimeR_ISO)
+            {
+                if (currentTextBox.Text != textTimeR_ISO_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+            if (currentTextBox == textMaxVgnd)
+            {
+                if (currentTextBox.Text != textMaxVgnd_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+        }
+
+        private void textSetup_VoutAvgDerating_ReadValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textVoutAvgDerating_THR_Read)
+                textVoutAvgDerating_THR.Text = currentTextBox.Text;
+        }
+
+        private void textSetup_VoutAvgDerating_Value_TextChanged(object sender, EventArgs e)
+        {
+            TextBox currentTextBox = (TextBox)sender;
+            if (currentTextBox == textVoutAvgDerating_THR)
+            {
+                if (currentTextBox.Text != textVoutAvgDerating_THR_Read.Text)
+                    currentTextBox.BackColor = Color.Red;
+                else
+                    currentTextBox.BackColor = Color.White;
+            }
+        }
     }
 }

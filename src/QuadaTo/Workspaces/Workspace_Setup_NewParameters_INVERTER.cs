@@ -27,6 +27,17 @@ namespace QuadaTo.Workspaces
         
         private bool IstimerSetup_ACside_CEI021SPI_TickRunning;
     
+        // Codes with no other name in the program: the protection registers excluded from the
+        // full grid-protection write (as CORE excludes them), the protection/derating enable
+        // (the register the CORE page toggles), and this tool's own choices for the ride-through
+        // enable, the special-function configuration command and the DOUT slot command.
+        private static class AuroraEnumerator
+        {
+            public enum RemoteParameters : ushort { PROTECTION_ENABLE = 513, MAX_VAC_HIGH_PROT_CONV_CONNECT = 513, MAX_VAC_HIGH_PROT_CONV_STANDALONE = 769, RIDE_THROUGH_ENABLE = 3112 };
+            public enum CommandMessage : byte { SET_SPECIAL_FUNCTION_CONFIG = 0x8C };
+        }
+        private enum CommandCodes : byte { SUPERVISOR_SetDOUTSlot = 0x8D };
+
         #region "Old private classes"
         private TreeView MyAuroraTree;
 
@@ -76,6 +87,48 @@ namespace QuadaTo.Workspaces
 
 
         IContainer components = null;
+
+        private System.Data.DataRow[] UnitRows = new System.Data.DataRow[1];
+
+        public Workspace_Setup_NewParameters_INVERTER(AuroraData.UnitSelection SelectedUnit,
+                                                      ActiveBar MyMonitoringBar,
+                                                      frmMain MyMainForm,
+                                                      Workspace_GridTied MyParent,
+                                                      TreeView AuroraTree)
+        {
+            InitializeComponent();
+            this.Dock = DockStyle.Fill;
+
+            MainForm = MyMainForm;
+            UnitSelection = SelectedUnit;
+            ParentWorkspace = MyParent;
+            MonitoringBar = MyMonitoringBar;
+            MyAuroraTree = AuroraTree;
+
+            // The parameter lists take an array of unit rows; the selected unit is the only one.
+            UnitRows[0] = SelectedUnit.UnitRow;
+            PARS_LIST_GUI_DC = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDCONN = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDPROT = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_DEBUG = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_OFDERATING = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_AVGDERATING = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_GFI = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_HVRT = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_ANTIISLANDING = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_CEI021SPI = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_OUTPUTRATING = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_NIGHT_MODE = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_SPECIALFUNCTIONS = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+
+            // One row per input channel (up to 12) in the manual Vin grids.
+            for (int Channel = 1; Channel <= 12; Channel++)
+            {
+                dataSetup_CCside_MPPT_ManualVin_References.Rows.Add(Channel.ToString(), "", "");
+                dataSetup_CCside_MPPT_ManualVin_Enable.Rows.Add(Channel.ToString(), false);
+            }
+        }
         private TabControl tabSetup_Options;
         private TabPage tabSetup_Digital_IO;
         private TabPage tabSetup_Serial_Links;

@@ -246,7 +246,7 @@ namespace QuadaTo.Workspaces
             {
                 // The read fills the Read and Run text boxes that are parsed next. It must finish
                 // before they are converted.
-                PARS_LIST_GUI_AC_CEI021SPI.Get_UserValue_Single(ref locEV, (byte)0, PARS_LIST_GUI_AC_CEI021SPI.Parameter_GUI_List[i], false, true, false, false, Aurora_GlobalSettings.GS_Object_Type.None, null, (byte)66);
+                PARS_LIST_GUI_AC_CEI021SPI.Get_UserValue_Single(ref locEV, (byte)0, PARS_LIST_GUI_AC_CEI021SPI.Parameter_GUI_List[i], false, true, false, false, default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type), null, (byte)66);
             }
 
 
@@ -332,7 +332,7 @@ namespace QuadaTo.Workspaces
                 {
                     // The node byte is fixed at 66 here. The output-rating refresh takes its node
                     // from each parameter instead.
-                    PARS_LIST_GUI_AC_CEI021SPI.Get_UserValue_Single(ref locEV, (byte)0, PARS_LIST_GUI_AC_CEI021SPI.Parameter_GUI_List[i], false, true, false, false, Aurora_GlobalSettings.GS_Object_Type.None, null, (byte)66);
+                    PARS_LIST_GUI_AC_CEI021SPI.Get_UserValue_Single(ref locEV, (byte)0, PARS_LIST_GUI_AC_CEI021SPI.Parameter_GUI_List[i], false, true, false, false, default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type), null, (byte)66);
                     AuroraLog.WaitForm.SetProgressBar(i + 1);
                     Application.DoEvents();
                 }
@@ -561,7 +561,7 @@ namespace QuadaTo.Workspaces
                 for (int i = 0; i < PARS_LIST_GUI_AC_OUTPUTRATING.Parameter_GUI_List.Count; i++) //load a single parameter from all tabs as list
                 {
                     // Each parameter is read from the node its own ID owns, not a fixed one.
-                    PARS_LIST_GUI_AC_OUTPUTRATING.Get_UserValue_Single(ref locEV, (byte)0, PARS_LIST_GUI_AC_OUTPUTRATING.Parameter_GUI_List[i], false, false, false, false, Aurora_GlobalSettings.GS_Object_Type.AnyFlags, null, (byte)PARS_LIST_GUI_AC_OUTPUTRATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                    PARS_LIST_GUI_AC_OUTPUTRATING.Get_UserValue_Single(ref locEV, (byte)0, PARS_LIST_GUI_AC_OUTPUTRATING.Parameter_GUI_List[i], false, false, false, false, default(RenviLin.Aurora.Aurora_GlobalSettings.GS_Object_Type), null, (byte)PARS_LIST_GUI_AC_OUTPUTRATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
                     AuroraLog.WaitForm.SetProgressBar(i + 1);
                     Application.DoEvents();
                 }

@@ -114,7 +114,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 2;
                         AuroraComm.TX_DataBuffer[1] = (Byte)IndexSlot;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != ErrorCodes.TX_RX_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                         { CommError = true; break; }
                         if (AuroraComm.RX_Buffer[0] != 0)
                         { CommError = true; break; }
@@ -126,7 +126,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 0;
                         AuroraComm.TX_DataBuffer[1] = (Byte)IndexSlot;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != ErrorCodes.TX_RX_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                         { CommError = true; break; }
                         if (AuroraComm.RX_Buffer[0] != 0)
                         { CommError = true; break; }
@@ -136,7 +136,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 4;
                         AuroraComm.TX_DataBuffer[1] = (Byte)IndexSlot;
                         
-                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != ErrorCodes.TX_RX_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                         { CommError = true; break; }
                         if (AuroraComm.RX_Buffer[0] != 0)
                         { CommError = true; break; }
@@ -223,7 +223,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = 6;
                             AuroraComm.TX_DataBuffer[1] = (Byte)IndexALId;
 
-                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) == ErrorCodes.TX_RX_OK && AuroraComm.RX_Buffer[0] == 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                             {
                                 String Alarm = "";
 
@@ -348,7 +348,7 @@ namespace QuadaTo.Workspaces
 
                             // A failed write stops the remaining slots. Slots already written keep
                             // their new masks.
-                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != ErrorCodes.TX_RX_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                                 break;
                             if (AuroraComm.RX_Buffer[0] != 0)
                                 break;
@@ -373,7 +373,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[3] = (Byte)(AL_Tmp0 >> 8);
                             AuroraComm.TX_DataBuffer[2] = (Byte)AL_Tmp0;
 
-                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != ErrorCodes.TX_RX_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], (Byte)CommandCodes.SUPERVISOR_SetDOUTSlot, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                                 break;
                             if (AuroraComm.RX_Buffer[0] != 0)
                                 break;

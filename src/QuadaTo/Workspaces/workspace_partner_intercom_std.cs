@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.ComponentModel;
 using System.Threading;
-using WSM_BS;
 using System.Globalization;
 using RenviLin.Aurora;
 using ClosedXML.Excel;
@@ -305,7 +304,7 @@ namespace QuadaTo.Workspaces
             //Select AccessLevel
             switch ((AccessLevel.AccessLevel_Type)AccessLevel.UnitWorkspace_AccessLevel)
                 {                                    
-                case AccessLevel.AccessLevel_Type.USER:
+                case AccessLevel.AccessLevel_Type.LITE:
                     panelStates_Configure.Visible = false;
                     panelMeasures_Configure.Visible = false;
                     panelIO_Configure.Visible = false;
@@ -315,7 +314,7 @@ namespace QuadaTo.Workspaces
                     gridMeasures.Dock = DockStyle.Fill;
                     break;
 
-                case AccessLevel.AccessLevel_Type.SERVICE:
+                case AccessLevel.AccessLevel_Type.INSTALLER:
                     panelStates_Configure.Visible = false;                    
                     panelMeasures_Configure.Visible = false;                    
                     panelIO_Configure.Visible = false;                    
@@ -487,7 +486,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[3] = (byte)(MyMemIndex);                    
                     AuroraComm.TX_DataBuffer[2] = (byte)(MyMemIndex >> 8);  
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != Riscos.eRetVal.SUCCESS) return;
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
                     if (AuroraComm.RX_Buffer[0] != 0x00) return;
                                                                        
                     //update buffer
@@ -572,7 +571,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(MyMemIndex >> 8);
                     }
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != Riscos.eRetVal.SUCCESS) return;
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
                 if (AuroraComm.RX_Buffer[0] != 0x00) return;
                
                 switch (AuroraComm.TX_DataBuffer[3])
@@ -705,7 +704,7 @@ namespace QuadaTo.Workspaces
             
             // Command 117 with sub-code 27 returns the info mask. A non-zero status in
             // RX_Buffer[0] leaves CommBoard_DIN_Mask unchanged.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == Riscos.eRetVal.SUCCESS)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                 if (AuroraComm.RX_Buffer[0] != 0x00) return;
 

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using RenviLin.Aurora;
-using RenviLin.Spot_Tables;
-using MBS;
 using QuadaTo;
 using static RenviLin.Aurora.AuroraComm;
 namespace QuadaTo.Workspaces_FormLike

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RenviLin.Aurora;
 using static RenviLin.Aurora.AuroraComm;
-using RenviLin.Aurora.AuroraLog;
+using static RenviLin.Aurora.AuroraLog;
 
 namespace QuadaTo.Workspaces_FormLike
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using RenviLin;
 using RenviLin.Aurora;
-using RenviLin.Aurora.AuroraData;
+using static RenviLin.Aurora.AuroraData;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace QuadaTo.Workspaces_FormLike

@@ -35,14 +35,14 @@ namespace RenviLin.Aurora
             }
             // RX_Buffer[0] is the unit's status byte, where 0 means success. A non-zero status
             // with a good transfer is mapped to a specific error below.
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // The CommResult check makes sure RX_Buffer[0] is read as a status code only when
                 // a reply actually arrived. Otherwise it could hold stale data from an earlier
                 // exchange.
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x34)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x34)
                     return Op_Result.Error_TargetParNotSet;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x38)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x38)
                     return Op_Result.Error_Memory;
                 return Op_Result.Error_Communication;
             }
@@ -73,11 +73,11 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[1] = TargetNodeId;
             }
             AuroraComm.TX_DataBuffer[2] = Parameter_ID._Owner._GroupByte;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x34)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x34)
                     return Op_Result.Error_TargetParNotSet;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x38)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x38)
                     return Op_Result.Error_Memory;
                 return Op_Result.Error_Communication;
             }
@@ -106,11 +106,11 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[1] = TargetNodeId;
                 AuroraComm.TX_DataBuffer[2] = TargetModuleIndex;
             }
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x34)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x34)
                     return Op_Result.Error_TargetParNotSet;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x38)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x38)
                     return Op_Result.Error_Memory;
                 return Op_Result.Error_Communication;
             }
@@ -137,11 +137,11 @@ namespace RenviLin.Aurora
             for (int i = 0; i < 48; i++)
             {
                 AuroraComm.TX_DataBuffer[0] = 100;
-                if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     // A failure on any chunk aborts the whole read, and Parameter_Descriptor is
                     // left unassigned.
-                    if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x34)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x34)
                         return Op_Result.Error_TargetParNotSet;
                     return Op_Result.Error_Communication;
                 }
@@ -171,9 +171,9 @@ namespace RenviLin.Aurora
             for (int i = 0; i < 48; i++)
             {
                 AuroraComm.TX_DataBuffer[0] = 100;
-                if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
-                    if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x34)
+                    if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x34)
                         return Op_Result.Error_TargetParNotSet;
                     return Op_Result.Error_Communication;
                 }
@@ -198,9 +198,9 @@ namespace RenviLin.Aurora
             if (Res != Op_Result.Ok) { return Res; }
 
             AuroraComm.TX_DataBuffer[0] = 101;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok && AuroraComm.RX_Buffer[0] == 0x34)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x34)
                     return Op_Result.Error_TargetParNotSet;
                 return Op_Result.Error_Communication;
             }
@@ -215,7 +215,7 @@ namespace RenviLin.Aurora
         /// unit is put into service mode for the write and taken out again on both the success and
         /// failure paths.
         /// </summary>
-        public static Aurora_GlobalSettings.Op_Result GS_Set_TargetParameter_UserValue(byte UnitAddress, string UnitSN, Aurora_GlobalSettings.Parameter_ID Parameter_ID, byte[] Parameter_Value_Bytes, bool IsServiceModeToBeManaged, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions FormOptions)
+        public static Aurora_GlobalSettings.Op_Result GS_Set_TargetParameter_UserValue(byte UnitAddress, string UnitSN, Aurora_GlobalSettings.Parameter_ID Parameter_ID, byte[] Parameter_Value_Bytes, bool IsServiceModeToBeManaged = false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions FormOptions = Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None)
         {
             Aurora_GlobalSettings.Parameter_ID_Get Pars = null;
             Aurora_GlobalSettings.Op_Result Res = GS_Get_Set_TargetParameter(UnitAddress, UnitSN, Aurora_GlobalSettings.Op_Get_Set_TargetParameter.Set, Parameter_ID, ref Pars);
@@ -234,12 +234,12 @@ namespace RenviLin.Aurora
             // the unit.
             AuroraComm.TX_DataBuffer[5] = (byte)FormOptions;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Any status not listed below, or a failed transfer, is reported as
                 // Error_Communication.
                 Aurora_GlobalSettings.Op_Result Ret = Aurora_GlobalSettings.Op_Result.Error_Communication;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -291,10 +291,10 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[4] = Parameter_Value_Bytes[0];
             AuroraComm.TX_DataBuffer[5] = TargetNodeId;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x88, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 Aurora_GlobalSettings.Op_Result Ret = Aurora_GlobalSettings.Op_Result.Error_Communication;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -327,7 +327,7 @@ namespace RenviLin.Aurora
         public static Aurora_GlobalSettings.Op_Result GS_Get_MainStates(byte UnitAddress, string UnitSN, ref Aurora_GlobalSettings.GS_States States)
         {
             AuroraComm.TX_DataBuffer[0] = 0;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return Op_Result.Error_Communication;
             }
@@ -349,7 +349,7 @@ namespace RenviLin.Aurora
         public static Aurora_GlobalSettings.Op_Result GS_Get_GRID_Info(byte UnitAddress, string UnitSN, ref Aurora_GlobalSettings.GS_OBJECT_Info Info)
         {
             AuroraComm.TX_DataBuffer[0] = 1;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return Op_Result.Error_Communication;
             }
@@ -362,7 +362,7 @@ namespace RenviLin.Aurora
         public static Aurora_GlobalSettings.Op_Result GS_Get_MODEL_Info(byte UnitAddress, string UnitSN, ref Aurora_GlobalSettings.GS_OBJECT_Info Info)
         {
             AuroraComm.TX_DataBuffer[0] = 2;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return Op_Result.Error_Communication;
             }
@@ -379,7 +379,7 @@ namespace RenviLin.Aurora
         public static Aurora_GlobalSettings.Op_Result GS_Get_COUNTRY_Info(byte UnitAddress, string UnitSN, ref Aurora_GlobalSettings.GS_COUNTRY_Info Info)
         {
             AuroraComm.TX_DataBuffer[0] = 3;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return Op_Result.Error_Communication;
             }
@@ -396,7 +396,7 @@ namespace RenviLin.Aurora
         public static Aurora_GlobalSettings.Op_Result GS_Get_COUNTRY_Timer(byte UnitAddress, string UnitSN, ref UInt32 Timer_secs)
         {
             AuroraComm.TX_DataBuffer[0] = 4;
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x89, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return Op_Result.Error_Communication;
             }
@@ -432,10 +432,10 @@ namespace RenviLin.Aurora
             else
                 AuroraComm.TX_DataBuffer[5] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 Aurora_GlobalSettings.Op_Result Ret = Aurora_GlobalSettings.Op_Result.Error_Communication;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -472,10 +472,10 @@ namespace RenviLin.Aurora
             AuroraComm.SetValues.UnitServiceMode(UnitAddress, UnitSN, true);
             AuroraComm.TX_DataBuffer[0] = 2;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 Aurora_GlobalSettings.Op_Result Ret = Aurora_GlobalSettings.Op_Result.Error_Communication;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -517,10 +517,10 @@ namespace RenviLin.Aurora
             else
                 AuroraComm.TX_DataBuffer[5] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 Aurora_GlobalSettings.Op_Result Ret = Aurora_GlobalSettings.Op_Result.Error_Communication;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -562,10 +562,10 @@ namespace RenviLin.Aurora
             else
                 AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8b, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TXRX.CommunicationResult.Ok || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 0x8b, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 Aurora_GlobalSettings.Op_Result Ret = Aurora_GlobalSettings.Op_Result.Error_Communication;
-                if (AuroraComm.CommResult == AuroraComm.TXRX.CommunicationResult.Ok)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -619,6 +619,8 @@ namespace RenviLin.Aurora
             /// Reads 5 bytes from StartIndex: the current ID, the pending ID (each low byte first),
             /// and then the load policy code.
             /// </summary>
+            /// <summary>Empty info, before the unit is read.</summary>
+            public GS_OBJECT_Info() { }
             public GS_OBJECT_Info(byte[] Info_Bytes, int StartIndex)
             {
                 ID_Actual = new GS_OBJECT_ID(Info_Bytes[StartIndex], Info_Bytes[StartIndex + 1]);
@@ -642,6 +644,7 @@ namespace RenviLin.Aurora
             /// also split into flags: bit 0 Blocked, bit 1 Frozen, bit 2 TimedOut, bit 3
             /// TimerEnabled, bit 4 SelectionInvalid.
             /// </summary>
+            public GS_COUNTRY_Info() { }
             public GS_COUNTRY_Info(byte[] Info_Bytes, int StartIndex)
             {
                 Selection_Index_Actual = Info_Bytes[StartIndex];
@@ -674,7 +677,7 @@ namespace RenviLin.Aurora
             /// the parameter's data type. With BigEndian set, bytes 3F 80 00 00 become 00 00 80 3F.
             /// That gives Float 1.0 and UI32 0x3F800000 on a little-endian host.
             /// </summary>
-            public Parameter_Value_Get(byte[] Parameter_Bytes, int StartIndex, bool BigEndian)
+            public Parameter_Value_Get(byte[] Parameter_Bytes, int StartIndex, bool BigEndian = false)
             {
                 byte[] Bytes = new byte[4];
                 // Parameter_Bytes must hold at least StartIndex + 4 bytes.

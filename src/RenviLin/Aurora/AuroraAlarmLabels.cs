@@ -124,4 +124,15 @@ namespace RenviLin.Aurora
             }
         }
     }
+
+    /// <summary>
+    /// The last label found by AuroraAlarmLabels.Labels.Get_Label: label, value sub-label and the
+    /// labels of the set bits (bit-flag registers).
+    /// </summary>
+    public static class File_Ini_extended_value
+    {
+        public static string Label;
+        public static string SubLabel;
+        public static System.Collections.Generic.List<string> SubLabelBit;
+    }
 }

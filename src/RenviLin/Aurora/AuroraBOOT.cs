@@ -16,17 +16,8 @@ using System.ComponentModel;
 using System.IO;
 using System.Data;
 
-using RenviLin.WebSpecASAP;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
-using RenviLin.Log_System;
-using RenviLin.Firmware;
-using RenviLin.Download_Manufacturing_Calibration;
-using RenviLin.Device_Programming;
-using RenviLin.Device_Programming.GEPVI;
-using RenviLin.Device_Programming.HEPVI;
-using NationalInstruments.Restricted;
-using Device = RenviLin.Device_Programming.Device;
 
 
 #endregion

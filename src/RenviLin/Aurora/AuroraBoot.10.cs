@@ -9,8 +9,7 @@ using System.Resources;
 using QuadaTo;
 using QuadaTo.UtilityClasses;
 using QuadaTo.UtilityClasses.LabelTranslation;
-using QuadaTo.UtilityClasses.I_O_operation;
-using QuadaTo.UtilityClasses.CustomDgvComponents;
+using LabelTranslation = QuadaTo.UtilityClasses.LabelTranslation;
 
 namespace RenviLin.Aurora
 {
@@ -181,7 +180,7 @@ namespace RenviLin.Aurora
                     AuroraLog.WaitForm.SetProgressBar(Progress);
                     System.Windows.Forms.Application.DoEvents();
                     AuroraComm.TX_DataBuffer[0] = 0;
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 7, AuroraComm.TX_DataBuffer, true) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 7, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         AuroraBootResult.ResultStr = "ERROR - Communication timeout (external flash chip erase)";
                         goto End1;
@@ -211,7 +210,7 @@ namespace RenviLin.Aurora
                         // selects the method.
                         AuroraComm.TX_DataBuffer[4] = 2; //Method: 2 = Erase
                         AuroraComm.TX_DataBuffer[5] = UNIT_ExtFlash_FromBEN_TargetUnitType;
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 3, AuroraComm.TX_DataBuffer, true) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 3, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashErase");
                             AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
@@ -244,7 +243,7 @@ Start4096_1:
                 AuroraComm.TX_DataBuffer[1] = (byte)(CurrAddress >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)(CurrAddress >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(CurrAddress >> 24);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                     goto End1;
@@ -264,7 +263,7 @@ Start4096_1:
 
                     // NumCommError is not reset per retry, so more than 20 send failures in total
                     // for this half aborts the update.
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         NumCommError++;
                         if (NumCommError > 20)
@@ -283,7 +282,7 @@ Start4096_1:
                 // messages and comes before the checksum readback.
                 AuroraComm.TX_DataBuffer[0] = (byte)UNIT_ExtFlash_FromBEN_TargetUnitType;
                 AuroraComm.TX_DataBuffer[1] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                     goto End1;
@@ -308,7 +307,7 @@ Start4096_1:
                     AuroraComm.TX_DataBuffer[6] = (byte)(ReadLen >> 8);
                     AuroraComm.TX_DataBuffer[7] = (byte)(ReadLen >> 16);
                     AuroraComm.TX_DataBuffer[8] = (byte)(ReadLen >> 24);
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 2, AuroraComm.TX_DataBuffer, true) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 2, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         AuroraBootResult.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                         goto End1;
@@ -349,7 +348,7 @@ Start4096_2:
                 AuroraComm.TX_DataBuffer[1] = (byte)(CurrAddress >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)(CurrAddress >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(CurrAddress >> 24);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                     goto End1;
@@ -362,7 +361,7 @@ Start4096_2:
                         AuroraComm.TX_DataBuffer[k] = FileBin[GRID_OBJECTS_START + (GRID_OBJECTS_START * i) + (int)FW_UPDATE_Write_Block_Size_B + (j * 128) + k];
                     }
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         NumCommError++;
                         if (NumCommError > 20)
@@ -379,7 +378,7 @@ Start4096_2:
 
                 AuroraComm.TX_DataBuffer[0] = (byte)UNIT_ExtFlash_FromBEN_TargetUnitType;
                 AuroraComm.TX_DataBuffer[1] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                     goto End1;
@@ -415,7 +414,7 @@ Start25344_4:
                         AuroraComm.TX_DataBuffer[1] = (byte)(CurrAddress >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)(CurrAddress >> 16);
                         AuroraComm.TX_DataBuffer[3] = (byte)(CurrAddress >> 24);
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                             goto End1;
@@ -432,7 +431,7 @@ Start25344_4:
                                 ChecksumCheck += AuroraComm.TX_DataBuffer[h];
                             }
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 NumCommError++;
                                 if (NumCommError > 20)
@@ -447,7 +446,7 @@ Start25344_4:
                         }
                         AuroraComm.TX_DataBuffer[0] = (byte)UNIT_ExtFlash_FromBEN_TargetUnitType;
                         AuroraComm.TX_DataBuffer[1] = 0;
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                             goto End1;
@@ -467,7 +466,7 @@ Start25344_4:
                             AuroraComm.TX_DataBuffer[6] = (byte)(ReadLen >> 8);
                             AuroraComm.TX_DataBuffer[7] = (byte)(ReadLen >> 16);
                             AuroraComm.TX_DataBuffer[8] = (byte)(ReadLen >> 24);
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 2, AuroraComm.TX_DataBuffer, true) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 2, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 AuroraBootResult.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                                 goto End1;
@@ -527,7 +526,7 @@ Start14336:
                         AuroraComm.TX_DataBuffer[1] = (byte)(CurrAddress >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)(CurrAddress >> 16);
                         AuroraComm.TX_DataBuffer[3] = (byte)(CurrAddress >> 24);
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                             goto End1;
@@ -540,7 +539,7 @@ Start14336:
                                 AuroraComm.TX_DataBuffer[k] = FileBin[MODEL_OBJECTS_START + (1024 * i) + (j * 128) + k];
                             }
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 NumCommError++;
                                 if (NumCommError > 20)
@@ -554,7 +553,7 @@ Start14336:
                         }
                         AuroraComm.TX_DataBuffer[0] = (byte)UNIT_ExtFlash_FromBEN_TargetUnitType;
                         AuroraComm.TX_DataBuffer[1] = 0;
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                             goto End1;
@@ -578,7 +577,7 @@ Start14336:
                 AuroraComm.TX_DataBuffer[2] = (byte)(MyAddress32 >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(MyAddress32 >> 24);
                 Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                     goto End1;
@@ -601,7 +600,7 @@ Start14336:
                         }
                     }
                     Thread.Sleep(50);
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                         goto End1;
@@ -610,7 +609,7 @@ Start14336:
                 AuroraComm.TX_DataBuffer[0] = (byte)UNIT_ExtFlash_FromBEN_TargetUnitType;
                 AuroraComm.TX_DataBuffer[1] = 0;
                 Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                     goto End1;
@@ -625,7 +624,7 @@ Start14336:
                 AuroraComm.TX_DataBuffer[2] = (byte)(((MyAddress32 + FW_UPDATE_Write_Block_Size_B)) >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(((MyAddress32 + FW_UPDATE_Write_Block_Size_B)) >> 24);
                 Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 4, AuroraComm.TX_DataBuffer, false) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                     goto End1;
@@ -638,7 +637,7 @@ Start14336:
                         AuroraComm.TX_DataBuffer[k] = FW_Version[j * 128 + k + 384];
                     }
                     Thread.Sleep(50);
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                         goto End1;
@@ -647,7 +646,7 @@ Start14336:
                 AuroraComm.TX_DataBuffer[0] = (byte)UNIT_ExtFlash_FromBEN_TargetUnitType;
                 AuroraComm.TX_DataBuffer[1] = 0;
                 Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true) != AuroraComm.TXRX.TX_RX_ExitCode.EXITCODE_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_FromBEN_Address, 6, AuroraComm.TX_DataBuffer, true) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                     goto End1;

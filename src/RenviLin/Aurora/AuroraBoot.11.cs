@@ -139,7 +139,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[3] = (byte)((Start_Address >> 24) & 0xFF);
                 AuroraComm.TX_DataBuffer[4] = 2;
                 AuroraComm.TX_DataBuffer[5] = ERASE_ATTEMPTS;
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_ErasePage, AuroraComm.TX_DataBuffer, true, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_ERASE, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashErase");
                     AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
@@ -168,7 +168,7 @@ namespace RenviLin.Aurora
                     AuroraComm.TX_DataBuffer[1] = (byte)((Start_Address >> 8) & 0xFF);
                     AuroraComm.TX_DataBuffer[2] = (byte)((Start_Address >> 16) & 0xFF);
                     AuroraComm.TX_DataBuffer[3] = (byte)((Start_Address >> 24) & 0xFF);
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_WriteAddress, AuroraComm.TX_DataBuffer, false, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                         goto CLEAN_EXIT;
@@ -181,7 +181,7 @@ namespace RenviLin.Aurora
                         // 24576*p + STD_MSG_NUM*i.
                         for (int k = 0; k < 128; k++) AuroraComm.TX_DataBuffer[k] = TO_Write[LANG_OBJECTS_START + (24 * 1024) * p + STD_MSG_NUM * i + j * 128 + k];
                         for (int k = 0; k < 128; k++) PAYLOAD_SUM += AuroraComm.TX_DataBuffer[k];
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMFill, AuroraComm.TX_DataBuffer, false, 1) != (int)AuroraComm.ProcessResult.SUCCESS)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             Try_Counter++;
                             if (Try_Counter > 20)
@@ -203,7 +203,7 @@ namespace RenviLin.Aurora
                     }
                     AuroraComm.TX_DataBuffer[0] = ERASE_ATTEMPTS;
                     AuroraComm.TX_DataBuffer[1] = 0x00;
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMWrite, AuroraComm.TX_DataBuffer, true, 100) != (int)AuroraComm.ProcessResult.SUCCESS)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_WRITE, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         FileUpdateResult.ResultStr = "ERROR - Communication timeout (external flash write 512 B)";
                         goto CLEAN_EXIT;
@@ -226,7 +226,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[2] = (byte)((Start_Address >> 16) & 0xFF);
                 AuroraComm.TX_DataBuffer[3] = (byte)((Start_Address >> 24) & 0xFF);
                 Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_WriteAddress, AuroraComm.TX_DataBuffer, false, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                     goto CLEAN_EXIT;
@@ -235,7 +235,7 @@ namespace RenviLin.Aurora
                 {
                     for (int k = 0; k < 128; k++) AuroraComm.TX_DataBuffer[k] = TO_Write[j * 128 + k + i * STD_MSG_NUM];
                     Thread.Sleep(50);
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMFill, AuroraComm.TX_DataBuffer, false, 1) != (int)AuroraComm.ProcessResult.SUCCESS)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                         goto CLEAN_EXIT;
@@ -244,7 +244,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[0] = ERASE_ATTEMPTS;
                 AuroraComm.TX_DataBuffer[1] = 0x00;
                 Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMWrite, AuroraComm.TX_DataBuffer, true, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_FromBEN_Address, AuroraComm.AuroraCommands.EXT_FLASH_WRITE, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = "ERROR - Communication timeout (external flash write 512 B)";
                     goto CLEAN_EXIT;
@@ -369,7 +369,7 @@ namespace RenviLin.Aurora
                 // The backup step can run far longer than normal replies, so the timeout is raised
                 // to 95 s for this one message.
                 AuroraComm.PortConf.ChangeAuroraPortTimeout(95000);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMWrite, AuroraComm.TX_DataBuffer, true, 2) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.EXT_FLASH_WRITE, AuroraComm.TX_DataBuffer, true, 2) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
                     FileUpdateResult.ResultStr = "ERROR - Communication timeout (external flash backup)";
@@ -401,7 +401,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[3] = (byte)((Start_Address >> 24) & 0xFF);
                 AuroraComm.TX_DataBuffer[4] = 2;
                 AuroraComm.TX_DataBuffer[5] = 0x00;
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_ExtFlash_ErasePage, AuroraComm.TX_DataBuffer, true, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.EXT_FLASH_ERASE, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashErase"); ;
                     AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
@@ -426,7 +426,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[1] = (byte)((Current_512BChunk_Addr >> 8) & 0xFF);
                 AuroraComm.TX_DataBuffer[2] = (byte)((Current_512BChunk_Addr >> 16) & 0xFF);
                 AuroraComm.TX_DataBuffer[3] = (byte)((Current_512BChunk_Addr >> 24) & 0xFF);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_ExtFlash_WriteAddress, AuroraComm.TX_DataBuffer, false, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress"); ;
                     goto CLEAN_EXIT;
@@ -445,7 +445,7 @@ namespace RenviLin.Aurora
                     // This is a 16-bit byte sum that wraps on overflow. It is compared with the
                     // unit's SumCheck reply over the same 1024 bytes.
                     for (int k = 0; k < 128; k++) CHECKSUM_CALC += AuroraComm.TX_DataBuffer[k];
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMFill, AuroraComm.TX_DataBuffer, false, 1) != (int)AuroraComm.ProcessResult.SUCCESS)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         Write_Errors++;
                         if (Write_Errors > 20)
@@ -463,7 +463,7 @@ namespace RenviLin.Aurora
                 }
                 AuroraComm.TX_DataBuffer[0] = 0x00;
                 AuroraComm.TX_DataBuffer[1] = 0x00;
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_ExtFlash_DataRAMWrite, AuroraComm.TX_DataBuffer, true, 100) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.EXT_FLASH_WRITE, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                     goto CLEAN_EXIT;
@@ -481,7 +481,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[6] = (byte)((pvi_ultra_flash_lang_obj_block_hash_len >> 8) & 0xFF);
                 AuroraComm.TX_DataBuffer[7] = (byte)((pvi_ultra_flash_lang_obj_block_hash_len >> 16) & 0xFF);
                 AuroraComm.TX_DataBuffer[8] = (byte)((pvi_ultra_flash_lang_obj_block_hash_len >> 24) & 0xFF);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_ExtFlash_SumCheck, AuroraComm.TX_DataBuffer, true, 10) != (int)AuroraComm.ProcessResult.SUCCESS)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.EXT_FLASH_READ, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     FileUpdateResult.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                     goto CLEAN_EXIT;
@@ -523,7 +523,7 @@ namespace RenviLin.Aurora
             if (FileUpdateResult.IsOk)
             {
                 //Send Reset if Everything is ok
-                AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, (byte)AuroraMessages.Prog_FW_Reset, AuroraComm.TX_DataBuffer, true, 1);
+                AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_ULTRA_Address, AuroraComm.AuroraCommands.SUPERVISOR_RESTART, AuroraComm.TX_DataBuffer, true, 1);
             }
             // Service mode is cleared on every exit after it was set, including failures. Early
             // returns before fast mode do not reach this.

@@ -24,7 +24,11 @@ namespace RenviLin.Aurora
             PVI_TRIO_30_OrSimilar  = 1,
             PVI_ULTRA_OrSimilar    = 2,
             PVI_TRIO_8_OrSimilar   = 3,
-            _LastVal_              = 4
+            PVI_TRIO_50_OrSimilar  = 4,
+            PVI_TRIO_65_OrSimilar  = 5,
+            PVI_1000TL_OUTD_IT_OrSimilar = 6,
+            PVI_AEC                = 7,
+            _LastVal_              = 8
         }
         public enum FAT_FIELDS
         {
@@ -75,8 +79,10 @@ namespace RenviLin.Aurora
             cip = 1,
             fat = 2,
             ben = 3,
+            HEX_FW_TYPE = 4,
+            HEX_DSP_FW_TYPE = 5,
 
-            _LastVal_ = 4
+            _LastVal_ = 6
         }
         public enum FwVersionCheckResults
         {
@@ -211,7 +217,7 @@ namespace RenviLin.Aurora
                     // The first data byte is 0 on this branch, which asks the unit itself. The
                     // other branch sends 0x64 after setting a new intercom node as target. Reply
                     // bytes 2..5 hold the 4-char firmware code.
-                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TXRX.Errors.Transmission_SUCCESS) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         _TARGET_FW_Version_Actual_String = "";
                         for (int i = 0; i < (4); i++)
@@ -230,7 +236,7 @@ namespace RenviLin.Aurora
                     // The update code is assembled from two requests. This one gives chars
                     // RX[3..5] and the next appends RX[2..3], forming the 5-char string
                     // UpdateVersion expects. The order of the two requests must be kept.
-                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TXRX.Errors.Transmission_SUCCESS) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         _TARGET_UPDATE_Version_Actual_String = "";
                         for (int i = 0; i < (3); i++)
@@ -245,7 +251,7 @@ namespace RenviLin.Aurora
                     }
                     // No reset of the string here. These 2 chars append to the 3 just read.
                     AuroraComm.TX_DataBuffer[0] = 0; AuroraComm.TX_DataBuffer[1] = 186; AuroraComm.TX_DataBuffer[2] = 0x00; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = TARGET_ID; AuroraComm.TX_DataBuffer[5] = TARGET_ModuleIndex;
-                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TXRX.Errors.Transmission_SUCCESS) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         for (int i = 0; i < (2); i++)
                         {
@@ -267,7 +273,7 @@ namespace RenviLin.Aurora
                     do
                     {
                         BootCond = false;
-                        AuroraComm.SetValues.Erroracodes ret = AuroraComm.SetValues.ucFindNewIntercomNode_and_SetAsTarget(UNIT_Address, ((char)TARGET_MemoryOwner_ID), ref BootCond);
+                        AuroraComm.SetValues.Erroracodes ret = (AuroraComm.SetValues.Erroracodes)AuroraComm.SetValues.ucFindNewIntercomNode_and_SetAsTarget(UNIT_Address, ((char)TARGET_MemoryOwner_ID), ref BootCond);
                         if (ret == AuroraComm.SetValues.Erroracodes.SUCCESS)
                         {
                             _TARGET_IsNewIntercomNode = true;
@@ -300,7 +306,7 @@ namespace RenviLin.Aurora
                     }
                     //FirmwareVersion
                     AuroraComm.TX_DataBuffer[0] = 0x64; AuroraComm.TX_DataBuffer[1] = 0x22; AuroraComm.TX_DataBuffer[2] = 0x00; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = TARGET_ID; AuroraComm.TX_DataBuffer[5] = TARGET_ModuleIndex;
-                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TXRX.Errors.Transmission_SUCCESS) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         _TARGET_FW_Version_Actual_String = "";
                         for (int i = 0; i < (4); i++)
@@ -323,7 +329,7 @@ namespace RenviLin.Aurora
 							AuroraComm.TX_DataBuffer, 
 							true, 
 							3
-							) == AuroraComm.TXRX.Errors.Transmission_SUCCESS
+							) == AuroraComm.SerialCommStates.COMM_OK
                         ) && (AuroraComm.RX_Buffer[0] == 0)
                         )
                     {
@@ -340,7 +346,7 @@ namespace RenviLin.Aurora
                     }
                     // Appends to the 3 chars read just before, completing the 5-char update code.
                     AuroraComm.TX_DataBuffer[0] = 0x64; AuroraComm.TX_DataBuffer[1] = 186; AuroraComm.TX_DataBuffer[2] = 0x00; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = TARGET_ID; AuroraComm.TX_DataBuffer[5] = TARGET_ModuleIndex;
-                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TXRX.Errors.Transmission_SUCCESS) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0xFD, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                     {
                         for (int i = 0; i < (2); i++)
                         {

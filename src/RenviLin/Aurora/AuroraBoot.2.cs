@@ -58,7 +58,7 @@ namespace RenviLin.Aurora
                 switch (FwType)
                 {
                     // This branch reads while i is less than or equal to the length.
-                    case FW_FileType.LDR_BUILDER_FW_TYPE:
+                    case FW_FileType.bin:
                         while (i <= fs.Length)
                         {
                             FwFile.FW_ByteStream.Add((byte)fs.ReadByte());
@@ -66,7 +66,7 @@ namespace RenviLin.Aurora
                         }
                         break;
 
-                    case FW_FileType.BIN_FW_TYPE:
+                    case FW_FileType.ben:
                         byte temp;
                         // The binary image is kept twice: once with the header, in
                         // COMPLETE_ByteStream, and once that will have the header stripped, in

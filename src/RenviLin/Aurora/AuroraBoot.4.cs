@@ -485,16 +485,16 @@ namespace RenviLin.Aurora
                 FwVersionCheck fvc = CheckFwVersionAlignment(thefileinfo, UNIT_MCU_Address, UNIT_MCU_DeviceIdString);
                 switch (fvc.Result)
                 {
-                    case FwVersionCheckResult.FW_VERSION_COMPARE_COMM_FAILED:
-                    case FwVersionCheckResult.FW_VERSION_COMPARE_COMM_EXCEPTION:
-                    case FwVersionCheckResult.FW_VERSION_COMPARE_FILE_FORMAT_ERROR:
-                    case FwVersionCheckResult.FW_VERSION_COMPARE_FILE_NOT_EXIST:
-                    case FwVersionCheckResult.FW_VERSION_COMPARE_MCU_TYPE_MISMATCH:
+                    case FwVersionCheckResults.ACT_FW_NONE:
+                    case FwVersionCheckResults.ACT_FW_ABS:
+                    case FwVersionCheckResults.ACT_FW_BOOT:
+                    case FwVersionCheckResults.NEW_FW_IS_UPPER:
+                    case FwVersionCheckResults.NEW_FW_IS_LOWER:
                         // Major errors
                         res.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("InternalProgramming");
                         break;
 
-                    case FwVersionCheckResult.FW_VERSION_COMPARE_OK:
+                    case FwVersionCheckResults.NEW_FW_IS_EQUAL:
                         // Nothing special about it
                         res.IsOk = true;
                         break;

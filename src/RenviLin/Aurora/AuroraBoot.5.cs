@@ -5,7 +5,7 @@ namespace RenviLin.Aurora
 	using System.Threading;
 	using System.Windows.Forms;
 	using QuadaTo.UtilityClasses.LabelTranslation;
-	using AuroraLog;
+	using static AuroraLog;
 
 	internal static partial class AuroraBoot
 	{
@@ -168,18 +168,18 @@ namespace RenviLin.Aurora
 				AuroraBoot.FwVersionCheck fwVersionCheck = AuroraBoot.CheckFwVersionAlignment(fileInfo, UNIT_DISPLAY_DEBUG_Address, UNIT_DISPLAY_DEBUG_DeviceIdString);
 				switch (fwVersionCheck.Result)
 				{
-					case AuroraBoot.FwVersionCheck.CheckResult.OldVersionRequestedByUser:
-					case AuroraBoot.FwVersionCheck.CheckResult.ReadVersionFromUnitTimeout:
-					case AuroraBoot.FwVersionCheck.CheckResult.CommunicationWithUnitLost:
-					case AuroraBoot.FwVersionCheck.CheckResult.CannotSetOldFwVersion:
-					case AuroraBoot.FwVersionCheck.CheckResult.FwVersionConflict:
+					case AuroraBoot.FwVersionCheckResults.NEW_FW_IS_LOWER:
+					case AuroraBoot.FwVersionCheckResults.ACT_FW_NONE:
+					case AuroraBoot.FwVersionCheckResults.ACT_FW_ABS:
+					case AuroraBoot.FwVersionCheckResults.ACT_FW_BOOT:
+					case AuroraBoot.FwVersionCheckResults.NEW_FW_IS_UPPER:
 					{
 						// Every version check failure is reported as an internal programming
 						// timeout.
 						fwUpdateResult.ResultStr = string.Concat(TranslateLabel.GetStringFromName("CommunicationTimeout"), " ", TranslateLabel.GetStringFromName("InternalProgramming"));
 						break;
 					}
-					case AuroraBoot.FwVersionCheck.CheckResult.TheTwoFwVersionCoincide:
+					case AuroraBoot.FwVersionCheckResults.NEW_FW_IS_EQUAL:
 					{
 						fwUpdateResult.IsOk = true;
 						break;

@@ -67,7 +67,7 @@ namespace RenviLin.Aurora
 
             // 0x32 is sent first and 0xF0 only if it is answered; the result of 0xF0 is not
             // checked, and the boot mode check further down catches a unit that did not switch.
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0x32, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TRX_Result.TRX_OK)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0x32, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 System.Windows.Forms.Application.DoEvents();
                 AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0xF0, AuroraComm.TX_DataBuffer, true, 3);
@@ -106,7 +106,7 @@ namespace RenviLin.Aurora
             AuroraLog.WaitForm.SetProgressBar(istepCount);
             System.Windows.Forms.Application.DoEvents();
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0xFB, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TRX_Result.TRX_OK)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0xFB, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("BootModeCommunicationCheckFailed");
                 goto exit_boot_mode;
@@ -137,7 +137,7 @@ namespace RenviLin.Aurora
                     uint setFlashAddrResult = AuroraComm.AuroraBootLoaderProgramming.SetFlashAddress(UNIT_MCU_OLD_Address, (uint)(OLD_PROG_SEQUENCE_FatStartAddr + (i * 256)));
                     // The check compares the echoed address with the requested one, so a unit that
                     // answers but lands on another address fails at once, with no retry.
-                    if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK || setFlashAddrResult != (OLD_PROG_SEQUENCE_FatStartAddr + (i * 256)))
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK || setFlashAddrResult != (OLD_PROG_SEQUENCE_FatStartAddr + (i * 256)))
                     {
                         fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.GetStringFromName("IntFlashSetAddress");
                         goto exit_boot_mode;
@@ -153,7 +153,7 @@ namespace RenviLin.Aurora
                             bArrWriteBuffer[j] = FW_MCU_OLD_StrArrayBuffer[j + (i * 256)];
                         }
                         uint fillResult = AuroraComm.AuroraBootLoaderProgramming.FillFlashBuffer(UNIT_MCU_OLD_Address, bArrWriteBuffer);
-                        if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK)
+                        if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             // countTimeOut is shared by both halves of the page and is not reset
                             // between them, so more than 21 failed fills on one page, in any mix,
@@ -176,7 +176,7 @@ namespace RenviLin.Aurora
                                 bArrWriteBuffer[j] = FW_MCU_OLD_StrArrayBuffer[j + (i * 256) + 128];
                             }
                             fillResult = AuroraComm.AuroraBootLoaderProgramming.FillFlashBuffer(UNIT_MCU_OLD_Address, bArrWriteBuffer);
-                            if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK)
+                            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 if (countTimeOut++ > 20)
                                 {
@@ -199,7 +199,7 @@ namespace RenviLin.Aurora
                 // right after its two halves are filled; bit 0 of the reply set means the write
                 // succeeded.
                 uint writeFlashPageResult = AuroraComm.AuroraBootLoaderProgramming.WriteFlashPage(UNIT_MCU_OLD_Address, (short)((OLD_PROG_SEQUENCE_FatStartAddr + i * 256) / 256));
-                if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK || (writeFlashPageResult & 0x1) == 0)   // 1=OK
+                if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK || (writeFlashPageResult & 0x1) == 0)   // 1=OK
                 {
                     fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.GetStringFromName("IntFlashWrite");
                     goto exit_boot_mode;
@@ -227,7 +227,7 @@ namespace RenviLin.Aurora
                 do
                 {
                     uint setFlashAddrResult = AuroraComm.AuroraBootLoaderProgramming.SetFlashAddress(UNIT_MCU_OLD_Address, (uint)i);
-                    if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK || setFlashAddrResult != i)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK || setFlashAddrResult != i)
                     {
                         fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.GetStringFromName("IntFlashSetAddress");
                         goto exit_boot_mode;
@@ -252,7 +252,7 @@ namespace RenviLin.Aurora
                     }
 
                     uint fillResult = AuroraComm.AuroraBootLoaderProgramming.FillFlashBuffer(UNIT_MCU_OLD_Address, bArrWriteBuffer);
-                    if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (countTimeOut++ > 20)
                         {
@@ -289,7 +289,7 @@ namespace RenviLin.Aurora
                                 }
                             }
                             fillResult = AuroraComm.AuroraBootLoaderProgramming.FillFlashBuffer(UNIT_MCU_OLD_Address, bArrWriteBuffer);
-                            if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK)
+                            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 if (countTimeOut++ > 20)
                                 {
@@ -311,7 +311,7 @@ namespace RenviLin.Aurora
                                 else
                                 {
                                     uint writeFlashPageResult = AuroraComm.AuroraBootLoaderProgramming.WriteFlashPage(UNIT_MCU_OLD_Address, (short)(i / 256));
-                                    if (AuroraComm.CommResult != AuroraComm.TRX_Result.TRX_OK || (writeFlashPageResult & 0x1) == 0)  // 1=OK
+                                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK || (writeFlashPageResult & 0x1) == 0)  // 1=OK
                                     {
                                         // A failed page write is retried from the address step, up
                                         // to 5 tries with 50 ms between them, separate from the
@@ -387,7 +387,7 @@ namespace RenviLin.Aurora
                 {
                     Thread.Sleep(1000);
                     System.Windows.Forms.Application.DoEvents();
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, 0x61, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TRX_Result.TRX_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, 0x61, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         break;
                     }
@@ -566,7 +566,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = (byte)0x02;   // Long Format, Block 64kB
                 AuroraComm.TX_DataBuffer[5] = (byte)0;
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x03, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.TRX_Result.TRX_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x03, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // The timeout is set back to 300 ms before leaving, since esc does not restore
                     // it.
@@ -616,7 +616,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[2] = (byte)(SubAddress >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(SubAddress >> 24);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x4, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.TRX_Result.TRX_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x4, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.GetStringFromName("ExtFlashSetAddress");
                     goto esc;
@@ -657,7 +657,7 @@ namespace RenviLin.Aurora
                         }
 
                         //WITHOUT RX_ADDRESS OR CHECKSUM IN THE ANSWER...
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.TRX_Result.TRX_OK)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             countTimeOut2++;
                             if (countTimeOut2 <= 20)
@@ -681,7 +681,7 @@ namespace RenviLin.Aurora
 
                 // Command 0x06 writes the filled 1 KB to external flash before the next block's
                 // address is set.
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x06, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.TRX_Result.TRX_OK)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0x06, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.GetStringFromName("ExtFlashWrite1kB");
                     goto esc;
@@ -705,7 +705,7 @@ namespace RenviLin.Aurora
             // timeout is raised to 70 s for this one request.
             AuroraComm.PortConf.ChangeAuroraPortTimeout(70000); // BLOCKS OF 64KB *4Kbyte!!! ~=64seconds
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0xF0, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.TRX_Result.TRX_OK)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_Address, 0xF0, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
                 // No answer is not yet treated as a failure: some older firmware cannot answer
@@ -794,15 +794,15 @@ namespace RenviLin.Aurora
                 FwVersionCheck FwCheckResult = CheckFwVersionAlignment(canBeSidFw, UNIT_DSP_Address, UNIT_DSP_DeviceIdString);
                 switch (FwCheckResult.Result)
                 {
-                    case FwVersionCheck.EnumResult.OLDMCU:
-                    case FwVersionCheck.EnumResult.NOREAD_MCU:
-                    case FwVersionCheck.EnumResult.OLDDSP:
-                    case FwVersionCheck.EnumResult.NOREAD_DSP:
-                    case FwVersionCheck.EnumResult.WRONGDEV_OLD_DSP:
+                    case FwVersionCheckResults.NEW_FW_IS_UPPER:
+                    case FwVersionCheckResults.ACT_FW_NONE:
+                    case FwVersionCheckResults.NEW_FW_IS_LOWER:
+                    case FwVersionCheckResults.ACT_FW_ABS:
+                    case FwVersionCheckResults.ACT_FW_BOOT:
                         fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.GetStringFromName("InternalProgramming");
                         goto escExit;
 
-                    case FwVersionCheck.EnumResult.SAME:
+                    case FwVersionCheckResults.NEW_FW_IS_EQUAL:
                         fwUpdateResult.IsOk = true;
                         goto escExit;
                     default:

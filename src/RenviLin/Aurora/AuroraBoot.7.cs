@@ -7,6 +7,7 @@ using System.Threading;
 
 using System.Data;
 using QuadaTo.UtilityClasses;
+using LabelTranslation = QuadaTo.UtilityClasses.LabelTranslation;
 
 
 namespace RenviLin.Aurora
@@ -121,7 +122,7 @@ namespace RenviLin.Aurora
             if (USE_AUTHORIZATION_NUMBER)
             {
 
-                if (!SetComm_FAST_MODE(UNIT_DSP_OLD_Address, UNIT_SN, false, UNIT_DSP_OLD_UseConfigurableConverter, UseWaitPanel: true))
+                if (!SetComm_FAST_MODE(UNIT_DSP_OLD_Address, UNIT_SN, false, UNIT_DSP_OLD_UseConfigurableConverter, IsVerifyRequired: true))
                 {
                     AuroraLog.WaitForm.Hide();
 
@@ -131,7 +132,7 @@ namespace RenviLin.Aurora
             }
             else
             {
-                if (!SetComm_FAST_MODE(UNIT_DSP_OLD_Address, UNIT_SN, true, UNIT_DSP_OLD_UseConfigurableConverter, UseWaitPanel: true))
+                if (!SetComm_FAST_MODE(UNIT_DSP_OLD_Address, UNIT_SN, true, UNIT_DSP_OLD_UseConfigurableConverter, IsVerifyRequired: true))
                 {
                     AuroraLog.WaitForm.Hide();
 
@@ -175,7 +176,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[0] = 0;
             AuroraComm.TX_DataBuffer[1] = UnitDspProgMode;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
 
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode setting)";
@@ -193,7 +194,7 @@ namespace RenviLin.Aurora
             // The unit gets 1.5 s after the mode change before its boot state is queried.
             Thread.Sleep(1500);
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
 
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode verifying)";
@@ -304,7 +305,7 @@ namespace RenviLin.Aurora
             // Byte 0 = 1 is the erase argument. Only this byte is set for the erase command.
             AuroraComm.TX_DataBuffer[0] = 0x01;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspEraseApp, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspEraseApp, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
 
                 Result.ResultStr = "ERROR - Communication timeout (DSP flash erase)";
@@ -321,7 +322,7 @@ namespace RenviLin.Aurora
 
                 Thread.Sleep(1000);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) == 0)
                 {
                     break;
                 }
@@ -440,7 +441,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[2] = (byte)(ADR >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(ADR >> 24);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, UseResponse: false, Repetitions: 10) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 10) == 0)
                 {
 
                     X = 0;
@@ -462,7 +463,7 @@ namespace RenviLin.Aurora
 
                         }
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, UseResponse: false, Repetitions: 1) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 1) != 0)
                         {
 
                             // On a failed chunk, the position is rewound by every byte sent for
@@ -522,7 +523,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[6] = (byte)(X >> 24);
 
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1) != 0)
                 {
 
                     // A failed copy rewinds the block and repeats it from setting the address.
@@ -541,7 +542,7 @@ namespace RenviLin.Aurora
 
                     //VERIFY BOOT READY STATE AFTER FW COPY OPERATION
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
                     {
                         Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                         goto ExitFromProgramming;
@@ -630,7 +631,7 @@ namespace RenviLin.Aurora
 
             //CHECK BOOT FAT STATE AFTER FAT WRITING COMPLETED - OPERATION RESULT
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                 goto ExitFromProgramming;
@@ -749,7 +750,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[2] = (byte)(ADR >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(ADR >> 24);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, UseResponse: false, Repetitions: 10) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 10) == 0)
                 {
                     X = 0;
 
@@ -767,7 +768,7 @@ namespace RenviLin.Aurora
 
                         }
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, UseResponse: false, Repetitions: 1) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 1) != 0)
                         {
 
                             BytesToProgram -= X;
@@ -819,7 +820,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[6] = (byte)(X >> 24);
 
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1) != 0)
                 {
 
                     BytesToProgram -= X;
@@ -835,7 +836,7 @@ namespace RenviLin.Aurora
 
                     Thread.Sleep(200);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
                     {
                         Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                         goto ExitFromProgramming;
@@ -917,7 +918,7 @@ namespace RenviLin.Aurora
             // read.
             Thread.Sleep(500);
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                 goto ExitFromProgramming;
@@ -1018,7 +1019,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[1] = UnitDspProgMode;
             AuroraComm.TX_DataBuffer[2] = AfterProgramFlag;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode leaving)";
             }
@@ -1040,7 +1041,7 @@ namespace RenviLin.Aurora
                     // The DSP gets 2 s after leaving programming mode before the final check.
                     Thread.Sleep(2000);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
                     {
                         Result.ResultStr = "ERROR - Communication timeout (DSP final boot state check)";
                         Result.IsOk = false;
@@ -1056,7 +1057,7 @@ namespace RenviLin.Aurora
                             case (int)AuroraReceiving.Enumerations.DspBootState.BOOT_STATE_NEW_FW_INVALID:
                                 break;
                             case (int)AuroraReceiving.Enumerations.DspBootState.BOOT_STATE_CURRENT_FW_INVALID:
-                                AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspReboot, AuroraComm.TX_DataBuffer, UseResponse: true, Repetitions: 1);
+                                AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspReboot, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1);
                                 break;
                             default:
                                 Result.ResultStr = "ERROR - Bad programming state " +
@@ -1077,11 +1078,11 @@ namespace RenviLin.Aurora
 
             if (!USE_AUTHORIZATION_NUMBER)
             {
-                SetComm_NORMAL_MODE(UNIT_DSP_OLD_Address, UNIT_SN, true, UNIT_DSP_OLD_UseConfigurableConverter, UseWaitPanel: true);
+                SetComm_NORMAL_MODE(UNIT_DSP_OLD_Address, UNIT_SN, true, UNIT_DSP_OLD_UseConfigurableConverter, IsVerifyRequired: true);
             }
             else
             {
-                SetComm_NORMAL_MODE(UNIT_DSP_OLD_Address, UNIT_SN, false, UNIT_DSP_OLD_UseConfigurableConverter, UseWaitPanel: true);
+                SetComm_NORMAL_MODE(UNIT_DSP_OLD_Address, UNIT_SN, false, UNIT_DSP_OLD_UseConfigurableConverter, IsVerifyRequired: true);
             }
 
             if (!USE_AUTHORIZATION_NUMBER)

@@ -488,7 +488,7 @@ namespace RenviLin.Aurora
                             // device type. The 500 ms pause gives the erase time to settle before
                             // writing starts.
                             AuroraComm.TX_DataBuffer[0] = 0;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 7, AuroraComm.TX_DataBuffer, true, 10) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 7, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = "ERROR - Communication timeout (external flash chip erase)";
                                 goto END_OF_CODE;
@@ -520,7 +520,7 @@ namespace RenviLin.Aurora
                                     AuroraComm.TX_DataBuffer[3] = (byte)(sAddress >> 24);
                                     AuroraComm.TX_DataBuffer[4] = 2;
                                     AuroraComm.TX_DataBuffer[5] = UNIT_ExtFlash_TargetUnitType;
-                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 3, AuroraComm.TX_DataBuffer, true, 10) != XmtRcvError.ERR_NONE)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 3, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ExtFlash_PROG_RESULT.ResultStr = 
                                             TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + 
@@ -572,7 +572,7 @@ namespace RenviLin.Aurora
                             AuroraComm.TX_DataBuffer[1] = (byte)(internal_start_add >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)(internal_start_add >> 16);
                             AuroraComm.TX_DataBuffer[3] = (byte)(internal_start_add >> 24);
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (byte)XParameter.RE_E_SETTEMPADD, AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                 goto END_OF_CODE;
@@ -610,7 +610,7 @@ namespace RenviLin.Aurora
                                     // checksum.
                                     ext_flash_sum_of_sum = (UInt16)(ext_flash_sum_of_sum + AuroraComm.TX_DataBuffer[k]);
                                 }
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     // temp_countdown is not reset between retries of the same
                                     // grid, so more than 20 fill failures in total for one grid
@@ -635,7 +635,7 @@ namespace RenviLin.Aurora
                             // earlier. Its payload names the target unit and the flash area type.
                             AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                             AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                                 goto END_OF_CODE;
@@ -664,7 +664,7 @@ namespace RenviLin.Aurora
                                 AuroraComm.TX_DataBuffer[6] = (byte)(temp1 >> 8);
                                 AuroraComm.TX_DataBuffer[7] = (byte)(temp1 >> 16);
                                 AuroraComm.TX_DataBuffer[8] = (byte)(temp1 >> 24);
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 2 */ ((byte)XParameter.RE_E_EXTFLASH_CRC), AuroraComm.TX_DataBuffer, true, 10) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 2 */ (AuroraComm.AuroraCommands.EXT_FLASH_READ), AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     ExtFlash_PROG_RESULT.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                                     goto END_OF_CODE;
@@ -748,7 +748,7 @@ namespace RenviLin.Aurora
                             AuroraComm.TX_DataBuffer[1] = (byte)(internal_start_add >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)(internal_start_add >> 16);
                             AuroraComm.TX_DataBuffer[3] = (byte)(internal_start_add >> 24);
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ ((byte)XParameter.RE_E_SETTEMPADD), AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR), AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                 goto END_OF_CODE;
@@ -761,7 +761,7 @@ namespace RenviLin.Aurora
                                 {
                                     AuroraComm.TX_DataBuffer[j] = (byte)temp_data8[j_tmp * 128 + j];
                                 }
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     temp_countdown++;
                                     if (temp_countdown > 20)
@@ -777,7 +777,7 @@ namespace RenviLin.Aurora
 
                             AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                             AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                                 goto END_OF_CODE;
@@ -806,7 +806,7 @@ namespace RenviLin.Aurora
                                 AuroraComm.TX_DataBuffer[1] = (byte)(temp1 >> 8);
                                 AuroraComm.TX_DataBuffer[2] = (byte)(temp1 >> 16);
                                 AuroraComm.TX_DataBuffer[3] = (byte)(temp1 >> 24);
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ ((byte)XParameter.RE_E_SETTEMPADD), AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR), AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                     goto END_OF_CODE;
@@ -834,7 +834,7 @@ namespace RenviLin.Aurora
 
                                         contatore_variabili++;
                                     }
-                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         retryCounter++;
                                         if (retryCounter > 20)
@@ -850,7 +850,7 @@ namespace RenviLin.Aurora
                                 }
                                 AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                                 AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                                     goto END_OF_CODE;
@@ -892,7 +892,7 @@ namespace RenviLin.Aurora
                                 AuroraComm.TX_DataBuffer[1] = (byte)(temp2 >> 8);
                                 AuroraComm.TX_DataBuffer[2] = (byte)(temp2 >> 16);
                                 AuroraComm.TX_DataBuffer[3] = (byte)(temp2 >> 24);
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ ((byte)XParameter.RE_E_SETTEMPADD), AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR), AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                     goto END_OF_CODE;
@@ -904,7 +904,7 @@ namespace RenviLin.Aurora
                                     {
                                         AuroraComm.TX_DataBuffer[l] = (byte)grid_name[k * 128 + l];
                                     }
-                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         retryCounter++;
                                         if (retryCounter > 20)
@@ -921,7 +921,7 @@ namespace RenviLin.Aurora
                                 AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                                 AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
 
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                                     goto END_OF_CODE;
@@ -980,7 +980,7 @@ namespace RenviLin.Aurora
                                         AuroraComm.TX_DataBuffer[1] = (byte)(internal_start_add >> 8);
                                         AuroraComm.TX_DataBuffer[2] = (byte)(internal_start_add >> 16);
                                         AuroraComm.TX_DataBuffer[3] = (byte)(internal_start_add >> 24);
-                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ ((byte)XParameter.RE_E_SETTEMPADD), AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR), AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                         {
                                             ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                             goto END_OF_CODE;
@@ -1010,7 +1010,7 @@ namespace RenviLin.Aurora
                                             {
                                                 group_crc16 = (UInt16)(group_crc16 + AuroraComm.TX_DataBuffer[j]);
                                             }
-                                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                             {
                                                 fill_countdown_lang++;
                                                 if (fill_countdown_lang > 20)
@@ -1030,7 +1030,7 @@ namespace RenviLin.Aurora
                                         }
                                         AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                                         AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
-                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                                         {
                                             ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                                             goto END_OF_CODE;
@@ -1052,7 +1052,7 @@ namespace RenviLin.Aurora
                                             AuroraComm.TX_DataBuffer[6] = (byte)(temp1 >> 8);
                                             AuroraComm.TX_DataBuffer[7] = (byte)(temp1 >> 16);
                                             AuroraComm.TX_DataBuffer[8] = (byte)(temp1 >> 24);
-                                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 2 */ ((byte)XParameter.RE_E_EXTFLASH_CRC), AuroraComm.TX_DataBuffer, true, 10) != XmtRcvError.ERR_NONE)
+                                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 2 */ (AuroraComm.AuroraCommands.EXT_FLASH_READ), AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                             {
                                                 ExtFlash_PROG_RESULT.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                                                 goto END_OF_CODE;
@@ -1107,7 +1107,7 @@ namespace RenviLin.Aurora
                                     AuroraComm.TX_DataBuffer[1] = (byte)(temp1 >> 8);
                                     AuroraComm.TX_DataBuffer[2] = (byte)(temp1 >> 16);
                                     AuroraComm.TX_DataBuffer[3] = (byte)(temp1 >> 24);
-                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ ((byte)XParameter.RE_E_SETTEMPADD), AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR), AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                         goto END_OF_CODE;
@@ -1126,7 +1126,7 @@ namespace RenviLin.Aurora
                                             }
                                             msg_crc16++;
                                         }
-                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                         {
                                             retry_countdown++;
                                             if (retry_countdown > 20)
@@ -1147,7 +1147,7 @@ namespace RenviLin.Aurora
                                     AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                                     AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
 
-                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ExtFlash_PROG_RESULT.ResultStr = "ERROR - Communication timeout (external flash write 512 B)";
                                         goto END_OF_CODE;
@@ -1243,7 +1243,7 @@ namespace RenviLin.Aurora
                             AuroraComm.TX_DataBuffer[1] = (byte)(model_temp_address >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)(model_temp_address >> 16);
                             AuroraComm.TX_DataBuffer[3] = (byte)(model_temp_address >> 24);
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ ((byte)XParameter.RE_E_SETTEMPADD), AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */ (AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR), AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                 goto END_OF_CODE;
@@ -1255,7 +1255,7 @@ namespace RenviLin.Aurora
                                 {
                                     AuroraComm.TX_DataBuffer[j] = ext_flash_model_temp_buffer[1024 * i + k * 128 + j];
                                 }
-                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ ((byte)XParameter.RE_E_FILLBUFFER), AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */ (AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER), AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     temp_countdown_model++;
                                     if (temp_countdown_model > 20)
@@ -1271,7 +1271,7 @@ namespace RenviLin.Aurora
                             }
                             AuroraComm.TX_DataBuffer[0] = UNIT_ExtFlash_TargetUnitType;
                             AuroraComm.TX_DataBuffer[1] = (byte)AuroraBootCmdConst.FLASH_TYPE.FLASH_GRID;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ ((byte)XParameter.RE_E_WRITEBUFFER), AuroraComm.TX_DataBuffer, true, 100) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */ (AuroraComm.AuroraCommands.EXT_FLASH_WRITE), AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                                 goto END_OF_CODE;
@@ -1300,7 +1300,7 @@ namespace RenviLin.Aurora
 
                     System.Threading.Thread.Sleep(50);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */(byte)XParameter.RE_E_SETTEMPADD, AuroraComm.TX_DataBuffer, false, 10) != XmtRcvError.ERR_NONE)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 4 */AuroraComm.AuroraCommands.EXT_FLASH_SET_ADDR, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                         goto END_OF_CODE;
@@ -1351,7 +1351,7 @@ namespace RenviLin.Aurora
                     // A failure on this first fill sets the error text but, unlike the others,
                     // does not jump to cleanup. IsOk stays false and execution continues to
                     // END_OF_CODE.
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */(byte)XParameter.RE_E_FILLBUFFER, AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                     }
@@ -1383,7 +1383,7 @@ namespace RenviLin.Aurora
 
                             System.Threading.Thread.Sleep(50);
 
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */(byte)XParameter.RE_E_FILLBUFFER, AuroraComm.TX_DataBuffer, false, 1) != XmtRcvError.ERR_NONE)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 5 */AuroraComm.AuroraCommands.EXT_FLASH_FILL_BUFFER, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                                 goto END_OF_CODE;
@@ -1396,7 +1396,7 @@ namespace RenviLin.Aurora
 
                         System.Threading.Thread.Sleep(50);
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */(byte)XParameter.RE_E_WRITEBUFFER, AuroraComm.TX_DataBuffer, true, 10) != XmtRcvError.ERR_NONE)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 6 */AuroraComm.AuroraCommands.EXT_FLASH_WRITE, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                             goto END_OF_CODE;
@@ -1445,7 +1445,7 @@ namespace RenviLin.Aurora
                             byte flagToRestore = 0xFF;
 
                             AuroraComm.TX_DataBuffer[0] = (byte)100;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 83, AuroraComm.TX_DataBuffer, true, 3) == XmtRcvError.ERR_NONE && AuroraComm.RX_Buffer[0] == 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                             {
                                 flagToRestore = AuroraComm.RX_Buffer[2];
                             }
@@ -1468,7 +1468,7 @@ namespace RenviLin.Aurora
                         // RESET AFTER UPDATE
                         if (CONF_ExtFlash_IsResetAfterUpdateRequired)
                         {
-                            AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 13 */ ((byte)XParameter.RE_E_RESET), AuroraComm.TX_DataBuffer, true, 1);
+                            AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, /* 13 */ (AuroraComm.AuroraCommands.SUPERVISOR_RESTART), AuroraComm.TX_DataBuffer, true, 1);
                         }
                     }
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO.Ports;
 using System.IO;
 using System.Windows.Forms;
-using System.Windows;
 using System.Xml;
 
 using RenviLin.Aurora;

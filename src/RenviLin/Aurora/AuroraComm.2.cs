@@ -14,7 +14,7 @@ namespace RenviLin.Aurora
             /* ***************************
                 SEND AURORA MESSAGE (TX/RX)
                * *************************** */
-            public static System.Diagnostics.Stopwatch Stop_Watch = new System.Diagnostics.Stopwatch();
+            public static System.Diagnostics.Stopwatch Stop_Watch = System.Diagnostics.Stopwatch.StartNew();
             /// <summary>
             /// This is set on the sending thread for each message and read later by
             /// AnalyzeRxMessage on its own thread, so it must be set before the write.
@@ -30,7 +30,7 @@ namespace RenviLin.Aurora
             //                                               This fixes the problem of Aurora units with different baudrates beahviours.
             // [in] MaxSendAttempts: the number of attempts to send and wait for a good response until a final outcome is composed.
             // [out] returned: the final outcome of the operation
-            public static SerialCommStates SendAuroraMessage(byte Addr, byte Cmd, byte[] TX_Data, bool InsertDelayBetweenConsecutiveTransfers, int MaxSendAttempts)
+            public static SerialCommStates SendAuroraMessage(byte Addr, byte Cmd, byte[] TX_Data, bool InsertDelayBetweenConsecutiveTransfers = true, int MaxSendAttempts = 3)
             {
                 // Builds one frame, waits, sends it and busy-waits for a reply, retrying up to
                 // MaxSendAttempts times. The calling thread is blocked throughout. The result is
@@ -168,7 +168,7 @@ namespace RenviLin.Aurora
                             StartTime = Stop_Watch.ElapsedMilliseconds;
                             // The wait ends when DataReceived sets RX_Flag, after a full frame or
                             // an error, or when RX_Timeout_ms runs out.
-                            do { }
+                            do { if (AuroraPort.BytesToRead > 0) AuroraPort_DataReceived(AuroraPort, null); } // Mono never raises DataReceived: run the handler here when bytes wait
                             while ((RX_Flag == false) && ((int)(Stop_Watch.ElapsedMilliseconds - StartTime) < RX_Timeout_ms));
 
 
@@ -323,18 +323,20 @@ namespace RenviLin.Aurora
             {
                 if (IsCommStopped) return;
 
-                // Check first CRC
+                // Check first CRC, on the frame as DataReceived took it (RX_ByteSize + 2 bytes then;
+                // the mode, and so RX_ByteSize, can change before this thread runs)
                 bool CRC_Check_ok;
+                byte[] RxFrame = RX_Buffer;
                 // The CRC is a special one when the last command sent was the setdelaybetw tx and rx command and the message has to be sent at 9600 or less
                 if (IsModifiedCrcToBeUsedForRx)
                 {
                     // The CRC is checked over the whole frame including its two CRC bytes, with
                     // the same variant used for the request.
-                    CRC_Check_ok = Crc16Static.CalcCrc16(RX_Buffer, RX_ByteSize + 2, true);
+                    CRC_Check_ok = Crc16Static.CalcCrc16(RxFrame, RxFrame.Length, true);
                 }
                 else
                 {
-                    CRC_Check_ok = Crc16Static.CalcCrc16(RX_Buffer, RX_ByteSize + 2, false);
+                    CRC_Check_ok = Crc16Static.CalcCrc16(RxFrame, RxFrame.Length, false);
                 }
 
                 // Check answer

@@ -232,7 +232,7 @@ namespace RenviLin.Aurora
                         break;
 
 
-                    case SerialModes.PROGRAM:
+                    case SerialModes.PROGRAMMING:
 
                         // Set Programming mode Tx byte registers
                         TX_ByteSize = 130;
@@ -244,7 +244,7 @@ namespace RenviLin.Aurora
                         break;
 
 
-                    case SerialModes.USB_UPGRADE:
+                    case SerialModes.CONVERTER:
                         // Set Tx byte registers
                         TX_ByteSize = 6;
                         TX_DATA_ByteSize = 4;

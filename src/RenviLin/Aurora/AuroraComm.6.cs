@@ -10,8 +10,6 @@ using System.Data.SqlTypes;
 //Per I2C_Flash_IC_25CSxxx
 using System.Threading;
 
-using AuroraLog;
-using AurData;
 #pragma warning disable 0219 //Warning CS0219 The variable 'x' is assigned but its value is never used
 namespace RenviLin.Aurora
 {
@@ -50,7 +48,7 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)(CMDS.SET_PARAMETERS_USI), TX_DataBuffer,
+                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)(AuroraCommands.VAR_WRITING_GRID_TIED), TX_DataBuffer,
                             true, 3) == (int)SerialCommStates.COMM_OK)
                         {
                             // A reply that arrives intact can still report a refused write; only
@@ -116,19 +114,19 @@ namespace RenviLin.Aurora
                     switch (DataType)
                     {
                         case (GetValues.AuroraStringData.PVI_PN_1):
-                            CmdToUse = (Byte)CMDS.SET_PVI_PN_1;
+                            CmdToUse = (Byte)AuroraCommands.PN_WRITING;
                             break;
 
                         case (GetValues.AuroraStringData.PVI_PN_2):
-                            CmdToUse = (Byte)CMDS.SET_PVI_PN_2;
+                            CmdToUse = (Byte)AuroraCommands.RACK_PN_WRITING;
                             break;
 
                         case (GetValues.AuroraStringData.PVI_BULD_DATE_1):
-                            CmdToUse = (Byte)CMDS.SET_PVI_BULD_DATE_1;
+                            CmdToUse = (Byte)AuroraCommands.WY_WRITING;
                             break;
 
                         case (GetValues.AuroraStringData.PVI_BULD_DATE_2):
-                            CmdToUse = (Byte)CMDS.SET_PVI_BULD_DATE_2;
+                            CmdToUse = (Byte)AuroraCommands.RACK_SN_WRITING;
                             break;
 
                         default:
@@ -182,7 +180,7 @@ namespace RenviLin.Aurora
                     // message.
                     TX_DataBuffer[0] = 1;
                     TX_DataBuffer[0] = TrafoType;
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)CMDS.SET_TRANSFORMER_TYPE,
+                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.SYSTEM_INFO_WRITING,
                                         TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
@@ -195,7 +193,7 @@ namespace RenviLin.Aurora
                     // message.
                     TX_DataBuffer[0] = 2;
                     TX_DataBuffer[0] = TrafoNum;
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)CMDS.SET_TRANSFORMER_TYPE,
+                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.SYSTEM_INFO_WRITING,
                                         TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
@@ -267,7 +265,7 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)CMDS.SET_PARAMETERS_FLOAT, TX_DataBuffer,
+                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.VAR_WRITING, TX_DataBuffer,
                             true, 3) == (int)SerialCommStates.COMM_OK)
                         {
                             if (RX_Buffer[0] == (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK)
@@ -359,7 +357,7 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage(Addr, (byte)(CMDS.SET_STATS_BYTE), TX_DataBuffer,
+                        if ((int)TXRX.SendAuroraMessage(Addr, (byte)(AuroraCommands.EEprom_STATS_WRITING), TX_DataBuffer,
                             true, 3) == (int)SerialCommStates.COMM_OK)
                         {
                             if (RX_Buffer[0] == (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK)
@@ -412,7 +410,7 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[3] = (Byte)(FlashAddr >> 24);
                 // The reply is not requested (false), with the standard delay between consecutive
                 // transfers.
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)CMDS.SET_FLASH_ADDR, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.SET_FLASH_ADDRESS, TX_DataBuffer,
                                                 false, AURORA_DEFAULT_DELAY_BETWEEN_CONSECUTIVE_TRANSFERS) == (int)SerialCommStates.COMM_OK)
                 {
                     // The 32-bit return code sits in reply bytes 2 to 5, low byte first; for
@@ -444,7 +442,7 @@ namespace RenviLin.Aurora
                 for (int i = 0; i < PROG_TX_DATA_BYTES; i++)
                     TX_DataBuffer[i] = DataBuffer[i];
 
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)CMDS.FILL_FLASH_BUFFER, TX_DataBuffer, false, 1) == (int)SerialCommStates.COMM_OK)
+                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.FILL_FLASH_BUFFER, TX_DataBuffer, false, 1) == (int)SerialCommStates.COMM_OK)
                 {
                     ReturnCode = RX_Buffer[5];
                     ReturnCode <<= 8;
@@ -470,7 +468,7 @@ namespace RenviLin.Aurora
                 // The page number is sent low byte first.
                 TX_DataBuffer[0] = (Byte)(PageAddr);
                 TX_DataBuffer[1] = (Byte)(PageAddr >> 8);
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)CMDS.FLASH_WRITE_PAGE, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.WRITE_FLASH_PAGE, TX_DataBuffer,
                                                 true, 100) == (int)SerialCommStates.COMM_OK)
                 {
                     ReturnCode = RX_Buffer[5];
@@ -499,7 +497,7 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[2] = (Byte)(FlashAddr >> 16);
                 TX_DataBuffer[3] = (Byte)(FlashAddr >> 24);
 
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)CMDS.READ_FLASH_BUFFER, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.READ_FLASH_BUFFER, TX_DataBuffer,
                                                 true, 3) == (int)SerialCommStates.COMM_OK)
                 {
                     for (int i = 0; i < PROG_TX_DATA_BYTES; i++)
@@ -569,7 +567,7 @@ namespace RenviLin.Aurora
                     AuroraComm.AuroraPort.BaudRate = BaudRateItem;
 
                     // Try to detect converter at current baud rate.
-                    if ((int)TXRX.SendAuroraMessage(255, (Byte) CMDS.CHECK_CONVERTER, TX_DataBuffer,
+                    if ((int)TXRX.SendAuroraMessage(255, (Byte) AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
                                                 true, 3) == (int)SerialCommStates.COMM_OK)
                     {
                         // On success the baud rate and port name are saved to the registry so the
@@ -649,7 +647,7 @@ namespace RenviLin.Aurora
 
                 // The reply is ignored and the method always returns true, even when the converter
                 // did not change.
-                TXRX.SendAuroraMessage(255, (byte)CMDS.WRITE_CONVERTER_BAUDRATE,
+                TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_BAUDRATE,
                                     TX_DataBuffer, true, 3);
 
                 PortConf.ChangeSerialMode(SerialModes.NORMAL);
@@ -673,7 +671,7 @@ namespace RenviLin.Aurora
                 // Byte 0 carries the new TX length; on success or failure the port ends in
                 // NewSerialMode.
                 TX_DataBuffer[0] = TX_length;
-                if ((int)TXRX.SendAuroraMessage(255, (byte)CMDS.WRITE_CONVERTER_TXBYTES,
+                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_TX_LENGTH,
                                     TX_DataBuffer, true, 3) != (int)SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeSerialMode(NewSerialMode);
@@ -701,7 +699,7 @@ namespace RenviLin.Aurora
                 // touched.
                 AuroraComm.AuroraPort.BaudRate = OldBaudRate;
                 TX_DataBuffer[0] = TX_length;
-                if ((int)TXRX.SendAuroraMessage(255, (byte)CMDS.WRITE_CONVERTER_TXBYTES,
+                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_TX_LENGTH,
                      TX_DataBuffer, true, 3) != (int)SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeSerialMode(ExitSerialMode);
@@ -741,7 +739,7 @@ namespace RenviLin.Aurora
                     // switch before the rate is checked.
                     System.Threading.Thread.Sleep(250);
                     //When switching from low boud-rate to high boude-rate, switch boudrate and then send message, otherwise the board prevents sending message at new boud-rate.
-                    TXRX.SendAuroraMessage(255, (byte)CMDS.WRITE_CONVERTER_BAUDRATE,
+                    TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_BAUDRATE,
                                 TX_DataBuffer, true, 3);
                     System.Threading.Thread.Sleep(250);
 
@@ -749,7 +747,7 @@ namespace RenviLin.Aurora
                     // the next try.
                     AuroraComm.AuroraPort.BaudRate = NewBaudRate;
 
-                    if ((int)TXRX.SendAuroraMessage(255, (byte)CMDS.CHECK_CONVERTER, TX_DataBuffer,
+                    if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
                                             true, 3) == (int)SerialCommStates.COMM_OK)
                     {
                         ConverterUpdated = true;
@@ -787,7 +785,7 @@ namespace RenviLin.Aurora
                 // Switch on converter timeout mode.
                 PortConf.ChangeSerialMode(SerialModes.CONVERTER);
 
-                if ((int)TXRX.SendAuroraMessage(255, (byte)CMDS.READ_CONVERTER_TXBYTES, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_READ_TX_LENGTH, TX_DataBuffer,
                              true, 3) == (int)SerialCommStates.COMM_OK)
                 {
                     // Returns 0 when the read fails, so 0 cannot be told apart from a real length
@@ -808,7 +806,7 @@ namespace RenviLin.Aurora
 
                 PortConf.ChangeSerialMode(SerialModes.CONVERTER);
 
-                if ((int)TXRX.SendAuroraMessage(255, (byte)CMDS.READ_CONVERTER_FIRMWARE, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
                 		true, 3) == (int)SerialCommStates.COMM_OK)
                 {
                     // The firmware string is the first six reply bytes read as ASCII.

@@ -52,6 +52,13 @@ namespace RenviLin.Aurora
 			    PN_PM,                 //  20, Part Number of power meter board ( max 10 chars) (it can be 'xxxxxx')    
 			    WY_PM,             //  21, experience_weekFactory (max 10 chars)      
 			    MODULES_NUMBER,       //  22, numer of modules detected                                  
+			    PVI_PN_1,             //  23, Part Number of the inverter, first part
+			    PVI_PN_2,             //  24, Part Number of the inverter, second part
+			    PVI_BULD_DATE_1,      //  25, Build date of the inverter, first part
+			    PVI_BULD_DATE_2,      //  26, Build date of the inverter, second part
+			    COMB_Part,            //  27, String combiner part (cmd 212)
+			    COMB_Part_Ext,        //  28, String combiner extended part (cmd 212)
+			    DSP_Part,             //  29, DSP part (cmd 217)
 				_LastVal_
 			}
 
@@ -101,43 +108,43 @@ namespace RenviLin.Aurora
                 MyInverterData.DC_Values.V_channel[0] = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 23, 0);
                 // A reply counts as good only when the transfer completed and its first byte is
                 // zero. The non-short-circuit | evaluates both sides every time.
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.DC_Values.I_channel[0] = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 25, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.DC_Values.P_channel[0] = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 8, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.AC_Values.VAC = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 1, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.AC_Values.IAC = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 2, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.AC_Values.PAC = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 3, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.AC_Values.FAC = AuroraComm.GetValues.RequestFloatValue(MyAddr, 59, 4, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -145,37 +152,37 @@ namespace RenviLin.Aurora
 
                 //get data ENERGY
                 MyInverterData.ENE_Values.ENE_Total = AuroraComm.GetValues.RequestFloatValue(MyAddr, 68, 6, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.ENE_Values.ENE_Partial = AuroraComm.GetValues.RequestFloatValue(MyAddr, 68, 7, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.ENE_Values.ENE_Today = AuroraComm.GetValues.RequestFloatValue(MyAddr, 68, 1, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.ENE_Values.ENE_Week = AuroraComm.GetValues.RequestFloatValue(MyAddr, 68, 2, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.ENE_Values.ENE_Month = AuroraComm.GetValues.RequestFloatValue(MyAddr, 68, 3, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                 }
                 MyInverterData.ENE_Values.ENE_Year = AuroraComm.GetValues.RequestFloatValue(MyAddr, 68, 4, 0);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -183,7 +190,7 @@ namespace RenviLin.Aurora
 
                 //get data STATE
                 AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AURORA_DEFAULT_DELAY_BETWEEN_TX_ATTEMPTS, TX_DataBuffer, true, 3);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -202,7 +209,7 @@ namespace RenviLin.Aurora
                 }
 
                 AuroraComm.TXRX.SendAuroraMessage(MyAddr, 67, TX_DataBuffer, true, 3);
-                if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
                     if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -257,7 +264,7 @@ namespace RenviLin.Aurora
                 //Get states
                 TX_DataBuffer[0] = (byte)(SelectedAddress - 1);
                 TXRX.SendAuroraMessage(ManagerAddr, 200, TX_DataBuffer, true, 3);
-                if (CommResult != VSFormControls.MsgResult.AllData_Ok)
+                if (CommResult != SerialCommStates.COMM_OK)
                 {
                     // When the state read fails, the global state is forced to 0x60. That makes
                     // the 0x60 test below skip every electrical read.
@@ -286,61 +293,61 @@ namespace RenviLin.Aurora
                 {
                     //get currents
                     MyStringCombData.ELECTRICAL_Values.I_channel1 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 0);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel2 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 1);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel3 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 2);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel4 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 3);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel5 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 4);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel6 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 5);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel7 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 6);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel8 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 7);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel9 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 8);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.I_channel10 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 9);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -348,7 +355,7 @@ namespace RenviLin.Aurora
                     // Index 16 is the global current. Indices 10 to 15 hold the temperature and
                     // voltages read below, so the channel indices stop at 9.
                     MyStringCombData.ELECTRICAL_Values.I_Global = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 16);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -356,31 +363,31 @@ namespace RenviLin.Aurora
 
                     //get voltages
                     MyStringCombData.ELECTRICAL_Values.V_Global = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 11);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.AUX_IN_1 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 12);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.AUX_IN_2 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 13);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.AUX_IN_3 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 14);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
                     }
                     MyStringCombData.ELECTRICAL_Values.AUX_IN_4 = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 15);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -388,7 +395,7 @@ namespace RenviLin.Aurora
 
                     //get TEMP
                     MyStringCombData.TEMP_Values.T_INNER = GetValues.RequestStringCombFloatValue(ManagerAddr, SelectedAddress, 201, 10);
-                    if ((CommResult != VSFormControls.MsgResult.AllData_Ok) | (RX_Buffer[0] != 0x00))
+                    if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                     {
                         ErrCnt++;
                         if (ErrCnt > 3) { MyUnitRow_GetData["CommState"] = AuroraData.UnitCommStates.COMM_FAULT; return; }
@@ -419,7 +426,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[0] = VarNum;
                     while (true)
                     {
-                        if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], 56, TX_DataBuffer, true, 3) == VSFormControls.MsgResult.AllData_Ok) & (RX_Buffer[0] == 0x00)) break;
+                        if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], 56, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK) & (RX_Buffer[0] == 0x00)) break;
                         else
                         {
                             jj++;
@@ -461,7 +468,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[0] = VarNum;
                     while (true)
                     {
-                        if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], 130, TX_DataBuffer, true, 3) == VSFormControls.MsgResult.AllData_Ok) & (RX_Buffer[0] == 0x00)) break;
+                        if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], 130, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK) & (RX_Buffer[0] == 0x00)) break;
                         else
                         {
                             jj++;
@@ -514,7 +521,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[0] = VarNum;
                     while (true)
                     {
-                        if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], 61, TX_DataBuffer, true, 3) == VSFormControls.MsgResult.AllData_Ok) & (RX_Buffer[0] == 0x00)) break;
+                        if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], 61, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK) & (RX_Buffer[0] == 0x00)) break;
                         else
                         {
                             jj++;

@@ -23,7 +23,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[0] = 0x00;    //CMD 0x00 is "find IDs"
                     TX_DataBuffer[1] = ii;  //Node scan idx
 
-                    if (TXRX.SendAuroraMessage(Addr, 126, TX_DataBuffer, true, 3) == VSFormControls.MsgResult.AllData_Ok && RX_Buffer[0] == 0x00)
+                    if (TXRX.SendAuroraMessage(Addr, 126, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0x00)
                     {
                         QuadaTo.Workspaces.Workspace_GridTied.NewIntercom_NodeId AuxID = new QuadaTo.Workspaces.Workspace_GridTied.NewIntercom_NodeId();
                         AuxID.TypeChar = (char)RX_Buffer[2];
@@ -57,7 +57,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[0] = 0x00;    //CMD 0x00 is "find IDs"
                     TX_DataBuffer[1] = ii;  //Node scan idx
 
-                    if (TXRX.SendAuroraMessage(Addr, 126, TX_DataBuffer, true, 3) == VSFormControls.MsgResult.AllData_Ok && RX_Buffer[0] == 0x00)
+                    if (TXRX.SendAuroraMessage(Addr, 126, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0x00)
                     {
                         if (RX_Buffer[2] == (byte)NodeTypeChar)
                         {
@@ -82,7 +82,7 @@ namespace RenviLin.Aurora
                     else
                     {
                         if (RX_Buffer[0] == 0x33) return 0x01;  //Command not valid: a new Quadato does not support the new intercom protocol!!
-                        if (CommResult != VSFormControls.MsgResult.AllData_Ok) return 0x03; //Comunication command problem = no answer
+                        if (CommResult != SerialCommStates.COMM_OK) return 0x03; //Comunication command problem = no answer
                     }
                 }
                 return 0x02;    // Not found (if not more nodes)
@@ -101,7 +101,7 @@ namespace RenviLin.Aurora
                 //verify if in direct mode
                 AuroraComm.ForceUseOldCrcForTxRxExchange = true;
 
-                if (TXRX.SendAuroraMessage(Addr, 125, TX_DataBuffer, true, 2) == VSFormControls.MsgResult.AllData_Ok && RX_Buffer[0] == 0x33) NoServiceModeInManager = true;
+                if (TXRX.SendAuroraMessage(Addr, 125, TX_DataBuffer, true, 2) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0x33) NoServiceModeInManager = true;
                 //if in direct mode, skip the service mode sequence and go directly to service mode setting
                 while (true)
                 {
@@ -112,7 +112,7 @@ namespace RenviLin.Aurora
 
                         switch ((int)QuadaTo.AccessLevel.UnitWorkspace_AccessLevel)
                         {
-                            case (int)QuadaTo.AccessLevel.AccessLevel_enum.INSTALLER_ACCESS_LEVEL:
+                            case (int)QuadaTo.AccessLevel.AccessLevel_Type.INSTALLER:
                                 PRstring = "<INSTALLER_PASSWORD>".ToCharArray();
                                 break;
                             default:
@@ -128,10 +128,10 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[3] = (byte)PRstring[3];
                         TX_DataBuffer[4] = (byte)PRstring[4];
                         TX_DataBuffer[5] = (byte)PRstring[5];
-                        if (!(TXRX.SendAuroraMessage(Addr, 125, TX_DataBuffer, true, 2) == VSFormControls.MsgResult.AllData_Ok && RX_Buffer[0] == 0x00))
+                        if (!(TXRX.SendAuroraMessage(Addr, 125, TX_DataBuffer, true, 2) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0x00))
                         {
                             //slave mode device not support service mode by AFROUT
-                            if (CommResult != VSFormControls.MsgResult.AllData_Ok || RX_Buffer[0] != 0x33)
+                            if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != 0x33)
                             {
                                 return false;
                             }
@@ -140,7 +140,7 @@ namespace RenviLin.Aurora
 
                     for (ii = 0; ii < 6; ii++) TX_DataBuffer[ii] = PSW[ii];
                     // unit have to return in a non logged condition (uses this command also as a logout)
-                    if (TXRX.SendAuroraMessage(Addr, 84, TX_DataBuffer, true, 2) == VSFormControls.MsgResult.AllData_Ok && RX_Buffer[0] == 0x00)
+                    if (TXRX.SendAuroraMessage(Addr, 84, TX_DataBuffer, true, 2) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0x00)
                     {
                         if (RX_Buffer[2] == 0x00 && ServiceMode) continue;  //switch to Service Mode
                         if (RX_Buffer[2] == 0x00 || ServiceMode) break;    //requested mode reached
@@ -174,7 +174,7 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[2] = PPVal[1];
                 TX_DataBuffer[3] = PPVal[0];
 
-                if (TXRX.SendAuroraMessage((byte)UnitRow["Address"], 71, TX_DataBuffer, true, 3) == VSFormControls.MsgResult.AllData_Ok && RX_Buffer[0] == 0x00) return (true); else return (false);
+                if (TXRX.SendAuroraMessage((byte)UnitRow["Address"], 71, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0x00) return (true); else return (false);
             }
 
             #endregion GENERAL FUNCTIONS ---------------------------------------------------------

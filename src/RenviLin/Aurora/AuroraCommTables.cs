@@ -5,8 +5,6 @@ using RenviLin.FileIni;
 using System.Data;
 using System.Collections;
 using System.Windows.Forms;
-using RenviLin.Report;
-using QuadaTo.Forms.Aurora_SettingsForms;
 using QuadaTo.Workspaces;
 using ClosedXML.Excel;
 
@@ -142,7 +140,7 @@ namespace RenviLin.Aurora
                                     MyInverterData.DC_Values.V_channel[0] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_VinMeasureIndex("0"));
                                     // The check for a DSP read accepts only ACK. The 0x3B reads
                                     // below also accept NACK_Rack and InvalidField_Rack.
-                                    if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                    if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                     {
                                         // Failures add up over the whole cycle, not per value. The
                                         // fourth failed read anywhere in the cycle ends it.
@@ -159,7 +157,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.I_channel[0] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_IinMeasureIndex("0"));
-                                    if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                    if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                     {
                                         cnt_comm_error++;
 
@@ -171,7 +169,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.P_channel[0] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_PinMeasureIndex("0"));
-                                    if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                    if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                     {
                                         cnt_comm_error++;
                                         if (cnt_comm_error > 3)
@@ -188,7 +186,7 @@ namespace RenviLin.Aurora
                                     // 0x17. A NACK_Rack or InvalidField_Rack reply still counts as
                                     // success, and whatever value it produced is stored.
                                     MyInverterData.DC_Values.V_channel[0] = RequestFloatValue(adr, 0x3B, 0x17); //V1
-                                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                                     {
                                         cnt_comm_error++;
 
@@ -200,7 +198,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.I_channel[0] = RequestFloatValue(adr, 0x3B, 0x19); //I1
-                                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                                     {
                                         cnt_comm_error++;
 
@@ -212,7 +210,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.P_channel[0] = RequestFloatValue(adr, 0x3B, 0x8); //P1
-                                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                                     {
                                         cnt_comm_error++;
                                         if (cnt_comm_error > 3)
@@ -233,7 +231,7 @@ namespace RenviLin.Aurora
                                 if (nr_joined_boosters > 1)
                                 {
                                     MyInverterData.DC_Values.V_channel[1] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"));
-                                    if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                    if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                     {
                                         cnt_comm_error++;
                                         if (cnt_comm_error > 3)
@@ -244,7 +242,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.I_channel[1] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_IinMeasureIndex("1"));
-                                    if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                    if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                     {
                                         cnt_comm_error++;
 
@@ -256,7 +254,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.P_channel[1] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_PinMeasureIndex("1"));
-                                    if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                    if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                     {
                                         cnt_comm_error++;
 
@@ -271,7 +269,7 @@ namespace RenviLin.Aurora
                                 else
                                 {
                                     MyInverterData.DC_Values.V_channel[1] = RequestFloatValue(adr, 0x3B, 0x1a); //V2
-                                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                                     {
                                         cnt_comm_error++;
 
@@ -283,7 +281,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.I_channel[1] = RequestFloatValue(adr, 0x3B, 0x1b); //I2
-                                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                                     {
                                         cnt_comm_error++;
                                         if (cnt_comm_error > 3)
@@ -294,7 +292,7 @@ namespace RenviLin.Aurora
                                     }
 
                                     MyInverterData.DC_Values.P_channel[1] = RequestFloatValue(adr, 0x3B, 0x9); //P2
-                                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                                     {
                                         cnt_comm_error++;
                                         if (cnt_comm_error > 3)
@@ -312,7 +310,7 @@ namespace RenviLin.Aurora
                                 // The booster index j goes to the DSP request as a byte, and
                                 // ch_idx picks the V measure index within that booster.
                                 MyInverterData.DC_Values.V_channel[i] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_VinMeasureIndex(ch_idx.ToString()), (byte)j);
-                                if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                 {
                                     cnt_comm_error++;
 
@@ -324,7 +322,7 @@ namespace RenviLin.Aurora
                                 }
 
                                 MyInverterData.DC_Values.I_channel[i] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_IinMeasureIndex(ch_idx.ToString()), (byte)j);
-                                if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                 {
                                     cnt_comm_error++;
 
@@ -336,7 +334,7 @@ namespace RenviLin.Aurora
                                 }
 
                                 MyInverterData.DC_Values.P_channel[i] = RequestDSPFloatValue(adr, 0x41, 1, AuroraUnitList.SelectInputChannelList_PinMeasureIndex(ch_idx.ToString()), (byte)j);
-                                if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                                if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                                 {
                                     cnt_comm_error++;
 
@@ -384,7 +382,7 @@ namespace RenviLin.Aurora
                     // Bus and reference voltages are read in a fixed order. Each read reuses the
                     // shared RX_Buffer, so every check must follow its own request directly.
                     MyInverterData.DC_Values.V_bulk_mid = RequestFloatValue(adr, 0x3B, 0x21); //Vbus+
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -396,7 +394,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.V_bulk_inv = RequestFloatValue(adr, 0x3B, 0x5); //Actual Value Buffer Bus Inv
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -408,7 +406,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.V_bulk_dc_dc = RequestFloatValue(adr, 0x3B, 0x1F); //Actual Value Buffer Bus dc/dc
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -420,7 +418,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.V_bulk_ref_inv = RequestFloatValue(adr, 0x3B, 0x58); //PFC1 REF Inv
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -432,7 +430,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.V_bulk_ref_dc_dc = RequestFloatValue(adr, 0x3B, 0x59); //PFC1 REF DcDc
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -444,7 +442,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.V_bulk_int_inv = RequestFloatValue(adr, 0x3B, 0x5A); //Integrator REF Inv
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -456,7 +454,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.V_bulk_int_dc_dc = RequestFloatValue(adr, 0x3B, 0x5B); //Integrator REF DcDc
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -475,7 +473,7 @@ namespace RenviLin.Aurora
                     // The leakage and insulation reads follow the same acceptance rule as the
                     // other 0x3B reads.
                     MyInverterData.ILEAK_RISO_Values.Ileak_dc_dc = RequestFloatValue(adr, 0x3B, 0x6); //ILeak dc dc
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -487,7 +485,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ILEAK_RISO_Values.Ileak_inverter = RequestFloatValue(adr, 0x3B, 0x7); //ILeak inverter
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -499,7 +497,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ILEAK_RISO_Values.Ileak_unphiltered = RequestFloatValue(adr, 0x3B, 0x54); //ILeak unphiltered
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -511,7 +509,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.Vunbalance_avg = RequestFloatValue(adr, 0x3B, 0x4F); //Vunbalance_avg
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -523,7 +521,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.Vunbalance = RequestFloatValue(adr, 0x3B, 0x53); //Vunbalance
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -535,7 +533,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.Vgnd_inv_R_open = RequestFloatValue(adr, 0x3B, 0x69); //Inverter sensor VGND
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -547,7 +545,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.Vgnd_bst_R_open = RequestFloatValue(adr, 0x3B, 0x6A); //Booster sensor VGND
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -559,7 +557,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.Vgnd_inv_R_closed = RequestFloatValue(adr, 0x3B, 0x6B); //Inverter sensor VGND
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -571,7 +569,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.DC_Values.Vgnd_bst_R_closed = RequestFloatValue(adr, 0x3B, 0x6C); //Booster sensor VGND
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -585,7 +583,7 @@ namespace RenviLin.Aurora
                     // The insulation readings have no inline label. The field names are the only
                     // description of variables 0x51, 0x52 and 0x1E.
                     MyInverterData.ILEAK_RISO_Values.Riso_inverter = RequestFloatValue(adr, 0x3B, 0x51);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -597,7 +595,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ILEAK_RISO_Values.Riso_dc_dc = RequestFloatValue(adr, 0x3B, 0x52);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -609,7 +607,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ILEAK_RISO_Values.Riso_Effective = RequestFloatValue(adr, 0x3B, 0x1E);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -629,7 +627,7 @@ namespace RenviLin.Aurora
                     // The AC readings come from the first inverter processor, and a separate block
                     // below reads per-phase values.
                     MyInverterData.AC_Values.VAC = RequestFloatValue(adr, 0x3B, 0x1); //Vac - VPh_1N
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -641,7 +639,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.IAC = RequestFloatValue(adr, 0x3B, 0x2); //Iac - Iph1
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -654,7 +652,7 @@ namespace RenviLin.Aurora
 
                     // These three variables fill the per-phase current offset fields.
                     MyInverterData.AC_Values.I_OFFSET_R = RequestFloatValue(adr, 0x3B, 0x6D);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -666,7 +664,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.I_OFFSET_S = RequestFloatValue(adr, 0x3B, 0x6E);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -678,7 +676,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.I_OFFSET_T = RequestFloatValue(adr, 0x3B, 0x6F);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -691,7 +689,7 @@ namespace RenviLin.Aurora
 
                     // These three variables fill the per-phase DC injection current fields.
                     MyInverterData.AC_Values.I_DC_INJECTION_R = RequestFloatValue(adr, 0x3B, 0x36);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -703,7 +701,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.I_DC_INJECTION_S = RequestFloatValue(adr, 0x3B, 0x37);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -715,7 +713,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.I_DC_INJECTION_T = RequestFloatValue(adr, 0x3B, 0x38);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -727,7 +725,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.PAC = RequestFloatValue(adr, 0x3B, 0x3); //Pac
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -739,7 +737,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.QAC = RequestFloatValue(adr, 0x3B, 0x67); //QAC
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -759,7 +757,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.VAC_peak = RequestFloatValue(adr, 0x3B, 0x5d);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -777,7 +775,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.PAC_ActualLimit = RequestFloatValue(adr, 0x3B, 0x40);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -789,7 +787,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.AC_Values.PAC_Nominal = RequestFloatValue(adr, 0x3B, 0x4E);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -803,7 +801,7 @@ namespace RenviLin.Aurora
                     // The regulation maximum is read with command 0x3E, the same command used
                     // below for the derating registers, but through the float helper.
                     MyInverterData.AC_Values.PAC_REG_MaxVal = RequestFloatValue(adr, 0x3E, 0x00);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
                         if (cnt_comm_error > 3)
@@ -818,7 +816,7 @@ namespace RenviLin.Aurora
                     #region -----------------------------TX READ FREQUENCY
 
                     MyInverterData.AC_Values.FAC = RequestFloatValue(adr, 0x3B, 0x4); //Frequency 1
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -832,7 +830,7 @@ namespace RenviLin.Aurora
                     // Variable 0x1D is read again below as FAC_DcDc, so both fields can hold the
                     // same quantity from two separate requests.
                     MyInverterData.AC_Values.FAC_Booster = RequestFloatValue(adr, 0x3B, 0x1D); //Frequency Booster
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -850,7 +848,7 @@ namespace RenviLin.Aurora
                     // The battery variables use the standard acceptance rule, so a unit without a
                     // battery that answers with a rack NACK still counts as a success.
                     MyInverterData.BATTERY_Values.VBATT1 = RequestFloatValue(adr, 0x3B, 0x8C); //VBatt
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -862,7 +860,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.BATTERY_Values.IBATT1 = RequestFloatValue(adr, 0x3B, 0x90); //IBatt
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -874,7 +872,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.BATTERY_Values.PBATT1 = RequestFloatValue(adr, 0x3B, 0x94); //Power of Battery
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -900,7 +898,7 @@ namespace RenviLin.Aurora
                         // "SINGLE-PHASE" or "THREE-PHASE". Any other result skips both blocks and
                         // leaves those fields unchanged.
                         MyInverterData.AC_Values.V_PH_1_N = RequestFloatValue(adr, 0x3B, 0x26); //V1 Ph-N
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -912,7 +910,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.V_PH_2_N = RequestFloatValue(adr, 0x3B, 0x5C); //V2 Ph-N
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -926,7 +924,7 @@ namespace RenviLin.Aurora
                         // Single-phase units still fill VAC_RN_DcDc, the same field the
                         // three-phase path uses for phase R.
                         MyInverterData.AC_Values.VAC_RN_DcDc = RequestFloatValue(adr, 0x3B, 0x1c); //Vac DcDc
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -938,7 +936,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.FAC_DcDc = RequestFloatValue(adr, 0x3B, 0x1D); //Frequency DcDc
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -956,7 +954,7 @@ namespace RenviLin.Aurora
                                                               (byte)MyUnitRow_GetData["SecondaryTypeChar"]) == "THREE-PHASE")
                     {
                         MyInverterData.AC_Values.V_RN = RequestFloatValue(adr, 0x3B, 0x3D); //V1 RN
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -967,7 +965,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_SN = RequestFloatValue(adr, 0x3B, 0x3E); //V1 SN
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -978,7 +976,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_TN = RequestFloatValue(adr, 0x3B, 0x3F); //V1 TN
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -989,7 +987,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_RS = RequestFloatValue(adr, 0x3B, 0x55); //V1 RS
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1000,7 +998,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_ST = RequestFloatValue(adr, 0x3B, 0x56); //V1 ST
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1011,7 +1009,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_TR = RequestFloatValue(adr, 0x3B, 0x57); //V1 TR
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1024,7 +1022,7 @@ namespace RenviLin.Aurora
 
                         //6.2.1 - single or three ph voltage with dc/dc
                         MyInverterData.AC_Values.VAC_RN_DcDc = RequestFloatValue(adr, 0x3B, 0x1c); //V1 RN DcDc
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1036,7 +1034,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.VAC_SN_DcDc = RequestFloatValue(adr, 0x3B, 0x42); //V1 SN DcDc
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1048,7 +1046,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.VAC_TN_DcDc = RequestFloatValue(adr, 0x3B, 0x44); //V1 TN DcDc
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1059,7 +1057,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.FAC_DcDc = RequestFloatValue(adr, 0x3B, 0x1D); //Frequency DcDc
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1071,7 +1069,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.I_R = RequestFloatValue(adr, 0x3B, 0x27); //I1 R
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1082,7 +1080,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.I_S = RequestFloatValue(adr, 0x3B, 0x28); //I1 S
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1093,7 +1091,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.I_T = RequestFloatValue(adr, 0x3B, 0x29); //I1 T
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1104,7 +1102,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.P_R = RequestFloatValue(adr, 0x3B, 0x47); //P1 R
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1115,7 +1113,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.P_S = RequestFloatValue(adr, 0x3B, 0x48); //P1 S
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1126,7 +1124,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.P_T = RequestFloatValue(adr, 0x3B, 0x49); //P1 T
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -1146,7 +1144,7 @@ namespace RenviLin.Aurora
                     // The temperature variable addresses overlap with the fan addresses used by
                     // the central core branch, so the two branches must not be merged.
                     MyInverterData.TEMP_Values.T_INNER = RequestFloatValue(adr, 0x3B, 0x15); //Temp_Inner
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1158,7 +1156,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.TEMP_Values.T_SINK = RequestFloatValue(adr, 0x3B, 0x16); //Temp_Rad1
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1170,7 +1168,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.TEMP_Values.T_INV_R = RequestFloatValue(adr, 0x3B, 0x2F); //Temp_aux_1
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1182,7 +1180,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.TEMP_Values.T_INV_S = RequestFloatValue(adr, 0x3B, 0x30); //Temp_aux_2
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1194,7 +1192,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.TEMP_Values.T_INV_T = RequestFloatValue(adr, 0x3B, 0x31); //Temp_aux_3
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1206,7 +1204,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.TEMP_Values.T_AMB = RequestFloatValue(adr, 0x3B, 0x3B); //Temp_amb
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1220,7 +1218,7 @@ namespace RenviLin.Aurora
                     // FanSpeed_Old_1 holds variable 0x34 directly. FanSpeed_Old_2 is filled from
                     // FanSpeed_0 just below.
                     MyInverterData.FAN_Values.FanSpeed_Old_1 = RequestFloatValue(adr, 0x3B, 0x34);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1235,7 +1233,7 @@ namespace RenviLin.Aurora
                     // failed read writes the same value to both fields.
                     MyInverterData.FAN_Values.FanSpeed_0 = RequestFloatValue(adr, 0x3B, 0x35);
                     MyInverterData.FAN_Values.FanSpeed_Old_2 = MyInverterData.FAN_Values.FanSpeed_0;
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1247,7 +1245,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_1 = RequestFloatValue(adr, 0x3B, 0x36);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1259,7 +1257,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_2 = RequestFloatValue(adr, 0x3B, 0x37);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1273,7 +1271,7 @@ namespace RenviLin.Aurora
                     // FanSpeed_Old_3 is read from its own variable, 0x50, not copied from another
                     // field.
                     MyInverterData.FAN_Values.FanSpeed_Old_3 = RequestFloatValue(adr, 0x3B, 0x50); //Speed_Fan_3_R
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1285,7 +1283,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_3 = RequestFloatValue(adr, 0x3B, 0x38);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1297,7 +1295,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_4 = RequestFloatValue(adr, 0x3B, 0x39);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1309,7 +1307,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_5 = RequestFloatValue(adr, 0x3B, 0x5F);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1321,7 +1319,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_6 = RequestFloatValue(adr, 0x3B, 0x60);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1333,7 +1331,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_7 = RequestFloatValue(adr, 0x3B, 0x61);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1345,7 +1343,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_8 = RequestFloatValue(adr, 0x3B, 0x62);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1357,7 +1355,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_9 = RequestFloatValue(adr, 0x3B, 0x63);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1369,7 +1367,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_10 = RequestFloatValue(adr, 0x3B, 0x64);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1381,7 +1379,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_11 = RequestFloatValue(adr, 0x3B, 0x65);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1393,7 +1391,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_12 = RequestFloatValue(adr, 0x3B, 0x74);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1405,7 +1403,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_13 = RequestFloatValue(adr, 0x3B, 0x75);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1417,7 +1415,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_14 = RequestFloatValue(adr, 0x3B, 0x76);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1429,7 +1427,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.FAN_Values.FanSpeed_15 = RequestFloatValue(adr, 0x3B, 0x77);
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1485,7 +1483,7 @@ namespace RenviLin.Aurora
                     // In the energy counter checks, NACK_Rack counts as a failure. Only ACK and
                     // InvalidField_Rack pass.
                     MyInverterData.ENE_Values.UInt32_ENE_Total = RequestUInt32Value(adr, 0x4E, (byte)(5 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1497,7 +1495,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ENE_Values.UInt32_ENE_Partial = RequestUInt32Value(adr, 0x4E, (byte)(6 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1509,7 +1507,7 @@ namespace RenviLin.Aurora
                     }
                     // Today's counter uses the base number with no added offset.
                     MyInverterData.ENE_Values.UInt32_ENE_Today = RequestUInt32Value(adr, 0x4E, (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection));
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1521,7 +1519,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ENE_Values.UInt32_ENE_Week = RequestUInt32Value(adr, 0x4E, (byte)(1 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1533,7 +1531,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ENE_Values.UInt32_ENE_Month = RequestUInt32Value(adr, 0x4E, (byte)(3 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1545,7 +1543,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.ENE_Values.UInt32_ENE_Year = RequestUInt32Value(adr, 0x4E, (byte)(4 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1561,7 +1559,7 @@ namespace RenviLin.Aurora
 
                     // The peak power reads go back to the standard 0x3B acceptance rule.
                     MyInverterData.P_PEAK_Values.PPEAK_Absolute = RequestFloatValue(adr, 0x3B, 0x22); //Active power peak value
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1573,7 +1571,7 @@ namespace RenviLin.Aurora
                     }
 
                     MyInverterData.P_PEAK_Values.PPEAK_Today = RequestFloatValue(adr, 0x3B, 0x23); //Active power peak value today
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1590,7 +1588,7 @@ namespace RenviLin.Aurora
                     #region -----------------------------TX WIND FREQUENCY
 
                     MyInverterData.WIND_Values.WIND_F = RequestFloatValue(adr, 0x3B, 0x25); //Wind Frequency
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1615,7 +1613,7 @@ namespace RenviLin.Aurora
                     AuroraComm.TXRX.SendAuroraMessage(adr, 0x3B, TX_DataBuffer, true, 3); //invio comando read variable
                     // The global state request is sent with whatever TX_DataBuffer still holds
                     // from the earlier status register 5 setup.
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         cnt_comm_error++;
 
@@ -1700,7 +1698,7 @@ namespace RenviLin.Aurora
                     AuroraComm.TXRX.SendAuroraMessage(adr, 0x99, TX_DataBuffer, true, 3);
 
                     //6.2.3 - power state read ###########
-                    if (CommResult != RetCodes.NO_ERROR)
+                    if (CommResult != SerialCommStates.COMM_OK)
                     {
                         cnt_comm_error++;
 
@@ -1733,7 +1731,7 @@ namespace RenviLin.Aurora
                     AuroraComm.TXRX.SendAuroraMessage(adr, 0x3E, TX_DataBuffer, true, 3);
 
                     //6.2.3 - power derating read ###########
-                    if (CommResult != RetCodes.NO_ERROR)
+                    if (CommResult != SerialCommStates.COMM_OK)
                     {
                         cnt_comm_error++;
 
@@ -1772,7 +1770,7 @@ namespace RenviLin.Aurora
                     AuroraComm.TXRX.SendAuroraMessage(adr, 0x3E, TX_DataBuffer, true, 3);
 
                     //6.2.3 - power derating read ###########
-                    if (CommResult != RetCodes.NO_ERROR)
+                    if (CommResult != SerialCommStates.COMM_OK)
                     {
                         cnt_comm_error++;
 
@@ -1806,7 +1804,7 @@ namespace RenviLin.Aurora
                     AuroraComm.TXRX.SendAuroraMessage(adr, 0x3E, TX_DataBuffer, true, 3);
 
                     //6.2.3 - power derating read ###########
-                    if (CommResult != RetCodes.NO_ERROR)
+                    if (CommResult != SerialCommStates.COMM_OK)
                     {
                         cnt_comm_error++;
 
@@ -1851,7 +1849,7 @@ namespace RenviLin.Aurora
 
                     // On failure the clock is reset to DateTime's default value, so the stored
                     // clock is never left from the previous cycle.
-                    if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                    if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                     {
                         MyInverterData.Clock = new DateTime();
                         cnt_comm_error++;
@@ -1899,7 +1897,7 @@ namespace RenviLin.Aurora
                                             (string)MyUnitRow_GetData["SN"],
                                             row,
                                             (byte)0x41,
-                                            ref row_Sel) == RetCodes.NO_ERROR)
+                                            ref row_Sel) == Aurora_GlobalSettings.Op_Result.Ok)
                             {
                                 MyInverterData.STATE_Values._MPPT_State = new AuroraData.AuroraInverterData.STATES.MPPT_State(row_Sel.UI32);
 
@@ -1929,7 +1927,7 @@ namespace RenviLin.Aurora
                                         row,
                                         (byte)0x41,
                                         ref row_Sel,
-                                        (byte)j) == RetCodes.NO_ERROR)
+                                        (byte)j) == Aurora_GlobalSettings.Op_Result.Ok)
                                     {
                                         // A failed setpoint read leaves the previous cycle's value
                                         // at this index.
@@ -1948,7 +1946,7 @@ namespace RenviLin.Aurora
                                                 (string)MyUnitRow_GetData["SN"],
                                                 row,
                                                 (byte)0x42,
-                                                ref row_Sel) == RetCodes.NO_ERROR)
+                                                ref row_Sel) == Aurora_GlobalSettings.Op_Result.Ok)
                                 {
                                     MyInverterData.STATE_Values._MPPT_State = new AuroraData.AuroraInverterData.STATES.MPPT_State(row_Sel.UI32);
 
@@ -1973,7 +1971,7 @@ namespace RenviLin.Aurora
                                             row,
                                             (byte)0x42,
                                             ref row_Sel,
-                                            (byte)j) == RetCodes.NO_ERROR)
+                                            (byte)j) == Aurora_GlobalSettings.Op_Result.Ok)
                                         {
                                             MyInverterData.DC_Values.MPPT_SetPoint_Run[k] = row_Sel.Float;
                                         }
@@ -2103,7 +2101,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x3B, TX_DataBuffer, true, 3); //invio comando read preset slow variable
 
                         // and transmit rises Communication erro
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2145,7 +2143,7 @@ namespace RenviLin.Aurora
 
                         // Only the send result is checked. The ACK byte is not checked before
                         // bytes 2 to 5 are decoded.
-                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == RetCodes.NO_ERROR)
+                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
                         {
                             int val31;
                             // Bytes 2 to 5 are put together least significant first. For example,
@@ -2185,7 +2183,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[4] = 0x08;
                         TX_DataBuffer[5] = 0x00;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == RetCodes.NO_ERROR)
+                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
                         {
                             int val31;
                             val31 = (int)RX_Buffer[2]; //bit LS
@@ -2221,7 +2219,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[4] = 0x08;
                         TX_DataBuffer[5] = 0x00;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == RetCodes.NO_ERROR)
+                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
                         {
                             int val31;
                             val31 = (int)RX_Buffer[2]; //bit LS
@@ -2257,7 +2255,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[4] = 0x08;
                         TX_DataBuffer[5] = 0x00;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == RetCodes.NO_ERROR)
+                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
                         {
                             int val31;
                             val31 = (int)RX_Buffer[2]; //bit LS
@@ -2293,7 +2291,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[4] = 0x08;
                         TX_DataBuffer[5] = 0x00;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == RetCodes.NO_ERROR)
+                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
                         {
                             int val31;
                             val31 = (int)RX_Buffer[2]; //bit LS
@@ -2330,7 +2328,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[4] = 0x02;
                         TX_DataBuffer[5] = 0x00;
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == RetCodes.NO_ERROR)
+                        if (AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 1) == SerialCommStates.COMM_OK)
                         {
                             int val31;
                             val31 = (int)RX_Buffer[2]; //bit LS
@@ -2363,7 +2361,7 @@ namespace RenviLin.Aurora
                         #region -----------------------------TX POWER LIMITS and STATE of POWER
 
                         MyInverterData.AC_Values.PAC_ActualLimit = RequestFloatValue(adr, 0x3B, 0x40);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2374,7 +2372,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.PAC_Nominal = RequestFloatValue(adr, 0x3B, 0x4E);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2385,7 +2383,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.PAC_REG_MaxVal = RequestFloatValue(adr, 0x3E, 0x00);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2398,7 +2396,7 @@ namespace RenviLin.Aurora
                         // The power state request reuses TX_DataBuffer as left by the register
                         // reads above.
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x99, TX_DataBuffer, true, 3);
-                        if (CommResult != RetCodes.NO_ERROR)
+                        if (CommResult != SerialCommStates.COMM_OK)
                         {
                             cnt_comm_error++;
 
@@ -2421,7 +2419,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.QAC = RequestFloatValue(adr, 0x3B, 0x67); //QAC
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2443,7 +2441,7 @@ namespace RenviLin.Aurora
                         #region -----------------------------TX READ VOLTAGE, CURRENT, POWER, DC/DC BUS voltage
 
                         MyInverterData.DC_Values.V_channel[0] = RequestFloatValue(adr, 0x3B, 0x17); //V1
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2454,7 +2452,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.DC_Values.I_channel[0] = RequestFloatValue(adr, 0x3B, 0x19); //I1
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2465,7 +2463,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.DC_Values.P_channel[0] = RequestFloatValue(adr, 0x3B, 0x8); //P1
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2478,7 +2476,7 @@ namespace RenviLin.Aurora
                         // The core fills V_bulk_pos and V_bulk_neg, not the mid and inverter bus
                         // fields the rack branch uses.
                         MyInverterData.DC_Values.V_bulk_pos = RequestFloatValue(adr, 0x3B, 0x2D); //Vbus+
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2489,7 +2487,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.DC_Values.V_bulk_neg = RequestFloatValue(adr, 0x3B, 0x2E); //Vbus-
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2500,7 +2498,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.IAC = RequestFloatValue(adr, 0x3B, 0x2); //Iac - Iph1
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2511,7 +2509,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.PAC = RequestFloatValue(adr, 0x3B, 0x3); //Pac
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2522,7 +2520,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.FAC = RequestFloatValue(adr, 0x3B, 0x4); //Frequency
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2533,7 +2531,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.V_RS = RequestFloatValue(adr, 0x3B, 0x55); //V1 RS
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2543,7 +2541,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_ST = RequestFloatValue(adr, 0x3B, 0x56); //V1 ST
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2553,7 +2551,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.V_TR = RequestFloatValue(adr, 0x3B, 0x57); //V1 TR
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2564,7 +2562,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.I_R = RequestFloatValue(adr, 0x3B, 0x27); //I1 R
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2574,7 +2572,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.I_S = RequestFloatValue(adr, 0x3B, 0x28); //I1 S
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2584,7 +2582,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.I_T = RequestFloatValue(adr, 0x3B, 0x29); //I1 T
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2595,7 +2593,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.F_R = RequestFloatValue(adr, 0x3B, 0x2A); //F1 R
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2605,7 +2603,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.F_S = RequestFloatValue(adr, 0x3B, 0x2B); //F1 S
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2615,7 +2613,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.F_T = RequestFloatValue(adr, 0x3B, 0x2C); //F1 T
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2626,7 +2624,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.I_CAP_R = RequestFloatValue(adr, 0x3B, 0x9B); //Cap I R
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2637,7 +2635,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.AC_Values.I_CAP_S = RequestFloatValue(adr, 0x3B, 0x9C); //Cap I S
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2647,7 +2645,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.AC_Values.I_CAP_T = RequestFloatValue(adr, 0x3B, 0x9D); //Cap I T
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2665,7 +2663,7 @@ namespace RenviLin.Aurora
                         // sink temperatures. The rack branch stores the same addresses as
                         // T_INV_R/S/T.
                         MyInverterData.TEMP_Values.T_SUPERVISOR = RequestFloatValue(adr, 0x3B, 0x2F); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2675,7 +2673,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_POWER = RequestFloatValue(adr, 0x3B, 0x30); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2686,7 +2684,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.TEMP_Values.T_SINK = RequestFloatValue(adr, 0x3B, 0x31); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2696,7 +2694,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_AUX_2 = RequestFloatValue(adr, 0x3B, 0x33); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2706,7 +2704,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_AUX_3 = RequestFloatValue(adr, 0x3B, 0x34); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2716,7 +2714,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_IGBT1_R = RequestFloatValue(adr, 0x3B, 0xA0); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2726,7 +2724,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_IGBT2_R = RequestFloatValue(adr, 0x3B, 0xA1); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2736,7 +2734,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_IGBT1_S = RequestFloatValue(adr, 0x3B, 0xA2); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2746,7 +2744,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_IGBT2_S = RequestFloatValue(adr, 0x3B, 0xA3); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2756,7 +2754,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_IGBT1_T = RequestFloatValue(adr, 0x3B, 0xA4); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2766,7 +2764,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_IGBT2_T = RequestFloatValue(adr, 0x3B, 0xA5); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2776,7 +2774,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.TEMP_Values.T_AMB = RequestFloatValue(adr, 0x3B, 0x3B); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2787,7 +2785,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.TEMP_Values.T_INNER = RequestFloatValue(adr, 0x3B, 0x15); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2801,7 +2799,7 @@ namespace RenviLin.Aurora
                         // copied from the new reads. The rack branch is the reverse.
                         MyInverterData.FAN_Values.FanSpeed_0 = RequestFloatValue(adr, 0x3B, 0x34); 
                         MyInverterData.FAN_Values.FanSpeed_Old_1 = MyInverterData.FAN_Values.FanSpeed_0;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2813,7 +2811,7 @@ namespace RenviLin.Aurora
 
                         MyInverterData.FAN_Values.FanSpeed_1 = RequestFloatValue(adr, 0x3B, 0x35); 
                         MyInverterData.FAN_Values.FanSpeed_Old_2 = MyInverterData.FAN_Values.FanSpeed_1;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2824,7 +2822,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_2 = RequestFloatValue(adr, 0x3B, 0x36); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2834,7 +2832,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_Old_3 = RequestFloatValue(adr, 0x3B, 0x50); //Speed_Fan_3_R
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2845,7 +2843,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_3 = RequestFloatValue(adr, 0x3B, 0x37); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2855,7 +2853,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_4 = RequestFloatValue(adr, 0x3B, 0x38); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2866,7 +2864,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_5 = RequestFloatValue(adr, 0x3B, 0x39); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2876,7 +2874,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_6 = RequestFloatValue(adr, 0x3B, 0x5F); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2887,7 +2885,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_7 = RequestFloatValue(adr, 0x3B, 0x60); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2897,7 +2895,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_8 = RequestFloatValue(adr, 0x3B, 0x61); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2908,7 +2906,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_9 = RequestFloatValue(adr, 0x3B, 0x62); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2918,7 +2916,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_10 = RequestFloatValue(adr, 0x3B, 0x63); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2929,7 +2927,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_11 = RequestFloatValue(adr, 0x3B, 0x64); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2939,7 +2937,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_12 = RequestFloatValue(adr, 0x3B, 0x65); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2950,7 +2948,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_13 = RequestFloatValue(adr, 0x3B, 0x74); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2960,7 +2958,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.FAN_Values.FanSpeed_14 = RequestFloatValue(adr, 0x3B, 0x75); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2971,7 +2969,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.FAN_Values.FanSpeed_15 = RequestFloatValue(adr, 0x3B, 0x76); 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2988,7 +2986,7 @@ namespace RenviLin.Aurora
 
                         MyInverterData.ENE_Values.UInt32_ENE_Total = RequestUInt32Value(adr, 0x4E, (byte)(5 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
                         // The energy checks again treat NACK_Rack as a failure.
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -2999,7 +2997,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.ENE_Values.UInt32_ENE_Partial = RequestUInt32Value(adr, 0x4E, (byte)(6 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3009,7 +3007,7 @@ namespace RenviLin.Aurora
                             }
                         }
                         MyInverterData.ENE_Values.UInt32_ENE_Today = RequestUInt32Value(adr, 0x4E, (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection));
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3020,7 +3018,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.ENE_Values.UInt32_ENE_Week = RequestUInt32Value(adr, 0x4E, (byte)(1 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3031,7 +3029,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.ENE_Values.UInt32_ENE_Month = RequestUInt32Value(adr, 0x4E, (byte)(3 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3042,7 +3040,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.ENE_Values.UInt32_ENE_Year = RequestUInt32Value(adr, 0x4E, (byte)(4 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3060,7 +3058,7 @@ namespace RenviLin.Aurora
                         // This value is overwritten two steps later by the CMD83 read, so only the
                         // second read's value remains.
                         MyInverterData.STATE_Values_Core.OpenLoop = RequestUInt32Value(adr, 0x53, 0xff);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3081,7 +3079,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[5] = 0x02;
 
                         MyInverterData.STATE_Values_Core.OpenLoop = RequestUInt32Value_CMD83(adr, TX_DataBuffer);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3099,7 +3097,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[5] = 0x09;
 
                         MyInverterData.STATE_Values_Core.AI_STATE = RequestUInt32Value_CMD83(adr, TX_DataBuffer);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3125,7 +3123,7 @@ namespace RenviLin.Aurora
                         // This request sends the CMD83 buffer still in TX_DataBuffer, with byte 5
                         // = 0x09.
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x43, TX_DataBuffer, true, 3);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3152,7 +3150,7 @@ namespace RenviLin.Aurora
                         // 2000-01-01.
                         UInt32 val1 = RequestUInt32Value(adr, 0x46, 0);
 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             MyInverterData.Clock = new DateTime();
                             cnt_comm_error++;
@@ -3169,7 +3167,7 @@ namespace RenviLin.Aurora
                         }
 
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x99, TX_DataBuffer, true, 3);
-                        if (CommResult != RetCodes.NO_ERROR)
+                        if (CommResult != SerialCommStates.COMM_OK)
                         {
                             cnt_comm_error++;
 
@@ -3195,7 +3193,7 @@ namespace RenviLin.Aurora
                         // left over from the CMD83 setup.
                         TX_DataBuffer[0] = 0xff;
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x3E, TX_DataBuffer, true, 3);
-                        if (CommResult != RetCodes.NO_ERROR)
+                        if (CommResult != SerialCommStates.COMM_OK)
                         {
                             cnt_comm_error++;
 
@@ -3231,7 +3229,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[5] = 0x00;
 
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x92, TX_DataBuffer, true, 3);
-                        if (CommResult != RetCodes.NO_ERROR)
+                        if (CommResult != SerialCommStates.COMM_OK)
                         {
                             cnt_comm_error++;
 
@@ -3287,7 +3285,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x3B, TX_DataBuffer, true, 3); //invio comando read preset slow variable
 
                         // and transmit rises Communication erro
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3315,7 +3313,7 @@ namespace RenviLin.Aurora
 
                         UInt32 val = RequestUInt32Value(adr, 0x46, 0);
 
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             MyInverterData.Clock = new DateTime();
                             cnt_comm_error++;
@@ -3340,7 +3338,7 @@ namespace RenviLin.Aurora
                         // System controller variables reuse low 0x3B addresses that mean different
                         // quantities on an inverter.
                         MyInverterData.SYS_Values.Values.HUMIDITY = RequestFloatValue(adr, 0x3B, 0x7);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3351,7 +3349,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.BOARDTEMP = RequestFloatValue(adr, 0x3B, 0x28);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3362,7 +3360,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.AN_IN_1 = RequestFloatValue(adr, 0x3B, 0x1c);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3373,7 +3371,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.AN_IN_2 = RequestFloatValue(adr, 0x3B, 0x1d);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3384,7 +3382,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSACTIVEPOWER = RequestFloatValue(adr, 0x3B, 0x08);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3395,7 +3393,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSREACTIVEPOWER = RequestFloatValue(adr, 0x3B, 0x09);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3406,7 +3404,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDFREQUENCY = RequestFloatValue(adr, 0x3B, 0x15);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3417,7 +3415,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDCURRENT_R = RequestFloatValue(adr, 0x3B, 0x0B);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3428,7 +3426,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDCURRENT_S = RequestFloatValue(adr, 0x3B, 0x0C);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3439,7 +3437,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDCURRENT_T = RequestFloatValue(adr, 0x3B, 0x0D);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3450,7 +3448,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDAVGCURRENT = RequestFloatValue(adr, 0x3B, 0x17);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3461,7 +3459,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDVOLTAGE_R = RequestFloatValue(adr, 0x3B, 0x0F);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3472,7 +3470,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDVOLTAGE_S = RequestFloatValue(adr, 0x3B, 0x10);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3483,7 +3481,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDVOLTAGE_T = RequestFloatValue(adr, 0x3B, 0x11);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3494,7 +3492,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGRIDAVGVOLTAGE = RequestFloatValue(adr, 0x3B, 0x12);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3505,7 +3503,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSPOWERFACTOR = RequestFloatValue(adr, 0x3B, 0x0E);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3516,7 +3514,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSINVOLTAGE = RequestFloatValue(adr, 0x3B, 0x13);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3527,7 +3525,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSINCURRENT = RequestFloatValue(adr, 0x3B, 0x14);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3539,7 +3537,7 @@ namespace RenviLin.Aurora
 
                         // SYSINPOWER asks for the same variable as SYSINVOLTAGE, 0x13.
                         MyInverterData.SYS_Values.Values.SYSINPOWER = RequestFloatValue(adr, 0x3B, 0x13);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3550,7 +3548,7 @@ namespace RenviLin.Aurora
                         }
 
                         MyInverterData.SYS_Values.Values.SYSGROUNDCURRENT = RequestFloatValue(adr, 0x3B, 0x16);
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != NACK_Rack && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3572,7 +3570,7 @@ namespace RenviLin.Aurora
                         // set and before the reply check. The stored value is therefore divided by
                         // 1000 even when the read failed.
                         MyInverterData.ENE_Values.ENE_Total /= 1000;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3584,7 +3582,7 @@ namespace RenviLin.Aurora
                         //partial
                         MyInverterData.ENE_Values.UInt32_ENE_Partial = RequestUInt32Value(adr, 0x4E, (byte)(6 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
                         MyInverterData.ENE_Values.ENE_Partial /= 1000;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3596,7 +3594,7 @@ namespace RenviLin.Aurora
                         //today
                         MyInverterData.ENE_Values.UInt32_ENE_Today = RequestUInt32Value(adr, 0x4E, (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection));
                         MyInverterData.ENE_Values.ENE_Today /= 1000;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3609,7 +3607,7 @@ namespace RenviLin.Aurora
                         //week 
                         MyInverterData.ENE_Values.UInt32_ENE_Week = RequestUInt32Value(adr, 0x4E, (byte)(1 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
                         MyInverterData.ENE_Values.ENE_Week /= 1000;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3622,7 +3620,7 @@ namespace RenviLin.Aurora
                         //month 
                         MyInverterData.ENE_Values.UInt32_ENE_Month = RequestUInt32Value(adr, 0x4E, (byte)(3 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
                         MyInverterData.ENE_Values.ENE_Month /= 1000;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3635,7 +3633,7 @@ namespace RenviLin.Aurora
                         //year
                         MyInverterData.ENE_Values.UInt32_ENE_Year = RequestUInt32Value(adr, 0x4E, (byte)(4 + (byte)Vals.GetValue((int)MyInverterData.ENE_Values.ENE_Counters_Slot_Selection)));
                         MyInverterData.ENE_Values.ENE_Year /= 1000;
-                        if (CommResult != RetCodes.NO_ERROR || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
+                        if (CommResult != SerialCommStates.COMM_OK || (RX_Buffer[0] != ACK && RX_Buffer[0] != InvalidField_Rack))
                         {
                             cnt_comm_error++;
 
@@ -3656,7 +3654,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x43, TX_DataBuffer, true, 3);
 
                         // For these pages only ACK counts as success. A rack NACK is a failure.
-                        if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                        if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                         {
                             cnt_comm_error++;
 
@@ -3716,7 +3714,7 @@ namespace RenviLin.Aurora
 
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x43, TX_DataBuffer, true, 3);
 
-                        if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                        if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                         {
                             cnt_comm_error++;
 
@@ -3744,7 +3742,7 @@ namespace RenviLin.Aurora
 
                         AuroraComm.TXRX.SendAuroraMessage(adr, 0x43, TX_DataBuffer, true, 3);
 
-                        if (CommResult != RetCodes.NO_ERROR || RX_Buffer[0] != ACK)
+                        if (CommResult != SerialCommStates.COMM_OK || RX_Buffer[0] != ACK)
                         {
                             cnt_comm_error++;
 

@@ -2206,7 +2206,7 @@ namespace RenviLin.Aurora
                                 Aurora.AuroraComm.TX_DataBuffer[4] = 0x00;
                                 // TX_DataBuffer and RX_Buffer are shared static buffers. The reply
                                 // must be used before the next send overwrites it.
-                                int TXRX_Result = Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
+                                int TXRX_Result = (int)Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
 
                                 // A non-zero send result or a non-zero first reply byte counts as
                                 // failure. Communication_Error is set and construction stops.
@@ -2241,7 +2241,7 @@ namespace RenviLin.Aurora
                                     // above is always overwritten by the high byte.
                                     Aurora.AuroraComm.TX_DataBuffer[3] = (byte)Address;
                                     Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(Address >> 8);
-                                    int TXRX_Result = Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
+                                    int TXRX_Result = (int)Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
 
                                     if ((TXRX_Result != 0) || (Aurora.AuroraComm.RX_Buffer[0] != 0))
                                     {
@@ -2277,7 +2277,7 @@ namespace RenviLin.Aurora
                                 Aurora.AuroraComm.TX_DataBuffer[2] = Convert.ToByte(_BMS.Measures[j]._Index);
                                 Aurora.AuroraComm.TX_DataBuffer[3] = Convert.ToByte(_BMS.Measures[j]._Data_Type);
                                 Aurora.AuroraComm.TX_DataBuffer[4] = 0x00;
-                                int TXRX_Result = Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
+                                int TXRX_Result = (int)Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
 
                                 if ((TXRX_Result != 0) || (Aurora.AuroraComm.RX_Buffer[0] != 0))
                                 {
@@ -2302,7 +2302,7 @@ namespace RenviLin.Aurora
                                 {
                                     Aurora.AuroraComm.TX_DataBuffer[3] = (byte)Address;
                                     Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(Address >> 8);
-                                    int TXRX_Result = Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
+                                    int TXRX_Result = (int)Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
 
                                     if ((TXRX_Result != 0) || (Aurora.AuroraComm.RX_Buffer[0] != 0))
                                     {
@@ -2354,7 +2354,7 @@ namespace RenviLin.Aurora
                                     Aurora.AuroraComm.TX_DataBuffer[2] = Convert.ToByte(_Battery_Packs[k].Measures[j]._Index);
                                     Aurora.AuroraComm.TX_DataBuffer[3] = Convert.ToByte(_Battery_Packs[k].Measures[j]._Data_Type);
                                     Aurora.AuroraComm.TX_DataBuffer[4] = 0x00;
-                                    int TXRX_Result = Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
+                                    int TXRX_Result = (int)Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
 
                                     if ((TXRX_Result != 0) || (Aurora.AuroraComm.RX_Buffer[0] != 0))
                                     {
@@ -2383,7 +2383,7 @@ namespace RenviLin.Aurora
                                         {
                                             Aurora.AuroraComm.TX_DataBuffer[3] = (byte)Address;
                                             Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(Address >> 8);
-                                            int TXRX_Result_State = Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
+                                            int TXRX_Result_State = (int)Aurora.AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 0x74, Aurora.AuroraComm.TX_DataBuffer, true, 1);
 
                                             if ((TXRX_Result_State != 0) || (Aurora.AuroraComm.RX_Buffer[0] != 0))
                                             {

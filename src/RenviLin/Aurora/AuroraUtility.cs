@@ -15,6 +15,18 @@ namespace RenviLin.Aurora
         // ******************** CONSTANTS ********************
         public const string SERVICE_PSW_SEED = "000000";
 
+        // States of a unit autotest (the state value read back from the unit)
+        public enum AutotestStatesList : byte
+        {
+            Idle,
+            Running,
+            OK,
+            Fail,
+            TimedOut,
+            Waiting_GridConnection,
+            TooMuchErrors
+        }
+
         public static short ConvertHexStringToShort(string hex)
         {
             int FirstCharIndex = 0;

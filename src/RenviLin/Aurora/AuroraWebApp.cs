@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using QuadaTo;
 using System.Xml;
-using QuadaTo.Workspaces.Workspace_Programming_Interface;
+using static QuadaTo.Workspaces.Workspace_Programming_Interface;
 using System.Data.OleDb;
 
 namespace RenviLin.Aurora
@@ -14,7 +14,7 @@ namespace RenviLin.Aurora
     static class AuroraWebApp
     {
 
-        public const string WA_ServerStr = "http://services.example/";
+        public static readonly string WA_ServerStr = RenviLin.Registry.Registry.Read("Settings", "WEBAPP.Server", "http://services.example/");
 
         #region WebApp Download
         public static List<WebApplication> MyWA_List = new List<WebApplication>();

@@ -128,7 +128,7 @@ namespace RenviLin.Aurora
             public LOG_Get_Result Get(System.Data.DataRow UnitRow)
             {
 				Aurora_GlobalSettings.GS_States Unit_GlobalState = new Aurora_GlobalSettings.GS_States();
-				if(Aurora_GlobalSettings.GS_Get_MainStates((byte)UnitRow["Address"], (string)UnitRow["SN"], ref Unit_GlobalState) == Aurora_GlobalSettings.Variable_Result.BadCommunication) return LOG_Get_Result.NotSupported;
+				if(Aurora_GlobalSettings.GS_Get_MainStates((byte)UnitRow["Address"], (string)UnitRow["SN"], ref Unit_GlobalState) == Aurora_GlobalSettings.Op_Result.Error_Communication) return LOG_Get_Result.NotSupported;
 
 				
                 _LOG = new LOG_Variables();
@@ -142,7 +142,7 @@ namespace RenviLin.Aurora
 
                 int VarLog_ActualItems;
 				int VarLog_WrittenItems;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitRow["Address"],(byte)QuadaTo.Aurora_Command.MemoryRead, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TransmitResult.Ok) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitRow["Address"],(byte)QuadaTo.Aurora_Command.COMMAND_79_MEMORY_READ, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     VarLog_ActualItems = AuroraComm.RX_Buffer[2];
 					VarLog_WrittenItems = AuroraComm.RX_Buffer[3];
@@ -186,7 +186,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TX_DataBuffer[0] = (byte)(VarLog_Addr >> 8);
                         VarLog_Addr += 4;
 
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)QuadaTo.Aurora_Command.MemoryRead, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TransmitResult.Ok) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)QuadaTo.Aurora_Command.COMMAND_79_MEMORY_READ, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             VarLogItemEntry[k * 4 + 0] = AuroraComm.RX_Buffer[2];
                             VarLogItemEntry[k * 4 + 1] = AuroraComm.RX_Buffer[3];
@@ -207,7 +207,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TX_DataBuffer[0] = (byte)(VarLog_Psw_Offset >> 8);
                         VarLog_Psw_Offset += 4;
 
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)QuadaTo.Aurora_Command.MemoryRead, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.TransmitResult.Ok) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)QuadaTo.Aurora_Command.COMMAND_79_MEMORY_READ, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             VarLogPswEntry[k * 4 + 0] = AuroraComm.RX_Buffer[2];
                             VarLogPswEntry[k * 4 + 1] = AuroraComm.RX_Buffer[3];

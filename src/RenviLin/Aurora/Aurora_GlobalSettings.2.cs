@@ -905,7 +905,7 @@ namespace RenviLin.Aurora
         }
 
 
-        public static Op_Result GS_Get_HeaderSection_Data(byte UnitAddress, Header_Section Section, UInt16 Data_Offset, ref byte[] Data_Buffer, UInt16 USER_PAR_Row_Index)
+        public static Op_Result GS_Get_HeaderSection_Data(byte UnitAddress, Header_Section Section, UInt16 Data_Offset, ref byte[] Data_Buffer, UInt16 USER_PAR_Row_Index = 0)
         {
 
 
@@ -927,7 +927,7 @@ namespace RenviLin.Aurora
 
 
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
@@ -963,7 +963,7 @@ namespace RenviLin.Aurora
 
 
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
@@ -1006,7 +1006,7 @@ namespace RenviLin.Aurora
 
             //get 5x25bytes block
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
@@ -1057,7 +1057,7 @@ namespace RenviLin.Aurora
 
 
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 134, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
@@ -1096,7 +1096,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[5] = (byte)Parameter_ID_Set._Owner._Node_ID;
 
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 135, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 135, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
@@ -1156,13 +1156,13 @@ namespace RenviLin.Aurora
 
             AuroraComm.TX_DataBuffer[0] = 0; //User value
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
                 // Status 52 with a good link means the device has no usable target parameter; any
                 // other failure is reported as a communication error.
-                if (AuroraComm.CommResult == AuroraComm.AURORA_COMM_RESULT.OK && AuroraComm.RX_Buffer[0] == 52)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 52)
                 {
                     return Op_Result.Error_TargetParNotSet;
                 }
@@ -1212,11 +1212,11 @@ namespace RenviLin.Aurora
 
             AuroraComm.TX_DataBuffer[0] = 0; //User value
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
-                if (AuroraComm.CommResult == AuroraComm.AURORA_COMM_RESULT.OK && AuroraComm.RX_Buffer[0] == 52)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 52)
                 {
                     return Op_Result.Error_TargetParNotSet;
                 }
@@ -1255,11 +1255,11 @@ namespace RenviLin.Aurora
 
             AuroraComm.TX_DataBuffer[0] = 1; //Get Default value
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
-                if (AuroraComm.CommResult == AuroraComm.AURORA_COMM_RESULT.OK && AuroraComm.RX_Buffer[0] == 52)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 52)
                 {
                     return Op_Result.Error_TargetParNotSet;
                 }
@@ -1303,11 +1303,11 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[2] = Object_ID.Bytes[1]; //Object index msB
             AuroraComm.TX_DataBuffer[3] = Object_ID.Bytes[0]; //Object index lsB
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
-                if (AuroraComm.CommResult == AuroraComm.AURORA_COMM_RESULT.OK)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     switch (AuroraComm.RX_Buffer[0])
                     {
@@ -1379,15 +1379,15 @@ namespace RenviLin.Aurora
 
 
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.AURORA_COMM_RESULT.OK ||
+            if (AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 136, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                  AuroraComm.RX_Buffer[0] != 0
                 )
             {
-                if (AuroraComm.CommResult == AuroraComm.AURORA_COMM_RESULT.OK && AuroraComm.RX_Buffer[0] == 52)
+                if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 52)
                 {
                     return Op_Result.Error_TargetParNotSet;
                 }
-                else if (AuroraComm.CommResult == AuroraComm.AURORA_COMM_RESULT.OK && AuroraComm.RX_Buffer[0] == 56)
+                else if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 56)
                 {
                     return Op_Result.Error_Memory;
                 }

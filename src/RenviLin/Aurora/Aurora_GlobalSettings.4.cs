@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 
-using WSMBS;
 
 namespace RenviLin.Aurora
 {
@@ -319,7 +318,9 @@ namespace RenviLin.Aurora
             /// The header is a 4-char ID and a 4-char version. Grid slots of 23 bytes follow from
             /// offset 8.
             /// </summary>
-            public GS_Index(byte[] Index_Bytes, int StartIndex)
+            /// <summary>Empty index, before the unit is read.</summary>
+            public GS_Index() { }
+            public GS_Index(byte[] Index_Bytes, int StartIndex = 0)
             {
                 for (int i = 0; i < 4; i++) GS_ID += ((char)Index_Bytes[StartIndex + i]);
                 for (int i = 0; i < 4; i++) GS_Version += ((char)Index_Bytes[StartIndex + 4 + i]);
@@ -381,7 +382,8 @@ namespace RenviLin.Aurora
         {
         private const int Table_Items_NUM = 256;
         public List<Table_Item> Table_Items = new List<Table_Item>();
-            public GS_Country_Table(byte[] Table_Bytes, int StartIndex)
+            public GS_Country_Table() { }
+            public GS_Country_Table(byte[] Table_Bytes, int StartIndex = 0)
             {
                 // All 256 entries are always added, with no end marker. Entries are 3 bytes each,
                 // so the table covers 768 bytes.
@@ -409,7 +411,7 @@ namespace RenviLin.Aurora
         public EVENT_Op_UnitStep _EVENT_Op_UnitStep;
         public List<Parameter_GUI> Parameter_GUI_List = new List<Parameter_GUI>();
             
-            public Parameters_GUI(DataRow[] UnitRows)
+            public Parameters_GUI(DataRow[] UnitRows = null)
             {
                 _UnitRows = UnitRows;
             }
@@ -495,7 +497,7 @@ namespace RenviLin.Aurora
             /// Value is reused across the steps below and passed by ref. A step that fails without
             /// assigning it shows the previous step's value.
             /// </summary>
-            public void Get_UserValue_Single(ref EVENT_Struct Event, int UnitIndex, Parameter_GUI Par, bool IsRequired_ConfValue, bool IsRequired_RunTimeValue, bool IsRequired_DefaultValue, bool IsRequired_DefaultByObjectValue, GS_Object_Type Object_Type, GS_OBJECT_ID Object_ID, byte TargetNodeId)
+            public void Get_UserValue_Single(ref EVENT_Struct Event, int UnitIndex, Parameter_GUI Par, bool IsRequired_ConfValue, bool IsRequired_RunTimeValue, bool IsRequired_DefaultValue, bool IsRequired_DefaultByObjectValue, GS_Object_Type Object_Type, GS_OBJECT_ID Object_ID, byte TargetNodeId, int TargetModuleIndex = -1)
             {
                 Parameter_Value_Get Value = null;
 
@@ -508,7 +510,7 @@ namespace RenviLin.Aurora
                 // Exceptions from the error handler are swallowed so one failing parameter cannot
                 // stop the run. The handler may set _IsUserTextToBeUsed to replace the displayed
                 // text.
-                if (Event._Op_Result != Aurora_GlobalSettings.GS_Op_Result.Success) try { _EVENT_Op_Error(ref Event); }
+                if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                 catch { }
                 // Only this first step guards its formatting. A failure here shows "error" instead
                 // of throwing.
@@ -523,8 +525,10 @@ namespace RenviLin.Aurora
                 if (IsRequired_ConfValue)
                 {
                     Event._Op_Type = Op_Type.TargetPar_Get_UserValue_Configuration;
-                    Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_Value_Configuration((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value);
-                    if (Event._Op_Result != Aurora_GlobalSettings.GS_Op_Result.Success) try { _EVENT_Op_Error(ref Event); }
+                    // A module index given by the caller (0 and up) addresses that module; -1 keeps the owner's group byte.
+                    Event._Op_Result = TargetModuleIndex < 0 ? Aurora_GlobalSettings.GS_Get_TargetParameter_Value_Configuration((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value)
+                        : Aurora_GlobalSettings.GS_Get_TargetParameter_Value_Configuration((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value, (byte)TargetModuleIndex);
+                    if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                     catch { }
                     // _IsUserTextToBeUsed stays set on the shared Event once a handler sets it, so
                     // every later field for this parameter shows _UserText.
@@ -536,8 +540,9 @@ namespace RenviLin.Aurora
                 if (IsRequired_RunTimeValue)
                 {
                     Event._Op_Type = Op_Type.TargetPar_Get_UserValue_RunTime;
-                    Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_Value_RunTime((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value);
-                    if (Event._Op_Result != Aurora_GlobalSettings.GS_Op_Result.Success) try { _EVENT_Op_Error(ref Event); }
+                    Event._Op_Result = TargetModuleIndex < 0 ? Aurora_GlobalSettings.GS_Get_TargetParameter_Value_RunTime((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value)
+                        : Aurora_GlobalSettings.GS_Get_TargetParameter_Value_RunTime((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value, (byte)TargetModuleIndex);
+                    if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                     catch { }
                     if (Event._IsUserTextToBeUsed)
                         Par._Input_Object_RUN_TIME.SetValue(Event._UserText);
@@ -548,7 +553,7 @@ namespace RenviLin.Aurora
                 {
                     Event._Op_Type = Op_Type.TargetPar_Get_DefaultValue;
                     Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_DefaultValue((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, ref Value);
-                    if (Event._Op_Result != Aurora_GlobalSettings.GS_Op_Result.Success) try { _EVENT_Op_Error(ref Event); }
+                    if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                     catch { }
                     if (Event._IsUserTextToBeUsed)
                         Par._Input_Object_DEFAULT.SetValue(Event._UserText);
@@ -564,7 +569,7 @@ namespace RenviLin.Aurora
                     // whose marker equals the given object, and " / N" marks one that does not.
                     string s = Aurora_GlobalSettings.GS_GetText_FromParValue(Par._ID, Value, Par._DecimalDigits);
                     if (Is_MarkerEqualObject) s += " / L"; else s += " / N";
-                    if (Event._Op_Result != Aurora_GlobalSettings.GS_Op_Result.Success) try { _EVENT_Op_Error(ref Event); }
+                    if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                     catch { }
                     if (Event._IsUserTextToBeUsed)
                         Par._Input_Object_DEFAULT_BY_OBJ.SetValue(Event._UserText);

@@ -100,7 +100,7 @@ namespace RenviLin.Aurora {
                     // Any read failure leaves the constructor early with _Present still false, and
                     // the fields read so far keep their new values. The caller uses _Present to
                     // stop scanning or to still list a slot that is only partly filled.
-                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.Op_Result.Ok) {
                         return;
                     }
 
@@ -109,7 +109,7 @@ namespace RenviLin.Aurora {
                     // Get Baud_Rate
                     _Parameter_ID = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_SerialLink_Slot_FIRST[1].Clone();
                     _Parameter_ID.Index += (ushort)(4 * _Slot_Index);
-                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.Op_Result.Ok) {
                         return;
                     }
 
@@ -120,7 +120,7 @@ namespace RenviLin.Aurora {
                     // Get Protocol
                     _Parameter_ID = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_SerialLink_Slot_FIRST[2].Clone();
                     _Parameter_ID.Index += (ushort)(4 * _Slot_Index);
-                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.Op_Result.Ok) {
                         return;
                     }
 
@@ -129,7 +129,7 @@ namespace RenviLin.Aurora {
                     // Get Parity
                     _Parameter_ID = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_SerialLink_Slot_FIRST[3].Clone();
                     _Parameter_ID.Index += (ushort)(4 * _Slot_Index);
-                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, ref _Parameter_Value_Get) != Aurora_GlobalSettings.Op_Result.Ok) {
                         return;
                     }
 
@@ -207,7 +207,7 @@ namespace RenviLin.Aurora {
                     // GS_GetParvalueBytes_FromStr, which uses the parameter ID to pick the
                     // encoding. Enum values are therefore sent as their underlying numbers; for
                     // example Bps_19200 is sent as "3".
-                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.Op_Result.Ok) {
                         RetVal_Ok = false;
                         // A failed write skips the remaining fields; any fields already written
                         // stay written on the unit, so the slot can end up with a mix of old and
@@ -223,7 +223,7 @@ namespace RenviLin.Aurora {
                     _Value = (uint)Set_Protocol;
                     _Parameter_ID = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_SerialLink_Slot_FIRST[2].Clone();
                     _Parameter_ID.Index += (ushort)(4 * _Slot_Index);
-                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.Op_Result.Ok) {
                         RetVal_Ok = false;
                         goto Exit_Label;
                     }
@@ -234,7 +234,7 @@ namespace RenviLin.Aurora {
                     _Value = (uint)Set_BaudRate;
                     _Parameter_ID = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_SerialLink_Slot_FIRST[1].Clone();
                     _Parameter_ID.Index += (ushort)(4 * _Slot_Index);
-                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.Op_Result.Ok) {
                         RetVal_Ok = false;
                         goto Exit_Label;
                     }
@@ -244,7 +244,7 @@ namespace RenviLin.Aurora {
                     _Value = (uint)Set_Parity;
                     _Parameter_ID = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_SerialLink_Slot_FIRST[3].Clone();
                     _Parameter_ID.Index += (ushort)(4 * _Slot_Index);
-                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.GsSet_RetVal.Ok) {
+                    if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN, _Parameter_ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(_Parameter_ID, _Value.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) != Aurora_GlobalSettings.Op_Result.Ok) {
                         RetVal_Ok = false;
                         goto Exit_Label;
                     }
@@ -271,150 +271,6 @@ namespace RenviLin.Aurora {
             /// indexes, matching the four entries of SUPERVISOR_SerialLink_Slot_FIRST.
             /// </summary>
             public const int SUPERVISOR_SerialLink_Slots_NUM = 2;
-
-            public static readonly Parameter_ID SUPERVISOR_InputMode = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_INPUT_MODE, 0, false);
-            public static readonly Parameter_ID SUPERVISOR_GroundingMode = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_GROUNDING_MODE, 0, false);
-
-            public static readonly Parameter_ID SUPERVISOR_Derating_DisableRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_MASK, 0, false);
-            public static readonly Parameter_ID[] SUPERVISOR_Derating_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_Derating_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_SOURCE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_TRIP_POINT, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_THRESHOLD, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_TYPE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_DIRECTION, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_EXPIRE, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID[] SUPERVISOR_Derating_Slot_Extended_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_Derating_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_SOURCE_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_TRIP_POINT_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_THRESHOLD_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_TYPE_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_MIN_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_MAX_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_DIRECTION_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DERATING_EXPIRE_EXTENDED, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID SUPERVISOR_ThermalProtection_DisableRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_MASK, 0, false);
-            public static readonly Parameter_ID[] SUPERVISOR_ThermalProtection_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_ThermalProtection_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_SOURCE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_TRIP_POINT, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_THRESHOLD, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_TYPE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_DIRECTION, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_THERMAL_PROTECTION_EXPIRE, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID SUPERVISOR_Fan_DisableRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_MASK, 0, false);
-            public static readonly Parameter_ID[] SUPERVISOR_Fan_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_Fan_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_SOURCE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_TRIP_POINT, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_THRESHOLD, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_TYPE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_DIRECTION, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID[] SUPERVISOR_Fan_Slot_FIRST_ext = new Parameter_ID[] {
-            #region SUPERVISOR_Fan_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_SOURCE_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_TRIP_POINT_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_THRESHOLD_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_TYPE_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_MIN_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_MAX_EXTENDED, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_FAN_DIRECTION_EXTENDED, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID SUPERVISOR_DIN_DisableRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DIN_MASK, 0, false);
-            public static readonly Parameter_ID[] SUPERVISOR_DIN_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_DIN_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DIN_SOURCE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DIN_STATUS, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DIN_EVENT, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DIN_DELAY, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DIN_DIRECTION, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID SUPERVISOR_DOUT_DisableRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_MASK, 0, false);
-            public static readonly Parameter_ID[] SUPERVISOR_DOUT_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_DOUT_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_SOURCE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_STATUS, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_MODE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_PARAM_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_PARAM_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_DOUT_DIRECTION, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID SUPERVISOR_Pwm_DisableRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_MASK, 0, false);
-            public static readonly Parameter_ID[] SUPERVISOR_Pwm_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_Pwm_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_SOURCE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_TRIP_POINT, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_THRESHOLD, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_TYPE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_VALUE_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_VALUE_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_PER_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_PER_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_PER_OFFSET, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_DUTY_MIN, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_DUTY_MAX, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_DIRECTION, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_PWM_EXPIRE, 0, false)
-            #endregion
-            };
-
-            public static readonly Parameter_ID SUPERVISOR_StandAlone_ConfigurationRegister = new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_CONFIGURATION, 0, false);
-            /// <summary>
-            /// Unlike the other tables, these entries share one parameter ID per group and differ
-            /// in index instead: four mode entries with indexes 0 to 3, then two input-mode entries
-            /// with indexes 0 and 1. The array size comes from the two NUM constants, so changing
-            /// either constant without changing the entries will not compile.
-            /// </summary>
-            public static readonly Parameter_ID[] SUPERVISOR_StandAlone_FIRST = new Parameter_ID[SUPERVISOR_StandAlone_Mode_NUM + SUPERVISOR_StandAlone_InputMode_NUM] {
-            #region SUPERVISOR_StandAlone_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_MODE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_MODE, 1, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_MODE, 2, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_MODE, 3, false),
-
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_INPUT_MODE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_STAND_ALONE_INPUT_MODE, 1, false),
-            #endregion
-            };
-
-            /// <summary>
-            /// The entry order here (address, baud rate, protocol, parity) is relied on by
-            /// position, through [0] to [3], in SerialLink; reordering these entries would read or
-            /// write the wrong fields.
-            /// </summary>
-            public static readonly Parameter_ID[] SUPERVISOR_SerialLink_Slot_FIRST = new Parameter_ID[] {
-            #region SUPERVISOR_SerialLink_Slot_FIRST
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_SERIAL_LINK_ADDRESS, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_SERIAL_LINK_BAUD_RATE, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_SERIAL_LINK_PROTOCOL, 0, false),
-                new Parameter_ID(DeviceClass_IDs.SUPERVISOR, StandardParameter_IDs.SUPERVISOR_SERIAL_LINK_PARITY, 0, false),
-            #endregion
-            };
         }
     }
 }

@@ -26,7 +26,12 @@ namespace RenviLin.Aurora
             Always                                              = 0,
             If_GS_value_DifferentFrom_USER_DEFAULT_value        = 1,
             If_USER_ACTUAL_value_EqualTo_USER_DEFAULT_value     = 2,
-            Predefined                                          = 255
+            Predefined                                          = 255,
+            // Load policies of a country / model selection
+            TEMPORARY                                           = 0,
+            PERMANENT                                           = 1,
+            IN_OPERATION                                        = 2,
+            TEMPORARY_LIVE_RECOVERY                             = 3
         };
 
         /// <summary>
@@ -141,8 +146,24 @@ namespace RenviLin.Aurora
             /// </summary>
             _LastValue_ = 4
         }        
-        public static partial class POWERCOM_StandardParameter_IDs_Sys
+        public static partial class POWERCOM_StandardParameter_IDs_Core
         {
+            public static Parameter_ID SUPERVISOR_InputMode = new Parameter_ID();
+            public static Parameter_ID SUPERVISOR_GroundingMode = new Parameter_ID();
+            public static Parameter_ID SUPERVISOR_Derating_DisableRegister = new Parameter_ID();
+            public static Parameter_ID[] SUPERVISOR_Derating_Slot_FIRST = new Parameter_ID[(int)SUPERVISOR_Derating_Slot_Parameter._NUM_];
+            public static Parameter_ID[] SUPERVISOR_Derating_Slot_Extended_FIRST = new Parameter_ID[(int)SUPERVISOR_Derating_Slot_Extended_Parameter._NUM_];
+            public static Parameter_ID SUPERVISOR_ThermalProtection_DisableRegister = new Parameter_ID();
+            public static Parameter_ID[] SUPERVISOR_ThermalProtection_Slot_FIRST = new Parameter_ID[(int)SUPERVISOR_ThermalProtection_Slot_Parameter._NUM_];
+            public static Parameter_ID SUPERVISOR_Fan_DisableRegister = new Parameter_ID();
+            public static Parameter_ID[] SUPERVISOR_Fan_Slot_FIRST = new Parameter_ID[(int)SUPERVISOR_Fan_Slot_Parameter._NUM_];
+            public static Parameter_ID SUPERVISOR_DIN_DisableRegister = new Parameter_ID();
+            public static Parameter_ID[] SUPERVISOR_DIN_Slot_FIRST = new Parameter_ID[(int)SUPERVISOR_DIN_Slot_Parameter._NUM_];
+            public static Parameter_ID SUPERVISOR_DOUT_DisableRegister = new Parameter_ID();
+            public static Parameter_ID[] SUPERVISOR_DOUT_Slot_FIRST = new Parameter_ID[(int)SUPERVISOR_DOUT_Slot_Parameter._NUM_];
+            public static Parameter_ID SUPERVISOR_Pwm_DisableRegister = new Parameter_ID();
+            public static Parameter_ID[] SUPERVISOR_Pwm_Slot_FIRST = new Parameter_ID[(int)SUPERVISOR_Pwm_Slot_Parameter._NUM_];
+            public static Parameter_ID TMaxDerating1 = new Parameter_ID();
             /// <summary>
             /// Members are offsets into a slot's parameter array. The device indexes are the block
             /// base plus offset plus 1, for example Istart is 4352 + 2 + 1 = 4355.
@@ -244,7 +265,7 @@ namespace RenviLin.Aurora
             /// A static constructor runs before the first use of this class, so every Parameter_ID
             /// below is filled in before any caller reads it.
             /// </summary>
-            static POWERCOM_StandardParameter_IDs_Sys()
+            static POWERCOM_StandardParameter_IDs_Core()
             {
                 // InputMode is the only parameter here with a group byte other than 0, namely 126.
                 // Its index 3843 lies outside the slot blocks.
@@ -257,6 +278,12 @@ namespace RenviLin.Aurora
                 SUPERVISOR_GroundingMode.DataType                                           = 4;
                 SUPERVISOR_GroundingMode._Owner._GroupByte                                  = 0;
                 SUPERVISOR_GroundingMode._Owner._Node_ID                                    = Node_ID.UI_SystemController;
+
+                // Maximum temperature of derating 1 (float)
+                TMaxDerating1.Index                                                         = 9478;
+                TMaxDerating1.DataType                                                      = 6;
+                TMaxDerating1._Owner._GroupByte                                             = 0;
+                TMaxDerating1._Owner._Node_ID                                               = Node_ID.UI_SystemController;
 
                 // Each group has a disable register at the block base, 4352 = 0x1100, and its slot
                 // parameters follow at base+1, base+2, and so on.

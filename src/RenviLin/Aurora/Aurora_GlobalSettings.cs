@@ -589,7 +589,7 @@ namespace RenviLin.Aurora
 									// index 5. The index selects an entry of USER_PARS_List, and
 									// that entry's ID is the one looked up.
 									ParameterIndex = BitConverter.ToUInt16(Formula_Bytes, FormulaIndex);
-									if (GS_Get_TargetParameter_UserValue(UnitAddress, UnitSN, USER_PARS_List[ParameterIndex]._ID.ID, ref Operand_Value) != GS_Result.OK) return GS_Formula_Process_Result.NotAvailable_Operand;
+									if (GS_Get_TargetParameter_UserValue(UnitAddress, UnitSN, USER_PARS_List[ParameterIndex]._ID.ID, ref Operand_Value) != Op_Result.Ok) return GS_Formula_Process_Result.NotAvailable_Operand;
 									FormulaIndex += 2;
 									break;
 
@@ -607,7 +607,7 @@ namespace RenviLin.Aurora
 									ParameterIndex = BitConverter.ToUInt16(Formula_Bytes, FormulaIndex);
 									// This branch is the same as the user-value branch, except
 									// that it asks for the parameter's default value.
-									if (GS_Get_TargetParameter_DefaultValue(UnitAddress, UnitSN, USER_PARS_List[ParameterIndex]._ID.ID, ref Operand_Value) != GS_Result.OK) return GS_Formula_Process_Result.NotAvailable_Operand;
+									if (GS_Get_TargetParameter_DefaultValue(UnitAddress, UnitSN, USER_PARS_List[ParameterIndex]._ID.ID, ref Operand_Value) != Op_Result.Ok) return GS_Formula_Process_Result.NotAvailable_Operand;
 									FormulaIndex += 2;
 									break;
 

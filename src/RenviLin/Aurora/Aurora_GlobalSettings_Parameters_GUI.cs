@@ -38,10 +38,10 @@ namespace RenviLin.Aurora
 
                 public Parameter_GUI(Parameter_ID ID, uint DecimalDigits,
                                      IO_Object Input_Object, IO_Object Output_Object,
-                                     IO_Object Input_Object_CONF,
-                                     IO_Object Input_Object_RUN_TIME,
-                                     IO_Object Input_Object_DEFAULT,
-                                     IO_Object Input_Object_DEFAULT_BY_OBJ)
+                                     IO_Object Input_Object_CONF = null,
+                                     IO_Object Input_Object_RUN_TIME = null,
+                                     IO_Object Input_Object_DEFAULT = null,
+                                     IO_Object Input_Object_DEFAULT_BY_OBJ = null)
                 {
                     _ID = ID;
                     _DecimalDigits = DecimalDigits;
@@ -68,6 +68,23 @@ namespace RenviLin.Aurora
                     {
                         _Object = Object;
                         _PropertyInfo = Object.GetType().GetProperty(PropertyName);
+                    }
+
+                    /// <summary>For the { IO = control, Prop = "PropertyName" } form: IO is set first.</summary>
+                    public IO_Object()
+                    {
+                    }
+
+                    public object IO
+                    {
+                        get { return _Object; }
+                        set { _Object = value; }
+                    }
+
+                    public string Prop
+                    {
+                        get { return _PropertyInfo == null ? null : _PropertyInfo.Name; }
+                        set { _PropertyInfo = _Object.GetType().GetProperty(value); }
                     }
 
                     public object GetValue()
@@ -120,161 +137,8 @@ namespace RenviLin.Aurora
             public delegate void EVENT_Op_UnitStep(ref EVENT_Struct Event);
             public delegate void EVENT_Op_Error(ref EVENT_Struct Event);
 
-            public void Get_UserValue_Single(ref
-                                             EVENT_Struct Event, int UnitIndex, Parameter_GUI Par,
-                                             bool IsRequired_ConfValue,
-                                             bool IsRequired_RunTimeValue,
-                                             bool IsRequired_DefaultValue,
-                                             bool IsRequired_DefaultByObjectValue,
-                                             GS_Object_Type Object_Type,
-                                             GS_OBJECT_ID Object_ID,
-                                             byte TargetNodeId,
-                                             byte TargetModuleIndex
-                                            )
-            {
-                Parameter_Value_Get ValNow = null;
-                string Text;
-
-                Event._TargetPar = Par;
-
-                Event._Op_Type = Op_Type.TargetPar_Get_UserValue;
-                Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((byte)_UnitRows[UnitIndex]["Address"],
-                                                                                          (string)_UnitRows[UnitIndex]["SN"],
-                                                                                          Par._ID, out ValNow);
-                // When a read fails, the error handler runs before the field is filled, so it can
-                // set _IsUserTextToBeUsed and _UserText to replace the displayed value. Exceptions
-                // thrown by the handler are swallowed.
-                if (Event._Op_Result != Op_Result.NoError)
-                {
-                    try { _EVENT_Op_Error(ref Event); }
-                    catch { }
-                }
-                // Only this first conversion is guarded: on failure the field shows "error". The
-                // later conversions for configuration, run-time and defaults are not guarded, so
-                // an exception there propagates to the caller.
-                try
-                {
-                    if (Event._IsUserTextToBeUsed)
-                    {
-                        Par._Input_Object.SetValue(Event._UserText);
-                    }
-                    else
-                    {
-                        Par._Input_Object.SetValue(Aurora_GlobalSettings.GS_GetText_FromParValue(Par._ID, ValNow, Par._DecimalDigits));
-                    }
-                }
-                catch
-                {
-                    Par._Input_Object.SetValue("error");
-                }
-
-                // Each optional read reuses the same Event and ValNow, so _IsUserTextToBeUsed set
-                // by an earlier error stays true for the fields that follow.
-                if (IsRequired_ConfValue)
-                {
-                    Event._Op_Type = Op_Type.TargetPar_Get_UserValue_Configuration;
-                    Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_Value_Configuration((byte)_UnitRows[UnitIndex]["Address"],
-                                                                                                        (string)_UnitRows[UnitIndex]["SN"],
-                                                                                                        Par._ID, TargetNodeId, out ValNow, TargetModuleIndex);
-                    if (Event._Op_Result != Op_Result.NoError)
-                    {
-                        try { _EVENT_Op_Error(ref Event); }
-                        catch { }
-                    }
-
-                    if (Event._IsUserTextToBeUsed)
-                    {
-                        Par._Input_Object_CONF.SetValue(Event._UserText);
-                    }
-                    else
-                    {
-                        Par._Input_Object_CONF.SetValue(GS_GetText_FromParValue(Par._ID, ValNow, Par._DecimalDigits));
-                    }
-                }
-
-                if (IsRequired_RunTimeValue)
-                {
-                    Event._Op_Type = Op_Type.TargetPar_Get_UserValue_RunTime;
-                    Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_Value_RunTime((byte)_UnitRows[UnitIndex]["Address"],
-                                                                                                   (string)_UnitRows[UnitIndex]["SN"],
-                                                                                                   Par._ID, TargetNodeId, out ValNow, TargetModuleIndex);
-                    if (Event._Op_Result != Op_Result.NoError)
-                    {
-                        try { _EVENT_Op_Error(ref Event); }
-                        catch { }
-                    }
-                    if (Event._IsUserTextToBeUsed)
-                    {
-                        Par._Input_Object_RUN_TIME.SetValue(Event._UserText);
-                    }
-                    else
-                    {
-                        Par._Input_Object_RUN_TIME.SetValue(GS_GetText_FromParValue(Par._ID, ValNow, Par._DecimalDigits));
-                    }
-                }
-
-                if (IsRequired_DefaultValue)
-                {
-                    Event._Op_Type = Op_Type.TargetPar_Get_DefaultValue;
-                    Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_DefaultValue((byte)_UnitRows[UnitIndex]["Address"],
-                                                                                                 (string)_UnitRows[UnitIndex]["SN"],
-                                                                                                 Par._ID, out ValNow);
-                    if (Event._Op_Result != Op_Result.NoError)
-                    {
-                        try { _EVENT_Op_Error(ref Event); }
-                        catch { }
-                    }
-                    if (Event._IsUserTextToBeUsed)
-                    {
-                        Par._Input_Object_DEFAULT.SetValue(Event._UserText);
-                    }
-                    else
-                    {
-                        Par._Input_Object_DEFAULT.SetValue(GS_GetText_FromParValue(Par._ID, ValNow, Par._DecimalDigits));
-                    }
-                }
-
-                if (IsRequired_DefaultByObjectValue)
-                {
-                    bool IsGUI_Locked = false;
-
-                    Event._Op_Type = Op_Type.TargetPar_Get_DefaultByObjectValue;
-                    Event._Op_Result = Aurora_GlobalSettings.GS_Get_TargetParameter_DefaultValue_ByObject((byte)_UnitRows[UnitIndex]["Address"],
-                                                                                (string)_UnitRows[UnitIndex]["SN"],
-                                                                                Par._ID, out ValNow, Object_Type, Object_ID, out IsGUI_Locked);
-
-                    // The suffix shows the lock flag returned with the default: " / L" when locked
-                    // and " / N" otherwise. For example "12.5 / L".
-                    Text = GS_GetText_FromParValue(Par._ID, ValNow, Par._DecimalDigits);
-                    if (IsGUI_Locked)
-                    {
-                        Text += " / L";
-                    }
-                    else
-                    {
-                        Text += " / N";
-                    }
-
-                    // This error check comes after Text is built, so the handler sees the result,
-                    // and the text is still built from whatever ValNow holds after a failed read.
-                    if (Event._Op_Result != Op_Result.NoError)
-                    {
-                        try { _EVENT_Op_Error(ref Event); }
-                        catch { }
-                    }
-                    if (Event._IsUserTextToBeUsed)
-                    {
-                        Par._Input_Object_DEFAULT_BY_OBJ.SetValue(Event._UserText);
-                    }
-                    else
-                    {
-                        Par._Input_Object_DEFAULT_BY_OBJ.SetValue(Text);
-                    }
-                }
-            }
-
             public void Set_UserValue_Single(ref
-                                             EVENT_Struct Event, int UnitIndex, Parameter_GUI Par, bool IsServiceModeToBeManaged, Op_Access_TargetParameter_FormOptions FormOptions)
+                                             EVENT_Struct Event, int UnitIndex, Parameter_GUI Par, bool IsServiceModeToBeManaged = false, Op_Access_TargetParameter_FormOptions FormOptions = Op_Access_TargetParameter_FormOptions.None)
             {
                 byte[] Byte_ParValue;
                 string ParValueStr;
@@ -288,7 +152,7 @@ namespace RenviLin.Aurora
                 Event._Op_Result = Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)_UnitRows[UnitIndex]["Address"],
                                                                                           (string)_UnitRows[UnitIndex]["SN"],
                                                                                           Par._ID, Byte_ParValue, IsServiceModeToBeManaged, FormOptions);
-                if (Event._Op_Result != Op_Result.NoError)
+                if (Event._Op_Result != Op_Result.Ok)
                 {
                     try { _EVENT_Op_Error(ref Event); }
                     catch { }
@@ -308,7 +172,7 @@ namespace RenviLin.Aurora
                 Event._Op_Result = Aurora_GlobalSettings.GS_Set_TargetParameter_RunTimeValue((byte)_UnitRows[UnitIndex]["Address"],
                                                                                              (string)_UnitRows[UnitIndex]["SN"],
                                                                                              Par._ID, Byte_ParValue, IsServiceModeToBeManaged, TargetNodeId);
-                if (Event._Op_Result != Op_Result.NoError)
+                if (Event._Op_Result != Op_Result.Ok)
                 {
                     try { _EVENT_Op_Error(ref Event); }
                     catch { }
@@ -554,7 +418,7 @@ namespace RenviLin.Aurora
                 ID = POWERCOM_StandardParameter_IDs.SUPERVISOR_DIN_DisableRegister.Clone();
                 if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(_UNIT_Address, _UNIT_SN,
                                                                            ID,
-                                                                           out ParValue) != Op_Result.NoError)
+                                                                           ref ParValue) != Op_Result.Ok)
                 {
                     // If the disable register cannot be read, the list stays empty and
                     // _DIN_Disable_Register keeps its previous value.
@@ -593,7 +457,7 @@ namespace RenviLin.Aurora
                 ID = POWERCOM_StandardParameter_IDs.SUPERVISOR_DOUT_DisableRegister.Clone();
                 if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(_UNIT_Address, _UNIT_SN,
                                                                            ID,
-                                                                           out ParValue) != Op_Result.NoError)
+                                                                           ref ParValue) != Op_Result.Ok)
                 {
                     // If the disable register cannot be read, the list stays empty and
                     // _DOUT_Disable_Register keeps its previous value.
@@ -648,7 +512,7 @@ namespace RenviLin.Aurora
                     ID.Index += (ushort)(3 * Slot_Index);
                     if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                ID,
-                                                                               out ParValue) != Op_Result.NoError)
+                                                                               ref ParValue) != Op_Result.Ok)
                     {
                         return;
                     }
@@ -674,7 +538,7 @@ namespace RenviLin.Aurora
                     ID.Index += (ushort)(3 * Slot_Index);
                     if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                ID,
-                                                                               out ParValue) != Op_Result.NoError)
+                                                                               ref ParValue) != Op_Result.Ok)
                     {
                         return;
                     }
@@ -685,7 +549,7 @@ namespace RenviLin.Aurora
                     ID.Index += (ushort)(3 * Slot_Index);
                     if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                ID,
-                                                                               out ParValue) != Op_Result.NoError)
+                                                                               ref ParValue) != Op_Result.Ok)
                     {
                         return;
                     }
@@ -728,7 +592,7 @@ namespace RenviLin.Aurora
                     if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                ID,
                                                                                Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Val32.ToString()),
-                                                                               false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.NoError)
+                                                                               false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.Ok)
                     {
                         aux = false;
                     }
@@ -741,7 +605,7 @@ namespace RenviLin.Aurora
                         if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                    ID,
                                                                                    Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Val32.ToString()),
-                                                                                   false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.NoError)
+                                                                                   false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.Ok)
                         {
                             aux = false;
                         }
@@ -760,7 +624,7 @@ namespace RenviLin.Aurora
                             if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                        ID,
                                                                                        Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Val32.ToString()),
-                                                                                       false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.NoError)
+                                                                                       false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.Ok)
                             {
                                 aux = false;
                             }
@@ -773,7 +637,7 @@ namespace RenviLin.Aurora
                                 if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                            ID,
                                                                                            Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Val32.ToString()),
-                                                                                           false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.NoError)
+                                                                                           false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.Ok)
                                 {
                                     aux = false;
                                 }
@@ -841,7 +705,7 @@ namespace RenviLin.Aurora
                     ID.Index += (ushort)(3 * Slot_Index);
                     if (Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                ID,
-                                                                               out ParValue) != Op_Result.NoError)
+                                                                               ref ParValue) != Op_Result.Ok)
                     {
                         return;
                     }
@@ -887,7 +751,7 @@ namespace RenviLin.Aurora
                     if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                ID,
                                                                                Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Val32.ToString()),
-                                                                               false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.NoError)
+                                                                               false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.Ok)
                     {
                         aux = false;
                     }
@@ -900,7 +764,7 @@ namespace RenviLin.Aurora
                         if (Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(Unit_Address, Unit_SN,
                                                                                    ID,
                                                                                    Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Val32.ToString()),
-                                                                                   false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.NoError)
+                                                                                   false, Op_Access_TargetParameter_FormOptions.None) != Op_Result.Ok)
                         {
                             aux = false;
                         }

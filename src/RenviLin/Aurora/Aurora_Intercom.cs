@@ -60,12 +60,12 @@ namespace RenviLin.Aurora
 				AuroraComm.SetValues.UnitServiceMode(UnitAddress, UnitSN, true);
 
 			//At this stage VarData contains updated 6 bytes data
-			if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, (byte)Command, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.TransmitResult.Ok) || (AuroraComm.RX_Buffer[0] != 0x00))
+			if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, (byte)Command, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
 			{
 				Result = Data_Op_Result.Error_Communication;//QuadaTo: Aurora comm error in Parameter Get/Set access
 				// Device status codes are only mapped when the transport itself succeeded.
 				// Otherwise the result stays Error_Communication.
-				if (AuroraComm.CommResult == AuroraComm.TransmitResult.Ok)
+				if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK)
 					switch (AuroraComm.RX_Buffer[0])
 					{
 						case 52://[4] = "Communication solved: ID parameter is not existing"

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using HelpCS;
 using RenviLin.Aurora;
-using WSMBSWrap;
 
 namespace RenviLin.Aurora
 {
@@ -35,5 +33,16 @@ namespace RenviLin.Aurora
                     return e_LOG_TRIGCOND.e_LOG_TRIGCOND_Rising;
             };
         }     
+    }
+
+    public enum e_LOG_TRIGCOND : byte
+    {
+        e_LOG_TRIGCOND_Rising,
+        e_LOG_TRIGCOND_Falling,
+        e_LOG_TRIGCOND_RisFal,
+        e_LOG_TRIGCOND_Equl,
+        e_LOG_TRIGCOND_Diff,
+        e_LOG_TRIGCOND_Mask,
+        e_LOG_TRIGCOND_None
     }
 }

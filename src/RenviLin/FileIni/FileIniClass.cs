@@ -4,11 +4,7 @@ using System.Collections;
 using System.Text;
 using System.Windows;
 using System.IO;
-using RenviLin.Aurora.AuroraCommunication.ProtocolAdapter;
-using RenviLin.Aurora.AuroraCommunication.MessageMap;
-using RenviLin.Aurora.AuroraData.MessageInformation;
-using RenviLin.Aurora.AuroraData.AuroraInverterData;
-using RenviLin.Aurora.AuroraData.ErrorConversion;
+using static RenviLin.Aurora.AuroraData.AuroraInverterData;
 using RenviLin.FileIni;
 
 namespace RenviLin.FileIni

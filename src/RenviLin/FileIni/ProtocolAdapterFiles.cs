@@ -2,11 +2,7 @@
 
 using System.Windows.Forms;
 
-using RenviLin.Aurora.AuroraCommunication.ProtocolAdapter;
-using RenviLin.Aurora.AuroraCommunication.MessageMap;
-using RenviLin.Aurora.AuroraData.MessageInformation;
-using RenviLin.Aurora.AuroraData.AuroraInverterData;
-using RenviLin.Aurora.AuroraData.ErrorConversion;
+using static RenviLin.Aurora.AuroraData.AuroraInverterData;
 using System.IO.Ports;
 #endregion
 namespace RenviLin.FileIni

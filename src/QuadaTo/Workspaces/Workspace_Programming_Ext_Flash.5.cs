@@ -1,0 +1,637 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using RenviLin.Aurora;
+using RenviLin.Crc;
+
+namespace QuadaTo.Workspaces
+{
+    // The same conversion, BEN export and country-table handlers as the display version
+    // (Workspace_Programming_Ext_Flash_DISPLAY) and the language flash (Workspace_Creation_Lang_Flash),
+    // over this workspace's own objects.
+    public partial class Workspace_Programming_Ext_Flash : UserControl
+    {
+        public float GetRealVarFromConv(byte VarNum, Int16 VarVal)
+        {
+            float optval = (float)0;
+            switch (VarNum)
+            {
+                case 0: optval = (VarVal); break;
+                case 1: optval = (UInt16)VarVal; break;
+                case 2: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 3: optval = (float)((float)VarVal / (float)Math.Pow(2, 13) * (FS_V_BULK)); break;
+                case 4: optval = (UInt16)VarVal; break;
+                case 5: optval = (UInt16)VarVal; break;
+                case 6: optval = (UInt16)VarVal; break;
+                case 7: optval = (UInt16)VarVal; break;
+                case 8: optval = (UInt16)VarVal; break;
+                case 9: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 10: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 11: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 12: optval = (UInt16)VarVal; break;
+                case 13: optval = (UInt16)VarVal; break;
+                case 14: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 15: optval = (UInt16)VarVal; break;
+                case 16: optval = (UInt16)VarVal; break;
+                case 17: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 18: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 19: optval = (UInt16)VarVal; break;
+                case 20: optval = (VarVal); break;
+                case 21: optval = (VarVal); break;
+                case 22: optval = (UInt16)VarVal; break;
+                case 23: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 24: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 25: optval = (UInt16)VarVal; break;
+                case 26: optval = (UInt16)VarVal; break;
+                case 27: optval = (UInt16)VarVal; break;
+                case 28: optval = (UInt16)VarVal; break;
+                case 29: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 30: optval = (UInt16)VarVal; break;
+                case 31: optval = (float)((float)VarVal / (float)20); break;
+                case 32: if (IsVar32OldConversionRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 14) * (float)4508523.5); else optval = (float)(VarVal * 10); break;
+                case 33: optval = (UInt16)VarVal; break;
+                case 34: optval = (UInt16)VarVal; break;
+                case 35: optval = (VarVal); break;
+                case 36: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 14) * (float)3225806.5); else optval = (float)((float)VarVal); break;
+                case 37: optval = (UInt16)VarVal; break;
+                case 38: optval = (UInt16)VarVal; break;
+                case 39: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 40: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 41: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 42: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 43: optval = (UInt16)VarVal; break;
+                case 44: optval = (UInt16)VarVal; break;
+                case 45: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 46: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 47: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 48: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 49: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 50: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 51: optval = (VarVal); break;
+                case 52: optval = (VarVal); break;
+                case 53: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 54: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 55: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 56: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 57: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 58: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 59: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 60: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_BULK)); break;
+                case 61: optval = (UInt16)VarVal; break;
+                case 62: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF * FS_I_EFF)); break;
+                case 63: optval = (UInt16)VarVal; break;
+                case 64: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (100)); break;
+                case 65: optval = (UInt16)VarVal; break;
+                case 66: optval = (VarVal); break;
+                case 67: optval = (VarVal); break;
+                case 68: optval = (UInt16)VarVal; break;
+                case 69: if (RenviLin.Aurora.AuroraUtility.GetAuroraUnitOutputType((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]), (byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["SecondaryIDByte"])) == "THREE-PHASE") optval = (VarVal); else optval = (float)((float)VarVal / (float)10); break;
+                case 70: if (RenviLin.Aurora.AuroraUtility.GetAuroraUnitOutputType((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]), (byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["SecondaryIDByte"])) == "THREE-PHASE") optval = (VarVal); else optval = (float)((float)VarVal / (float)10); break;
+                case 71: if (RenviLin.Aurora.AuroraUtility.GetAuroraUnitOutputType((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]), (byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["SecondaryIDByte"])) == "THREE-PHASE") optval = (VarVal); else optval = (float)((float)VarVal / (float)10); break;
+                case 72: if (IsQ14GridCatParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 14) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 73: if (IsQ14GridCatParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 14) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 74: optval = (float)((float)(UInt16)VarVal / (float)Math.Pow(2, 15)); break;
+                case 75: optval = (UInt16)VarVal; break;
+                case 76: if (IsQ14GridCatParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 14) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 77: if (IsQ14GridCatParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 14) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 78: optval = (UInt16)VarVal; break;
+                case 79: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 80: if ((UInt16)VarVal == 32767) optval = (float)(1); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15)); break;
+                case 81: optval = (float)((float)VarVal / 1.41); break;
+                case 82: optval = (UInt16)VarVal; break;
+                case 83: optval = (UInt16)VarVal; break;
+                case 84: optval = (UInt16)VarVal; break;
+                case 85: optval = (UInt16)VarVal; break;
+                case 86: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 87: optval = (UInt16)VarVal; break;
+                case 88: optval = (UInt16)VarVal; break;
+                case 89: optval = (UInt16)VarVal; break;
+                case 90: optval = (UInt16)VarVal; break;
+                case 91: optval = (UInt16)VarVal; break;
+                case 92: optval = (float)((float)VarVal / (float)Math.Pow(2, 13)); break;
+                case 93: optval = (UInt16)VarVal; break;
+                case 94: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 95: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 96: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 97: optval = (UInt16)VarVal; break;
+                case 98: optval = (UInt16)VarVal; break;
+                case 99: optval = (UInt16)VarVal; break;
+                case 100: optval = (UInt16)VarVal; break;
+                case 101: optval = (UInt16)VarVal; break;
+                case 102: optval = (UInt16)VarVal; break;
+                case 103: optval = (UInt16)VarVal; break;
+                case 104: optval = (UInt16)VarVal; break;
+                case 105: optval = (UInt16)VarVal; break;
+                case 106: optval = (UInt16)VarVal; break;
+                case 107: optval = (float)((float)VarVal / (float)Math.Pow(2, 13) * (FS_V_BULK)); break;
+                case 108: optval = (UInt16)VarVal; break;
+                case 109: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_IN * FS_I_IN)); break;
+                case 110: optval = (UInt16)VarVal; break;
+                case 111: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 112: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 113: optval = (UInt16)VarVal; break;
+                case 114: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 115: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 116: optval = (UInt16)VarVal; break;
+                case 117: optval = (UInt16)VarVal; break;
+                case 118: optval = (UInt16)VarVal; break;
+                case 119: optval = (UInt16)VarVal; break;
+                case 120: optval = (UInt16)VarVal; break;
+                case 121: optval = (UInt16)VarVal; break;
+                case 122: optval = (UInt16)VarVal; break;
+                case 123: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 124: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 125: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_IN)); break;
+                case 126: optval = (UInt16)VarVal; break;
+                case 127: optval = (UInt16)VarVal; break;
+                case 128: optval = (UInt16)VarVal; break;
+                case 129: optval = (UInt16)VarVal; break;
+                case 130: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_IN)); break;
+                case 131: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 132: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 133: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 134: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_IN)); break;
+                case 135: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 136: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_IN)); break;
+                case 137: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_IN)); break;
+                case 138: optval = (UInt16)VarVal; break;
+                case 139: optval = (UInt16)VarVal; break;
+                case 140: optval = (UInt16)VarVal; break;
+                case 141: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 142: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 143: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 144: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 145: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 146: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_BULK)); break;
+                case 147: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 148: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_IN)); break;
+                case 149: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 150: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_IN)); break;
+                case 151: optval = (UInt16)VarVal; break;
+                case 152: optval = (float)((float)VarVal / 16); break;
+                case 153: optval = (float)((float)VarVal / 10); break;
+                case 154: optval = (UInt16)VarVal; break;
+                case 155: optval = (UInt16)VarVal; break;
+                case 156: optval = (UInt16)VarVal; break;
+                case 157: optval = (UInt16)VarVal; break;
+                case 158: optval = (UInt16)VarVal; break;
+                case 159: optval = (UInt16)VarVal; break;
+                case 160: optval = (UInt16)VarVal; break;
+                case 161: optval = (float)((VarVal << 16) / 2147483648.0); break;
+                case 162: optval = (UInt16)VarVal; break;
+                case 163: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 164: optval = (UInt16)VarVal; break;
+                case 165: optval = (UInt16)VarVal; break;
+                case 166: optval = (UInt16)VarVal; break;
+                case 167: optval = (UInt16)VarVal; break;
+                case 168: optval = (UInt16)VarVal; break;
+                case 169: optval = (UInt16)VarVal; break;
+                case 170: optval = (UInt16)VarVal; break;
+                case 171: optval = (UInt16)VarVal; break;
+                case 172: optval = (UInt16)VarVal; break;
+                case 173: optval = (UInt16)VarVal; break;
+                case 174: optval = (UInt16)VarVal; break;
+                case 175: optval = (UInt16)VarVal; break;
+                case 176: optval = (UInt16)VarVal; break;
+                case 177: optval = (UInt16)VarVal; break;
+                case 178: optval = (UInt16)VarVal; break;
+                case 179: optval = (UInt16)VarVal; break;
+                case 180: optval = (UInt16)VarVal; break;
+                case 181: optval = (UInt16)VarVal; break;
+                case 182: optval = (UInt16)VarVal; break;
+                case 183: optval = (UInt16)VarVal; break;
+                case 184: optval = (UInt16)VarVal; break;
+                case 185: optval = (UInt16)VarVal; break;
+                case 186: optval = (UInt16)VarVal; break;
+                case 187: optval = (UInt16)VarVal; break;
+                case 188: optval = (UInt16)VarVal; break;
+                case 189: optval = (UInt16)VarVal; break;
+                case 190: optval = (UInt16)VarVal; break;
+                case 191: optval = (UInt16)VarVal; break;
+                case 192: optval = (UInt16)VarVal; break;
+                case 193: optval = (UInt16)VarVal; break;
+                case 194: optval = (UInt16)VarVal; break;
+                case 195: optval = (UInt16)VarVal; break;
+                case 196: optval = (UInt16)VarVal; break;
+                case 197: optval = (UInt16)VarVal; break;
+                case 198: optval = (UInt16)VarVal; break;
+                case 199: optval = (UInt16)VarVal; break;
+                case 200: optval = (UInt16)VarVal; break;
+                case 201: if (IsOldGridParConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)Math.Sqrt((double)((float)VarVal / (float)Math.Pow(2, 15))) * (FS_V_EFF)); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_V_EFF)); break;
+                case 202: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                case 203: optval = (UInt16)VarVal; break;
+                case 204: optval = (UInt16)VarVal; break;
+                case 205: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 206: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * (FS_I_EFF)); break;
+                case 207: optval = (float)((float)VarVal / (float)Math.Pow(2, 13)); break;
+                case 208: if (IsQ8_Q_POUT_ConversionMethodRequired((byte)(RenviLin.Aurora.AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["IDByte"]))) optval = (float)((float)VarVal / (float)Math.Pow(2, 8)); else optval = (float)((float)VarVal); break;
+                case 209: optval = (UInt16)VarVal; break;
+                case 210: optval = (UInt16)VarVal; break;
+                case 211: optval = (UInt16)VarVal; break;
+                case 212: optval = (UInt16)VarVal; break;
+                case 213: optval = (UInt16)VarVal; break;
+                case 214: optval = (UInt16)VarVal; break;
+                case 215: optval = (UInt16)VarVal; break;
+                case 216: optval = (UInt16)VarVal; break;
+                case 217: optval = (UInt16)VarVal; break;
+                case 218: optval = (UInt16)VarVal; break;
+                case 219: optval = (UInt16)VarVal; break;
+                case 220: optval = (UInt16)VarVal; break;
+                case 221: optval = (UInt16)VarVal; break;
+                case 222: optval = (UInt16)VarVal; break;
+                case 223: optval = (float)((float)VarVal / (float)Math.Pow(2, 15) * 20); break;
+                case 224: optval = (UInt16)VarVal; break;
+                case 225: optval = (UInt16)VarVal; break;
+                case 226: optval = (UInt16)VarVal; break;
+                case 227: optval = (UInt16)VarVal; break;
+                case 228: optval = (UInt16)VarVal; break;
+                case 229: optval = (UInt16)VarVal; break;
+                case 230: optval = (UInt16)VarVal; break;
+                case 231: optval = (UInt16)VarVal; break;
+                case 232: optval = (float)((float)VarVal / (float)Math.Pow(2, 14)); break;
+                case 233: optval = (float)((float)VarVal / (float)Math.Pow(2, 15)); break;
+                case 234: optval = (float)((float)(UInt16)VarVal / (float)Math.Pow(2, 15)); break;
+                case 235: optval = (float)((float)(UInt16)VarVal / (float)Math.Pow(2, 15)); break;
+                case 236: optval = (float)((float)(UInt16)VarVal / (float)Math.Pow(2, 15)); break;
+                case 237: optval = (float)((float)(UInt16)VarVal / (float)Math.Pow(2, 15)); break;
+                case 238: optval = (float)((float)(UInt16)VarVal / (float)Math.Pow(2, 15)); break;
+                case 239: optval = (UInt16)VarVal; break;
+                case 240: optval = (UInt16)VarVal; break;
+                case 241: optval = (UInt16)VarVal; break;
+                case 242: optval = (UInt16)VarVal; break;
+                case 243: if ((UInt16)VarVal == 32767) optval = (float)(1); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15)); break;
+                case 244: optval = (UInt16)VarVal; break;
+                case 245: optval = (UInt16)VarVal; break;
+                case 246: optval = (UInt16)VarVal; break;
+                case 247: optval = (UInt16)VarVal; break;
+                case 248: optval = (UInt16)VarVal; break;
+                case 249: optval = (UInt16)VarVal; break;
+                case 250: optval = (UInt16)VarVal; break;
+                case 251: if ((UInt16)VarVal == 32767) optval = (float)(1); else optval = (float)((float)VarVal / (float)Math.Pow(2, 15)); break;
+                case 252: optval = (UInt16)VarVal; break;
+                case 253: optval = (float)((float)2500000 / (float)(UInt16)VarVal); break;
+                default: optval = (UInt16)VarVal; break;
+            }
+            return optval;
+        }
+
+        private void ExportGridLangOnBEN(string FilePath)
+        {
+            // The file is the header of STD_MSG_NUM bytes followed by a fixed 823296-byte
+            // flash image; unset bytes stay 0xFF.
+            List<byte> exportFile = new List<byte>();
+            byte[] Header = new byte[STD_MSG_NUM];
+
+            for (int i = 0; i < Header.Length; i++)
+                Header[i] = 0xFF;
+
+            Header[0] = 0x01;
+
+            string set_vers_str = textFLASH_SetVersion.Text;
+            // The set version must hold at least four characters; they go to header bytes 34
+            // to 37.
+            char[] set_vers_char = set_vers_str.ToCharArray();
+            Header[34] = (byte)set_vers_char[0];
+            Header[35] = (byte)set_vers_char[1];
+            Header[36] = (byte)set_vers_char[2];
+            Header[37] = (byte)set_vers_char[3];
+
+            exportFile.AddRange(Header);
+
+            List<byte> FlashData = new List<byte>();
+            for (int i = 0; i < 823296; i++)
+                FlashData.Add((byte)0xFF);
+
+            for (int indGrid = 0; indGrid < listGRID_OBJECT.Count; indGrid++)
+            {
+                // Each grid block starts at GRID_OBJECTS_START times (index + 1), so grid 0
+                // sits at GRID_OBJECTS_START and grid 2 at three times it; the same constant
+                // serves as both base and stride.
+                int startAddr = GRID_OBJECTS_START + GRID_OBJECTS_START * indGrid;
+                for (int indVar = 0; indVar < 256; indVar++)
+                {
+                    if (listGRID_OBJECT[indGrid].VARS[indVar].Used)
+                        FlashData[startAddr + indVar * 4] = (byte)0x01;
+                    else
+                        FlashData[startAddr + indVar * 4] = (byte)0x00;
+
+                    FlashData[startAddr + indVar * 4 + 1] = (byte)indVar;
+                    FlashData[startAddr + indVar * 4 + 2] = (byte)listGRID_OBJECT[indGrid].VARS[indVar].Val;
+                    FlashData[startAddr + indVar * 4 + 3] = (byte)(listGRID_OBJECT[indGrid].VARS[indVar].Val >> 8);
+                }
+            }
+
+            for (int indLang = 0; indLang < listLANG_OBJECT.Count; indLang++)
+            {
+                // Each language block is 24576 bytes; with 32 bytes per message that is room
+                // for 768 messages, so LANG_MSG_NUM must not exceed it.
+                int startAddr = LANG_OBJECTS_START + 24576 * indLang;
+                for (int indMess = 0; indMess < LANG_MSG_NUM; indMess++)
+                {
+                    char[] message = listLANG_OBJECT[indLang].MESSAGES[indMess].ToCharArray();
+
+                    // Messages are stored as 16 characters of two bytes each with a zero high
+                    // byte, so only the low byte of each char survives and a message shorter
+                    // than 16 characters throws here.
+                    for (int indChar = 0; indChar < 16; indChar++)
+                    {
+                        FlashData[startAddr + indMess * 32 + indChar * 2] = (byte)message[indChar];
+                        FlashData[startAddr + indMess * 32 + indChar * 2 + 1] = (byte)0x00;
+                    }
+                }
+            }
+
+            char[] id = textFLASH_ID.Text.ToCharArray();
+            FlashData[0] = (byte)id[0];
+            FlashData[1] = (byte)id[1];
+            FlashData[2] = (byte)id[2];
+            FlashData[3] = (byte)id[3];
+
+            char[] version = textFLASH_Version.Text.ToCharArray();
+            FlashData[4] = (byte)version[0];
+            FlashData[5] = (byte)version[1];
+            FlashData[6] = (byte)version[2];
+            FlashData[7] = (byte)version[3];
+
+            // Fifty grid ID slots at offsets 8 to 57; slots past the grid count are zero, and
+            // grids past the fiftieth get no slot.
+            for (int i = 0; i < 50; i++)
+            {
+                if (i < listGRID_OBJECT.Count)
+                    FlashData[8 + i] = (byte)listGRID_OBJECT[i].MyID_Char;
+                else
+                    FlashData[8 + i] = (byte)0x00;
+            }
+
+            // Twenty-five language presence flags at offsets 58 to 82, one per loaded
+            // language, zero for the rest.
+            for (int i = 0; i < 25; i++)
+            {
+                if (i < listLANG_OBJECT.Count)
+                    FlashData[58 + i] = (byte)0x01;
+                else
+                    FlashData[58 + i] = (byte)0x00;
+            }
+
+            // The country table must hold at least 256 rows; each row gives two bytes from
+            // offset 128: the first character of GRID_ID and the LANG_CODE number.
+            for (int i = 0; i < 256; i++)
+            {
+                string grid, lang;
+                grid = (string)COUNTRY_TABLE.Rows[i]["GRID_ID"];
+                char[] char_grid = grid.ToCharArray();
+                FlashData[128 + i * 2] = (byte)char_grid[0];
+                lang = (string)COUNTRY_TABLE.Rows[i]["LANG_CODE"];
+                // A LANG_CODE that is not a number from 0 to 255 is stored as zero instead of
+                // stopping the export.
+                try
+                {
+                    FlashData[128 + i * 2 + 1] = Convert.ToByte(lang);
+                }
+                catch
+                {
+                    FlashData[128 + i * 2 + 1] = (byte)0x00;
+                }
+            }
+            exportFile.AddRange(FlashData.ToArray());
+
+            // The stream is closed only on the normal path, so an exception while writing
+            // leaves the file handle open.
+            FileStream outFile = System.IO.File.Create(FilePath);
+            for (int i = 0; i < exportFile.Count; i++)
+                outFile.WriteByte((byte)exportFile[i]);
+
+            outFile.Close();
+        }
+
+        /// <summary>
+        /// Builds the binary image and writes it in one pass. The image is a 0x200-byte header
+        /// followed by a body holding the ID, the version, the slot flags and up to 15 message
+        /// slots.
+        /// </summary>
+        private void Export_LANG_OnBEN(string FilePath)
+        {
+            List<byte> ByteArray = new List<byte>();
+            byte[] FLASH_Programming_Dealer_Short_Form_Information = new byte[0x200];
+            for (int i = 0; i < FLASH_Programming_Dealer_Short_Form_Information.Length; i++)
+            {
+                FLASH_Programming_Dealer_Short_Form_Information[i] = 0xff;
+            }
+            FLASH_Programming_Dealer_Short_Form_Information[0] = 1;
+            // Only the first four characters of the set version are used.
+            char[] MyChar = this.textFLASH_SetVersion.Text.ToCharArray();
+            FLASH_Programming_Dealer_Short_Form_Information[0x22] = (byte)MyChar[0];
+            FLASH_Programming_Dealer_Short_Form_Information[0x23] = (byte)MyChar[1];
+            FLASH_Programming_Dealer_Short_Form_Information[0x24] = (byte)MyChar[2];
+            FLASH_Programming_Dealer_Short_Form_Information[0x25] = (byte)MyChar[3];
+            FLASH_Programming_Dealer_Short_Form_Information[0x3f] = 7;
+            FLASH_Programming_Dealer_Short_Form_Information[0x40] = 0x7f;
+
+            // There is no catch here, so an ID shorter than four characters throws out of the
+            // export. A short set version or an empty owner ID does the same. Nothing reaches the
+            // disk in that case, because the file is created only after the whole image is built.
+            MyChar = this.textFLASH_ID.Text.ToCharArray();
+            FLASH_Programming_Dealer_Short_Form_Information[0x6d] = (byte)MyChar[0];
+            FLASH_Programming_Dealer_Short_Form_Information[110] = (byte)MyChar[1];
+            FLASH_Programming_Dealer_Short_Form_Information[0x6f] = (byte)MyChar[2];
+            FLASH_Programming_Dealer_Short_Form_Information[0x70] = (byte)MyChar[3];
+            FLASH_Programming_Dealer_Short_Form_Information[0x99] = 0x4b;
+            FLASH_Programming_Dealer_Short_Form_Information[0xb5] = 0;
+            FLASH_Programming_Dealer_Short_Form_Information[0xb6] = 2;
+            FLASH_Programming_Dealer_Short_Form_Information[0xbc] = 0x30;
+            FLASH_Programming_Dealer_Short_Form_Information[0xbd] = 0x30;
+            FLASH_Programming_Dealer_Short_Form_Information[190] = 0x30;
+            FLASH_Programming_Dealer_Short_Form_Information[0xbf] = 0x30;
+
+            /* Set target owner */
+            MyChar = this.textLANG_MemoryOwnerId.Text.ToCharArray();
+            FLASH_Programming_Dealer_Short_Form_Information[0xc0] = (byte)MyChar[0];
+
+            /* Set Target Address */
+            uint num2 = Convert.ToUInt32(this.textLANG_MemoryStart.Text, 16);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc1] = (byte)num2;
+            FLASH_Programming_Dealer_Short_Form_Information[0xc2] = (byte)(num2 >> 8);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc3] = (byte)(num2 >> 0x10);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc4] = (byte)(num2 >> 0x18);
+
+            ByteArray.AddRange(FLASH_Programming_Dealer_Short_Form_Information);
+            List<byte> list2 = new List<byte>();
+            // 0xEFE00 bytes of 0xFF. With the 0x200-byte header the file is always 0xF0000 bytes
+            // (983,040), whatever the number of objects. Unused slots and skipped objects keep
+            // this fill.
+            for (int j = 0; j < 0xefe00; j++)
+            {
+                list2.Add(0xff);
+            }
+            for (int k = 0; k < this.listLANG_OBJECT.Count; k++)
+            {
+                if (this.listLANG_OBJECT[k].MyID_Label != "<EMPTY>")
+                {
+                    // Each language object owns a 0xFC00-byte slot chosen by its position k in
+                    // listLANG_OBJECT, not by tree order. The body starts 0x200 bytes into the
+                    // file, so slot k begins at file offset 0x1000 + 0xFC00 * k. Slot 14, the
+                    // last, ends at body offset 0xED200, which is inside the 0xEFE00-byte body.
+                    int num5 = 0xe00 + (0xfc00 * k);
+                    for (int m = 0; m < this.listLANG_OBJECT[k].MESSAGES.Length; m++)
+                    {
+                        char[] chArray = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
+                        for (int n = 0; n < 0x10; n++)
+                        {
+                            // Each message takes 0x20 bytes: its 16 characters go to even offsets
+                            // and every odd byte is 0xFF. Only the low 8 bits of each char are
+                            // kept, so 'ÿ' (U+00FF) becomes 0xFF. Example: slot 0, message 1,
+                            // character 2 lands at body offset 0xE00 + 0x20 + 4 = 0xE24. Only the
+                            // first 16 characters are read, so every stored message must be at
+                            // least that long.
+                            list2[num5 + ((m * 0x20) + (n * 2))] = (byte)chArray[n];
+                            list2[(num5 + ((m * 0x20) + (n * 2))) + 1] = 0xff;
+                        }
+                    }
+                }
+            }
+            char[] chArray2 = this.textFLASH_ID.Text.ToCharArray();
+            list2[0] = (byte)chArray2[0];
+            list2[1] = (byte)chArray2[1];
+            list2[2] = (byte)chArray2[2];
+            list2[3] = (byte)chArray2[3];
+            char[] chArray3 = this.textFLASH_Version.Text.ToCharArray();
+            list2[4] = (byte)chArray3[0];
+            list2[5] = (byte)chArray3[1];
+            list2[6] = (byte)chArray3[2];
+            list2[7] = (byte)chArray3[3];
+            // Body bytes 8 to 57 are zeroed. Bytes 0x3A to 0x48 then hold one flag per slot: 1 for
+            // a listed object whose label is not "<EMPTY>", and 0 otherwise, including slots
+            // beyond the list's length.
+            for (int num8 = 0; num8 < 50; num8++)
+            {
+                list2[8 + num8] = 0;
+            }
+            for (int p = 0; p < 15; p++)
+            {
+                // The Count check covers lists holding fewer than 15 objects.
+                if ((p < this.listLANG_OBJECT.Count) && (this.listLANG_OBJECT[p].MyID_Label != "<EMPTY>"))
+                {
+                    list2[0x3a + p] = 1;
+                }
+                else
+                {
+                    list2[0x3a + p] = 0;
+                }
+            }
+            ByteArray.AddRange(list2.ToArray());
+            byte lowByte;
+            byte highByte;
+            // Called with the body length and the header size 0x200 as start offset. The two
+            // result bytes go to header offsets 0x97 and 0x98, low byte first.
+            Crc16Static.CalcCrc16(ByteArray.ToArray(), list2.Count, 0x200, out lowByte, out highByte, false);
+            ByteArray[0x97] = lowByte;
+            ByteArray[0x98] = highByte;
+            // This call is given the first 510 header bytes from offset 0. Those bytes include the
+            // body CRC stored at 0x97-0x98 just above, so the body CRC has to be written before
+            // this one. The result fills the last two header bytes, low byte first.
+            Crc16Static.CalcCrc16(ByteArray.ToArray(), 510, 0, out lowByte, out highByte, false);
+            ByteArray[510] = lowByte;
+            ByteArray[0x1ff] = highByte;
+
+            // File.Create replaces any existing file at this path.
+            FileStream stream = File.Create(FilePath);
+            int num = 0;
+            while (num < ByteArray.Count)
+            {
+                stream.WriteByte(ByteArray[num]);
+                num++;
+            }
+            stream.Close();
+        }
+
+        private void gridCountryTable_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == 1)
+            {
+                if (gridCountryTable.Rows[e.RowIndex].Cells[1].Value == null) gridCountryTable.Rows[e.RowIndex].Cells[1].Value = "0";
+
+                if ((string)gridCountryTable.Rows[e.RowIndex].Cells[1].Value == "0")
+                {
+                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.BackColor = Color.White;
+                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.SelectionBackColor = Color.White;
+                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.BackColor = Color.White;
+                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.SelectionBackColor = Color.White;
+                }
+                else
+                {
+                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.BackColor = Color.Yellow;
+                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.SelectionBackColor = Color.Yellow;
+                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.BackColor = Color.Yellow;
+                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.SelectionBackColor = Color.Yellow;
+                }
+            }
+            if (e.ColumnIndex == 2)
+            {
+                try
+                {
+                    if (gridCountryTable.Rows[e.RowIndex].Cells[2].Value == null) gridCountryTable.Rows[e.RowIndex].Cells[2].Value = "0";
+                    else
+                    {
+                        Convert.ToByte((string)(gridCountryTable.Rows[e.RowIndex].Cells[2].Value));
+                    }
+                }
+                catch
+                {
+                    gridCountryTable.Rows[e.RowIndex].Cells[2].Value = "0";
+                }
+            }
+
+            try
+            {
+                Workspace_Programming_Ext_Flash_GridLangChanged(null, null);
+            }
+            catch { }
+        }
+
+        void butCompareVARS_withGS_Click(object sender, System.EventArgs e)
+        {
+            for (int i = 0; i < gridVARS.Rows.Count; i++)
+            {
+                // Every row is reset to regular black first, so highlighting left over from an
+                // earlier comparison is cleared.
+                Font tmpFont
+                    = new Font(gridVARS.RowsDefaultCellStyle.Font, FontStyle.Regular);
+                gridVARS.Rows[i].Cells[2].Style.ForeColor = Color.Black;
+                gridVARS.Rows[i].Cells[3].Style.ForeColor = Color.Black;
+                gridVARS.Rows[i].Cells[2].Style.Font = tmpFont;
+                gridVARS.Rows[i].Cells[3].Style.Font = tmpFont;
+
+                string tmpDesc = "";
+                try { tmpDesc = (string)gridVARS.Rows[i].Cells[4].Value; }
+                catch { }
+                if (tmpDesc != "< NONE >" && !tmpDesc.Contains("< NOT FOR FLASH >"))
+                {
+                    float UI_RealVal = Convert.ToSingle((string)gridVARS.Rows[i].Cells[2].Value);
+                    float GS_RealVal = (float)gridVARS.Rows[i].Cells[4].Value;
+                    try
+                    {
+                        // The tolerance is 1/5000 (0.02 %) of the reference, made positive. For
+                        // example, a reference of 2500 gives ±0.5, so any value from 2499.5 to
+                        // 2500.5 counts as equal. A reference of 0 gives a zero band, so only an
+                        // exact match passes.
+                        float tmpPercent = (GS_RealVal / 5000);
+                        if (tmpPercent < 0) { tmpPercent *= -1f; }
+                        if (UI_RealVal < (GS_RealVal - (tmpPercent)) || UI_RealVal > (GS_RealVal + (tmpPercent)))
+                        {
+                            tmpFont = new Font(gridVARS.RowsDefaultCellStyle.Font, FontStyle.Bold);
+                            gridVARS.Rows[i].Cells[2].Style.ForeColor = Color.DarkGoldenrod;
+                            gridVARS.Rows[i].Cells[3].Style.ForeColor = Color.DarkGoldenrod;
+                            gridVARS.Rows[i].Cells[2].Style.Font = tmpFont;
+                            gridVARS.Rows[i].Cells[3].Style.Font = tmpFont;
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,548 @@
+// Device: a stand-in for the inverters on the RS485 line.
+//
+// It opens the far end of a pty pair (socat) and plays one or more units at the RS485 addresses given
+// on its command line, answering every frame addressed to them the way a unit does (frames as in
+// src/RenviLin/Aurora/AuroraComm.2.cs, CRC-16/X-25 as in src/RenviLin/Crc/Crc16Static.cs). Nothing is canned: each
+// unit is one table of state (identity, parameters, settings, clock, flash, logs) plus the protocol
+// rules below; what is written is read back, measures follow from the state, firmware blocks are
+// taken and checked as the update sequence sends them. Commands it does not know get status 0x33.
+//
+//   mono Device.exe PTY ADDR[:MODEL] [ADDR[:MODEL] ...] [255] [-v]
+//   e.g. mono Device.exe /tmp/ttyQ1 2 3:O 5       (MODEL: the model character of cmd 58, default O;
+//   255 also plays the RS232/485 converter on the line; -v logs every frame on stderr)
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+
+namespace Device
+{
+    static class Crc
+    {
+        // CRC-16/X-25; the "modified" variant (command 125 only) skips the final XOR.
+        public static ushort Calc(byte[] b, int off, int n, bool modified)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = off; i < off + n; i++)
+            {
+                crc ^= b[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0x8408) : (ushort)(crc >> 1);
+            }
+            return modified ? crc : (ushort)(crc ^ 0xFFFF);
+        }
+        public static bool Check(byte[] b, int off, int n, bool modified)
+        {
+            ushort c = Calc(b, off, n - 2, modified);
+            return b[off + n - 2] == (byte)c && b[off + n - 1] == (byte)(c >> 8);
+        }
+    }
+
+    class Unit
+    {
+        public byte Addr;
+        // ---- the unit's own settings table (identity, firmware, states, partner boards) ----
+        public Dictionary<string, string> Id = new Dictionary<string, string>();
+        public byte GlobalState = 6, InverterState = 2, Dc1State = 2, Dc2State = 2, Alarm = 0;
+        public bool Running = true, Service;
+        // ---- what was written to it ----
+        public Dictionary<int, ushort> Usi = new Dictionary<int, ushort>();          // 55 -> 56/130
+        public Dictionary<int, float> Flt = new Dictionary<int, float>();            // 60 -> 61
+        public Dictionary<string, byte[]> Mem = new Dictionary<string, byte[]>();   // generic registers
+        public long ClockSecs; public DateTime ClockSetAt = DateTime.Now;           // 71 -> 70
+        public double EnergyWh, PeakW, PeakTodayW; public DateTime EnergyAt = DateTime.Now;
+        public Dictionary<uint, byte[]> Flash = new Dictionary<uint, byte[]>();     // external flash, 1 KiB pages
+        public uint FlashAddr, FwStart = uint.MaxValue; public List<byte> FlashBuf = new List<byte>();
+        public Dictionary<byte, byte[]> Fat = new Dictionary<byte, byte[]>();       // FAT of each target (253)
+        public byte[] BlackBox = new byte[4096]; public int BbOffset, BbCount;
+        public byte[] Eeprom = new byte[0x2000], ParEeprom = new byte[0x2000];     // event/statistics memory, parameter memory
+        public string LastPassword = "000000";
+        public int PartnerTarget = -1;
+
+        public Unit(byte addr, char model)
+        {
+            Addr = addr;
+            string sn = (100000 + addr).ToString("D6");
+            foreach (string kv in new[] {
+                "SN=" + sn, "PN=-3G97-", "WY=2512", "RackSN=" + sn, "RackPN=-3G97-", "Model=" + model, "Grid=E", "Trafo=N", "Kind=N",
+                "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=0205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
+                "Update=12345", "Boot=BT01", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
+                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567" })
+                Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
+            // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
+            Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
+            ClockSecs = (long)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
+            EnergyWh = double.Parse(Id["Energy"]);
+        }
+        public double D(string k) { return double.Parse(Id[k], System.Globalization.CultureInfo.InvariantCulture); }
+
+        // ---- measures: input channels from the settings, output from the input, energy from time ----
+        public double Pin(int ch) { return Running ? D("Vin" + ch) * D("Iin" + ch) : 0; }
+        public double Pac()
+        {
+            return Math.Min((Pin(1) + Pin(2)) * D("Eff"), D("Pnom"));
+        }
+        public void Integrate()
+        {
+            DateTime now = DateTime.Now; double p = Pac();
+            EnergyWh += p * (now - EnergyAt).TotalHours; EnergyAt = now;
+            PeakW = Math.Max(PeakW, p); PeakTodayW = Math.Max(PeakTodayW, p);
+            GlobalState = (byte)(Running ? 6 : 2); InverterState = (byte)(Running ? 2 : 0); Dc1State = Dc2State = InverterState;
+        }
+        public float Measure(int code)
+        {
+            double vg = D("Vgrid"), f = D("Fgrid"), pac = Pac();
+            switch (code)
+            {
+                case 0x01: case 0x1C: case 0x3D: case 0x3E: case 0x3F: case 0x42: case 0x44: return (float)vg;
+                case 0x02: return (float)(pac / vg);
+                case 0x27: case 0x28: case 0x29: return (float)(pac / vg / 3);
+                case 0x03: return (float)pac;
+                case 0x47: case 0x48: case 0x49: return (float)(pac / 3);
+                case 0x04: case 0x1D: case 0x2A: case 0x2B: case 0x2C: return (float)f;
+                case 0x05: case 0x1F: case 0x58: case 0x59: return 400f;
+                case 0x21: case 0x2D: case 0x2E: return 200f;
+                case 0x06: case 0x07: case 0x54: return 0.02f;
+                case 0x08: return (float)Pin(1);
+                case 0x09: return (float)Pin(2);
+                case 0x17: return Running ? (float)D("Vin1") : 0f;
+                case 0x19: return Running ? (float)D("Iin1") : 0f;
+                case 0x1A: return Running ? (float)D("Vin2") : 0f;
+                case 0x1B: return Running ? (float)D("Iin2") : 0f;
+                case 0x15: return (float)(D("Tamb") + 10 + pac / 1000);
+                case 0x16: case 0x2F: case 0x30: case 0x31: return (float)(D("Tamb") + 15 + pac / 500);
+                case 0x3B: return (float)D("Tamb");
+                case 0x1E: case 0x51: case 0x52: return 20f;                 // Riso, MOhm
+                case 0x22: return (float)PeakW;
+                case 0x23: return (float)PeakTodayW;
+                case 0x40: case 0x4E: return (float)D("Pnom");
+                case 0x55: case 0x56: case 0x57: return (float)(vg * Math.Sqrt(3));
+                case 0x5D: return (float)(vg * Math.Sqrt(2));
+                default: return 0f;                                             // every other channel reads zero
+            }
+        }
+        public double EnergySel(int sel, bool isFloat)
+        {
+            // 68: 1 today 2 week 3 month 4 year 6 total 7 partial; 78: 0 today 1 week 3 month 4 year 5 total 6 partial
+            if (!isFloat) sel = sel == 0 ? 1 : sel == 1 ? 2 : sel >= 5 ? sel + 1 : sel;
+            double part = EnergyWh - double.Parse(Id["Energy"]);
+            switch (sel)
+            {
+                case 1: return part;
+                case 2: case 3: case 4: case 7: return part + (sel == 7 ? 1000 : sel * 5000);
+                case 6: return EnergyWh;
+                default: return 0;
+            }
+        }
+        public long Clock() { return ClockSecs + (long)(DateTime.Now - ClockSetAt).TotalSeconds; }
+
+        public byte[] Reg(string key, int size = 4)
+        {
+            byte[] v;
+            if (!Mem.TryGetValue(key, out v)) Mem[key] = v = new byte[size];
+            return v;
+        }
+
+        // FAT of a target: built from the settings until an update installs a new one
+        public byte[] FatOf(byte target)
+        {
+            byte[] fat;
+            if (Fat.TryGetValue(target, out fat)) return fat;
+            fat = new byte[512];
+            for (int i = 0; i < fat.Length; i++) fat[i] = 0xFF;
+            string fw = target == (byte)'A' || target == 0x4B ? Id["FW3"] : Id["FW1"];
+            Encoding.ASCII.GetBytes(fw).CopyTo(fat, 34);
+            Encoding.ASCII.GetBytes(Id["Update"]).CopyTo(fat, 183);
+            ushort c = Crc.Calc(fat, 0, 510, false); fat[510] = (byte)c; fat[511] = (byte)(c >> 8);
+            return Fat[target] = fat;
+        }
+
+        // Parameter-change log in the event memory (read with 79): index at 0x1820 ([0] next slot,
+        // [1] records written), 100 slots of 7 bytes at 0x1560 (variable, value LE, seconds LE) and
+        // the password of each change at 0x1823 (6 characters, source).
+        public void LogVariable(byte var, ushort value)
+        {
+            int slot = Eeprom[0x1820] % 100, rec = 0x1560 + slot * 7, psw = 0x1823 + slot * 7;
+            Eeprom[rec] = var; Eeprom[rec + 1] = (byte)value; Eeprom[rec + 2] = (byte)(value >> 8);
+            BitConverter.GetBytes((uint)Clock()).CopyTo(Eeprom, rec + 3);
+            Encoding.ASCII.GetBytes(LastPassword.PadRight(6).Substring(0, 6)).CopyTo(Eeprom, psw); Eeprom[psw + 6] = 0;
+            Eeprom[0x1820] = (byte)((slot + 1) % 100);
+            if (Eeprom[0x1821] < 254) Eeprom[0x1821]++;
+        }
+
+        public byte FlashByte(uint a) { byte[] p; return Flash.TryGetValue(a & ~0x3FFu, out p) ? p[a & 0x3FF] : (byte)0xFF; }
+        public void FlashWrite(uint a, IList<byte> data)
+        {
+            for (int i = 0; i < data.Count; i++, a++)
+            {
+                byte[] p;
+                if (!Flash.TryGetValue(a & ~0x3FFu, out p)) { p = Enumerable.Repeat((byte)0xFF, 1024).ToArray(); Flash[a & ~0x3FFu] = p; }
+                p[a & 0x3FF] = data[i];
+            }
+        }
+
+        // Internal programming (240): take the FAT and application written to the external flash,
+        // check them, install the new firmware on the target. Returns the result code of AuroraBoot.12.cs.
+        public byte Program(byte target)
+        {
+            if (FwStart == uint.MaxValue) return 3;
+            byte[] fat = new byte[512];
+            for (uint i = 0; i < 512; i++) fat[i] = FlashByte(FwStart + i);
+            if (!Crc.Check(fat, 0, 512, false)) return 14;                                     // bad FAT CRC
+            int pages = (fat[63] << 8) | fat[64], pageSize = fat[181] | (fat[182] << 8);
+            byte[] app = new byte[pages * pageSize];
+            for (uint i = 0; i < app.Length; i++) app[i] = FlashByte(FwStart + 512 + i);
+            if (app.All(x => x == 0xFF) && app.Length > 0) return 3;                            // pages missing
+            ushort c = Crc.Calc(app, 0, app.Length, false);
+            if (!(fat[151] == 0xFF && fat[152] == 0xFF) && (fat[151] != (byte)c || fat[152] != (byte)(c >> 8))) return 101;
+            Fat[target] = fat;
+            string fw = Encoding.ASCII.GetString(fat, 34, 4);
+            if (target == (byte)Id["Model"][0] || target == (byte)Id["FW1"][0]) Id["FW1"] = fw;
+            ushort dspVer;                                                                       // DSP a / b (240 [0]=1 [1]=node)
+            if ((target == 10 || target == 11) && ushort.TryParse(fw, System.Globalization.NumberStyles.HexNumber, null, out dspVer)) Usi[target == 10 ? 110 : 28] = dspVer;
+            FwStart = uint.MaxValue;
+            Console.WriteLine("Device: unit " + Addr + " target " + target + ": firmware " + fw + " installed from " + pages + " blocks of " + pageSize + " bytes");
+            return 0;
+        }
+    }
+
+    class Program
+    {
+        static FileStream Line;
+        static Dictionary<byte, Unit> Units = new Dictionary<byte, Unit>();
+        static bool Verbose, ProgMode, Converter, ModifiedCrc;
+        static byte ConvTxLen = 10, ConvBaud = 0x0E;
+        static List<byte> Rx = new List<byte>();
+        static DateTime LastRx = DateTime.Now;
+
+        static int Main(string[] args)
+        {
+            var rest = args.Where(a => a != "-v").ToList();
+            Verbose = args.Contains("-v");
+            if (rest.Count < 2) { Console.Error.WriteLine("usage: Device.exe PTY ADDR[:MODEL] [ADDR[:MODEL] ...] [-v]"); return 2; }
+            foreach (string a in rest.Skip(1))
+            {
+                string[] p = a.Split(':');
+                byte addr = byte.Parse(p[0]);
+                if (addr == 255) { Converter = true; continue; }
+                Units[addr] = new Unit(addr, p.Length > 1 ? p[1][0] : 'O');
+            }
+            Line = new FileStream(rest[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            Console.WriteLine("Device: units " + string.Join(", ", Units.Keys) + (Converter ? " and the converter" : "") + " on " + rest[0]);
+            var reader = new Thread(() =>
+            {
+                byte[] b = new byte[4096];
+                int n;
+                try
+                {
+                    while ((n = Line.Read(b, 0, b.Length)) > 0)
+                        lock (Rx) { for (int i = 0; i < n; i++) Rx.Add(b[i]); LastRx = DateTime.Now; Monitor.Pulse(Rx); }
+                }
+                catch (IOException) { }
+                Console.WriteLine("Device: line closed");
+                Environment.Exit(0);
+            }) { IsBackground = true };
+            reader.Start();
+            lock (Rx)
+                while (true)
+                {
+                    if (!TakeFrame())
+                    {
+                        // a partial or corrupt frame: wait for the rest, drop a byte once the line is quiet
+                        if (Rx.Count > 0 && (DateTime.Now - LastRx).TotalMilliseconds > 40) Rx.RemoveAt(0);
+                        Monitor.Wait(Rx, 20);
+                    }
+                }
+        }
+
+        // A frame is found by its length and CRC: 10 bytes (normal), 132 (programming, 115200), 8 (converter, address 255).
+        static bool TakeFrame()
+        {
+            foreach (int len in ProgMode ? new[] { 132, 10, 8 } : new[] { 10, 132, 8 })
+            {
+                if (Rx.Count < len || (len == 8) != (Rx[0] == 255)) continue;
+                byte[] f = Rx.GetRange(0, len).ToArray();
+                bool mod = len == 10 && f[1] == 125 && Crc.Check(f, 0, len, true);
+                if (!mod && !Crc.Check(f, 0, len, false)) continue;
+                Rx.RemoveRange(0, len);
+                Unit u;
+                if (len == 8 && Converter) AnswerConverter(f);
+                else if (Units.TryGetValue(f[0], out u)) Answer(u, f, mod);
+                else if (Verbose) Console.Error.WriteLine("-> " + BitConverter.ToString(f) + " (not mine)");
+                return true;
+            }
+            return false;
+        }
+
+        static void Answer(Unit u, byte[] f, bool mod)
+        {
+            int n = f.Length == 132 ? 130 : 6;
+            byte[] r = new byte[n + 2];
+            byte[] d = new byte[f.Length - 4];
+            Array.Copy(f, 2, d, 0, d.Length);
+            u.Integrate();
+            r[1] = u.GlobalState;
+            ModifiedCrc = mod;
+            bool? mode = Handle(u, f[1], d, r);
+            ushort c = Crc.Calc(r, 0, n, mod);
+            r[n] = (byte)c; r[n + 1] = (byte)(c >> 8);
+            if (Verbose) Console.Error.WriteLine("-> " + BitConverter.ToString(f, 0, Math.Min(f.Length, 12)) + (f.Length > 12 ? "..." : "") + "  <- " + BitConverter.ToString(r, 0, Math.Min(r.Length, 12)) + (r.Length > 12 ? "..." : ""));
+            Line.Write(r, 0, r.Length); Line.Flush();
+            if (mode.HasValue) ProgMode = mode.Value;
+        }
+
+        // The RS232/485 converter (address 255): 8-byte requests, 10-byte replies.
+        static void AnswerConverter(byte[] f)
+        {
+            byte[] r = new byte[10];
+            switch (f[1])
+            {
+                case 1: ConvTxLen = f[2]; break;                                    // set TX length
+                case 2: r[0] = ConvTxLen; break;                                    // read TX length, in [0]
+                case 7: ConvBaud = f[2]; break;                                     // set baud rate code
+                case 8: Text(r, 0, 6, "CNV102"); break;                             // firmware, 6 characters
+                default: r[1] = ConvBaud; break;                                    // check: present, its baud code
+            }
+            ushort c = Crc.Calc(r, 0, 8, false);
+            r[8] = (byte)c; r[9] = (byte)(c >> 8);
+            if (Verbose) Console.Error.WriteLine("-> " + BitConverter.ToString(f) + "  <- " + BitConverter.ToString(r));
+            Line.Write(r, 0, r.Length); Line.Flush();
+        }
+
+        static void PutBE(byte[] r, int at, uint v) { r[at] = (byte)(v >> 24); r[at + 1] = (byte)(v >> 16); r[at + 2] = (byte)(v >> 8); r[at + 3] = (byte)v; }
+        static void PutF(byte[] r, int at, float v) { PutBE(r, at, BitConverter.ToUInt32(BitConverter.GetBytes(v), 0)); }
+        static void PutLE(byte[] r, int at, uint v) { r[at] = (byte)v; r[at + 1] = (byte)(v >> 8); r[at + 2] = (byte)(v >> 16); r[at + 3] = (byte)(v >> 24); }
+        static uint BE(byte[] d, int at) { return (uint)(d[at] << 24 | d[at + 1] << 16 | d[at + 2] << 8 | d[at + 3]); }
+        static uint LE(byte[] d, int at) { return (uint)(d[at] | d[at + 1] << 8 | d[at + 2] << 16 | d[at + 3] << 24); }
+        static void Text(byte[] r, int at, int len, string s) { for (int i = 0; i < len; i++) r[at + i] = (byte)(i < s.Length ? s[i] : ' '); }
+        static string Chars(byte[] d, int at, int len) { return Encoding.ASCII.GetString(d, at, len); }
+        static void Copy(byte[] src, byte[] r, int at) { Array.Copy(src, 0, r, at, Math.Min(src.Length, r.Length - 2 - at)); }
+
+        // The protocol rules: fills the reply r ([0] status, [1] global state, payload from [2]).
+        // Returns the line mode to switch to after the reply (cmd 1), or null.
+        static bool? Handle(Unit u, byte cmd, byte[] d, byte[] r)
+        {
+            string k = cmd + ":" + d[0] + ":" + d[1];
+            switch (cmd)
+            {
+                // ---- identity ----
+                case 63: Text(r, 0, 6, u.Id["SN"]); break;                      // 6 characters, status slot included
+                case 52: Text(r, 0, 6, u.Id["PN"]); break;
+                case 107: Text(r, 0, 6, u.Id["RackSN"]); break;
+                case 105: Text(r, 0, 6, u.Id["RackPN"]); break;
+                case 51: u.Id["PN"] = Chars(d, 0, 6); break;
+                case 106: u.Id["RackSN"] = Chars(d, 0, 6); break;
+                case 104: u.Id["RackPN"] = Chars(d, 0, 6); break;
+                case 64: u.Id["WY"] = Chars(d, 0, 4); break;
+                case 65: Text(r, 2, 4, u.Id["WY"]); break;
+                case 58: r[2] = (byte)u.Id["Model"][0]; r[3] = (byte)u.Id["Grid"][0]; r[4] = (byte)u.Id["Trafo"][0]; r[5] = (byte)u.Id["Kind"][0]; break;
+                case 72: Text(r, 2, 4, u.Id["FW" + (d[0] >= 1 && d[0] <= 3 ? d[0] : 1)]); break;
+                case 82: Text(r, 2, 4, u.Id["SubFW" + (d[0] >= 1 && d[0] <= 3 ? d[0] : 1)]); break;
+                case 113: Text(r, 2, 4, d[0] == 1 ? u.Id["ExtFlashId"] : u.Id["ExtFlash"]); break;
+                case 121: if (d[0] == 1) u.Id["Update"] = Chars(d, 1, 5); Text(r, 1, 5, u.Id["Update"]); break;   // [0] = 1 writes [1..5]
+                case 251:                                                           // boot version; in boot mode (after 1) also the HW key in [6..13]
+                    Text(r, 2, 4, u.Id["Boot"]);
+                    if (r.Length > 16 && ProgMode) { r[6] = 1; r[7] = 1; Text(r, 10, 4, u.Id["PN"].Substring(1, 4)); }
+                    break;
+                case 96: if (d[0] == 1) Text(r, 2, 4, u.Id["PN"].Substring(1, 4)); else { r[2] = 1; r[3] = 1; } break;   // HW key: [0]=1 bytes 4-7 (the PN), 0 bytes 0-3 (option bits)
+                case 97: break;                                                     // [2] DSP a, [3] DSP b: 0 = programmed
+                case 253:                                                           // FAT field of a target: [1] offset, [4] target
+                    { byte[] fat = u.FatOf(d[4]); for (int i = 0; i < 4 && d[1] + i < 512; i++) r[2 + i] = fat[d[1] + i]; break; }
+
+                // ---- states and measures ----
+                case 50: r[2] = u.InverterState; r[3] = u.Dc1State; r[4] = u.Dc2State; r[5] = u.Alarm; break;
+                case 86: r[2] = u.Alarm; break;                                     // last four alarms: the present one, then none
+                case 67: r[4] = (byte)(u.Running ? 0x0F : 0x01); break;             // switch bits ON/OFF, DC, AC, DEN
+                case 153: r[0] = (byte)(u.Running ? 1 : 0); break;                  // power state in [0]
+                case 59: PutF(r, 2, u.Measure(d[0])); break;
+                case 68: PutF(r, 2, (float)u.EnergySel(d[0], true)); break;
+                case 78: PutBE(r, 2, (uint)u.EnergySel(d[0], false)); break;
+                case 62:                                                            // printable: SN writing; else derating registers
+                    if (d[0] >= 0x20) u.Id["SN"] = Chars(d, 0, 6);
+                    else if (d[0] == 0) PutF(r, 2, (float)u.D("Pnom")); else Copy(u.Reg(k), r, 2);
+                    break;
+                case 146:                                                           // [1] 200/101: ID table; else DSP read (0x92)
+                    {
+                        if (d[1] == 200 || d[1] == 101)
+                        {
+                            string parts = u.Id["Partners"];
+                            r[2] = (byte)((d[2] | d[3] << 8) == 0 && d[0] < parts.Length ? parts[d[0]] : 0xFF);
+                            break;
+                        }
+                        int idx = d[2] | d[3] << 8;
+                        string key = "dsp:" + d[0] + ":" + d[1] + ":" + idx + ":" + d[5];
+                        if (d[4] == 6 && !u.Mem.ContainsKey(key)) PutLE(r, 2, BitConverter.ToUInt32(BitConverter.GetBytes(u.Measure(idx)), 0));
+                        else Copy(u.Reg(key), r, 2);
+                        break;
+                    }
+                case 200: r[2] = r[3] = r[4] = r[5] = 0; break;                     // string combiner: fuses ok, no alarms
+                case 201: PutF(r, 2, d[1] < 10 ? (float)(u.D("Iin1") / 10) : d[1] == 11 ? (float)u.D("Vin1") : 0f); break;
+
+                // ---- clock ----
+                case 70: PutBE(r, 2, (uint)u.Clock()); break;
+                case 71: u.ClockSecs = BE(d, 0); u.ClockSetAt = DateTime.Now; break;
+
+                // ---- service mode ----
+                case 125: if (ModifiedCrc) u.LastPassword = Chars(d, 0, 6); break;     // probe: supported; modified CRC: the password
+                case 84:
+                    {
+                        string psw = new string(u.Id["SN"].Select(ch => ch >= '0' && ch <= '9' ? ch : '0').ToArray());
+                        if (Chars(d, 0, 6) != psw) { r[0] = 55; break; }
+                        u.Service = !u.Service; r[2] = (byte)(u.Service ? 1 : 0); break;
+                    }
+
+                // ---- parameters ----
+                case 56: case 130: { ushort v; u.Usi.TryGetValue(d[0], out v); r[2] = (byte)(v >> 8); r[3] = (byte)v; break; }
+                case 55: u.Usi[d[0]] = (ushort)(d[1] << 8 | d[2]); u.LogVariable(d[0], u.Usi[d[0]]); break;
+                case 61: { float v; u.Flt.TryGetValue(d[0], out v); PutF(r, 2, v); break; }
+                case 60: u.Flt[d[0]] = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 1)), 0); break;
+                case 53: case 73: case 23: case 33:                                  // memory writes at [0..1]: 1 byte (53, 73) or 4 (23, 33)
+                    {
+                        byte[] mem = cmd == 53 || cmd == 23 ? u.ParEeprom : u.Eeprom;
+                        Array.Copy(d, 2, mem, (d[0] << 8 | d[1]) % (mem.Length - 4), cmd == 53 || cmd == 73 ? 1 : 4); break;
+                    }
+                case 54: case 74: case 24: case 79:                                  // memory reads: 4 bytes at [0..1]
+                    Array.Copy(cmd == 54 || cmd == 24 ? u.ParEeprom : u.Eeprom, (d[0] << 8 | d[1]) % (u.Eeprom.Length - 4), r, 2, 4); break;
+                case 0x62:                                                           // reset a log: 10 alarms, 12 parameter changes
+                    if (d[0] == 10) u.Eeprom[0x181C] = u.Eeprom[0x181D] = 0;
+                    if (d[0] == 12) u.Eeprom[0x1820] = u.Eeprom[0x1821] = 0;
+                    break;
+                case 100: Array.Copy(d, 2, u.Reg("101:" + d[0] + ":" + d[1]), 0, 4); break;   // system info
+                case 101: Copy(u.Reg(k), r, 2); break;
+                case 108:                                                           // statistics counters: [0] counter, [1] 1 = write [2..5]
+                    if (d[1] == 1) Array.Copy(d, 2, u.Reg("108:" + d[0], 4), 0, 4);
+                    Copy(u.Reg("108:" + d[0]), r, 2); break;
+                case 0x53: Copy(u.Reg(k), r, 2); break;                             // debug registers read back what was set
+                case 102:                                                            // system command [0] with its argument [1]
+                    u.Reg("102:" + d[0], 1)[0] = d[1];
+                    if (d[0] == 3 && u.Reg("102:2", 1)[0] == 1)                       // bulk ramp-down on (2, 1): the input follows the reference, BE float [2..5]
+                        u.Id["Vin1"] = u.Id["Vin2"] = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 2)), 0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 13: u.Service = false; break;                                   // supervisor restart: comes back in normal mode
+                case 114: if ((d[0] & 1) == 1) Array.Copy(d, 2, u.Reg("114:" + (d[0] - 1)), 0, 4); else Copy(u.Reg("114:" + d[0]), r, 2); break;
+
+                // ---- global settings 134..139 ----
+                case 134:
+                    {
+                        byte[] sec = u.Reg("gs:" + d[0] + ":" + (d[3] << 8 | d[4]), 1024);
+                        int off = d[0] == 200 ? 0 : (d[1] << 8 | d[2]);
+                        for (int i = 0; i < r.Length - 4 && off + i < sec.Length; i++) r[2 + i] = sec[off + i];
+                        break;
+                    }
+                case 135:
+                    if ((d[0] & 1) == 1) Array.Copy(d, 1, u.Reg("gs:target", 5), 0, 5);
+                    Array.Copy(u.Reg("gs:target", 5), 0, r, 1, 5); break;
+                case 136:
+                    {
+                        byte[] t = u.Reg("gs:target", 5);
+                        if (t.All(x => x == 0)) { r[0] = 52; break; }
+                        string par = "gs:par:" + BitConverter.ToString(t) + ":";
+                        if (d[0] == 200 || d[0] == 201) { Array.Copy(d, 1, u.Reg(par + (d[0] == 200 ? 0 : 4)), 0, 4); Copy(u.Reg(par + (d[0] == 200 ? 0 : 4)), r, 2); }
+                        else if (d[0] == 2) { r[1] = 0; Copy(u.Reg(par + 1), r, 2); }
+                        else if (d[0] == 100) { byte[] desc = u.Reg(par + "desc", 256); int i = u.Reg(par + "di", 1)[0]++; Array.Copy(desc, (i * 4) % 256, r, 2, 4); }
+                        else if (d[0] <= 4 || d[0] == 101) Copy(u.Reg(par + (d[0] == 0 && !u.Mem.ContainsKey(par + 0) ? 1 : d[0])), r, 2);
+                        else r[0] = 52;
+                        break;
+                    }
+                case 137: Copy(u.Reg("gs:state:" + d[0]), r, 2); break;
+                case 138: case 139: Array.Copy(d, 0, u.Reg("gs:set:" + cmd), 0, 6); Array.Copy(d, 1, u.Reg("gs:state:" + (cmd == 138 ? 3 : 2)), 0, 4); break;
+
+                // ---- POWERCOM 129 / battery 161 ----
+                case 129:
+                    {
+                        string tgt = "pc:target:" + (d[1] >= 110 ? 110 : 100);
+                        if (d[1] == 100 || d[1] == 110) { Array.Copy(d, 2, u.Reg(tgt, 4), 0, 4); Array.Copy(d, 2, r, 2, 4); break; }
+                        string val = "pc:val:" + BitConverter.ToString(u.Reg(tgt));
+                        if (d[1] == 101 || d[1] == 111)
+                        {
+                            if (d[0] == 1) Array.Copy(d, 2, u.Reg(val), 0, 4);
+                            if (d[1] == 101 && u.Reg(tgt)[1] == 0 && u.Reg(tgt)[2] == 2) u.Running = BE(u.Reg(val), 0) != 0;   // OperativeCommand OnOff
+                            Copy(u.Reg(val), r, 2); break;
+                        }
+                        if (d[0] == 1) Array.Copy(d, 2, u.Reg("pc:" + d[1]), 0, 4);
+                        Copy(u.Reg("pc:" + d[1]), r, 2); break;
+                    }
+                case 161: Copy(u.Reg("bat:" + d[0] + ":" + (d[2] | d[3] << 8) + ":" + d[5]), r, 2); break;
+
+                // ---- partner boards behind the unit: 126 find/select, 0x74 read area, 117/118/127 parameters ----
+                case 126:
+                    {
+                        string parts = u.Id["Partners"];
+                        if (d[0] == 0)
+                        {
+                            if (d[1] >= parts.Length) { r[0] = 52; break; }
+                            r[2] = (byte)parts[d[1]]; PutBE(r, 2, (uint)(parts[d[1]] << 24 | (u.Addr * 1000 + d[1])));
+                        }
+                        else if (d[0] == 1)
+                        {
+                            u.PartnerTarget = parts.IndexOf((char)d[2]);
+                            if (u.PartnerTarget < 0) { r[0] = 52; break; }
+                            Array.Copy(d, 2, r, 2, 4);
+                        }
+                        else r[0] = 0x33;
+                        break;
+                    }
+                case 0x74:
+                    if (d[0] == 100 && u.PartnerTarget < 0) { r[0] = 52; break; }
+                    if (d[0] == 100 && d[1] <= 1)                                     // selected partner node: present, version of its FAT
+                    {
+                        if (d[1] == 0) r[2] = 1; else Text(r, 2, 4, Encoding.ASCII.GetString(u.FatOf((byte)u.Id["Partners"][u.PartnerTarget]), 34, 4));
+                        break;
+                    }
+                    if (d[0] <= 2 && d[1] == 0) { r[2] = (byte)(d[0] < u.Id["Partners"].Length ? 1 : 0); break; }     // first word: present
+                    if (d[0] <= 2 && d[1] == 1) { Text(r, 2, 4, u.Id["FW2"]); break; }
+                    Copy(u.Reg("pt:" + u.PartnerTarget + ":" + d[0] + ":" + d[1] + ":" + d[2] + ":" + d[3]), r, 2); break;
+                case 117: Copy(u.Reg("pp:" + d[0] + ":" + d[1]), r, 2); break;
+                case 118: case 127: Array.Copy(d, 2, u.Reg("pp:" + d[0] + ":" + d[1]), 0, 4); Copy(u.Reg("pp:" + d[0] + ":" + d[1]), r, 2); break;
+
+                // ---- ID slots 157 (0x9D): [0] slot, [1] byte offset ----
+                case 0x9D:
+                    {
+                        byte[] slot = u.Reg("slot:" + d[0], 64);
+                        if (slot.All(x => x == 0)) Encoding.ASCII.GetBytes((u.Id["SN"] + u.Id["PN"] + u.Id["WY"] + "        ").Substring(0, 16)).CopyTo(slot, 0);
+                        for (int i = 0; i < 4; i++) r[2 + i] = slot[(d[1] + i) % 64];
+                        break;
+                    }
+
+                // ---- line mode and firmware update ----
+                case 1: return d[0] == 1;                                            // 1 = programming mode (115200, 132-byte frames)
+                case 3:                                                              // erase 64 KiB of external flash at [0..3]
+                    {
+                        uint a = LE(d, 0) & ~0xFFFFu;
+                        if (LE(d, 0) < u.FwStart) u.FwStart = LE(d, 0);
+                        foreach (uint p in u.Flash.Keys.Where(x => x >= a && x < a + 0x10000).ToList()) u.Flash.Remove(p);
+                        break;
+                    }
+                case 4: u.FlashAddr = LE(d, 0); u.FlashBuf.Clear(); break;          // block address
+                case 5: if (d.Length == 128) u.FlashBuf.AddRange(d); else r[0] = 53; break;
+                case 6:                                                              // [1] = 0: write the block; 10: backup
+                    if (d[1] == 0) { u.FlashWrite(u.FlashAddr, u.FlashBuf); u.FlashAddr += (uint)u.FlashBuf.Count; u.FlashBuf.Clear(); }
+                    break;
+                case 7: u.Flash.Clear(); break;                                      // external flash chip erase
+                case 2:                                                              // read back 128 bytes of external flash at [0..3]
+                    for (uint i = 0; i < r.Length - 4; i++) r[2 + i] = u.FlashByte(LE(d, 0) + i); break;
+                case 240: r[2] = u.Program(d[1] == 10 || d[1] == 11 ? d[1] : d[3]); break;   // [1] DSP node 10/11, else [3] model; [3..6] error address stays 0
+                case 241: u.FlashAddr = LE(d, 0); u.FlashBuf.Clear(); break;        // bootloader: set address, fill, write, erase, read
+                case 242: u.FlashBuf.AddRange(d.Take(128)); break;
+                case 243: u.FlashWrite(u.FlashAddr, u.FlashBuf); u.FlashBuf.Clear(); break;
+                case 244: u.Flash.Remove(u.FlashAddr & ~0x3FFu); break;
+                case 245: for (uint i = 0; i < r.Length - 4; i++) r[2 + i] = u.FlashByte(LE(d, 0) + i); break;
+
+                // ---- black box 0x9E/0x9F: what it holds, read in windows ----
+                case 0x9E:
+                    if (d[0] == 0) { u.BbOffset = (int)BE(d, 1); u.BbCount = d[5]; }          // window: [1..4] offset, [5] bytes
+                    else if (d[0] == 1) { u.BbOffset = d[3] | d[4] << 8; u.BbCount = d[1] | d[2] << 8; }
+                    else if (d[0] == 2) r[2] = 1;                                    // read terminated
+                    else if (d[0] == 4) for (int i = 0; i < Math.Min(u.BbCount, r.Length - 4); i++) r[2 + i] = u.BlackBox[(u.BbOffset + i) % u.BlackBox.Length];
+                    else r[0] = 0x33;
+                    break;
+                case 0x9F: if (d[0] == 0x10) Array.Clear(u.BlackBox, 0, u.BlackBox.Length); break;
+
+                default: r[0] = 0x33; break;                                         // command not implemented
+            }
+            return null;
+        }
+
+    }
+}
