@@ -290,12 +290,12 @@ namespace RenviLin.Aurora
                                 // Bytes beyond that stay queued for the next frame.
                                 var Dummy2 = RX_Queue.GetRange(0, RX_ByteSize + 2);
                                 RX_Buffer = Dummy2.ToArray();
-                                // The CRC check runs on its own thread. RX_Flag is set below
-                                // without waiting for it, so a BAD_CRC result can arrive after the
-                                // sender has stopped waiting.
+                                // The CRC check runs on its own thread; RX_Flag is set only when it
+                                // has ended, so the sender sees its result (BAD_CRC included).
                                 var RxThread = new System.Threading.Thread(AnalyzeRxMessage); // THIS IS INSERTED TO REDUCE THE TIME NECESSARY TO LOAD THE BUFFER
                                 RxThread.Start(); // This will start the monitored CRC thread which can not lock the UI without causing a critical failure
                                 RX_Queue.RemoveRange(0, RX_ByteSize + 2);
+                                RxThread.Join();
                                 RX_Flag = true;
                             }
                         }
