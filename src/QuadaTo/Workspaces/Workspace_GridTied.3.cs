@@ -1362,12 +1362,11 @@ namespace QuadaTo.Workspaces
                     if (switchAntiIslanding_PanelMode.Value)
                     {
                         // set the 1 phase panel
+                        if (Debug_AntiIslanding_1_Phase == null) { Debug_AntiIslanding_1_Phase = new Workspace_GridTied_Debug_AntiIslanding_1_Phase(UnitSelection, MonitoringBar, MainForm, this); }
                         panelDebugAntiIslanding.Controls.Clear();
                         panelDebugAntiIslanding.Controls.Add(Debug_AntiIslanding_1_Phase);
                         if (Debug_AntiIslanding_3_Phase != null) { Debug_AntiIslanding_3_Phase.timerAntiIslanding_Refresh_Enable(false); }
                         if (Debug_AntiIslanding_1_Phase != null) { Debug_AntiIslanding_1_Phase.timerAntiIslanding_Refresh_Enable(true); }
-                        // These calls have no null check, so the panel matching the switch
-                        // position must already exist when this page is opened.
                         Debug_AntiIslanding_1_Phase.RefreshAntiIslanding_Values();
                         Debug_AntiIslanding_1_Phase.RefreshAntiIslanding_Settings();
                         AntiIslandingDebugPanel_Mode = AntiIslandingDebugPanel_Modes.MODE_1_PHASE;
@@ -1375,6 +1374,7 @@ namespace QuadaTo.Workspaces
                     else
                     {
                         // set the 3 phase panel
+                        if (Debug_AntiIslanding_3_Phase == null) { Debug_AntiIslanding_3_Phase = new Workspace_GridTied_Debug_AntiIslanding_3_Phase(UnitSelection, MonitoringBar, MainForm, this); }
                         panelDebugAntiIslanding.Controls.Clear();
                         panelDebugAntiIslanding.Controls.Add(Debug_AntiIslanding_3_Phase);
                         if (Debug_AntiIslanding_1_Phase != null) { Debug_AntiIslanding_1_Phase.timerAntiIslanding_Refresh_Enable(false); }
