@@ -55,9 +55,10 @@ namespace Device
         public Dictionary<uint, byte[]> Flash = new Dictionary<uint, byte[]>();     // external flash, 1 KiB pages
         public uint FlashAddr, FwStart = uint.MaxValue; public List<byte> FlashBuf = new List<byte>();
         public Dictionary<byte, byte[]> Fat = new Dictionary<byte, byte[]>();       // FAT of each target (253)
-        public byte[] BlackBox = new byte[4096]; public int BbOffset, BbCount;
+        public byte[] BlackBox = new byte[0x10000], BbWrite = new byte[128]; public int BbOffset, BbCount;   // black box memory (one 64 KiB FRAM), write buffer
         public byte[] Eeprom = new byte[0x2000], ParEeprom = new byte[0x2000];     // event/statistics memory, parameter memory
         public string LastPassword = "000000";
+        public List<byte[]> ParList = new List<byte[]>();                          // ID of each user parameter: index BE, type, group, node (135 order)
         public int PartnerTarget = -1;
 
         public Unit(byte addr, char model)
@@ -67,18 +68,33 @@ namespace Device
             foreach (string kv in new[] {
                 "SN=" + sn, "PN=-3G97-", "WY=2512", "RackSN=" + sn, "RackPN=-3G97-", "Model=" + model, "Grid=E", "Trafo=N", "Kind=N",
                 "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=0205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
-                "Update=12345", "Boot=BT01", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
+                "Update=12345", "Boot=BT01", "Nodes=AB", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
                 "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567" })
                 Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
             // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
             Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
+            // user-parameter list (134 section 200): "index:node=default", float; the calibration gains (K, default 1) and
+            // offsets (Q, 0) of the inverter DSP (B) and of the booster (A, redundant measures), the booster MPPT registers
+            foreach (string p in ("7680:B=1 7681:B=0 7688:B=1 7689:B=0 7694:B=1 7695:B=0 7700:B=1 7701:B=0 7708:B=1 7710:B=1 7712:B=1 7713:B=0 " +
+                "7720:B=1 7721:B=0 7722:B=1 7723:B=0 7728:B=1 7729:B=0 7730:B=1 7731:B=0 7680:A=1 7681:A=0 7712:A=1 7713:A=0 7720:A=1 7721:A=0 " +
+                "7722:A=1 7723:A=0 2048:A=0").Split(' '))
+            {
+                byte[] id = { (byte)(ushort.Parse(p.Substring(0, 4)) >> 8), (byte)ushort.Parse(p.Substring(0, 4)), 6, 0, (byte)p[5] };
+                ParList.Add(id);
+                byte[] def = BitConverter.GetBytes(float.Parse(p.Substring(7), System.Globalization.CultureInfo.InvariantCulture));
+                Array.Reverse(def); def.CopyTo(Reg("gs:par:" + BitConverter.ToString(id) + ":1"), 0);
+            }
             ClockSecs = (long)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
             EnergyWh = double.Parse(Id["Energy"]);
+            LogBlackBox();
         }
         public double D(string k) { return double.Parse(Id[k], System.Globalization.CultureInfo.InvariantCulture); }
 
         // ---- measures: input channels from the settings, output from the input, energy from time ----
-        public double Pin(int ch) { return Running ? D("Vin" + ch) * D("Iin" + ch) : 0; }
+        public double Pin(int ch) { return Running ? Vin(ch) * D("Iin" + ch) : 0; }
+        // input voltage: the bulk ramp-down reference while that test mode is on (102: 2, 1), else its own
+        public double? RampRef;
+        public double Vin(int ch) { return Reg("102:2", 1)[0] == 1 && RampRef.HasValue ? RampRef.Value : D("Vin" + ch); }
         public double Pac()
         {
             return Math.Min((Pin(1) + Pin(2)) * D("Eff"), D("Pnom"));
@@ -106,9 +122,9 @@ namespace Device
                 case 0x06: case 0x07: case 0x54: return 0.02f;
                 case 0x08: return (float)Pin(1);
                 case 0x09: return (float)Pin(2);
-                case 0x17: return Running ? (float)D("Vin1") : 0f;
+                case 0x17: return Running ? (float)Vin(1) : 0f;
                 case 0x19: return Running ? (float)D("Iin1") : 0f;
-                case 0x1A: return Running ? (float)D("Vin2") : 0f;
+                case 0x1A: return Running ? (float)Vin(2) : 0f;
                 case 0x1B: return Running ? (float)D("Iin2") : 0f;
                 case 0x15: return (float)(D("Tamb") + 10 + pac / 1000);
                 case 0x16: case 0x2F: case 0x30: case 0x31: return (float)(D("Tamb") + 15 + pac / 500);
@@ -136,6 +152,27 @@ namespace Device
             }
         }
         public long Clock() { return ClockSecs + (long)(DateTime.Now - ClockSetAt).TotalSeconds; }
+
+        // The black box as the unit leaves it after logging one event at start: header 0 (100 bytes at 0, words
+        // big-endian) for 32 points at 5000 Hz (decimation 1) from 400 on, two f32 values a point (type 2 = measure):
+        // the grid voltage (0x01) as sampled and the output power (0x03); trigger condition 6 (none), one event, stopped.
+        public void LogBlackBox()
+        {
+            byte[] h = BlackBox; const int points = 32, table = 400; uint now = (uint)Clock();
+            h[0] = 1; h[1] = 1; h[5] = 1; h[7] = points; h[10] = table >> 8; h[11] = table & 0xFF;
+            for (int i = 0; i < 4; i++) h[12 + i] = h[20 + i] = (byte)(now >> (24 - 8 * i));   // log and trigger 0 times, seconds from 2000
+            h[52] = 2; h[53] = 6; h[55] = 0x01; h[57] = 6;
+            h[64] = 2; h[65] = 6; h[67] = 0x01; h[68] = 2; h[69] = 6; h[71] = 0x03;
+            for (int n = 0; n < points; n++)
+            {
+                float[] v = { (float)(D("Vgrid") * Math.Sqrt(2) * Math.Sin(2 * Math.PI * D("Fgrid") * n / 5000)), (float)Pac() };
+                for (int c = 0; c < 2; c++)
+                {
+                    uint w = BitConverter.ToUInt32(BitConverter.GetBytes(v[c]), 0);
+                    for (int i = 0; i < 4; i++) h[table + n * 8 + c * 4 + i] = (byte)(w >> (24 - 8 * i));
+                }
+            }
+        }
 
         public byte[] Reg(string key, int size = 4)
         {
@@ -366,13 +403,14 @@ namespace Device
                     {
                         if (d[1] == 200 || d[1] == 101)
                         {
-                            string parts = u.Id["Partners"];
+                            string parts = u.Id["Nodes"] + u.Id["Partners"];
                             r[2] = (byte)((d[2] | d[3] << 8) == 0 && d[0] < parts.Length ? parts[d[0]] : 0xFF);
                             break;
                         }
                         int idx = d[2] | d[3] << 8;
                         string key = "dsp:" + d[0] + ":" + d[1] + ":" + idx + ":" + d[5];
                         if (d[4] == 6 && !u.Mem.ContainsKey(key)) PutLE(r, 2, BitConverter.ToUInt32(BitConverter.GetBytes(u.Measure(idx)), 0));
+                        else if (d[4] == 8 && idx >= 0x0409 && idx <= 0x0410) PutLE(r, 2, idx == 0x0409 ? (uint)(u.BlackBox.Length >> 16) : 0);   // black box FRAM: one bit per 64 KiB
                         else Copy(u.Reg(key), r, 2);
                         break;
                     }
@@ -413,11 +451,21 @@ namespace Device
                 case 108:                                                           // statistics counters: [0] counter, [1] 1 = write [2..5]
                     if (d[1] == 1) Array.Copy(d, 2, u.Reg("108:" + d[0], 4), 0, 4);
                     Copy(u.Reg("108:" + d[0]), r, 2); break;
-                case 0x53: Copy(u.Reg(k), r, 2); break;                             // debug registers read back what was set
+                case 0x53:
+                    if (d[0] == 202)                                                 // power graph: [1] 1 = row [2] of buffer [3] (72 x 20 min), 0 = its date
+                    {
+                        long day = u.Clock() - u.Clock() % 86400 - d[3] * 86400L;      // buffer 0 today, 1 yesterday ...
+                        if (d[1] == 0) PutBE(r, 2, (uint)day);
+                        else PutF(r, 2, d[3] == 0 && d[2] * 1200L <= u.Clock() % 86400 ? (float)u.Pac() : 0f);   // today's slots so far; older days not kept
+                        break;
+                    }
+                    Copy(u.Reg(k), r, 2); break;                                     // debug registers read back what was set
+                case 111: Copy(u.Reg("ene:" + d[2] + ":" + (d[0] << 8 | d[1])), r, 2); break;                 // daily energy buffer: day [0..1], buffer [2]
+                case 112: Array.Copy(d, 2, u.Reg("ene:" + (d[0] >> 2) + ":" + ((d[0] & 3) << 8 | d[1])), 0, 4); break;   // [0] buffer << 2 | day high bits
                 case 102:                                                            // system command [0] with its argument [1]
                     u.Reg("102:" + d[0], 1)[0] = d[1];
                     if (d[0] == 3 && u.Reg("102:2", 1)[0] == 1)                       // bulk ramp-down on (2, 1): the input follows the reference, BE float [2..5]
-                        u.Id["Vin1"] = u.Id["Vin2"] = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 2)), 0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        u.RampRef = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 2)), 0);
                     break;
                 case 13: u.Service = false; break;                                   // supervisor restart: comes back in normal mode
                 case 114: if ((d[0] & 1) == 1) Array.Copy(d, 2, u.Reg("114:" + (d[0] - 1)), 0, 4); else Copy(u.Reg("114:" + d[0]), r, 2); break;
@@ -425,6 +473,17 @@ namespace Device
                 // ---- global settings 134..139 ----
                 case 134:
                     {
+                        if (d[0] == 200 && r.Length > 127)                            // 5 user-parameter rows of 25 bytes from row [3..4]: ID (index LE), range, USER, DEFAULT (LE)
+                        {
+                            for (int b = 0, row = d[3] << 8 | d[4]; b < 5; b++, row++)
+                            {
+                                if (row >= u.ParList.Count) { for (int i = 0; i < 25; i++) r[2 + b * 25 + i] = 0xFF; continue; }
+                                byte[] id = u.ParList[row], val = u.Reg("gs:par:" + BitConverter.ToString(id) + ":" + (u.Mem.ContainsKey("gs:par:" + BitConverter.ToString(id) + ":0") ? 0 : 1)), def = u.Reg("gs:par:" + BitConverter.ToString(id) + ":1");
+                                r[2 + b * 25] = id[1]; r[3 + b * 25] = id[0]; r[4 + b * 25] = id[2]; r[5 + b * 25] = id[3]; r[6 + b * 25] = id[4];
+                                for (int i = 0; i < 4; i++) { r[16 + b * 25 + i] = val[3 - i]; r[20 + b * 25 + i] = def[3 - i]; }
+                            }
+                            break;
+                        }
                         byte[] sec = u.Reg("gs:" + d[0] + ":" + (d[3] << 8 | d[4]), 1024);
                         int off = d[0] == 200 ? 0 : (d[1] << 8 | d[2]);
                         for (int i = 0; i < r.Length - 4 && off + i < sec.Length; i++) r[2 + i] = sec[off + i];
@@ -530,14 +589,15 @@ namespace Device
                 case 245: for (uint i = 0; i < r.Length - 4; i++) r[2 + i] = u.FlashByte(LE(d, 0) + i); break;
 
                 // ---- black box 0x9E/0x9F: what it holds, read in windows ----
+                // [0] 0 read / 1 write, address [1] << 16 | [4] << 8 | [3] ([2] = 1), [5] bytes, [6] device; 2 state, 4 the bytes read
                 case 0x9E:
-                    if (d[0] == 0) { u.BbOffset = (int)BE(d, 1); u.BbCount = d[5]; }          // window: [1..4] offset, [5] bytes
-                    else if (d[0] == 1) { u.BbOffset = d[3] | d[4] << 8; u.BbCount = d[1] | d[2] << 8; }
-                    else if (d[0] == 2) r[2] = 1;                                    // read terminated
+                    if (d[0] == 0 || d[0] == 1) { u.BbOffset = d[1] << 16 | d[4] << 8 | d[3]; u.BbCount = d[5]; }
+                    if (d[0] == 1) for (int i = 0; i < u.BbCount; i++) u.BlackBox[(u.BbOffset + i) % u.BlackBox.Length] = u.BbWrite[i];
+                    else if (d[0] == 2) r[2] = 1;                                    // done
                     else if (d[0] == 4) for (int i = 0; i < Math.Min(u.BbCount, r.Length - 4); i++) r[2 + i] = u.BlackBox[(u.BbOffset + i) % u.BlackBox.Length];
-                    else r[0] = 0x33;
+                    else if (d[0] != 0 && d[0] != 3) r[0] = 0x33;
                     break;
-                case 0x9F: if (d[0] == 0x10) Array.Clear(u.BlackBox, 0, u.BlackBox.Length); break;
+                case 0x9F: Array.Copy(d, u.BbWrite, Math.Min(d.Length, u.BbWrite.Length)); break;   // the bytes the next write (0x9E 1) stores
 
                 default: r[0] = 0x33; break;                                         // command not implemented
             }

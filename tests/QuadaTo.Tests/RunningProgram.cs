@@ -26,6 +26,8 @@ namespace QuadaTo.Tests
 
         public frmMain Main;
         public readonly List<string> Notices = new List<string>();
+        /// <summary>Paths the next file dialogs take (one each, as if typed and confirmed); with none queued they are closed like notices.</summary>
+        public readonly Queue<string> FileAnswers = new Queue<string>();
         public List<string> StartNotices;
         /// <summary>What the main window shows once loaded: plant node key and text, port status, scan status.</summary>
         public string[] Shown;
@@ -95,6 +97,14 @@ namespace QuadaTo.Tests
         {
             foreach (Form Open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
+                FieldInfo Owner = Open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileDialog Dialog = Owner == null ? null : Owner.GetValue(Open) as FileDialog;
+                if (Dialog != null && FileAnswers.Count > 0)
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).Text = FileAnswers.Dequeue();
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).PerformClick();
+                    continue;
+                }
                 FieldInfo Message = Open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 lock (Notices) Notices.Add(Open.Text + ": " + (Message == null ? "" : Message.GetValue(Open)));
                 Open.Close();

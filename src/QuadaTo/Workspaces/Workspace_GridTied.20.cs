@@ -31,6 +31,24 @@ namespace QuadaTo.Workspaces
 
             if (FounNodeOk)
             {
+                // The list and the tree (same order, node names as treePartners_AfterSelect matches them)
+                // are built once from the boards the unit reports.
+                if (PartnerDevice_List.Count == 0)
+                {
+                    string NodeTypes = "DEFSeWPQ";
+                    string[] Names = { AuroraUnitList.DISPLAY_ID, AuroraUnitList.COMM_BOARD_ID, AuroraUnitList.STRING_CONTROL_ID, AuroraUnitList.SERVICE_BOARD_ID, AuroraUnitList.ETHERNET_ID, AuroraUnitList.WI_FI_ID, AuroraUnitList.ProtocolAdapter_ID, AuroraUnitList.NETWORKING_ID };
+                    string[] NodeNames = { "DISPLAY", "COMM", "STRING", "SERVICE", "ETHERNET", "WI_FI", "ProtocolAdapter", "NETWORKING" };
+                    treePartners.Nodes.Clear();
+                    TreeNode Root = treePartners.Nodes.Add("PARTNERS", "Partner devices");
+                    foreach (NewIntercom_NodeId Node in IntercomNode_Array)
+                    {
+                        int Type = NodeTypes.IndexOf(Node.TypeChar);
+                        if (Type < 0) continue;
+                        PartnerDevice_List.Add(new PartnerDevice() { Name = Names[Type] });
+                        Root.Nodes.Add(NodeNames[Type], Names[Type]);
+                    }
+                    treePartners.ExpandAll();
+                }
                 for (int idx = 0; idx < PartnerDevice_List.Count; idx++)
                 {
                     bool CheckName_OK = false;

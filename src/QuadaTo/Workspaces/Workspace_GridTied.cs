@@ -243,6 +243,20 @@ namespace QuadaTo.Workspaces
                 subItem.BackColor = Color.LightYellow;
             }
 
+            // Energy buffer graphs: cursor 1 marks the buffer pointer, 1..7 the system energies (RenviLin_Graph holds cursor 0)
+            graphENE_Buffer.Graph.Cursors.Add(new NationalInstruments.UI.XYCursor());
+            for (int i = 1; i <= 7; i++)
+            {
+                graphENE_Buffer_SistemEnergy.Graph.Cursors.Add(new NationalInstruments.UI.XYCursor());
+            }
+
+            // Power graph buffer: one row per sample (column 0 the sample index)
+            PowerGraphBuffer = new float[STATISTICS_GRAPH_Rows];
+            for (int i = 0; i < STATISTICS_GRAPH_Rows; i++)
+            {
+                listPowerGraph.Items.Add(i.ToString()).SubItems.Add("0");
+            }
+
             // Statistics slot selectors list the counter slots by name (slot 0 selected)
             foreach (string SlotName in Enum.GetNames(typeof(STATISTICS_COUNTERS_Cmd_108)))
             {
@@ -251,6 +265,11 @@ namespace QuadaTo.Workspaces
             }
             comboStatistics_Counters_SlotSelection.SelectedIndex = 0;
             comboStatistics_InitializeEnergy_SlotSelection.SelectedIndex = 0;
+            // Daily energy buffers and power graph buffers, by name (the first selected)
+            comboStatistics_Buffer_Selection.Items.AddRange(Enum.GetNames(typeof(STATISTICS_DAILY_Buffer)));
+            comboStatistics_Buffer_Selection.SelectedIndex = 0;
+            comboStatistics_GraphBuffer_Selection.Items.AddRange(Enum.GetNames(typeof(STATISTICS_GRAPH_Buffer)));
+            comboStatistics_GraphBuffer_Selection.SelectedIndex = 0;
 
             // Power gauge colour, as saved by tollChangeFillColor
             string FillColorName = Registry.Read("Settings", "POWER_TANK.FillColor", "Gold");

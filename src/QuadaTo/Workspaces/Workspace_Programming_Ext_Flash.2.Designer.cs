@@ -737,6 +737,13 @@ namespace QuadaTo.Workspaces
             // 
             // gridVARS
             // 
+            this.gridVARS.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                this.CH_DESC,
+                this.CH_U_VAR,
+                this.CH_VAL_REAL,
+                this.CH_VAL_CONV,
+                this.CH_DEF_REAL,
+                this.CH_DEF_CONV});
             this.gridVARS.AllowUserToAddRows = false;
             this.gridVARS.Location = new System.Drawing.Point(8, 544);
             this.gridVARS.Name = "gridVARS";
@@ -1210,13 +1217,7 @@ namespace QuadaTo.Workspaces
                 this.dataGridViewTextBoxColumn1,
                 this.dataGridViewCheckBoxColumn1,
                 this.dataGridViewTextBoxColumn2,
-                this.dataGridViewTextBoxColumn3,
-                this.CH_DESC,
-                this.CH_U_VAR,
-                this.CH_VAL_REAL,
-                this.CH_VAL_CONV,
-                this.CH_DEF_REAL,
-                this.CH_DEF_CONV});
+                this.dataGridViewTextBoxColumn3});
             this.gridMODEL_VARS.AllowUserToAddRows = false;
             this.gridMODEL_VARS.Location = new System.Drawing.Point(8, 70);
             this.gridMODEL_VARS.Name = "gridMODEL_VARS";

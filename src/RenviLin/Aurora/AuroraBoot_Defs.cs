@@ -1,4 +1,5 @@
 using System.Data;
+using System.Windows.Forms;
 
 namespace RenviLin.Aurora
 {
@@ -25,6 +26,9 @@ namespace RenviLin.Aurora
             MCU_Table.Columns.Add("APP_STOP_ADDR", typeof(int));
             MCU_Table.Columns.Add("APP_HWK_START_ADDR", typeof(int));
             MCU_Table.Columns.Add("APP_HWK_STOP_ADDR", typeof(int));
+            MCU_Table.Columns.Add("FAT_HWK_START_ADDR", typeof(int));
+            MCU_Table.Columns.Add("FAT_HWK_STOP_ADDR", typeof(int));
+            MCU_Table.Columns.Add("ID_ProcessID", typeof(string));
             MCU_Table.Columns.Add("DSP_Table", typeof(DataTable));
             MCU_Table.Columns.Add("PARTNER_MCU_Table", typeof(DataTable));
             MCU_Table.PrimaryKey = new DataColumn[] { MCU_Table.Columns["Function"] };
@@ -39,6 +43,51 @@ namespace RenviLin.Aurora
             APU_DataSet = new DataSet("APU");
             APU_DataSet.Tables.Add(APU_Table);
             APU_DataSet.Tables.Add(MCU_Table);
+
+            // The catalogue, CONF_files\APU_List.xml: APU rows (PN, Name); MCU rows with their PN;
+            // DSP and PARTNER_MCU rows with the PN and the Function of their MCU.
+            DataSet List = new DataSet("APU_LIST");
+            List.Tables.Add(APU_Table.Clone());
+            List.Tables[0].Columns.Remove("APU_Check_Callback");
+            List.Tables[0].Columns.Remove("MCU_Table");
+            foreach (string Kind in new string[] { "MCU", "DSP", "PARTNER_MCU" })
+            {
+                DataTable T = MCU_Table.Clone();
+                T.TableName = Kind;
+                T.PrimaryKey = null;
+                T.Columns.Remove("DSP_Table");
+                T.Columns.Remove("PARTNER_MCU_Table");
+                T.Columns.Add("PN", typeof(string));
+                T.Columns.Add("MCU", typeof(string));
+                List.Tables.Add(T);
+            }
+            List.ReadXml(Application.StartupPath + "\\CONF_files\\APU_List.xml", XmlReadMode.IgnoreSchema);
+            foreach (DataRow APU in List.Tables["APU"].Rows)
+            {
+                DataTable MCUs = APU_Parts(List.Tables["MCU"], "PN = '" + APU["PN"] + "'", MCU_Table);
+                foreach (DataRow MCU in MCUs.Rows)
+                {
+                    string Filter = "PN = '" + APU["PN"] + "' AND MCU = '" + MCU["Function"] + "'";
+                    MCU["DSP_Table"] = APU_Parts(List.Tables["DSP"], Filter, MCU_Table);
+                    MCU["PARTNER_MCU_Table"] = APU_Parts(List.Tables["PARTNER_MCU"], Filter, MCU_Table);
+                }
+                APU_Table.Rows.Add(APU["PN"], APU["Name"], IsOk_GenericAPUNullCheckCallback, MCUs);
+            }
+        }
+
+        private static DataTable APU_Parts(DataTable From, string Filter, DataTable Schema)
+        {
+            DataTable Parts = Schema.Clone();
+            foreach (DataRow Part in From.Select(Filter))
+            {
+                DataRow Row = Parts.NewRow();
+                foreach (DataColumn Column in From.Columns)
+                {
+                    if (Parts.Columns.Contains(Column.ColumnName)) Row[Column.ColumnName] = Part[Column];
+                }
+                Parts.Rows.Add(Row);
+            }
+            return Parts;
         }
     }
 

@@ -1,0 +1,231 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuadaTo.Workspaces;
+using RenviLin.Aurora;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace QuadaTo.Tests
+{
+    /// <summary>The jobs of the grid-tied inverter workspace, opened by selecting the inverter in the unit tree.</summary>
+    [Collection("Program")]
+    public class GridTiedTests
+    {
+        private readonly RunningProgram P;
+        private readonly ITestOutputHelper Out;
+
+        public GridTiedTests(RunningProgram Program, ITestOutputHelper O)
+        {
+            P = Program;
+            Out = O;
+        }
+
+        private T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+        }
+
+        private void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>Selects inverter 2 in the unit tree, as a user does; returns the workspace frmMain opened.</summary>
+        private Workspace_GridTied Open()
+        {
+            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
+            if (Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            Tree.SelectedNode = Tree.Nodes[0];
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Single();
+            Panel Host = (Panel)P.Main.Controls.Find("panelWorkspace", true).Single();
+            return (Workspace_GridTied)Host.Controls[0];
+        }
+
+        /// <summary>Back to the plant node: frmMain disposes the workspace.</summary>
+        private void Close()
+        {
+            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
+            Tree.SelectedNode = Tree.Nodes[0];
+        }
+
+        /// <summary>Lets the program's timers and the line run for a while, until Done holds.</summary>
+        private static bool Until(Func<bool> Done, int Seconds)
+        {
+            DateTime End = DateTime.Now.AddSeconds(Seconds);
+            while (!Done() && DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return Done();
+        }
+
+        [Fact]
+        public void Monitoring_InverterPage_ShowsTheUnitsMeasures()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabMonitoring");
+                    F<TabControl>(W, "TabsubMonitoring").SelectedTab = F<TabPage>(W, "TabsubMonitoring_Inverter");
+                    Until(() => F<TextBox>(W, "VAC").Text == "230.0", 15);
+                    return new[] { "VAC", "FAC", "Vin1", "PAC" }.Select(n => F<Control>(W, n).Text)
+                        .Concat(new[] { F<NationalInstruments.UI.WindowsForms.Tank>(W, "tankPower").Value.ToString("0") }).ToArray();
+                }
+                finally { Close(); }
+            });
+            // the stand-in's unit: 230 V, 50 Hz, input 1 at 380 V, (380 V * 8.2 A + 360 V * 7.9 A) * 0.97 out
+            Assert.Equal(new[] { "230.0", "50.00", "380.0", "5781", "5781" }, Shown);
+        }
+
+        [Fact]
+        public void ManufacturingData_Set_WritesTheWeekYearReadBackByTheScan()
+        {
+            Func<string, string, string> SetWY = (Week, Year) =>
+            {
+                Workspace_GridTied W = Open();
+                F<TextBox>(W, "textSetSN").Text = "100002";
+                F<TextBox>(W, "textSetPN").Text = "-3G97-";
+                F<TextBox>(W, "textSetWeek").Text = Week;
+                F<TextBox>(W, "textSetYear").Text = Year;
+                Call(W, "butSetManufacturingData_Click", F<Button>(W, "butSetManufacturingData"), EventArgs.Empty);
+                string WY = (string)AuroraData.UnitSearch.GetRackUnit("100002", AuroraData.UnitTypes.INVERTER)["WY"];
+                Close();
+                return WY;
+            };
+            int Before = P.Notices.Count;
+            string Written = P.Run(() => SetWY("07", "26"));
+            string Restored = P.Run(() => SetWY("25", "12"));
+            Assert.Equal(new[] { "0726", "2512" }, new[] { Written, Restored });
+            Assert.All(P.Notices.Skip(Before), n => Assert.StartsWith("OK", n));
+        }
+
+        [Fact]
+        public void StatsCounters_WriteThenRefresh_ShowsTheWrittenCounter()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                    ListView List = F<ListView>(W, "listStatsCounters");
+                    Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                    string Old = List.Items[0].SubItems[2].Text;
+                    F<CheckBox>(W, "checkStatsCounters_WriteRAM").Checked = true;
+                    F<CheckBox>(W, "checkStatsCounters_WriteChecked").Checked = false;
+                    F<CheckBox>(W, "checkStatsCounters_WriteEEPROM").Checked = false;
+                    List.Items[0].Text = "4321";
+                    Call(W, "butStatsCounters_Write_Click", null, EventArgs.Empty);
+                    List.Items[0].Text = "0";
+                    Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                    string Read = List.Items[0].SubItems[2].Text;
+                    List.Items[0].Text = Old;
+                    Call(W, "butStatsCounters_Write_Click", null, EventArgs.Empty);
+                    return new[] { Read, List.Items[0].SubItems[1].Text };
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "4321", "ENERGY (today) Wh" }, Shown);
+        }
+
+        [Fact]
+        public void EnergyBuffer_WriteThenRead_ShowsTheWrittenDays()
+        {
+            string[] Read = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                    ListView List = F<ListView>(W, "listENE_Buffer");
+                    ComboBox Buffer = F<ComboBox>(W, "comboStatistics_Buffer_Selection");
+                    Buffer.SelectedItem = "Buffer_1_Int32";
+                    for (int i = 0; i < 366; i++) List.Items[i].Text = (i * 10).ToString();
+                    Call(W, "butENE_BufferWrite_Click", null, EventArgs.Empty);
+                    Call(W, "butENE_BufferRead_Click", null, EventArgs.Empty);
+                    string[] Days = new[] { 0, 1, 300, 365 }.Select(d => List.Items[d].SubItems[2].Text).ToArray();
+                    // the float buffer was not written
+                    Buffer.SelectedIndex = 0;
+                    Call(W, "butENE_BufferRead_Click", null, EventArgs.Empty);
+                    return Days.Concat(new[] { List.Items[300].SubItems[2].Text }).ToArray();
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "0", "10", "3000", "3650", "0" }, Read);
+        }
+
+        [Fact]
+        public void PowerGraph_Read_ListsAndPlotsTheUnitsPowerBuffer()
+        {
+            object[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                    RenviLin.RenviLin_Graph Graph = F<RenviLin.RenviLin_Graph>(W, "graphPower");
+                    Call(W, "butPowerGraph_Read_Click", null, EventArgs.Empty);
+                    ListView List = F<ListView>(W, "listPowerGraph");
+                    object[] Snap = new object[2];
+                    typeof(NationalInstruments.UI.XYPlot).GetMethod("Snapshot", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Graph.Graph.Plots[0], Snap);
+                    int Now = (int)(DateTime.Now.TimeOfDay.TotalSeconds / 1200);
+                    return new object[] { List.Items[0].SubItems[1].Text, List.Items[Now].SubItems[1].Text,
+                        string.Join(",", ((double[])Snap[1]).Select(y => y.ToString("0"))),
+                        string.Join(",", List.Items.Cast<ListViewItem>().Select(it => it.SubItems[1].Text)),
+                        F<TextBox>(W, "textPowerGraphDate").Text };
+                }
+                finally { Close(); }
+            });
+            // the stand-in's unit has run at 5781 W since the day began; the plot holds the 72 values listed
+            Assert.Equal("5781", Shown[0]);
+            Assert.Equal("5781", Shown[1]);
+            Assert.Equal(Shown[3], Shown[2]);
+            Assert.Equal(DateTime.Now.ToLongDateString(), Shown[4]);
+        }
+
+        [Fact]
+        public void AlarmsLog_SwitchToAllUnits_ReadsTheLogOfEveryUnit()
+        {
+            int Before = P.Notices.Count;
+            bool[] Switch = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabEventLog");
+                    NationalInstruments.UI.WindowsForms.Switch AllUnits = F<NationalInstruments.UI.WindowsForms.Switch>(W, "switchEventLog_Mode");
+                    bool Was = AllUnits.Value;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AllUnits, new object[] { EventArgs.Empty });
+                    Call(W, "butReadAlarmsLog_Click", null, EventArgs.Empty);
+                    return new[] { Was, AllUnits.Value };
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { false, true }, Switch);
+            // the stand-in's units have had no alarm: each unit's log is read and found empty
+            Assert.Equal(new[] { "100002", "100003" }, P.Notices.Skip(Before).Select(n => n.Substring(n.IndexOf(':') + 2, 6)).ToArray());
+        }
+
+        static void Log(string s) { System.IO.File.AppendAllText("/tmp/qb/gt1/explore.txt", s + "\n"); }
+
+        [Fact]
+        public void Explore()
+        {
+            P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                foreach (string H in new[] { "butReadVarsLog_Click", "butReadProblemsLog_Click", "butReadParameterChangesLog_Click", "butReadUpdatesLog_Click",
+                    "butReadInnerRecord_Click", "but_Read_SystemEnergy_Click", "butStatsCounters_Monitoring_Click", "butStatsCounters_Monitoring_Click" })
+                {
+                    int n = P.Notices.Count; var sw = System.Diagnostics.Stopwatch.StartNew();
+                    try { Call(W, H, null, EventArgs.Empty); Application.DoEvents(); }
+                    catch (Exception ex) { Log(H + " EX " + ex); }
+                    Log(H + " " + sw.ElapsedMilliseconds + "ms notices: " + string.Join(" | ", P.Notices.Skip(n)));
+                }
+                Close();
+                return 0;
+            });
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuadaTo.Workspaces;
+using RenviLin.Aurora;
+using Xunit;
+
+namespace QuadaTo.Tests
+{
+    /// <summary>The Programming menu: its screens, TIB files, language flash and firmware updates of the stand-in.</summary>
+    [Collection("Program")]
+    public class ProgrammingTests
+    {
+        private readonly RunningProgram P;
+
+        public ProgrammingTests(RunningProgram Program)
+        {
+            P = Program;
+        }
+
+        private static T Ctl<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true).Single(); }
+        private static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o); }
+        private static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
+        private Panel Workspace() { return (Panel)Field(P.Main, "panelWorkspace"); }
+        private void CloseWorkspace()
+        {
+            Panel W = Workspace();
+            if (W.Controls.Count > 0) { W.Controls[0].Dispose(); W.Controls.Clear(); }
+        }
+
+        [Fact]
+        public void ProgrammingMenu_EachItemOpensItsScreen()
+        {
+            string[] Opened = P.Run(() =>
+            {
+                AccessLevel.AccessLevel_Type Level = AccessLevel.MainForm_AccessLevel;
+                AccessLevel.MainForm_AccessLevel = AccessLevel.AccessLevel_Type.guru;
+                List<string> Names = new List<string>();
+                try
+                {
+                    ToolStripMenuItem Menu = (ToolStripMenuItem)Field(P.Main, "toolProg1");
+                    foreach (ToolStripMenuItem Item in Menu.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Available))
+                    {
+                        Item.PerformClick();
+                        Application.DoEvents();
+                        Names.Add(Workspace().Controls.Count == 0 ? "(none)" : Workspace().Controls[0].GetType().Name);
+                    }
+                }
+                finally
+                {
+                    CloseWorkspace();
+                    AccessLevel.MainForm_AccessLevel = Level;
+                }
+                return Names.ToArray();
+            });
+            Assert.Equal(new[] { "Workspace_Programming_Interface", "Workspace_Programming_Ext_Flash", "Workspace_Programming_Ext_Flash_DISPLAY",
+                "Workspace_Programming_Manager", "Workspace_CreateTibFile", "Workspace_Creation_Lang_Flash" }, Opened);
+        }
+
+        private static ushort Crc(byte[] b, int n) { ushort c = 0xFFFF; for (int i = 0; i < n; i++) { c ^= b[i]; for (int k = 0; k < 8; k++) c = (c & 1) != 0 ? (ushort)((c >> 1) ^ 0x8408) : (ushort)(c >> 1); } return (ushort)(c ^ 0xFFFF); }
+
+        /// <summary>A small supervisor image: a 512-byte FAT (version, 2 pages of 1 KiB, application CRC) and its application.</summary>
+        private static string Image(string Version)
+        {
+            byte[] App = Enumerable.Range(0, 2048).Select(i => (byte)(i * 7)).ToArray();
+            byte[] Fat = Enumerable.Repeat((byte)0xFF, 512).ToArray();
+            System.Text.Encoding.ASCII.GetBytes(Version).CopyTo(Fat, 34);
+            Fat[63] = 0; Fat[64] = 2; Fat[181] = 0; Fat[182] = 4;
+            ushort c = Crc(App, App.Length); Fat[151] = (byte)c; Fat[152] = (byte)(c >> 8);
+            string Dir = Path.Combine(Path.GetTempPath(), "prog_" + Version);
+            Directory.CreateDirectory(Dir);
+            string Ben = Path.Combine(Dir, "C_SUPERVISOR.ben");
+            File.WriteAllBytes(Ben, Fat.Concat(App).ToArray());
+            return Ben;
+        }
+
+        private Control OpenFromMenu(string Handler)
+        {
+            P.Main.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(P.Main, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+            return Workspace().Controls[0];
+        }
+
+        /// <summary>Creates a .tib archive of the image through the TIB screen; returns its path and what its check showed.</summary>
+        private string[] CreateTib(string Version, string Update)
+        {
+            string Tib = Path.Combine(Path.GetDirectoryName(Image(Version)), "FW_" + Update + ".tib");
+            File.Delete(Tib);
+            Control W = OpenFromMenu("toolCreateTibFile_Click");
+            P.FileAnswers.Enqueue(Image(Version));
+            Click(W, "butAddFiles_Click");
+            Ctl<TextBox>(W, "textUpdateVersion").Text = Update;
+            Ctl<ComboBox>(W, "comboFamilyName").SelectedIndex = 0;
+            P.FileAnswers.Enqueue(Tib);
+            Click(W, "butCreateTibFile_Click");
+            int Shown = P.Notices.Count;
+            P.FileAnswers.Enqueue(Tib);
+            Click(W, "butCheckTibFile_Click");
+            CloseWorkspace();
+            return new[] { Tib, string.Join("|", P.Notices.Skip(Shown)) };
+        }
+
+        [Fact]
+        public void TibFile_IsCreatedFromAnImageAndChecked()
+        {
+            string[] Tib = P.Run(() => CreateTib("C013", "54321"));
+            Assert.True(File.Exists(Tib[0]));
+            Assert.Contains("- C_SUPERVISOR.ben", Tib[1]);
+            Assert.Contains("54321", Tib[1]);
+        }
+
+        [Fact]
+        public void Manager_UpdatesTheUnitFromATibFile()
+        {
+            string[] r = P.Run(() =>
+            {
+                string Tib = CreateTib("C013", "12346")[0];
+                Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
+                Ctl<RadioButton>(M, "radioUseSingleAddr").Checked = true;
+                Ctl<TextBox>(M, "textSingleAddr").Text = "2";
+                Click(M, "butRefresh_APU_List_Click");
+                DataGridView Units = Ctl<DataGridView>(M, "gridAuroraProgrammableUnits");
+                string Found = Units.Rows.Count + " " + Units.Rows[0].Cells[1].Value;
+                P.FileAnswers.Enqueue(Tib);
+                Click(M, "butSelectProgFiles_Click");
+                Click(M, "butStartProg_Click");
+                string State = Units.Rows[0].Cells[3].Value + "";
+                CloseWorkspace();
+                return new[] { Found, State, AuroraComm.GetValues.RequestInverterStringData(2, AuroraComm.GetValues.AuroraStringData.C_subFW_VER, false) };
+            }, 300);
+            Assert.Equal(new[] { "1 x", "y", "C013" }, r);
+        }
+    }
+}
