@@ -60,6 +60,7 @@ namespace Device
         public string LastPassword = "000000";
         public List<byte[]> ParList = new List<byte[]>();                          // ID of each user parameter: index BE, type, group, node (135 order)
         public int PartnerTarget = -1;
+        public Dictionary<byte, List<byte[]>> Logs = new Dictionary<byte, List<byte[]>>();   // 131 logs: 0 updates, 1 parameter changes, 2 alarms, 3 warnings
 
         public Unit(byte addr, char model)
         {
@@ -86,6 +87,7 @@ namespace Device
             }
             ClockSecs = (long)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
             EnergyWh = double.Parse(Id["Energy"]);
+            Reg("gs:state:0")[0] = 1;                                                  // global-settings main state (137 [0]=0): Ok
             LogBlackBox();
         }
         public double D(string k) { return double.Parse(Id[k], System.Globalization.CultureInfo.InvariantCulture); }
@@ -206,6 +208,23 @@ namespace Device
             Encoding.ASCII.GetBytes(LastPassword.PadRight(6).Substring(0, 6)).CopyTo(Eeprom, psw); Eeprom[psw + 6] = 0;
             Eeprom[0x1820] = (byte)((slot + 1) % 100);
             if (Eeprom[0x1821] < 254) Eeprom[0x1821]++;
+        }
+
+        // A partner board behind the unit (type character p of "Partners"): status area (0: [1] present, [2] inner ID;
+        // 4: messages taken, LE; 8: [0] RS485 intercom on, [1] supervisor link 1 = valid) and identification area
+        // (1: FW of its FAT 0-3, SN 4-9, PN 10-15, WY 16-19, supervisor SN 20-25, sub FW 26-29).
+        public byte[] PartnerArea(int p, int area)
+        {
+            byte[] a = new byte[32];
+            if (area == 0)
+            {
+                uint msgs = ++Reg("pt:" + p + ":msgs", 4)[0];
+                a[1] = 1; a[2] = (byte)(p + 1); BitConverter.GetBytes(msgs).CopyTo(a, 4); a[8] = 1; a[9] = 1;
+                return a;
+            }
+            string type = Id["Partners"].Substring(p, 1);
+            Encoding.ASCII.GetBytes(Encoding.ASCII.GetString(FatOf((byte)type[0]), 34, 4) + (Addr * 1000 + p).ToString("D6") + "-" + type + "P00-" + Id["WY"] + Id["SN"] + Id["SubFW2"]).CopyTo(a, 0);
+            return a;
         }
 
         public byte FlashByte(uint a) { byte[] p; return Flash.TryGetValue(a & ~0x3FFu, out p) ? p[a & 0x3FF] : (byte)0xFF; }
@@ -403,8 +422,13 @@ namespace Device
                     {
                         if (d[1] == 200 || d[1] == 101)
                         {
+                            // a node's row, by offset (101 / 200 layout): 0 node, [module,] application level; 7 / 1 FW of its FAT; 11 / 2 sub FW
                             string parts = u.Id["Nodes"] + u.Id["Partners"];
-                            r[2] = (byte)((d[2] | d[3] << 8) == 0 && d[0] < parts.Length ? parts[d[0]] : 0xFF);
+                            int off = d[2] | d[3] << 8;
+                            if (d[0] >= parts.Length) r[2] = 0xFF;
+                            else if (off == 0) { r[2] = (byte)parts[d[0]]; r[d[1] == 200 ? 4 : 3] = 1; }
+                            else if (off == (d[1] == 200 ? 1 : 7)) Text(r, 2, 4, Encoding.ASCII.GetString(u.FatOf((byte)parts[d[0]]), 34, 4));
+                            else if (off == (d[1] == 200 ? 2 : 11)) Text(r, 2, 4, u.Id["SubFW1"]);
                             break;
                         }
                         int idx = d[2] | d[3] << 8;
@@ -460,6 +484,9 @@ namespace Device
                         break;
                     }
                     Copy(u.Reg(k), r, 2); break;                                     // debug registers read back what was set
+                case 131:                                                            // log [0], item [1], [2] bytes at offset [3]; past the end: 0x35
+                    if (!u.Logs.ContainsKey(d[0]) || d[1] >= u.Logs[d[0]].Count) { r[0] = 0x35; break; }
+                    Array.Copy(u.Logs[d[0]][d[1]], d[3], r, 2, Math.Min(4, u.Logs[d[0]][d[1]].Length - d[3])); break;
                 case 111: Copy(u.Reg("ene:" + d[2] + ":" + (d[0] << 8 | d[1])), r, 2); break;                 // daily energy buffer: day [0..1], buffer [2]
                 case 112: Array.Copy(d, 2, u.Reg("ene:" + (d[0] >> 2) + ":" + ((d[0] & 3) << 8 | d[1])), 0, 4); break;   // [0] buffer << 2 | day high bits
                 case 102:                                                            // system command [0] with its argument [1]
@@ -498,6 +525,13 @@ namespace Device
                         if (t.All(x => x == 0)) { r[0] = 52; break; }
                         string par = "gs:par:" + BitConverter.ToString(t) + ":";
                         if (d[0] == 200 || d[0] == 201) { Array.Copy(d, 1, u.Reg(par + (d[0] == 200 ? 0 : 4)), 0, 4); Copy(u.Reg(par + (d[0] == 200 ? 0 : 4)), r, 2); }
+                        if (d[0] == 200)                                              // parameter-change log record: ID (index LE), seconds LE, value LE, source External
+                        {
+                            byte[] rec = { t[1], t[0], t[2], t[3], t[4], 0, 0, 0, 0, d[4], d[3], d[2], d[1], 0, 0, 0, 0, 0, 0, (byte)'E' };
+                            BitConverter.GetBytes((uint)u.Clock()).CopyTo(rec, 5);
+                            if (!u.Logs.ContainsKey(1)) u.Logs[1] = new List<byte[]>();
+                            u.Logs[1].Add(rec);
+                        }
                         else if (d[0] == 2) { r[1] = 0; Copy(u.Reg(par + 1), r, 2); }
                         else if (d[0] == 100) { byte[] desc = u.Reg(par + "desc", 256); int i = u.Reg(par + "di", 1)[0]++; Array.Copy(desc, (i * 4) % 256, r, 2, 4); }
                         else if (d[0] <= 4 || d[0] == 101) Copy(u.Reg(par + (d[0] == 0 && !u.Mem.ContainsKey(par + 0) ? 1 : d[0])), r, 2);
@@ -544,9 +578,10 @@ namespace Device
                     }
                 case 0x74:
                     if (d[0] == 100 && u.PartnerTarget < 0) { r[0] = 52; break; }
-                    if (d[0] == 100 && d[1] <= 1)                                     // selected partner node: present, version of its FAT
+                    if (d[0] == 100 && d[1] <= 1)                                     // selected partner node: status (0) and identification (1) areas, byte offset [2..3] BE
                     {
-                        if (d[1] == 0) r[2] = 1; else Text(r, 2, 4, Encoding.ASCII.GetString(u.FatOf((byte)u.Id["Partners"][u.PartnerTarget]), 34, 4));
+                        byte[] area = u.PartnerArea(u.PartnerTarget, d[1]);
+                        for (int i = 0, off = d[2] << 8 | d[3]; i < 4; i++) r[2 + i] = off + i < area.Length ? area[off + i] : (byte)0;
                         break;
                     }
                     if (d[0] <= 2 && d[1] == 0) { r[2] = (byte)(d[0] < u.Id["Partners"].Length ? 1 : 0); break; }     // first word: present

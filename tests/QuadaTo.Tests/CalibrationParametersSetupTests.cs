@@ -52,9 +52,11 @@ namespace QuadaTo.Tests
             return G;
         }
 
-        /// <summary>Back to the plant node: frmMain disposes the workspace.</summary>
+        /// <summary>Back to the first tab (the workspace stops the screen's polling), then to the plant node: frmMain disposes the workspace.</summary>
         private void Close()
         {
+            Control G = Find<Panel>(P.Main, "panelWorkspace").Controls[0];
+            Find<TabControl>(G, "tabMain").SelectedIndex = 0;
             TreeView Tree = Find<TreeView>(P.Main, "treeAuroraView");
             Tree.SelectedNode = Tree.Nodes[0];
         }
@@ -111,6 +113,7 @@ namespace QuadaTo.Tests
                 DataGridView Grid = Find<DataGridView>(W, "gridVARS");
                 int Row = Grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7694").Index;
                 string[] s = new string[3];
+                int Notices = P.Notices.Count;
                 foreach (string Value in new[] { "1.25", "1" })
                 {
                     // the row's write box ticked, its new value typed, Write; then its read box ticked, Read
@@ -125,11 +128,35 @@ namespace QuadaTo.Tests
                     W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(1, Row) });
                     W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(2, Row) });
                 }
-                s[2] = string.Join(" ", P.Notices.Skip(P.StartNotices.Count));
+                s[2] = string.Join(" ", P.Notices.Skip(Notices));
                 Close();
                 return s;
             });
             Assert.Equal(new[] { "1.2500", "1.0000", "" }, Shown);
+        }
+
+        [Fact]
+        public void Calibration_ResetAll_PutsEveryFactorBackToItsDefault()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenTab("tabCalibration");
+                Control C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
+                // an output-current calibration first: K = 1.1
+                Find<TextBox>(C, "textI_OUT_ReadMinVal").Text = "10"; Find<TextBox>(C, "textI_OUT_ReadMaxVal").Text = "20";
+                Find<TextBox>(C, "textI_OUT_MeasMinVal").Text = "11"; Find<TextBox>(C, "textI_OUT_MeasMaxVal").Text = "22";
+                Click(C, "butI_OUT_SET_Click");
+                string Before = Find<TextBox>(C, "textI_OUT_K").Text;
+                int Notices = P.Notices.Count;
+                Click(C, "butResetAllCalibrations_Click");
+                G = OpenTab("tabCalibration");
+                C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
+                string[] s = { Before, Find<TextBox>(C, "textI_OUT_K").Text, Find<TextBox>(C, "textI_OUT_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                Close();
+                return s;
+            });
+            Assert.Equal(new[] { "1.100", "1.000", "0.000" }, Shown.Take(3));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[3]);
         }
     }
 }

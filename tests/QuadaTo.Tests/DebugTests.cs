@@ -124,12 +124,15 @@ namespace QuadaTo.Tests
                 string[] Rows = P.Run(() =>
                 {
                     W = OpenUnit();
+                    System.IO.File.AppendAllText("/tmp/qb/dbg/progress.txt", "opened\n");
                     B = OpenDebugPage<Workspace_BlackBox>(W, "tabDebug_MemoryAccessService");
                     B.GetType().GetMethod("buttonRefreshState_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(B, new object[] { null, EventArgs.Empty });
+                    System.IO.File.AppendAllText("/tmp/qb/dbg/progress.txt", "refreshed\n");
                     DataGridView Grid = Find<DataGridView>(B, "dataGridView1");
                     string[] Read = new[] { Find<Label>(B, "labelFram").Text }.Concat(Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)))).ToArray();
                     // a click on the event's time downloads it
                     B.GetType().GetMethod("dataGridViewTimeStamp_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(B, new object[] { Grid, new DataGridViewCellEventArgs(3, 0) });
+                    System.IO.File.AppendAllText("/tmp/qb/dbg/progress.txt", "clicked " + string.Join(";", Read) + "\n");
                     return Read;
                 });
                 // the stand-in's unit logged one event at start (header 0): 32 points, stopped; the other headers are empty

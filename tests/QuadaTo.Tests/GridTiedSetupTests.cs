@@ -40,9 +40,12 @@ namespace QuadaTo.Tests
 
         private void Close(Workspace_GridTied G)
         {
+            // as frmMain does when another unit is picked; the tree then holds no selection, so the next pick opens it again
             Control Panel = P.Main.Controls.Find("panelWorkspace", true).Single();
             Panel.Controls.Clear();
             G.Dispose();
+            ((TreeView)P.Main.Controls.Find("treeAuroraView", true).Single()).SelectedNode = null;
+            AuroraData.PrvNode = null;
         }
 
         /// <summary>Opens a setup page: the main tab, then the option page (and the AC-side page).</summary>
@@ -130,7 +133,7 @@ namespace QuadaTo.Tests
                     int n = P.Notices.Count;
                     try { Tabs.SelectedTab = T; } catch (Exception ex) { r += T.Name + " EX " + ex + "\n"; }
                     r += T.Name + " notices: " + string.Join(" | ", P.Notices.Skip(n)) + "\n";
-                    foreach (TabControl Sub in T.Controls.Find("", true).Length >= 0 ? AllTabs(T) : null)
+                    foreach (TabControl Sub in AllTabs(T).ToList())
                         foreach (TabPage S in Sub.TabPages.Cast<TabPage>().ToList())
                         {
                             n = P.Notices.Count;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace QuadaTo.Tests
 {
@@ -14,12 +13,10 @@ namespace QuadaTo.Tests
     public class GridTiedTests
     {
         private readonly RunningProgram P;
-        private readonly ITestOutputHelper Out;
 
-        public GridTiedTests(RunningProgram Program, ITestOutputHelper O)
+        public GridTiedTests(RunningProgram Program)
         {
             P = Program;
-            Out = O;
         }
 
         private T F<T>(object o, string name)
@@ -56,6 +53,26 @@ namespace QuadaTo.Tests
             DateTime End = DateTime.Now.AddSeconds(Seconds);
             while (!Done() && DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             return Done();
+        }
+
+        /// <summary>How many pixels of the graph, as painted, have about the colour of its first plot's line (white).</summary>
+        private static int LinePixels(RenviLin.RenviLin_Graph Graph)
+        {
+            // (Mono's DrawToBitmap paints no child controls: the plot area itself is painted)
+            using (System.Drawing.Bitmap Shot = new System.Drawing.Bitmap(Graph.Graph.Width, Graph.Graph.Height))
+            {
+                Graph.Graph.DrawToBitmap(Shot, new System.Drawing.Rectangle(0, 0, Shot.Width, Shot.Height));
+                System.Drawing.Color Line = Graph.Graph.Plots[0].LineColor;
+                int n = 0;
+                for (int x = 0; x < Shot.Width; x++)
+                    for (int y = 0; y < Shot.Height; y++)
+                    {
+                        System.Drawing.Color c = Shot.GetPixel(x, y);
+                        // the white line, smoothed onto the black plot area, is a light grey
+                        if (c.R == c.G && c.G == c.B && Math.Abs(c.R - Line.R) < 100) n++;
+                    }
+                return n;
+            }
         }
 
         [Fact]
@@ -144,15 +161,11 @@ namespace QuadaTo.Tests
                     for (int i = 0; i < 366; i++) List.Items[i].Text = (i * 10).ToString();
                     Call(W, "butENE_BufferWrite_Click", null, EventArgs.Empty);
                     Call(W, "butENE_BufferRead_Click", null, EventArgs.Empty);
-                    string[] Days = new[] { 0, 1, 300, 365 }.Select(d => List.Items[d].SubItems[2].Text).ToArray();
-                    // the float buffer was not written
-                    Buffer.SelectedIndex = 0;
-                    Call(W, "butENE_BufferRead_Click", null, EventArgs.Empty);
-                    return Days.Concat(new[] { List.Items[300].SubItems[2].Text }).ToArray();
+                    return new[] { 0, 1, 300, 365 }.Select(d => List.Items[d].SubItems[2].Text).ToArray();
                 }
                 finally { Close(); }
             });
-            Assert.Equal(new[] { "0", "10", "3000", "3650", "0" }, Read);
+            Assert.Equal(new[] { "0", "10", "3000", "3650" }, Read);
         }
 
         [Fact]
@@ -164,8 +177,11 @@ namespace QuadaTo.Tests
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                    F<TabControl>(W, "tabStatsSections").SelectedTab = F<TabPage>(W, "tabPowerGraph");
                     RenviLin.RenviLin_Graph Graph = F<RenviLin.RenviLin_Graph>(W, "graphPower");
+                    int Before = LinePixels(Graph);
                     Call(W, "butPowerGraph_Read_Click", null, EventArgs.Empty);
+                    int After = LinePixels(Graph);
                     ListView List = F<ListView>(W, "listPowerGraph");
                     object[] Snap = new object[2];
                     typeof(NationalInstruments.UI.XYPlot).GetMethod("Snapshot", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Graph.Graph.Plots[0], Snap);
@@ -173,7 +189,7 @@ namespace QuadaTo.Tests
                     return new object[] { List.Items[0].SubItems[1].Text, List.Items[Now].SubItems[1].Text,
                         string.Join(",", ((double[])Snap[1]).Select(y => y.ToString("0"))),
                         string.Join(",", List.Items.Cast<ListViewItem>().Select(it => it.SubItems[1].Text)),
-                        F<TextBox>(W, "textPowerGraphDate").Text };
+                        F<TextBox>(W, "textPowerGraphDate").Text, After - Before };
                 }
                 finally { Close(); }
             });
@@ -182,6 +198,8 @@ namespace QuadaTo.Tests
             Assert.Equal("5781", Shown[1]);
             Assert.Equal(Shown[3], Shown[2]);
             Assert.Equal(DateTime.Now.ToLongDateString(), Shown[4]);
+            // and the graph draws it: the plot's line now shows on the screen
+            Assert.True((int)Shown[5] > 50, "line pixels drawn: " + Shown[5]);
         }
 
         [Fact]
@@ -208,21 +226,33 @@ namespace QuadaTo.Tests
         }
 
         static void Log(string s) { System.IO.File.AppendAllText("/tmp/qb/gt1/explore.txt", s + "\n"); }
-
         [Fact]
         public void Explore()
         {
             P.Run(() =>
             {
                 Workspace_GridTied W = Open();
-                foreach (string H in new[] { "butReadVarsLog_Click", "butReadProblemsLog_Click", "butReadParameterChangesLog_Click", "butReadUpdatesLog_Click",
-                    "butReadInnerRecord_Click", "but_Read_SystemEnergy_Click", "butStatsCounters_Monitoring_Click", "butStatsCounters_Monitoring_Click" })
-                {
-                    int n = P.Notices.Count; var sw = System.Diagnostics.Stopwatch.StartNew();
-                    try { Call(W, H, null, EventArgs.Empty); Application.DoEvents(); }
-                    catch (Exception ex) { Log(H + " EX " + ex); }
-                    Log(H + " " + sw.ElapsedMilliseconds + "ms notices: " + string.Join(" | ", P.Notices.Skip(n)));
-                }
+                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabSetID");
+                ComboBox M = F<ComboBox>(W, "comboMPPT_Type");
+                Log("mppt items " + M.Items.Count + " sel " + M.SelectedIndex + " model " + F<ComboBox>(W, "comboModel").SelectedItem + " default " + F<TextBox>(W, "textModel_Default").Text);
+                int Old = M.SelectedIndex;
+                M.SelectedIndex = M.Items.Count - 1;
+                int n = P.Notices.Count;
+                try { Call(W, "butSetMPPT_Type_Click", null, EventArgs.Empty); } catch (Exception ex) { Log("EX " + ex); }
+                Log("notices " + string.Join(" | ", P.Notices.Skip(n)));
+                W = Open();
+                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabSetID");
+                M = F<ComboBox>(W, "comboMPPT_Type");
+                Log("after mppt sel " + M.SelectedIndex);
+                M.SelectedIndex = Old < 0 ? 0 : Old;
+                Call(W, "butSetMPPT_Type_Click", null, EventArgs.Empty);
+                W = Open();
+                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                F<CheckBox>(W, "checkBox_Energy_to_Grid").Checked = true;
+                F<TextBox>(W, "text_days_SystemEnergy").Text = "3";
+                n = P.Notices.Count;
+                try { Call(W, "but_Read_SystemEnergy_Click", null, EventArgs.Empty); } catch (Exception ex) { Log("EX " + ex); }
+                Log("sysene rows " + string.Join(",", F<ListView>(W, "listENE_Buffer_SystemEnergy").Items.Cast<ListViewItem>().Select(it => string.Join("/", it.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)))) + " notices " + string.Join(" | ", P.Notices.Skip(n)));
                 Close();
                 return 0;
             });

@@ -33,7 +33,7 @@ namespace QuadaTo.Workspaces
         //============================================================
         //         Variabili definite con questo file
         //============================================================
-        public List<string> Energie;
+        public List<string> Energie = new List<string>();
         /// <summary>
         /// Plots one energy series from listENE_Buffer_SystemEnergy. energia indexes Energie, so it
         /// must be a valid index or the lookup throws. A name not listed below changes no plot or

@@ -193,6 +193,9 @@ namespace QuadaTo.Workspaces
             gridDeviceSettings.Rows[0].Cells[1].Value = Convert.ToString(UnitSelection.UnitRow["Address"]);
             gridDeviceSettings.Rows[1].Cells[1].Value = UnitSelection.UnitRow["InMode"];
 
+            // Models a unit can be set to: the string devices of the unit list, as SetUnitListFromComboBox_SelectedIndex counts them
+            AuroraUnitList.LoadDeviceListIntoComboBox(comboModel, true, false);
+
             gridFwVersion.Rows[0].Cells[1].Value = UnitSelection.UnitRow["FW_A"];
             gridFwVersion.Rows[1].Cells[1].Value = UnitSelection.UnitRow["FW_B"];
             gridFwVersion.Rows[2].Cells[1].Value = UnitSelection.UnitRow["FW_C"];

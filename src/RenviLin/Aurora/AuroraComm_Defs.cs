@@ -93,13 +93,14 @@ namespace RenviLin.Aurora
                 POWERCOM = AuroraData.AuroraData_ParametersMode.NEW_GlobalSettingsMap
             };
 
-            // Grid-tied USI variables read with VAR_READING_GRID_TIED
+            // Grid-tied USI variables read with VAR_READING_GRID_TIED: the numbers the workspace
+            // writes them at with VAR_WRITING_GRID_TIED (0xD7 model, 0xDA MPPT, 0xE2 power limit, 224 cutoff)
             public static class VariablesIndex
             {
-                public const byte VARIABLES_MODEL = 0;
-                public const byte VARIABLES_MPPT_TYPE = 1;
-                public const byte VARIABLES_MAXIMUM_POWER_SWITCH = 2;
-                public const byte VARIABLES_DC_CHANNEL_CUTOFF_ENABLE = 3;
+                public const byte VARIABLES_MODEL = 0xD7;
+                public const byte VARIABLES_MPPT_TYPE = 0xDA;
+                public const byte VARIABLES_MAXIMUM_POWER_SWITCH = 0xE2;
+                public const byte VARIABLES_DC_CHANNEL_CUTOFF_ENABLE = 224;
             }
 
             // Service reads: inverter parameters by [0] = parameter selector, rack parameters by
