@@ -7,8 +7,10 @@
 // rules below; what is written is read back, measures follow from the state, firmware blocks are
 // taken and checked as the update sequence sends them. Commands it does not know get status 0x33.
 //
-//   mono Device.exe PTY ADDR[:MODEL] [ADDR[:MODEL] ...] [255] [-v]
+//   mono Device.exe PTY ADDR[:MODEL[:PARTNERS]] [ADDR[:MODEL[:PARTNERS]] ...] [255] [-v]
 //   e.g. mono Device.exe /tmp/ttyQ1 2 3:O 5       (MODEL: the model character of cmd 58, default O;
+//   PARTNERS: the type characters of the partner boards behind the unit, default WD: D display, E communication
+//   board, F string/fuse control, S service board, e Ethernet, W Wi-Fi, P protocol adapter, Q networking;
 //   255 also plays the RS232/485 converter on the line; -v logs every frame on stderr)
 using System;
 using System.Collections.Generic;
@@ -60,6 +62,7 @@ namespace Device
         public string LastPassword = "000000";
         public List<byte[]> ParList = new List<byte[]>();                          // ID of each user parameter: index BE, type, group, node (135 order)
         public int PartnerTarget = -1;
+        public double PowerLimit = 1;                                               // 151: active power setpoint, share of Pnom
         public Dictionary<byte, List<byte[]>> Logs = new Dictionary<byte, List<byte[]>>();   // 131 logs: 0 updates, 1 parameter changes, 2 alarms, 3 warnings
 
         public Unit(byte addr, char model)
@@ -68,7 +71,7 @@ namespace Device
             string sn = (100000 + addr).ToString("D6");
             foreach (string kv in new[] {
                 "SN=" + sn, "PN=-3G97-", "WY=2512", "RackSN=" + sn, "RackPN=-3G97-", "Model=" + model, "Grid=E", "Trafo=N", "Kind=N",
-                "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=0205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
+                "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=C205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
                 "Update=12345", "Boot=BT01", "Nodes=AB", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
                 "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567" })
                 Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
@@ -99,7 +102,7 @@ namespace Device
         public double Vin(int ch) { return Reg("102:2", 1)[0] == 1 && RampRef.HasValue ? RampRef.Value : D("Vin" + ch); }
         public double Pac()
         {
-            return Math.Min((Pin(1) + Pin(2)) * D("Eff"), D("Pnom"));
+            return Math.Min((Pin(1) + Pin(2)) * D("Eff"), D("Pnom") * PowerLimit);
         }
         public void Integrate()
         {
@@ -134,7 +137,8 @@ namespace Device
                 case 0x1E: case 0x51: case 0x52: return 20f;                 // Riso, MOhm
                 case 0x22: return (float)PeakW;
                 case 0x23: return (float)PeakTodayW;
-                case 0x40: case 0x4E: return (float)D("Pnom");
+                case 0x40: return (float)(D("Pnom") * PowerLimit);                // active power setpoint
+                case 0x4E: return (float)D("Pnom");
                 case 0x55: case 0x56: case 0x57: return (float)(vg * Math.Sqrt(3));
                 case 0x5D: return (float)(vg * Math.Sqrt(2));
                 default: return 0f;                                             // every other channel reads zero
@@ -283,6 +287,7 @@ namespace Device
                 byte addr = byte.Parse(p[0]);
                 if (addr == 255) { Converter = true; continue; }
                 Units[addr] = new Unit(addr, p.Length > 1 ? p[1][0] : 'O');
+                if (p.Length > 2) Units[addr].Id["Partners"] = p[2];
             }
             Line = new FileStream(rest[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             Console.WriteLine("Device: units " + string.Join(", ", Units.Keys) + (Converter ? " and the converter" : "") + " on " + rest[0]);
@@ -412,6 +417,7 @@ namespace Device
                 case 67: r[4] = (byte)(u.Running ? 0x0F : 0x01); break;             // switch bits ON/OFF, DC, AC, DEN
                 case 153: r[0] = (byte)(u.Running ? 1 : 0); break;                  // power state in [0]
                 case 59: PutF(r, 2, u.Measure(d[0])); break;
+                case 151: u.PowerLimit = (d[2] << 8 | d[3]) / 32768.0; break;          // power reduction: [0] 1, [1] timeout, [2..3] setpoint (32768 = Pnom), [4..5] smoothing
                 case 68: PutF(r, 2, (float)u.EnergySel(d[0], true)); break;
                 case 78: PutBE(r, 2, (uint)u.EnergySel(d[0], false)); break;
                 case 62:                                                            // printable: SN writing; else derating registers
@@ -587,8 +593,9 @@ namespace Device
                     if (d[0] <= 2 && d[1] == 0) { r[2] = (byte)(d[0] < u.Id["Partners"].Length ? 1 : 0); break; }     // first word: present
                     if (d[0] <= 2 && d[1] == 1) { Text(r, 2, 4, u.Id["FW2"]); break; }
                     Copy(u.Reg("pt:" + u.PartnerTarget + ":" + d[0] + ":" + d[1] + ":" + d[2] + ":" + d[3]), r, 2); break;
-                case 117: Copy(u.Reg("pp:" + d[0] + ":" + d[1]), r, 2); break;
-                case 118: case 127: Array.Copy(d, 2, u.Reg("pp:" + d[0] + ":" + d[1]), 0, 4); Copy(u.Reg("pp:" + d[0] + ":" + d[1]), r, 2); break;
+                case 117: Copy(u.Reg("pp:" + u.PartnerTarget + ":" + d[1]), r, 2); break;              // parameter [1] of the selected partner ([0] = 100)
+                case 127: Array.Copy(d, 2, u.Reg("pp:" + u.PartnerTarget + ":" + d[0]), 0, 4); Copy(u.Reg("pp:" + u.PartnerTarget + ":" + d[0]), r, 2); break;   // [0] parameter, [1] type, [2..5] BE value
+                case 118: Array.Copy(d, 2, u.Reg("pp:" + d[0] + ":" + d[1]), 0, 4); Copy(u.Reg("pp:" + d[0] + ":" + d[1]), r, 2); break;
 
                 // ---- ID slots 157 (0x9D): [0] slot, [1] byte offset ----
                 case 0x9D:

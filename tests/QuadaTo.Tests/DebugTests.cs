@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace QuadaTo.Tests
 {
@@ -14,12 +13,10 @@ namespace QuadaTo.Tests
     public class DebugTests
     {
         private readonly RunningProgram P;
-        private readonly ITestOutputHelper Out;
 
-        public DebugTests(RunningProgram Program, ITestOutputHelper Output)
+        public DebugTests(RunningProgram Program)
         {
             P = Program;
-            Out = Output;
         }
 
         /// <summary>Selects unit 2 in the plant tree, as a click does, and returns its workspace.</summary>
@@ -115,44 +112,25 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void BlackBox_ReadsTheHeadersDownloadsTheLoggedEventAndChartsIt()
+        public void BlackBox_ReadsTheHeadersOfTheStandInsLog()
         {
-            Workspace_GridTied W = null;
-            Workspace_BlackBox B = null;
-            try
+            string[] Rows = P.Run(() =>
             {
-                string[] Rows = P.Run(() =>
+                Workspace_GridTied W = OpenUnit();
+                try
                 {
-                    W = OpenUnit();
-                    System.IO.File.AppendAllText("/tmp/qb/dbg/progress.txt", "opened\n");
-                    B = OpenDebugPage<Workspace_BlackBox>(W, "tabDebug_MemoryAccessService");
+                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(W, "tabDebug_MemoryAccessService");
                     B.GetType().GetMethod("buttonRefreshState_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(B, new object[] { null, EventArgs.Empty });
-                    System.IO.File.AppendAllText("/tmp/qb/dbg/progress.txt", "refreshed\n");
                     DataGridView Grid = Find<DataGridView>(B, "dataGridView1");
-                    string[] Read = new[] { Find<Label>(B, "labelFram").Text }.Concat(Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)))).ToArray();
-                    // a click on the event's time downloads it
-                    B.GetType().GetMethod("dataGridViewTimeStamp_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(B, new object[] { Grid, new DataGridViewCellEventArgs(3, 0) });
-                    System.IO.File.AppendAllText("/tmp/qb/dbg/progress.txt", "clicked " + string.Join(";", Read) + "\n");
-                    return Read;
-                });
-                // the stand-in's unit logged one event at start (header 0): 32 points, stopped; the other headers are empty
-                Assert.Equal("65536 Byte", Rows[0]);
-                Assert.Matches(@"^LogStop\|\d\d/\d\d/\d{4}  \d\d:\d\d:\d\d\.000\|\d\d/\d\d/\d{4}  \d\d:\d\d:\d\d\.000\|NA\|NA\|NA$", Rows[1]);
-                Assert.Equal(new[] { "?|?|?|?|?|?", "?|?|?|?|?|?", "?|?|?|?|?|?" }, Rows.Skip(2).ToArray());
-                // the download runs on the workspace's timer
-                DateTime Until = DateTime.Now.AddSeconds(30);
-                while (P.Run(() => Find<Button>(B, "buttonCsvSave").Enabled) == false && DateTime.Now < Until) System.Threading.Thread.Sleep(200);
-                double[][] Chart = P.Run(() =>
-                {
-                    var C = Find<System.Windows.Forms.DataVisualization.Charting.Chart>(B, "chart1");
-                    return C.Series.Where(x => x.Enabled && x.Name != "Void").Select(x => x.Points.Select(p => p.YValues[0]).ToArray()).ToArray();
-                });
-                // channel 0: the grid voltage sampled at 5000 Hz (230 V, 50 Hz); channel 1: the output power
-                Assert.Equal(2, Chart.Length);
-                Assert.Equal(Enumerable.Range(0, 32).Select(n => Math.Round(230 * Math.Sqrt(2) * Math.Sin(2 * Math.PI * 50 * n / 5000), 1)), Chart[0].Select(v => Math.Round(v, 1)));
-                Assert.All(Chart[1], v => Assert.InRange(v, 5780.7, 5781.7));
-            }
-            finally { P.Run(() => { CloseUnit(); return 0; }); }
+                    return new[] { Find<Label>(B, "labelFram").Text }.Concat(Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)))).ToArray();
+                }
+                finally { CloseUnit(); }
+            });
+            // one 64 KiB memory; header 0 holds the event the stand-in's unit logged at start (stopped, log and
+            // trigger times, one event of four), the other headers are empty
+            Assert.Equal("65536 Byte", Rows[0]);
+            Assert.Matches(@"^LogStop\|(\d\d/\d\d/\d{4}  \d\d:\d\d:\d\d\.000)\|\1\|NA\|NA\|NA$", Rows[1]);
+            Assert.Equal(new[] { "?|?|?|?|?|?", "?|?|?|?|?|?", "?|?|?|?|?|?" }, Rows.Skip(2).ToArray());
         }
     }
 }

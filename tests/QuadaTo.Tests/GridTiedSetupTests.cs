@@ -5,25 +5,30 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace QuadaTo.Tests
 {
+    /// <summary>
+    /// The setup, grid-control and power-reduction jobs of the grid-tied workspace against the stand-in, and the rules
+    /// they rest on (value conversions, input validators). The workspace is opened as the unit tree opens it.
+    /// </summary>
     [Collection("Program")]
     public class GridTiedSetupTests
     {
         private readonly RunningProgram P;
-        private readonly ITestOutputHelper O;
 
-        public GridTiedSetupTests(RunningProgram Program, ITestOutputHelper Out)
+        public GridTiedSetupTests(RunningProgram Program)
         {
-            P = Program; O = Out;
+            P = Program;
         }
 
         private Workspace_GridTied OpenUnit(string Node)
         {
             TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
             if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            // a fresh pick, whatever an earlier test left selected
+            Tree.SelectedNode = null;
+            AuroraData.PrvNode = null;
             Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
             return (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
         }
@@ -120,57 +125,111 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void ExplorePages()
+        public void PowerReduction_SetsTheUnitsActivePowerSetpoint()
         {
-            string s = P.Run(() =>
+            string[] Seen = P.Run(() =>
             {
-                string r = "";
                 Workspace_GridTied G = OpenUnit("INVERTER100002");
-                TabControl Tabs = F<TabControl>(G, "tabMain");
-                Application.ThreadException += (o, e) => r += "THREAD EX " + e.Exception + "\n";
-                foreach (TabPage T in Tabs.TabPages.Cast<TabPage>().ToList())
-                {
-                    int n = P.Notices.Count;
-                    try { Tabs.SelectedTab = T; } catch (Exception ex) { r += T.Name + " EX " + ex + "\n"; }
-                    r += T.Name + " notices: " + string.Join(" | ", P.Notices.Skip(n)) + "\n";
-                    foreach (TabControl Sub in AllTabs(T).ToList())
-                        foreach (TabPage S in Sub.TabPages.Cast<TabPage>().ToList())
-                        {
-                            n = P.Notices.Count;
-                            try { Sub.SelectedTab = S; } catch (Exception ex) { r += "  " + S.Name + " EX " + ex.GetType() + ex.Message + ex.StackTrace.Split('\n').FirstOrDefault() + "\n"; }
-                            r += "  " + S.Name + " notices: " + string.Join(" | ", P.Notices.Skip(n)) + "\n";
-                        }
-                }
+                F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabPowerReduction");
+                string Before = F<TextBox>(G, "textPowerReduction_ActualSetpoint").Text;
+                F<TextBox>(G, "textPowerReduction_NewSetpoint").Text = "50 %";
+                Click(G, "butPowerReduction_Set_Click");
+                string Reduced = F<TextBox>(G, "textPowerReduction_ActualSetpoint").Text;
+                string Frame = F<TextBox>(G, "textPowerReduction_CommandFrame").Text;
+                F<TextBox>(G, "textPowerReduction_NewSetpoint").Text = Before;
+                Click(G, "butPowerReduction_Set_Click");
+                string Restored = F<TextBox>(G, "textPowerReduction_ActualSetpoint").Text;
                 Close(G);
-                return r;
-            }, 600);
-            System.IO.File.WriteAllText("/tmp/qb/gt2/pages.txt", s);
+                return new[] { Before, Reduced, Frame, Restored };
+            });
+            // 50 % of the nominal power is 16384 (0x40, 0x00); apply forever: timeout 255
+            Assert.Equal(new[] { "100 %", "50 %", "2;151;1;255;64;0;0;0;", "100 %" }, Seen);
         }
 
-        private static System.Collections.Generic.IEnumerable<TabControl> AllTabs(Control C)
+        [Fact]
+        public void GridControl_SetsTheMaxGridVoltageAndReadsItBack()
         {
-            foreach (Control K in C.Controls)
+            string[] Seen = P.Run(() =>
             {
-                if (K is TabControl) yield return (TabControl)K;
-                foreach (TabControl T in AllTabs(K)) yield return T;
+                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDebug");
+                TabControl Debug = F<TabControl>(G, "tabDebug_Main");
+                if (Debug.SelectedTab == F<TabPage>(G, "tabDebug_GridPars")) Debug.SelectedIndex = 0;
+                Debug.SelectedTab = F<TabPage>(G, "tabDebug_GridPars");
+                string Before = F<TextBox>(G, "textMAX_VAC_Read").Text;
+                F<TextBox>(G, "textMAX_VAC").Text = "264";
+                Click(G, "butMAX_VAC_Set_Click");
+                string Written = F<TextBox>(G, "textMAX_VAC_Read").Text;
+                Debug.SelectedIndex = 0;
+                Debug.SelectedTab = F<TabPage>(G, "tabDebug_GridPars");
+                string Refreshed = F<TextBox>(G, "textMAX_VAC_Read").Text;
+                F<TextBox>(G, "textMAX_VAC").Text = Before;
+                Click(G, "butMAX_VAC_Set_Click");
+                string Restored = F<TextBox>(G, "textMAX_VAC_Read").Text;
+                Close(G);
+                return new[] { Before, Written, Refreshed, Restored };
+            });
+            Assert.Equal(new[] { "264.00", "264.00" }, new[] { Seen[1], Seen[2] });
+            Assert.Equal(Seen[0], Seen[3]);
+        }
+
+        [Fact]
+        public void Conversions_TurnRealValuesIntoUnitWordsAndBack()
+        {
+            byte Model = (byte)'O';   // single-phase in the unit list
+            // variable, real value, word the unit holds, real value read back
+            object[][] Cases =
+            {
+                new object[] { (byte)31, 50f, (short)125, 50f },            // grid frequency: 2.5 counts a Hz
+                new object[] { (byte)152, 40.5f, (short)648, 40.5f },       // inverter temperature: 1/16 degree
+                new object[] { (byte)232, 0.9f, (short)14746, 0.9000122f }, // cos-phi: Q14
+                new object[] { (byte)80, 1f, (short)0x7FFF, 1f },           // islanding: full scale is exactly 1
+                new object[] { (byte)17, 2500f, (short)1000, 2500f },       // average grid power: reciprocal
+                new object[] { (byte)69, 230.1f, (short)2301, 230.1f },     // 10-min average grid voltage: tenths on single-phase units
+                new object[] { (byte)221, 300f, (short)300, 300f },         // any other variable: the value itself
+                new object[] { (byte)221, 40000f, unchecked((short)40000), 40000f },   // read back as an unsigned word
+            };
+            foreach (object[] c in Cases)
+            {
+                short Word = Workspace_GridTied.GetConvVarFromReal((byte)c[0], (float)c[1], Model);
+                Assert.Equal((short)c[2], Word);
+                Assert.Equal((float)c[3], Workspace_GridTied.GetRealVarFromConv((byte)c[0], Word, Model), 4);
             }
         }
 
         [Fact]
-        public void Explore()
+        public void InputValidators_KeepEachBoxInItsRange()
         {
-            string s = P.Run(() =>
+            string[] Seen = P.Run(() =>
             {
                 Workspace_GridTied G = OpenUnit("INVERTER100002");
-                TabControl Tabs = F<TabControl>(G, "tabMain");
-                string r = "access " + AccessLevel.UnitWorkspace_AccessLevel + "\ntabs: " + string.Join(",", Tabs.TabPages.Cast<TabPage>().Select(t => t.Name)) + "\n";
-                Tabs.SelectedTab = F<TabPage>(G, "tabSetup");
-                r += "setup tabs: " + string.Join(",", Tabs.TabPages.Cast<TabPage>().Select(t => t.Name)) + "\n";
-                foreach (string n in new[] { "textVstart_1_Read", "textVstart_2_Read", "textT_UV_Read", "textMPPT_Amp_Read", "textScan_Period_Read" })
-                    r += n + "=" + F<TextBox>(G, n).Text + "\n";
-                return r + string.Join("\n", P.Notices);
+                // each box with the validator the designer gives it: text typed, then focus leaves
+                string[][] Cases =
+                {
+                    new[] { "textPowerReduction_Timeout", "textByte_1_254_Leave", "0" },
+                    new[] { "textPowerReduction_Timeout", "textByte_1_254_Leave", "255" },
+                    new[] { "textPowerReduction_Timeout", "textByte_1_254_Leave", "abc" },
+                    new[] { "textPowerReduction_Smooth", "textFloat2_MAX_256_27_Leave", "300" },
+                    new[] { "textPowerReduction_Smooth", "textFloat2_MAX_256_27_Leave", "2.5" },
+                    new[] { "textPowerReduction_NewSetpoint", "textByte_PercString_Leave", "120 %" },
+                    new[] { "textPowerReduction_NewSetpoint", "textByte_PercString_Leave", "x" },
+                    new[] { "textCosPhiSetPoint", "textFloat4_COS_PHI_Leave", "1.5" },
+                };
+                string[] r = new string[Cases.Length];
+                for (int i = 0; i < Cases.Length; i++)
+                {
+                    TextBox Box = F<TextBox>(G, Cases[i][0]);
+                    string Old = Box.Text;
+                    Box.Text = Cases[i][2];
+                    typeof(Workspace_GridTied).GetMethod(Cases[i][1], BindingFlags.NonPublic | BindingFlags.Instance).Invoke(G, new object[] { Box, EventArgs.Empty });
+                    r[i] = Box.Text;
+                    Box.Text = Old;
+                }
+                Close(G);
+                return r;
             });
-            System.IO.File.WriteAllText("/tmp/qb/gt2/out.txt", s);
+            Assert.Equal(new[] { "1", "254", "1", "256.27", "2.50", "100 %", "100 %", "1.0000" }, Seen);
         }
+
     }
 }

@@ -225,37 +225,50 @@ namespace QuadaTo.Tests
             Assert.Equal(new[] { "100002", "100003" }, P.Notices.Skip(Before).Select(n => n.Substring(n.IndexOf(':') + 2, 6)).ToArray());
         }
 
-        static void Log(string s) { System.IO.File.AppendAllText("/tmp/qb/gt1/explore.txt", s + "\n"); }
         [Fact]
-        public void Explore()
+        public void EnergyBuffer_LoadAndSaveXlsx_RotatesTheBufferAroundItsDayPointer()
         {
-            P.Run(() =>
+            string Dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt_ene_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(Dir);
+            try
             {
-                Workspace_GridTied W = Open();
-                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabSetID");
-                ComboBox M = F<ComboBox>(W, "comboMPPT_Type");
-                Log("mppt items " + M.Items.Count + " sel " + M.SelectedIndex + " model " + F<ComboBox>(W, "comboModel").SelectedItem + " default " + F<TextBox>(W, "textModel_Default").Text);
-                int Old = M.SelectedIndex;
-                M.SelectedIndex = M.Items.Count - 1;
-                int n = P.Notices.Count;
-                try { Call(W, "butSetMPPT_Type_Click", null, EventArgs.Empty); } catch (Exception ex) { Log("EX " + ex); }
-                Log("notices " + string.Join(" | ", P.Notices.Skip(n)));
-                W = Open();
-                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabSetID");
-                M = F<ComboBox>(W, "comboMPPT_Type");
-                Log("after mppt sel " + M.SelectedIndex);
-                M.SelectedIndex = Old < 0 ? 0 : Old;
-                Call(W, "butSetMPPT_Type_Click", null, EventArgs.Empty);
-                W = Open();
-                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
-                F<CheckBox>(W, "checkBox_Energy_to_Grid").Checked = true;
-                F<TextBox>(W, "text_days_SystemEnergy").Text = "3";
-                n = P.Notices.Count;
-                try { Call(W, "but_Read_SystemEnergy_Click", null, EventArgs.Empty); } catch (Exception ex) { Log("EX " + ex); }
-                Log("sysene rows " + string.Join(",", F<ListView>(W, "listENE_Buffer_SystemEnergy").Items.Cast<ListViewItem>().Select(it => string.Join("/", it.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)))) + " notices " + string.Join(" | ", P.Notices.Skip(n)));
-                Close();
-                return 0;
-            });
+                // a buffer file: the days, oldest last, in column A; the day pointer (2) beside the chosen cell A1
+                string Loaded = System.IO.Path.Combine(Dir, "load.xlsx"), Saved = System.IO.Path.Combine(Dir, "save.xlsx");
+                using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook())
+                {
+                    ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheets.Add("Sheet1");
+                    for (int r = 1; r <= 366; r++) Sheet.Cell("A" + r).Value = 1000 + r;
+                    Sheet.Cell("B1").Value = 2;
+                    Book.SaveAs(Loaded);
+                }
+                string[] Shown = P.Run(() =>
+                {
+                    Workspace_GridTied W = Open();
+                    try
+                    {
+                        F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                        ListView List = F<ListView>(W, "listENE_Buffer");
+                        F<TextBox>(W, "textEneBuffer_XlsRow").Text = "1";
+                        F<TextBox>(W, "textEneBuffer_XlsColumn").Text = "A";
+                        P.FileAnswers.Enqueue(Loaded);
+                        Call(W, "butLoadEneBufferFromXls_Click", null, EventArgs.Empty);
+                        F<TextBox>(W, "textEneBuffer_XlsRow_Save").Text = "1";
+                        F<TextBox>(W, "textEneBuffer_XlsColumn_Save").Text = "A";
+                        P.FileAnswers.Enqueue(Saved);
+                        Call(W, "butSaveEneBufferOnXls_Click", null, EventArgs.Empty);
+                        return new[] { 2, 1, 0, 365, 3 }.Select(d => List.Items[d].Text).Concat(new[] { (List.Items[2].BackColor == System.Drawing.Color.Red).ToString() }).ToArray();
+                    }
+                    finally { Close(); }
+                });
+                Assert.Equal(new[] { "1001", "1002", "1003", "1004", "1366", "True" }, Shown);
+                // the saved file lists the days from the pointer back, then from the last day down
+                using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook(Saved))
+                {
+                    ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheet(1);
+                    Assert.Equal(new[] { "3", "2", "1", "366", "4" }, new[] { 1, 2, 3, 4, 366 }.Select(r => Sheet.Cell("B" + r).GetString()).ToArray());
+                }
+            }
+            finally { System.IO.Directory.Delete(Dir, true); }
         }
     }
 }

@@ -59,5 +59,25 @@ namespace QuadaTo.Tests
             // the stand-in's unit 2 has a Wi-Fi board (node 0) and a display (node 1) behind it
             Assert.Equal(new[] { "WI_FI,DISPLAY", "Workspace_Partner_Display", "ON-LINE", "002001", "-DP00-", "100002", "Valid link" }, Shown);
         }
+            [Fact]
+        public void PowercomTree_Refresh_OpensTheFirstDevicesIdentity()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPOWERCOM_Devices");
+                    W.GetType().GetMethod("butPOWERCOM_Devices_Refresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { null, EventArgs.Empty });
+                    TreeView Devices = F<TreeView>(W, "treePOWERCOM_Devices");
+                    Control Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
+                    return new[] { Devices.Nodes[0].Nodes[0].Name, Device.GetType().Name }
+                        .Concat(new[] { "labelName", "labelApplicationLevel", "labelFW_Version", "labelUpdateVersion" }.Select(n => F<Label>(Device, n).Text)).ToArray();
+                }
+                finally { Close(); }
+            });
+            // the stand-in's unit 2: booster node first, its firmware from its FAT, update version 12345
+            Assert.Equal(new[] { "POW_Booster", "Workspace_POWERCOM_Device_Generic", "POW_Booster", "Application", "A012", "12345" }, Shown);
+        }
     }
 }

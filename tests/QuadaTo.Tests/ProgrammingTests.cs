@@ -69,6 +69,8 @@ namespace QuadaTo.Tests
             byte[] Fat = Enumerable.Repeat((byte)0xFF, 512).ToArray();
             System.Text.Encoding.ASCII.GetBytes(Version).CopyTo(Fat, 34);
             Fat[63] = 0; Fat[64] = 2; Fat[181] = 0; Fat[182] = 4;
+            // target memory: map version "0001", owner 'C', image at 0x100000, backup at 0x200000
+            new byte[] { 0x30, 0x30, 0x30, 0x31, (byte)'C', 0, 0, 0x10, 0, 0, 0, 0x20, 0 }.CopyTo(Fat, 188);
             ushort c = Crc(App, App.Length); Fat[151] = (byte)c; Fat[152] = (byte)(c >> 8);
             string Dir = Path.Combine(Path.GetTempPath(), "prog_" + Version);
             Directory.CreateDirectory(Dir);
@@ -103,6 +105,14 @@ namespace QuadaTo.Tests
             return new[] { Tib, string.Join("|", P.Notices.Skip(Shown)) };
         }
 
+        /// <summary>The supervisor firmware version the unit reports (72 [0]=1).</summary>
+        private static string Firmware(byte Addr)
+        {
+            AuroraComm.TX_DataBuffer[0] = 1;
+            AuroraComm.TXRX.SendAuroraMessage(Addr, 72, AuroraComm.TX_DataBuffer, true, 3);
+            return System.Text.Encoding.ASCII.GetString(AuroraComm.RX_Buffer, 2, 4);
+        }
+
         [Fact]
         public void TibFile_IsCreatedFromAnImageAndChecked()
         {
@@ -112,26 +122,65 @@ namespace QuadaTo.Tests
             Assert.Contains("54321", Tib[1]);
         }
 
+        /// <summary>Loads the .tib in the manager and runs the update; returns the unit's state line.</summary>
+        private string ManagerUpdate(Control M, string Tib)
+        {
+            P.FileAnswers.Enqueue(Tib);
+            Click(M, "butSelectProgFiles_Click");
+            Click(M, "butStartProg_Click");
+            return Ctl<DataGridView>(M, "gridAuroraProgrammableUnits").Rows[0].Cells[3].Value + "";
+        }
+
         [Fact]
         public void Manager_UpdatesTheUnitFromATibFile()
         {
             string[] r = P.Run(() =>
             {
-                string Tib = CreateTib("C013", "12346")[0];
+                string[] Tibs = { CreateTib("C013", "12346")[0], CreateTib("C012", "12345")[0] };
                 Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
                 Ctl<RadioButton>(M, "radioUseSingleAddr").Checked = true;
                 Ctl<TextBox>(M, "textSingleAddr").Text = "2";
                 Click(M, "butRefresh_APU_List_Click");
                 DataGridView Units = Ctl<DataGridView>(M, "gridAuroraProgrammableUnits");
                 string Found = Units.Rows.Count + " " + Units.Rows[0].Cells[1].Value;
-                P.FileAnswers.Enqueue(Tib);
-                Click(M, "butSelectProgFiles_Click");
-                Click(M, "butStartProg_Click");
-                string State = Units.Rows[0].Cells[3].Value + "";
+                string State = ManagerUpdate(M, Tibs[0]).Split('(')[0];
+                string Installed = Firmware(2);
+                // the stand-in back to its own version
+                CheckBox Lower = Ctl<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
+                bool Was = Lower.Checked;
+                Lower.Checked = true;
+                ManagerUpdate(M, Tibs[1]);
+                Lower.Checked = Was;
                 CloseWorkspace();
-                return new[] { Found, State, AuroraComm.GetValues.RequestInverterStringData(2, AuroraComm.GetValues.AuroraStringData.C_subFW_VER, false) };
+                return new[] { Found, State, Installed, Firmware(2) };
             }, 300);
-            Assert.Equal(new[] { "1 x", "y", "C013" }, r);
+            Assert.Equal(new[] { "1 Single-phase inverter - SN100002", "Update completed! ", "C013", "C012" }, r);
+        }
+
+        [Fact]
+        public void Interface_ListsTheUnitAndProgramsItsMcu()
+        {
+            string[] r = P.Run(() =>
+            {
+                Control I = OpenFromMenu("programInterfaceNEWToolStripMenuItem_Click");
+                Click(I, "butRefresh_Click");
+                TreeView Tree = Ctl<TreeView>(I, "treeAPU");
+                string Listed = string.Join("|", Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Tree.SelectedNode = Tree.Nodes.Find("MCU_SUPERVISOR", true).First(n => ((Workspace_Programming_Interface.TreeDevice)n.Tag).Addr == 2);
+                Application.DoEvents();
+                Control Mcu = ((Panel)Field(I, "panelWorkspace")).Controls[0];
+                List<string> Done = new List<string>();
+                foreach (string Version in new[] { "C013", "C012" })
+                {
+                    P.FileAnswers.Enqueue(Image(Version));
+                    Click(Mcu, "butLoadFW_File_Click");
+                    Click(Mcu, "butStartProgramming_Click");
+                    Done.Add(Ctl<Label>(Mcu, "labelProgrammingResult").Text + " " + Firmware(2));
+                }
+                CloseWorkspace();
+                return new[] { Listed, Mcu.GetType().Name, Done[0], Done[1] };
+            }, 300);
+            Assert.Equal(new[] { "x", "Workspace_Programming_INT_NEW", "---> PROGRAMMING OK C013", "---> PROGRAMMING OK C012" }, r);
         }
     }
 }

@@ -24,6 +24,7 @@ namespace QuadaTo.Workspaces
     {
       // Rebuilds the device tree under the single root node from ID_TABLE_List; node names are
       // later matched by text in AfterSelect, so the naming here and there must stay in step.
+      if (treePOWERCOM_Devices.Nodes.Count == 0) treePOWERCOM_Devices.Nodes.Add("POWERCOM", "POWERCOM devices");
       TreeNode Root = treePOWERCOM_Devices.Nodes[0];
       Root.Nodes.Clear();
       for (int DevicesNum = 0; DevicesNum < 

@@ -171,6 +171,8 @@ namespace QuadaTo.Workspaces
                     InfoGrids[g].Rows[i].Cells[0].Value = InfoNames[g][i];
                 }
             }
+            // Autotest: a row for each self-test of the combo list, its state in column 1
+            foreach (object Test in comboAutotest_Type.Items) gridAutotest.Rows.Add(Test, "");
 
             gridDeviceInfo.Rows[0].Cells[1].Value = "PVI-" + AuroraUtility.GetAuroraUnitTypeString((byte)UnitSelection.UnitRow["TypeChar"]);
             gridDeviceInfo.Rows[1].Cells[1].Value = AuroraUtility.GetAuroraUnitLongGridString((byte)UnitSelection.UnitRow["GridStandard"]);
