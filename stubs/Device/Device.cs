@@ -78,10 +78,12 @@ namespace Device
             // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
             Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
             // user-parameter list (134 section 200): "index:node=default", float; the calibration gains (K, default 1) and
-            // offsets (Q, 0) of the inverter DSP (B) and of the booster (A, redundant measures), the booster MPPT registers
+            // offsets (Q, 0) of the inverter DSP (B) and of the booster (A, redundant measures), the booster MPPT registers,
+            // and the three-phase ones (phases R, S, T)
             foreach (string p in ("7680:B=1 7681:B=0 7688:B=1 7689:B=0 7694:B=1 7695:B=0 7700:B=1 7701:B=0 7708:B=1 7710:B=1 7712:B=1 7713:B=0 " +
                 "7720:B=1 7721:B=0 7722:B=1 7723:B=0 7728:B=1 7729:B=0 7730:B=1 7731:B=0 7680:A=1 7681:A=0 7712:A=1 7713:A=0 7720:A=1 7721:A=0 " +
-                "7722:A=1 7723:A=0 2048:A=0").Split(' '))
+                "7722:A=1 7723:A=0 2048:A=0 7682:B=1 7683:B=0 7684:B=1 7685:B=0 7690:B=1 7691:B=0 7692:B=1 7693:B=0 " +
+                "7862:B=1 7863:B=0 7864:B=1 7865:B=0 7696:A=1 7697:A=0 7698:A=1 7699:A=0").Split(' '))
             {
                 byte[] id = { (byte)(ushort.Parse(p.Substring(0, 4)) >> 8), (byte)ushort.Parse(p.Substring(0, 4)), 6, 0, (byte)p[5] };
                 ParList.Add(id);
@@ -139,6 +141,7 @@ namespace Device
                 case 0x23: return (float)PeakTodayW;
                 case 0x40: return (float)(D("Pnom") * PowerLimit);                // active power setpoint
                 case 0x4E: return (float)D("Pnom");
+                case 0x41: { ushort m, c; Usi.TryGetValue(82, out m); Usi.TryGetValue(80, out c); return m == 4 || m == 7 ? (short)c / 32768f : 1f; }   // cos-phi: the fixed one (152), else 1
                 case 0x55: case 0x56: case 0x57: return (float)(vg * Math.Sqrt(3));
                 case 0x5D: return (float)(vg * Math.Sqrt(2));
                 default: return 0f;                                             // every other channel reads zero
@@ -258,7 +261,7 @@ namespace Device
             if (!(fat[151] == 0xFF && fat[152] == 0xFF) && (fat[151] != (byte)c || fat[152] != (byte)(c >> 8))) return 101;
             Fat[target] = fat;
             string fw = Encoding.ASCII.GetString(fat, 34, 4);
-            if (target == (byte)Id["Model"][0] || target == (byte)Id["FW1"][0]) Id["FW1"] = fw;
+            if (target == (byte)Id["Model"][0] || target == (byte)Id["FW1"][0] || fw[0] == Id["FW1"][0]) Id["FW1"] = fw;   // the version letter names the processor
             ushort dspVer;                                                                       // DSP a / b (240 [0]=1 [1]=node)
             if ((target == 10 || target == 11) && ushort.TryParse(fw, System.Globalization.NumberStyles.HexNumber, null, out dspVer)) Usi[target == 10 ? 110 : 28] = dspVer;
             FwStart = uint.MaxValue;
@@ -418,6 +421,9 @@ namespace Device
                 case 153: r[0] = (byte)(u.Running ? 1 : 0); break;                  // power state in [0]
                 case 59: PutF(r, 2, u.Measure(d[0])); break;
                 case 151: u.PowerLimit = (d[2] << 8 | d[3]) / 32768.0; break;          // power reduction: [0] 1, [1] timeout, [2..3] setpoint (32768 = Pnom), [4..5] smoothing
+                case 152: u.Usi[82] = d[0]; u.Usi[80] = (ushort)(d[2] << 8 | d[3]); break;   // reactive power: [0] mode, [1] timeout, [2..3] cos-phi / tan-phi (32768 = 1): held as parameters 82, 80
+                case 128: if (d[0] == 17) { ushort m; u.Usi.TryGetValue(82, out m); r[5] = (byte)m; } else r[0] = 0x33; break;   // regulation state: 17 = reactive power mode in [5]; the limits are not kept
+                case 122: if ((d[0] & 0x10) != 0) Array.Copy(d, 2, u.Reg("122:" + (d[0] & 0x0F) + ":" + d[1]), 0, 4); else Copy(u.Reg("122:" + d[0] + ":" + d[1]), r, 2); break;   // curve tables: [0] 0 cos-phi f(P), 1 Q(U), 0x10 = write; [1] point*2+value, float at [2..5]
                 case 68: PutF(r, 2, (float)u.EnergySel(d[0], true)); break;
                 case 78: PutBE(r, 2, (uint)u.EnergySel(d[0], false)); break;
                 case 62:                                                            // printable: SN writing; else derating registers

@@ -125,6 +125,81 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void SetupGroundFault_WritesTheIsolationLimitsAndReadsThemBack()
+        {
+            string[] In = { "textMinR_ISO", "textTimeR_ISO" };
+            string[] Read = In.Select(b => b + "_Read").ToArray();
+            string[][] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                ShowSetupPage(G, "tabSetup_GFI");
+                string[] Before = Texts(G, Read);
+                F<TextBox>(G, In[0]).Text = "2";
+                F<TextBox>(G, In[1]).Text = "45";
+                Click(G, "butSetup_GFI_Set_Click");
+                string[] Written = Texts(G, Read);
+                ShowSetupPage(G, "tabSetup_GFI");
+                string[] Refreshed = Texts(G, Read);
+                for (int i = 0; i < In.Length; i++) F<TextBox>(G, In[i]).Text = Before[i];
+                Click(G, "butSetup_GFI_Set_Click");
+                string[] Restored = Texts(G, Read);
+                Close(G);
+                return new[] { Before, Written, Refreshed, Restored };
+            });
+            Assert.Equal(new[] { "2.00", "45" }, Seen[1]);
+            Assert.Equal(Seen[1], Seen[2]);
+            Assert.Equal(Seen[0], Seen[3]);
+        }
+
+        [Fact]
+        public void SetupGridProtection_SwitchesAProtectionOffAndOn()
+        {
+            bool[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
+                NationalInstruments.UI.WindowsForms.Switch Prot = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchMaxVAC_HighProt_Enable");
+                MethodInfo Switched = typeof(Workspace_GridTied).GetMethod("switchGridProt_Enable_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                bool Before = Prot.Value;
+                Prot.Value = !Before;
+                Switched.Invoke(G, new object[] { Prot, EventArgs.Empty });
+                ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
+                bool Turned = Prot.Value, BoxFollows = F<TextBox>(G, "textMaxVAC_HighProt").Enabled == Turned;
+                Prot.Value = Before;
+                Switched.Invoke(G, new object[] { Prot, EventArgs.Empty });
+                ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
+                bool Restored = Prot.Value;
+                Close(G);
+                return new[] { Before, Turned, BoxFollows, Restored };
+            });
+            Assert.Equal(new[] { Seen[0], !Seen[0], true, Seen[0] }, Seen);
+        }
+
+        [Fact]
+        public void SetupRemoteOnOff_IsKeptByTheUnit()
+        {
+            bool[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                ShowSetupPage(G, "tabSetup_SpecialFunctions");
+                NationalInstruments.UI.WindowsForms.Switch Remote = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchRemoteOnOff_Enable");
+                bool Before = Remote.Value;
+                // as a click on the switch: it turns, then its Click handler writes it
+                Remote.Value = !Before;
+                Click(G, "switchRemoteOnOff_Enable_Click");
+                ShowSetupPage(G, "tabSetup_SpecialFunctions");
+                bool Turned = Remote.Value;
+                Remote.Value = Before;
+                Click(G, "switchRemoteOnOff_Enable_Click");
+                ShowSetupPage(G, "tabSetup_SpecialFunctions");
+                bool Restored = Remote.Value;
+                Close(G);
+                return new[] { Before, Turned, Restored };
+            });
+            Assert.Equal(new[] { Seen[0], !Seen[0], Seen[0] }, Seen);
+        }
+
+        [Fact]
         public void PowerReduction_SetsTheUnitsActivePowerSetpoint()
         {
             string[] Seen = P.Run(() =>
@@ -144,6 +219,65 @@ namespace QuadaTo.Tests
             });
             // 50 % of the nominal power is 16384 (0x40, 0x00); apply forever: timeout 255
             Assert.Equal(new[] { "100 %", "50 %", "2;151;1;255;64;0;0;0;", "100 %" }, Seen);
+        }
+
+        [Fact]
+        public void ReactivePower_SetsAFixedCosPhiAndReadsItBack()
+        {
+            string[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                TabControl Tabs = F<TabControl>(G, "tabMain");
+                ComboBox Mode = F<ComboBox>(G, "comboReactPow_Mode");
+                TextBox CosPhi = F<TextBox>(G, "textCosPhiSetPoint");
+                Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
+                int BeforeMode = Mode.SelectedIndex;
+                string BeforeCosPhi = CosPhi.Text;
+                Mode.SelectedIndex = 1;   // cos-phi fixed
+                F<ComboBox>(G, "comboCosPhiSign").SelectedIndex = 0;
+                CosPhi.Text = "0.9000";
+                Click(G, "butReactPow_Set_Click");
+                string Frame = F<TextBox>(G, "textReactPow_CommandFrame").Text;
+                Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
+                Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
+                string Read = Mode.SelectedIndex + " " + CosPhi.Text;
+                Mode.SelectedIndex = BeforeMode;
+                CosPhi.Text = BeforeCosPhi;
+                Click(G, "butReactPow_Set_Click");
+                Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
+                Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
+                string Restored = Mode.SelectedIndex + " " + CosPhi.Text;
+                Close(G);
+                return new[] { BeforeMode + " " + BeforeCosPhi, Frame, Read, Restored };
+            });
+            // mode 4 (cos-phi fixed), 0.9 * 32768 = 29491 (0x73, 0x33), apply forever, no smoothing
+            Assert.Equal(new[] { "3;152;4;255;115;51;0;0;", "1 0.9000" }, new[] { Seen[1], Seen[2] });
+            Assert.Equal(Seen[0], Seen[3]);
+        }
+
+        [Fact]
+        public void ReactivePowerCurves_ShowTheUnitsFourPoints()
+        {
+            string[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                int Notices = P.Notices.Count;
+                F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
+                TabControl Options = F<TabControl>(G, "tabReactivePowerRegulation_Options");
+                string r = "";
+                foreach (string Page in new[] { "tabReactPow_CurveSetup_fP", "tabReactPow_CurveSetup_Q_U" })
+                {
+                    Options.SelectedTab = F<TabPage>(G, Page);
+                    DataGridView Grid = F<DataGridView>(G, Page == "tabReactPow_CurveSetup_fP" ? "gridCosPhi_fP" : "gridCosPhi_Q_U");
+                    r += string.Join(" ", Grid.Rows.Cast<DataGridViewRow>().Select(Row => Row.Cells[0].Value + ":" + Row.Cells[1].Value + "/" + Row.Cells[2].Value)) + ";";
+                }
+                Options.SelectedIndex = 0;
+                string[] Shown = { r, string.Join(" | ", P.Notices.Skip(Notices)) };
+                Close(G);
+                return Shown;
+            });
+            // read point by point from the unit (command 122); the stand-in's tables start empty
+            Assert.Equal(new[] { "1:0.000/0.000 2:0.000/0.000 3:0.000/0.000 4:0.000/0.000;1:0.0000/0.000 2:0.0000/0.000 3:0.0000/0.000 4:0.0000/0.000;", "" }, Seen);
         }
 
         [Fact]

@@ -270,5 +270,60 @@ namespace QuadaTo.Tests
             }
             finally { System.IO.Directory.Delete(Dir, true); }
         }
+
+        [Fact]
+        public void InitEnergy_SetsTheTotalEnergyCounterShownByTheStatistics()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                    ListView List = F<ListView>(W, "listStatsCounters");
+                    Func<string, string> Init = Value =>
+                    {
+                        F<CheckBox>(W, "checkInitEnergy_TOT").Checked = true;
+                        F<CheckBox>(W, "checkInitEnergy_PAR").Checked = false;
+                        F<TextBox>(W, "textInitEnergy_TOT").Text = Value;
+                        P.Answers.Enqueue(DialogResult.Yes);
+                        Call(W, "butInitEnergy_Click", null, EventArgs.Empty);
+                        Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                        return List.Items[4].SubItems[2].Text;
+                    };
+                    Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                    string Old = List.Items[4].SubItems[2].Text;
+                    return new[] { Init("123456"), Init(Old), Old };
+                }
+                finally { Close(); }
+            });
+            // counter 4 of the slot (the one the field reset re-inits as total energy) holds the value, then the old one again
+            Assert.Equal(new[] { "123456", Shown[2] }, Shown.Take(2).ToArray());
+        }
+
+        [Fact]
+        public void VarsLog_Read_ListsTheVariableJustWritten()
+        {
+            string[][] Rows = P.Run(() =>
+            {
+                Workspace_GridTied W = Open();
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabEventLog");
+                    ListView List = F<ListView>(W, "listVarsLog");
+                    // the DC channel cut-off enable (224), written as the setup does, then put back
+                    System.Data.DataRow Unit = AuroraData.UnitSearch.GetRackUnit("100002", AuroraData.UnitTypes.INVERTER);
+                    AuroraComm.GetValues.GetInt16Result Old = AuroraComm.GetValues.AuroraGridTied.GetParametersUsiVar(Unit, 224);
+                    MethodInfo SetVar = W.GetType().GetMethod("SetVar", BindingFlags.NonPublic | BindingFlags.Instance);
+                    SetVar.Invoke(W, new object[] { (byte)224, 1f, false, false, false });
+                    Call(W, "butReadVarsLog_Click", null, EventArgs.Empty);
+                    string[][] Read = List.Items.Cast<ListViewItem>().Select(it => new[] { it.Text, it.SubItems[1].Text }).ToArray();
+                    SetVar.Invoke(W, new object[] { (byte)224, (float)Old.Int16Value, false, false, false });
+                    return Read;
+                }
+                finally { Close(); }
+            });
+            Assert.Contains(new[] { "100002", "224" }, Rows);
+        }
     }
 }

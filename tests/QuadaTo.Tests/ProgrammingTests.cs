@@ -72,6 +72,7 @@ namespace QuadaTo.Tests
             // target memory: map version "0001", owner 'C', image at 0x100000, backup at 0x200000
             new byte[] { 0x30, 0x30, 0x30, 0x31, (byte)'C', 0, 0, 0x10, 0, 0, 0, 0x20, 0 }.CopyTo(Fat, 188);
             ushort c = Crc(App, App.Length); Fat[151] = (byte)c; Fat[152] = (byte)(c >> 8);
+            c = Crc(Fat, 510); Fat[510] = (byte)c; Fat[511] = (byte)(c >> 8);
             string Dir = Path.Combine(Path.GetTempPath(), "prog_" + Version);
             Directory.CreateDirectory(Dir);
             string Ben = Path.Combine(Dir, "C_SUPERVISOR.ben");
@@ -180,7 +181,40 @@ namespace QuadaTo.Tests
                 CloseWorkspace();
                 return new[] { Listed, Mcu.GetType().Name, Done[0], Done[1] };
             }, 300);
-            Assert.Equal(new[] { "x", "Workspace_Programming_INT_NEW", "---> PROGRAMMING OK C013", "---> PROGRAMMING OK C012" }, r);
+            Assert.Equal(new[] { "Addr. 2 - 3G97 - Single-phase inverter|Addr. 3 - 3G97 - Single-phase inverter", "Workspace_Programming_INT_NEW", "---> PROGRAMMING OK C013", "---> PROGRAMMING OK C012" }, r);
+        }
+
+        [Fact]
+        public void LangFlash_IsCreatedSavedAndExported()
+        {
+            string Dir = Path.Combine(Path.GetTempPath(), "prog_lang");
+            Directory.CreateDirectory(Dir);
+            string Xml = Path.Combine(Dir, "L001_FLASH.xml"), Ben = Path.Combine(Dir, "K_L001_LANG_FLASH.ben");
+            File.Delete(Xml); File.Delete(Ben);
+            P.Run(() =>
+            {
+                Control L = OpenFromMenu("toolCreate_LangFlash_Click");
+                Click(L, "butLANG_New_Click");
+                Ctl<TextBox>(L, "textLANG_Label").Text = "ENGLISH";
+                Click(L, "textLANG_Label_Leave");
+                L.GetType().GetMethod("listLANGS_AfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(L, new object[] { null, new LabelEditEventArgs(0, "HELLO") });
+                Ctl<TextBox>(L, "textFLASH_Version").Text = "L001";
+                Ctl<TextBox>(L, "textFLASH_SetVersion").Text = "L001";
+                Ctl<TextBox>(L, "textFLASH_ID").Text = "EF16";
+                Ctl<TextBox>(L, "textLANG_MemoryOwnerId").Text = "C";
+                Ctl<TextBox>(L, "textLANG_MemoryStart").Text = "100000";
+                P.FileAnswers.Enqueue(Xml);
+                Click(L, "butFLASH_Save_Click");
+                P.FileAnswers.Enqueue(Ben);
+                Click(L, "butFLASH_Export_New_Click");
+                CloseWorkspace();
+                return 0;
+            });
+            Assert.Contains("HELLO", File.ReadAllText(Xml));
+            byte[] Image = File.ReadAllBytes(Ben);
+            // the FAT names the version; the first message of language 0 sits at 0x200 + 0xE00, one character a word
+            Assert.Equal("L001", System.Text.Encoding.ASCII.GetString(Image, 0x22, 4));
+            Assert.Equal("HELLO", new string(Enumerable.Range(0, 5).Select(i => (char)Image[0x1000 + 2 * i]).ToArray()));
         }
     }
 }

@@ -28,6 +28,8 @@ namespace QuadaTo.Tests
         public readonly List<string> Notices = new List<string>();
         /// <summary>Paths the next file dialogs take (one each, as if typed and confirmed); with none queued they are closed like notices.</summary>
         public readonly Queue<string> FileAnswers = new Queue<string>();
+        /// <summary>Answers the next message boxes take (Yes to a question), one each; with none queued they are closed.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         public List<string> StartNotices;
         /// <summary>What the main window shows once loaded: plant node key and text, port status, scan status.</summary>
         public string[] Shown;
@@ -107,6 +109,7 @@ namespace QuadaTo.Tests
                 }
                 FieldInfo Message = Open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 lock (Notices) Notices.Add(Open.Text + ": " + (Message == null ? "" : Message.GetValue(Open)));
+                if (Message != null && Answers.Count > 0) { Open.DialogResult = Answers.Dequeue(); continue; }
                 Open.Close();
             }
         }

@@ -173,6 +173,8 @@ namespace QuadaTo.Workspaces
             }
             // Autotest: a row for each self-test of the combo list, its state in column 1
             foreach (object Test in comboAutotest_Type.Items) gridAutotest.Rows.Add(Test, "");
+            // Reactive power curves f(P) and Q(U): four points each, numbered in the read-only column 0
+            for (int i = 0; i < 4; i++) { gridCosPhi_fP.Rows.Add((i + 1).ToString()); gridCosPhi_Q_U.Rows.Add((i + 1).ToString()); }
 
             gridDeviceInfo.Rows[0].Cells[1].Value = "PVI-" + AuroraUtility.GetAuroraUnitTypeString((byte)UnitSelection.UnitRow["TypeChar"]);
             gridDeviceInfo.Rows[1].Cells[1].Value = AuroraUtility.GetAuroraUnitLongGridString((byte)UnitSelection.UnitRow["GridStandard"]);

@@ -14,7 +14,7 @@ namespace QuadaTo.Workspaces
 {
     public partial class Workspace_GridTied
     {
-        string[] VarLabels;
+        string[] VarLabels = RenviLin.FileIni.FileIniClass.VarListLabel;
 
         #region VARIABLES LOG
 
