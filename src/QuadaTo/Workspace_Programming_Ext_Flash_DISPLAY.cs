@@ -222,7 +222,7 @@ namespace QuadaTo
             /// Units whose ID char is listed keep the Q15 form for the grid parameters 72, 73, 76
             /// and 77; every other ID, including unknown ones, uses Q14.
             /// </summary>
-            private bool IsQ14GridCatParConversionMethodRequired(byte UnitID_Char)
+            private static bool IsQ14GridCatParConversionMethodRequired(byte UnitID_Char)
             {
                 switch (UnitID_Char)
                 {
@@ -243,7 +243,7 @@ namespace QuadaTo
                 return true;
             }
 
-            private bool IsOldGridParConversionMethodRequired(byte UnitID_Char)
+            private static bool IsOldGridParConversionMethodRequired(byte UnitID_Char)
             {
                 switch (UnitID_Char)
                 {
@@ -263,7 +263,7 @@ namespace QuadaTo
                 }
             }
 
-            private bool IsVar32OldConversionRequired(byte UnitID_Char)
+            private static bool IsVar32OldConversionRequired(byte UnitID_Char)
             {
                 switch (UnitID_Char)
                 {
@@ -287,7 +287,7 @@ namespace QuadaTo
             /// Only the listed ID chars take parameter 208 in Q8, so 1.5 becomes 384; all others
             /// take it as a plain integer.
             /// </summary>
-            private bool IsQ8_Q_POUT_ConversionMethodRequired(byte UnitID_Char)
+            private static bool IsQ8_Q_POUT_ConversionMethodRequired(byte UnitID_Char)
             {
                 switch (UnitID_Char)
                 {

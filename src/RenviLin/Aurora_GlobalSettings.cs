@@ -15,13 +15,14 @@ namespace RenviLin
             #region POWERCOM Definition
 
             /// <summary>
-            /// Register data types of the POWERCOM parameter IDs (Parameter_ID.DataType).
+            /// Register data types of the POWERCOM parameter IDs (Parameter_ID.DataType), as
+            /// POWERCOM_StandardParameter_IDs_Core types the same indexes.
             /// </summary>
             public static class REGISTER_TYPE
             {
-                public const byte BIT16 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt16;
-                public const byte SBIT16 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_Int16;
-                public const byte BIT32 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt32;
+                public const byte BIT16 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt32;
+                public const byte SBIT16 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_Float;
+                public const byte BIT32 = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_Flags;
                 public const byte ASTER = (byte)AuroraPOWERCOM.DataType.DATA_TYPE_UInt8; // RS485 address: one byte
             }
 

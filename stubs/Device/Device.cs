@@ -7,10 +7,13 @@
 // rules below; what is written is read back, measures follow from the state, firmware blocks are
 // taken and checked as the update sequence sends them. Commands it does not know get status 0x33.
 //
-//   mono Device.exe PTY ADDR[:MODEL[:PARTNERS]] [ADDR[:MODEL[:PARTNERS]] ...] [255] [-v]
-//   e.g. mono Device.exe /tmp/ttyQ1 2 3:O 5       (MODEL: the model character of cmd 58, default O;
+//   mono Device.exe PTY ADDR[:MODEL[:PARTNERS[:NODES]]] [ADDR[:MODEL[:PARTNERS[:NODES]]] ...] [255] [-v]
+//   e.g. mono Device.exe /tmp/ttyQ1 2 3:O 5       (MODEL: the model character of cmd 58, default O, and after it
+//   the PV/wind kind character of cmd 58 [5], default N (e.g. Ow: an export-model unit, 'w');
 //   PARTNERS: the type characters of the partner boards behind the unit, default WD: D display, E communication
-//   board, F string/fuse control, S service board, e Ethernet, W Wi-Fi, P protocol adapter, Q networking;
+//   board, F string/fuse control, S service board, e Ethernet, W Wi-Fi, P protocol adapter, Q networking; led by * the
+//   older intercom: no 126, the boards addressed by structure ID = position; NODES: its POWERCOM nodes, default AB
+//   (A booster, B inverter, H charger), none: a unit without the POWERCOM commands (no ID table, 146 [1] 101/200);
 //   255 also plays the RS232/485 converter on the line; -v logs every frame on stderr)
 using System;
 using System.Collections.Generic;
@@ -50,6 +53,7 @@ namespace Device
         public bool Running = true, Service;
         // ---- what was written to it ----
         public Dictionary<int, ushort> Usi = new Dictionary<int, ushort>();          // 55 -> 56/130
+        public Dictionary<int, ushort[]> UsiRange = new Dictionary<int, ushort[]>(); // 55: the words a variable takes (min, max); others: status 53
         public Dictionary<int, float> Flt = new Dictionary<int, float>();            // 60 -> 61
         public Dictionary<string, byte[]> Mem = new Dictionary<string, byte[]>();   // generic registers
         public long ClockSecs; public DateTime ClockSetAt = DateTime.Now;           // 71 -> 70
@@ -59,9 +63,11 @@ namespace Device
         public Dictionary<byte, byte[]> Fat = new Dictionary<byte, byte[]>();       // FAT of each target (253)
         public byte[] BlackBox = new byte[0x10000], BbWrite = new byte[128]; public int BbOffset, BbCount;   // black box memory (one 64 KiB FRAM), write buffer
         public byte[] Eeprom = new byte[0x2000], ParEeprom = new byte[0x2000];     // event/statistics memory, parameter memory
+        public byte[] EepromImage; public int EepromImageAt;                        // 10 picks the memory an image upload (12) fills from 0
         public string LastPassword = "000000";
         public List<byte[]> ParList = new List<byte[]>();                          // ID of each user parameter: index BE, type, group, node (135 order)
         public int PartnerTarget = -1;
+        public Dictionary<byte, long> AutotestAt = new Dictionary<byte, long>();   // 119: clock at which each self-test began (runs 3 s); 0x53 0x5D resets
         public double PowerLimit = 1;                                               // 151: active power setpoint, share of Pnom
         public Dictionary<byte, List<byte[]>> Logs = new Dictionary<byte, List<byte[]>>();   // 131 logs: 0 updates, 1 parameter changes, 2 alarms, 3 warnings
 
@@ -77,6 +83,8 @@ namespace Device
                 Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
             // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
             Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
+            // input start voltage (130, Q15 of the 1000 V input full scale): 200 V, settable from 120 to 350 V
+            Usi[130] = 6554; UsiRange[130] = new ushort[] { 3932, 11469 };
             // user-parameter list (134 section 200): "index:node=default", float; the calibration gains (K, default 1) and
             // offsets (Q, 0) of the inverter DSP (B) and of the booster (A, redundant measures), the booster MPPT registers,
             // and the three-phase ones (phases R, S, T)
@@ -90,9 +98,33 @@ namespace Device
                 byte[] def = BitConverter.GetBytes(float.Parse(p.Substring(7), System.Globalization.CultureInfo.InvariantCulture));
                 Array.Reverse(def); def.CopyTo(Reg("gs:par:" + BitConverter.ToString(id) + ":1"), 0);
             }
+            // central core (W): the ground-fault interface of the system controller (node E), 3328 protections off (bit 0
+            // R-ISO measure, 0x40000 grounding kit) and 3329 grounding mode (4..7), u32; 3330 minimum R-ISO, float
+            if (model == 'W')
+                foreach (uint[] p in new[] { new uint[] { 3328, 4, 0 }, new uint[] { 3329, 4, 4 }, new uint[] { 3330, 6, BitConverter.ToUInt32(BitConverter.GetBytes(50f), 0) } })
+                {
+                    byte[] id = { (byte)(p[0] >> 8), (byte)p[0], (byte)p[1], 0, (byte)'E' }, def = BitConverter.GetBytes(p[2]);
+                    ParList.Add(id);
+                    Array.Reverse(def); def.CopyTo(Reg("gs:par:" + BitConverter.ToString(id) + ":1"), 0);
+                }
             ClockSecs = (long)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
             EnergyWh = double.Parse(Id["Energy"]);
             Reg("gs:state:0")[0] = 1;                                                  // global-settings main state (137 [0]=0): Ok
+            // global-settings objects: the index (134 section 1: ID and version, then GRID records of 23 bytes from 8 and MODEL
+            // records from 1618, ID low byte first, FF FF ends each list), the country table (section 2: GRID ID and language of
+            // each country index, FF FF unused) and the selections (137 [0] = 1 GRID, 2 MODEL: ID high byte first, new ID, policy)
+            byte[] ix = Reg("gs:1:0", 1986), ct = Reg("gs:2:0", 768);
+            for (int i = 0; i < ct.Length; i++) ct[i] = 0xFF;
+            Encoding.ASCII.GetBytes("GS010100").CopyTo(ix, 0);
+            ix[8 + 3 * 23] = ix[9 + 3 * 23] = ix[1618 + 3 * 23] = ix[1619 + 3 * 23] = 0xFF;
+            for (int i = 0; i < 3; i++)
+            {
+                ix[8 + i * 23] = ix[1618 + i * 23] = (byte)(i + 1);
+                Encoding.ASCII.GetBytes(new[] { "VDE 0126-1-1    ", "CEI 0-21        ", "RD 1699         " }[i]).CopyTo(ix, 10 + i * 23);
+                Encoding.ASCII.GetBytes(new[] { "3.0 kW          ", "3.6 kW          ", "4.2 kW          " }[i]).CopyTo(ix, 1621 + i * 23);
+                ct[i * 3] = (byte)(i + 1); ct[i * 3 + 1] = 0; ct[i * 3 + 2] = (byte)i;
+            }
+            Reg("gs:state:1", 5)[1] = Reg("gs:state:1", 5)[3] = Reg("gs:state:2", 5)[1] = Reg("gs:state:2", 5)[3] = 1;
             LogBlackBox();
         }
         public double D(string k) { return double.Parse(Id[k], System.Globalization.CultureInfo.InvariantCulture); }
@@ -163,15 +195,17 @@ namespace Device
         public long Clock() { return ClockSecs + (long)(DateTime.Now - ClockSetAt).TotalSeconds; }
 
         // The black box as the unit leaves it after logging one event at start: header 0 (100 bytes at 0, words
-        // big-endian) for 32 points at 5000 Hz (decimation 1) from 400 on, two f32 values a point (type 2 = measure):
-        // the grid voltage (0x01) as sampled and the output power (0x03); trigger condition 6 (none), one event, stopped.
+        // big-endian) for 32 points at 5000 Hz (decimation 1) from 400 on, two f32 values a point (type 1 = measure, then
+        // 5 = end of array): the grid voltage (0x01) as sampled and the output power (0x03); trigger condition 6 (none),
+        // one event, stopped.
         public void LogBlackBox()
         {
             byte[] h = BlackBox; const int points = 32, table = 400; uint now = (uint)Clock();
             h[0] = 1; h[1] = 1; h[5] = 1; h[7] = points; h[10] = table >> 8; h[11] = table & 0xFF;
             for (int i = 0; i < 4; i++) h[12 + i] = h[20 + i] = (byte)(now >> (24 - 8 * i));   // log and trigger 0 times, seconds from 2000
-            h[52] = 2; h[53] = 6; h[55] = 0x01; h[57] = 6;
-            h[64] = 2; h[65] = 6; h[67] = 0x01; h[68] = 2; h[69] = 6; h[71] = 0x03;
+            h[52] = 1; h[53] = 6; h[55] = 0x01; h[57] = 6;
+            h[64] = 1; h[65] = 6; h[67] = 0x01; h[68] = 1; h[69] = 6; h[71] = 0x03;
+            for (int c = 2; c < 8; c++) h[64 + 4 * c] = 5;
             for (int n = 0; n < points; n++)
             {
                 float[] v = { (float)(D("Vgrid") * Math.Sqrt(2) * Math.Sin(2 * Math.PI * D("Fgrid") * n / 5000)), (float)Pac() };
@@ -219,10 +253,18 @@ namespace Device
 
         // A partner board behind the unit (type character p of "Partners"): status area (0: [1] present, [2] inner ID;
         // 4: messages taken, LE; 8: [0] RS485 intercom on, [1] supervisor link 1 = valid) and identification area
-        // (1: FW of its FAT 0-3, SN 4-9, PN 10-15, WY 16-19, supervisor SN 20-25, sub FW 26-29).
+        // (1: FW of its FAT 0-3, SN 4-9, PN 10-15, WY 16-19, supervisor SN 20-25, sub FW 26-29), states area (2: bytes 0-4 the
+        // global, inverter, DC/DC 1, DC/DC 2 and alarm states of the unit it serves; six-byte slots from 16: the unit's measure
+        // of code n as float LE, type code 0 at +4).
         public byte[] PartnerArea(int p, int area)
         {
-            byte[] a = new byte[32];
+            byte[] a = new byte[64];
+            if (area == 2)
+            {
+                a[0] = GlobalState; a[1] = InverterState; a[2] = Dc1State; a[3] = Dc2State; a[4] = Alarm;
+                for (int n = 0; 16 + n * 6 + 6 <= a.Length; n++) BitConverter.GetBytes(Measure(n)).CopyTo(a, 16 + n * 6);
+                return a;
+            }
             if (area == 0)
             {
                 uint msgs = ++Reg("pt:" + p + ":msgs", 4)[0];
@@ -290,7 +332,10 @@ namespace Device
                 byte addr = byte.Parse(p[0]);
                 if (addr == 255) { Converter = true; continue; }
                 Units[addr] = new Unit(addr, p.Length > 1 ? p[1][0] : 'O');
-                if (p.Length > 2) Units[addr].Id["Partners"] = p[2];
+                if (p.Length > 2) Units[addr].Id["Partners"] = p[2].TrimStart('*');
+                if (p.Length > 2 && p[2].StartsWith("*")) Units[addr].Id["OldIntercom"] = "1";
+                if (p.Length > 3) Units[addr].Id["Nodes"] = p[3];
+                if (p.Length > 1 && p[1].Length > 1) Units[addr].Id["Kind"] = p[1].Substring(1, 1);
             }
             Line = new FileStream(rest[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             Console.WriteLine("Device: units " + string.Join(", ", Units.Keys) + (Converter ? " and the converter" : "") + " on " + rest[0]);
@@ -434,6 +479,7 @@ namespace Device
                     {
                         if (d[1] == 200 || d[1] == 101)
                         {
+                            if (u.Id["Nodes"] == "") { r[0] = 0x33; break; }
                             // a node's row, by offset (101 / 200 layout): 0 node, [module,] application level; 7 / 1 FW of its FAT; 11 / 2 sub FW
                             string parts = u.Id["Nodes"] + u.Id["Partners"];
                             int off = d[2] | d[3] << 8;
@@ -455,7 +501,7 @@ namespace Device
 
                 // ---- clock ----
                 case 70: PutBE(r, 2, (uint)u.Clock()); break;
-                case 71: u.ClockSecs = BE(d, 0); u.ClockSetAt = DateTime.Now; break;
+                case 71: case 45: u.ClockSecs = BE(d, 0); u.ClockSetAt = DateTime.Now; break;   // 45: set with the statistics adjusted
 
                 // ---- service mode ----
                 case 125: if (ModifiedCrc) u.LastPassword = Chars(d, 0, 6); break;     // probe: supported; modified CRC: the password
@@ -463,12 +509,21 @@ namespace Device
                     {
                         string psw = new string(u.Id["SN"].Select(ch => ch >= '0' && ch <= '9' ? ch : '0').ToArray());
                         if (Chars(d, 0, 6) != psw) { r[0] = 55; break; }
-                        u.Service = !u.Service; r[2] = (byte)(u.Service ? 1 : 0); break;
+                        u.Service = !u.Service; r[2] = (byte)(u.Service ? 1 : 0);
+                        byte[] link;                                                  // leaving service mode takes the RS485 address written to serial link slot 0 (0x1401)
+                        if (!u.Service && u.Mem.TryGetValue("gs:par:14-01-00-00-43:0", out link) && link[3] != 0 && link[3] != u.Addr && !Units.ContainsKey(link[3]))
+                        { Units.Remove(u.Addr); u.Addr = link[3]; Units[u.Addr] = u; }
+                        break;
                     }
 
                 // ---- parameters ----
                 case 56: case 130: { ushort v; u.Usi.TryGetValue(d[0], out v); r[2] = (byte)(v >> 8); r[3] = (byte)v; break; }
-                case 55: u.Usi[d[0]] = (ushort)(d[1] << 8 | d[2]); u.LogVariable(d[0], u.Usi[d[0]]); break;
+                case 55:
+                    {
+                        ushort v = (ushort)(d[1] << 8 | d[2]); ushort[] range;
+                        if (u.UsiRange.TryGetValue(d[0], out range) && (v < range[0] || v > range[1])) { r[0] = 53; break; }
+                        u.Usi[d[0]] = v; u.LogVariable(d[0], v); break;
+                    }
                 case 61: { float v; u.Flt.TryGetValue(d[0], out v); PutF(r, 2, v); break; }
                 case 60: u.Flt[d[0]] = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 1)), 0); break;
                 case 53: case 73: case 23: case 33:                                  // memory writes at [0..1]: 1 byte (53, 73) or 4 (23, 33)
@@ -495,19 +550,53 @@ namespace Device
                         else PutF(r, 2, d[3] == 0 && d[2] * 1200L <= u.Clock() % 86400 ? (float)u.Pac() : 0f);   // today's slots so far; older days not kept
                         break;
                     }
+                    if (d[0] == 11) Array.Copy(d, 2, u.Reg("83:10:" + d[1]), 0, 4);  // slot input offsets: 11 writes, 10 reads ([1] slot << 4 | kind, BE float [2..5])
+                    if (d[0] == 0x5D) u.AutotestAt.Clear();                          // self-tests back to idle
+                    if (d[0] == 1) Array.Copy(d, 2, u.Reg("83:4:" + d[1]), 0, 4);     // R&D page: 1 sets [1] (BE float [2..5]), 4 reads it
                     Copy(u.Reg(k), r, 2); break;                                     // debug registers read back what was set
                 case 131:                                                            // log [0], item [1], [2] bytes at offset [3]; past the end: 0x35
                     if (!u.Logs.ContainsKey(d[0]) || d[1] >= u.Logs[d[0]].Count) { r[0] = 0x35; break; }
                     Array.Copy(u.Logs[d[0]][d[1]], d[3], r, 2, Math.Min(4, u.Logs[d[0]][d[1]].Length - d[3])); break;
+                case 119: if (u.AutotestAt.Values.Any(t => u.Clock() - t < 3)) r[2] = 1; else u.AutotestAt[d[0]] = u.Clock(); break;   // self-test [0] start: [2] 0 begun, 1 another one runs
+                case 120:                                                            // self-test [0] report field [1] (BE float): 0 state (idle, running, OK), 1 its end (s from 2000), others as held
+                    {
+                        long at; bool done = u.AutotestAt.TryGetValue(d[0], out at);
+                        if (d[1] == 0) PutF(r, 2, !done ? 0 : u.Clock() - at < 3 ? 1 : 2);
+                        else if (d[1] == 1) PutF(r, 2, done ? at + 3 : 0);
+                        else Copy(u.Reg(k), r, 2);
+                        break;
+                    }
                 case 111: Copy(u.Reg("ene:" + d[2] + ":" + (d[0] << 8 | d[1])), r, 2); break;                 // daily energy buffer: day [0..1], buffer [2]
                 case 112: Array.Copy(d, 2, u.Reg("ene:" + (d[0] >> 2) + ":" + ((d[0] & 3) << 8 | d[1])), 0, 4); break;   // [0] buffer << 2 | day high bits
+                case 109:                                                            // wind table write: row [0], [1] 0 flag [2], 1 V / 2 P (BE float [2..5]), 10 end: CRC [2] L [3] H
+                    if (d[1] <= 2) Array.Copy(d, 2, u.Reg("wt:" + d[0] + ":" + d[1]), 0, d[1] == 0 ? 1 : 4);
+                    else if (d[1] == 10)
+                    {
+                        byte[] t = new byte[16 * 9];                                 // flag, V, P of each row, as the program checksums it
+                        for (int i = 0; i < 16; i++) { t[i * 9] = u.Reg("wt:" + i + ":0")[0]; Array.Copy(u.Reg("wt:" + i + ":1"), 0, t, i * 9 + 1, 4); Array.Copy(u.Reg("wt:" + i + ":2"), 0, t, i * 9 + 5, 4); }
+                        ushort crc = Crc.Calc(t, 0, t.Length, false);
+                        if (d[2] != (byte)crc || d[3] != (byte)(crc >> 8)) { r[2] = 1; r[3] = (byte)crc; r[4] = (byte)(crc >> 8); }
+                    }
+                    break;
+                case 110:                                                            // wind table read: row [0], [1] 0 flag, 1 V, 2 P, 3 slope and 4 offset of the segment to the next point
+                    if (d[1] == 0) r[2] = u.Reg("wt:" + d[0] + ":0")[0];
+                    else if (d[1] <= 2) Copy(u.Reg("wt:" + d[0] + ":" + d[1]), r, 2);
+                    else if (d[0] < 15 && u.Reg("wt:" + (d[0] + 1) + ":0")[0] == 1)
+                    {
+                        Func<int, int, float> W = (row, f) => BitConverter.ToSingle(BitConverter.GetBytes(BE(u.Reg("wt:" + row + ":" + f), 0)), 0);
+                        float m = (W(d[0] + 1, 2) - W(d[0], 2)) / (W(d[0] + 1, 1) - W(d[0], 1));
+                        PutF(r, 2, d[1] == 3 ? m : W(d[0], 2) - m * W(d[0], 1));
+                    }
+                    break;
                 case 102:                                                            // system command [0] with its argument [1]
                     u.Reg("102:" + d[0], 1)[0] = d[1];
                     if (d[0] == 3 && u.Reg("102:2", 1)[0] == 1)                       // bulk ramp-down on (2, 1): the input follows the reference, BE float [2..5]
                         u.RampRef = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 2)), 0);
                     break;
                 case 13: u.Service = false; break;                                   // supervisor restart: comes back in normal mode
-                case 114: if ((d[0] & 1) == 1) Array.Copy(d, 2, u.Reg("114:" + (d[0] - 1)), 0, 4); else Copy(u.Reg("114:" + d[0]), r, 2); break;
+                case 114:                                                            // alarm contact masks of group [1]: [0] 0 polarity, 2 disable, 4 latch read (BE [2..5]), +1 writes (LE [2..5]); 6: label of alarm [1], none wired
+                    if (d[0] == 6) { Text(r, 2, 4, "NONE"); break; }
+                    if ((d[0] & 1) == 1) PutBE(u.Reg("114:" + (d[0] - 1) + ":" + d[1]), 0, LE(d, 2)); else Copy(u.Reg("114:" + d[0] + ":" + d[1]), r, 2); break;
 
                 // ---- global settings 134..139 ----
                 case 134:
@@ -550,8 +639,17 @@ namespace Device
                         else r[0] = 52;
                         break;
                     }
-                case 137: Copy(u.Reg("gs:state:" + d[0]), r, 2); break;
-                case 138: case 139: Array.Copy(d, 0, u.Reg("gs:set:" + cmd), 0, 6); Array.Copy(d, 1, u.Reg("gs:state:" + (cmd == 138 ? 3 : 2)), 0, 4); break;
+                case 137: if (d[0] == 1 || d[0] == 2) Array.Copy(u.Reg("gs:state:" + d[0], 5), 0, r, 1, 5); else Copy(u.Reg("gs:state:" + d[0]), r, 2); break;
+                case 138:                                                            // [0] 0 COUNTRY [1] (its GRID from the table), 1 GRID [1..2], 2 COUNTRY reset; [3] policy, [4] freeze
+                    {
+                        byte[] ct = u.Reg("gs:2:0", 768), c = u.Reg("gs:state:3"), g = u.Reg("gs:state:1", 5);
+                        if (d[0] == 2) { c[2] = 0; break; }
+                        if (d[0] == 0 && ct[d[1] * 3] == 0xFF && ct[d[1] * 3 + 1] == 0xFF) { r[0] = 0x35; break; }
+                        if (d[0] == 0) { c[0] = c[1] = d[1]; c[2] = (byte)(d[4] != 0 ? 2 : 0); g[0] = g[2] = ct[d[1] * 3 + 1]; g[1] = g[3] = ct[d[1] * 3]; }
+                        else { g[0] = g[2] = d[1]; g[1] = g[3] = d[2]; }
+                        g[4] = d[3]; break;
+                    }
+                case 139: { byte[] m = u.Reg("gs:state:2", 5); m[0] = m[2] = d[0]; m[1] = m[3] = d[1]; m[4] = d[2]; break; }   // MODEL [0..1], policy [2]
 
                 // ---- POWERCOM 129 / battery 161 ----
                 case 129:
@@ -574,6 +672,7 @@ namespace Device
                 case 126:
                     {
                         string parts = u.Id["Partners"];
+                        if (u.Id.ContainsKey("OldIntercom")) { r[0] = 0x33; break; }
                         if (d[0] == 0)
                         {
                             if (d[1] >= parts.Length) { r[0] = 52; break; }
@@ -590,7 +689,19 @@ namespace Device
                     }
                 case 0x74:
                     if (d[0] == 100 && u.PartnerTarget < 0) { r[0] = 52; break; }
-                    if (d[0] == 100 && d[1] <= 1)                                     // selected partner node: status (0) and identification (1) areas, byte offset [2..3] BE
+                    if (d[0] < u.Id["Partners"].Length && d[1] <= 2 && u.Id.ContainsKey("OldIntercom"))   // older intercom: the areas of the board at position [0]
+                    {
+                        byte[] area = u.PartnerArea(d[0], d[1]);
+                        for (int i = 0, off = d[2] << 8 | d[3]; i < 4; i++) r[2 + i] = off + i < area.Length ? area[off + i] : (byte)0;
+                        break;
+                    }
+                    if (d[0] == 100 && d[1] == 3)                                     // selected partner node: measure [2] (the unit's measure of that code) as type [3], BE
+                    {
+                        float m = u.Measure(d[2]);
+                        if (d[3] == 0) PutF(r, 2, m); else PutBE(r, 2, (uint)(int)Math.Round(m));
+                        break;
+                    }
+                    if (d[0] == 100 && d[1] <= 2)                                     // selected partner node: status (0), identification (1) and states (2) areas, byte offset [2..3] BE
                     {
                         byte[] area = u.PartnerArea(u.PartnerTarget, d[1]);
                         for (int i = 0, off = d[2] << 8 | d[3]; i < 4; i++) r[2 + i] = off + i < area.Length ? area[off + i] : (byte)0;
@@ -599,7 +710,7 @@ namespace Device
                     if (d[0] <= 2 && d[1] == 0) { r[2] = (byte)(d[0] < u.Id["Partners"].Length ? 1 : 0); break; }     // first word: present
                     if (d[0] <= 2 && d[1] == 1) { Text(r, 2, 4, u.Id["FW2"]); break; }
                     Copy(u.Reg("pt:" + u.PartnerTarget + ":" + d[0] + ":" + d[1] + ":" + d[2] + ":" + d[3]), r, 2); break;
-                case 117: Copy(u.Reg("pp:" + u.PartnerTarget + ":" + d[1]), r, 2); break;              // parameter [1] of the selected partner ([0] = 100)
+                case 117: Copy(u.Reg("pp:" + (d[0] == 100 ? u.PartnerTarget : d[0]) + ":" + d[1]), r, 2); break;   // parameter [1] of the selected partner ([0] = 100) or of structure [0] (118 writes it)
                 case 127: Array.Copy(d, 2, u.Reg("pp:" + u.PartnerTarget + ":" + d[0]), 0, 4); Copy(u.Reg("pp:" + u.PartnerTarget + ":" + d[0]), r, 2); break;   // [0] parameter, [1] type, [2..5] BE value
                 case 118: Array.Copy(d, 2, u.Reg("pp:" + d[0] + ":" + d[1]), 0, 4); Copy(u.Reg("pp:" + d[0] + ":" + d[1]), r, 2); break;
 
@@ -627,7 +738,13 @@ namespace Device
                     if (d[1] == 0) { u.FlashWrite(u.FlashAddr, u.FlashBuf); u.FlashAddr += (uint)u.FlashBuf.Count; u.FlashBuf.Clear(); }
                     break;
                 case 7: u.Flash.Clear(); break;                                      // external flash chip erase
-                case 2:                                                              // read back 128 bytes of external flash at [0..3]
+                case 10:                                                             // EEPROM image: [0] 0 parameter, 1 statistics memory; its size LE in [2..5]
+                    u.EepromImage = d[0] == 1 ? u.Eeprom : u.ParEeprom; u.EepromImageAt = 0;
+                    PutLE(r, 2, (uint)u.EepromImage.Length); break;
+                case 11: { byte[] mem = d[0] == 1 ? u.Eeprom : u.ParEeprom; for (int i = 0; i < r.Length - 4; i++) r[2 + i] = mem[((int)LE(d, 1) + i) % mem.Length]; break; }   // 128 bytes at LE [1..4]
+                case 12: if (u.EepromImage == null || d.Length != 128) { r[0] = 53; break; } Array.Copy(d, 0, u.EepromImage, u.EepromImageAt % u.EepromImage.Length, 128); u.EepromImageAt += 128; break;   // next 128 bytes of the image
+                case 2:                                                              // read back 128 bytes of external flash at [0..3]; [4] = 1: the 16-bit sum of [5..8] bytes there
+                    if (d.Length > 8 && d[4] == 1) { ushort sum = 0; for (uint i = 0; i < LE(d, 5); i++) sum += u.FlashByte(LE(d, 0) + i); r[2] = (byte)sum; r[3] = (byte)(sum >> 8); break; }
                     for (uint i = 0; i < r.Length - 4; i++) r[2 + i] = u.FlashByte(LE(d, 0) + i); break;
                 case 240: r[2] = u.Program(d[1] == 10 || d[1] == 11 ? d[1] : d[3]); break;   // [1] DSP node 10/11, else [3] model; [3..6] error address stays 0
                 case 241: u.FlashAddr = LE(d, 0); u.FlashBuf.Clear(); break;        // bootloader: set address, fill, write, erase, read
@@ -641,6 +758,11 @@ namespace Device
                 case 0x9E:
                     if (d[0] == 0 || d[0] == 1) { u.BbOffset = d[1] << 16 | d[4] << 8 | d[3]; u.BbCount = d[5]; }
                     if (d[0] == 1) for (int i = 0; i < u.BbCount; i++) u.BlackBox[(u.BbOffset + i) % u.BlackBox.Length] = u.BbWrite[i];
+                    if (d[0] == 1 && u.BbCount == 100)                               // a whole header comes as the unit's structure, words and double
+                    {                                                                // words low byte first; the memory keeps them high byte first
+                        foreach (int w in new[] { 2, 4, 6, 54, 58, 66, 70, 74, 78, 82, 86, 90, 94 }) Array.Reverse(u.BlackBox, u.BbOffset + w, 2);
+                        foreach (int w in new[] { 8, 12, 16, 20, 24, 28, 32, 36, 40, 44, 48, 60, 96 }) Array.Reverse(u.BlackBox, u.BbOffset + w, 4);
+                    }
                     else if (d[0] == 2) r[2] = 1;                                    // done
                     else if (d[0] == 4) for (int i = 0; i < Math.Min(u.BbCount, r.Length - 4); i++) r[2 + i] = u.BlackBox[(u.BbOffset + i) % u.BlackBox.Length];
                     else if (d[0] != 0 && d[0] != 3) r[0] = 0x33;

@@ -10,7 +10,8 @@ namespace QuadaTo.Tests
     /// <summary>
     /// The calibration, parameter (VARS) and setup screens of the grid-tied workspace, opened from its tabs
     /// for inverter 2 of the stand-in (a single-phase POWERCOM unit: Workspace_Calibration_1_PHASE_NewParameters,
-    /// Workspace_Parameters, Workspace_Setup_NewParameters_INVERTER).
+    /// Workspace_Parameters, Workspace_Setup_NewParameters_INVERTER), and the calibrations of inverter 4
+    /// (three-phase, Workspace_Calibration_3_PHASE_NewParameter) and 5 (central core, Workspace_Calibration_3_PHASE_NewParameter_Core).
     /// </summary>
     [Collection("Program")]
     public class CalibrationParametersSetupTests
@@ -39,17 +40,24 @@ namespace QuadaTo.Tests
             while (DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
 
-        /// <summary>Selects inverter 2 in the unit tree and the given tab of the workspace frmMain opens.</summary>
-        private Workspace_GridTied OpenTab(string Tab)
+        /// <summary>Selects an inverter (2 unless told) in the unit tree and the given tab of the workspace frmMain opens.</summary>
+        private Workspace_GridTied OpenTab(string Tab, int Address = 2)
         {
             TreeView Tree = Find<TreeView>(P.Main, "treeAuroraView");
-            if (Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            string Key = "INVERTER" + (100000 + Address);
+            if (Tree.Nodes[0].Nodes.Find(Key, false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
             Tree.SelectedNode = Tree.Nodes[0];
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Single();
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Key, false).Single();
             Workspace_GridTied G = (Workspace_GridTied)Find<Panel>(P.Main, "panelWorkspace").Controls[0];
             Find<TabControl>(G, "tabMain").SelectedTab = Find<TabPage>(G, Tab);
             Pump(2);
             return G;
+        }
+
+        /// <summary>The calibration screen GridTied built on its Calibration tab for the inverter.</summary>
+        private Control OpenCalibration(int Address = 2)
+        {
+            return Find<TabPage>(OpenTab("tabCalibration", Address), "tabCalibration").Controls.Cast<Control>().Single();
         }
 
         /// <summary>Back to the first tab (the workspace stops the screen's polling), then to the plant node: frmMain disposes the workspace.</summary>
@@ -157,6 +165,144 @@ namespace QuadaTo.Tests
             });
             Assert.Equal(new[] { "1.100", "1.000", "0.000" }, Shown.Take(3));
             Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[3]);
+        }
+
+        [Fact]
+        public void Calibration_SavedFactorsLoadBackAsExplicitFactors()
+        {
+            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calib1_" + Guid.NewGuid().ToString("N") + ".xml");
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration();
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butSaveCalibrations_Click");
+                Find<TextBox>(C, "textI_OUT_Q").Text = "9";
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butLoadCalibrations_Click");
+                string[] s = { Find<TextBox>(C, "textI_OUT_Q").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
+                Close();
+                return s;
+            });
+            string Saved = System.IO.File.ReadAllText(File);
+            System.IO.File.Delete(File);
+            Assert.Equal(new[] { "0.000", "True" }, Shown);
+            Assert.Contains("<PAR_Name>I_OUT_Q</PAR_Name>", Saved);
+        }
+
+        [Fact]
+        public void ThreePhaseCalibration_ShowsThePhaseMeasuresAndTheFactors()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(4);
+                Pump(2);   // the measures are polled every 2 s
+                string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_OUT_S_ActualVal").Text, Find<TextBox>(C, "textI_OUT_T_ActualVal").Text, Find<TextBox>(C, "textV_OUT_T_K").Text, Find<TextBox>(C, "textI_OUT_R_Q").Text,
+                               Find<TextBox>(C, "textV_IN_ActualVal").Text, Find<TextBox>(C, "textV_IN_K_CH1").Text };
+                Close();
+                return s;
+            });
+            // grid voltage 230 V; output current of a phase: (380 V * 8.2 A + 360 V * 7.9 A) * 0.97 / 230 V / 3; input channel 1 of booster 1
+            Assert.Equal(new[] { "Workspace_Calibration_3_PHASE_NewParameter", "230.000", "8.379", "1.000", "0.000", "380.000", "1.000" }, Shown);
+        }
+
+        [Fact]
+        public void ThreePhaseCalibration_SetIoutS_WritesTheFactorsOfThatPhaseOnly()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(4);
+                Find<TextBox>(C, "textI_OUT_S_ReadMinVal").Text = "100"; Find<TextBox>(C, "textI_OUT_S_ReadMaxVal").Text = "200";
+                Find<TextBox>(C, "textI_OUT_S_MeasMinVal").Text = "110"; Find<TextBox>(C, "textI_OUT_S_MeasMaxVal").Text = "230";
+                Click(C, "butI_OUT_S_SET_Click");
+                // the factors as the unit now holds them, read again
+                Find<TextBox>(C, "textI_OUT_S_K").Text = Find<TextBox>(C, "textI_OUT_S_Q").Text = "";
+                ((Workspace_Calibration_3_PHASE_NewParameter)C).tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                string[] s = { Find<TextBox>(C, "textI_OUT_S_K").Text, Find<TextBox>(C, "textI_OUT_S_Q").Text, Find<TextBox>(C, "textI_OUT_R_K").Text };
+                Find<TextBox>(C, "textI_OUT_S_ReadMinVal").Text = Find<TextBox>(C, "textI_OUT_S_MeasMinVal").Text = "100";
+                Find<TextBox>(C, "textI_OUT_S_ReadMaxVal").Text = Find<TextBox>(C, "textI_OUT_S_MeasMaxVal").Text = "200";
+                Click(C, "butI_OUT_S_SET_Click");
+                Close();
+                return s;
+            });
+            Assert.Equal(new[] { "1.200", "-8.333", "1.000" }, Shown);
+        }
+
+        [Fact]
+        public void ThreePhaseCalibration_ResetAll_PutsEveryFactorBackToItsDefault()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(4);
+                Find<TextBox>(C, "textV_OUT_T_ReadMinVal").Text = "200"; Find<TextBox>(C, "textV_OUT_T_ReadMaxVal").Text = "250";
+                Find<TextBox>(C, "textV_OUT_T_MeasMinVal").Text = "190"; Find<TextBox>(C, "textV_OUT_T_MeasMaxVal").Text = "240";
+                Click(C, "butV_OUT_T_SET_Click");
+                string Before = Find<TextBox>(C, "textV_OUT_T_Q").Text;
+                int Notices = P.Notices.Count;
+                Click(C, "butResetAllCalibrations_Click");
+                Find<TextBox>(C, "textV_OUT_T_K").Text = Find<TextBox>(C, "textV_OUT_T_Q").Text = "";
+                ((Workspace_Calibration_3_PHASE_NewParameter)C).tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                string[] s = { Before, Find<TextBox>(C, "textV_OUT_T_K").Text, Find<TextBox>(C, "textV_OUT_T_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                Close();
+                return s;
+            });
+            Assert.Equal(new[] { "-10.000", "1.000", "0.000" }, Shown.Take(3));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[3]);
+        }
+
+        [Fact]
+        public void ThreePhaseCalibration_SavedFactorsLoadBackAsExplicitFactors()
+        {
+            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calib3_" + Guid.NewGuid().ToString("N") + ".xml");
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(4);
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butSaveCalibrations_Click");
+                Find<TextBox>(C, "textV_OUT_S_K").Text = "9";
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butLoadCalibrations_Click");
+                string[] s = { Find<TextBox>(C, "textV_OUT_S_K").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
+                Close();
+                return s;
+            });
+            string Saved = System.IO.File.ReadAllText(File);
+            System.IO.File.Delete(File);
+            Assert.Equal(new[] { "1.000", "True" }, Shown);
+            Assert.Contains("<PAR_Name>V_OUT_S_K</PAR_Name>", Saved);
+        }
+
+        [Fact]
+        public void CoreCalibration_ShowsTheInputAndBulkMeasures()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(5);
+                Pump(2);   // the measures are polled every 2 s
+                string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_IN_1_ActualVal").Text, Find<TextBox>(C, "textI_IN_2_ActualVal").Text, Find<TextBox>(C, "textV_BULK_ActualVal").Text };
+                Close();
+                return s;
+            });
+            Assert.Equal(new[] { "Workspace_Calibration_3_PHASE_NewParameter_Core", "380.000", "7.900", "400.000" }, Shown);
+        }
+
+        [Fact]
+        public void Calibration_PlantSelectedWhileTheMeasuresArePolled_ThePollEnds()
+        {
+            bool[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(2);
+                System.Reflection.FieldInfo Poll = C.GetType().GetField("RefreshCalibrationMeasures_Thread");
+                DateTime End = DateTime.Now.AddSeconds(5);
+                while (DateTime.Now < End && !(Poll.GetValue(C) is System.Threading.Thread && ((System.Threading.Thread)Poll.GetValue(C)).IsAlive)) Application.DoEvents();
+                System.Threading.Thread Thread = (System.Threading.Thread)Poll.GetValue(C);
+                bool Polling = Thread.IsAlive;
+                Find<TreeView>(P.Main, "treeAuroraView").SelectedNode = Find<TreeView>(P.Main, "treeAuroraView").Nodes[0];
+                End = DateTime.Now.AddSeconds(5);
+                while (DateTime.Now < End && Thread.IsAlive) Application.DoEvents();
+                return new[] { Polling, !Thread.IsAlive };
+            });
+            // before the mend the thread read the shared selection's unit row, already null, and took the program down
+            Assert.Equal(new[] { true, true }, Shown);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,13 +20,13 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        /// <summary>Selects unit 2 in the plant tree, as a click does, and returns its workspace.</summary>
-        private Workspace_GridTied OpenUnit()
+        /// <summary>Selects the unit Node (unit 2 unless named) in the plant tree, as a click does, and returns its workspace.</summary>
+        private Workspace_GridTied OpenUnit(string Node = "INVERTER100002")
         {
             TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find("INVERTER100002", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
             Tree.SelectedNode = null;
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find("INVERTER100002", true).Single();
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
             return (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
         }
 
@@ -41,6 +42,11 @@ namespace QuadaTo.Tests
             TabControl Debug = Find<TabControl>(W, "tabDebug_Main");
             Debug.SelectedTab = Find<TabPage>(W, Page);
             return Within<T>(Debug.SelectedTab).Last();
+        }
+
+        private static void Click(Control C, string Handler, EventArgs e)
+        {
+            C.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { null, e });
         }
 
         private static System.Collections.Generic.IEnumerable<T> Within<T>(Control Parent) where T : Control
@@ -116,7 +122,7 @@ namespace QuadaTo.Tests
         {
             string[] Rows = P.Run(() =>
             {
-                Workspace_GridTied W = OpenUnit();
+                Workspace_GridTied W = OpenUnit("INVERTER100004");
                 try
                 {
                     Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(W, "tabDebug_MemoryAccessService");
@@ -131,6 +137,166 @@ namespace QuadaTo.Tests
             Assert.Equal("65536 Byte", Rows[0]);
             Assert.Matches(@"^LogStop\|(\d\d/\d\d/\d{4}  \d\d:\d\d:\d\d\.000)\|\1\|NA\|NA\|NA$", Rows[1]);
             Assert.Equal(new[] { "?|?|?|?|?|?", "?|?|?|?|?|?", "?|?|?|?|?|?" }, Rows.Skip(2).ToArray());
+        }
+
+        /// <summary>The black box's chart: the Y values of its first two series (the channels the stand-in logs).</summary>
+        private static double[][] Charted(Workspace_BlackBox B)
+        {
+            var Chart = Find<System.Windows.Forms.DataVisualization.Charting.Chart>(B, "chart1");
+            return new[] { "Series0", "Series1" }.Select(n => Chart.Series[n].Points.Select(p => Math.Round(p.YValues[0], 3)).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void BlackBox_DownloadsTheLogChartsItSavesItAsCsvAndLoadsItBack()
+        {
+            string Csv = Path.Combine(Path.GetTempPath(), "bb_" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                // unit 4 (model N, family 3G83) has the variable lists CONF_files/BLACKBOX/THREE-PHASE/3G83
+                double[][] Downloaded = P.Run(() =>
+                {
+                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
+                    try
+                    {
+                        Click(B, "buttonRefreshState_Click", EventArgs.Empty);
+                        // a click on header 0's first trigger time downloads that event; the timer reads it in blocks
+                        Click(B, "dataGridViewTimeStamp_CellContentClick", new DataGridViewCellEventArgs(3, 0));
+                        Button Save = Find<Button>(B, "buttonCsvSave");
+                        for (int i = 0; i < 1000 && !Save.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                        P.FileAnswers.Enqueue(Csv);
+                        Click(B, "buttonCsvSave_Click", EventArgs.Empty);
+                        return Charted(B);
+                    }
+                    finally { CloseUnit(); }
+                });
+                double[][] Loaded = P.Run(() =>
+                {
+                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
+                    try
+                    {
+                        P.FileAnswers.Enqueue(Csv);
+                        Click(B, "buttonCsvLoad_Click", EventArgs.Empty);
+                        return Charted(B);
+                    }
+                    finally { CloseUnit(); }
+                });
+                // 32 points of the grid voltage as sampled (a sine from 0, its peak at point 25 of 100 a period at 50 Hz)
+                // and of the output power; the file holds them and charts the same again
+                Assert.Equal(32, Downloaded[0].Length);
+                Assert.Equal(0, Downloaded[0][0]);
+                Assert.Equal(25, Array.IndexOf(Downloaded[0], Downloaded[0].Max()));
+                Assert.Equal(32, Downloaded[1].Length);
+                Assert.Contains(";Variable;1 - Grid voltage;3 - Grid power;-;-;-;-;-;-", File.ReadAllText(Csv));
+                Assert.Equal(Downloaded, Loaded);
+            }
+            finally { File.Delete(Csv); }
+        }
+
+        [Fact]
+        public void BlackBox_SetsTheTriggerOfAHeaderAndReadsItBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
+                Func<string, ComboBox> Combo = n => Find<ComboBox>(B, n);
+                try
+                {
+                    Click(B, "buttonRefreshState_Click", EventArgs.Empty);
+                    Find<RadioButton>(B, "radioButtonHeader3").Checked = true;
+                    Click(B, "radioButtonHeader_Click", EventArgs.Empty);
+                    // 16 points, one event, rising grid voltage over 300 V (4 points before it), logging the grid power
+                    Find<NumericUpDown>(B, "numericUpDownTableSize").Value = 16;
+                    Find<NumericUpDown>(B, "numericUpDownNumEvent").Value = 1;
+                    Combo("comboBoxTrigType").SelectedIndex = 1;
+                    Combo("comboBoxTrigIdx").SelectedIndex = 0;
+                    Combo("comboBoxTrigMode").Text = "Single";
+                    Combo("comboBoxTrigCond").Text = "Rising";
+                    Find<NumericUpDown>(B, "numericUpDownPreTrig").Value = 4;
+                    Find<NumericUpDown>(B, "numericUpDownTrigLevel").Value = 300;
+                    Combo("comboBoxValueType00").SelectedIndex = 1;
+                    Combo("comboBoxValueIdx00").SelectedIndex = 2;
+                    for (int i = 1; i < 8; i++) Combo("comboBoxValueType0" + i).SelectedIndex = 5;
+                    Click(B, "buttonInitHeader_Click", EventArgs.Empty);
+                    // read back from the unit
+                    Click(B, "buttonRefreshState_Click", EventArgs.Empty);
+                    Click(B, "radioButtonHeader_Click", EventArgs.Empty);
+                    return new[] { (string)Find<DataGridView>(B, "dataGridView1").Rows[3].Cells[1].Value, Find<NumericUpDown>(B, "numericUpDownTableSize").Value.ToString(),
+                        Combo("comboBoxTrigIdx").Text, Combo("comboBoxTrigMode").Text, Combo("comboBoxTrigCond").Text, Find<NumericUpDown>(B, "numericUpDownPreTrig").Value.ToString(),
+                        Find<NumericUpDown>(B, "numericUpDownTrigLevel").Value.ToString("0"), Combo("comboBoxValueIdx00").Text, Combo("comboBoxValueType01").Text };
+                }
+                finally
+                {
+                    // header 3 empty again (100 zero bytes written at 300), as the stand-in starts
+                    AuroraComm.AuroraPort.BaudRate = 115200;
+                    AuroraComm.PortConf.ChangeSerialMode(AuroraComm.SerialModes.PROGRAMMING);
+                    Array.Clear(AuroraComm.TX_DataBuffer, 0, 100);
+                    AuroraComm.TXRX.SendAuroraMessage(4, 0x9F, AuroraComm.TX_DataBuffer, true, 3);
+                    new byte[] { 1, 0, 1, 300 & 0xFF, 300 >> 8, 100, (byte)e_BB_DEVICE_ID.e_BB_DEVICE_ID_Booster }.CopyTo(AuroraComm.TX_DataBuffer, 0);
+                    AuroraComm.TXRX.SendAuroraMessage(4, 0x9E, AuroraComm.TX_DataBuffer, true, 3);
+                    AuroraComm.AuroraPort.BaudRate = 19200;
+                    AuroraComm.PortConf.ChangeSerialMode(AuroraComm.SerialModes.NORMAL);
+                    CloseUnit();
+                }
+            });
+            // the stored header is marked initialized (0xFF) until a run
+            Assert.Equal(new[] { "LogInit", "16", "1 - Grid voltage", "Single", "Rising", "4", "300", "3 - Grid power", "EndOfArray" }, Shown);
+        }
+
+        [Fact]
+        public void EssNewReact_ListsTheCollectingListMeasuresAsTheUnitAnswersThem()
+        {
+            string[] Rows = P.Run(() =>
+            {
+                Workspace_GridTied W = OpenUnit();
+                try
+                {
+                    // the BMS count comes from the POWERCOM device table, read by the Devices page's Refresh
+                    Click(W, "butPOWERCOM_Devices_Refresh_Click", EventArgs.Empty);
+                    TabControl Sub = Find<TabControl>(W, "TabsubMonitoring");
+                    Find<TabControl>(W, "tabMain").SelectedTab = (TabPage)Sub.Parent;
+                    Sub.SelectedTab = Find<TabPage>(W, "TabsubMonitoring_ESS_newReact");
+                    DataGridView Grid = Find<DataGridView>(Within<Workspace_ESSNewReact>(Sub.SelectedTab).Single(), "gridESS");
+                    return Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+                }
+                finally { CloseUnit(); }
+            });
+            // CONF_files/ESS_Collecting_List.xml: five DSP measures (command 59), rounded; the stand-in's grid is 230 V 50 Hz
+            Assert.Equal(5, Rows.Length);
+            Assert.Equal("Measure|Grid voltage|230", Rows[0]);
+            Assert.Equal("Measure|Frequency|50", Rows[3]);
+        }
+
+        [Fact]
+        public void DebugCore_SetsTheGroundFaultSettingsAndReadsThemBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = OpenUnit("INVERTER100005");
+                try
+                {
+                    // the first visit makes the page before the core's parameter list is read; the next one has them
+                    OpenDebugPage<Workspace_Debug_Core>(W, "tabDebug_Core");
+                    OpenDebugPage<Workspace_IDSlotsAccess>(W, "tab_IDslotsAccess");
+                    Workspace_Debug_Core C = OpenDebugPage<Workspace_Debug_Core>(W, "tabDebug_Core");
+                    NationalInstruments.UI.WindowsForms.Switch Riso = Find<NationalInstruments.UI.WindowsForms.Switch>(C, "switch_enable_RISO");
+                    Func<string> Read = () => Find<TextBox>(C, "textMinR_ISO_Read").Text + "|" + Find<ComboBox>(C, "combo_debugCore_GNDMode").SelectedIndex + "|" + Find<TextBox>(C, "text_debugcore_gndkitenable_read").Text + "|" + Riso.Value;
+                    Action<string, int> Set = (MinRiso, Mode) =>
+                    {
+                        Find<TextBox>(C, "textMinR_ISO").Text = MinRiso;
+                        Find<ComboBox>(C, "combo_debugCore_GNDMode").SelectedIndex = Mode;
+                        Click(C, "butSetup_GFI_Set_Click", EventArgs.Empty);
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Riso, new object[] { EventArgs.Empty });
+                    };
+                    string Before = Read();
+                    // minimum R-ISO 75, grounding mode 6 (third), R-ISO measure switched off (bit 0 of 3328)
+                    Set("75", 2);
+                    string After = Read();
+                    Set("50", 0);
+                    return new[] { Before, After, Read() };
+                }
+                finally { CloseUnit(); }
+            });
+            Assert.Equal(new[] { "50.000|0|0|True", "75.000|2|1|False", "50.000|0|0|True" }, Shown);
         }
     }
 }

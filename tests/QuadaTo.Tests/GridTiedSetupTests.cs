@@ -78,8 +78,8 @@ namespace QuadaTo.Tests
                 Workspace_GridTied G = OpenUnit("INVERTER100002");
                 ShowSetupPage(G, "tabSetup_CCside");
                 string[] Before = Texts(G, Read);
-                // Vstart_1 scales by the model's full-scale input voltage, which the unit list leaves empty: kept as read
-                string[] Values = { Before[0], "180", "60", "12.0", "15" };
+                // Vstart_1 scales by the model's full-scale input voltage (FS_V_IN of the unit list)
+                string[] Values = { "200", "180", "60", "12.0", "15" };
                 for (int i = 0; i < In.Length; i++) F<TextBox>(G, In[i]).Text = Values[i];
                 Click(G, "butSetup_CCside_Set_Click");
                 string[] Written = Texts(G, Read);
@@ -92,9 +92,30 @@ namespace QuadaTo.Tests
                 Close(G);
                 return new[] { Before, Written, Refreshed, Restored };
             });
-            Assert.Equal(new[] { Seen[0][0], "180", "60", "12.0", "15" }, Seen[1]);
+            Assert.Equal(new[] { "200", "180", "60", "12.0", "15" }, Seen[1]);
             Assert.Equal(Seen[1], Seen[2]);
             Assert.Equal(Seen[0], Seen[3]);
+        }
+
+        [Fact]
+        public void SetVar_ValueOutOfTheUnitsRange_IsReportedAndNotWritten()
+        {
+            int Before = P.Notices.Count;
+            string[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                ShowSetupPage(G, "tabSetup_CCside");
+                string Old = F<TextBox>(G, "textVstart_1_Read").Text;
+                // the unit takes a start voltage from 120 to 350 V: 400 V is refused (status 53)
+                F<TextBox>(G, "textVstart_1").Text = "400";
+                Click(G, "butSetup_CCside_Set_Click");
+                ShowSetupPage(G, "tabSetup_CCside");
+                string Now = F<TextBox>(G, "textVstart_1_Read").Text;
+                Close(G);
+                return new[] { Old, Now };
+            });
+            Assert.Equal(Seen[0], Seen[1]);
+            Assert.Contains(P.Notices.Skip(Before), n => n.EndsWith("Value out of range error on address 2 when writing par. 130."));
         }
 
         [Fact]

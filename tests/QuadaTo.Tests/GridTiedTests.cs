@@ -222,18 +222,20 @@ namespace QuadaTo.Tests
             });
             Assert.Equal(new[] { false, true }, Switch);
             // the stand-in's units have had no alarm: each unit's log is read and found empty
-            Assert.Equal(new[] { "100002", "100003" }, P.Notices.Skip(Before).Select(n => n.Substring(n.IndexOf(':') + 2, 6)).ToArray());
+            string[] Units = P.Run(() => ((System.Data.DataTable)AuroraData.rackTable.Rows[0]["Inverters"]).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["SN"]).ToArray());
+            Assert.Contains("100003", Units);
+            Assert.Equal(Units, P.Notices.Skip(Before).Select(n => n.Substring(n.IndexOf(':') + 2, 6)).ToArray());
         }
 
         [Fact]
         public void EnergyBuffer_LoadAndSaveXlsx_RotatesTheBufferAroundItsDayPointer()
         {
-            string Dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt_ene_" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(Dir);
+            // a folder kept between runs: the file dialogs start in the folder of the last one
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName, Tag = "gt_ene_" + Guid.NewGuid().ToString("N") + "_";
             try
             {
                 // a buffer file: the days, oldest last, in column A; the day pointer (2) beside the chosen cell A1
-                string Loaded = System.IO.Path.Combine(Dir, "load.xlsx"), Saved = System.IO.Path.Combine(Dir, "save.xlsx");
+                string Loaded = System.IO.Path.Combine(Dir, Tag + "load.xlsx"), Saved = System.IO.Path.Combine(Dir, Tag + "save.xlsx");
                 using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook())
                 {
                     ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheets.Add("Sheet1");
@@ -268,7 +270,7 @@ namespace QuadaTo.Tests
                     Assert.Equal(new[] { "3", "2", "1", "366", "4" }, new[] { 1, 2, 3, 4, 366 }.Select(r => Sheet.Cell("B" + r).GetString()).ToArray());
                 }
             }
-            finally { System.IO.Directory.Delete(Dir, true); }
+            finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using Xunit;
@@ -24,13 +25,28 @@ namespace QuadaTo.Tests
         }
 
         /// <summary>Selects inverter 2 in the unit tree; returns the workspace frmMain opened.</summary>
-        private Workspace_GridTied Open()
+        private Workspace_GridTied Open(string Unit = "INVERTER100002")
         {
             TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            if (Tree.Nodes[0].Nodes.Find(Unit, false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
             Tree.SelectedNode = Tree.Nodes[0];
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Single();
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Unit, false).Single();
             return (Workspace_GridTied)((Panel)P.Main.Controls.Find("panelWorkspace", true).Single()).Controls[0];
+        }
+
+        /// <summary>Opens the partner node NAME of inverter 2; returns its workspace.</summary>
+        private Control OpenPartner(string Name, string Unit = "INVERTER100002")
+        {
+            Workspace_GridTied W = Open(Unit);
+            F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPartnerDevices");
+            TreeView Partners = F<TreeView>(W, "treePartners");
+            Partners.SelectedNode = Partners.Nodes[0].Nodes[Name];
+            return F<Panel>(W, "panelPartners_Workspace").Controls.Cast<Control>().Single();
+        }
+
+        private void Click(Control Board, string Handler)
+        {
+            Board.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Board, new object[] { null, EventArgs.Empty });
         }
 
         private void Close()
@@ -78,6 +94,214 @@ namespace QuadaTo.Tests
             });
             // the stand-in's unit 2: booster node first, its firmware from its FAT, update version 12345
             Assert.Equal(new[] { "POW_Booster", "Workspace_POWERCOM_Device_Generic", "POW_Booster", "Application", "A012", "12345" }, Shown);
+        }
+
+        [Fact]
+        public void PartnerTree_WiFiNode_MeasuresTab_ReadsTheListedMeasures()
+        {
+            Control Board = P.Run(() => OpenPartner("WI_FI"));
+            Thread Reader = P.Run(() =>
+            {
+                F<TabControl>(Board, "tabMain").SelectedTab = F<TabPage>(Board, "tabMeasures");
+                return F<Thread>(Board, "RefreshMonitoring_Thread");
+            });
+            Assert.True(Reader.Join(10000));
+            string[] Shown = P.Run(() =>
+            {
+                try { return F<DataGridView>(Board, "gridMeasures").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray(); }
+                finally { Close(); }
+            });
+            // the list of CONF_files\INTERCOM\Wi_Fi: the board reads the unit's grid voltage, power and frequency
+            Assert.Equal("Grid voltage=230.000", Shown[0]);
+            Assert.NotEqual("Grid power=0.000", Shown[1]);
+            Assert.Equal("Grid frequency=50.000", Shown[2]);
+        }
+
+        [Fact]
+        public void PartnerTree_FactoryStdWorkspace_WritesAParameterAndReadsItBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                AccessLevel.AccessLevel_Type Level = AccessLevel.MainForm_AccessLevel;
+                AccessLevel.MainForm_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;
+                try
+                {
+                    P.Answers.Enqueue(DialogResult.Yes);                   // "load STD workspace?"
+                    Control Board = OpenPartner("DISPLAY");
+                    P.Answers.Enqueue(DialogResult.Yes);                   // the default parameter list
+                    Click(Board, "butPars_LoadValues_Click");
+                    DataGridView Pars = F<DataGridView>(Board, "gridPars");
+                    DataGridViewRow Limit = Pars.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Power limit");
+                    Limit.Cells[1].Value = "12.5";
+                    Click(Board, "butWriteVARS_Click");
+                    Limit.Cells[1].Value = "";
+                    Click(Board, "butReadVARS_Click");
+                    string Read = (string)Limit.Cells[1].Value;
+                    Limit.Cells[1].Value = "0";
+                    Click(Board, "butWriteVARS_Click");
+                    return new[] { Board.GetType().Name, Read };
+                }
+                finally { AccessLevel.MainForm_AccessLevel = Level; Close(); }
+            });
+            Assert.Equal(new[] { "Workspace_Partner_INTERCOM_STD", "12.500" }, Shown);
+        }
+
+        /// <summary>Shows TAB of BOARD and waits for the reading it starts; returns GRID's rows as "name=value".</summary>
+        private string[] ReadTab(Control Board, string Tab, string Grid)
+        {
+            Thread Reader = P.Run(() =>
+            {
+                F<TabControl>(Board, "tabMain").SelectedTab = F<TabPage>(Board, Tab);
+                return F<Thread>(Board, "RefreshMonitoring_Thread");
+            });
+            Assert.True(Reader.Join(10000));
+            return P.Run(() => F<DataGridView>(Board, Grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray());
+        }
+
+        /// <summary>Sets the value of parameter NAME in BOARD's list, writes the list, reads it back; returns what was read, then writes VALUE back.</summary>
+        private string WriteAndReadBack(Control Board, string Name, string Value, string Write = "butWriteVARS_Click", string Read = "butReadVARS_Click", string Mark = null)
+        {
+            DataGridViewRow Row = F<DataGridView>(Board, "gridPars").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == Name);
+            // boards that write only the rows marked in the check column: the user's click on it
+            if (Mark != null) Board.GetType().GetMethod(Mark, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Board, new object[] { null, new DataGridViewCellEventArgs(2, Row.Index) });
+            string Old = (string)Row.Cells[1].Value;
+            Row.Cells[1].Value = Value;
+            Click(Board, Write);
+            Row.Cells[1].Value = "";
+            Click(Board, Read);
+            string Shown = (string)Row.Cells[1].Value;
+            Row.Cells[1].Value = Old;
+            Click(Board, Write);
+            return Shown;
+        }
+
+        [Fact]
+        public void PartnerTree_ProtocolAdapterNode_StatesTab_ReadsTheBoardsStates()
+        {
+            Control Board = P.Run(() => OpenPartner("ProtocolAdapter", "INVERTER100006"));
+            try
+            {
+                // CONF_files\INTERCOM\Protocol_Adapter: byte rows at their offset, slot rows as value + type code
+                Assert.Equal(new[] { "Global state=6", "Inverter state=2", "Alarm state=0", "Grid voltage=230.000" }, ReadTab(Board, "tabStates", "gridStates"));
+            }
+            finally { P.Run(() => { Close(); return 0; }); }
+        }
+
+        [Fact]
+        public void PartnerTree_ProtocolAdapterNode_WritesAParameterAndReadsItBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                try
+                {
+                    Control Board = OpenPartner("ProtocolAdapter", "INVERTER100006");
+                    return new[] { Board.GetType().Name, WriteAndReadBack(Board, "Slot start time", "540") };
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "Workspace_Partner_BMS", "540" }, Shown);
+        }
+
+        [Fact]
+        public void PartnerTree_CommBoardNode_SetsAnAnalogInputAndReadsItBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                try
+                {
+                    Control Board = OpenPartner("COMM", "INVERTER100006");
+                    F<TextBox>(Board, "textGAIN_AN1").Text = "2.5";
+                    F<TextBox>(Board, "textOFFSET_AN1").Text = "-0.25";
+                    F<TextBox>(Board, "textMU_AN1").Text = "mA";
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(Board, "butAN1_Set_Click");
+                    return new[] { "textGAIN_AN1_Read", "textOFFSET_AN1_Read", "textMU_AN1_Read" }.Select(n => F<TextBox>(Board, n).Text).ToArray();
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "2.500", "-0.250", "mA  " }, Shown);
+        }
+
+        [Fact]
+        public void PartnerTree_ServiceBoardNode_SetsAnAnalogInputAndReadsItBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                try
+                {
+                    Control Board = OpenPartner("SERVICE", "INVERTER100006");
+                    F<ComboBox>(Board, "comboMODE_AN1").SelectedItem = "VOLTAGE";
+                    F<TextBox>(Board, "textGAIN_AN1").Text = "2.5";
+                    F<TextBox>(Board, "textOFFSET_AN1").Text = "-0.25";
+                    F<TextBox>(Board, "textMU_AN1").Text = "V";
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(Board, "butAN1_Set_Click");
+                    return new[] { F<ComboBox>(Board, "comboMODE_AN1").SelectedItem + "" }.Concat(new[] { "textGAIN_AN1_Read", "textOFFSET_AN1_Read", "textMU_AN1_Read" }.Select(n => F<TextBox>(Board, n).Text)).ToArray();
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "VOLTAGE", "2.500", "-0.250", "V   " }, Shown);
+        }
+
+        [Fact]
+        public void PartnerTree_NetworkingNode_MeasuresTab_ReadsTheListedMeasures()
+        {
+            Control Board = P.Run(() => OpenPartner("NETWORKING", "INVERTER100006"));
+            try { Assert.Equal("Grid frequency=50.000", ReadTab(Board, "tabMeasures", "gridMeasures")[2]); }
+            finally { P.Run(() => { Close(); return 0; }); }
+        }
+
+        [Fact]
+        public void PartnerTree_EthernetNode_ShowsTheBoardsIdentity()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                try
+                {
+                    Control Board = OpenPartner("ETHERNET", "INVERTER100006");
+                    return new[] { "labelPresence", "labelSN", "labelPN", "labelSupervisorSN" }.Select(n => F<Label>(Board, n).Text).ToArray();
+                }
+                finally { Close(); }
+            });
+            // the stand-in's unit 6: the Ethernet board is its fifth (index 4)
+            Assert.Equal(new[] { "ON-LINE", "006004", "-eP00-", "100006" }, Shown);
+        }
+
+        [Fact]
+        public void PartnerTree_StringControlNode_ReadsMeasuresAndWritesAParameter()
+        {
+            AccessLevel.AccessLevel_Type Level = AccessLevel.UnitWorkspace_AccessLevel;
+            AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;    // lite users have no parameters tab
+            Control Board = P.Run(() => OpenPartner("STRING", "INVERTER100006"));
+            try
+            {
+                // (parameters first: the measures tab's timer would read in between)
+                Assert.Equal("12.500", P.Run(() => WriteAndReadBack(Board, "Current tolerance string 1", "12.5", "butWriteVARS_Click_1", "butReadVARS_Click_1", "gridPars_CellContentClick_1")));
+                Assert.Equal("Input 1 current=8.200", ReadTab(Board, "tabMeasures", "gridMeasures")[1]);
+            }
+            finally { P.Run(() => { Close(); return 0; }); AccessLevel.UnitWorkspace_AccessLevel = Level; }
+        }
+
+        [Fact]
+        public void PowercomTree_ChargerNode_KeepsItsStatesAndMeasureTabs()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = Open("INVERTER100006");
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPOWERCOM_Devices");
+                    W.GetType().GetMethod("butPOWERCOM_Devices_Refresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { null, EventArgs.Empty });
+                    TreeView Devices = F<TreeView>(W, "treePOWERCOM_Devices");
+                    Devices.SelectedNode = Devices.Nodes[0].Nodes["POW_Charger"];
+                    Control Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
+                    return new[] { string.Join(",", F<TabControl>(Device, "tabMain").TabPages.Cast<TabPage>().Select(t => t.Name)) }
+                        .Concat(new[] { "labelName", "labelFW_Version" }.Select(n => F<Label>(Device, n).Text)).ToArray();
+                }
+                finally { Close(); }
+            });
+            // the stand-in's unit 6 has a charger (H) among its POWERCOM nodes; only a charger polls states and measures
+            Assert.Equal(new[] { "tabID,tabStates,tabMeasure", "POW_Charger", "C012" }, Shown);
         }
     }
 }

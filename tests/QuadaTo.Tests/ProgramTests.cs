@@ -45,9 +45,10 @@ namespace QuadaTo.Tests
             string[] Nodes = P.Run(() =>
             {
                 P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-                return Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
+                return Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
             });
-            Assert.Equal(new[] { "INVERTER100002", "INVERTER100003" }, Nodes);
+            // the Aurora-Central module at address 7 sits in its own rack
+            Assert.Equal(new[] { "INVERTER100002", "INVERTER100003", "INVERTER100004", "INVERTER100005", "INVERTER100006", "RACK100007" }, Nodes);
         }
 
         [Fact]

@@ -159,6 +159,35 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void Manager_PingPongTestUpdatesToEachFileInTurn()
+        {
+            string[] r = P.Run(() =>
+            {
+                string[] Tibs = { CreateTib("C013", "12346")[0], CreateTib("C012", "12345")[0] };
+                Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
+                Ctl<RadioButton>(M, "radioUseSingleAddr").Checked = true;
+                Ctl<TextBox>(M, "textSingleAddr").Text = "2";
+                Click(M, "butRefresh_APU_List_Click");
+                CheckBox Lower = Ctl<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
+                bool Was = Lower.Checked;
+                Lower.Checked = true;
+                Ctl<CheckBox>(M, "checkUseDebugOptions").Checked = true;
+                P.FileAnswers.Enqueue(Tibs[0]);
+                P.FileAnswers.Enqueue(Tibs[1]);
+                Ctl<CheckBox>(M, "checkTEST_PingPongMode").Checked = true;
+                Ctl<TextBox>(M, "textTEST").Text = "1";
+                Ctl<TextBox>(M, "textTEST_Delay").Text = "0";
+                Click(M, "butTEST_Click");
+                string[] Done = { Ctl<TextBox>(M, "textTEST_target").Text, Ctl<TextBox>(M, "textTEST_Passed").Text, Firmware(2) };
+                Lower.Checked = Was;
+                CloseWorkspace();
+                return Done;
+            }, 300);
+            // one cycle: the first file (C013), then the second (C012)
+            Assert.Equal(new[] { "2", "Passed : 2", "C012" }, r);
+        }
+
+        [Fact]
         public void Interface_ListsTheUnitAndProgramsItsMcu()
         {
             string[] r = P.Run(() =>
@@ -166,7 +195,7 @@ namespace QuadaTo.Tests
                 Control I = OpenFromMenu("programInterfaceNEWToolStripMenuItem_Click");
                 Click(I, "butRefresh_Click");
                 TreeView Tree = Ctl<TreeView>(I, "treeAPU");
-                string Listed = string.Join("|", Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                string Listed = string.Join("|", Tree.Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
                 Tree.SelectedNode = Tree.Nodes.Find("MCU_SUPERVISOR", true).First(n => ((Workspace_Programming_Interface.TreeDevice)n.Tag).Addr == 2);
                 Application.DoEvents();
                 Control Mcu = ((Panel)Field(I, "panelWorkspace")).Controls[0];
@@ -215,6 +244,58 @@ namespace QuadaTo.Tests
             // the FAT names the version; the first message of language 0 sits at 0x200 + 0xE00, one character a word
             Assert.Equal("L001", System.Text.Encoding.ASCII.GetString(Image, 0x22, 4));
             Assert.Equal("HELLO", new string(Enumerable.Range(0, 5).Select(i => (char)Image[0x1000 + 2 * i]).ToArray()));
+        }
+
+        /// <summary>Adds a grid object through the program's dialog.</summary>
+        private void NewGrid(Control X, string Id)
+        {
+            P.DialogJobs.Enqueue(f => { Ctl<TextBox>(f, "textChar").Text = Id; f.GetType().GetMethod("okButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); });
+            Click(X, "butGRID_New_Click");
+        }
+
+        [Fact]
+        public void ExtFlash_ImageIsReadEditedAndWritten()
+        {
+            string Xml = Path.Combine(Path.GetTempPath(), "prog_ext_FLASH.xml"), Edited = Xml.Replace("ext", "ext2");
+            File.Delete(Xml); File.Delete(Edited);
+            string[] r = P.Run(() =>
+            {
+                Control X = OpenFromMenu("toolProgramExtFlash_Click");
+                // unit 3; its model (O) names no flash family, so the flash type is chosen by hand
+                Ctl<ComboBox>(X, "comboDeviceAddress").SelectedIndex = 2;
+                Ctl<ComboBox>(X, "comboFlashType").SelectedIndex = 1;
+                P.Answers.Enqueue(DialogResult.Yes);
+                Click(X, "butFLASH_New_Click");
+                NewGrid(X, "E");
+                Ctl<TextBox>(X, "textFLASH_ID").Text = "EF16";
+                Ctl<TextBox>(X, "textFLASH_Version").Text = "F002";
+                P.FileAnswers.Enqueue(Xml);
+                Click(X, "butFLASH_Save_Click");
+                // read the image back into a new editor, add a grid, save and write it to unit 3
+                P.Answers.Enqueue(DialogResult.Yes);
+                Click(X, "butFLASH_New_Click");
+                P.FileAnswers.Enqueue(Xml);
+                Click(X, "butFLASH_Load_Click");
+                string Read = string.Join("|", Ctl<TreeView>(X, "treeExtFlash").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                NewGrid(X, "F");
+                P.FileAnswers.Enqueue(Edited);
+                Click(X, "butFLASH_Save_Click");
+                int Shown = P.Notices.Count;
+                Click(X, "butFLASH_Write_Click");
+                string Failed = string.Join("|", P.Notices.Skip(Shown));
+                CloseWorkspace();
+                // the index at the start of the grid/language area of that type: ID, version, grid characters
+                string Index = "";
+                for (uint a = AuroraBoot.EXT_FLASH_GRID_LANG_START_ADDR_PVI_TRIO_30; Index.Length < 12; a += 4)
+                {
+                    BitConverter.GetBytes(a).CopyTo(AuroraComm.TX_DataBuffer, 0);
+                    AuroraComm.TX_DataBuffer[4] = 0;
+                    AuroraComm.TXRX.SendAuroraMessage(3, 2, AuroraComm.TX_DataBuffer, true, 3);
+                    Index += System.Text.Encoding.ASCII.GetString(AuroraComm.RX_Buffer, 2, 4);
+                }
+                return new[] { Read, Failed, Index.Substring(0, 10) };
+            }, 300);
+            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF" }, r);
         }
     }
 }

@@ -15,14 +15,14 @@ namespace QuadaTo.Tests
 {
     /// <summary>
     /// The program as Program.Main starts it: frmMain run on its own UI thread, pointed at the device
-    /// stand-in's line (stubs/run-device.sh 2 3) through its own settings. Jobs run on that thread, as
+    /// stand-in's line (stubs/run-device.sh 2 3 4:N 5:W 6:O:PESQeF:ABH 7:C 255) through its own settings. Jobs run on that thread, as
     /// from the menus. Message boxes are closed and kept in Notices, so no test waits on one.
     /// </summary>
     public sealed class RunningProgram : IDisposable
     {
         // the program's end of the stand-in's line (stubs/run-device.sh -p PORT)
         public static readonly string Port = Environment.GetEnvironmentVariable("QUADATO_TEST_PORT") ?? "/tmp/ttyQ0";
-        public const int MaxScanAddress = 4;
+        public const int MaxScanAddress = 7;
 
         public frmMain Main;
         public readonly List<string> Notices = new List<string>();
@@ -30,6 +30,9 @@ namespace QuadaTo.Tests
         public readonly Queue<string> FileAnswers = new Queue<string>();
         /// <summary>Answers the next message boxes take (Yes to a question), one each; with none queued they are closed.</summary>
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>Jobs the next other dialogs take (fill and click them), one each, run on the open dialog; with none queued they are closed.</summary>
+        public readonly Queue<Action<Form>> DialogJobs = new Queue<Action<Form>>();
+        private Form Driven;
         public List<string> StartNotices;
         /// <summary>What the main window shows once loaded: plant node key and text, port status, scan status.</summary>
         public string[] Shown;
@@ -40,7 +43,7 @@ namespace QuadaTo.Tests
             if (!Directory.Exists(Path.Combine(Application.StartupPath, "CONF_files")))
                 throw new InvalidOperationException("no CONF_files beside the runner (" + Application.StartupPath + "): run the tests with the xunit.console.exe of the test output folder");
             if (!File.Exists(Port))
-                throw new InvalidOperationException("no device stand-in on " + Port + ": run the tests through stubs/run-device.sh 2 3 -- ...");
+                throw new InvalidOperationException("no device stand-in on " + Port + ": run the tests through stubs/run-device.sh 2 3 4:N 5:W 6:O:PESQeF:ABH 7:C 255 -- ...");
             Registry.Write("Settings", "COM.PortName", Port);
             Registry.Write("Settings", "COM.BaudRate", "19200");
             Registry.Write("Settings", "RS485_SCAN.MaxAddress", MaxScanAddress.ToString());
@@ -51,7 +54,8 @@ namespace QuadaTo.Tests
             {
                 System.Windows.Forms.Timer NoticeCloser = new System.Windows.Forms.Timer();
                 NoticeCloser.Interval = 100;
-                NoticeCloser.Tick += (s, e) => CloseNotices();
+                // a throw inside a tick would stop Mono's timer for good: keep it as a notice
+                NoticeCloser.Tick += (s, e) => { try { CloseNotices(); } catch (Exception ex) { lock (Notices) Notices.Add("closing a notice failed: " + ex.Message); } };
                 NoticeCloser.Start();
                 try
                 {
@@ -108,6 +112,19 @@ namespace QuadaTo.Tests
                     continue;
                 }
                 FieldInfo Message = Open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (Open == Driven) continue;
+                if (Message == null && Dialog == null && DialogJobs.Count > 0)
+                {
+                    // run from the dialog's own loop, not inside this tick, so the notices it shows are closed too
+                    Action<Form> Job = DialogJobs.Dequeue();
+                    Driven = Open;
+                    Open.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        try { Job(Open); } finally { Driven = null; }
+                        if (!Open.IsDisposed) Open.Close();
+                    }));
+                    continue;
+                }
                 lock (Notices) Notices.Add(Open.Text + ": " + (Message == null ? "" : Message.GetValue(Open)));
                 if (Message != null && Answers.Count > 0) { Open.DialogResult = Answers.Dequeue(); continue; }
                 Open.Close();
@@ -116,8 +133,9 @@ namespace QuadaTo.Tests
 
         public void Dispose()
         {
-            Run(() => { Main.Close(); return 0; });
-            if (!UiThread.Join(TimeSpan.FromSeconds(20))) throw new TimeoutException("the program did not end after frmMain closed");
+            // the main menu's Exit item ends the program
+            Run(() => { ((ToolStripItem)typeof(frmMain).GetField("buttonEXIT", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).PerformClick(); return 0; });
+            if (!UiThread.Join(TimeSpan.FromSeconds(20))) throw new TimeoutException("the program did not end after Exit");
         }
     }
 

@@ -127,7 +127,7 @@ namespace QuadaTo.Workspaces
 
                     // X counts from 0 at the oldest sample, so the point index on the chart equals
                     // the sample's age order, not its position in the buffer.
-                    for (int X = 0; X < c_BbHeader[(int)u8_DownloadHeader].u16_TableSize; X++)
+                    for (int X = 0; X < c_BbHeaderDownload.u16_TableSize; X++)
                     {
                         chart1.Series["Series0"].Points.AddXY(X, (double)f64_DataBuff[0, i] * gain0 + pf32_ChartOffs[(int)u8_DownloadHeader, 0]);
                         chart1.Series["Series1"].Points.AddXY(X, (double)f64_DataBuff[1, i] * gain1 + pf32_ChartOffs[(int)u8_DownloadHeader, 1]);

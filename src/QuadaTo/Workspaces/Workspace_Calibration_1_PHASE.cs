@@ -33,7 +33,7 @@ namespace QuadaTo.Workspaces
             this.Dock = DockStyle.Fill;
 
             MainForm = MyMainForm;
-            UnitSelection = SelectedUnit;
+            UnitSelection = new RenviLin.Aurora.AuroraData.UnitSelection { UnitType = SelectedUnit.UnitType, UnitRow = SelectedUnit.UnitRow };   // its own copy: the tree sets the shared one to the next node while the measures thread still polls
 
             ParentWorkspace = MyParent;
 

@@ -24,7 +24,7 @@ namespace QuadaTo.Workspaces
             InitializeComponent();
             this.Dock = DockStyle.Fill;
             MainForm = MyMainForm;
-            UnitSelection = SelectedUnit;
+            UnitSelection = new RenviLin.Aurora.AuroraData.UnitSelection { UnitType = SelectedUnit.UnitType, UnitRow = SelectedUnit.UnitRow };   // its own copy: the tree sets the shared one to the next node while the measures thread still polls
             ParentWorkspace = MyParent;
             MonitoringBar = MyMonitoringBar;
             MonitoringBar.Perc = 0;

@@ -883,7 +883,7 @@ namespace QuadaTo.Workspaces
             }
         }
 
-        private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
+        internal static bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
         {
             #region PRIORITY MANAGEMENT
             if (EVENTS._IsAbortPending)

@@ -1578,76 +1578,7 @@ namespace QuadaTo.Workspaces
             }
         }
 
-        private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
-        {
-            #region PRIORITY MANAGEMENT
-            if (EVENTS._IsAbortPending)
-            {
-                string msg_title = "";
-                string msg_string = "";
-
-                switch (EVENTS._Op_Result)
-                {
-                    case Aurora_GlobalSettings.Op_Result.Error_Communication:
-                        msg_title += "COMMUNICATION ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_ParOutOfRange:
-                        msg_title += "PARAMETER OUT OF RANGE ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_TargetParNotSet:
-                        msg_title += "TARGET PARAMETER NOT SET ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_Invalid_GridModel_ObjectId:
-                        msg_title += "INVALID GRID/MODEL OBJECT";
-                        break;
-
-                    default:
-                        msg_title += "UNKNOWN ERROR";
-                        break;
-                }
-
-                msg_string += "TARGET PARAMETER:";
-                msg_string += "\r\n";
-                msg_string += "- Index: " + PAR_ID.Index.ToString();
-                msg_string += "\r\n";
-                msg_string += "- Data-type: " + Aurora_GlobalSettings.GS_GetStr_FromDataType(PAR_ID);
-                msg_string += "\r\n";
-                msg_string += "- Device ID: " + PAR_ID._Owner._Node_ID.ToString();
-                msg_string += "\r\n";
-                msg_string += "\r\n";
-                msg_string += "Do you want to continue operation?";
-                #region STATE DEPENDANCE
-                // Configuration and run-time read failures never prompt. The abort is cleared so
-                // the remaining parameters are still read.
-                switch (EVENTS._Op_Type)
-                {
-                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_Configuration:
-                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_RunTime:
-                        EVENTS._IsAbortPending = false;
-                        EVENTS._IsUserTextToBeUsed = false;
-                        break;
-
-                    default:
-                        if (MessageBox.Show(msg_string, msg_title, System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
-                        {
-                            EVENTS._IsAbortPending = false;
-                            EVENTS._IsUserTextToBeUsed = false;
-                        }
-                        else
-                        {
-                            return true;
-                        }
-                        break;
-                }
-                #endregion
-            }
-            #endregion
-
-            return false;
-        }
+        private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID) { return Workspace_Calibration_1_PHASE_NewParameters.IsBlocking_Check_Errors(EVENTS, PAR_ID); }   // the same check as the single-phase screen
 
         private void butV_BACKUP_SET_Click(object sender, EventArgs e)
         {

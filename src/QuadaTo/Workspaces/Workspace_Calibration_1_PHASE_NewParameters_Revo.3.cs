@@ -47,7 +47,7 @@ namespace QuadaTo.Workspaces
             // The control fills the host area of the parent workspace.
             this.Dock = DockStyle.Fill;
             MainForm = MyMainForm;
-            UnitSelection = SelectedUnit; //Last selected unit
+            UnitSelection = new RenviLin.Aurora.AuroraData.UnitSelection { UnitType = SelectedUnit.UnitType, UnitRow = SelectedUnit.UnitRow }; //Last selected unit (a copy: the tree resets the shared one while the measures thread polls)
             ParentWorkspace = MyParent;
             MonitoringBar = MyMonitoringBar; // Monitoring bar for the message execution pct
             // The progress indicator starts at 0 for this workspace.

@@ -414,7 +414,7 @@ namespace QuadaTo.Workspaces
             // These references are kept for the lifetime of the control. The monitoring bar is
             // touched right away, so MyMonitoringBar must not be null.
             this.MainForm = MyMainForm;
-            this.UnitSelection = SelectedUnit;
+            this.UnitSelection = new RenviLin.Aurora.AuroraData.UnitSelection { UnitType = SelectedUnit.UnitType, UnitRow = SelectedUnit.UnitRow };   // its own copy: the tree sets the shared one to the next node while the measures thread still polls
             this.ParentWorkspace = MyParent;
             this.MonitoringBar = MyMonitoringBar;
             // The shared monitoring bar is reset to zero when this screen is built, so progress

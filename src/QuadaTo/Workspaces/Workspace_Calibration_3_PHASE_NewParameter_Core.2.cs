@@ -34,7 +34,7 @@ namespace QuadaTo.Workspaces
 
 
             MainForm = MyMainForm;
-            UnitSelection = SelectedUnit;
+            UnitSelection = new RenviLin.Aurora.AuroraData.UnitSelection { UnitType = SelectedUnit.UnitType, UnitRow = SelectedUnit.UnitRow };   // its own copy: the tree sets the shared one to the next node while the measures thread still polls
             ParentWorkspace = MyParent;
             MonitoringBar = MyMonitoringBar;
             MonitoringBar.Perc = 0;

@@ -181,6 +181,8 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
             }
             
+            // back on the selected unit before the values are read back
+            UnitRows[0] = UnitSelection.UnitRow;
             WaitForm.Hide();
             RefreshDebugCoreGFI();
         }
@@ -217,6 +219,7 @@ namespace QuadaTo.Workspaces
                 }
                 Application.DoEvents();
             }
+            UnitRows[0] = UnitSelection.UnitRow;
             WaitForm.Hide();
 
             RefreshDebugCoreGFI();
@@ -268,6 +271,7 @@ namespace QuadaTo.Workspaces
                 }
                 Application.DoEvents();
             }
+            UnitRows[0] = UnitSelection.UnitRow;
             WaitForm.Hide();
             RefreshDebugCoreGFI();
         }

@@ -140,6 +140,7 @@ namespace QuadaTo.Workspaces
             this.Name = "Workspace_ESSNewReact";
             this.Size = new System.Drawing.Size(700, 500);
             this.VisibleChanged += new System.EventHandler(this.Workspace_ESSNewReact_VisibleChanged);
+            this.ParentChanged += new System.EventHandler(this.Workspace_ESSNewReact_VisibleChanged);
             this.panelInfo.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridESS)).EndInit();
             this.ResumeLayout(false);
@@ -148,12 +149,14 @@ namespace QuadaTo.Workspaces
         #endregion
 
         /// <summary>
-        /// Polls only while the workspace is on screen.
+        /// Polls only while the workspace is on screen (Mono reports the first showing, when the workspace is added
+        /// to its page, only as a change of parent).
         /// </summary>
         private void Workspace_ESSNewReact_VisibleChanged(object sender, EventArgs e)
         {
             if (this.Visible)
             {
+                if (timerMonitoring.Enabled) return;
                 timerMonitoring_Tick(null, null);
                 timerMonitoring.Start();
                 MonitoringBar.Start();

@@ -29,26 +29,26 @@ namespace QuadaTo.Workspaces
             // Update the Node when changing InverterAddress
             NewIntercom_NodeId[] IntercomNode_Array = SetValues.FindIntercomNodeIds((byte)UnitSelection.UnitRow["Address"], ref FounNodeOk);
 
+            // The list and the tree (same order, node names as treePartners_AfterSelect matches them)
+            // are built once: from the boards the unit reports, or, without the new intercom, the
+            // display, communication board and fuse control that structure IDs 0-2 address.
+            if (PartnerDevice_List.Count == 0)
+            {
+                string NodeTypes = "DEFSeWPQ";
+                string[] Names = { AuroraUnitList.DISPLAY_ID, AuroraUnitList.COMM_BOARD_ID, AuroraUnitList.STRING_CONTROL_ID, AuroraUnitList.SERVICE_BOARD_ID, AuroraUnitList.ETHERNET_ID, AuroraUnitList.WI_FI_ID, AuroraUnitList.ProtocolAdapter_ID, AuroraUnitList.NETWORKING_ID, AuroraUnitList.FUSE_CONTROL_ID };
+                string[] NodeNames = { "DISPLAY", "COMM", "STRING", "SERVICE", "ETHERNET", "WI_FI", "ProtocolAdapter", "NETWORKING", "FUSE" };
+                treePartners.Nodes.Clear();
+                TreeNode Root = treePartners.Nodes.Add("PARTNERS", "Partner devices");
+                foreach (int Type in FounNodeOk ? IntercomNode_Array.Select(Node => NodeTypes.IndexOf(Node.TypeChar)) : new[] { 0, 1, 8 })
+                {
+                    if (Type < 0) continue;
+                    PartnerDevice_List.Add(new PartnerDevice() { Name = Names[Type] });
+                    Root.Nodes.Add(NodeNames[Type], Names[Type]);
+                }
+                treePartners.ExpandAll();
+            }
             if (FounNodeOk)
             {
-                // The list and the tree (same order, node names as treePartners_AfterSelect matches them)
-                // are built once from the boards the unit reports.
-                if (PartnerDevice_List.Count == 0)
-                {
-                    string NodeTypes = "DEFSeWPQ";
-                    string[] Names = { AuroraUnitList.DISPLAY_ID, AuroraUnitList.COMM_BOARD_ID, AuroraUnitList.STRING_CONTROL_ID, AuroraUnitList.SERVICE_BOARD_ID, AuroraUnitList.ETHERNET_ID, AuroraUnitList.WI_FI_ID, AuroraUnitList.ProtocolAdapter_ID, AuroraUnitList.NETWORKING_ID };
-                    string[] NodeNames = { "DISPLAY", "COMM", "STRING", "SERVICE", "ETHERNET", "WI_FI", "ProtocolAdapter", "NETWORKING" };
-                    treePartners.Nodes.Clear();
-                    TreeNode Root = treePartners.Nodes.Add("PARTNERS", "Partner devices");
-                    foreach (NewIntercom_NodeId Node in IntercomNode_Array)
-                    {
-                        int Type = NodeTypes.IndexOf(Node.TypeChar);
-                        if (Type < 0) continue;
-                        PartnerDevice_List.Add(new PartnerDevice() { Name = Names[Type] });
-                        Root.Nodes.Add(NodeNames[Type], Names[Type]);
-                    }
-                    treePartners.ExpandAll();
-                }
                 for (int idx = 0; idx < PartnerDevice_List.Count; idx++)
                 {
                     bool CheckName_OK = false;

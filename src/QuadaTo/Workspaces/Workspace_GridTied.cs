@@ -175,6 +175,9 @@ namespace QuadaTo.Workspaces
             foreach (object Test in comboAutotest_Type.Items) gridAutotest.Rows.Add(Test, "");
             // Reactive power curves f(P) and Q(U): four points each, numbered in the read-only column 0
             for (int i = 0; i < 4; i++) { gridCosPhi_fP.Rows.Add((i + 1).ToString()); gridCosPhi_Q_U.Rows.Add((i + 1).ToString()); }
+            // Wind table: 16 points numbered from 0, none marked last; cursor 1 of its graph marks Vstart
+            for (int i = 0; i < 16; i++) gridWIND_TABLE.Rows.Add(i.ToString(), "0.00", "0", "0.00", "0.00", "0");
+            graphWIND_TABLE.Graph.Cursors.Add(new NationalInstruments.UI.XYCursor());
 
             gridDeviceInfo.Rows[0].Cells[1].Value = "PVI-" + AuroraUtility.GetAuroraUnitTypeString((byte)UnitSelection.UnitRow["TypeChar"]);
             gridDeviceInfo.Rows[1].Cells[1].Value = AuroraUtility.GetAuroraUnitLongGridString((byte)UnitSelection.UnitRow["GridStandard"]);
@@ -256,6 +259,12 @@ namespace QuadaTo.Workspaces
             {
                 graphENE_Buffer_SistemEnergy.Graph.Cursors.Add(new NationalInstruments.UI.XYCursor());
             }
+            // Temperature derating graphs: cursors 1..3 mark the curve corners, the last one (4 / 3) the limit read from the unit
+            for (int i = 1; i <= 4; i++)
+            {
+                graphTemperatureDerating_Range.Graph.Cursors.Add(new NationalInstruments.UI.XYCursor());
+                if (i <= 3) graphTemperatureDerating_Power.Graph.Cursors.Add(new NationalInstruments.UI.XYCursor());
+            }
 
             // Power graph buffer: one row per sample (column 0 the sample index)
             PowerGraphBuffer = new float[STATISTICS_GRAPH_Rows];
@@ -292,6 +301,9 @@ namespace QuadaTo.Workspaces
             labelDataLogger_File.Text = DataLoggerFilePath;
 
             Debug_TestDataInterface_Init();
+
+            // The Problems grid of this workspace is filled the first time its tab is shown
+            AuroraProblems.populatefirsttime = true;
 
             // VARS tab: all variables, global variables and, for POWERCOM units, the parameter
             // screen (core units and system controllers get the core one)

@@ -615,7 +615,7 @@ namespace QuadaTo.Workspaces
                 Aurora_GlobalSettings.Parameter_ID parameterId = null;
                 Aurora_GlobalSettings.Parameter_Value_Get parameterUserValue = null;
 
-                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_DisableRegister.Clone();
+                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_DOUT_DisableRegister.Clone();
                 if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                     {
                     // The disable register holds one bit per DOUT slot. A set bit means the slot
@@ -634,7 +634,7 @@ namespace QuadaTo.Workspaces
                     gridAlarmContact_Conf.Rows.Clear();
                     gridAlarmContact_Conf.Rows.Add(256);
 
-                    parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
+                    parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
                     // Each DOUT slot takes three consecutive parameter indices, starting at the
                     // first slot's parameter. For example, slot 2 is base + 6.
                     parameterId.Index += (UInt16)(3 * index);
@@ -864,7 +864,7 @@ namespace QuadaTo.Workspaces
                 Aurora_GlobalSettings.Parameter_ID parameterId = null;
                 Aurora_GlobalSettings.Parameter_Value_Get parameterUserValue = null;
 
-                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_DisableRegister.Clone();
+                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_DOUT_DisableRegister.Clone();
                 // The disable register is read, its one bit is changed and it is written back, so
                 // the other slots' bits are preserved. Nothing further is written if the read
                 // fails.
@@ -889,7 +889,7 @@ namespace QuadaTo.Workspaces
                         else
                             parameterUserValue.UI32 = (UInt32)comboDOUTMode.SelectedIndex;
 
-                        parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
+                        parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
                         parameterId.Index += (UInt16)(3 * SlotIndex);
                         if ((Byte)Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(parameterId, parameterUserValue.UI32.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == 0)
                             {
@@ -977,7 +977,7 @@ namespace QuadaTo.Workspaces
                 Aurora_GlobalSettings.Parameter_ID parameterId = null;
                 Aurora_GlobalSettings.Parameter_Value_Get parameterUserValue = null;
 
-                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_DisableRegister.Clone();
+                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_DisableRegister.Clone();
                 if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                     {
                     if ((parameterUserValue.UI32 & (1 << index)) != 0)
@@ -989,7 +989,7 @@ namespace QuadaTo.Workspaces
                         checkPwmSlot_Enable.Checked = true;
                         }
 
-                    parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[0].Clone();
+                    parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[0].Clone();
                     // Each PWM slot takes four consecutive parameter indices: input id, output id,
                     // minimum duty and configuration.
                     parameterId.Index += (UInt16)(4 * index);
@@ -1010,7 +1010,7 @@ namespace QuadaTo.Workspaces
                         comboPwmSlot_InputId_DataType.SelectedItem = tmp1.ToString();
                         textPwmSlot_InputId_DeviceId.Text = tmp2.ToString();
 
-                        parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[1].Clone();
+                        parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[1].Clone();
                         parameterId.Index += (UInt16)(4 * index);
                         if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                             {
@@ -1022,7 +1022,7 @@ namespace QuadaTo.Workspaces
                             comboPwmSlot_OutputId_DataType.SelectedItem = tmp1.ToString();
                             textPwmSlot_OutputId_DeviceId.Text = tmp2.ToString();
 
-                            parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[2].Clone();
+                            parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[2].Clone();
                             parameterId.Index += (UInt16)(4 * index);
                             if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                                 {
@@ -1030,7 +1030,7 @@ namespace QuadaTo.Workspaces
 
                                 textPwmSlot_MinimumDuty.Text = parameterUserValue.Float.ToString("0.000");
 
-                                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[3].Clone();
+                                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[3].Clone();
                                 parameterId.Index += (UInt16)(4 * index);
                                 if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                                     {

@@ -44,6 +44,13 @@ namespace QuadaTo.Workspaces
             this.CH_W_REAL = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CH_VAL_NODE_CONF = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CH_VAL_NODE_RUN_TIME = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_VAL_DEFAULT = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_VAL_DEFAULT_BY_OBJ = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_PREDEFINEDLOADPOLICY = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_INTERCOMINDEX = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_INTERCOMDATATYPE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_INTERCOMSHARINGPRIORITY = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CH_DEBUG_COUNTER_VALUE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip_gridVARS = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.panelListVARSmenu = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
@@ -433,7 +440,14 @@ namespace QuadaTo.Workspaces
             this.CH_READ,
             this.CH_W_REAL,
             this.CH_VAL_NODE_CONF,
-            this.CH_VAL_NODE_RUN_TIME});
+            this.CH_VAL_NODE_RUN_TIME,
+            this.CH_VAL_DEFAULT,
+            this.CH_VAL_DEFAULT_BY_OBJ,
+            this.CH_PREDEFINEDLOADPOLICY,
+            this.CH_INTERCOMINDEX,
+            this.CH_INTERCOMDATATYPE,
+            this.CH_INTERCOMSHARINGPRIORITY,
+            this.CH_DEBUG_COUNTER_VALUE});
             this.gridVARS.ContextMenuStrip = this.contextMenuStrip_gridVARS;
             this.gridVARS.GridColor = System.Drawing.SystemColors.ControlText;
             this.gridVARS.MultiSelect = false;
@@ -573,6 +587,48 @@ namespace QuadaTo.Workspaces
             resources.ApplyResources(this.CH_VAL_NODE_RUN_TIME, "CH_VAL_NODE_RUN_TIME");
             this.CH_VAL_NODE_RUN_TIME.Name = "CH_VAL_NODE_RUN_TIME";
             this.CH_VAL_NODE_RUN_TIME.ReadOnly = true;
+            // 
+            // CH_VAL_DEFAULT
+            // 
+            resources.ApplyResources(this.CH_VAL_DEFAULT, "CH_VAL_DEFAULT");
+            this.CH_VAL_DEFAULT.Name = "CH_VAL_DEFAULT";
+            this.CH_VAL_DEFAULT.ReadOnly = true;
+            // 
+            // CH_VAL_DEFAULT_BY_OBJ
+            // 
+            resources.ApplyResources(this.CH_VAL_DEFAULT_BY_OBJ, "CH_VAL_DEFAULT_BY_OBJ");
+            this.CH_VAL_DEFAULT_BY_OBJ.Name = "CH_VAL_DEFAULT_BY_OBJ";
+            this.CH_VAL_DEFAULT_BY_OBJ.ReadOnly = true;
+            // 
+            // CH_PREDEFINEDLOADPOLICY
+            // 
+            resources.ApplyResources(this.CH_PREDEFINEDLOADPOLICY, "CH_PREDEFINEDLOADPOLICY");
+            this.CH_PREDEFINEDLOADPOLICY.Name = "CH_PREDEFINEDLOADPOLICY";
+            this.CH_PREDEFINEDLOADPOLICY.ReadOnly = true;
+            // 
+            // CH_INTERCOMINDEX
+            // 
+            resources.ApplyResources(this.CH_INTERCOMINDEX, "CH_INTERCOMINDEX");
+            this.CH_INTERCOMINDEX.Name = "CH_INTERCOMINDEX";
+            this.CH_INTERCOMINDEX.ReadOnly = true;
+            // 
+            // CH_INTERCOMDATATYPE
+            // 
+            resources.ApplyResources(this.CH_INTERCOMDATATYPE, "CH_INTERCOMDATATYPE");
+            this.CH_INTERCOMDATATYPE.Name = "CH_INTERCOMDATATYPE";
+            this.CH_INTERCOMDATATYPE.ReadOnly = true;
+            // 
+            // CH_INTERCOMSHARINGPRIORITY
+            // 
+            resources.ApplyResources(this.CH_INTERCOMSHARINGPRIORITY, "CH_INTERCOMSHARINGPRIORITY");
+            this.CH_INTERCOMSHARINGPRIORITY.Name = "CH_INTERCOMSHARINGPRIORITY";
+            this.CH_INTERCOMSHARINGPRIORITY.ReadOnly = true;
+            // 
+            // CH_DEBUG_COUNTER_VALUE
+            // 
+            resources.ApplyResources(this.CH_DEBUG_COUNTER_VALUE, "CH_DEBUG_COUNTER_VALUE");
+            this.CH_DEBUG_COUNTER_VALUE.Name = "CH_DEBUG_COUNTER_VALUE";
+            this.CH_DEBUG_COUNTER_VALUE.ReadOnly = true;
             // 
             // contextMenuStrip_gridVARS
             // 

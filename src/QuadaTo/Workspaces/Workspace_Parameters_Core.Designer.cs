@@ -334,5 +334,12 @@ namespace QuadaTo.Workspaces
         private System.Windows.Forms.DataGridViewTextBoxColumn CH_W_REAL;
         private System.Windows.Forms.DataGridViewTextBoxColumn CH_VAL_NODE_CONF;
         private System.Windows.Forms.DataGridViewTextBoxColumn CH_VAL_NODE_RUN_TIME;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_VAL_DEFAULT;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_VAL_DEFAULT_BY_OBJ;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_PREDEFINEDLOADPOLICY;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_INTERCOMINDEX;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_INTERCOMDATATYPE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_INTERCOMSHARINGPRIORITY;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CH_DEBUG_COUNTER_VALUE;
     }
 }

@@ -611,7 +611,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode( (byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             //Canale Enable
-            var MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_DisableRegister.Clone();
+            var MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_DisableRegister.Clone();
             RenviLin.Aurora.Aurora_GlobalSettings.Parameter_Value_Get PARVALUE = null;
             // The current register is read before the slot's bit is changed, so the other slots'
             // enable bits stay as they are. If the read fails, nothing below is written.
@@ -639,7 +639,7 @@ namespace QuadaTo.Workspaces
                     PARVALUE.UI32 = Input_Parameter_Index;
                     PARVALUE.UI32 |= (uint)Input_Parameter_DataType << 16;
                     PARVALUE.UI32 |= (uint)Input_Parameter_DeviceId << 24;
-                    MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[0].Clone();
+                    MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[0].Clone();
                     // Each slot takes four consecutive parameter indices: input, output, minimum
                     // duty and configuration. Entry n of SUPERVISOR_Pwm_Slot_FIRST plus slot*4
                     // therefore gives field n of the chosen slot.
@@ -653,13 +653,13 @@ namespace QuadaTo.Workspaces
                         PARVALUE.UI32 = Output_Parameter_Index;
                         PARVALUE.UI32 |= (uint)Output_Parameter_DataType << 16;
                         PARVALUE.UI32 |= (uint)Output_Parameter_DeviceId << 24;
-                        MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[1].Clone();
+                        MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[1].Clone();
                         MyID.Index += (ushort)( SlotIndex * 4 );
                         if ( RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue( (byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], MyID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(MyID, PARVALUE.UI32.ToString() ), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == 0x00 )
                         {
                             //Minimal Output
                             PARVALUE.Float = Convert.ToSingle(textPwmSlot_MinimumDuty.Text);
-                            MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[2].Clone();
+                            MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[2].Clone();
                             MyID.Index += (ushort)( SlotIndex * 4 );
                             // The minimum duty is turned back into text with three decimals before
                             // it is encoded, so any finer digits are dropped.
@@ -676,7 +676,7 @@ namespace QuadaTo.Workspaces
                                 PARVALUE.UI32 |= (uint)comboPwmSlot_Conf_CounterClearMode.SelectedIndex << 5;
                                 PARVALUE.UI32 |= (uint)comboPwmSlot_Conf_OutputMode_CH_A_C.SelectedIndex << 8;
                                 PARVALUE.UI32 |= (uint)comboPwmSlot_Conf_OutputMode_CH_B_D.SelectedIndex << 12;
-                                MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Pwm_Slot_FIRST[3].Clone();
+                                MyID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[3].Clone();
                                 MyID.Index += (ushort)( SlotIndex * 4 );
 
 

@@ -328,25 +328,7 @@ namespace QuadaTo.Workspaces
             switch ((AccessLevel.AccessLevel_Type)AccessLevel.UnitWorkspace_AccessLevel)
                 {                                    
                 case AccessLevel.AccessLevel_Type.LITE:
-                    panelStates_Configure.Visible = false;
-                    panelMeasures_Configure.Visible = false;
-                    panelIO_Configure.Visible = false;
-                    panelParameters_Configure.Visible = false;
-
-                    gridStates.Dock = DockStyle.Fill;
-                    gridMeasures.Dock = DockStyle.Fill;
-                    break;
-
                 case AccessLevel.AccessLevel_Type.INSTALLER:
-                    panelStates_Configure.Visible = false;                    
-                    panelMeasures_Configure.Visible = false;                    
-                    panelIO_Configure.Visible = false;                    
-                    panelParameters_Configure.Visible = false;                       
-
-                    gridStates.Dock = DockStyle.Fill;
-                    gridMeasures.Dock = DockStyle.Fill;
-                    break;
-
                 case AccessLevel.AccessLevel_Type.FACTORY:
                     panelStates_Configure.Visible = false;
                     panelMeasures_Configure.Visible = false;

@@ -9,7 +9,7 @@ using RenviLin.Aurora;
 namespace QuadaTo.Workspaces
 {
     /// <summary>
-    /// Programs the firmware of one DSP of the unit with the old bootloader method, through the MCU that hosts it.
+    /// Programs the firmware of one DSP of the unit with the bootloader method of its row (PROG_METHOD "OLD"), through the MCU that hosts it.
     /// </summary>
     public partial class Workspace_Programming_Dsp_INT : UserControl
     {
@@ -203,7 +203,7 @@ namespace QuadaTo.Workspaces
             AuroraBoot.FwUpdateResult RetVal;
 
             this.ParentForm.Enabled = false;
-            RetVal = AuroraBoot.UpdateFW_DSP(labelFW_FilePath.Text, MyAddr, MyAPU_Row, MyDSP_Row["DEVICE_ID"].ToString(), (byte)MyDSP_Row["DEVICE_NUM"], radioUseAuroraConverter.Checked, true, "OLD");
+            RetVal = AuroraBoot.UpdateFW_DSP(labelFW_FilePath.Text, MyAddr, MyAPU_Row, MyDSP_Row["DEVICE_ID"].ToString(), (byte)MyDSP_Row["DEVICE_NUM"], radioUseAuroraConverter.Checked, true, (string)MyDSP_Row["PROG_METHOD"]);
 
             this.ParentForm.Enabled = true;
 

@@ -705,7 +705,6 @@ namespace QuadaTo.Workspaces
             this.gridCountryTable.Name = "gridCountryTable";
             this.gridCountryTable.Size = new System.Drawing.Size(700, 300);
             this.gridCountryTable.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridCountryTable.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridCountryTable_CellValueChanged);
             // 
             // dataGridViewTextBoxColumn5
             // 
@@ -747,6 +746,7 @@ namespace QuadaTo.Workspaces
             this.gridVARS.AllowUserToAddRows = false;
             this.gridVARS.Location = new System.Drawing.Point(8, 544);
             this.gridVARS.Name = "gridVARS";
+            this.gridVARS.RowsDefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.gridVARS.Size = new System.Drawing.Size(900, 420);
             // 
             // comboType
@@ -1423,7 +1423,6 @@ namespace QuadaTo.Workspaces
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabMain);
-            this.GridLangChanged += new System.EventHandler(this.Workspace_Programming_Ext_Flash_GridLangChanged);
             this.GiveFeedback += new System.Windows.Forms.GiveFeedbackEventHandler(this.Workspace_Programming_Ext_Flash_GiveFeedback);
             this.ParentChanged += new System.EventHandler(this.Workspace_Programming_ParentChanged);
             this.Name = "Workspace_Programming_Ext_Flash";

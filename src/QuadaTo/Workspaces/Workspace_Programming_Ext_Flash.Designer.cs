@@ -312,7 +312,7 @@ namespace QuadaTo.Workspaces
                     {
                         gridMODEL_VARS.Rows[i].Cells[3].Value = listMODEL_OBJECT[i_obj].VARS[i].Val.ToString();
                     }
-                    float fCV = GetRealVarFromConv((byte)i, (short)listMODEL_OBJECT[i_obj].VARS[i].Val);
+                    float fCV = Workspace_Programming_Ext_Flash_DISPLAY.GetRealVarFromConv((byte)i, (short)listMODEL_OBJECT[i_obj].VARS[i].Val, comboType, FS_I_EFF, FS_V_BULK, FS_V_EFF, FS_V_IN, FS_I_IN);
                     gridMODEL_VARS.Rows[i].Cells[2].Value = fCV.ToString("0.000");
 
                 }

@@ -694,7 +694,6 @@ namespace QuadaTo.Workspaces
             this.gridCountryTable.Name = "gridCountryTable";
             this.gridCountryTable.Size = new System.Drawing.Size(700, 300);
             this.gridCountryTable.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridCountryTable.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridCountryTable_CellValueChanged);
             // 
             // dataGridViewTextBoxColumn5
             // 
@@ -738,6 +737,7 @@ namespace QuadaTo.Workspaces
             this.gridVARS.AllowUserToAddRows = false;
             this.gridVARS.Location = new System.Drawing.Point(8, 516);
             this.gridVARS.Name = "gridVARS";
+            this.gridVARS.RowsDefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.gridVARS.Size = new System.Drawing.Size(900, 420);
             this.gridVARS.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);
             this.gridVARS.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellEndEdit);

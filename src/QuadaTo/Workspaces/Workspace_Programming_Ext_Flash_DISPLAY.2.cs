@@ -124,6 +124,7 @@ namespace QuadaTo.Workspaces
             
 
             this.comboType.SelectedItem = null;
+            AuroraUnitList.LoadFlashTypeListIntoComboBox(this.comboFlashType);
             this.comboFlashType.SelectedItem = null;
 
 
@@ -813,7 +814,7 @@ namespace QuadaTo.Workspaces
 
                         // The byte cast works because rows run 0–255. The raw value is passed as a
                         // signed 16-bit short.
-                        float MyValue = GetRealVarFromConv((byte)i, (short)this.MyGRID_OBJECT.VARS[i].Val);
+                        float MyValue = GetRealVarFromConv((byte)i, (short)this.MyGRID_OBJECT.VARS[i].Val, comboType, FS_I_EFF, FS_V_BULK, FS_V_EFF, FS_V_IN, FS_I_IN);
 
                         this.gridVARS.Rows[i].Cells[2].Value = MyValue.ToString("0.00000");
                     }

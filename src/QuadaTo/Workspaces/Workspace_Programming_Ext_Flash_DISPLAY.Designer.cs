@@ -71,7 +71,7 @@ public partial class Workspace_Programming_Ext_Flash_DISPLAY : UserControl
                     {
                         gridVARS.Rows[i].Cells[3].Value = listGRID_OBJECT[k].VARS[i].Val.ToString();
                     }
-                    var opt_value = GetRealVarFromConv((byte)i, (Int16)(listGRID_OBJECT[k].VARS[i].Val));
+                    var opt_value = GetRealVarFromConv((byte)i, (Int16)(listGRID_OBJECT[k].VARS[i].Val), comboType, FS_I_EFF, FS_V_BULK, FS_V_EFF, FS_V_IN, FS_I_IN);
                     gridVARS.Rows[i].Cells[2].Value = opt_value.ToString("0.00000");
 
 
@@ -221,7 +221,7 @@ public partial class Workspace_Programming_Ext_Flash_DISPLAY : UserControl
         }
         #endregion
 
-        public float GetRealVarFromConv(byte VarNum, Int16 VarVal)
+        public static float GetRealVarFromConv(byte VarNum, Int16 VarVal, ComboBox comboType, float FS_I_EFF, float FS_V_BULK, float FS_V_EFF, float FS_V_IN, float FS_I_IN)
         {
             float optval = (float)0;
             switch (VarNum)

@@ -150,7 +150,7 @@ namespace QuadaTo.Workspaces
                     Int16 tmpValNum = Convert.ToInt16((string)gridVARS.Rows[i].Cells[3].Value, 16);
                     // The row index doubles as the variable number, which is why the grid and VARS
                     // are sized for 256 entries.
-                    float tmpValReal = GetRealVarFromConv((byte)i, tmpValNum);
+                    float tmpValReal = GetRealVarFromConv((byte)i, tmpValNum, comboType, FS_I_EFF, FS_V_BULK, FS_V_EFF, FS_V_IN, FS_I_IN);
                     gridVARS.Rows[i].Cells[2].Value = tmpValReal.ToString("0.00000");
                     MyGRID_OBJECT.VARS[i].Val = (UInt16)tmpValNum;
                     if (checkSetCopiedValuesAsUsed.Checked)

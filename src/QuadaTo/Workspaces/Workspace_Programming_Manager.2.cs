@@ -149,7 +149,7 @@ namespace QuadaTo.Workspaces
                     }
                 }
 
-                if (DT.Rows[i]["ID_ProcessID"] == (object)"NEW")
+                if (DT.Rows[i]["ID_ProcessID"].Equals("NEW"))
                 {
                     // Define a new list opening the Device List File
                     this.deviceListMap.CreateDeviceListMap(true, System.Convert.ToByte((string)this.gridAuroraProgrammableUnits.Rows[i].Cells[0].Value));

@@ -77,6 +77,45 @@ namespace QuadaTo.Workspaces
             }
         }
 
+        // Pages the INVERTER and CORE panels bind alike (entries as BindPage takes them).
+        internal const string PAGE_GRIDPROT_VOLTAGE = "528u:text_registergridprot_voltage 525u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE " +
+            "529:textOV1 530:textOV2 531:textOV3 532:textOV4 533:textOV5 534:textOV6 535:textOV7 536:textOV8 " +
+            "537:textOV1_TripTime 538:textOV2_TripTime 539:textOV3_TripTime 540:textOV4_TripTime 541:textOV5_TripTime 542:textOV6_TripTime 543:textOV7_TripTime 544:textOV8_TripTime " +
+            "545:textUV1 546:textUV2 547:textUV3 548:textUV4 549:textUV5 550:textUV6 551:textUV7 552:textUV8 " +
+            "553:textUV1_TripTime 554:textUV2_TripTime 555:textUV3_TripTime 556:textUV4_TripTime 557:textUV5_TripTime 558:textUV6_TripTime 559:textUV7_TripTime 560:textUV8_TripTime";
+        internal const string PAGE_AVGDERATING = "513u:text_config:text_configread 1792:textVoutAvgDerating_THR";
+        internal const string PAGE_ANTIISLANDING = "1536u:text_ai_confregister_reactive:text_ai_confregister_reactive_read " +
+            "1586u:text_ai_confregister_FShift:text_ai_confregister_FShift_read 1600u:text_ai_confregister_FDrift:text_ai_confregister_FDrift_read " +
+            "1566u:text_ai_confregister_FDerivate:text_ai_confregister_FDerivate_read 1568:textAntiIslanding_MaxDeltaF 1570:textAntiIslanding_MaxDeg 1572:textAntiIslanding_MaxDeltaCycle";
+        internal const string PAGE_HVRT = "3114:TEXT_HVRT_SET:TEXT_HVRT_READ 3116:TEXT_LVRT_SET:TEXT_LVRT_READ 3118:TEXT_HFRT_SET:TEXT_HFRT_READ " +
+            "3120:TEXT_LFRT_SET:TEXT_LFRT_READ 3122:textK_LVRT_Set:textK_LVRT_Read";
+        internal const string PAGE_OFDERATING = "1280u:textOF_DeratingType 1281:textMaxFAC_ForDeratingStart 1282:textOF_Derating_SlewRate " +
+            "1283u:textRestoreTime_AfterOFDerating";
+
+        /// <summary>
+        /// Fills the parameter list of one setup page. Entries, space separated: "INDEX[u]:EDIT[:READ[:RUN]]" -
+        /// the parameter index (u: a 32-bit integer, as registers and times in ms are; else a float shown with
+        /// three decimals), the box its Set writes from, the box its refresh reads into (EDIT + "_Read" when
+        /// left out) and the box of its run-time value.
+        /// </summary>
+        internal static void BindPage(Control Page, Aurora_GlobalSettings.Parameters_GUI List, Aurora_GlobalSettings.Node_ID Node, string Entries)
+        {
+            foreach (string Entry in Entries.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] F = Entry.Split(':');
+                bool IsInteger = F[0].EndsWith("u");
+                Aurora_GlobalSettings.Parameter_ID ID = new Aurora_GlobalSettings.Parameter_ID();
+                ID.Index = Convert.ToUInt16(F[0].TrimEnd('u'));
+                ID.DataType = (byte)(IsInteger ? 4 : 6);
+                ID._Owner._Group = Aurora_GlobalSettings.Parameter_ID.Owner.Group.POWERCOM;
+                ID._Owner._Node_ID = Node;
+                List.Parameter_GUI_List.Add(new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI(ID, IsInteger ? 0u : 3u,
+                    new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(Page.Controls.Find(F.Length > 2 ? F[2] : F[1] + "_Read", true)[0], "Text"),
+                    new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(Page.Controls.Find(F[1], true)[0], "Text"),
+                    null, F.Length > 3 ? new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(Page.Controls.Find(F[3], true)[0], "Text") : null));
+            }
+        }
+
         public void tabSetup_new_sub_SelectedIndexChanged(Object sender, EventArgs e)
         {
             this.ActualPageRefresh();

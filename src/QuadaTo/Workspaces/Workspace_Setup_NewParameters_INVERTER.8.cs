@@ -607,78 +607,27 @@ namespace QuadaTo.Workspaces
 
         private void butSetup_ACside_OFderating_Set_Click(object sender, System.EventArgs e)
     {
-      DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
-
-      #region  SET Parameters Value
-      //##################################################################
-      // SET Parameters Value
-      //##################################################################
-      WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count, 0, "PARS WRITE");
-      for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
-      {
-        UnitRows[0] = auxTable.Rows[i];
-
-        if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
-          continue;
-
-        Parameters_GUI.EVENT_Struct Event;
-        Event = new Parameters_GUI.EVENT_Struct();
-        Application.DoEvents();
-        Application.DoEvents();
-
-        if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
-        {
-          if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
-          {
-            for (int iPars = 0; iPars < PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count; iPars++)
-            {
-              WaitForm.SetProgressBar(iPars);
-
-              PARS_LIST_GUI_AC_OFDERATING.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
-
-              if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[iPars]._ID))
-                break;
-            }
-          }
-        }
-        Application.DoEvents();
-      }
-      #endregion END - SET Parameters Value
-      #region FINISH
-      //##################################################################
-      // FINISH
-      //##################################################################
-      UnitRows[0] = UnitSelection.UnitRow;
-      WaitForm.Hide();
-
+      WriteToUnits(PARS_LIST_GUI_AC_OFDERATING, -1);
       Setup_RefreshAcSide_OFderating();
 
-
-      //##################################################################
-      // FINISH
-      //##################################################################
       if (textMaxFAC_ForDeratingStart.BackColor == Color.Red)
         textSetup_ACside_OFderating_Value_TextChanged(textMaxFAC_ForDeratingStart, null);
       if (textOF_Derating_SlewRate.BackColor == Color.Red)
         textSetup_ACside_OFderating_Value_TextChanged(textOF_Derating_SlewRate, null);
       if (textRestoreTime_AfterOFDerating.BackColor == Color.Red)
         textSetup_ACside_OFderating_Value_TextChanged(textRestoreTime_AfterOFDerating, null);
-
-      #endregion // END - FINISH
     }
 
-        private void butSetup_GFI_Set_Click(object sender, System.EventArgs e)
+    /// <summary>
+    /// Writes the list's parameters (only the one of index OnlyIndex when it is 0 or more) to the
+    /// selected unit, or to every unit of the rack that apply-to-all and the same-model check take;
+    /// system controllers are skipped, and a blocking error ends that unit's writes.
+    /// </summary>
+    private void WriteToUnits(Parameters_GUI List, int OnlyIndex)
     {
-
-      // Unlike the grid-protection and derating writes, this one asks for no confirmation and does
-      // not lock the form.
       DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
 
-      #region  SET Parameters Value
-      //##################################################################
-      // SET Parameters Value
-      //##################################################################
-      WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_GFI.Parameter_GUI_List.Count, 0, "PARS WRITE");
+      WaitForm.DisplayWaitPanel(0, List.Parameter_GUI_List.Count, 0, "PARS WRITE");
       for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
       {
         UnitRows[0] = auxTable.Rows[i];
@@ -686,105 +635,52 @@ namespace QuadaTo.Workspaces
         if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
           continue;
 
-        Parameters_GUI.EVENT_Struct Event;
-        Event = new Parameters_GUI.EVENT_Struct();
+        Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct();
         Application.DoEvents();
-        Application.DoEvents();
-
 
         if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
         {
           if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
           {
-            for (int iPars = 0; iPars < PARS_LIST_GUI_GFI.Parameter_GUI_List.Count; iPars++)
+            for (int iPars = 0; iPars < List.Parameter_GUI_List.Count; iPars++)
             {
+              if (OnlyIndex >= 0 && List.Parameter_GUI_List[iPars]._ID.Index != OnlyIndex)
+                continue;
               WaitForm.SetProgressBar(iPars);
 
-              PARS_LIST_GUI_GFI.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_GFI.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
+              List.Set_UserValue_Single(ref Event, 0, List.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
 
-              if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_GFI.Parameter_GUI_List[iPars]._ID))
+              if (IsBlocking_Check_Errors(Event, List.Parameter_GUI_List[iPars]._ID))
                 break;
             }
           }
         }
         Application.DoEvents();
       }
-      #endregion END - SET Parameters Value
-      #region FINISH
-      //##################################################################
-      // FINISH
-      //##################################################################
       UnitRows[0] = UnitSelection.UnitRow;
       WaitForm.Hide();
+    }
 
+        private void butSetup_GFI_Set_Click(object sender, System.EventArgs e)
+    {
+      // Unlike the grid-protection and derating writes, this one asks for no confirmation and does
+      // not lock the form.
+      WriteToUnits(PARS_LIST_GUI_GFI, -1);
       Setup_Refresh_GFI();
 
-
-      //##################################################################
-      // FINISH
-      //##################################################################
       if (textMinR_ISO.BackColor == Color.Red)
         textSetup_GFI_Value_TextChanged(textMinR_ISO, null);
       if (textTimeR_ISO.BackColor == Color.Red)
         textSetup_GFI_Value_TextChanged(textTimeR_ISO, null);
       if (textMaxVgnd.BackColor == Color.Red)
         textSetup_GFI_Value_TextChanged(textMaxVgnd, null);
-      #endregion END - FINISH
-
     }
 
         private void button_set_k_lvrt_Click(object sender, EventArgs e)
     {
       // The LVRT button writes the HVRT parameter list and refreshes the HVRT view.
-      DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
-
-      #region  SET Parameters Value
-      //##################################################################
-      // SET Parameters Value
-      //##################################################################
-      WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count, 0, "PARS WRITE");
-      for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
-      {
-        UnitRows[0] = auxTable.Rows[i];
-
-        if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
-          continue;
-
-        Parameters_GUI.EVENT_Struct Event;
-        Event = new Parameters_GUI.EVENT_Struct();
-        Application.DoEvents();
-        Application.DoEvents();
-
-        if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
-        {
-          if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
-          {
-            for (int iPars = 0; iPars < PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count; iPars++)
-            {
-              WaitForm.SetProgressBar(iPars);
-
-              PARS_LIST_GUI_HVRT.Set_UserValue_Single(ref Event, 0, PARS_LIST_GUI_HVRT.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
-
-              if (IsBlocking_Check_Errors(Event, PARS_LIST_GUI_HVRT.Parameter_GUI_List[iPars]._ID))
-                break;
-            }
-          }
-        }
-        Application.DoEvents();
-      }
-      #endregion END - SET Parameters Value
-      #region FINISH
-      //##################################################################
-      // FINISH
-      //##################################################################
-      UnitRows[0] = UnitSelection.UnitRow;
-      WaitForm.Hide();
-
+      WriteToUnits(PARS_LIST_GUI_HVRT, -1);
       Setup_RefreshAcSide_HVRT();
-
-      #endregion END - FINISH
-
-
     }
 
         private void comboOF_DeratingType_SelectedIndexChanged(object sender, EventArgs e)
@@ -841,65 +737,7 @@ namespace QuadaTo.Workspaces
 
             text_gndkitenable.Text = orig.ToString();
 
-            DataTable rack_inverterTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
-
-            // As in the derating switch, the progress range and step follow the GFI parameter
-            // list, not the units.
-            WaitForm.DisplayWaitPanel(0,
-                PARS_LIST_GUI_GFI.Parameter_GUI_List.Count,
-                0,
-                "PARS WRITE");
-
-            for (int i = 0; i < rack_inverterTable.Rows.Count; i++)
-            {
-                UnitRows[0] = rack_inverterTable.Rows[i];
-
-                if ((byte)rack_inverterTable.Rows[i]["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
-                {
-                    // Unit is skipped
-                    Application.DoEvents();
-                    continue;
-                }
-
-                Parameters_GUI.EVENT_Struct Event_ToReturn = new Parameters_GUI.EVENT_Struct();
-                Application.DoEvents();
-                // fix Warnings making Unit Selection list change back to single board if any boards had warnings during setup.
-                Application.DoEvents();
-
-                if ((byte)rack_inverterTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"] || switchApplyToAllUnits.Value)
-                {
-                    if (((byte)rack_inverterTable.Rows[i]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"]) ||
-                        (checkRestrictSetupOnlyToSameModels.Checked == false))
-                    {
-                        for (int pNumber = 0; pNumber < PARS_LIST_GUI_GFI.Parameter_GUI_List.Count; pNumber++)
-                        {
-                            // Only the entry with index 3328 in the GFI list is written for each
-                            // unit.
-                            if (PARS_LIST_GUI_GFI.Parameter_GUI_List[pNumber]._ID.Index == 3328)
-                            {
-                                WaitForm.SetProgressBar(pNumber);
-
-                                PARS_LIST_GUI_GFI.Set_UserValue_Single(ref Event_ToReturn, 0,
-                                    PARS_LIST_GUI_GFI.Parameter_GUI_List[pNumber],
-                                    true, // Write
-                                    Op_Access_TargetParameter_FormOptions.None);
-                                if (IsBlocking_Check_Errors(Event_ToReturn, PARS_LIST_GUI_GFI.Parameter_GUI_List[pNumber]._ID))
-                                {
-                                    // A blocking error stops only this unit's parameter loop; the
-                                    // remaining units are still tried.
-                                    break;
-                                }
-                            }
-                        }
-                    }
-                }
-
-                Application.DoEvents();
-            }
-
-            // This puts the target back on the selected unit before the GFI values are read back.
-            UnitRows[0] = UnitSelection.UnitRow;
-            WaitForm.Hide();
+            WriteToUnits(PARS_LIST_GUI_GFI, 3328);
             Setup_Refresh_GFI();
         }
 
@@ -925,75 +763,7 @@ namespace QuadaTo.Workspaces
             // value for the whole loop.
             textOF_DeratingType.Text = orig.ToString();
 
-            DataTable rack_inverterTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
-
-            // The progress range is the length of the parameter list, not the number of units. The
-            // bar is later set to the parameter position, so it does not advance per unit here.
-            WaitForm.DisplayWaitPanel(0,
-                                      PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count,
-                                      0,
-                                      "PARS WRITE");
-
-            for (int i = 0; i < rack_inverterTable.Rows.Count; i++)
-            {
-                // UnitRows[0] points at the unit being written for the rest of this pass. It is
-                // set back to the selected unit after the loop, and an exception before that point
-                // leaves it on the last unit visited.
-                UnitRows[0] = rack_inverterTable.Rows[i];
-
-                // Units of the system-controller type are never written by this handler.
-                if ((byte)rack_inverterTable.Rows[i]["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
-                {
-                    // Unit is skipped
-                    Application.DoEvents();
-                    continue;
-                }
-
-                Parameters_GUI.EVENT_Struct Event_ToReturn = new Parameters_GUI.EVENT_Struct();
-                Application.DoEvents();
-                // fix Warnings making Unit Selection list change back to single board if any boards had warnings during setup.
-                Application.DoEvents();
-
-                // A unit is written only if it is the selected unit or "apply to all" is on. It
-                // must then also share the selected unit's TypeChar, unless the same-model
-                // restriction is unchecked.
-                if ((byte)rack_inverterTable.Rows[i]["Address"] == (byte)UnitSelection.UnitRow["Address"] || switchApplyToAllUnits.Value)
-                {
-                    if (((byte)rack_inverterTable.Rows[i]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"]) ||
-                        (checkRestrictSetupOnlyToSameModels.Checked == false))
-                    {
-                        for (int pNumber = 0; pNumber < PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count; pNumber++)
-                        {
-                            // Only the entry with index 1280 is written; every other entry in the
-                            // list is passed over.
-                            if (PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[pNumber]._ID.Index == 1280)
-                            {
-                                WaitForm.SetProgressBar(pNumber);
-
-                                PARS_LIST_GUI_AC_OFDERATING.Set_UserValue_Single(ref Event_ToReturn, 0,
-                                    PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[pNumber],
-                                    true, // Write
-                                    Op_Access_TargetParameter_FormOptions.None);
-                                if (IsBlocking_Check_Errors(Event_ToReturn, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[pNumber]._ID))
-                                {
-                                    // This break leaves only the parameter loop. The outer loop
-                                    // still goes on to the next unit.
-                                    break;
-                                }
-                            }
-                        }
-                    }
-                }
-
-                Application.DoEvents();
-            }
-
-            // This restores the selected unit as the target, so later reads and writes on the page
-            // do not go to the last rack unit visited.
-            UnitRows[0] = UnitSelection.UnitRow;
-            WaitForm.Hide();
-            // Reading the values back updates the read-back boxes, and through them the edit boxes
-            // and their red or white colouring.
+            WriteToUnits(PARS_LIST_GUI_AC_OFDERATING, 1280);
             Setup_RefreshAcSide_OFderating();
         }
 

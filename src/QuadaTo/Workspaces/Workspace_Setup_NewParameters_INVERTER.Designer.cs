@@ -1921,6 +1921,7 @@ namespace QuadaTo.Workspaces
             // 
             resources.ApplyResources(this.textOF_DeratingType_Read, "textOF_DeratingType_Read");
             this.textOF_DeratingType_Read.Name = "textOF_DeratingType_Read";
+            this.textOF_DeratingType_Read.TextChanged += new System.EventHandler(this.textSetup_ACside_OFderating_ReadValue_TextChanged);
             this.textOF_DeratingType_Read.ReadOnly = true;
             // 
             // textOF_DeratingType

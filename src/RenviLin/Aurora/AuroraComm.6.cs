@@ -117,6 +117,7 @@ namespace RenviLin.Aurora
                             CmdToUse = (Byte)AuroraCommands.PN_WRITING;
                             break;
 
+                        case (GetValues.AuroraStringData.rackPN):
                         case (GetValues.AuroraStringData.PVI_PN_2):
                             CmdToUse = (Byte)AuroraCommands.RACK_PN_WRITING;
                             break;
@@ -125,6 +126,7 @@ namespace RenviLin.Aurora
                             CmdToUse = (Byte)AuroraCommands.WY_WRITING;
                             break;
 
+                        case (GetValues.AuroraStringData.rackSN):
                         case (GetValues.AuroraStringData.PVI_BULD_DATE_2):
                             CmdToUse = (Byte)AuroraCommands.RACK_SN_WRITING;
                             break;

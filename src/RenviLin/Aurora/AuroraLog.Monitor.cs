@@ -91,7 +91,7 @@ namespace RenviLin.Aurora
                 byte Addr = (byte)Address;
 
                 string SN = AuroraComm.GetValues.RequestInverterStringData(Addr, AuroraComm.GetValues.AuroraStringData.SN);
-                if (SN == "") continue;
+                if (SN == "---") continue;
 
                 // Version: [2] model, [3] grid standard, [4] transformer, [5] PV/wind
                 for (int i = 0; i < 6; i++) AuroraComm.TX_DataBuffer[i] = 0;
@@ -125,6 +125,7 @@ namespace RenviLin.Aurora
                 UnitRow["InMode"] = "";
                 UnitRow["Address"] = Addr;
                 UnitRow["rackSN"] = AuroraData.FakeRackSN_GridTied;
+                UnitRow["rackPN"] = "";
                 UnitRow["MasterSlave"] = "";
                 UnitRow["StandAloneModule"] = false;
                 UnitRow["UnitSelected"] = false;
@@ -148,7 +149,21 @@ namespace RenviLin.Aurora
                 }
                 UnitRow["POWERCOM_Dict"] = POWERCOM_Dict;
 
-                AuroraData.UnitPark.AddUnitToRack(UnitRow, RackRow, AuroraData.UnitTypes.INVERTER, false);
+                // an Aurora-Central module goes into the rack whose SN and PN it holds
+                DataRow UnitRack = RackRow;
+                if (AuroraUtility.IsAuroraCentral(TypeChar))
+                {
+                    UnitRack = AuroraData.rackTable.NewRow();
+                    UnitRack["SN"] = UnitRow["rackSN"] = AuroraComm.GetValues.RequestInverterStringData(Addr, AuroraComm.GetValues.AuroraStringData.rackSN, true);
+                    UnitRack["PN"] = UnitRow["rackPN"] = AuroraComm.GetValues.RequestInverterStringData(Addr, AuroraComm.GetValues.AuroraStringData.rackPN, true);
+                    UnitRack["N"] = "";
+                    UnitRack["Type"] = UnitRow["Type"];
+                    UnitRack["UnitSelected"] = false;
+                    UnitRack["CommState"] = AuroraData.UnitCommStates.COMM_OK;
+                    // the scan reads no string combiners
+                    UnitRow["StringCombsToMonitor"] = (byte)0;
+                }
+                AuroraData.UnitPark.AddUnitToRack(UnitRow, UnitRack, AuroraData.UnitTypes.INVERTER, false);
             }
             WaitForm.Hide();
         }

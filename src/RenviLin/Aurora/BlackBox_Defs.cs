@@ -4,30 +4,37 @@ using System.Runtime.InteropServices;
 namespace RenviLin.Aurora
 {
     // Black box header codes, as stored byte by byte in the unit's black box header
+    // Stop writes 1, Run 0x10 (logging, event 0 next), Init 0xFF
     public enum e_BB_MARKER : byte
     {
-        e_BB_MARKER_Empty,
-        e_BB_MARKER_LogStop,
-        e_BB_MARKER_LogRun0,
-        e_BB_MARKER_LogRun1,
-        e_BB_MARKER_LogRun2,
-        e_BB_MARKER_LogRun3,
-        e_BB_MARKER_LogInit
+        e_BB_MARKER_Empty = 0x00,
+        e_BB_MARKER_LogStop = 0x01,
+        e_BB_MARKER_LogRun0 = 0x10,
+        e_BB_MARKER_LogRun1 = 0x11,
+        e_BB_MARKER_LogRun2 = 0x12,
+        e_BB_MARKER_LogRun3 = 0x13,
+        e_BB_MARKER_LogInit = 0xFF
     }
 
-    // Number of events: the raw header byte
+    // Number of events: the raw header byte (files keep the number after the prefix)
     public enum e_BB_NEVENT : byte
     {
+        e_BB_NEVENT_0,
+        e_BB_NEVENT_1,
+        e_BB_NEVENT_2,
+        e_BB_NEVENT_3,
+        e_BB_NEVENT_4
     }
 
+    // By position: the variable lists State, Measure, ParConf, ParRun, Custom; EndOfArray last (no list)
     public enum e_BB_TYPE : byte
     {
-        e_BB_TYPE_EndOfArray,
         e_BB_TYPE_State,
         e_BB_TYPE_Measure,
         e_BB_TYPE_ParValueConf,
         e_BB_TYPE_ParValueRun,
-        e_BB_TYPE_Custom
+        e_BB_TYPE_Custom,
+        e_BB_TYPE_EndOfArray
     }
 
     public enum e_BB_DATATYPE : byte

@@ -1,0 +1,365 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuadaTo.Workspaces;
+using RenviLin.Aurora;
+using Xunit;
+
+namespace QuadaTo.Tests
+{
+    /// <summary>
+    /// The remaining jobs of the grid-tied workspace (problems, central ID page, wind table, autotest, data logger, EEPROM
+    /// images, flash and backups, debug tab) against the stand-in; the workspace is opened as the unit tree opens it.
+    /// </summary>
+    [Collection("Program")]
+    public class GridTiedDebugTests
+    {
+        private readonly RunningProgram P;
+
+        public GridTiedDebugTests(RunningProgram Program)
+        {
+            P = Program;
+        }
+
+        private Workspace_GridTied Open(string Node = "INVERTER100002")
+        {
+            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
+            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            Tree.SelectedNode = null;
+            AuroraData.PrvNode = null;
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
+            return (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
+        }
+
+        private void Close()
+        {
+            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
+            Tree.SelectedNode = Tree.Nodes[0];
+        }
+
+        private static T F<T>(Workspace_GridTied G, string Name)
+        {
+            return (T)typeof(Workspace_GridTied).GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(G);
+        }
+
+        private static void Click(Workspace_GridTied G, string Handler)
+        {
+            typeof(Workspace_GridTied).GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(G, new object[] { null, EventArgs.Empty });
+        }
+
+        private static bool Until(Func<bool> Done, int Seconds)
+        {
+            DateTime End = DateTime.Now.AddSeconds(Seconds);
+            while (!Done() && DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return Done();
+        }
+
+        [Fact]
+        public void Problems_ShowTheUnitsStateAndAlarm_InEveryWorkspace()
+        {
+            int Before = P.Notices.Count;
+            string[][] Shown = P.Run(() =>
+            {
+                string[][] Seen = new string[2][];
+                for (int n = 0; n < 2; n++)
+                {
+                    Workspace_GridTied G = Open();
+                    try
+                    {
+                        F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabMonitoring");
+                        F<TabControl>(G, "TabsubMonitoring").SelectedTab = F<TabPage>(G, "TabsubMonitoring_Problems");
+                        DataGridView Grid = F<DataGridView>(G, "grid_problems");
+                        Seen[n] = Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells["CH_Status"].Value + "/" + r.Cells["CH_Status"].Style.BackColor.Name).ToArray();
+                    }
+                    finally { Close(); }
+                }
+                return Seen;
+            });
+            Assert.Equal(new[] { "Alarm= OK ; /White", "Global state= Run ; /White" }, Shown[0]);
+            Assert.Equal(Shown[0], Shown[1]);
+            Assert.Empty(P.Notices.Skip(Before));
+        }
+
+        [Fact]
+        public void IdCentral_ShowsTheUnitsIdentity()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = Open();
+                try
+                {
+                    F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabSetID_Central");
+                    return new[] { "textSetSN_Central", "textSetPN_Central", "textSetRACKSN_Central", "textSetRACKPN_Central", "textSetWeek_Central", "textSetYear_Central", "textSetRackNumber_Central" }
+                        .Select(b => F<TextBox>(G, b).Text).ToArray();
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "100002", "-3G97-", "XXXXXX", "", "25", "12", "0" }, Shown);
+        }
+
+        [Fact]
+        public void WindTable_WriteThenRead_ShowsThePointsAndTheUnitsSlopes()
+        {
+            int Before = P.Notices.Count;
+            string[][] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = Open();
+                try
+                {
+                    F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabWindTable");
+                    F<CheckBox>(G, "checkSet_WindTablePars").Checked = false;
+                    DataGridView Grid = F<DataGridView>(G, "gridWIND_TABLE");
+                    // three points, the third marked as the last one
+                    string[][] Points = { new[] { "100.00", "0" }, new[] { "200.00", "50" }, new[] { "300.00", "1050" } };
+                    for (int i = 0; i < 3; i++) { Grid.Rows[i].Cells[1].Value = Points[i][0]; Grid.Rows[i].Cells[2].Value = Points[i][1]; }
+                    DataGridViewCheckBoxCell Last = (DataGridViewCheckBoxCell)Grid.Rows[2].Cells[5];
+                    Last.Value = Last.TrueValue;
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(G, "butWIND_TABLE_Write_Click");
+                    for (int i = 0; i < 16; i++) { Grid.Rows[i].Cells[1].Value = "0.00"; Grid.Rows[i].Cells[2].Value = "0"; }
+                    Click(G, "butWIND_TABLE_Read_Click");
+                    return Enumerable.Range(0, 4).Select(i => Enumerable.Range(1, 5).Select(c => Grid.Rows[i].Cells[c].Value.ToString()).ToArray()).ToArray();
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "100.00", "0", "0.50", "-50.00", "0" }, Shown[0]);
+            Assert.Equal(new[] { "200.00", "50", "10.00", "-1950.00", "0" }, Shown[1]);
+            Assert.Equal(new[] { "300.00", "1050", "0.00", "0.00", "1" }, Shown[2]);
+            Assert.Equal(new[] { "0.00", "0", "0.00", "0.00", "0" }, Shown[3]);
+            Assert.Empty(P.Notices.Skip(Before + 1));
+        }
+
+        /// <summary>Opens a page of the Debug tab.</summary>
+        private static void ShowDebugPage(Workspace_GridTied G, string Page)
+        {
+            F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDebug");
+            F<TabControl>(G, "tabDebug_Main").SelectedTab = F<TabPage>(G, Page);
+        }
+
+        [Fact]
+        public void Autotest_RunsTheChosenTestUntilItsReportAndResets()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = Open();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_Autotest");
+                    DataGridView Grid = F<DataGridView>(G, "gridAutotest");
+                    F<ComboBox>(G, "comboAutotest_Type").SelectedIndex = 1;
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(G, "butAutotest_Start_Click");
+                    string During = (string)Grid.Rows[1].Cells[1].Value + "/" + Grid.Rows[1].Cells[1].Style.BackColor.Name;
+                    Until(() => F<Control>(G, "groupAutotest_Report").Visible, 10);
+                    string Report = F<Label>(G, "labelAutotest_Result").Text + "/" + (string)Grid.Rows[1].Cells[1].Value;
+                    Click(G, "butAutotest_Reset_Click");
+                    return new[] { During, Report, System.Text.RegularExpressions.Regex.Replace(F<Label>(G, "labelAutotest_Time").Text, "[0-9]", "9"), (string)Grid.Rows[1].Cells[1].Value };
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "Idle/Yellow", "OK/OK", "99/99/9999 - 99:99:99", "Idle" }, Shown);
+        }
+
+        [Fact]
+        public void DataLogger_LogsTheLoadedCommandsIntoTheChosenFile()
+        {
+            // a folder kept between runs: the file dialogs start in the folder of the last one
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName, Tag = "gt_log_" + Guid.NewGuid().ToString("N") + "_";
+            try
+            {
+                // two commands: the grid voltage measure (59, 1) as a float at 2, the state reply (50) as it comes
+                string Config = System.IO.Path.Combine(Dir, Tag + "config.txt"), Log = System.IO.Path.Combine(Dir, Tag + "log.txt"), Saved = System.IO.Path.Combine(Dir, Tag + "saved.txt");
+                System.IO.File.WriteAllText(Config, "Grid voltage;9;59;1;0;0;0;0;0;true;;;2;Float;BigEndian;\r\nState;9;50;0;0;0;0;0;0;true;;;0;AllBuffer;BigEndian;\r\n");
+                P.Run(() =>
+                {
+                    Workspace_GridTied G = Open();
+                    try
+                    {
+                        F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDataLogger");
+                        P.FileAnswers.Enqueue(Config);
+                        Click(G, "buttonDataLogger_Load_Click");
+                        F<RadioButton>(G, "radioDataLogger_TxtFile").Checked = true;
+                        P.FileAnswers.Enqueue(Log);
+                        Click(G, "buttonDataLogger_SelectFile_Click");
+                        F<CheckBox>(G, "checkDataLogger_MaxSamples").Checked = true;
+                        F<TextBox>(G, "textDataLogger_SamplesNum").Text = "2";
+                        F<TextBox>(G, "textDataLogger_Period").Text = "100";
+                        Click(G, "buttonDataLogger_StartStopLogging_Click");
+                        Until(() => !F<bool>(G, "b_DataLogger_IsThereADataLoggingSessionActive"), 10);
+                        P.FileAnswers.Enqueue(Saved);
+                        typeof(Workspace_GridTied).GetMethod("buttonDataLogger_Save_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(G, new object[] { G, EventArgs.Empty });
+                        Click(G, "buttonDataLogger_ClearFile_Click");
+                        F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabMonitoring");
+                        return 0;
+                    }
+                    finally { Close(); }
+                });
+                // one line a sample: value and reply time of each command (the unit's address put in by the load)
+                string Time = "[0-9]{2}:[0-9]{2}:[0-9]{2}:[0-9]{3}";
+                Assert.All(new[] { 0, 1 }, i => Assert.Matches("^230.000;" + Time + ";0 6 2 2 2 0;" + Time + ";$", System.IO.File.ReadAllLines(Log)[i]));
+                Assert.Equal(2, System.IO.File.ReadAllLines(Log).Length);
+                Assert.Matches("^Grid voltage;2;59;1;0;0;0;0;0;true;230.000;" + Time + ";2;Float;BigEndian;$", System.IO.File.ReadAllLines(Saved)[0]);
+            }
+            finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
+        }
+
+        [Fact]
+        public void EepromImages_DownloadAndUpload_CarryBothMemoriesOfTheUnit()
+        {
+            // a folder kept between runs: the file dialogs start in the folder of the last one
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName, Tag = "gt_eep_" + Guid.NewGuid().ToString("N") + "_";
+            try
+            {
+                Func<string, string> In = n => System.IO.Path.Combine(Dir, Tag + n);
+                byte[][] Read = P.Run(() =>
+                {
+                    Workspace_GridTied G = Open();
+                    try
+                    {
+                        F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabEEPROM");
+                        F<CheckBox>(G, "checkPars_RestartUnitAfterUpload").Checked = false;
+                        F<CheckBox>(G, "checkStats_RestartUnitAfterUpload").Checked = false;
+                        Action<string, string> Down = (Handler, File) => { P.FileAnswers.Enqueue(In(File)); Click(G, Handler); };
+                        Action<string, string> Up = (Handler, File) => { P.Answers.Enqueue(DialogResult.Yes); P.FileAnswers.Enqueue(In(File)); Click(G, Handler); };
+                        Down("butEEPROM_Pars_Download_Click", "pars.bin");
+                        Down("butEEPROM_Stats_Download_Click", "stats.bin");
+                        // each image with one byte changed, written to the unit and read back
+                        byte[] Pars = System.IO.File.ReadAllBytes(In("pars.bin")), Stats = System.IO.File.ReadAllBytes(In("stats.bin"));
+                        Pars[100] ^= 0x5A; Stats[5000] ^= 0xA5;
+                        System.IO.File.WriteAllBytes(In("pars2.bin"), Pars);
+                        System.IO.File.WriteAllBytes(In("stats2.bin"), Stats);
+                        Up("butEEPROM_Pars_Upload_Click", "pars2.bin");
+                        Up("butEEPROM_Stats_Upload_Click", "stats2.bin");
+                        Down("butEEPROM_Pars_Download_Click", "pars3.bin");
+                        Down("butEEPROM_Stats_Download_Click", "stats3.bin");
+                        Up("butEEPROM_Pars_Upload_Click", "pars.bin");
+                        Up("butEEPROM_Stats_Upload_Click", "stats.bin");
+                        return new[] { "pars", "pars2", "pars3", "stats", "stats2", "stats3" }.Select(n => System.IO.File.ReadAllBytes(In(n + ".bin"))).ToArray();
+                    }
+                    finally { Close(); }
+                });
+                Assert.Equal(new[] { 8192, 8192, 8192, 8192, 8192, 8192 }, Read.Select(b => b.Length).ToArray());
+                Assert.Equal(Read[1], Read[2]);
+                Assert.Equal(Read[4], Read[5]);
+                Assert.NotEqual(Read[0], Read[1]);
+            }
+            finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
+        }
+
+        [Fact]
+        public void FlashAccess_UploadThenDownload_GivesTheImageBack()
+        {
+            // a folder kept between runs: the file dialogs start in the folder of the last one
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName, Tag = "gt_flash_" + Guid.NewGuid().ToString("N") + "_";
+            try
+            {
+                // 2 KiB at 0x20000: a written block, then a blank one (all 0xFF, not sent)
+                byte[] Image = Enumerable.Range(0, 2048).Select(i => i < 1024 ? (byte)(i * 7) : (byte)0xFF).ToArray();
+                string Up = System.IO.Path.Combine(Dir, Tag + "up.ben"), Down = System.IO.Path.Combine(Dir, Tag + "down.ben");
+                System.IO.File.WriteAllBytes(Up, Image);
+                P.Run(() =>
+                {
+                    // the three-phase unit: the firmware updates of the other tests use the flash of units 2 and 3
+                    Workspace_GridTied G = Open("INVERTER100004");
+                    try
+                    {
+                        ShowDebugPage(G, "tabDebug_FlashAccess");
+                        F<TextBox>(G, "textDebug_FlashAccess_Offset").Text = "20000";
+                        F<TextBox>(G, "textDebug_FlashAccess_Size").Text = "800";
+                        F<CheckBox>(G, "checkDebug_FlashAccess_UseFileSize").Checked = false;
+                        P.FileAnswers.Enqueue(Up);
+                        Click(G, "butDebug_FlashAccess_Upload_Click");
+                        P.FileAnswers.Enqueue(Down);
+                        Click(G, "butDebug_FlashAccess_Download_Click");
+                        return 0;
+                    }
+                    finally { Close(); }
+                });
+                Assert.Equal(Image, System.IO.File.ReadAllBytes(Down));
+            }
+            finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
+        }
+
+        [Fact]
+        public void TemperatureDerating_SetsTheRangeAmplitudeAndDrawsTheCurves()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = Open();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_Derating");
+                    TextBox Read = F<TextBox>(G, "textTempDerating_Range_Amp_Read");
+                    string Old = Read.Text;
+                    F<TextBox>(G, "textTempDerating_Range_Amp").Text = "12.5";
+                    Click(G, "butDebug_SetTempDerating_Range_Amp_Click");
+                    string Set = Read.Text;
+                    RenviLin.RenviLin_Graph Range = F<RenviLin.RenviLin_Graph>(G, "graphTemperatureDerating_Range");
+                    string Drawn = Range.Graph.Plots[0].Visible + "/" + Range.Graph.Cursors[4].Visible;
+                    F<TextBox>(G, "textTempDerating_Range_Amp").Text = Old;
+                    Click(G, "butDebug_SetTempDerating_Range_Amp_Click");
+                    return new[] { Set, Drawn, Read.Text == Old ? "restored" : Read.Text };
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "12.5", "True/True", "restored" }, Shown);
+        }
+
+        [Fact]
+        public void DebugClock_SetsTheUnitsClock()
+        {
+            int Before = P.Notices.Count;
+            uint[] Clock = P.Run(() =>
+            {
+                Workspace_GridTied G = Open();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_Generic");
+                    F<RadioButton>(G, "radioUseSystemTime").Checked = false;
+                    Click(G, "radioUseSystemTime_Click");
+                    F<CheckBox>(G, "checkAdjustStatsAfterSettingTime").Checked = false;
+                    F<DateTimePicker>(G, "dateDebugClock").Value = new DateTime(2020, 6, 1, 12, 0, 0);
+                    Click(G, "butSetInnerClock_Click");
+                    uint Set = AuroraComm.GetValues.RequestUInt32Value(2, 70, 0, 0);
+                    // back to the time of day, as the other jobs expect
+                    F<DateTimePicker>(G, "dateDebugClock").Value = DateTime.Now;
+                    Click(G, "butSetInnerClock_Click");
+                    return new[] { Set, AuroraComm.GetValues.RequestUInt32Value(2, 70, 0, 0) };
+                }
+                finally { Close(); }
+            });
+            Assert.InRange(Clock[0], 644328000u, 644328005u);   // 2020-06-01 12:00 in seconds from 2000
+            Assert.InRange(DateTime.Now - new DateTime(2000, 1, 1).AddSeconds(Clock[1]), TimeSpan.FromSeconds(-5), TimeSpan.FromSeconds(5));
+            Assert.Equal(new[] { "OK: New time set!", "OK: New time set!" }, P.Notices.Skip(Before).ToArray());
+        }
+
+        [Fact]
+        public void ManualVbulk_SendsReferencesOnlyInsideTheirRange()
+        {
+            int Before = P.Notices.Count;
+            P.Run(() =>
+            {
+                Workspace_GridTied G = Open();
+                try
+                {
+                    ShowDebugPage(G, "tabVbulkManual");
+                    F<CheckBox>(G, "checkManualVbulkEnable").Checked = true;
+                    F<TextBox>(G, "textManualVbulkRef_BOOST").Text = "800 V";
+                    foreach (string Inverter in new[] { "700 V", "800 V" })
+                    {
+                        F<TextBox>(G, "textManualVbulkRef_INV").Text = Inverter;
+                        Click(G, "butSendManualVbulkSettings_Click");
+                    }
+                    // manual reference off again
+                    F<CheckBox>(G, "checkManualVbulkEnable").Checked = false;
+                    Click(G, "butSendManualVbulkSettings_Click");
+                    return 0;
+                }
+                finally { Close(); }
+            });
+            Assert.Equal(new[] { "WARNING: INVERTER ref. is out of range (700.00 V). The value has to be in the range of 730-1250 V.", "OK: Debug parameter was set on unit.", "OK: Debug parameter was set on unit." },
+                P.Notices.Skip(Before).ToArray());
+        }
+    }
+}

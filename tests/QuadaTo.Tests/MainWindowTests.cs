@@ -1,0 +1,446 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuadaTo.UtilityClasses.LabelTranslation;
+using RenviLin.Aurora;
+using RenviLin.Registry;
+using Xunit;
+
+namespace QuadaTo.Tests
+{
+    /// <summary>The main window's menus and unit tree, each item through frmMain's own handler, against the stand-in.</summary>
+    [Collection("Program")]
+    public class MainWindowTests
+    {
+        private readonly RunningProgram P;
+
+        public MainWindowTests(RunningProgram Program)
+        {
+            P = Program;
+        }
+
+        private static T Ctl<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true).Single(); }
+        private static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o); }
+        private static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
+        private Control Workspace() { Panel W = (Panel)Field(P.Main, "panelWorkspace"); return W.Controls.Count == 0 ? null : W.Controls[0]; }
+        private TreeView Tree() { return (TreeView)Field(P.Main, "treeAuroraView"); }
+        private string Status(string Name) { return ((ToolStripStatusLabel)Field(P.Main, Name)).Text; }
+
+        /// <summary>Clicks a main-window item that opens a dialog; Job fills and clicks the dialog while it is shown.</summary>
+        private void Dialog(string Handler, Action<Form> Job)
+        {
+            Exception Error = null;
+            P.DialogJobs.Enqueue(f => { try { Job(f); } catch (Exception ex) { Error = ex; } });
+            P.Run(() => { Click(P.Main, Handler); return 0; });
+            bool Shown = P.DialogJobs.Count == 0;
+            P.DialogJobs.Clear();
+            Assert.True(Shown, Handler + " showed no dialog");
+            if (Error != null) throw new InvalidOperationException("the dialog job failed: " + Error.Message, Error);
+        }
+
+        private void RestorePort()
+        {
+            P.Run(() =>
+            {
+                AuroraComm.PortConf.ConfigureAuroraPort(RunningProgram.Port, 19200, 300);
+                Registry.Write("Settings", "COM.PortName", RunningProgram.Port);
+                Registry.Write("Settings", "COM.BaudRate", "19200");
+                P.Main.SharedData.StatusLabel.Text = string.Format(TranslateLabel.GetStringFromName("WorkingOnXAtXbps"), RunningProgram.Port, "19200");
+                return 0;
+            });
+        }
+
+        [Fact]
+        public void ComSettings_Apply_OpensTheChosenPortAndKeepsIt()
+        {
+            // the port list holds the COMn names that open: COM9 is a second name of the stand-in's line
+            string Link = Path.Combine(Environment.CurrentDirectory, "COM9");
+            if (File.Exists(Link)) File.Delete(Link);
+            System.Diagnostics.Process.Start("ln", "-s " + RunningProgram.Port + " " + Link).WaitForExit();
+            try
+            {
+                Dialog("buttonCOM_settings_Click", f =>
+                {
+                    Ctl<ComboBox>(f, "comboCOM").SelectedItem = "COM9";
+                    Ctl<ComboBox>(f, "comboBaudRate").SelectedItem = "19200";
+                    Click(f, "cmdApplyCOM_settings_Click");
+                });
+                string[] Shown = P.Run(() => new[] { AuroraComm.AuroraPort.PortName, P.Main.SharedData.StatusLabel.Text, Registry.Read("Settings", "COM.PortName", ""),
+                    AuroraComm.GetValues.RequestInverterStringData(2, AuroraComm.GetValues.AuroraStringData.SN) });
+                Assert.Equal(new[] { "COM9", string.Format(TranslateLabel.GetStringFromName("WorkingOnXAtXbps"), "COM9", "19200"), "COM9", "100002" }, Shown);
+            }
+            finally
+            {
+                RestorePort();
+                File.Delete(Link);
+            }
+        }
+
+        [Fact]
+        public void UnitScanSettings_Apply_LimitsTheScanToTheChosenAddress()
+        {
+            try
+            {
+                Dialog("unitScanSettingsToolStripMenuItem_Click", f =>
+                {
+                    Ctl<ComboBox>(f, "comboMaxScanAddress").SelectedItem = "3";
+                    Ctl<CheckBox>(f, "checkSaveThisSetting").Checked = true;
+                    Click(f, "cmdApplyUnitScanSettings_Click");
+                });
+                string[] Found = P.Run(() =>
+                {
+                    P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    return Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
+                });
+                Assert.Equal(new[] { "INVERTER100002", "INVERTER100003" }, Found);
+                Assert.Equal(new[] { string.Format(TranslateLabel.GetStringFromName("MaxRS485AddressIsX"), 3), "3" },
+                    new[] { Status("statusMaxScanAddr"), Registry.Read("Settings", "RS485_SCAN.MaxAddress", "") });
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    AuroraLog.MaxScanAddress = RunningProgram.MaxScanAddress;
+                    Registry.Write("Settings", "RS485_SCAN.MaxAddress", RunningProgram.MaxScanAddress.ToString());
+                    ((ToolStripStatusLabel)Field(P.Main, "statusMaxScanAddr")).Text = string.Format(TranslateLabel.GetStringFromName("MaxRS485AddressIsX"), RunningProgram.MaxScanAddress);
+                    P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    return 0;
+                });
+            }
+        }
+
+        [Fact]
+        public void ConverterSettings_FindSetAndRead_TheConvertersTxLength()
+        {
+            string[] Shown = null;
+            try
+            {
+                Dialog("aurora232485ConverterSettingToolStripMenuItem_Click", f =>
+                {
+                    NumericUpDown TxLength = Ctl<NumericUpDown>(f, "numericTX_Length");
+                    Click(f, "cmdFindConverter_Click");
+                    string Found = Ctl<TextBox>(f, "textConverterFW").Text;
+                    decimal Old = TxLength.Value;
+                    TxLength.Value = Old + 1;
+                    Click(f, "cmdApplyConverterSettings_Click");
+                    TxLength.Value = 0;
+                    Click(f, "cmdReadTX_Length_Click");
+                    Shown = new[] { Found, (TxLength.Value - Old).ToString() };
+                    TxLength.Value = Old;
+                    Ctl<ComboBox>(f, "comboBaudRate").SelectedItem = "19200";
+                    Click(f, "cmdApplyConverterSettings_Click");
+                });
+            }
+            finally
+            {
+                RestorePort();
+            }
+            // the stand-in's converter (address 255): firmware CNV102, the length set is read back
+            Assert.Equal(new[] { "CNV102", "1" }, Shown);
+        }
+
+        [Fact]
+        public void AccessLevel_Apply_ShowsTheMenusOfTheChosenLevel()
+        {
+            string[] Items = { "toolProg1", "toolConf1", "toolApp_SetAccessLevel1", "toolConf_AuroraUnitList1" };
+            AccessLevel.AccessLevel_Type Level = AccessLevel.MainForm_AccessLevel;
+            string Title = P.Run(() => P.Main.Text);
+            bool[] Was = P.Run(() => Items.Select(i => ((ToolStripItem)Field(P.Main, i)).Available).ToArray());
+            try
+            {
+                bool[] Shown = P.Run(() =>
+                {
+                    AccessLevel.MainForm_AccessLevel = AccessLevel.AccessLevel_Type.hmi;
+                    ((ToolStripItem)Field(P.Main, "toolApp_SetAccessLevel1")).PerformClick();
+                    Ctl<ComboBox>(Workspace(), "comboMainFormLevel").SelectedItem = AccessLevel.AccessLevel_Type.guru;
+                    Click(Workspace(), "cmdApplyAccessLevel_Click");
+                    return Items.Select(i => ((ToolStripItem)Field(P.Main, i)).Available).ToArray();
+                });
+                Assert.Equal(new[] { true, true, false, true }, Shown);
+                Assert.Equal(TranslateLabel.GetStringFromName("QuadaToFactoryVersion"), P.Run(() => P.Main.Text));
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    Workspace()?.Dispose();
+                    AccessLevel.MainForm_AccessLevel = Level;
+                    for (int i = 0; i < Items.Length; i++) ((ToolStripItem)Field(P.Main, Items[i])).Visible = Was[i];
+                    P.Main.Text = Title;
+                    return 0;
+                });
+            }
+        }
+
+        [Fact]
+        public void SetupAreaAccess_Save_UnblocksTheSetupAreaAndShowsTheUser()
+        {
+            string[] Was = { AccessLevel.ParsAreaAccess_Name, AccessLevel.ParsAreaAccess_Surname, AccessLevel.ParsAreaAccess_Email, AccessLevel.ParsAreaAccess_PSW, Status("statusSetupAreaUser") };
+            try
+            {
+                P.Run(() =>
+                {
+                    Click(P.Main, "toolSetupAreaAccess_Click");
+                    Ctl<TextBox>(Workspace(), "textName").Text = "anna";
+                    Ctl<TextBox>(Workspace(), "textSurname").Text = "verdi";
+                    Ctl<TextBox>(Workspace(), "textEmail").Text = "anna@plant.example";
+                    Ctl<TextBox>(Workspace(), "textPassword").Text = "AV2026";
+                    Click(Workspace(), "cmdSaveParsAccess_Click");
+                    return 0;
+                });
+                Assert.True(AccessLevel.IsParsAreaUnblocked);
+                Assert.Equal(new[] { "Setup user : Anna Verdi - anna@plant.example", "AV2026" },
+                    new[] { Status("statusSetupAreaUser"), Registry.Read("Settings", "PARS_AREA.PSW", "") });
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    Workspace()?.Dispose();
+                    AccessLevel.ParsAreaAccess_Save(Was[0], Was[1], Was[2], Was[3]);
+                    ((ToolStripStatusLabel)Field(P.Main, "statusSetupAreaUser")).Text = Was[4];
+                    return 0;
+                });
+            }
+        }
+
+        [Fact]
+        public void UnitList_SaveThenLoad_ShowsTheEditedList()
+        {
+            string Original = AuroraUnitList.CurrentUnitListFilePath;
+            string Saved = Path.Combine(Path.GetTempPath(), "edited_" + Guid.NewGuid().ToString("N") + ".aul");
+            try
+            {
+                int[] Counts = P.Run(() =>
+                {
+                    Click(P.Main, "toolConfAuroraUnitList_Click");
+                    ListView Devices = Ctl<ListView>(Workspace(), "listDeviceID");
+                    int Before = Devices.Items.Count;
+                    Devices.Items[Before - 1].Selected = true;
+                    Click(Workspace(), "cmdDeleteItem_Click");
+                    P.FileAnswers.Enqueue(Saved);
+                    Click(Workspace(), "cmdSaveUnitList_Click");
+                    Workspace().Dispose();
+                    // the list as loaded from the saved file, in a new screen
+                    Click(P.Main, "toolConfAuroraUnitList_Click");
+                    P.FileAnswers.Enqueue(Saved);
+                    Click(Workspace(), "cmdLoadUnitList_Click");
+                    return new[] { Before, Ctl<ListView>(Workspace(), "listDeviceID").Items.Count };
+                });
+                Assert.True(Counts[0] > 1);
+                Assert.Equal(Counts[0] - 1, Counts[1]);
+                Assert.Equal(new[] { Saved, Saved }, new[] { AuroraUnitList.CurrentUnitListFilePath, Registry.Read("Settings", "UNIT_LIST.FilePath", "") });
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    Workspace()?.Dispose();
+                    AuroraUnitList.IsLoadUnitListFromAulOk(Original);
+                    AuroraUnitList.CurrentUnitListFilePath = Original;
+                    Registry.Write("Settings", "UNIT_LIST.FilePath", Original);
+                    AuroraVars.Aurora_ExtFlashDevice_LoadTable();
+                    return 0;
+                });
+                File.Delete(Saved);
+            }
+        }
+
+        private string[] ScanAndAssign(string SN, string NewAddress)
+        {
+            Control W = Workspace();
+            Click(W, "cmdScanUnits_Click");
+            ListView Units = Ctl<ListView>(W, "listUnits");
+            Units.Items.Cast<ListViewItem>().Single(i => i.Text == SN).Selected = true;
+            Ctl<ComboBox>(W, "comboNewAddress").SelectedItem = NewAddress;
+            Click(W, "cmdAssignAddress_Click");
+            Click(W, "cmdScanUnits_Click");
+            return Units.Items.Cast<ListViewItem>().Select(i => i.Text + "@" + i.SubItems[1].Text).OrderBy(s => s).ToArray();
+        }
+
+        [Fact]
+        public void AssignAddress_MovesTheUnitToTheNewAddress()
+        {
+            try
+            {
+                string[] Found = P.Run(() =>
+                {
+                    AuroraLog.MaxScanAddress = 9;
+                    Click(P.Main, "assignRS485AddressesToolStripMenuItem_Click");
+                    return ScanAndAssign("100003", "9");
+                });
+                Assert.Contains("100003@9", Found);
+                Assert.DoesNotContain("100003@3", Found);
+                Assert.Contains("100002@2", Found);
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    if (AuroraComm.GetValues.RequestInverterStringData(9, AuroraComm.GetValues.AuroraStringData.SN) == "100003") ScanAndAssign("100003", "3");
+                    AuroraLog.MaxScanAddress = RunningProgram.MaxScanAddress;
+                    Workspace()?.Dispose();
+                    P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    return 0;
+                });
+            }
+            Assert.Equal("100003", P.Run(() => AuroraComm.GetValues.RequestInverterStringData(3, AuroraComm.GetValues.AuroraStringData.SN)));
+        }
+
+        [Fact]
+        public void About_ShowsTheProgramsDateDeveloperAndContacts()
+        {
+            string[] Shown = null;
+            Dialog("buttonAbout_Click", f => Shown = new[] { "labelDateValue", "labelDeveloperValue", "linkUrl", "linkHelpContact" }.Select(n => Ctl<Control>(f, n).Text).ToArray());
+            frmMain.DataSharing D = P.Main.SharedData;
+            Assert.Equal(new[] { D.SW_Date, D.SW_Developer, D.SW_Url, D.SW_HelpContact.Replace("Mailto:", "") }, Shown);
+        }
+
+        [Fact]
+        public void Service_ShowsTheSupportDataOfThisLink()
+        {
+            string Shown = null;
+            Dialog("auroraServiceToolStripMenuItem_Click", f => Shown = Ctl<TextBox>(f, "textServiceData").Text);
+            Assert.Contains("COM: " + RunningProgram.Port + " at 19200 bps", Shown);
+        }
+
+        [Fact]
+        public void LanguageChange_No_KeepsTheLanguage()
+        {
+            string Language = TranslateLabel.language;
+            Dialog("japaneseToolStripMenuItem_Click", f => Ctl<Button>(f, "cmdNo").PerformClick());
+            Assert.Equal(Language, TranslateLabel.language);
+            Assert.Equal(Language, QuadaTo.Properties.Settings.Default.Langue);
+        }
+
+        [Fact]
+        public void TooltipsItem_SwitchesTheTreesTooltips()
+        {
+            bool[] Shown = P.Run(() =>
+            {
+                ToolStripMenuItem Item = (ToolStripMenuItem)Field(P.Main, "itemTooltipsEnabledToolStripMenuItem");
+                Item.PerformClick();
+                bool First = Tree().ShowNodeToolTips == Item.Checked;
+                Item.PerformClick();
+                return new[] { First, Tree().ShowNodeToolTips == Item.Checked };
+            });
+            Assert.Equal(new[] { true, true }, Shown);
+        }
+
+        [Fact]
+        public void DefaultSize_PutsBackTheSizeAtStart()
+        {
+            Size[] Sizes = P.Run(() =>
+            {
+                Size Was = P.Main.Size;
+                P.Main.Size = new Size(Was.Width - 100, Was.Height - 100);
+                Click(P.Main, "buttonDefaultSize_Click");
+                return new[] { P.Main.Size, new Size((int)Field(P.Main, "MainFormDefWidth"), (int)Field(P.Main, "MainFormDefHeigth")) };
+            });
+            Assert.Equal(Sizes[1], Sizes[0]);
+        }
+
+        [Fact]
+        public void PlantNode_ShowsThePlantsTotalPower()
+        {
+            if (P.Run(() => AuroraData.rackTable.Rows.Count) == 0) P.Run(() => { P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty); return 0; });
+            // the units the plant's first rack holds, as its monitoring page polls them
+            float Expected = P.Run(() => (float)Math.Round(((System.Data.DataTable)AuroraData.rackTable.Rows[0]["Inverters"]).Select().Sum(u => AuroraComm.GetValues.RequestFloatValue((byte)u["Address"], 59, 3, 0)) / 1000, 2));
+            try
+            {
+                TextBox Box = P.Run(() =>
+                {
+                    Tree().SelectedNode = null;
+                    AuroraData.PrvNode = null;
+                    Tree().SelectedNode = Tree().Nodes[0];
+                    Ctl<TabControl>(Workspace(), "tabMain").SelectedTab = (TabPage)Field(Workspace(), "tabMonitoring");
+                    return Ctl<TextBox>(Workspace(), "textPower");
+                });
+                string Before = P.Run(() => Box.Text), Shown = Before;
+                for (int i = 0; i < 150 && Shown == Before; i++) { System.Threading.Thread.Sleep(100); Shown = P.Run(() => Box.Text); }
+                float Power;
+                Assert.True(float.TryParse(Shown, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Power), "shown: '" + Shown + "'");
+                Assert.Equal(Expected, Power, 1);
+            }
+            finally
+            {
+                // back on the first page the polling stops; the poll under way ends before the next test talks to the line
+                System.Threading.Thread Poll = P.Run(() =>
+                {
+                    Ctl<TabControl>(Workspace(), "tabMain").SelectedIndex = 0;
+                    return (System.Threading.Thread)Field(Workspace(), "RefreshPlantMeasures_Thread");
+                });
+                for (int i = 0; i < 150 && Poll != null && Poll.IsAlive; i++) System.Threading.Thread.Sleep(100);
+                P.Run(() => { Workspace()?.Dispose(); return 0; });
+            }
+        }
+
+        /// <summary>Sends a rack ID to the module at address 7 from its rack's workspace; the program then scans the plant again.</summary>
+        private string[] SetRackId(string RackSN, string RackPN)
+        {
+            Tree().SelectedNode = Tree().Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name.StartsWith("RACK"));
+            Control W = Workspace();
+            ((TextBox)Field(W, "SelectedUnit_Step1")).Text = "SN100007";
+            ((TextBox)Field(W, "rackSN")).Text = RackSN;
+            ((TextBox)Field(W, "rackPN")).Text = RackPN;
+            ((TextBox)Field(W, "rackNumber")).Text = "1";
+            Click(W, "butSendRackID_Data_Click");
+            return Tree().Nodes.Find("RACK" + RackSN, true).SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name).ToArray();
+        }
+
+        [Fact]
+        public void RackNode_SetsTheRackIdOfItsModule()
+        {
+            int Notices = P.Notices.Count;
+            try
+            {
+                string[] Shown = P.Run(() =>
+                {
+                    // the stand-in's Aurora-Central module (address 7) sits in its rack, SN 100007
+                    if (Tree().Nodes.Find("RACK100007", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    Tree().SelectedNode = Tree().Nodes.Find("RACK100007", true).Single();
+                    DataGridView Ids = (DataGridView)Field(Workspace(), "gridManufacturingInfo");
+                    return new[] { Workspace().GetType().Name, (string)Ids.Rows[0].Cells[1].Value }.Concat(SetRackId("200007", "-3C01-")).ToArray();
+                });
+                Assert.Equal(new[] { "Workspace_CentralRack", "100007", "INVERTER100007" }, Shown);
+                // its parameter files and rack types were found
+                Assert.Equal(Notices, P.Notices.Count);
+            }
+            finally
+            {
+                P.Run(() => SetRackId("100007", "-3G97-"));
+            }
+        }
+
+        [Fact]
+        public void WindBoxNode_ReadsTheWindBoxsValues()
+        {
+            try
+            {
+                string[] Shown = P.Run(() =>
+                {
+                    Ctl<TextBox>(P.Main, "textWindBoxAddress").Text = "2";
+                    Click(P.Main, "butCreateWindBox_Click");
+                    Tree().SelectedNode = Tree().Nodes.Find("WINDBOX000001", true).Single();
+                    Click(Workspace(), "cmdReadWindBoxData_Click");
+                    return new[] { Workspace().GetType().Name, Ctl<TextBox>(Workspace(), "textDC_Value").Text, Ctl<TextBox>(Workspace(), "textAC_Value").Text };
+                });
+                // the stand-in's unit 2: input 380 V, grid 230 V
+                Assert.Equal(new[] { "Workspace_WindBox", "380.0 V", "230.0 V" }, Shown);
+                Assert.Empty(P.Run(() => { Click(P.Main, "button1_Click"); return Tree().Nodes.Find("WINDBOX000001", true); }));
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    foreach (System.Data.DataRow Row in AuroraData.windboxTable.Select()) Row.Delete();
+                    Tree().SelectedNode = Tree().Nodes[0];
+                    return 0;
+                });
+            }
+        }
+    }
+}

@@ -1,0 +1,239 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RenviLin.Aurora;
+using Xunit;
+
+namespace QuadaTo.Tests
+{
+    /// <summary>
+    /// The new-parameter Setup pages (Workspace_Setup_NewParameters and its INVERTER and CORE panels) against the
+    /// stand-in: each page reads its settings from the unit, its Set writes them and the value is read back.
+    /// </summary>
+    [Collection("Program")]
+    public class SetupTests
+    {
+        private readonly RunningProgram P;
+
+        public SetupTests(RunningProgram Program)
+        {
+            P = Program;
+        }
+
+        private static T Find<T>(Control In, string Name) where T : Control
+        {
+            return (T)In.Controls.Find(Name, true).Single();
+        }
+
+        private static void Click(object Screen, string Handler)
+        {
+            Screen.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Screen, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Picks the unit in the tree and opens GridTied's Setup tab (the new-parameter one, shown at factory level for
+        /// units with POWERCOM commands), runs Job on the panel it hosts, then leaves the unit and the level as they were.
+        /// </summary>
+        private T OnSetup<T>(string Node, Func<UserControl, T> Job)
+        {
+            return P.Run(() =>
+            {
+                AccessLevel.AccessLevel_Type Was = AccessLevel.UnitWorkspace_AccessLevel;
+                TreeView Tree = Find<TreeView>(P.Main, "treeAuroraView");
+                try
+                {
+                    AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;
+                    if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    Tree.SelectedNode = Tree.Nodes[0];
+                    Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
+                    Control G = Find<Panel>(P.Main, "panelWorkspace").Controls[0];
+                    TabControl Main = Find<TabControl>(G, "tabMain");
+                    Main.SelectedTab = Main.TabPages.Cast<TabPage>().Single(t => t.Name == "tabSetup_NewParameters");
+                    return Job((UserControl)Find<TabPage>(G, "tabSetup_sub_new_INVERTER").Controls[0]);
+                }
+                finally
+                {
+                    Find<TabControl>(Find<Panel>(P.Main, "panelWorkspace").Controls[0], "tabMain").SelectedIndex = 0;
+                    Tree.SelectedNode = Tree.Nodes[0];
+                    AccessLevel.UnitWorkspace_AccessLevel = Was;
+                }
+            });
+        }
+
+        /// <summary>Shows a page of the panel (an option tab, and the AC-side tab within it): the panel reads it from the unit.</summary>
+        private static void Show(UserControl Panel, string Option, string AcPage = null)
+        {
+            TabControl Options = Find<TabControl>(Panel, "tabSetup_Options");
+            if (AcPage != null) Find<TabControl>(Panel, "tabSetup_ACside_Options").SelectedTab = Find<TabPage>(Panel, AcPage);
+            if (Options.SelectedTab == Find<TabPage>(Panel, Option)) Options.SelectedIndex = Options.SelectedIndex == 0 ? 1 : 0;
+            Options.SelectedTab = Find<TabPage>(Panel, Option);
+        }
+
+        /// <summary>
+        /// Writes Value through the page's Set handler and reads the page again, then writes back what was there.
+        /// Returns "EDIT written read-again restored" (restored: True when the page shows what it showed before).
+        /// </summary>
+        private static string RoundTrip(UserControl S, string Option, string AcPage, string Edit, string Read, string SetHandler, string Value)
+        {
+            Show(S, Option, AcPage);
+            TextBox Box = Find<TextBox>(S, Read);
+            string Before = Box.Text;
+            Find<TextBox>(S, Edit).Text = Value;
+            Click(S, SetHandler);
+            string Written = Box.Text;
+            Show(S, Option, AcPage);
+            string Again = Box.Text;
+            Find<TextBox>(S, Edit).Text = Before;
+            Click(S, SetHandler);
+            return string.Join(" ", Edit, Written, Again, Box.Text == Before);
+        }
+
+        /// <summary>The manual input voltage of channel 1 (References grid of the DC page): written with the page's Set, read back into the grid.</summary>
+        private static string ManualVinRoundTrip(UserControl S, string Value)
+        {
+            DataGridView Grid = Find<DataGridView>(S, "dataSetup_CCside_MPPT_ManualVin_References");
+            Show(S, "tabSetup_CCside");
+            string Before = Convert.ToString(Grid[1, 0].Value);
+            Grid[2, 0].Value = Value;
+            Click(S, "butSetup_CCside_Set_Click_1");
+            string Written = Convert.ToString(Grid[1, 0].Value);
+            Show(S, "tabSetup_CCside");
+            string Again = Convert.ToString(Grid[1, 0].Value);
+            Grid[2, 0].Value = Before;
+            Click(S, "butSetup_CCside_Set_Click_1");
+            return string.Join(" ", "ManualVin_ch1", Written, Again, Convert.ToString(Grid[1, 0].Value) == Before);
+        }
+
+        private static string Expected(string Edit, string Value)
+        {
+            return string.Join(" ", Edit, Value, Value, true);
+        }
+
+        [Fact]
+        public void InverterPages_SetWritesEachValueAndThePageReadsItBack()
+        {
+            string[] Seen = OnSetup("INVERTER100002", S => new[]
+            {
+                RoundTrip(S, "tabSetup_CCside", null, "textVstart_1", "textVstart_1_Read", "butSetup_CCside_Set_Click_1", "215.500"),
+                ManualVinRoundTrip(S, "300.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridConn", "textMaxVAC_BeforeConn", "textMaxVAC_BeforeConn_Read", "butSetup_ACside_GridConn_Set_Click_1", "262.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", "0.500"),
+                RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
+                RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
+            });
+            Assert.Equal(new[]
+            {
+                Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
+                Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("textMaxVgnd", "40.000"),
+                Expected("textMaxVin_BeforeConn", "480.000"),
+            }, Seen);
+        }
+
+        [Fact]
+        public void ThreePhaseInverterPages_SetWritesEachValueAndThePageReadsItBack()
+        {
+            string[] Seen = OnSetup("INVERTER100004", S => new[]
+            {
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "textMaxVAC_HighProt", "textMaxVAC_HighProt_Read", "butSetup_ACside_GridProt_Set_Click", "276.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OutputRating", "textSetup_ACside_OutputRating_Settings_MaxAbsolutePac", "textSetup_ACside_OutputRating_Settings_MaxAbsolutePac_Read", "butSetup_ACside_OutputRating_Set_Click", "5000.000"),
+            });
+            Assert.Equal(new[]
+            {
+                Expected("textMaxVAC_HighProt", "276.000"), Expected("TEXT_LVRT_SET", "1.000"), Expected("textSetup_ACside_OutputRating_Settings_MaxAbsolutePac", "5000.000"),
+            }, Seen);
+        }
+
+        [Fact]
+        public void CorePages_SetWritesEachValueAndThePageReadsItBack()
+        {
+            string[] Seen = OnSetup("INVERTER100005", S => new[]
+            {
+                S.GetType().Name,
+                RoundTrip(S, "tabSetup_CCside", null, "textVstart_1", "textVstart_1_Read", "butSetup_CCside_Set_Click_1", "420.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridConn", "textMaxVAC_BeforeConn", "textMaxVAC_BeforeConn_Read", "butSetup_ACside_GridConn_Set_Click_1", "262.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "textMaxVAC_HighProt", "textMaxVAC_HighProt_Read", "butSetup_ACside_GridProt_Set_Click", "276.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", "0.500"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
+                RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
+            });
+            Assert.Equal(new[]
+            {
+                "Workspace_Setup_NewParameters_CORE",
+                Expected("textVstart_1", "420.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxVAC_HighProt", "276.000"),
+                Expected("textMaxFAC_ForDeratingStart", "50.200"), Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"),
+                Expected("TEXT_LVRT_SET", "1.000"), Expected("textMaxVgnd", "40.000"),
+            }, Seen);
+        }
+
+        /// <summary>
+        /// CEI 0-21 SPI page: the local command disables the first over- and under-frequency protections (bits of the
+        /// protection register); the page shows them off as read back, and on again after enabling.
+        /// </summary>
+        [Fact]
+        public void InverterCei021Spi_LocalCommand_ThePageShowsTheProtectionsReadBack()
+        {
+            bool[] Seen = OnSetup("INVERTER100004", S =>
+            {
+                NationalInstruments.UI.WindowsForms.Switch OF1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchSetup_ACside_CEI021SPI_EEVal_OF1_Enable");
+                NationalInstruments.UI.WindowsForms.Switch UF1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchSetup_ACside_CEI021SPI_EEVal_UF1_Enable");
+                Show(S, "tabSetup_ACside", "tabSetup_ACside_CEI021SPI");
+                Find<RadioButton>(S, "radioButtonSetup_ACside_CEI021SPI_LocCMD_Disable").Checked = true;
+                Click(S, "buttonSetup_ACside_CEI021SPI_LocCMD_Send_Click");
+                bool[] Disabled = { OF1.Value, UF1.Value };
+                Find<RadioButton>(S, "radioButtonSetup_ACside_CEI021SPI_LocCMD_Enable").Checked = true;
+                Click(S, "buttonSetup_ACside_CEI021SPI_LocCMD_Send_Click");
+                return new[] { Disabled[0], Disabled[1], OF1.Value, UF1.Value };
+            });
+            Assert.Equal(new[] { false, false, true, true }, Seen);
+        }
+
+        /// <summary>The MPPT switch of the inverter's debug page writes the MPPT register; the page shows the state it reads back.</summary>
+        [Fact]
+        public void InverterMppt_OffAndOn_ThePageShowsTheStateReadBack()
+        {
+            string[] Seen = OnSetup("INVERTER100002", S =>
+            {
+                TextBox State = Find<TextBox>(S, "textBox_mpptstate_debug");
+                Show(S, "tabSetup_Debug");
+                string Was = State.Text;
+                Click(S, "button_MPPTOFF_DEBUG_Click");
+                Show(S, "tabSetup_Debug");
+                string Off = State.Text;
+                Click(S, "button_MPPTON_DEBUG_Click");
+                Show(S, "tabSetup_Debug");
+                string On = State.Text;
+                if (Was == "OFF") Click(S, "button_MPPTOFF_DEBUG_Click");
+                return new[] { Off, On };
+            });
+            Assert.Equal(new[] { "OFF", "ON" }, Seen);
+        }
+
+        /// <summary>The clock page sets the unit's clock to the chosen time; the unit's clock is read back.</summary>
+        [Fact]
+        public void CoreClock_Set_TheUnitKeepsTheChosenTime()
+        {
+            DateTime Chosen = new DateTime(2026, 3, 4, 5, 6, 7);
+            long Read = OnSetup("INVERTER100005", S =>
+            {
+                Show(S, "tabSetup_Clock");
+                // a time of one's own instead of the PC's
+                Find<RadioButton>(S, "radioUseSystemTime_Setup").Checked = false;
+                Click(S, "radioUseSystemTime_Setup_Click");
+                Find<DateTimePicker>(S, "dateDebugClock_Setup").Value = Chosen;
+                P.Answers.Enqueue(DialogResult.Yes);
+                Click(S, "butSetInnerClock_Setup_Click");
+                AuroraComm.TXRX.SendAuroraMessage(5, AuroraComm.AuroraCommands.TIME_DATE_READING, AuroraComm.TX_DataBuffer, true, 3);
+                long Secs = (long)AuroraComm.RX_Buffer[2] << 24 | (long)AuroraComm.RX_Buffer[3] << 16 | (long)AuroraComm.RX_Buffer[4] << 8 | AuroraComm.RX_Buffer[5];
+                AuroraComm.SetValues.SetUnitClock(AuroraData.ActualSelectedUnit.UnitRow, DateTime.Now);
+                return Secs;
+            });
+            Assert.InRange(Read - (long)(Chosen - new DateTime(2000, 1, 1)).TotalSeconds, 0, 5);
+        }
+    }
+}
