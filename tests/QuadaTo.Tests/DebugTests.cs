@@ -44,6 +44,13 @@ namespace QuadaTo.Tests
             return Within<T>(Debug.SelectedTab).Last();
         }
 
+        /// <summary>Turns the anti-islanding page's panel switch to single-phase and returns the panel it hosts.</summary>
+        private static Control SwitchToSinglePhase(Workspace_GridTied W)
+        {
+            Find<NationalInstruments.UI.WindowsForms.Switch>(W, "switchAntiIslanding_PanelMode").Value = true;
+            return Find<Panel>(W, "panelDebugAntiIslanding").Controls[0];
+        }
+
         private static void Click(Control C, string Handler, EventArgs e)
         {
             C.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { null, e });
@@ -78,12 +85,13 @@ namespace QuadaTo.Tests
                     {
                         Shown(OpenDebugPage<Workspace_IDSlotsAccess>(W, "tab_IDslotsAccess")),
                         Shown(OpenDebugPage<Workspace_CoreBulkRampDown>(W, "tab_CoreBulkRampDown")),
-                        Shown(OpenDebugPage<Workspace_GridTied_Debug_AntiIslanding_3_Phase>(W, "tabDebug_AntiIslanding"))
+                        Shown(OpenDebugPage<Workspace_GridTied_Debug_AntiIslanding_3_Phase>(W, "tabDebug_AntiIslanding")),
+                        Shown(SwitchToSinglePhase(W))
                     };
                 }
                 finally { CloseUnit(); }
             });
-            Assert.Equal(new[] { "Workspace_IDSlotsAccess", "Workspace_CoreBulkRampDown", "Workspace_GridTied_Debug_AntiIslanding_3_Phase" }, Hosted);
+            Assert.Equal(new[] { "Workspace_IDSlotsAccess", "Workspace_CoreBulkRampDown", "Workspace_GridTied_Debug_AntiIslanding_3_Phase", "Workspace_GridTied_Debug_AntiIslanding_1_Phase" }, Hosted);
         }
 
         [Fact]

@@ -394,6 +394,7 @@ namespace QuadaTo.Workspaces {
         private void switchAntiIslanding_PanelMode_StateChanged(object sender, NationalInstruments.UI.ActionEventArgs e) {
             if (switchAntiIslanding_PanelMode.Value == false) {
                 // Clearing first keeps only one anti-islanding panel hosted at a time.
+                if (Debug_AntiIslanding_3_Phase == null) { Debug_AntiIslanding_3_Phase = new Workspace_GridTied_Debug_AntiIslanding_3_Phase(UnitSelection, MonitoringBar, MainForm, this); }
                 panelDebugAntiIslanding.Controls.Clear();
                 panelDebugAntiIslanding.Controls.Add(Debug_AntiIslanding_3_Phase);
 
@@ -411,6 +412,7 @@ namespace QuadaTo.Workspaces {
 
                 AntiIslandingDebugPanel_Mode = AntiIslandingDebugPanel_Modes.MODE_3_PHASE;
             } else {
+                if (Debug_AntiIslanding_1_Phase == null) { Debug_AntiIslanding_1_Phase = new Workspace_GridTied_Debug_AntiIslanding_1_Phase(UnitSelection, MonitoringBar, MainForm, this); }
                 panelDebugAntiIslanding.Controls.Clear();
                 panelDebugAntiIslanding.Controls.Add(Debug_AntiIslanding_1_Phase);
 
