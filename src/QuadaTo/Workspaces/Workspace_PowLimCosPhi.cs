@@ -34,12 +34,12 @@ namespace QuadaTo.Workspaces
 
             Parameter_Value_Get Value = null;
             if (GS_Get_TargetParameter_UserValue(Addr, textSN.Text, PowerLimitID, ref Value) == Op_Result.Ok)
-                textPowerLimit.Text = Value.UI16.ToString();
+                textPowerLimit.Text = Value.UI32.ToString();
             else
                 textPowerLimit.Text = "---";
 
             if (GS_Get_TargetParameter_UserValue(Addr, textSN.Text, CosPhiID, ref Value) == Op_Result.Ok)
-                textCosPhi.Text = Value.I16.ToString();
+                textCosPhi.Text = Value.Float.ToString();
             else
                 textCosPhi.Text = "---";
         }
