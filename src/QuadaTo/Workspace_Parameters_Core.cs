@@ -18,9 +18,16 @@ namespace QuadaTo
             {
             private void butDOUTSlot_Get_Click(Object sender, EventArgs e)
                 {
+                DOUTSlot_Get(this, UnitSelection, grouper5, label63, comboDOUTSlot_Sel, checkDOUTSlot_Enable, comboDOUTMode, checkDOUT_CustomMode, textDOUT_CustomMode, gridAlarmContact_Conf, Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_DisableRegister, Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_Slot_FIRST);
+                }
+
+            // Shared with Workspace_Parameters, which passes its own controls and parameter IDs.
+            internal static void DOUTSlot_Get(Control Workspace, AuroraData.UnitSelection UnitSelection, CallaVio.Controls.Grouper grouper5, Label label63, ComboBox comboDOUTSlot_Sel, CheckBox checkDOUTSlot_Enable, ComboBox comboDOUTMode, CheckBox checkDOUT_CustomMode, TextBox textDOUT_CustomMode, DataGridView gridAlarmContact_Conf,
+                Aurora_GlobalSettings.Parameter_ID SUPERVISOR_DOUT_DisableRegister, Aurora_GlobalSettings.Parameter_ID[] SUPERVISOR_DOUT_Slot_FIRST)
+                {
                 // The parent is disabled and the alarm group is hidden while the serial traffic
                 // runs. Both are restored at the end on every path that returns normally.
-                this.Parent.Enabled = false;
+                Workspace.Parent.Enabled = false;
                 grouper5.Visible = false;
 
                 ToolTip myTip = new ToolTip();
@@ -30,7 +37,7 @@ namespace QuadaTo
                 Aurora_GlobalSettings.Parameter_ID parameterId = null;
                 Aurora_GlobalSettings.Parameter_Value_Get parameterUserValue = null;
 
-                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_DisableRegister.Clone();
+                parameterId = SUPERVISOR_DOUT_DisableRegister.Clone();
                 if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                     {
                     // The disable register holds one bit per DOUT slot. A set bit means the slot
@@ -49,7 +56,7 @@ namespace QuadaTo
                     gridAlarmContact_Conf.Rows.Clear();
                     gridAlarmContact_Conf.Rows.Add(256);
 
-                    parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
+                    parameterId = SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
                     // Each DOUT slot takes three consecutive parameter indices, starting at the
                     // first slot's parameter. For example, slot 2 is base + 6.
                     parameterId.Index += (UInt16)(3 * index);
@@ -265,7 +272,7 @@ namespace QuadaTo
                     }
 
                 grouper5.Visible = true;
-                this.Parent.Enabled = true;
+                Workspace.Parent.Enabled = true;
                 }
 
             /// <summary>
@@ -275,16 +282,22 @@ namespace QuadaTo
             /// </summary>
             private void butDOUTSlot_Set_Click(Object sender, EventArgs e)
                 {
+                DOUTSlot_Set(this, UnitSelection, comboDOUTSlot_Sel, checkDOUTSlot_Enable, comboDOUTMode, checkDOUT_CustomMode, textDOUT_CustomMode, gridAlarmContact_Conf, Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_DisableRegister, Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_Slot_FIRST);
+                }
+
+            internal static void DOUTSlot_Set(Control Workspace, AuroraData.UnitSelection UnitSelection, ComboBox comboDOUTSlot_Sel, CheckBox checkDOUTSlot_Enable, ComboBox comboDOUTMode, CheckBox checkDOUT_CustomMode, TextBox textDOUT_CustomMode, DataGridView gridAlarmContact_Conf,
+                Aurora_GlobalSettings.Parameter_ID SUPERVISOR_DOUT_DisableRegister, Aurora_GlobalSettings.Parameter_ID[] SUPERVISOR_DOUT_Slot_FIRST)
+                {
                 Int32 SlotIndex = comboDOUTSlot_Sel.SelectedIndex;
 
-                this.Parent.Enabled = false;
+                Workspace.Parent.Enabled = false;
 
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
 
                 Aurora_GlobalSettings.Parameter_ID parameterId = null;
                 Aurora_GlobalSettings.Parameter_Value_Get parameterUserValue = null;
 
-                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_DisableRegister.Clone();
+                parameterId = SUPERVISOR_DOUT_DisableRegister.Clone();
                 // The disable register is read, its one bit is changed and it is written back, so
                 // the other slots' bits are preserved. Nothing further is written if the read
                 // fails.
@@ -309,7 +322,7 @@ namespace QuadaTo
                         else
                             parameterUserValue.UI32 = (UInt32)comboDOUTMode.SelectedIndex;
 
-                        parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
+                        parameterId = SUPERVISOR_DOUT_Slot_FIRST[0].Clone();
                         parameterId.Index += (UInt16)(3 * SlotIndex);
                         if ((Byte)Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(parameterId, parameterUserValue.UI32.ToString()), false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == 0)
                             {
@@ -383,7 +396,7 @@ namespace QuadaTo
 
                 // Service mode is cleared even when an earlier read or write failed.
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
-                this.Parent.Enabled = true;
+                Workspace.Parent.Enabled = true;
                 }
 
             private void textBox6_TextChanged(Object sender, EventArgs e)
@@ -485,7 +498,7 @@ namespace QuadaTo
                     textDOUT_CustomMode.Visible = false;
                     // Leaving custom mode lets the mode combo's handler decide whether the alarm
                     // grid is shown again. Entering custom mode always hides it.
-                    SelectedIndexChangedOnDOUTModeComboBox(comboDOUTMode.SelectedIndex);
+                    SelectedIndexChangedOnDOUTModeComboBox(gridAlarmContact_Conf, comboDOUTMode.SelectedIndex);
                     }
                 }
 
@@ -496,6 +509,11 @@ namespace QuadaTo
             /// unit never answers.
             /// </summary>
             private void UNIT_RESTART_Wait()
+                {
+                UNIT_RESTART_Wait(UnitSelection);
+                }
+
+            internal static void UNIT_RESTART_Wait(AuroraData.UnitSelection UnitSelection)
                 {
                 Int32 attempt = 0;
 
@@ -527,16 +545,26 @@ namespace QuadaTo
 
             private void butPwmSlot_Get_Click(Object sender, EventArgs e)
                 {
+                PwmSlot_Get(this, UnitSelection, comboPwmSlot_Sel, checkPwmSlot_Enable, textPwmSlot_InputId_Index, comboPwmSlot_InputId_DataType, textPwmSlot_InputId_DeviceId, textPwmSlot_OutputId_Index, comboPwmSlot_OutputId_DataType, textPwmSlot_OutputId_DeviceId, textPwmSlot_MinimumDuty,
+                    comboPwmSlot_Conf_Prescaler, comboPwmSlot_Conf_ClockEdgeMode, comboPwmSlot_Conf_CounterClearMode, comboPwmSlot_Conf_OutputMode_CH_A_C, comboPwmSlot_Conf_OutputMode_CH_B_D, textPwmSlot_Ioffset,
+                    label74, label75, label76, label77, label85, label86, Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_DisableRegister, Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST);
+                }
+
+            // Shared with Workspace_Parameters, which passes its own controls and parameter IDs.
+            internal static void PwmSlot_Get(Control Workspace, AuroraData.UnitSelection UnitSelection, ComboBox comboPwmSlot_Sel, CheckBox checkPwmSlot_Enable, TextBox textPwmSlot_InputId_Index, ComboBox comboPwmSlot_InputId_DataType, TextBox textPwmSlot_InputId_DeviceId, TextBox textPwmSlot_OutputId_Index, ComboBox comboPwmSlot_OutputId_DataType, TextBox textPwmSlot_OutputId_DeviceId, TextBox textPwmSlot_MinimumDuty,
+                ComboBox comboPwmSlot_Conf_Prescaler, ComboBox comboPwmSlot_Conf_ClockEdgeMode, ComboBox comboPwmSlot_Conf_CounterClearMode, ComboBox comboPwmSlot_Conf_OutputMode_CH_A_C, ComboBox comboPwmSlot_Conf_OutputMode_CH_B_D, TextBox textPwmSlot_Ioffset,
+                Label label74, Label label75, Label label76, Label label77, Label label85, Label label86, Aurora_GlobalSettings.Parameter_ID SUPERVISOR_Pwm_DisableRegister, Aurora_GlobalSettings.Parameter_ID[] SUPERVISOR_Pwm_Slot_FIRST)
+                {
                 ToolTip myTip = new ToolTip();
 
                 Int32 index = comboPwmSlot_Sel.SelectedIndex;
 
-                this.Parent.Enabled = false;
+                Workspace.Parent.Enabled = false;
 
                 Aurora_GlobalSettings.Parameter_ID parameterId = null;
                 Aurora_GlobalSettings.Parameter_Value_Get parameterUserValue = null;
 
-                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_DisableRegister.Clone();
+                parameterId = SUPERVISOR_Pwm_DisableRegister.Clone();
                 if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                     {
                     if ((parameterUserValue.UI32 & (1 << index)) != 0)
@@ -548,7 +576,7 @@ namespace QuadaTo
                         checkPwmSlot_Enable.Checked = true;
                         }
 
-                    parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[0].Clone();
+                    parameterId = SUPERVISOR_Pwm_Slot_FIRST[0].Clone();
                     // Each PWM slot takes four consecutive parameter indices: input id, output id,
                     // minimum duty and configuration.
                     parameterId.Index += (UInt16)(4 * index);
@@ -569,7 +597,7 @@ namespace QuadaTo
                         comboPwmSlot_InputId_DataType.SelectedItem = tmp1.ToString();
                         textPwmSlot_InputId_DeviceId.Text = tmp2.ToString();
 
-                        parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[1].Clone();
+                        parameterId = SUPERVISOR_Pwm_Slot_FIRST[1].Clone();
                         parameterId.Index += (UInt16)(4 * index);
                         if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                             {
@@ -581,7 +609,7 @@ namespace QuadaTo
                             comboPwmSlot_OutputId_DataType.SelectedItem = tmp1.ToString();
                             textPwmSlot_OutputId_DeviceId.Text = tmp2.ToString();
 
-                            parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[2].Clone();
+                            parameterId = SUPERVISOR_Pwm_Slot_FIRST[2].Clone();
                             parameterId.Index += (UInt16)(4 * index);
                             if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                                 {
@@ -589,7 +617,7 @@ namespace QuadaTo
 
                                 textPwmSlot_MinimumDuty.Text = parameterUserValue.Float.ToString("0.000");
 
-                                parameterId = Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs_Core.SUPERVISOR_Pwm_Slot_FIRST[3].Clone();
+                                parameterId = SUPERVISOR_Pwm_Slot_FIRST[3].Clone();
                                 parameterId.Index += (UInt16)(4 * index);
                                 if ((Byte)Aurora_GlobalSettings.GS_Get_TargetParameter_UserValue((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], parameterId, ref parameterUserValue) == 0)
                                     {
@@ -664,11 +692,11 @@ namespace QuadaTo
                         }
                     }
 
-                this.Parent.Enabled = true;
+                Workspace.Parent.Enabled = true;
                 }
             // The alarm grid matters only for the DOUT modes 2, 5 and 6; the latch column is
             // shown only for mode 6 (as on the inverter setup page).
-            private void SelectedIndexChangedOnDOUTModeComboBox(int ModeIndex)
+            internal static void SelectedIndexChangedOnDOUTModeComboBox(DataGridView gridAlarmContact_Conf, int ModeIndex)
                 {
                 if (ModeIndex == 2 || ModeIndex == 5 || ModeIndex == 6)
                     {
@@ -683,7 +711,7 @@ namespace QuadaTo
 
             private void comboDOUTMode_SelectedIndexChanged(object sender, EventArgs e)
                 {
-                SelectedIndexChangedOnDOUTModeComboBox(comboDOUTMode.SelectedIndex);
+                SelectedIndexChangedOnDOUTModeComboBox(gridAlarmContact_Conf, comboDOUTMode.SelectedIndex);
                 }
             }
         }

@@ -6,6 +6,8 @@
 // unit is one table of state (identity, parameters, settings, clock, flash, logs) plus the protocol
 // rules below; what is written is read back, measures follow from the state, firmware blocks are
 // taken and checked as the update sequence sends them. Commands it does not know get status 0x33.
+// A unit whose serial link slot 0 was set to Modbus RTU (protocol 1, taken on leaving service mode) speaks only
+// Modbus RTU (CRC-16/MODBUS) on the line: holding registers 1005, 1006 = the protocols of its two serial links.
 //
 //   mono Device.exe PTY ADDR[:MODEL[:PARTNERS[:NODES]]] [ADDR[:MODEL[:PARTNERS[:NODES]]] ...] [255] [-v]
 //   e.g. mono Device.exe /tmp/ttyQ1 2 3:O 5       (MODEL: the model character of cmd 58, default O, and after it
@@ -37,6 +39,13 @@ namespace Device
             }
             return modified ? crc : (ushort)(crc ^ 0xFFFF);
         }
+        // CRC-16/MODBUS, for a unit whose serial link speaks Modbus RTU
+        public static ushort Modbus(byte[] b, int n)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = 0; i < n; i++) { crc ^= b[i]; for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1); }
+            return crc;
+        }
         public static bool Check(byte[] b, int off, int n, bool modified)
         {
             ushort c = Calc(b, off, n - 2, modified);
@@ -51,6 +60,7 @@ namespace Device
         public Dictionary<string, string> Id = new Dictionary<string, string>();
         public byte GlobalState = 6, InverterState = 2, Dc1State = 2, Dc2State = 2, Alarm = 0;
         public bool Running = true, Service;
+        public byte Proto;                                                          // protocol on the line: 0 Aurora, 1 Modbus RTU (serial link slot 0, taken on leaving service mode)
         // ---- what was written to it ----
         public Dictionary<int, ushort> Usi = new Dictionary<int, ushort>();          // 55 -> 56/130
         public Dictionary<int, ushort[]> UsiRange = new Dictionary<int, ushort[]>(); // 55: the words a variable takes (min, max); others: status 53
@@ -79,7 +89,7 @@ namespace Device
                 "SN=" + sn, "PN=-3G97-", "WY=2512", "RackSN=" + sn, "RackPN=-3G97-", "Model=" + model, "Grid=E", "Trafo=N", "Kind=N",
                 "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=C205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
                 "Update=12345", "Boot=BT01", "Nodes=AB", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
-                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567" })
+                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567", "Sel=18", "Fan=2800" })
                 Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
             // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
             Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
@@ -107,6 +117,8 @@ namespace Device
                     ParList.Add(id);
                     Array.Reverse(def); def.CopyTo(Reg("gs:par:" + BitConverter.ToString(id) + ":1"), 0);
                 }
+            // serial links of the supervisor (0x1401, 4 parameters a slot: address u8, baud code, protocol, parity): RS485 1 at the unit's address, both at 19200 (code 3)
+            Reg("gs:par:14-01-00-00-43:1")[3] = addr; Reg("gs:par:14-02-04-00-43:1")[3] = Reg("gs:par:14-06-04-00-43:1")[3] = 3;
             ClockSecs = (long)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
             EnergyWh = double.Parse(Id["Energy"]);
             Reg("gs:state:0")[0] = 1;                                                  // global-settings main state (137 [0]=0): Ok
@@ -128,6 +140,8 @@ namespace Device
             LogBlackBox();
         }
         public double D(string k) { return double.Parse(Id[k], System.Globalization.CultureInfo.InvariantCulture); }
+        // the 16 characters of display row 0 (output power) or 1 (grid voltage)
+        public string DisplayRow(int row) { return row == 0 ? "Pout " + Pac().ToString("0").PadLeft(9) + " W" : "Vgrid " + D("Vgrid").ToString("0.0", System.Globalization.CultureInfo.InvariantCulture).PadLeft(8) + " V"; }
 
         // ---- measures: input channels from the settings, output from the input, energy from time ----
         public double Pin(int ch) { return Running ? Vin(ch) * D("Iin" + ch) : 0; }
@@ -143,7 +157,8 @@ namespace Device
             DateTime now = DateTime.Now; double p = Pac();
             EnergyWh += p * (now - EnergyAt).TotalHours; EnergyAt = now;
             PeakW = Math.Max(PeakW, p); PeakTodayW = Math.Max(PeakTodayW, p);
-            GlobalState = (byte)(Running ? 6 : 2); InverterState = (byte)(Running ? 2 : 0); Dc1State = Dc2State = InverterState;
+            bool remoteOff = Reg("102:1", 1)[0] == 1;                                   // system command 1 (remote ON/OFF) = 1: held off in state 25 (Remote OFF)
+            GlobalState = (byte)(remoteOff ? 25 : Running ? 6 : 2); InverterState = (byte)(Running && !remoteOff ? 2 : 0); Dc1State = Dc2State = InverterState;
         }
         public float Measure(int code)
         {
@@ -176,6 +191,7 @@ namespace Device
                 case 0x41: { ushort m, c; Usi.TryGetValue(82, out m); Usi.TryGetValue(80, out c); return m == 4 || m == 7 ? (short)c / 32768f : 1f; }   // cos-phi: the fixed one (152), else 1
                 case 0x55: case 0x56: case 0x57: return (float)(vg * Math.Sqrt(3));
                 case 0x5D: return (float)(vg * Math.Sqrt(2));
+                case 0x34: case 0x35: case 0x50: return Reg("83:30", 1)[0] == 1 ? (float)D("Fan") : 0f;   // fan speeds (rpm): on while the fan test runs
                 default: return 0f;                                             // every other channel reads zero
             }
         }
@@ -265,6 +281,12 @@ namespace Device
                 for (int n = 0; 16 + n * 6 + 6 <= a.Length; n++) BitConverter.GetBytes(Measure(n)).CopyTo(a, 16 + n * 6);
                 return a;
             }
+            if (area == 3)                                                      // string control's measures, BE: V of strings 1.A-2.E, V 1, V 2, I of strings 1.A-2.E (a fifth of their channel's)
+            {
+                a = new byte[88];
+                for (int k = 0; k < 22; k++) { byte[] f = BitConverter.GetBytes((float)(k < 12 ? Vin(k < 5 || k == 10 ? 1 : 2) : D(k < 17 ? "Iin1" : "Iin2") / 5)); Array.Reverse(f); f.CopyTo(a, k * 4); }
+                return a;
+            }
             if (area == 0)
             {
                 uint msgs = ++Reg("pt:" + p + ":msgs", 4)[0];
@@ -335,6 +357,8 @@ namespace Device
                 if (p.Length > 2) Units[addr].Id["Partners"] = p[2].TrimStart('*');
                 if (p.Length > 2 && p[2].StartsWith("*")) Units[addr].Id["OldIntercom"] = "1";
                 if (p.Length > 3) Units[addr].Id["Nodes"] = p[3];
+                // without POWERCOM the calibration gains are variables (55/56): 1 in Q14 (power 207: Q13), offsets 0
+                if (Units[addr].Id["Nodes"] == "") foreach (byte v in new byte[] { 133, 135, 147, 149, 29, 131, 41, 53, 59, 145, 207 }) Units[addr].Usi[v] = (ushort)(v == 207 ? 0x2000 : 0x4000);
                 if (p.Length > 1 && p[1].Length > 1) Units[addr].Id["Kind"] = p[1].Substring(1, 1);
             }
             Line = new FileStream(rest[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
@@ -368,6 +392,14 @@ namespace Device
         // A frame is found by its length and CRC: 10 bytes (normal), 132 (programming, 115200), 8 (converter, address 255).
         static bool TakeFrame()
         {
+            Unit m;
+            if (Rx.Count >= 8 && Units.TryGetValue(Rx[0], out m) && m.Proto != 0 && Crc.Modbus(Rx.GetRange(0, 8).ToArray(), 6) == (Rx[6] | Rx[7] << 8))
+            {
+                byte[] q = Rx.GetRange(0, 8).ToArray();
+                Rx.RemoveRange(0, 8);
+                AnswerModbus(m, q);
+                return true;
+            }
             foreach (int len in ProgMode ? new[] { 132, 10, 8 } : new[] { 10, 132, 8 })
             {
                 if (Rx.Count < len || (len == 8) != (Rx[0] == 255)) continue;
@@ -377,7 +409,7 @@ namespace Device
                 Rx.RemoveRange(0, len);
                 Unit u;
                 if (len == 8 && Converter) AnswerConverter(f);
-                else if (Units.TryGetValue(f[0], out u)) Answer(u, f, mod);
+                else if (Units.TryGetValue(f[0], out u) && u.Proto == 0) Answer(u, f, mod);
                 else if (Verbose) Console.Error.WriteLine("-> " + BitConverter.ToString(f) + " (not mine)");
                 return true;
             }
@@ -399,6 +431,33 @@ namespace Device
             if (Verbose) Console.Error.WriteLine("-> " + BitConverter.ToString(f, 0, Math.Min(f.Length, 12)) + (f.Length > 12 ? "..." : "") + "  <- " + BitConverter.ToString(r, 0, Math.Min(r.Length, 12)) + (r.Length > 12 ? "..." : ""));
             Line.Write(r, 0, r.Length); Line.Flush();
             if (mode.HasValue) ProgMode = mode.Value;
+        }
+
+        // A unit speaking Modbus RTU: read (3) or write one (6) of the holding registers 1005, 1006 = the protocols of
+        // serial link slots 0 and 1 (parameters 0x1403, 0x1407, as 136 reads and writes them); others answer exception 2.
+        static void AnswerModbus(Unit u, byte[] q)
+        {
+            int reg = q[2] << 8 | q[3], n = q[4] << 8 | q[5];
+            Func<int, byte[]> link = a => { string k = "gs:par:14-0" + (3 + 4 * (a - 1005)) + "-04-00-43:"; return u.Reg(k + (u.Mem.ContainsKey(k + 0) ? 0 : 1)); };
+            byte[] r;
+            if (q[1] == 3 && reg >= 1005 && n >= 1 && reg + n <= 1007)
+            {
+                r = new byte[5 + 2 * n]; r[1] = 3; r[2] = (byte)(2 * n);
+                for (int i = 0; i < n; i++) { r[3 + 2 * i] = link(reg + i)[2]; r[4 + 2 * i] = link(reg + i)[3]; }
+            }
+            else if (q[1] == 6 && (reg == 1005 || reg == 1006))
+            {
+                r = new byte[8]; Array.Copy(q, r, 6);
+                string k = "gs:par:14-0" + (3 + 4 * (reg - 1005)) + "-04-00-43:0";
+                u.Reg(k)[2] = q[4]; u.Reg(k)[3] = q[5];
+                if (reg == 1005) u.Proto = q[5];
+            }
+            else { r = new byte[5]; r[1] = (byte)(q[1] | 0x80); r[2] = 2; }
+            r[0] = q[0];
+            ushort c = Crc.Modbus(r, r.Length - 2);
+            r[r.Length - 2] = (byte)c; r[r.Length - 1] = (byte)(c >> 8);
+            if (Verbose) Console.Error.WriteLine("-> " + BitConverter.ToString(q) + "  <- " + BitConverter.ToString(r) + " (Modbus)");
+            Line.Write(r, 0, r.Length); Line.Flush();
         }
 
         // The RS232/485 converter (address 255): 8-byte requests, 10-byte replies.
@@ -463,7 +522,7 @@ namespace Device
                 case 50: r[2] = u.InverterState; r[3] = u.Dc1State; r[4] = u.Dc2State; r[5] = u.Alarm; break;
                 case 86: r[2] = u.Alarm; break;                                     // last four alarms: the present one, then none
                 case 67: r[4] = (byte)(u.Running ? 0x0F : 0x01); break;             // switch bits ON/OFF, DC, AC, DEN
-                case 153: r[0] = (byte)(u.Running ? 1 : 0); break;                  // power state in [0]
+                case 153: { ushort m; u.Usi.TryGetValue(82, out m); r[0] = (byte)((u.PowerLimit < 1 ? 0x04 : 0) | (m == 4 || m == 7 ? 0x80 : 0)); break; }   // grid-support flags in [0]: bit 2 power set-point on (151), bit 7 fixed reactive power (152); bits 0 OTH, 1 frequency out of range, 6 Q(U) stay 0
                 case 59: PutF(r, 2, u.Measure(d[0])); break;
                 case 151: u.PowerLimit = (d[2] << 8 | d[3]) / 32768.0; break;          // power reduction: [0] 1, [1] timeout, [2..3] setpoint (32768 = Pnom), [4..5] smoothing
                 case 152: u.Usi[82] = d[0]; u.Usi[80] = (ushort)(d[2] << 8 | d[3]); break;   // reactive power: [0] mode, [1] timeout, [2..3] cos-phi / tan-phi (32768 = 1): held as parameters 82, 80
@@ -511,12 +570,14 @@ namespace Device
                         if (Chars(d, 0, 6) != psw) { r[0] = 55; break; }
                         u.Service = !u.Service; r[2] = (byte)(u.Service ? 1 : 0);
                         byte[] link;                                                  // leaving service mode takes the RS485 address written to serial link slot 0 (0x1401)
+                        if (!u.Service && u.Mem.TryGetValue("gs:par:14-03-04-00-43:0", out link)) u.Proto = link[3];   // and its protocol (0x1403)
                         if (!u.Service && u.Mem.TryGetValue("gs:par:14-01-00-00-43:0", out link) && link[3] != 0 && link[3] != u.Addr && !Units.ContainsKey(link[3]))
                         { Units.Remove(u.Addr); u.Addr = link[3]; Units[u.Addr] = u; }
                         break;
                     }
 
                 // ---- parameters ----
+                case 130 when d[0] == 12: { ushort v = (ushort)(u.D("Pnom") * u.PowerLimit); r[2] = (byte)(v >> 8); r[3] = (byte)v; break; }   // DSP variable 12: the active power limit, W (151)
                 case 56: case 130: { ushort v; u.Usi.TryGetValue(d[0], out v); r[2] = (byte)(v >> 8); r[3] = (byte)v; break; }
                 case 55:
                     {
@@ -552,6 +613,14 @@ namespace Device
                     }
                     if (d[0] == 11) Array.Copy(d, 2, u.Reg("83:10:" + d[1]), 0, 4);  // slot input offsets: 11 writes, 10 reads ([1] slot << 4 | kind, BE float [2..5])
                     if (d[0] == 0x5D) u.AutotestAt.Clear();                          // self-tests back to idle
+                    if (d[0] == 0xCE) { if (d[1] == 0 || d[1] > 64) r[0] = (byte)'4'; else if (u.Alarm == 0) { u.Alarm = d[1]; r[2] = 1; } break; }   // simulate alarm [1] (1..64): [2] 1 raised, 0 another one pending
+                    if (d[0] == 0xF1 && d[1] == 0x65) u.Alarm = 0;                   // alarm reset
+                    if (d[0] == 0xF1 && d[1] != 0x65) { byte[] pf = u.Reg("af:" + d[2] + ":" + d[3], 2); if (d[1] == 0x64) { pf[0] = d[4]; pf[1] = d[5]; } Copy(pf, r, 2); break; }   // profile of alarm [2], field [3] (LE word): 0 reads, 0x64 writes [4..5]
+                    if (d[0] == 200) { Text(r, 2, 4, u.DisplayRow(d[1]).Substring(Math.Min((int)d[2], 16))); break; }   // display row [1], 4 characters from [2]
+                    if (d[0] == 201) { r[2] = (byte)(u.Running ? 1 : 3); r[3] = (byte)(u.Alarm != 0 ? 1 : 0); r[4] = (byte)(u.Alarm == 18 || u.Alarm == 23 ? 1 : 0); break; }   // LEDs green (blinks while waiting), yellow alarm, red ground fault: bit 0 on, bit 1 blinking
+                    if (d[0] == 30) u.Reg("83:30", 1)[0] = d[1];                     // fan test: [1] 1 fans on
+                    if (d[0] == 150 && Chars(d, 2, 4) == "TIBS") u.Id["Sel"] = d[1].ToString();   // country selector, its two digits a byte
+                    if (d[0] == 100) { r[2] = byte.Parse(u.Id["Sel"]); break; }
                     if (d[0] == 1) Array.Copy(d, 2, u.Reg("83:4:" + d[1]), 0, 4);     // R&D page: 1 sets [1] (BE float [2..5]), 4 reads it
                     Copy(u.Reg(k), r, 2); break;                                     // debug registers read back what was set
                 case 131:                                                            // log [0], item [1], [2] bytes at offset [3]; past the end: 0x35
@@ -594,6 +663,7 @@ namespace Device
                         u.RampRef = BitConverter.ToSingle(BitConverter.GetBytes(BE(d, 2)), 0);
                     break;
                 case 13: u.Service = false; break;                                   // supervisor restart: comes back in normal mode
+                case 48: if (u.Alarm == 0) u.Alarm = 12; break;                      // safety check fault simulated ([1] 0 timer interrupt, 1 main oscillator, 2 ADC, 3 ADC mux, 4 watchdog): internal error
                 case 114:                                                            // alarm contact masks of group [1]: [0] 0 polarity, 2 disable, 4 latch read (BE [2..5]), +1 writes (LE [2..5]); 6: label of alarm [1], none wired
                     if (d[0] == 6) { Text(r, 2, 4, "NONE"); break; }
                     if ((d[0] & 1) == 1) PutBE(u.Reg("114:" + (d[0] - 1) + ":" + d[1]), 0, LE(d, 2)); else Copy(u.Reg("114:" + d[0] + ":" + d[1]), r, 2); break;
@@ -618,8 +688,11 @@ namespace Device
                         break;
                     }
                 case 135:
-                    if ((d[0] & 1) == 1) Array.Copy(d, 1, u.Reg("gs:target", 5), 0, 5);
-                    Array.Copy(u.Reg("gs:target", 5), 0, r, 1, 5); break;
+                    {
+                        int io = (d[1] << 8 | d[2]) - 0x1501 & 0xFF7F;                 // the supervisor's (C) digital inputs 0x1501 and outputs 0x1581, 3 parameters a slot: slots 0 and 1 of 16
+                        if ((d[0] & 1) == 1 && (d[5] != 'C' || io < 6 || io >= 48)) Array.Copy(d, 1, u.Reg("gs:target", 5), 0, 5);   // an absent slot's parameter leaves the target
+                        Array.Copy(u.Reg("gs:target", 5), 0, r, 1, 5); break;
+                    }
                 case 136:
                     {
                         byte[] t = u.Reg("gs:target", 5);
@@ -689,7 +762,7 @@ namespace Device
                     }
                 case 0x74:
                     if (d[0] == 100 && u.PartnerTarget < 0) { r[0] = 52; break; }
-                    if (d[0] < u.Id["Partners"].Length && d[1] <= 2 && u.Id.ContainsKey("OldIntercom"))   // older intercom: the areas of the board at position [0]
+                    if (d[0] < u.Id["Partners"].Length && d[1] <= 3 && u.Id.ContainsKey("OldIntercom"))   // older intercom: the areas of the board at position [0]
                     {
                         byte[] area = u.PartnerArea(d[0], d[1]);
                         for (int i = 0, off = d[2] << 8 | d[3]; i < 4; i++) r[2 + i] = off + i < area.Length ? area[off + i] : (byte)0;

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -11,7 +12,8 @@ namespace QuadaTo.Tests
     /// The calibration, parameter (VARS) and setup screens of the grid-tied workspace, opened from its tabs
     /// for inverter 2 of the stand-in (a single-phase POWERCOM unit: Workspace_Calibration_1_PHASE_NewParameters,
     /// Workspace_Parameters, Workspace_Setup_NewParameters_INVERTER), and the calibrations of inverter 4
-    /// (three-phase, Workspace_Calibration_3_PHASE_NewParameter) and 5 (central core, Workspace_Calibration_3_PHASE_NewParameter_Core).
+    /// (three-phase, Workspace_Calibration_3_PHASE_NewParameter), 5 (central core, Workspace_Calibration_3_PHASE_NewParameter_Core)
+    /// and 8 (no POWERCOM commands: the old-protocol Workspace_Calibration_1_PHASE).
     /// </summary>
     [Collection("Program")]
     public class CalibrationParametersSetupTests
@@ -23,32 +25,10 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private static T Find<T>(Control In, string Name) where T : Control
-        {
-            return (T)In.Controls.Find(Name, true).Single();
-        }
-
-        private static void Click(object Screen, string Handler)
-        {
-            Screen.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Screen, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Lets the screen load (its Load handler, the first ticks of its timers).</summary>
-        private static void Pump(double Seconds)
-        {
-            DateTime End = DateTime.Now.AddSeconds(Seconds);
-            while (DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-        }
-
         /// <summary>Selects an inverter (2 unless told) in the unit tree and the given tab of the workspace frmMain opens.</summary>
         private Workspace_GridTied OpenTab(string Tab, int Address = 2)
         {
-            TreeView Tree = Find<TreeView>(P.Main, "treeAuroraView");
-            string Key = "INVERTER" + (100000 + Address);
-            if (Tree.Nodes[0].Nodes.Find(Key, false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            Tree.SelectedNode = Tree.Nodes[0];
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Key, false).Single();
-            Workspace_GridTied G = (Workspace_GridTied)Find<Panel>(P.Main, "panelWorkspace").Controls[0];
+            Workspace_GridTied G = P.OpenUnit("INVERTER" + (100000 + Address), ThroughPlant: true);
             Find<TabControl>(G, "tabMain").SelectedTab = Find<TabPage>(G, Tab);
             Pump(2);
             return G;
@@ -60,14 +40,6 @@ namespace QuadaTo.Tests
             return Find<TabPage>(OpenTab("tabCalibration", Address), "tabCalibration").Controls.Cast<Control>().Single();
         }
 
-        /// <summary>Back to the first tab (the workspace stops the screen's polling), then to the plant node: frmMain disposes the workspace.</summary>
-        private void Close()
-        {
-            Control G = Find<Panel>(P.Main, "panelWorkspace").Controls[0];
-            Find<TabControl>(G, "tabMain").SelectedIndex = 0;
-            TreeView Tree = Find<TreeView>(P.Main, "treeAuroraView");
-            Tree.SelectedNode = Tree.Nodes[0];
-        }
 
         [Fact]
         public void Calibration_ShowsTheMeasuresAndTheFactorsOfTheUnit()
@@ -77,7 +49,7 @@ namespace QuadaTo.Tests
                 Workspace_GridTied G = OpenTab("tabCalibration");
                 Control C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
                 string[] s = { C.GetType().Name, Find<TextBox>(C, "textI_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_K").Text, Find<TextBox>(C, "textV_OUT_Q").Text, Find<TextBox>(C, "textV_IN_1_redundant_K").Text };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             // the stand-in's input current 1 (8.2 A); gains 1 and offsets 0 as the unit holds them
@@ -103,7 +75,7 @@ namespace QuadaTo.Tests
                 Find<TextBox>(C, "textV_OUT_ReadMinVal").Text = Find<TextBox>(C, "textV_OUT_MeasMinVal").Text = "100";
                 Find<TextBox>(C, "textV_OUT_ReadMaxVal").Text = Find<TextBox>(C, "textV_OUT_MeasMaxVal").Text = "200";
                 Click(C, "butV_OUT_SET_Click");
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             // the booster's copy (redundant V OUT) is left alone
@@ -137,7 +109,7 @@ namespace QuadaTo.Tests
                     W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(2, Row) });
                 }
                 s[2] = string.Join(" ", P.Notices.Skip(Notices));
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "1.2500", "1.0000", "" }, Shown);
@@ -160,7 +132,7 @@ namespace QuadaTo.Tests
                 G = OpenTab("tabCalibration");
                 C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
                 string[] s = { Before, Find<TextBox>(C, "textI_OUT_K").Text, Find<TextBox>(C, "textI_OUT_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "1.100", "1.000", "0.000" }, Shown.Take(3));
@@ -180,7 +152,7 @@ namespace QuadaTo.Tests
                 P.FileAnswers.Enqueue(File);
                 Click(C, "butLoadCalibrations_Click");
                 string[] s = { Find<TextBox>(C, "textI_OUT_Q").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             string Saved = System.IO.File.ReadAllText(File);
@@ -198,7 +170,7 @@ namespace QuadaTo.Tests
                 Pump(2);   // the measures are polled every 2 s
                 string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_OUT_S_ActualVal").Text, Find<TextBox>(C, "textI_OUT_T_ActualVal").Text, Find<TextBox>(C, "textV_OUT_T_K").Text, Find<TextBox>(C, "textI_OUT_R_Q").Text,
                                Find<TextBox>(C, "textV_IN_ActualVal").Text, Find<TextBox>(C, "textV_IN_K_CH1").Text };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             // grid voltage 230 V; output current of a phase: (380 V * 8.2 A + 360 V * 7.9 A) * 0.97 / 230 V / 3; input channel 1 of booster 1
@@ -221,7 +193,7 @@ namespace QuadaTo.Tests
                 Find<TextBox>(C, "textI_OUT_S_ReadMinVal").Text = Find<TextBox>(C, "textI_OUT_S_MeasMinVal").Text = "100";
                 Find<TextBox>(C, "textI_OUT_S_ReadMaxVal").Text = Find<TextBox>(C, "textI_OUT_S_MeasMaxVal").Text = "200";
                 Click(C, "butI_OUT_S_SET_Click");
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "1.200", "-8.333", "1.000" }, Shown);
@@ -242,7 +214,7 @@ namespace QuadaTo.Tests
                 Find<TextBox>(C, "textV_OUT_T_K").Text = Find<TextBox>(C, "textV_OUT_T_Q").Text = "";
                 ((Workspace_Calibration_3_PHASE_NewParameter)C).tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
                 string[] s = { Before, Find<TextBox>(C, "textV_OUT_T_K").Text, Find<TextBox>(C, "textV_OUT_T_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "-10.000", "1.000", "0.000" }, Shown.Take(3));
@@ -262,7 +234,7 @@ namespace QuadaTo.Tests
                 P.FileAnswers.Enqueue(File);
                 Click(C, "butLoadCalibrations_Click");
                 string[] s = { Find<TextBox>(C, "textV_OUT_S_K").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             string Saved = System.IO.File.ReadAllText(File);
@@ -279,7 +251,7 @@ namespace QuadaTo.Tests
                 Control C = OpenCalibration(5);
                 Pump(2);   // the measures are polled every 2 s
                 string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_IN_1_ActualVal").Text, Find<TextBox>(C, "textI_IN_2_ActualVal").Text, Find<TextBox>(C, "textV_BULK_ActualVal").Text };
-                Close();
+                P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "Workspace_Calibration_3_PHASE_NewParameter_Core", "380.000", "7.900", "400.000" }, Shown);
@@ -303,6 +275,121 @@ namespace QuadaTo.Tests
             });
             // before the mend the thread read the shared selection's unit row, already null, and took the program down
             Assert.Equal(new[] { true, true }, Shown);
+        }
+
+        [Fact]
+        public void CoreCalibration_SetVoutS_ThenResetAll_TheUnitHoldsTheFactors()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_Calibration_3_PHASE_NewParameter_Core C = (Workspace_Calibration_3_PHASE_NewParameter_Core)OpenCalibration(5);
+                Find<TextBox>(C, "textV_OUT_S_ReadMinVal").Text = "100"; Find<TextBox>(C, "textV_OUT_S_ReadMaxVal").Text = "200";
+                Find<TextBox>(C, "textV_OUT_S_MeasMinVal").Text = "110"; Find<TextBox>(C, "textV_OUT_S_MeasMaxVal").Text = "230";
+                Click(C, "butV_OUT_S_SET_Click");
+                // the factors as the unit now holds them, read again; then all back to their defaults
+                Find<TextBox>(C, "textV_OUT_S_K").Text = Find<TextBox>(C, "textV_OUT_S_Q").Text = "";
+                C.tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                string K = Find<TextBox>(C, "textV_OUT_S_K").Text, Q = Find<TextBox>(C, "textV_OUT_S_Q").Text, R = Find<TextBox>(C, "textV_OUT_R_K").Text;
+                int Notices = P.Notices.Count;
+                Click(C, "butResetAllCalibrations_Click");   // it reads the factors back
+                string[] s = { K, Q, R, Find<TextBox>(C, "textV_OUT_S_K").Text, Find<TextBox>(C, "textV_OUT_S_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            Assert.Equal(new[] { "1.200", "-8.333", "1.000", "1.000", "0.000" }, Shown.Take(5));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[5]);
+        }
+
+        [Fact]
+        public void CoreCalibration_SavedFactorsLoadBackAsExplicitFactors()
+        {
+            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calibcore_" + Guid.NewGuid().ToString("N") + ".xml");
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(5);
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butSaveCalibrations_Click");
+                Find<TextBox>(C, "textV_BULK_Q").Text = "9";
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butLoadCalibrations_Click");
+                string[] s = { Find<TextBox>(C, "textV_BULK_Q").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            string Saved = System.IO.File.ReadAllText(File);
+            System.IO.File.Delete(File);
+            Assert.Equal(new[] { "0.000", "True" }, Shown);
+            Assert.Contains("<PAR_Name>V_BULK_Q</PAR_Name>", Saved);
+        }
+
+        [Fact]
+        public void OldCalibration_ShowsTheMeasures_SetVin1WritesTheFactors()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(8);
+                // the screen opens on its Manual Vin page; its Measures page reads the factors and polls the measures every 2 s
+                Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_Measures");
+                Pump(2);
+                string[] s = { C.GetType().Name, Find<TextBox>(C, "textI_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_ActualVal").Text, Find<TextBox>(C, "textV_OUT_K").Text, "", "", "" };
+                // read 100 and 200 where the meter shows 110 and 230: K = 1.2, Q = 230 - 1.2 * 200 = -10, as the unit holds it (Q15 of the 1000 V input full scale)
+                Find<TextBox>(C, "textV_IN_1_ReadMinVal").Text = "100"; Find<TextBox>(C, "textV_IN_1_ReadMaxVal").Text = "200";
+                Find<TextBox>(C, "textV_IN_1_MeasMinVal").Text = "110"; Find<TextBox>(C, "textV_IN_1_MeasMaxVal").Text = "230";
+                Click(C, "butV_IN_1_SET_Click");
+                Find<TextBox>(C, "textV_IN_1_K").Text = Find<TextBox>(C, "textV_IN_1_Q").Text = "";
+                Click(C, "tabCalibration_Options_SelectedIndexChanged");
+                s[4] = Find<TextBox>(C, "textV_IN_1_K").Text; s[5] = Find<TextBox>(C, "textV_IN_1_Q").Text; s[6] = Find<TextBox>(C, "textV_IN_2_K").Text;
+                // back to 1 and 0
+                Find<TextBox>(C, "textV_IN_1_ReadMinVal").Text = Find<TextBox>(C, "textV_IN_1_MeasMinVal").Text = "100";
+                Find<TextBox>(C, "textV_IN_1_ReadMaxVal").Text = Find<TextBox>(C, "textV_IN_1_MeasMaxVal").Text = "200";
+                Click(C, "butV_IN_1_SET_Click");
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            Assert.Equal(new[] { "Workspace_Calibration_1_PHASE", "8.200", "230.000", "1.000", "1.200", "-10.010", "1.000" }, Shown);
+        }
+
+        [Fact]
+        public void OldCalibration_ResetAll_PutsEveryFactorBackToItsDefault()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(8);
+                Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_Measures");
+                Find<TextBox>(C, "textI_OUT_ReadMinVal").Text = "10"; Find<TextBox>(C, "textI_OUT_ReadMaxVal").Text = "20";
+                Find<TextBox>(C, "textI_OUT_MeasMinVal").Text = "11"; Find<TextBox>(C, "textI_OUT_MeasMaxVal").Text = "22";
+                Click(C, "butI_OUT_SET_Click");
+                string Before = Find<TextBox>(C, "textI_OUT_K").Text;
+                int Notices = P.Notices.Count;
+                Click(C, "butResetAllCalibrations_Click");   // it reads the factors back
+                string[] s = { Before, Find<TextBox>(C, "textI_OUT_K").Text, Find<TextBox>(C, "textI_OUT_Q").Text, Find<TextBox>(C, "textP_OUT_K").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            Assert.Equal(new[] { "1.100", "1.000", "0.000", "1.000" }, Shown.Take(4));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[4]);
+        }
+
+        [Fact]
+        public void OldCalibration_SavedFactorsLoadBackAsExplicitFactors()
+        {
+            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calibold_" + Guid.NewGuid().ToString("N") + ".xml");
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(8);
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butSaveCalibrations_Click");
+                Find<TextBox>(C, "textV_BULK_K").Text = "9";
+                P.FileAnswers.Enqueue(File);
+                Click(C, "butLoadCalibrations_Click");
+                string[] s = { Find<TextBox>(C, "textV_BULK_K").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            string Saved = System.IO.File.ReadAllText(File);
+            System.IO.File.Delete(File);
+            Assert.Equal(new[] { "1.000", "True" }, Shown);
+            Assert.Contains("<PAR_Name>V_BULK_K</PAR_Name>", Saved);
         }
     }
 }

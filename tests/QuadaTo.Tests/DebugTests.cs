@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -18,21 +19,6 @@ namespace QuadaTo.Tests
         public DebugTests(RunningProgram Program)
         {
             P = Program;
-        }
-
-        /// <summary>Selects the unit Node (unit 2 unless named) in the plant tree, as a click does, and returns its workspace.</summary>
-        private Workspace_GridTied OpenUnit(string Node = "INVERTER100002")
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            Tree.SelectedNode = null;
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
-            return (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
-        }
-
-        private static T Find<T>(Control Parent, string Name) where T : Control
-        {
-            return (T)Parent.Controls.Find(Name, true).Single();
         }
 
         /// <summary>Opens the Debug tab's page Page, as a click on it does, and returns the child it hosts.</summary>
@@ -51,11 +37,6 @@ namespace QuadaTo.Tests
             return Find<Panel>(W, "panelDebugAntiIslanding").Controls[0];
         }
 
-        private static void Click(Control C, string Handler, EventArgs e)
-        {
-            C.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { null, e });
-        }
-
         private static System.Collections.Generic.IEnumerable<T> Within<T>(Control Parent) where T : Control
         {
             foreach (Control c in Parent.Controls)
@@ -65,19 +46,12 @@ namespace QuadaTo.Tests
             }
         }
 
-        /// <summary>Leaves the unit's workspace for the plant's, so no unit page keeps polling the line.</summary>
-        private void CloseUnit()
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            Tree.SelectedNode = Tree.Nodes[0];
-        }
-
         [Fact]
         public void DebugTab_OpensTheIdSlotsTheBulkRampDownAndTheAntiIslandingPanel()
         {
             string[] Hosted = P.Run(() =>
             {
-                Workspace_GridTied W = OpenUnit();
+                Workspace_GridTied W = P.OpenUnit();
                 try
                 {
                     Func<Control, string> Shown = c => c.GetType().Name + (c.Visible ? "" : " (hidden)");
@@ -89,7 +63,7 @@ namespace QuadaTo.Tests
                         Shown(SwitchToSinglePhase(W))
                     };
                 }
-                finally { CloseUnit(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "Workspace_IDSlotsAccess", "Workspace_CoreBulkRampDown", "Workspace_GridTied_Debug_AntiIslanding_3_Phase", "Workspace_GridTied_Debug_AntiIslanding_1_Phase" }, Hosted);
         }
@@ -99,18 +73,18 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = OpenUnit();
+                Workspace_GridTied W = P.OpenUnit();
                 try
                 {
                     Workspace_CoreBulkRampDown R = OpenDebugPage<Workspace_CoreBulkRampDown>(W, "tab_CoreBulkRampDown");
                     Find<TextBox>(R, "text_NominalInputVoltage").Text = "500";
                     Find<TextBox>(R, "text_InputVoltageOffset").Text = "1";
                     Find<TextBox>(R, "text_StepDuration").Text = "1";
-                    R.GetType().GetMethod("button_Set_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(R, new object[] { null, EventArgs.Empty });
+                    Click(R, "button_Set_Click");
                     string Reference = Find<TextBox>(R, "text_InputVoltageReference").Text;
                     bool CanRamp = Find<Button>(R, "button_swapping").Enabled;
                     // 501, 500, 499 V, one second each; the input read back follows the reference
-                    R.GetType().GetMethod("button_swapping_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(R, new object[] { null, EventArgs.Empty });
+                    Click(R, "button_swapping_Click");
                     return new[] { Reference, CanRamp.ToString(), Find<TextBox>(R, "text_InputVoltageReference").Text, Find<TextBox>(R, "text_InputVoltage").Text };
                 }
                 finally
@@ -119,7 +93,7 @@ namespace QuadaTo.Tests
                     AuroraComm.TX_DataBuffer[0] = 0x02;
                     AuroraComm.TX_DataBuffer[1] = 0x00;
                     AuroraComm.TXRX.SendAuroraMessage(2, 102, AuroraComm.TX_DataBuffer, true, 3);
-                    CloseUnit();
+                    P.CloseUnit();
                 }
             });
             Assert.Equal(new[] { "501", "True", "499", "499" }, Shown);
@@ -130,15 +104,15 @@ namespace QuadaTo.Tests
         {
             string[] Rows = P.Run(() =>
             {
-                Workspace_GridTied W = OpenUnit("INVERTER100004");
+                Workspace_GridTied W = P.OpenUnit("INVERTER100004");
                 try
                 {
                     Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(W, "tabDebug_MemoryAccessService");
-                    B.GetType().GetMethod("buttonRefreshState_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(B, new object[] { null, EventArgs.Empty });
+                    Click(B, "buttonRefreshState_Click");
                     DataGridView Grid = Find<DataGridView>(B, "dataGridView1");
                     return new[] { Find<Label>(B, "labelFram").Text }.Concat(Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)))).ToArray();
                 }
-                finally { CloseUnit(); }
+                finally { P.CloseUnit(); }
             });
             // one 64 KiB memory; header 0 holds the event the stand-in's unit logged at start (stopped, log and
             // trigger times, one event of four), the other headers are empty
@@ -163,7 +137,7 @@ namespace QuadaTo.Tests
                 // unit 4 (model N, family 3G83) has the variable lists CONF_files/BLACKBOX/THREE-PHASE/3G83
                 double[][] Downloaded = P.Run(() =>
                 {
-                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
+                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(P.OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
                     try
                     {
                         Click(B, "buttonRefreshState_Click", EventArgs.Empty);
@@ -175,18 +149,18 @@ namespace QuadaTo.Tests
                         Click(B, "buttonCsvSave_Click", EventArgs.Empty);
                         return Charted(B);
                     }
-                    finally { CloseUnit(); }
+                    finally { P.CloseUnit(); }
                 });
                 double[][] Loaded = P.Run(() =>
                 {
-                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
+                    Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(P.OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
                     try
                     {
                         P.FileAnswers.Enqueue(Csv);
                         Click(B, "buttonCsvLoad_Click", EventArgs.Empty);
                         return Charted(B);
                     }
-                    finally { CloseUnit(); }
+                    finally { P.CloseUnit(); }
                 });
                 // 32 points of the grid voltage as sampled (a sine from 0, its peak at point 25 of 100 a period at 50 Hz)
                 // and of the output power; the file holds them and charts the same again
@@ -205,7 +179,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
+                Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(P.OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
                 Func<string, ComboBox> Combo = n => Find<ComboBox>(B, n);
                 try
                 {
@@ -243,7 +217,7 @@ namespace QuadaTo.Tests
                     AuroraComm.TXRX.SendAuroraMessage(4, 0x9E, AuroraComm.TX_DataBuffer, true, 3);
                     AuroraComm.AuroraPort.BaudRate = 19200;
                     AuroraComm.PortConf.ChangeSerialMode(AuroraComm.SerialModes.NORMAL);
-                    CloseUnit();
+                    P.CloseUnit();
                 }
             });
             // the stored header is marked initialized (0xFF) until a run
@@ -255,7 +229,7 @@ namespace QuadaTo.Tests
         {
             string[] Rows = P.Run(() =>
             {
-                Workspace_GridTied W = OpenUnit();
+                Workspace_GridTied W = P.OpenUnit();
                 try
                 {
                     // the BMS count comes from the POWERCOM device table, read by the Devices page's Refresh
@@ -266,12 +240,12 @@ namespace QuadaTo.Tests
                     DataGridView Grid = Find<DataGridView>(Within<Workspace_ESSNewReact>(Sub.SelectedTab).Single(), "gridESS");
                     return Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
                 }
-                finally { CloseUnit(); }
+                finally { P.CloseUnit(); }
             });
-            // CONF_files/ESS_Collecting_List.xml: five DSP measures (command 59), rounded; the stand-in's grid is 230 V 50 Hz
-            Assert.Equal(5, Rows.Length);
-            Assert.Equal("Measure|Grid voltage|230", Rows[0]);
-            Assert.Equal("Measure|Frequency|50", Rows[3]);
+            // CONF_files/ESS_Collecting_List.xml: three charger states, five DSP measures (command 59), rounded, three battery measures; the stand-in's grid is 230 V 50 Hz
+            Assert.Equal(11, Rows.Length);
+            Assert.Equal("Measure|Grid voltage|230", Rows[3]);
+            Assert.Equal("Measure|Frequency|50", Rows[6]);
         }
 
         [Fact]
@@ -279,7 +253,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = OpenUnit("INVERTER100005");
+                Workspace_GridTied W = P.OpenUnit("INVERTER100005");
                 try
                 {
                     // the first visit makes the page before the core's parameter list is read; the next one has them
@@ -302,7 +276,7 @@ namespace QuadaTo.Tests
                     Set("50", 0);
                     return new[] { Before, After, Read() };
                 }
-                finally { CloseUnit(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "50.000|0|0|True", "75.000|2|1|False", "50.000|0|0|True" }, Shown);
         }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -22,39 +23,6 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private Workspace_GridTied Open(string Node = "INVERTER100002")
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            Tree.SelectedNode = null;
-            AuroraData.PrvNode = null;
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
-            return (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
-        }
-
-        private void Close()
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            Tree.SelectedNode = Tree.Nodes[0];
-        }
-
-        private static T F<T>(Workspace_GridTied G, string Name)
-        {
-            return (T)typeof(Workspace_GridTied).GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(G);
-        }
-
-        private static void Click(Workspace_GridTied G, string Handler)
-        {
-            typeof(Workspace_GridTied).GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(G, new object[] { null, EventArgs.Empty });
-        }
-
-        private static bool Until(Func<bool> Done, int Seconds)
-        {
-            DateTime End = DateTime.Now.AddSeconds(Seconds);
-            while (!Done() && DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            return Done();
-        }
-
         [Fact]
         public void Problems_ShowTheUnitsStateAndAlarm_InEveryWorkspace()
         {
@@ -64,7 +32,7 @@ namespace QuadaTo.Tests
                 string[][] Seen = new string[2][];
                 for (int n = 0; n < 2; n++)
                 {
-                    Workspace_GridTied G = Open();
+                    Workspace_GridTied G = P.OpenUnit();
                     try
                     {
                         F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabMonitoring");
@@ -72,7 +40,7 @@ namespace QuadaTo.Tests
                         DataGridView Grid = F<DataGridView>(G, "grid_problems");
                         Seen[n] = Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells["CH_Status"].Value + "/" + r.Cells["CH_Status"].Style.BackColor.Name).ToArray();
                     }
-                    finally { Close(); }
+                    finally { P.CloseUnit(); }
                 }
                 return Seen;
             });
@@ -86,14 +54,14 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied G = Open();
+                Workspace_GridTied G = P.OpenUnit();
                 try
                 {
                     F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabSetID_Central");
                     return new[] { "textSetSN_Central", "textSetPN_Central", "textSetRACKSN_Central", "textSetRACKPN_Central", "textSetWeek_Central", "textSetYear_Central", "textSetRackNumber_Central" }
                         .Select(b => F<TextBox>(G, b).Text).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "100002", "-3G97-", "XXXXXX", "", "25", "12", "0" }, Shown);
         }
@@ -104,7 +72,7 @@ namespace QuadaTo.Tests
             int Before = P.Notices.Count;
             string[][] Shown = P.Run(() =>
             {
-                Workspace_GridTied G = Open();
+                Workspace_GridTied G = P.OpenUnit();
                 try
                 {
                     F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabWindTable");
@@ -121,7 +89,7 @@ namespace QuadaTo.Tests
                     Click(G, "butWIND_TABLE_Read_Click");
                     return Enumerable.Range(0, 4).Select(i => Enumerable.Range(1, 5).Select(c => Grid.Rows[i].Cells[c].Value.ToString()).ToArray()).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "100.00", "0", "0.50", "-50.00", "0" }, Shown[0]);
             Assert.Equal(new[] { "200.00", "50", "10.00", "-1950.00", "0" }, Shown[1]);
@@ -130,19 +98,12 @@ namespace QuadaTo.Tests
             Assert.Empty(P.Notices.Skip(Before + 1));
         }
 
-        /// <summary>Opens a page of the Debug tab.</summary>
-        private static void ShowDebugPage(Workspace_GridTied G, string Page)
-        {
-            F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDebug");
-            F<TabControl>(G, "tabDebug_Main").SelectedTab = F<TabPage>(G, Page);
-        }
-
         [Fact]
         public void Autotest_RunsTheChosenTestUntilItsReportAndResets()
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied G = Open();
+                Workspace_GridTied G = P.OpenUnit();
                 try
                 {
                     ShowDebugPage(G, "tabDebug_Autotest");
@@ -156,7 +117,7 @@ namespace QuadaTo.Tests
                     Click(G, "butAutotest_Reset_Click");
                     return new[] { During, Report, System.Text.RegularExpressions.Regex.Replace(F<Label>(G, "labelAutotest_Time").Text, "[0-9]", "9"), (string)Grid.Rows[1].Cells[1].Value };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "Idle/Yellow", "OK/OK", "99/99/9999 - 99:99:99", "Idle" }, Shown);
         }
@@ -173,7 +134,7 @@ namespace QuadaTo.Tests
                 System.IO.File.WriteAllText(Config, "Grid voltage;9;59;1;0;0;0;0;0;true;;;2;Float;BigEndian;\r\nState;9;50;0;0;0;0;0;0;true;;;0;AllBuffer;BigEndian;\r\n");
                 P.Run(() =>
                 {
-                    Workspace_GridTied G = Open();
+                    Workspace_GridTied G = P.OpenUnit();
                     try
                     {
                         F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDataLogger");
@@ -188,12 +149,12 @@ namespace QuadaTo.Tests
                         Click(G, "buttonDataLogger_StartStopLogging_Click");
                         Until(() => !F<bool>(G, "b_DataLogger_IsThereADataLoggingSessionActive"), 10);
                         P.FileAnswers.Enqueue(Saved);
-                        typeof(Workspace_GridTied).GetMethod("buttonDataLogger_Save_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(G, new object[] { G, EventArgs.Empty });
+                        Click(G, "buttonDataLogger_Save_Click", Sender: G);
                         Click(G, "buttonDataLogger_ClearFile_Click");
                         F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabMonitoring");
                         return 0;
                     }
-                    finally { Close(); }
+                    finally { P.CloseUnit(); }
                 });
                 // one line a sample: value and reply time of each command (the unit's address put in by the load)
                 string Time = "[0-9]{2}:[0-9]{2}:[0-9]{2}:[0-9]{3}";
@@ -214,7 +175,7 @@ namespace QuadaTo.Tests
                 Func<string, string> In = n => System.IO.Path.Combine(Dir, Tag + n);
                 byte[][] Read = P.Run(() =>
                 {
-                    Workspace_GridTied G = Open();
+                    Workspace_GridTied G = P.OpenUnit();
                     try
                     {
                         F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabEEPROM");
@@ -237,7 +198,7 @@ namespace QuadaTo.Tests
                         Up("butEEPROM_Stats_Upload_Click", "stats.bin");
                         return new[] { "pars", "pars2", "pars3", "stats", "stats2", "stats3" }.Select(n => System.IO.File.ReadAllBytes(In(n + ".bin"))).ToArray();
                     }
-                    finally { Close(); }
+                    finally { P.CloseUnit(); }
                 });
                 Assert.Equal(new[] { 8192, 8192, 8192, 8192, 8192, 8192 }, Read.Select(b => b.Length).ToArray());
                 Assert.Equal(Read[1], Read[2]);
@@ -261,7 +222,7 @@ namespace QuadaTo.Tests
                 P.Run(() =>
                 {
                     // the three-phase unit: the firmware updates of the other tests use the flash of units 2 and 3
-                    Workspace_GridTied G = Open("INVERTER100004");
+                    Workspace_GridTied G = P.OpenUnit("INVERTER100004");
                     try
                     {
                         ShowDebugPage(G, "tabDebug_FlashAccess");
@@ -274,7 +235,7 @@ namespace QuadaTo.Tests
                         Click(G, "butDebug_FlashAccess_Download_Click");
                         return 0;
                     }
-                    finally { Close(); }
+                    finally { P.CloseUnit(); }
                 });
                 Assert.Equal(Image, System.IO.File.ReadAllBytes(Down));
             }
@@ -286,7 +247,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied G = Open();
+                Workspace_GridTied G = P.OpenUnit();
                 try
                 {
                     ShowDebugPage(G, "tabDebug_Derating");
@@ -301,7 +262,7 @@ namespace QuadaTo.Tests
                     Click(G, "butDebug_SetTempDerating_Range_Amp_Click");
                     return new[] { Set, Drawn, Read.Text == Old ? "restored" : Read.Text };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "12.5", "True/True", "restored" }, Shown);
         }
@@ -312,7 +273,7 @@ namespace QuadaTo.Tests
             int Before = P.Notices.Count;
             uint[] Clock = P.Run(() =>
             {
-                Workspace_GridTied G = Open();
+                Workspace_GridTied G = P.OpenUnit();
                 try
                 {
                     ShowDebugPage(G, "tabDebug_Generic");
@@ -327,7 +288,7 @@ namespace QuadaTo.Tests
                     Click(G, "butSetInnerClock_Click");
                     return new[] { Set, AuroraComm.GetValues.RequestUInt32Value(2, 70, 0, 0) };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.InRange(Clock[0], 644328000u, 644328005u);   // 2020-06-01 12:00 in seconds from 2000
             Assert.InRange(DateTime.Now - new DateTime(2000, 1, 1).AddSeconds(Clock[1]), TimeSpan.FromSeconds(-5), TimeSpan.FromSeconds(5));
@@ -340,7 +301,7 @@ namespace QuadaTo.Tests
             int Before = P.Notices.Count;
             P.Run(() =>
             {
-                Workspace_GridTied G = Open();
+                Workspace_GridTied G = P.OpenUnit();
                 try
                 {
                     ShowDebugPage(G, "tabVbulkManual");
@@ -356,10 +317,157 @@ namespace QuadaTo.Tests
                     Click(G, "butSendManualVbulkSettings_Click");
                     return 0;
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "WARNING: INVERTER ref. is out of range (700.00 V). The value has to be in the range of 730-1250 V.", "OK: Debug parameter was set on unit.", "OK: Debug parameter was set on unit." },
                 P.Notices.Skip(Before).ToArray());
+        }
+
+        /// <summary>The alarm the unit reports now (state request 50, [5]), asked through the program's line.</summary>
+        private static byte UnitAlarm(byte Address)
+        {
+            AuroraComm.TXRX.SendAuroraMessage(Address, 50, AuroraComm.TX_DataBuffer, true, 3);
+            return AuroraComm.RX_Buffer[5];
+        }
+
+        [Fact]
+        public void AlarmSimulation_RaisesTheAlarmThatTriggersTheWatchedAlarmsNotice()
+        {
+            int Before = P.Notices.Count;
+            string Shown = null;
+            string[] Seen = P.Run(() =>
+            {
+                // the second one-phase unit: the other jobs of unit 2 expect it free of alarms
+                Workspace_GridTied G = P.OpenUnit("INVERTER100003");
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_TriggerOnAlarm");
+                    F<TextBox>(G, "textDebug_TriggerOnAlarm_Code").Text = "47";
+                    Click(G, "butDebug_TriggerOnAlarm_AddAlarm_Click");
+                    F<TextBox>(G, "textDebug_SimulateAlarm_Code").Text = "47";
+                    Click(G, "textDebug_SimulateAlarm_Code_Leave", Sender: F<TextBox>(G, "textDebug_SimulateAlarm_Code"));
+                    P.DialogJobs.Enqueue(f => Shown = f.Controls["labelAlarm"].Text);
+                    Click(G, "butDebug_SimulateAlarm_Click");
+                    byte Raised = UnitAlarm(3);
+                    Until(() => Shown != null, 5);
+                    // a second alarm while this one is pending is refused
+                    Click(G, "butDebug_SimulateAlarm_Click");
+                    Click(G, "butDebug_Alarm_Reset_Click");
+                    string Label = F<TextBox>(G, "textDebug_SimulateAlarm_Label").Text;
+                    // a code past the unit's alarm table
+                    F<TextBox>(G, "textDebug_SimulateAlarm_Code").Text = "99";
+                    Click(G, "textDebug_SimulateAlarm_Code_Leave", Sender: F<TextBox>(G, "textDebug_SimulateAlarm_Code"));
+                    Click(G, "butDebug_SimulateAlarm_Click");
+                    return new[] { Label, (string)F<DataGridView>(G, "gridDebug_TriggerOnAlarm").Rows[0].Cells[1].Value, Raised.ToString(), UnitAlarm(3).ToString() };
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new[] { "W010", "W010", "47", "0" }, Seen);
+            Assert.StartsWith("ALARM TRIGGERED:\r\n\r\n47 - W010", Shown);
+            Assert.Equal(new[] { "WARNING: Cannot simulate the alarm event!", "ERROR: Alarm code out of range!" }, P.Notices.Skip(Before).Select(n => n.Split('\r')[0]).ToArray());
+        }
+
+        [Fact]
+        public void Display_ShowsTheUnitsRowsAndLeds()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit();
+                try
+                {
+                    ShowDebugPage(G, "tabDisplay");
+                    Until(() => F<TextBox>(G, "textDisplayRow1").Text != "", 5);
+                    // the LEDs read too (the led_* pictures are one placeholder: their state is not told apart here)
+                    return new[] { F<TextBox>(G, "textDisplayRow1").Text, F<TextBox>(G, "textDisplayRow2").Text, F<bool>(G, "IsLastDisplayCommOk").ToString() };
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new[] { "Pout      5781 W", "Vgrid    230.0 V", "True" }, Shown);
+        }
+
+        [Fact]
+        public void BoardSwitches_ShowTheUnitsSelectorAndInputMode()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_BoardSwitches");
+                    return new[] { F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_MSB").Value.ToString(), F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_LSB").Value.ToString(), F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchInputMode").Value.ToString() };
+                }
+                finally { P.CloseUnit(); }
+            });
+            // the stand-in's selector 0x12, input mode (211) 0: independent inputs
+            Assert.Equal(new[] { "1", "2", "False" }, Shown);
+        }
+
+        [Fact]
+        public void GfFaultSimulation_TripsTheUnit()
+        {
+            int Before = P.Notices.Count;
+            byte[] Alarm = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit("INVERTER100003");
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_GF_Memory");
+                    Click(G, "butDebug_GF_SimulateAdcFault_Click");
+                    byte Tripped = UnitAlarm(3);
+                    ShowDebugPage(G, "tabDebug_SimulateAlarm");
+                    Click(G, "butDebug_Alarm_Reset_Click");
+                    return new[] { Tripped, UnitAlarm(3) };
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new byte[] { 12, 0 }, Alarm);
+            Assert.Equal(new[] { "OK: Operation executed." }, P.Notices.Skip(Before).ToArray());
+        }
+
+        [Fact]
+        public void FanTest_RunsTheFansWhileSwitchedOn()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_FanTest");
+                    NationalInstruments.UI.WindowsForms.Switch On = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchDebug_FanTest_SwitchOn");
+                    TextBox Fan1 = F<TextBox>(G, "textDebug_FanTest_1_Rpm");
+                    On.Value = true;
+                    Click(G, "switchDebug_FanTest_SwitchOn_Click");
+                    Until(() => Fan1.Text == "2800", 5);
+                    string Running = Fan1.Text + "/" + F<TextBox>(G, "textDebug_FanTest_2_Rpm").Text + "/" + F<TextBox>(G, "textDebug_FanTest_3_Rpm").Text;
+                    On.Value = false;
+                    Click(G, "switchDebug_FanTest_SwitchOn_Click");
+                    Until(() => Fan1.Text == "0", 5);
+                    return new[] { Running, Fan1.Text };
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new[] { "2800/2800/2800", "0" }, Shown);
+        }
+
+        [Fact]
+        public void UartTraffic_CountsThePingsUntilStopped()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_Generic");
+                    F<TextBox>(G, "textDebug_UartTraffic_Timeout_ms").Text = "300";
+                    F<TextBox>(G, "textDebug_UartTraffic_Period_ms").Text = "20";
+                    Click(G, "butDebug_UartTraffic_Click");
+                    Until(() => F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text.Length > 0 && int.Parse(F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text) >= 5, 10);
+                    Click(G, "butDebug_UartTraffic_Click");
+                    return new[] { int.Parse(F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text) >= 5 ? "5+" : "", F<TextBox>(G, "textDebug_UartTraffic_Transfers_Failed").Text, F<TextBox>(G, "textDebug_UartTraffic_Transfers_Perc").Text, F<Button>(G, "butDebug_UartTraffic").Text };
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new[] { "5+", "0", "0.000", "UART TRAFFIC TEST" }, Shown);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -20,37 +21,6 @@ namespace QuadaTo.Tests
         public GridTiedSetupTests(RunningProgram Program)
         {
             P = Program;
-        }
-
-        private Workspace_GridTied OpenUnit(string Node)
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            // a fresh pick, whatever an earlier test left selected
-            Tree.SelectedNode = null;
-            AuroraData.PrvNode = null;
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
-            return (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
-        }
-
-        private static T F<T>(Workspace_GridTied G, string Name)
-        {
-            return (T)typeof(Workspace_GridTied).GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(G);
-        }
-
-        private static void Click(Workspace_GridTied G, string Handler)
-        {
-            typeof(Workspace_GridTied).GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(G, new object[] { null, EventArgs.Empty });
-        }
-
-        private void Close(Workspace_GridTied G)
-        {
-            // as frmMain does when another unit is picked; the tree then holds no selection, so the next pick opens it again
-            Control Panel = P.Main.Controls.Find("panelWorkspace", true).Single();
-            Panel.Controls.Clear();
-            G.Dispose();
-            ((TreeView)P.Main.Controls.Find("treeAuroraView", true).Single()).SelectedNode = null;
-            AuroraData.PrvNode = null;
         }
 
         /// <summary>Opens a setup page: the main tab, then the option page (and the AC-side page).</summary>
@@ -75,7 +45,7 @@ namespace QuadaTo.Tests
             string[] Read = In.Select(b => b + "_Read").ToArray();
             string[][] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 ShowSetupPage(G, "tabSetup_CCside");
                 string[] Before = Texts(G, Read);
                 // Vstart_1 scales by the model's full-scale input voltage (FS_V_IN of the unit list)
@@ -89,7 +59,7 @@ namespace QuadaTo.Tests
                 for (int i = 0; i < In.Length; i++) F<TextBox>(G, In[i]).Text = Before[i];
                 Click(G, "butSetup_CCside_Set_Click");
                 string[] Restored = Texts(G, Read);
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Written, Refreshed, Restored };
             });
             Assert.Equal(new[] { "200", "180", "60", "12.0", "15" }, Seen[1]);
@@ -103,7 +73,7 @@ namespace QuadaTo.Tests
             int Before = P.Notices.Count;
             string[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 ShowSetupPage(G, "tabSetup_CCside");
                 string Old = F<TextBox>(G, "textVstart_1_Read").Text;
                 // the unit takes a start voltage from 120 to 350 V: 400 V is refused (status 53)
@@ -111,7 +81,7 @@ namespace QuadaTo.Tests
                 Click(G, "butSetup_CCside_Set_Click");
                 ShowSetupPage(G, "tabSetup_CCside");
                 string Now = F<TextBox>(G, "textVstart_1_Read").Text;
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Old, Now };
             });
             Assert.Equal(Seen[0], Seen[1]);
@@ -125,7 +95,7 @@ namespace QuadaTo.Tests
             string[] Read = In.Select(b => b + "_Read").ToArray();
             string[][] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100003");
                 ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridConn");
                 string[] Before = Texts(G, Read);
                 string[] Values = { "264", "184", "52", "47", "30", "300" };
@@ -137,7 +107,7 @@ namespace QuadaTo.Tests
                 for (int i = 0; i < In.Length; i++) F<TextBox>(G, In[i]).Text = Before[i];
                 Click(G, "butSetup_ACside_GridConn_Set_Click");
                 string[] Restored = Texts(G, Read);
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Written, Refreshed, Restored };
             });
             Assert.Equal(new[] { "264.0", "184.0", "52.00", "47.00", "30", "300" }, Seen[1]);
@@ -152,7 +122,7 @@ namespace QuadaTo.Tests
             string[] Read = In.Select(b => b + "_Read").ToArray();
             string[][] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 ShowSetupPage(G, "tabSetup_GFI");
                 string[] Before = Texts(G, Read);
                 F<TextBox>(G, In[0]).Text = "2";
@@ -164,7 +134,7 @@ namespace QuadaTo.Tests
                 for (int i = 0; i < In.Length; i++) F<TextBox>(G, In[i]).Text = Before[i];
                 Click(G, "butSetup_GFI_Set_Click");
                 string[] Restored = Texts(G, Read);
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Written, Refreshed, Restored };
             });
             Assert.Equal(new[] { "2.00", "45" }, Seen[1]);
@@ -177,7 +147,7 @@ namespace QuadaTo.Tests
         {
             bool[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
                 NationalInstruments.UI.WindowsForms.Switch Prot = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchMaxVAC_HighProt_Enable");
                 MethodInfo Switched = typeof(Workspace_GridTied).GetMethod("switchGridProt_Enable_Click", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -190,7 +160,7 @@ namespace QuadaTo.Tests
                 Switched.Invoke(G, new object[] { Prot, EventArgs.Empty });
                 ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
                 bool Restored = Prot.Value;
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Turned, BoxFollows, Restored };
             });
             Assert.Equal(new[] { Seen[0], !Seen[0], true, Seen[0] }, Seen);
@@ -201,7 +171,7 @@ namespace QuadaTo.Tests
         {
             bool[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100003");
                 ShowSetupPage(G, "tabSetup_SpecialFunctions");
                 NationalInstruments.UI.WindowsForms.Switch Remote = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchRemoteOnOff_Enable");
                 bool Before = Remote.Value;
@@ -214,7 +184,7 @@ namespace QuadaTo.Tests
                 Click(G, "switchRemoteOnOff_Enable_Click");
                 ShowSetupPage(G, "tabSetup_SpecialFunctions");
                 bool Restored = Remote.Value;
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Turned, Restored };
             });
             Assert.Equal(new[] { Seen[0], !Seen[0], Seen[0] }, Seen);
@@ -225,7 +195,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabPowerReduction");
                 string Before = F<TextBox>(G, "textPowerReduction_ActualSetpoint").Text;
                 F<TextBox>(G, "textPowerReduction_NewSetpoint").Text = "50 %";
@@ -235,7 +205,7 @@ namespace QuadaTo.Tests
                 F<TextBox>(G, "textPowerReduction_NewSetpoint").Text = Before;
                 Click(G, "butPowerReduction_Set_Click");
                 string Restored = F<TextBox>(G, "textPowerReduction_ActualSetpoint").Text;
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Reduced, Frame, Restored };
             });
             // 50 % of the nominal power is 16384 (0x40, 0x00); apply forever: timeout 255
@@ -247,7 +217,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100003");
                 TabControl Tabs = F<TabControl>(G, "tabMain");
                 ComboBox Mode = F<ComboBox>(G, "comboReactPow_Mode");
                 TextBox CosPhi = F<TextBox>(G, "textCosPhiSetPoint");
@@ -268,7 +238,7 @@ namespace QuadaTo.Tests
                 Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
                 string Restored = Mode.SelectedIndex + " " + CosPhi.Text;
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { BeforeMode + " " + BeforeCosPhi, Frame, Read, Restored };
             });
             // mode 4 (cos-phi fixed), 0.9 * 32768 = 29491 (0x73, 0x33), apply forever, no smoothing
@@ -281,7 +251,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 int Notices = P.Notices.Count;
                 F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
                 TabControl Options = F<TabControl>(G, "tabReactivePowerRegulation_Options");
@@ -294,7 +264,7 @@ namespace QuadaTo.Tests
                 }
                 Options.SelectedIndex = 0;
                 string[] Shown = { r, string.Join(" | ", P.Notices.Skip(Notices)) };
-                Close(G);
+                P.DisposeWorkspace(G);
                 return Shown;
             });
             // read point by point from the unit (command 122); the stand-in's tables start empty
@@ -306,7 +276,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100003");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100003");
                 F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDebug");
                 TabControl Debug = F<TabControl>(G, "tabDebug_Main");
                 if (Debug.SelectedTab == F<TabPage>(G, "tabDebug_GridPars")) Debug.SelectedIndex = 0;
@@ -321,11 +291,69 @@ namespace QuadaTo.Tests
                 F<TextBox>(G, "textMAX_VAC").Text = Before;
                 Click(G, "butMAX_VAC_Set_Click");
                 string Restored = F<TextBox>(G, "textMAX_VAC_Read").Text;
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Before, Written, Refreshed, Restored };
             });
             Assert.Equal(new[] { "264.00", "264.00" }, new[] { Seen[1], Seen[2] });
             Assert.Equal(Seen[0], Seen[3]);
+        }
+
+        [Fact]
+        public void Bdew_LimitsThePowerAndSwitchesTheGridSupportOnAndOff()
+        {
+            string[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
+                ShowDebugPage(G, "tabDebug_BDEW");
+                NationalInstruments.UI.WindowsForms.Switch OnOff = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchBDEW_OnOff");
+                Func<string, string> Limit = Perc =>
+                {
+                    F<TextBox>(G, "textPowLim_Smooth").Text = "8";
+                    F<TextBox>(G, "textPowLim_Timeout").Text = "0";
+                    F<TextBox>(G, "textPowLim_Val").Text = Perc;
+                    Click(G, "butBDEW_PowLimit_Set_Click");
+                    Click(G, "timerBDEW_SettingsRefresh_Tick");
+                    return F<TextBox>(G, "textPowLimit_Read").Text;
+                };
+                Func<bool, bool> Switch = On =>
+                {
+                    OnOff.Value = On;
+                    Click(G, "switchBDEW_OnOff_Click");
+                    OnOff.Value = !On;
+                    ShowDebugPage(G, "tabDebug_BDEW");
+                    return OnOff.Value;
+                };
+                string[] r = { Limit("50"), Limit("100"), Switch(true).ToString(), Switch(false).ToString() };
+                P.DisposeWorkspace(G);
+                return r;
+            });
+            // the unit's active power setpoint (channel 64) of its 6000 W: half, then all but 1/32768
+            Assert.Equal(new[] { "3000.0", "5999.8", "True", "False" }, Seen);
+        }
+
+        [Fact]
+        public void PowerLog_PlotsThePowerLimitTheUnitTakes()
+        {
+            double[] Seen = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
+                ShowDebugPage(G, "tabDebug_PowerLog");
+                FieldInfo Ys = typeof(NationalInstruments.UI.XYPlot).GetField("Ys", BindingFlags.NonPublic | BindingFlags.Instance);
+                System.Collections.Generic.List<double> Log = (System.Collections.Generic.List<double>)Ys.GetValue(F<RenviLin.RenviLin_WaweFormGraph>(G, "graphPowerLog").Graph.Plots[0]);
+                Func<string, double> SetP = Perc =>
+                {
+                    F<TextBox>(G, "textPowerReduction_NewSetpoint").Text = Perc;
+                    Click(G, "butPowLog_SetP_Click");
+                    // the log's timer reads the unit's limit once a second
+                    int n = Log.Count;
+                    Until(() => Log.Count >= n + 2, 5);
+                    return Log[Log.Count - 1];
+                };
+                double[] r = { SetP("50 %"), SetP("100 %") };
+                P.DisposeWorkspace(G);
+                return r;
+            });
+            Assert.Equal(new double[] { 3000, 6000 }, Seen);
         }
 
         [Fact]
@@ -357,7 +385,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = P.Run(() =>
             {
-                Workspace_GridTied G = OpenUnit("INVERTER100002");
+                Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 // each box with the validator the designer gives it: text typed, then focus leaves
                 string[][] Cases =
                 {
@@ -376,11 +404,11 @@ namespace QuadaTo.Tests
                     TextBox Box = F<TextBox>(G, Cases[i][0]);
                     string Old = Box.Text;
                     Box.Text = Cases[i][2];
-                    typeof(Workspace_GridTied).GetMethod(Cases[i][1], BindingFlags.NonPublic | BindingFlags.Instance).Invoke(G, new object[] { Box, EventArgs.Empty });
+                    Click(G, Cases[i][1], Sender: Box);
                     r[i] = Box.Text;
                     Box.Text = Old;
                 }
-                Close(G);
+                P.DisposeWorkspace(G);
                 return r;
             });
             Assert.Equal(new[] { "1", "254", "1", "256.27", "2.50", "100 %", "100 %", "1.0000" }, Seen);

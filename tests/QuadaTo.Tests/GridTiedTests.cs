@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -17,42 +18,6 @@ namespace QuadaTo.Tests
         public GridTiedTests(RunningProgram Program)
         {
             P = Program;
-        }
-
-        private T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
-        }
-
-        private void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        /// <summary>Selects inverter 2 in the unit tree, as a user does; returns the workspace frmMain opened.</summary>
-        private Workspace_GridTied Open()
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            Tree.SelectedNode = Tree.Nodes[0];
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find("INVERTER100002", false).Single();
-            Panel Host = (Panel)P.Main.Controls.Find("panelWorkspace", true).Single();
-            return (Workspace_GridTied)Host.Controls[0];
-        }
-
-        /// <summary>Back to the plant node: frmMain disposes the workspace.</summary>
-        private void Close()
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            Tree.SelectedNode = Tree.Nodes[0];
-        }
-
-        /// <summary>Lets the program's timers and the line run for a while, until Done holds.</summary>
-        private static bool Until(Func<bool> Done, int Seconds)
-        {
-            DateTime End = DateTime.Now.AddSeconds(Seconds);
-            while (!Done() && DateTime.Now < End) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            return Done();
         }
 
         /// <summary>How many pixels of the graph, as painted, have about the colour of its first plot's line (white).</summary>
@@ -80,7 +45,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabMonitoring");
@@ -89,7 +54,7 @@ namespace QuadaTo.Tests
                     return new[] { "VAC", "FAC", "Vin1", "PAC" }.Select(n => F<Control>(W, n).Text)
                         .Concat(new[] { F<NationalInstruments.UI.WindowsForms.Tank>(W, "tankPower").Value.ToString("0") }).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // the stand-in's unit: 230 V, 50 Hz, input 1 at 380 V, (380 V * 8.2 A + 360 V * 7.9 A) * 0.97 out
             Assert.Equal(new[] { "230.0", "50.00", "380.0", "5781", "5781" }, Shown);
@@ -100,14 +65,14 @@ namespace QuadaTo.Tests
         {
             Func<string, string, string> SetWY = (Week, Year) =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 F<TextBox>(W, "textSetSN").Text = "100002";
                 F<TextBox>(W, "textSetPN").Text = "-3G97-";
                 F<TextBox>(W, "textSetWeek").Text = Week;
                 F<TextBox>(W, "textSetYear").Text = Year;
                 Call(W, "butSetManufacturingData_Click", F<Button>(W, "butSetManufacturingData"), EventArgs.Empty);
                 string WY = (string)AuroraData.UnitSearch.GetRackUnit("100002", AuroraData.UnitTypes.INVERTER)["WY"];
-                Close();
+                P.CloseUnit();
                 return WY;
             };
             int Before = P.Notices.Count;
@@ -122,7 +87,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
@@ -141,7 +106,7 @@ namespace QuadaTo.Tests
                     Call(W, "butStatsCounters_Write_Click", null, EventArgs.Empty);
                     return new[] { Read, List.Items[0].SubItems[1].Text };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "4321", "ENERGY (today) Wh" }, Shown);
         }
@@ -151,7 +116,7 @@ namespace QuadaTo.Tests
         {
             string[] Read = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
@@ -163,7 +128,7 @@ namespace QuadaTo.Tests
                     Call(W, "butENE_BufferRead_Click", null, EventArgs.Empty);
                     return new[] { 0, 1, 300, 365 }.Select(d => List.Items[d].SubItems[2].Text).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "0", "10", "3000", "3650" }, Read);
         }
@@ -173,7 +138,7 @@ namespace QuadaTo.Tests
         {
             object[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
@@ -191,7 +156,7 @@ namespace QuadaTo.Tests
                         string.Join(",", List.Items.Cast<ListViewItem>().Select(it => it.SubItems[1].Text)),
                         F<TextBox>(W, "textPowerGraphDate").Text, After - Before };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // the stand-in's unit has run at 5781 W since the day began; the plot holds the 72 values listed
             Assert.Equal("5781", Shown[0]);
@@ -208,7 +173,7 @@ namespace QuadaTo.Tests
             int Before = P.Notices.Count;
             bool[] Switch = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabEventLog");
@@ -218,7 +183,7 @@ namespace QuadaTo.Tests
                     Call(W, "butReadAlarmsLog_Click", null, EventArgs.Empty);
                     return new[] { Was, AllUnits.Value };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { false, true }, Switch);
             // the stand-in's units have had no alarm: each unit's log is read and found empty
@@ -245,7 +210,7 @@ namespace QuadaTo.Tests
                 }
                 string[] Shown = P.Run(() =>
                 {
-                    Workspace_GridTied W = Open();
+                    Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                     try
                     {
                         F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
@@ -260,7 +225,7 @@ namespace QuadaTo.Tests
                         Call(W, "butSaveEneBufferOnXls_Click", null, EventArgs.Empty);
                         return new[] { 2, 1, 0, 365, 3 }.Select(d => List.Items[d].Text).Concat(new[] { (List.Items[2].BackColor == System.Drawing.Color.Red).ToString() }).ToArray();
                     }
-                    finally { Close(); }
+                    finally { P.CloseUnit(); }
                 });
                 Assert.Equal(new[] { "1001", "1002", "1003", "1004", "1366", "True" }, Shown);
                 // the saved file lists the days from the pointer back, then from the last day down
@@ -278,7 +243,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
@@ -297,7 +262,7 @@ namespace QuadaTo.Tests
                     string Old = List.Items[4].SubItems[2].Text;
                     return new[] { Init("123456"), Init(Old), Old };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // counter 4 of the slot (the one the field reset re-inits as total energy) holds the value, then the old one again
             Assert.Equal(new[] { "123456", Shown[2] }, Shown.Take(2).ToArray());
@@ -308,7 +273,7 @@ namespace QuadaTo.Tests
         {
             string[][] Rows = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabEventLog");
@@ -323,9 +288,129 @@ namespace QuadaTo.Tests
                     SetVar.Invoke(W, new object[] { (byte)224, (float)Old.Int16Value, false, false, false });
                     return Read;
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Contains(new[] { "100002", "224" }, Rows);
+        }
+
+        [Fact]
+        public void AlarmProfiles_ReadForTheAlarmsOfAWorkbook_AreWrittenIntoItsMarkedCells()
+        {
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName;
+            string List = System.IO.Path.Combine(Dir, "gt_al_" + Guid.NewGuid().ToString("N") + ".xlsx"), Written = System.IO.Path.Combine(Application.StartupPath, "Alarm_List.xlsx");
+            try
+            {
+                // the alarm numbers in column A under a header, up to the row before the last; the cells to fill marked Accent5
+                using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook())
+                {
+                    ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheets.Add("Alarm List");
+                    Sheet.Cell("A1").Value = "Alarm"; Sheet.Cell("F1").Value = "Profile";
+                    Sheet.Cell("A2").Value = 5; Sheet.Cell("A3").Value = 9; Sheet.Cell("A4").Value = "-";
+                    foreach (string c in new[] { "D2", "E2", "D3" }) Sheet.Cell(c).Style.Fill.BackgroundColor = ClosedXML.Excel.XLColor.FromTheme(ClosedXML.Excel.XLThemeColor.Accent5);
+                    Book.SaveAs(List);
+                }
+                int Before = P.Notices.Count;
+                P.Run(() =>
+                {
+                    Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
+                    try
+                    {
+                        ShowDebugPage(W, "tabDebug_SimulateAlarm");
+                        // alarm 5's profile as the set button writes it: its code E007 (fields 0 and 1), then a value
+                        Action<int, string> SetField = (Field, Value) =>
+                        {
+                            F<TextBox>(W, "textDebug_AlarmProfile_Code").Text = "5";
+                            F<ComboBox>(W, "comboDebug_AlarmProfile_Field").SelectedIndex = Field;
+                            F<TextBox>(W, "textDebug_AlarmProfile_FieldValue").Text = Value;
+                            Call(W, "butDebug_AlarmProfile_Set_Click", null, EventArgs.Empty);
+                        };
+                        SetField(0, "69"); SetField(1, "7"); SetField(2, "3");
+                        P.FileAnswers.Enqueue(List);
+                        Call(W, "button_selectfileal_Click", null, EventArgs.Empty);
+                        Call(W, "button_getalarmprofile_Click", null, EventArgs.Empty);
+                        Call(W, "button_writealarmprofilesonfile_Click", null, EventArgs.Empty);
+                        SetField(0, "0"); SetField(1, "0"); SetField(2, "0");
+                        return 0;
+                    }
+                    finally { P.CloseUnit(); }
+                });
+                using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook(Written))
+                {
+                    ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheet("Alarm List");
+                    Assert.Equal(new[] { "E007", "3", "0000", "" }, new[] { "D2", "E2", "D3", "E3" }.Select(c => Sheet.Cell(c).GetString()).ToArray());
+                }
+                Assert.Empty(P.Notices.Skip(Before));
+            }
+            finally { System.IO.File.Delete(List); System.IO.File.Delete(Written); }
+        }
+
+        [Fact]
+        public void SdUpdate_PageShowsTheUnitsCardAndUpdateState()
+        {
+            int Before = P.Notices.Count;
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
+                try
+                {
+                    ShowDebugPage(W, "tabDebug_SD_Update");
+                    string[] Boxes = { "textDebug_SD_Card_State", "textDebug_SD_Update_TotalTargets", "textDebug_SD_Update_ProcessedTargets", "textDebug_SD_Update_State" };
+                    Until(() => Boxes.All(b => F<TextBox>(W, b).Text != ""), 10);
+                    Call(W, "butDebug_SD_Update_LaunchUpdate_Click", null, EventArgs.Empty);
+                    Call(W, "butDebug_SD_Update_RefuseUpdate_Click", null, EventArgs.Empty);
+                    Call(W, "butDebug_SD_Update_ResetUpdate_Click", null, EventArgs.Empty);
+                    return Boxes.Select(b => F<TextBox>(W, b).Text).ToArray();
+                }
+                finally
+                {
+                    P.CloseUnit();
+                    // the monitoring pass under way ends before the next job uses the line
+                    System.Threading.Thread Pass = F<System.Threading.Thread>(W, "Debug_SD_Update_Monitoring_Thread");
+                    Until(() => Pass == null || !Pass.IsAlive, 5);
+                }
+            });
+            // the stand-in's unit has no card: idle, no targets, no update
+            Assert.Equal(new[] { "Idle", "0", "0", "Invalid" }, Shown);
+            Assert.Empty(P.Notices.Skip(Before));
+        }
+
+        [Fact]
+        public void ProgramTib_WritesTheFileIntoTheUnitsFlashAndLaunchesTheUpdate()
+        {
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName, Tag = "gt_tib_" + Guid.NewGuid().ToString("N") + "_";
+            try
+            {
+                byte[] Tib = Enumerable.Range(0, 1024).Select(i => (byte)(i * 13 + 1)).ToArray();
+                string File = System.IO.Path.Combine(Dir, Tag + "a.tib"), Down = System.IO.Path.Combine(Dir, Tag + "down.ben");
+                System.IO.File.WriteAllBytes(File, Tib);
+                int Before = P.Notices.Count;
+                P.Run(() =>
+                {
+                    // the three-phase unit, at an address no other test writes
+                    Workspace_GridTied W = P.OpenUnit("INVERTER100004", ThroughPlant: true);
+                    try
+                    {
+                        ShowDebugPage(W, "tabDebug_ProgramTIB");
+                        F<TextBox>(W, "textDebug_ProgramTIB_FlashAddress").Text = "30000";
+                        P.FileAnswers.Enqueue(File);
+                        P.Answers.Enqueue(DialogResult.Yes);
+                        Call(W, "butDebug_ProgramTIB_Start_Click", null, EventArgs.Empty);
+                        // read back as the flash access page reads the unit's flash
+                        ShowDebugPage(W, "tabDebug_FlashAccess");
+                        F<TextBox>(W, "textDebug_FlashAccess_Offset").Text = "30000";
+                        F<TextBox>(W, "textDebug_FlashAccess_Size").Text = "400";
+                        F<CheckBox>(W, "checkDebug_FlashAccess_UseFileSize").Checked = false;
+                        P.FileAnswers.Enqueue(Down);
+                        Call(W, "butDebug_FlashAccess_Download_Click", null, EventArgs.Empty);
+                        return 0;
+                    }
+                    finally { P.CloseUnit(); }
+                });
+                Assert.Equal(Tib, System.IO.File.ReadAllBytes(Down));
+                Assert.Equal("COMPLETED: Do you wish to launch update?", P.Notices.Skip(Before).First());
+                Assert.DoesNotContain(P.Notices.Skip(Before), n => n.StartsWith("ERROR"));
+            }
+            finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
         }
     }
 }

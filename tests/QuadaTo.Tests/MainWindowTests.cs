@@ -8,6 +8,7 @@ using QuadaTo.UtilityClasses.LabelTranslation;
 using RenviLin.Aurora;
 using RenviLin.Registry;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -22,11 +23,6 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private static T Ctl<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true).Single(); }
-        private static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o); }
-        private static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
-        private Control Workspace() { Panel W = (Panel)Field(P.Main, "panelWorkspace"); return W.Controls.Count == 0 ? null : W.Controls[0]; }
-        private TreeView Tree() { return (TreeView)Field(P.Main, "treeAuroraView"); }
         private string Status(string Name) { return ((ToolStripStatusLabel)Field(P.Main, Name)).Text; }
 
         /// <summary>Clicks a main-window item that opens a dialog; Job fills and clicks the dialog while it is shown.</summary>
@@ -64,8 +60,8 @@ namespace QuadaTo.Tests
             {
                 Dialog("buttonCOM_settings_Click", f =>
                 {
-                    Ctl<ComboBox>(f, "comboCOM").SelectedItem = "COM9";
-                    Ctl<ComboBox>(f, "comboBaudRate").SelectedItem = "19200";
+                    Find<ComboBox>(f, "comboCOM").SelectedItem = "COM9";
+                    Find<ComboBox>(f, "comboBaudRate").SelectedItem = "19200";
                     Click(f, "cmdApplyCOM_settings_Click");
                 });
                 string[] Shown = P.Run(() => new[] { AuroraComm.AuroraPort.PortName, P.Main.SharedData.StatusLabel.Text, Registry.Read("Settings", "COM.PortName", ""),
@@ -86,14 +82,14 @@ namespace QuadaTo.Tests
             {
                 Dialog("unitScanSettingsToolStripMenuItem_Click", f =>
                 {
-                    Ctl<ComboBox>(f, "comboMaxScanAddress").SelectedItem = "3";
-                    Ctl<CheckBox>(f, "checkSaveThisSetting").Checked = true;
+                    Find<ComboBox>(f, "comboMaxScanAddress").SelectedItem = "3";
+                    Find<CheckBox>(f, "checkSaveThisSetting").Checked = true;
                     Click(f, "cmdApplyUnitScanSettings_Click");
                 });
                 string[] Found = P.Run(() =>
                 {
                     P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-                    return Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
+                    return P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
                 });
                 Assert.Equal(new[] { "INVERTER100002", "INVERTER100003" }, Found);
                 Assert.Equal(new[] { string.Format(TranslateLabel.GetStringFromName("MaxRS485AddressIsX"), 3), "3" },
@@ -120,9 +116,9 @@ namespace QuadaTo.Tests
             {
                 Dialog("aurora232485ConverterSettingToolStripMenuItem_Click", f =>
                 {
-                    NumericUpDown TxLength = Ctl<NumericUpDown>(f, "numericTX_Length");
+                    NumericUpDown TxLength = Find<NumericUpDown>(f, "numericTX_Length");
                     Click(f, "cmdFindConverter_Click");
-                    string Found = Ctl<TextBox>(f, "textConverterFW").Text;
+                    string Found = Find<TextBox>(f, "textConverterFW").Text;
                     decimal Old = TxLength.Value;
                     TxLength.Value = Old + 1;
                     Click(f, "cmdApplyConverterSettings_Click");
@@ -130,7 +126,7 @@ namespace QuadaTo.Tests
                     Click(f, "cmdReadTX_Length_Click");
                     Shown = new[] { Found, (TxLength.Value - Old).ToString() };
                     TxLength.Value = Old;
-                    Ctl<ComboBox>(f, "comboBaudRate").SelectedItem = "19200";
+                    Find<ComboBox>(f, "comboBaudRate").SelectedItem = "19200";
                     Click(f, "cmdApplyConverterSettings_Click");
                 });
             }
@@ -155,8 +151,8 @@ namespace QuadaTo.Tests
                 {
                     AccessLevel.MainForm_AccessLevel = AccessLevel.AccessLevel_Type.hmi;
                     ((ToolStripItem)Field(P.Main, "toolApp_SetAccessLevel1")).PerformClick();
-                    Ctl<ComboBox>(Workspace(), "comboMainFormLevel").SelectedItem = AccessLevel.AccessLevel_Type.guru;
-                    Click(Workspace(), "cmdApplyAccessLevel_Click");
+                    Find<ComboBox>(P.Workspace(), "comboMainFormLevel").SelectedItem = AccessLevel.AccessLevel_Type.guru;
+                    Click(P.Workspace(), "cmdApplyAccessLevel_Click");
                     return Items.Select(i => ((ToolStripItem)Field(P.Main, i)).Available).ToArray();
                 });
                 Assert.Equal(new[] { true, true, false, true }, Shown);
@@ -166,7 +162,7 @@ namespace QuadaTo.Tests
             {
                 P.Run(() =>
                 {
-                    Workspace()?.Dispose();
+                    P.Workspace()?.Dispose();
                     AccessLevel.MainForm_AccessLevel = Level;
                     for (int i = 0; i < Items.Length; i++) ((ToolStripItem)Field(P.Main, Items[i])).Visible = Was[i];
                     P.Main.Text = Title;
@@ -184,11 +180,11 @@ namespace QuadaTo.Tests
                 P.Run(() =>
                 {
                     Click(P.Main, "toolSetupAreaAccess_Click");
-                    Ctl<TextBox>(Workspace(), "textName").Text = "anna";
-                    Ctl<TextBox>(Workspace(), "textSurname").Text = "verdi";
-                    Ctl<TextBox>(Workspace(), "textEmail").Text = "anna@plant.example";
-                    Ctl<TextBox>(Workspace(), "textPassword").Text = "AV2026";
-                    Click(Workspace(), "cmdSaveParsAccess_Click");
+                    Find<TextBox>(P.Workspace(), "textName").Text = "anna";
+                    Find<TextBox>(P.Workspace(), "textSurname").Text = "verdi";
+                    Find<TextBox>(P.Workspace(), "textEmail").Text = "anna@plant.example";
+                    Find<TextBox>(P.Workspace(), "textPassword").Text = "AV2026";
+                    Click(P.Workspace(), "cmdSaveParsAccess_Click");
                     return 0;
                 });
                 Assert.True(AccessLevel.IsParsAreaUnblocked);
@@ -199,7 +195,7 @@ namespace QuadaTo.Tests
             {
                 P.Run(() =>
                 {
-                    Workspace()?.Dispose();
+                    P.Workspace()?.Dispose();
                     AccessLevel.ParsAreaAccess_Save(Was[0], Was[1], Was[2], Was[3]);
                     ((ToolStripStatusLabel)Field(P.Main, "statusSetupAreaUser")).Text = Was[4];
                     return 0;
@@ -217,18 +213,18 @@ namespace QuadaTo.Tests
                 int[] Counts = P.Run(() =>
                 {
                     Click(P.Main, "toolConfAuroraUnitList_Click");
-                    ListView Devices = Ctl<ListView>(Workspace(), "listDeviceID");
+                    ListView Devices = Find<ListView>(P.Workspace(), "listDeviceID");
                     int Before = Devices.Items.Count;
                     Devices.Items[Before - 1].Selected = true;
-                    Click(Workspace(), "cmdDeleteItem_Click");
+                    Click(P.Workspace(), "cmdDeleteItem_Click");
                     P.FileAnswers.Enqueue(Saved);
-                    Click(Workspace(), "cmdSaveUnitList_Click");
-                    Workspace().Dispose();
+                    Click(P.Workspace(), "cmdSaveUnitList_Click");
+                    P.Workspace().Dispose();
                     // the list as loaded from the saved file, in a new screen
                     Click(P.Main, "toolConfAuroraUnitList_Click");
                     P.FileAnswers.Enqueue(Saved);
-                    Click(Workspace(), "cmdLoadUnitList_Click");
-                    return new[] { Before, Ctl<ListView>(Workspace(), "listDeviceID").Items.Count };
+                    Click(P.Workspace(), "cmdLoadUnitList_Click");
+                    return new[] { Before, Find<ListView>(P.Workspace(), "listDeviceID").Items.Count };
                 });
                 Assert.True(Counts[0] > 1);
                 Assert.Equal(Counts[0] - 1, Counts[1]);
@@ -238,7 +234,7 @@ namespace QuadaTo.Tests
             {
                 P.Run(() =>
                 {
-                    Workspace()?.Dispose();
+                    P.Workspace()?.Dispose();
                     AuroraUnitList.IsLoadUnitListFromAulOk(Original);
                     AuroraUnitList.CurrentUnitListFilePath = Original;
                     Registry.Write("Settings", "UNIT_LIST.FilePath", Original);
@@ -251,11 +247,11 @@ namespace QuadaTo.Tests
 
         private string[] ScanAndAssign(string SN, string NewAddress)
         {
-            Control W = Workspace();
+            Control W = P.Workspace();
             Click(W, "cmdScanUnits_Click");
-            ListView Units = Ctl<ListView>(W, "listUnits");
+            ListView Units = Find<ListView>(W, "listUnits");
             Units.Items.Cast<ListViewItem>().Single(i => i.Text == SN).Selected = true;
-            Ctl<ComboBox>(W, "comboNewAddress").SelectedItem = NewAddress;
+            Find<ComboBox>(W, "comboNewAddress").SelectedItem = NewAddress;
             Click(W, "cmdAssignAddress_Click");
             Click(W, "cmdScanUnits_Click");
             return Units.Items.Cast<ListViewItem>().Select(i => i.Text + "@" + i.SubItems[1].Text).OrderBy(s => s).ToArray();
@@ -268,11 +264,11 @@ namespace QuadaTo.Tests
             {
                 string[] Found = P.Run(() =>
                 {
-                    AuroraLog.MaxScanAddress = 9;
+                    AuroraLog.MaxScanAddress = 10;
                     Click(P.Main, "assignRS485AddressesToolStripMenuItem_Click");
-                    return ScanAndAssign("100003", "9");
+                    return ScanAndAssign("100003", "10");
                 });
-                Assert.Contains("100003@9", Found);
+                Assert.Contains("100003@10", Found);
                 Assert.DoesNotContain("100003@3", Found);
                 Assert.Contains("100002@2", Found);
             }
@@ -280,9 +276,9 @@ namespace QuadaTo.Tests
             {
                 P.Run(() =>
                 {
-                    if (AuroraComm.GetValues.RequestInverterStringData(9, AuroraComm.GetValues.AuroraStringData.SN) == "100003") ScanAndAssign("100003", "3");
+                    if (AuroraComm.GetValues.RequestInverterStringData(10, AuroraComm.GetValues.AuroraStringData.SN) == "100003") ScanAndAssign("100003", "3");
                     AuroraLog.MaxScanAddress = RunningProgram.MaxScanAddress;
-                    Workspace()?.Dispose();
+                    P.Workspace()?.Dispose();
                     P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
                     return 0;
                 });
@@ -294,7 +290,7 @@ namespace QuadaTo.Tests
         public void About_ShowsTheProgramsDateDeveloperAndContacts()
         {
             string[] Shown = null;
-            Dialog("buttonAbout_Click", f => Shown = new[] { "labelDateValue", "labelDeveloperValue", "linkUrl", "linkHelpContact" }.Select(n => Ctl<Control>(f, n).Text).ToArray());
+            Dialog("buttonAbout_Click", f => Shown = new[] { "labelDateValue", "labelDeveloperValue", "linkUrl", "linkHelpContact" }.Select(n => Find<Control>(f, n).Text).ToArray());
             frmMain.DataSharing D = P.Main.SharedData;
             Assert.Equal(new[] { D.SW_Date, D.SW_Developer, D.SW_Url, D.SW_HelpContact.Replace("Mailto:", "") }, Shown);
         }
@@ -303,7 +299,7 @@ namespace QuadaTo.Tests
         public void Service_ShowsTheSupportDataOfThisLink()
         {
             string Shown = null;
-            Dialog("auroraServiceToolStripMenuItem_Click", f => Shown = Ctl<TextBox>(f, "textServiceData").Text);
+            Dialog("auroraServiceToolStripMenuItem_Click", f => Shown = Find<TextBox>(f, "textServiceData").Text);
             Assert.Contains("COM: " + RunningProgram.Port + " at 19200 bps", Shown);
         }
 
@@ -311,7 +307,7 @@ namespace QuadaTo.Tests
         public void LanguageChange_No_KeepsTheLanguage()
         {
             string Language = TranslateLabel.language;
-            Dialog("japaneseToolStripMenuItem_Click", f => Ctl<Button>(f, "cmdNo").PerformClick());
+            Dialog("japaneseToolStripMenuItem_Click", f => Find<Button>(f, "cmdNo").PerformClick());
             Assert.Equal(Language, TranslateLabel.language);
             Assert.Equal(Language, QuadaTo.Properties.Settings.Default.Langue);
         }
@@ -323,9 +319,9 @@ namespace QuadaTo.Tests
             {
                 ToolStripMenuItem Item = (ToolStripMenuItem)Field(P.Main, "itemTooltipsEnabledToolStripMenuItem");
                 Item.PerformClick();
-                bool First = Tree().ShowNodeToolTips == Item.Checked;
+                bool First = P.Tree().ShowNodeToolTips == Item.Checked;
                 Item.PerformClick();
-                return new[] { First, Tree().ShowNodeToolTips == Item.Checked };
+                return new[] { First, P.Tree().ShowNodeToolTips == Item.Checked };
             });
             Assert.Equal(new[] { true, true }, Shown);
         }
@@ -353,11 +349,11 @@ namespace QuadaTo.Tests
             {
                 TextBox Box = P.Run(() =>
                 {
-                    Tree().SelectedNode = null;
+                    P.Tree().SelectedNode = null;
                     AuroraData.PrvNode = null;
-                    Tree().SelectedNode = Tree().Nodes[0];
-                    Ctl<TabControl>(Workspace(), "tabMain").SelectedTab = (TabPage)Field(Workspace(), "tabMonitoring");
-                    return Ctl<TextBox>(Workspace(), "textPower");
+                    P.Tree().SelectedNode = P.Tree().Nodes[0];
+                    Find<TabControl>(P.Workspace(), "tabMain").SelectedTab = (TabPage)Field(P.Workspace(), "tabMonitoring");
+                    return Find<TextBox>(P.Workspace(), "textPower");
                 });
                 string Before = P.Run(() => Box.Text), Shown = Before;
                 for (int i = 0; i < 150 && Shown == Before; i++) { System.Threading.Thread.Sleep(100); Shown = P.Run(() => Box.Text); }
@@ -370,25 +366,25 @@ namespace QuadaTo.Tests
                 // back on the first page the polling stops; the poll under way ends before the next test talks to the line
                 System.Threading.Thread Poll = P.Run(() =>
                 {
-                    Ctl<TabControl>(Workspace(), "tabMain").SelectedIndex = 0;
-                    return (System.Threading.Thread)Field(Workspace(), "RefreshPlantMeasures_Thread");
+                    Find<TabControl>(P.Workspace(), "tabMain").SelectedIndex = 0;
+                    return (System.Threading.Thread)Field(P.Workspace(), "RefreshPlantMeasures_Thread");
                 });
                 for (int i = 0; i < 150 && Poll != null && Poll.IsAlive; i++) System.Threading.Thread.Sleep(100);
-                P.Run(() => { Workspace()?.Dispose(); return 0; });
+                P.Run(() => { P.Workspace()?.Dispose(); return 0; });
             }
         }
 
         /// <summary>Sends a rack ID to the module at address 7 from its rack's workspace; the program then scans the plant again.</summary>
         private string[] SetRackId(string RackSN, string RackPN)
         {
-            Tree().SelectedNode = Tree().Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name.StartsWith("RACK"));
-            Control W = Workspace();
+            P.Tree().SelectedNode = P.Tree().Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name.StartsWith("RACK"));
+            Control W = P.Workspace();
             ((TextBox)Field(W, "SelectedUnit_Step1")).Text = "SN100007";
             ((TextBox)Field(W, "rackSN")).Text = RackSN;
             ((TextBox)Field(W, "rackPN")).Text = RackPN;
             ((TextBox)Field(W, "rackNumber")).Text = "1";
             Click(W, "butSendRackID_Data_Click");
-            return Tree().Nodes.Find("RACK" + RackSN, true).SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name).ToArray();
+            return P.Tree().Nodes.Find("RACK" + RackSN, true).SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name).ToArray();
         }
 
         [Fact]
@@ -400,10 +396,10 @@ namespace QuadaTo.Tests
                 string[] Shown = P.Run(() =>
                 {
                     // the stand-in's Aurora-Central module (address 7) sits in its rack, SN 100007
-                    if (Tree().Nodes.Find("RACK100007", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-                    Tree().SelectedNode = Tree().Nodes.Find("RACK100007", true).Single();
-                    DataGridView Ids = (DataGridView)Field(Workspace(), "gridManufacturingInfo");
-                    return new[] { Workspace().GetType().Name, (string)Ids.Rows[0].Cells[1].Value }.Concat(SetRackId("200007", "-3C01-")).ToArray();
+                    if (P.Tree().Nodes.Find("RACK100007", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
+                    DataGridView Ids = (DataGridView)Field(P.Workspace(), "gridManufacturingInfo");
+                    return new[] { P.Workspace().GetType().Name, (string)Ids.Rows[0].Cells[1].Value }.Concat(SetRackId("200007", "-3C01-")).ToArray();
                 });
                 Assert.Equal(new[] { "Workspace_CentralRack", "100007", "INVERTER100007" }, Shown);
                 // its parameter files and rack types were found
@@ -422,24 +418,81 @@ namespace QuadaTo.Tests
             {
                 string[] Shown = P.Run(() =>
                 {
-                    Ctl<TextBox>(P.Main, "textWindBoxAddress").Text = "2";
+                    Find<TextBox>(P.Main, "textWindBoxAddress").Text = "2";
                     Click(P.Main, "butCreateWindBox_Click");
-                    Tree().SelectedNode = Tree().Nodes.Find("WINDBOX000001", true).Single();
-                    Click(Workspace(), "cmdReadWindBoxData_Click");
-                    return new[] { Workspace().GetType().Name, Ctl<TextBox>(Workspace(), "textDC_Value").Text, Ctl<TextBox>(Workspace(), "textAC_Value").Text };
+                    P.Tree().SelectedNode = P.Tree().Nodes.Find("WINDBOX000001", true).Single();
+                    Click(P.Workspace(), "cmdReadWindBoxData_Click");
+                    return new[] { P.Workspace().GetType().Name, Find<TextBox>(P.Workspace(), "textDC_Value").Text, Find<TextBox>(P.Workspace(), "textAC_Value").Text };
                 });
                 // the stand-in's unit 2: input 380 V, grid 230 V
                 Assert.Equal(new[] { "Workspace_WindBox", "380.0 V", "230.0 V" }, Shown);
-                Assert.Empty(P.Run(() => { Click(P.Main, "button1_Click"); return Tree().Nodes.Find("WINDBOX000001", true); }));
+                Assert.Empty(P.Run(() => { Click(P.Main, "button1_Click"); return P.Tree().Nodes.Find("WINDBOX000001", true); }));
             }
             finally
             {
                 P.Run(() =>
                 {
                     foreach (System.Data.DataRow Row in AuroraData.windboxTable.Select()) Row.Delete();
-                    Tree().SelectedNode = Tree().Nodes[0];
+                    P.Tree().SelectedNode = P.Tree().Nodes[0];
                     return 0;
                 });
+            }
+        }
+
+        /// <summary>Configuration -> discovery's Start in Mode (0 one address, 1 a range); then the reset button of link 1 of row ResetRow.</summary>
+        private string[] Discover(int Mode, string From, string To = null, int ResetRow = -1)
+        {
+            Control W = P.Workspace();
+            Find<ComboBox>(W, "comboBox_Mode").SelectedIndex = Mode;
+            Find<TextBox>(W, Mode == 0 ? "text_SingleAddress" : "text_MinAddress").Text = From;
+            if (To != null) Find<TextBox>(W, "text_MaxAddress").Text = To;
+            Click(W, "button_Start_Click");
+            DataGridView Grid = Find<DataGridView>(W, "dataGridView_FoundUnits");
+            if (ResetRow >= 0) Call(W, "dataGridView_FoundUnits_CellContentClick", Grid, new DataGridViewCellEventArgs(6, ResetRow));
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { "Col_Address", "Col_ConnectedLink", "Col_RS485Link1", "Col_Parity", "Col_BaudRate" }.Select(c => r.Cells[c].Value))).ToArray();
+        }
+
+        [Fact]
+        public void Discovery_RangeScan_ListsTheUnitsAndResetsALinkToDefaults()
+        {
+            try
+            {
+                string[] Found = P.Run(() =>
+                {
+                    // unit 2's first serial link at 9600 bps, as the setup does it; the reset puts back 19200
+                    Aurora_GlobalSettings.SerialLink_Slots.SerialLink Link = new Aurora_GlobalSettings.SerialLink_Slots(2, "100002", true)._List[0];
+                    Assert.True(Link.IsOk_Set(2, "100002", 2, Aurora_GlobalSettings.SerialLink_Slots.SerialLink.BaudRate.Bps_9600, Link._Protocol, Link._Parity));
+                    Click(P.Main, "startDiscoveryProcessToolStripMenuItem_Click");
+                    return Discover(1, "2", "3", 0);
+                });
+                Assert.Equal(new[] { "2 Aurora_Slave Aurora_Slave None 19200", "3 Aurora_Slave Aurora_Slave None 19200" }, Found);
+                Assert.Equal(Aurora_GlobalSettings.SerialLink_Slots.SerialLink.BaudRate.Bps_19200, P.Run(() => new Aurora_GlobalSettings.SerialLink_Slots(2, "100002", true)._List[0]._BaudRate));
+            }
+            finally
+            {
+                P.Run(() => { P.Workspace()?.Dispose(); return 0; });
+            }
+        }
+
+        [Fact]
+        public void Discovery_FindsAModbusUnitAndResetsItsLinkToAurora()
+        {
+            try
+            {
+                string[][] Found = P.Run(() =>
+                {
+                    // unit 3's first serial link set to Modbus RTU, as the setup does it
+                    Aurora_GlobalSettings.SerialLink_Slots.SerialLink Link = new Aurora_GlobalSettings.SerialLink_Slots(3, "100003", true)._List[0];
+                    Assert.True(Link.IsOk_Set(3, "100003", 3, Link._BaudRate, Aurora_GlobalSettings.SerialLink_Slots.SerialLink.Protocol.Modbus_RTU_Slave, Link._Parity));
+                    Click(P.Main, "startDiscoveryProcessToolStripMenuItem_Click");
+                    return new[] { Discover(0, "3", null, 0), Discover(0, "3") };
+                });
+                Assert.Equal(new[] { "3 Modbus_RTU_Slave Modbus_RTU_Slave None 19200" }, Found[0]);
+                Assert.Equal(new[] { "3 Aurora_Slave Aurora_Slave None 19200" }, Found[1]);
+            }
+            finally
+            {
+                P.Run(() => { P.Workspace()?.Dispose(); return 0; });
             }
         }
     }

@@ -7,6 +7,7 @@ using NationalInstruments.UI;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -29,40 +30,14 @@ namespace QuadaTo.Tests
         /// with Enter, shows the VARS tab and its parameter page (the screen then reads the unit's list and values).</summary>
         private Control OpenParameters(string Node, bool Enter, out Workspace_GridTied G)
         {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            Tree.SelectedNode = null;
-            AuroraData.PrvNode = null;
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
-            G = (Workspace_GridTied)P.Main.Controls.Find("panelWorkspace", true).Single().Controls[0];
-            TabPage Page = (TabPage)G.Controls.Find("tabVARS_Parameters", true).Single();
+            G = P.OpenUnit(Node);
+            TabPage Page = Find<TabPage>(G, "tabVARS_Parameters");
             if (Enter)
             {
-                ((TabControl)G.Controls.Find("tabMain", true).Single()).SelectedTab = (TabPage)G.Controls.Find("tabVARS", true).Single();
-                ((TabControl)G.Controls.Find("tabVARS_Sections", true).Single()).SelectedTab = Page;
+                Find<TabControl>(G, "tabMain").SelectedTab = Find<TabPage>(G, "tabVARS");
+                Find<TabControl>(G, "tabVARS_Sections").SelectedTab = Page;
             }
             return Page.Controls.Cast<Control>().Single();
-        }
-
-        /// <summary>As frmMain does when another unit is picked: the workspace shown (the one given, or what a plant refresh left) goes.</summary>
-        private void Close(Control G = null)
-        {
-            Control Panel = P.Main.Controls.Find("panelWorkspace", true).Single();
-            G = G ?? Panel.Controls.Cast<Control>().FirstOrDefault();
-            Panel.Controls.Clear();
-            if (G != null) G.Dispose();
-            ((TreeView)P.Main.Controls.Find("treeAuroraView", true).Single()).SelectedNode = null;
-            AuroraData.PrvNode = null;
-        }
-
-        private static void Click(Control W, string Handler)
-        {
-            W.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T C<T>(Control W, string Name) where T : Control
-        {
-            return (T)W.Controls.Find(Name, true).Single();
         }
 
         /// <summary>Types the values into the named controls (check boxes take "True"/"False", combo boxes the item's position).</summary>
@@ -70,15 +45,15 @@ namespace QuadaTo.Tests
         {
             for (int i = 0; i < Names.Length; i++)
             {
-                if (C<Control>(W, Names[i]) is CheckBox) C<CheckBox>(W, Names[i]).Checked = Values[i] == "True";
-                else if (C<Control>(W, Names[i]) is ComboBox) C<ComboBox>(W, Names[i]).SelectedIndex = int.Parse(Values[i]);
-                else C<Control>(W, Names[i]).Text = Values[i];
+                if (Find<Control>(W, Names[i]) is CheckBox) Find<CheckBox>(W, Names[i]).Checked = Values[i] == "True";
+                else if (Find<Control>(W, Names[i]) is ComboBox) Find<ComboBox>(W, Names[i]).SelectedIndex = int.Parse(Values[i]);
+                else Find<Control>(W, Names[i]).Text = Values[i];
             }
         }
 
         private static string[] Shown(Control W, string[] Names)
         {
-            return Names.Select(n => C<Control>(W, n) is CheckBox ? C<CheckBox>(W, n).Checked.ToString() : C<Control>(W, n) is ComboBox ? C<ComboBox>(W, n).SelectedIndex.ToString() : C<Control>(W, n).Text).ToArray();
+            return Names.Select(n => Find<Control>(W, n) is CheckBox ? Find<CheckBox>(W, n).Checked.ToString() : Find<Control>(W, n) is ComboBox ? Find<ComboBox>(W, n).SelectedIndex.ToString() : Find<Control>(W, n).Text).ToArray();
         }
 
         /// <summary>Sets slot 1 of a slot kind (Pwm, DOUT ...) to the values, clears the screen, gets the slot back and shows it;
@@ -89,7 +64,7 @@ namespace QuadaTo.Tests
             {
                 Workspace_GridTied G;
                 Control W = OpenParameters(Node, false, out G);
-                C<ComboBox>(W, "combo" + Kind + "Slot_Sel").SelectedIndex = 1;
+                Find<ComboBox>(W, "combo" + Kind + "Slot_Sel").SelectedIndex = 1;
                 Type(W, Names, Values);
                 Click(W, "but" + Kind + "Slot_Set_Click");
                 Type(W, Names, Cleared);
@@ -97,7 +72,7 @@ namespace QuadaTo.Tests
                 string[] s = Shown(W, Names);
                 Type(W, Names, Cleared);
                 Click(W, "but" + Kind + "Slot_Set_Click");
-                Close(G);
+                P.DisposeWorkspace(G);
                 return s;
             });
         }
@@ -115,10 +90,10 @@ namespace QuadaTo.Tests
                 int Notices = P.Notices.Count;
                 Workspace_GridTied G;
                 Control W = OpenParameters("INVERTER100005", true, out G);
-                DataGridViewRow[] Rows = C<DataGridView>(W, "gridVARS").Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToArray();
+                DataGridViewRow[] Rows = Find<DataGridView>(W, "gridVARS").Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToArray();
                 DataGridViewRow Vff = Rows.Single(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7694");
-                string[] s = { W.GetType().Name, Rows.Count(r => (string)r.Cells["CH_READ"].Value == "N/A").ToString(), (string)Vff.Cells["CH_DESC"].Value, (string)Vff.Cells["CH_READ"].Value, C<Label>(W, "labelGS_State_Main").Text, string.Join(" ", P.Notices.Skip(Notices)) };
-                Close(G);
+                string[] s = { W.GetType().Name, Rows.Count(r => (string)r.Cells["CH_READ"].Value == "N/A").ToString(), (string)Vff.Cells["CH_DESC"].Value, (string)Vff.Cells["CH_READ"].Value, Find<Label>(W, "labelGS_State_Main").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                P.DisposeWorkspace(G);
                 return s;
             });
             // every row read; the descriptor from CONF_files/POWERCOM_Parameters.xml
@@ -133,7 +108,7 @@ namespace QuadaTo.Tests
             {
                 Workspace_GridTied G;
                 Control W = OpenParameters("INVERTER100002", true, out G);
-                DataGridView Grid = C<DataGridView>(W, "gridVARS");
+                DataGridView Grid = Find<DataGridView>(W, "gridVARS");
                 DataGridViewRow Vff = Grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7694");
                 P.FileAnswers.Enqueue(File_);
                 Click(W, "butValues_Save_Click");
@@ -141,7 +116,7 @@ namespace QuadaTo.Tests
                 P.FileAnswers.Enqueue(File_);
                 Click(W, "butValues_Load_Click");
                 string[] s = { (string)Vff.Cells["CH_W_REAL"].Value, Vff.Cells["CH_W_VAR"].Value.ToString(), File.ReadAllText(File_).Split(new[] { "<Parameters_Values>" }, StringSplitOptions.None).Length - 1 + "", Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible).ToString() };
-                Close(G);
+                P.DisposeWorkspace(G);
                 return s;
             });
             File.Delete(File_);
@@ -158,11 +133,11 @@ namespace QuadaTo.Tests
                 Control W = OpenParameters("INVERTER100002", true, out G);
                 Click(W, "butINDEX_Get_Objects_Click");
                 Click(W, "butCOUNTRY_Get_Click");
-                string[] s = { string.Join(" | ", C<ComboBox>(W, "comboGRID_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
-                    string.Join(" | ", C<ComboBox>(W, "comboMODEL_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
-                    string.Join(" | ", C<ComboBox>(W, "comboBox_indexcountry").Items.Cast<string>()),
-                    C<Label>(W, "labelMODEL_actual_ID").Text.TrimEnd(), C<TextBox>(W, "textMODEL_ID_Low").Text + C<TextBox>(W, "textMODEL_ID_High").Text };
-                Close(G);
+                string[] s = { string.Join(" | ", Find<ComboBox>(W, "comboGRID_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
+                    string.Join(" | ", Find<ComboBox>(W, "comboMODEL_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
+                    string.Join(" | ", Find<ComboBox>(W, "comboBox_indexcountry").Items.Cast<string>()),
+                    Find<Label>(W, "labelMODEL_actual_ID").Text.TrimEnd(), Find<TextBox>(W, "textMODEL_ID_Low").Text + Find<TextBox>(W, "textMODEL_ID_High").Text };
+                P.DisposeWorkspace(G);
                 return s;
             });
             Assert.Equal(new[] { "<01, 00> - VDE 0126-1-1 | <02, 00> - CEI 0-21 | <03, 00> - RD 1699", "<01, 00> - 3.0 kW | <02, 00> - 3.6 kW | <03, 00> - 4.2 kW",
@@ -182,19 +157,19 @@ namespace QuadaTo.Tests
             {
                 Workspace_GridTied G;
                 Control W = OpenParameters("INVERTER100002", true, out G);
-                C<ComboBox>(W, "comboDeratingSlot_Sel").SelectedIndex = 1;
+                Find<ComboBox>(W, "comboDeratingSlot_Sel").SelectedIndex = 1;
                 Type(W, Names, Values);
                 Click(W, "butDeratingSlot_Set_Click");
                 Type(W, Names, Names.Select(n => n.StartsWith("check") ? "True" : "0").ToArray());
                 Click(W, "butDeratingSlot_Get_Click");
                 string[] Read = Shown(W, Names);
-                XYCursor[] Cur = { C<RenviLin.RenviLin_Graph>(W, "graphDeratingSlot").Graph.Cursors[1], C<RenviLin.RenviLin_Graph>(W, "graphDeratingSlot").Graph.Cursors[2] };
+                XYCursor[] Cur = { Find<RenviLin.RenviLin_Graph>(W, "graphDeratingSlot").Graph.Cursors[1], Find<RenviLin.RenviLin_Graph>(W, "graphDeratingSlot").Graph.Cursors[2] };
                 string[] Graph = { Cur[0].XPosition + ";" + Cur[0].YPosition.ToString("0.0"), Cur[1].XPosition + ";" + Cur[1].YPosition.ToString("0.0") };
                 // the slot back to what the unit held (all 0)
                 Type(W, Names, Names.Select(n => n.StartsWith("check") ? "False" : "0").ToArray());
-                C<TextBox>(W, "textDeratingSlot_InputValue_Ioffset").Text = "0";
+                Find<TextBox>(W, "textDeratingSlot_InputValue_Ioffset").Text = "0";
                 Click(W, "butDeratingSlot_Set_Click");
-                Close(G);
+                P.DisposeWorkspace(G);
                 return new[] { Read, Graph };
             });
             Assert.Equal(Values, Seen[0]);
@@ -212,7 +187,7 @@ namespace QuadaTo.Tests
             {
                 Workspace_GridTied G;
                 Control W = OpenParameters("INVERTER100004", false, out G);
-                C<ComboBox>(W, "comboThermalProtectionSlot_Sel").SelectedIndex = 2;
+                Find<ComboBox>(W, "comboThermalProtectionSlot_Sel").SelectedIndex = 2;
                 Type(W, Names, Values);
                 Click(W, "butThermalProtectionSlot_Set_Click");
                 Type(W, Names, new[] { "False", "True", "0", "0", "0", "0", "0", "0", "0" });
@@ -220,7 +195,7 @@ namespace QuadaTo.Tests
                 string[] s = Shown(W, Names);
                 Type(W, Names, new[] { "True", "True", "0", "0", "0", "0", "0", "0", "0" });
                 Click(W, "butThermalProtectionSlot_Set_Click");
-                Close(G);
+                P.DisposeWorkspace(G);
                 return s;
             });
             Assert.Equal(Values, Seen);
@@ -254,17 +229,17 @@ namespace QuadaTo.Tests
             {
                 Workspace_GridTied G;
                 Control W = OpenParameters("INVERTER100003", true, out G);
-                string Before = C<Label>(W, "labelMODEL_actual_ID").Text;
+                string Before = Find<Label>(W, "labelMODEL_actual_ID").Text;
                 // MODEL <02, 00> loaded, without the factory model; the unit restarts and the plant is read again
-                C<TextBox>(W, "textMODEL_ID_Low").Text = "02";
-                C<TextBox>(W, "textMODEL_ID_High").Text = "00";
+                Find<TextBox>(W, "textMODEL_ID_Low").Text = "02";
+                Find<TextBox>(W, "textMODEL_ID_High").Text = "00";
                 P.Answers.Enqueue(DialogResult.Yes);
                 P.Answers.Enqueue(DialogResult.No);
                 Click(W, "butMODEL_Load_Click");
-                Close();
+                P.DisposeWorkspace();
                 W = OpenParameters("INVERTER100003", true, out G);
-                string After = C<Label>(W, "labelMODEL_actual_ID").Text;
-                Close(G);
+                string After = Find<Label>(W, "labelMODEL_actual_ID").Text;
+                P.DisposeWorkspace(G);
                 // the unit back to its model 01, 00
                 Aurora_GlobalSettings.GS_Set_MODEL(3, "100003", new Aurora_GlobalSettings.GS_OBJECT_ID(1, 0), 0, false);
                 return new[] { Before, After };

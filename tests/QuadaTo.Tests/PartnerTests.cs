@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -19,40 +20,14 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
-        }
-
-        /// <summary>Selects inverter 2 in the unit tree; returns the workspace frmMain opened.</summary>
-        private Workspace_GridTied Open(string Unit = "INVERTER100002")
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            if (Tree.Nodes[0].Nodes.Find(Unit, false).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-            Tree.SelectedNode = Tree.Nodes[0];
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Unit, false).Single();
-            return (Workspace_GridTied)((Panel)P.Main.Controls.Find("panelWorkspace", true).Single()).Controls[0];
-        }
-
         /// <summary>Opens the partner node NAME of inverter 2; returns its workspace.</summary>
         private Control OpenPartner(string Name, string Unit = "INVERTER100002")
         {
-            Workspace_GridTied W = Open(Unit);
+            Workspace_GridTied W = P.OpenUnit(Unit, ThroughPlant: true);
             F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPartnerDevices");
             TreeView Partners = F<TreeView>(W, "treePartners");
             Partners.SelectedNode = Partners.Nodes[0].Nodes[Name];
             return F<Panel>(W, "panelPartners_Workspace").Controls.Cast<Control>().Single();
-        }
-
-        private void Click(Control Board, string Handler)
-        {
-            Board.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Board, new object[] { null, EventArgs.Empty });
-        }
-
-        private void Close()
-        {
-            TreeView Tree = (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-            Tree.SelectedNode = Tree.Nodes[0];
         }
 
         [Fact]
@@ -60,7 +35,7 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPartnerDevices");
@@ -70,7 +45,7 @@ namespace QuadaTo.Tests
                     return new[] { string.Join(",", Partners.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name)), Board.GetType().Name }
                         .Concat(new[] { "labelPresence", "labelSN", "labelPN", "labelSupervisorSN", "labelSupervisorLink" }.Select(n => F<Label>(Board, n).Text)).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // the stand-in's unit 2 has a Wi-Fi board (node 0) and a display (node 1) behind it
             Assert.Equal(new[] { "WI_FI,DISPLAY", "Workspace_Partner_Display", "ON-LINE", "002001", "-DP00-", "100002", "Valid link" }, Shown);
@@ -80,17 +55,17 @@ namespace QuadaTo.Tests
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open();
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPOWERCOM_Devices");
-                    W.GetType().GetMethod("butPOWERCOM_Devices_Refresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { null, EventArgs.Empty });
+                    Click(W, "butPOWERCOM_Devices_Refresh_Click");
                     TreeView Devices = F<TreeView>(W, "treePOWERCOM_Devices");
                     Control Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
                     return new[] { Devices.Nodes[0].Nodes[0].Name, Device.GetType().Name }
                         .Concat(new[] { "labelName", "labelApplicationLevel", "labelFW_Version", "labelUpdateVersion" }.Select(n => F<Label>(Device, n).Text)).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // the stand-in's unit 2: booster node first, its firmware from its FAT, update version 12345
             Assert.Equal(new[] { "POW_Booster", "Workspace_POWERCOM_Device_Generic", "POW_Booster", "Application", "A012", "12345" }, Shown);
@@ -109,7 +84,7 @@ namespace QuadaTo.Tests
             string[] Shown = P.Run(() =>
             {
                 try { return F<DataGridView>(Board, "gridMeasures").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray(); }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // the list of CONF_files\INTERCOM\Wi_Fi: the board reads the unit's grid voltage, power and frequency
             Assert.Equal("Grid voltage=230.000", Shown[0]);
@@ -141,7 +116,7 @@ namespace QuadaTo.Tests
                     Click(Board, "butWriteVARS_Click");
                     return new[] { Board.GetType().Name, Read };
                 }
-                finally { AccessLevel.MainForm_AccessLevel = Level; Close(); }
+                finally { AccessLevel.MainForm_AccessLevel = Level; P.CloseUnit(); }
             });
             Assert.Equal(new[] { "Workspace_Partner_INTERCOM_STD", "12.500" }, Shown);
         }
@@ -163,7 +138,7 @@ namespace QuadaTo.Tests
         {
             DataGridViewRow Row = F<DataGridView>(Board, "gridPars").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == Name);
             // boards that write only the rows marked in the check column: the user's click on it
-            if (Mark != null) Board.GetType().GetMethod(Mark, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Board, new object[] { null, new DataGridViewCellEventArgs(2, Row.Index) });
+            if (Mark != null) Click(Board, Mark, new DataGridViewCellEventArgs(2, Row.Index));
             string Old = (string)Row.Cells[1].Value;
             Row.Cells[1].Value = Value;
             Click(Board, Write);
@@ -184,7 +159,7 @@ namespace QuadaTo.Tests
                 // CONF_files\INTERCOM\Protocol_Adapter: byte rows at their offset, slot rows as value + type code
                 Assert.Equal(new[] { "Global state=6", "Inverter state=2", "Alarm state=0", "Grid voltage=230.000" }, ReadTab(Board, "tabStates", "gridStates"));
             }
-            finally { P.Run(() => { Close(); return 0; }); }
+            finally { P.Run(() => { P.CloseUnit(); return 0; }); }
         }
 
         [Fact]
@@ -197,7 +172,7 @@ namespace QuadaTo.Tests
                     Control Board = OpenPartner("ProtocolAdapter", "INVERTER100006");
                     return new[] { Board.GetType().Name, WriteAndReadBack(Board, "Slot start time", "540") };
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "Workspace_Partner_BMS", "540" }, Shown);
         }
@@ -217,9 +192,26 @@ namespace QuadaTo.Tests
                     Click(Board, "butAN1_Set_Click");
                     return new[] { "textGAIN_AN1_Read", "textOFFSET_AN1_Read", "textMU_AN1_Read" }.Select(n => F<TextBox>(Board, n).Text).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "2.500", "-0.250", "mA  " }, Shown);
+        }
+
+        [Fact]
+        public void PartnerTree_CommBoardNode_WritesTheParameterListAndReadsItBack()
+        {
+            string Shown = P.Run(() =>
+            {
+                try
+                {
+                    Control Board = OpenPartner("COMM", "INVERTER100006");
+                    F<CheckBox>(Board, "checkWriteMarked").Checked = true;
+                    return WriteAndReadBack(Board, "AN1 current mode - K factor", "2.5", Mark: "gridPars_CellContentClick");
+                }
+                finally { P.CloseUnit(); }
+            });
+            // written with 118 into the board's structure 2, as 117 reads it
+            Assert.Equal("2.500", Shown);
         }
 
         [Fact]
@@ -238,7 +230,7 @@ namespace QuadaTo.Tests
                     Click(Board, "butAN1_Set_Click");
                     return new[] { F<ComboBox>(Board, "comboMODE_AN1").SelectedItem + "" }.Concat(new[] { "textGAIN_AN1_Read", "textOFFSET_AN1_Read", "textMU_AN1_Read" }.Select(n => F<TextBox>(Board, n).Text)).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             Assert.Equal(new[] { "VOLTAGE", "2.500", "-0.250", "V   " }, Shown);
         }
@@ -248,7 +240,7 @@ namespace QuadaTo.Tests
         {
             Control Board = P.Run(() => OpenPartner("NETWORKING", "INVERTER100006"));
             try { Assert.Equal("Grid frequency=50.000", ReadTab(Board, "tabMeasures", "gridMeasures")[2]); }
-            finally { P.Run(() => { Close(); return 0; }); }
+            finally { P.Run(() => { P.CloseUnit(); return 0; }); }
         }
 
         [Fact]
@@ -261,7 +253,7 @@ namespace QuadaTo.Tests
                     Control Board = OpenPartner("ETHERNET", "INVERTER100006");
                     return new[] { "labelPresence", "labelSN", "labelPN", "labelSupervisorSN" }.Select(n => F<Label>(Board, n).Text).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
             // the stand-in's unit 6: the Ethernet board is its fifth (index 4)
             Assert.Equal(new[] { "ON-LINE", "006004", "-eP00-", "100006" }, Shown);
@@ -279,29 +271,64 @@ namespace QuadaTo.Tests
                 Assert.Equal("12.500", P.Run(() => WriteAndReadBack(Board, "Current tolerance string 1", "12.5", "butWriteVARS_Click_1", "butReadVARS_Click_1", "gridPars_CellContentClick_1")));
                 Assert.Equal("Input 1 current=8.200", ReadTab(Board, "tabMeasures", "gridMeasures")[1]);
             }
-            finally { P.Run(() => { Close(); return 0; }); AccessLevel.UnitWorkspace_AccessLevel = Level; }
+            finally { P.Run(() => { P.CloseUnit(); return 0; }); AccessLevel.UnitWorkspace_AccessLevel = Level; }
+        }
+
+        /// <summary>Shows TAB of BOARD and waits for the reading it starts.</summary>
+        private void Show(Control Board, string Tab)
+        {
+            Thread Reader = P.Run(() =>
+            {
+                F<TabControl>(Board, "tabMain").SelectedTab = F<TabPage>(Board, Tab);
+                return F<Thread>(Board, "RefreshMonitoring_Thread");
+            });
+            Assert.True(Reader.Join(10000));
         }
 
         [Fact]
-        public void PowercomTree_ChargerNode_KeepsItsStatesAndMeasureTabs()
+        public void PartnerTree_FuseNodeOfAnOlderIntercom_ReadsTheBoardAndWritesAParameter()
+        {
+            AccessLevel.AccessLevel_Type Level = AccessLevel.UnitWorkspace_AccessLevel;
+            AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;    // lite users have no parameters tab
+            // the stand-in's unit 8 has no 126: display, communication board and fuse control at structure IDs 0-2
+            Control Board = P.Run(() => OpenPartner("FUSE", "INVERTER100008"));
+            try
+            {
+                Assert.Equal(new[] { "ON-LINE", "008002" }, P.Run(() => new[] { "labelPresence", "labelSN" }.Select(n => F<Label>(Board, n).Text).ToArray()));
+                P.Run(() => F<CheckBox>(Board, "checkWriteMarked").Checked = true);
+                Assert.Equal("12.500", P.Run(() => WriteAndReadBack(Board, "Current check THR (ch. 1)", "12.5", Mark: "gridPARS_CellContentClick")));
+                Show(Board, "tabStates");
+                Show(Board, "tabMeasures");
+                // string voltages are the channel's input voltage, string currents a fifth of the channel's current
+                Assert.Equal(new[] { "V 1.A=380.0", "I 2.E=1.6" }, P.Run(() => new[] { 0, 21 }.Select(k => F<DataGridView>(Board, "gridMeasures").Rows[k]).Select(r => r.Cells[0].Value + "=" + r.Cells[2].Value).ToArray()));
+            }
+            finally { P.Run(() => { P.CloseUnit(); return 0; }); AccessLevel.UnitWorkspace_AccessLevel = Level; }
+        }
+
+        [Fact]
+        public void PowercomTree_ChargerNode_PollsItsStatesAndMeasures()
         {
             string[] Shown = P.Run(() =>
             {
-                Workspace_GridTied W = Open("INVERTER100006");
+                Workspace_GridTied W = P.OpenUnit("INVERTER100006", ThroughPlant: true);
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPOWERCOM_Devices");
-                    W.GetType().GetMethod("butPOWERCOM_Devices_Refresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { null, EventArgs.Empty });
+                    Click(W, "butPOWERCOM_Devices_Refresh_Click");
                     TreeView Devices = F<TreeView>(W, "treePOWERCOM_Devices");
                     Devices.SelectedNode = Devices.Nodes[0].Nodes["POW_Charger"];
                     Control Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
-                    return new[] { string.Join(",", F<TabControl>(Device, "tabMain").TabPages.Cast<TabPage>().Select(t => t.Name)) }
-                        .Concat(new[] { "labelName", "labelFW_Version" }.Select(n => F<Label>(Device, n).Text)).ToArray();
+                    string Tabs = string.Join(",", F<TabControl>(Device, "tabMain").TabPages.Cast<TabPage>().Select(t => t.Name));
+                    F<TabControl>(Device, "tabMain").SelectedTab = F<TabPage>(Device, "tabStates");
+                    F<TabControl>(Device, "tabMain").SelectedTab = F<TabPage>(Device, "tabMeasure");
+                    return new[] { Tabs }.Concat(new[] { "labelName", "labelFW_Version" }.Select(n => F<Label>(Device, n).Text))
+                        .Concat(new[] { "dataGridViewPCOMTabState", "dataGridViewPCOMTabMeasure" }.Select(n => F<DataGridView>(Device, n).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) + "")).ToArray();
                 }
-                finally { Close(); }
+                finally { P.CloseUnit(); }
             });
-            // the stand-in's unit 6 has a charger (H) among its POWERCOM nodes; only a charger polls states and measures
-            Assert.Equal(new[] { "tabID,tabStates,tabMeasure", "POW_Charger", "C012" }, Shown);
+            // the stand-in's unit 6 has a charger (H) among its POWERCOM nodes; only a charger polls states and measures:
+            // the State and Battery rows of CONF_files\ESS_Collecting_List.xml, three each
+            Assert.Equal(new[] { "tabID,tabStates,tabMeasure", "POW_Charger", "C012", "3", "3" }, Shown);
         }
     }
 }

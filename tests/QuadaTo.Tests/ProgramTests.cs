@@ -19,11 +19,6 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private TreeView Tree()
-        {
-            return (TreeView)P.Main.Controls.Find("treeAuroraView", true).Single();
-        }
-
         [Fact]
         public void Start_ShowsThePlantAndTheSettingsReadAtStart()
         {
@@ -45,10 +40,10 @@ namespace QuadaTo.Tests
             string[] Nodes = P.Run(() =>
             {
                 P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-                return Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
+                return P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
             });
             // the Aurora-Central module at address 7 sits in its own rack
-            Assert.Equal(new[] { "INVERTER100002", "INVERTER100003", "INVERTER100004", "INVERTER100005", "INVERTER100006", "RACK100007" }, Nodes);
+            Assert.Equal(new[] { "INVERTER100002", "INVERTER100003", "INVERTER100004", "INVERTER100005", "INVERTER100006", "INVERTER100008", "INVERTER100009", "RACK100007" }, Nodes);
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -21,13 +22,9 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private static T Ctl<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true).Single(); }
-        private static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o); }
-        private static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
-        private Panel Workspace() { return (Panel)Field(P.Main, "panelWorkspace"); }
         private void CloseWorkspace()
         {
-            Panel W = Workspace();
+            Panel W = P.WorkspacePanel();
             if (W.Controls.Count > 0) { W.Controls[0].Dispose(); W.Controls.Clear(); }
         }
 
@@ -46,7 +43,7 @@ namespace QuadaTo.Tests
                     {
                         Item.PerformClick();
                         Application.DoEvents();
-                        Names.Add(Workspace().Controls.Count == 0 ? "(none)" : Workspace().Controls[0].GetType().Name);
+                        Names.Add(P.WorkspacePanel().Controls.Count == 0 ? "(none)" : P.WorkspacePanel().Controls[0].GetType().Name);
                     }
                 }
                 finally
@@ -82,9 +79,9 @@ namespace QuadaTo.Tests
 
         private Control OpenFromMenu(string Handler)
         {
-            P.Main.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(P.Main, new object[] { null, EventArgs.Empty });
+            Click(P.Main, Handler);
             Application.DoEvents();
-            return Workspace().Controls[0];
+            return P.WorkspacePanel().Controls[0];
         }
 
         /// <summary>Creates a .tib archive of the image through the TIB screen; returns its path and what its check showed.</summary>
@@ -95,8 +92,8 @@ namespace QuadaTo.Tests
             Control W = OpenFromMenu("toolCreateTibFile_Click");
             P.FileAnswers.Enqueue(Image(Version));
             Click(W, "butAddFiles_Click");
-            Ctl<TextBox>(W, "textUpdateVersion").Text = Update;
-            Ctl<ComboBox>(W, "comboFamilyName").SelectedIndex = 0;
+            Find<TextBox>(W, "textUpdateVersion").Text = Update;
+            Find<ComboBox>(W, "comboFamilyName").SelectedIndex = 0;
             P.FileAnswers.Enqueue(Tib);
             Click(W, "butCreateTibFile_Click");
             int Shown = P.Notices.Count;
@@ -129,7 +126,7 @@ namespace QuadaTo.Tests
             P.FileAnswers.Enqueue(Tib);
             Click(M, "butSelectProgFiles_Click");
             Click(M, "butStartProg_Click");
-            return Ctl<DataGridView>(M, "gridAuroraProgrammableUnits").Rows[0].Cells[3].Value + "";
+            return Find<DataGridView>(M, "gridAuroraProgrammableUnits").Rows[0].Cells[3].Value + "";
         }
 
         [Fact]
@@ -139,15 +136,15 @@ namespace QuadaTo.Tests
             {
                 string[] Tibs = { CreateTib("C013", "12346")[0], CreateTib("C012", "12345")[0] };
                 Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
-                Ctl<RadioButton>(M, "radioUseSingleAddr").Checked = true;
-                Ctl<TextBox>(M, "textSingleAddr").Text = "2";
+                Find<RadioButton>(M, "radioUseSingleAddr").Checked = true;
+                Find<TextBox>(M, "textSingleAddr").Text = "2";
                 Click(M, "butRefresh_APU_List_Click");
-                DataGridView Units = Ctl<DataGridView>(M, "gridAuroraProgrammableUnits");
+                DataGridView Units = Find<DataGridView>(M, "gridAuroraProgrammableUnits");
                 string Found = Units.Rows.Count + " " + Units.Rows[0].Cells[1].Value;
                 string State = ManagerUpdate(M, Tibs[0]).Split('(')[0];
                 string Installed = Firmware(2);
                 // the stand-in back to its own version
-                CheckBox Lower = Ctl<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
+                CheckBox Lower = Find<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
                 bool Was = Lower.Checked;
                 Lower.Checked = true;
                 ManagerUpdate(M, Tibs[1]);
@@ -165,20 +162,20 @@ namespace QuadaTo.Tests
             {
                 string[] Tibs = { CreateTib("C013", "12346")[0], CreateTib("C012", "12345")[0] };
                 Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
-                Ctl<RadioButton>(M, "radioUseSingleAddr").Checked = true;
-                Ctl<TextBox>(M, "textSingleAddr").Text = "2";
+                Find<RadioButton>(M, "radioUseSingleAddr").Checked = true;
+                Find<TextBox>(M, "textSingleAddr").Text = "2";
                 Click(M, "butRefresh_APU_List_Click");
-                CheckBox Lower = Ctl<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
+                CheckBox Lower = Find<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
                 bool Was = Lower.Checked;
                 Lower.Checked = true;
-                Ctl<CheckBox>(M, "checkUseDebugOptions").Checked = true;
+                Find<CheckBox>(M, "checkUseDebugOptions").Checked = true;
                 P.FileAnswers.Enqueue(Tibs[0]);
                 P.FileAnswers.Enqueue(Tibs[1]);
-                Ctl<CheckBox>(M, "checkTEST_PingPongMode").Checked = true;
-                Ctl<TextBox>(M, "textTEST").Text = "1";
-                Ctl<TextBox>(M, "textTEST_Delay").Text = "0";
+                Find<CheckBox>(M, "checkTEST_PingPongMode").Checked = true;
+                Find<TextBox>(M, "textTEST").Text = "1";
+                Find<TextBox>(M, "textTEST_Delay").Text = "0";
                 Click(M, "butTEST_Click");
-                string[] Done = { Ctl<TextBox>(M, "textTEST_target").Text, Ctl<TextBox>(M, "textTEST_Passed").Text, Firmware(2) };
+                string[] Done = { Find<TextBox>(M, "textTEST_target").Text, Find<TextBox>(M, "textTEST_Passed").Text, Firmware(2) };
                 Lower.Checked = Was;
                 CloseWorkspace();
                 return Done;
@@ -194,7 +191,7 @@ namespace QuadaTo.Tests
             {
                 Control I = OpenFromMenu("programInterfaceNEWToolStripMenuItem_Click");
                 Click(I, "butRefresh_Click");
-                TreeView Tree = Ctl<TreeView>(I, "treeAPU");
+                TreeView Tree = Find<TreeView>(I, "treeAPU");
                 string Listed = string.Join("|", Tree.Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
                 Tree.SelectedNode = Tree.Nodes.Find("MCU_SUPERVISOR", true).First(n => ((Workspace_Programming_Interface.TreeDevice)n.Tag).Addr == 2);
                 Application.DoEvents();
@@ -205,7 +202,7 @@ namespace QuadaTo.Tests
                     P.FileAnswers.Enqueue(Image(Version));
                     Click(Mcu, "butLoadFW_File_Click");
                     Click(Mcu, "butStartProgramming_Click");
-                    Done.Add(Ctl<Label>(Mcu, "labelProgrammingResult").Text + " " + Firmware(2));
+                    Done.Add(Find<Label>(Mcu, "labelProgrammingResult").Text + " " + Firmware(2));
                 }
                 CloseWorkspace();
                 return new[] { Listed, Mcu.GetType().Name, Done[0], Done[1] };
@@ -224,14 +221,14 @@ namespace QuadaTo.Tests
             {
                 Control L = OpenFromMenu("toolCreate_LangFlash_Click");
                 Click(L, "butLANG_New_Click");
-                Ctl<TextBox>(L, "textLANG_Label").Text = "ENGLISH";
+                Find<TextBox>(L, "textLANG_Label").Text = "ENGLISH";
                 Click(L, "textLANG_Label_Leave");
-                L.GetType().GetMethod("listLANGS_AfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(L, new object[] { null, new LabelEditEventArgs(0, "HELLO") });
-                Ctl<TextBox>(L, "textFLASH_Version").Text = "L001";
-                Ctl<TextBox>(L, "textFLASH_SetVersion").Text = "L001";
-                Ctl<TextBox>(L, "textFLASH_ID").Text = "EF16";
-                Ctl<TextBox>(L, "textLANG_MemoryOwnerId").Text = "C";
-                Ctl<TextBox>(L, "textLANG_MemoryStart").Text = "100000";
+                Click(L, "listLANGS_AfterLabelEdit", new LabelEditEventArgs(0, "HELLO"));
+                Find<TextBox>(L, "textFLASH_Version").Text = "L001";
+                Find<TextBox>(L, "textFLASH_SetVersion").Text = "L001";
+                Find<TextBox>(L, "textFLASH_ID").Text = "EF16";
+                Find<TextBox>(L, "textLANG_MemoryOwnerId").Text = "C";
+                Find<TextBox>(L, "textLANG_MemoryStart").Text = "100000";
                 P.FileAnswers.Enqueue(Xml);
                 Click(L, "butFLASH_Save_Click");
                 P.FileAnswers.Enqueue(Ben);
@@ -249,7 +246,7 @@ namespace QuadaTo.Tests
         /// <summary>Adds a grid object through the program's dialog.</summary>
         private void NewGrid(Control X, string Id)
         {
-            P.DialogJobs.Enqueue(f => { Ctl<TextBox>(f, "textChar").Text = Id; f.GetType().GetMethod("okButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); });
+            P.DialogJobs.Enqueue(f => { Find<TextBox>(f, "textChar").Text = Id; Click(f, "okButton_Click"); });
             Click(X, "butGRID_New_Click");
         }
 
@@ -262,13 +259,13 @@ namespace QuadaTo.Tests
             {
                 Control X = OpenFromMenu("toolProgramExtFlash_Click");
                 // unit 3; its model (O) names no flash family, so the flash type is chosen by hand
-                Ctl<ComboBox>(X, "comboDeviceAddress").SelectedIndex = 2;
-                Ctl<ComboBox>(X, "comboFlashType").SelectedIndex = 1;
+                Find<ComboBox>(X, "comboDeviceAddress").SelectedIndex = 2;
+                Find<ComboBox>(X, "comboFlashType").SelectedIndex = 1;
                 P.Answers.Enqueue(DialogResult.Yes);
                 Click(X, "butFLASH_New_Click");
                 NewGrid(X, "E");
-                Ctl<TextBox>(X, "textFLASH_ID").Text = "EF16";
-                Ctl<TextBox>(X, "textFLASH_Version").Text = "F002";
+                Find<TextBox>(X, "textFLASH_ID").Text = "EF16";
+                Find<TextBox>(X, "textFLASH_Version").Text = "F002";
                 P.FileAnswers.Enqueue(Xml);
                 Click(X, "butFLASH_Save_Click");
                 // read the image back into a new editor, add a grid, save and write it to unit 3
@@ -276,7 +273,7 @@ namespace QuadaTo.Tests
                 Click(X, "butFLASH_New_Click");
                 P.FileAnswers.Enqueue(Xml);
                 Click(X, "butFLASH_Load_Click");
-                string Read = string.Join("|", Ctl<TreeView>(X, "treeExtFlash").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                string Read = string.Join("|", Find<TreeView>(X, "treeExtFlash").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
                 NewGrid(X, "F");
                 P.FileAnswers.Enqueue(Edited);
                 Click(X, "butFLASH_Save_Click");

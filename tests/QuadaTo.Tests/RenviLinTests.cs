@@ -124,7 +124,7 @@ namespace QuadaTo.Tests
             FileIniClass.FileIni_Initialize(Application.StartupPath + "\\CONF_files");
             Assert.True(FileIniClass.FileIni_Load(out Error), Error);
             Assert.Equal("Run", FileIniClass.GlobalStateListLabel[6]);
-            Assert.Equal("Sun low (W001)", FileIniClass.AlarmListLabel[1].Label);
+            Assert.Equal("W001", FileIniClass.AlarmListLabel[1].Label);
         }
 
         [Fact]
@@ -140,13 +140,13 @@ namespace QuadaTo.Tests
         [Fact]
         public void NoUnitAtAnAddress_TimesOut()
         {
-            Assert.Equal(SerialCommStates.TIMEOUT, P.Run(() => TXRX.SendAuroraMessage(9, 59, new byte[6])));
+            Assert.Equal(SerialCommStates.TIMEOUT, P.Run(() => TXRX.SendAuroraMessage(10, 59, new byte[6])));
         }
 
         [Fact]
         public void ReplyWithBadCrc_IsReported()
         {
-            // a reply for address 9 (no unit there) written on the stand-in's end of the line, with its CRC spoiled
+            // a reply for address 10 (no unit there) written on the stand-in's end of the line, with its CRC spoiled
             byte[] Reply = { 0, 6, 0x43, 0x66, 0, 0, 0, 0 };
             Crc16Static.CalcCrc16(Reply, 6, 0, out Reply[6], out Reply[7]);
             Reply[7] ^= 0x55;
@@ -157,7 +157,7 @@ namespace QuadaTo.Tests
                 SerialCommStates Result = P.Run(() =>
                 {
                     PortConf.ChangeAuroraPortTimeout(1500);
-                    try { return TXRX.SendAuroraMessage(9, 59, new byte[6], false, 1); }
+                    try { return TXRX.SendAuroraMessage(10, 59, new byte[6], false, 1); }
                     finally { PortConf.ChangeAuroraPortTimeout(AURORA_DEFAULT_TIMEOUT); }
                 });
                 Writer.Join();

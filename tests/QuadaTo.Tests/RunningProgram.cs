@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using QuadaTo.Workspaces;
+using RenviLin.Aurora;
 using RenviLin.Registry;
 using Xunit;
 
@@ -22,7 +24,7 @@ namespace QuadaTo.Tests
     {
         // the program's end of the stand-in's line (stubs/run-device.sh -p PORT)
         public static readonly string Port = Environment.GetEnvironmentVariable("QUADATO_TEST_PORT") ?? "/tmp/ttyQ0";
-        public const int MaxScanAddress = 7;
+        public const int MaxScanAddress = 9;
 
         public frmMain Main;
         public readonly List<string> Notices = new List<string>();
@@ -97,6 +99,112 @@ namespace QuadaTo.Tests
                 throw new TimeoutException("the job did not end within " + TimeoutSeconds + " s");
             if (Error != null) throw new InvalidOperationException("the job failed: " + Error.Message, Error);
             return Value;
+        }
+
+        /// <summary>A field of a screen (its controls, its state), by name.</summary>
+        public static object Field(object Of, string Name)
+        {
+            return Of.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(Of);
+        }
+
+        public static T F<T>(object Of, string Name)
+        {
+            return (T)Field(Of, Name);
+        }
+
+        /// <summary>The control named Name anywhere within In.</summary>
+        public static T Find<T>(Control In, string Name) where T : Control
+        {
+            return (T)In.Controls.Find(Name, true).Single();
+        }
+
+        /// <summary>Calls a method of a screen (a handler with its own sender and event data) by name.</summary>
+        public static void Call(object Screen, string Method, params object[] Arguments)
+        {
+            Screen.GetType().GetMethod(Method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Screen, Arguments);
+        }
+
+        /// <summary>Runs a handler of a screen as its control's click does (no sender, empty event data unless given).</summary>
+        public static void Click(object Screen, string Handler, EventArgs Args = null, object Sender = null)
+        {
+            Call(Screen, Handler, Sender, Args ?? EventArgs.Empty);
+        }
+
+        /// <summary>Lets the program's timers and the line run for a while, until Done holds.</summary>
+        public static bool Until(Func<bool> Done, double Seconds)
+        {
+            DateTime End = DateTime.Now.AddSeconds(Seconds);
+            while (!Done() && DateTime.Now < End) { Application.DoEvents(); Thread.Sleep(20); }
+            return Done();
+        }
+
+        /// <summary>Lets the program's timers and the line run for Seconds (a screen's Load, the first ticks of its timers).</summary>
+        public static void Pump(double Seconds)
+        {
+            Until(() => false, Seconds);
+        }
+
+        /// <summary>Opens a page of the grid-tied workspace's Debug tab (away and back if it is shown, so the page is read anew).</summary>
+        public static void ShowDebugPage(Workspace_GridTied G, string Page)
+        {
+            F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabDebug");
+            TabControl Debug = F<TabControl>(G, "tabDebug_Main");
+            if (Debug.SelectedTab == F<TabPage>(G, Page)) Debug.SelectedIndex = Debug.SelectedIndex == 0 ? 1 : 0;
+            Debug.SelectedTab = F<TabPage>(G, Page);
+        }
+
+        public TreeView Tree()
+        {
+            return (TreeView)Field(Main, "treeAuroraView");
+        }
+
+        public Panel WorkspacePanel()
+        {
+            return (Panel)Field(Main, "panelWorkspace");
+        }
+
+        /// <summary>The workspace frmMain shows (none: null).</summary>
+        public Control Workspace()
+        {
+            Panel W = WorkspacePanel();
+            return W.Controls.Count == 0 ? null : W.Controls[0];
+        }
+
+        /// <summary>
+        /// Selects the unit Node (inverter 2 unless told) in the unit tree, as a user does; returns the workspace frmMain opened.
+        /// A fresh pick, whatever an earlier test left selected; ThroughPlant: the plant node first (frmMain disposes what was shown).
+        /// </summary>
+        public Workspace_GridTied OpenUnit(string Node = "INVERTER100002", bool ThroughPlant = false)
+        {
+            TreeView Tree = this.Tree();
+            if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+            if (ThroughPlant) Tree.SelectedNode = Tree.Nodes[0];
+            else
+            {
+                Tree.SelectedNode = null;
+                AuroraData.PrvNode = null;
+            }
+            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
+            return (Workspace_GridTied)Workspace();
+        }
+
+        /// <summary>Back to the plant node (with BackToFirstTab, the unit's first tab before: its screen stops polling); frmMain disposes the workspace.</summary>
+        public void CloseUnit(bool BackToFirstTab = false)
+        {
+            if (BackToFirstTab) Find<TabControl>(Workspace(), "tabMain").SelectedIndex = 0;
+            Tree().SelectedNode = Tree().Nodes[0];
+        }
+
+        /// <summary>As frmMain does when another unit is picked: the workspace shown (the one given, or what a plant refresh left) goes;
+        /// the tree then holds no selection, so the next pick opens it again.</summary>
+        public void DisposeWorkspace(Control Screen = null)
+        {
+            Panel W = WorkspacePanel();
+            Screen = Screen ?? W.Controls.Cast<Control>().FirstOrDefault();
+            W.Controls.Clear();
+            if (Screen != null) Screen.Dispose();
+            Tree().SelectedNode = null;
+            AuroraData.PrvNode = null;
         }
 
         private void CloseNotices()

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RenviLin.Aurora;
 using Xunit;
+using static QuadaTo.Tests.RunningProgram;
 
 namespace QuadaTo.Tests
 {
@@ -21,16 +22,6 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        private static T Find<T>(Control In, string Name) where T : Control
-        {
-            return (T)In.Controls.Find(Name, true).Single();
-        }
-
-        private static void Click(object Screen, string Handler)
-        {
-            Screen.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Screen, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>
         /// Picks the unit in the tree and opens GridTied's Setup tab (the new-parameter one, shown at factory level for
         /// units with POWERCOM commands), runs Job on the panel it hosts, then leaves the unit and the level as they were.
@@ -40,22 +31,17 @@ namespace QuadaTo.Tests
             return P.Run(() =>
             {
                 AccessLevel.AccessLevel_Type Was = AccessLevel.UnitWorkspace_AccessLevel;
-                TreeView Tree = Find<TreeView>(P.Main, "treeAuroraView");
                 try
                 {
                     AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;
-                    if (Tree.Nodes[0].Nodes.Find(Node, true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
-                    Tree.SelectedNode = Tree.Nodes[0];
-                    Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
-                    Control G = Find<Panel>(P.Main, "panelWorkspace").Controls[0];
+                    Control G = P.OpenUnit(Node, ThroughPlant: true);
                     TabControl Main = Find<TabControl>(G, "tabMain");
                     Main.SelectedTab = Main.TabPages.Cast<TabPage>().Single(t => t.Name == "tabSetup_NewParameters");
                     return Job((UserControl)Find<TabPage>(G, "tabSetup_sub_new_INVERTER").Controls[0]);
                 }
                 finally
                 {
-                    Find<TabControl>(Find<Panel>(P.Main, "panelWorkspace").Controls[0], "tabMain").SelectedIndex = 0;
-                    Tree.SelectedNode = Tree.Nodes[0];
+                    P.CloseUnit(BackToFirstTab: true);
                     AccessLevel.UnitWorkspace_AccessLevel = Was;
                 }
             });
@@ -234,6 +220,94 @@ namespace QuadaTo.Tests
                 return Secs;
             });
             Assert.InRange(Read - (long)(Chosen - new DateTime(2000, 1, 1)).TotalSeconds, 0, 5);
+        }
+
+        /// <summary>
+        /// I/O pages: the digital I/O page lists the unit's input and output slots (the two of each it has) and an
+        /// output's mode set with its row's SET is read back when the page is shown again; on the digital output page,
+        /// picking a slot in its list reads that slot, and the mode its Set writes is shown when the slot is picked again.
+        /// </summary>
+        [Fact]
+        public void InverterIoPages_SetAnOutputsMode_ThePagesReadItBack()
+        {
+            string[] Seen = OnSetup("INVERTER100002", S =>
+            {
+                DataGridView Outputs = Find<DataGridView>(S, "gridDigital_Outputs");
+                Func<string, string> SetRow = Mode =>
+                {
+                    Outputs.Rows[1].Cells["CH_DOUT_MODE"].Value = Mode;
+                    Click(S, "gridDigital_Outputs_CellContentClick", new DataGridViewCellEventArgs(2, 1));
+                    Show(S, "tabSetup_Digital_IO");
+                    return Find<DataGridView>(S, "gridDigital_Inputs").Rows.Count + " " + Outputs.Rows.Count + " " + Outputs.Rows[1].Cells["CH_DOUT_MODE"].Value;
+                };
+                Show(S, "tabSetup_Digital_IO");
+                string Was = (string)Outputs.Rows[1].Cells["CH_DOUT_MODE"].Value;
+                string[] Rows = { SetRow("Crepuscolar"), SetRow(Was) };
+
+                ComboBox Slot = Find<ComboBox>(S, "comboDOUTSlot_Sel"), Mode = Find<ComboBox>(S, "comboDOUTMode");
+                Action Pick = () => typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Slot, new object[] { EventArgs.Empty });
+                Slot.SelectedIndex = 1;
+                Pick();
+                int Before = Mode.SelectedIndex;
+                Mode.SelectedIndex = 3;
+                Click(S, "butDOUTSlot_Set_Click");
+                Mode.SelectedIndex = Before;
+                Pick();
+                int Read = Mode.SelectedIndex;
+                Mode.SelectedIndex = Before;
+                Click(S, "butDOUTSlot_Set_Click");
+                Slot.SelectedIndex = 0;
+                return new[] { Rows[0], Rows[1], Before + " " + Read };
+            });
+            Assert.Equal(new[] { "2 2 Crepuscolar", "2 2 Production", "0 3" }, Seen);
+        }
+
+        /// <summary>Remote ON/OFF of the core's special functions: the unit goes to Remote OFF (global state 25) and back to Run.</summary>
+        [Fact]
+        public void CoreRemoteOnOff_TheUnitsStateFollows()
+        {
+            byte[] Seen = OnSetup("INVERTER100005", S =>
+            {
+                Func<string, byte> Send = Radio =>
+                {
+                    Find<RadioButton>(S, Radio).Checked = true;
+                    Click(S, "butSetup_SpecialFunctions_RemoteServiceMode_Click");
+                    AuroraComm.TXRX.SendAuroraMessage(5, 50, AuroraComm.TX_DataBuffer, true, 3);
+                    return AuroraComm.RX_Buffer[1];
+                };
+                return new[] { Send("radioSetup_SpecialFunctions_RemoteServiceMode_ON"), Send("radioSetup_SpecialFunctions_RemoteServiceMode_OFF") };
+            });
+            Assert.Equal(new byte[] { 25, 6 }, Seen);
+        }
+
+        /// <summary>
+        /// Voltage-protection page (OV/UV steps): it shows the unit's thresholds and which steps its disable register
+        /// (528: bit n OV n+1, bit 16+n UV n+1) turns off.
+        /// </summary>
+        [Fact]
+        public void InverterVoltageProtection_ThePageShowsTheUnitsSteps()
+        {
+            string Seen = OnSetup("INVERTER100004", S =>
+            {
+                Func<ushort, byte, string, bool> Write = (Index, Type, Value) =>
+                {
+                    Aurora_GlobalSettings.Parameter_ID ID = new Aurora_GlobalSettings.Parameter_ID();
+                    ID.Index = Index;
+                    ID.DataType = Type;
+                    ID._Owner._Group = Aurora_GlobalSettings.Parameter_ID.Owner.Group.POWERCOM;
+                    ID._Owner._Node_ID = Aurora_GlobalSettings.Node_ID.POW_Inverter;
+                    return Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(4, "100004", ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Value)) == Aurora_GlobalSettings.Op_Result.Ok;
+                };
+                Write(528, 4, "65537");
+                Write(530, 6, "287.5");
+                Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
+                string Shown = string.Join(" ", Find<TextBox>(S, "textOV2_Read").Text, Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV1_enable").Value,
+                    Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV2_enable").Value, Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable").Value);
+                Write(528, 4, "0");
+                Write(530, 6, "0");
+                return Shown;
+            });
+            Assert.Equal("287.500 False True False", Seen);
         }
     }
 }

@@ -611,30 +611,9 @@ namespace QuadaTo.Workspaces
 
         private void textVinRef_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter, so the value is tidied when the operator confirms with Enter
-            // as well as on leaving the box.
+            // Enter tidies the value as leaving the box does.
             if (e.KeyChar == (char)13)
-            {
-                try
-                {
-                    // Strips the translated unit text first, so a value that was already formatted
-                    // can be parsed again. Convert.ToSingle uses the current culture's decimal
-                    // separator and tolerates surrounding spaces.
-                    textVinRef.Text = textVinRef.Text.Replace(TranslateLabel.GetStringFromName("Volt"), "");
-
-                    float value = Convert.ToSingle(textVinRef.Text);
-
-                    // Reformats to two decimals followed by the unit text, e.g. "230.5" becomes
-                    // "230.50" plus the translated space-and-volt suffix.
-                    textVinRef.Text = value.ToString("0.00") + TranslateLabel.GetStringFromName("SpaceAndVolt");
-                }
-                catch
-                {
-                    // Any unparsable entry, including an empty box, is replaced by the translated
-                    // default reference text rather than keeping the bad input.
-                    textVinRef.Text = TranslateLabel.GetStringFromName("TwoHundredVolt");
-                }
-            }
+                textVinRef_Leave(sender, e);
         }
 
         private void textVinRef_Leave(object sender, EventArgs e)
@@ -934,20 +913,8 @@ namespace QuadaTo.Workspaces
             float k;
             float q;
 
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            {
-            }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             if (!checkUseExplicitFactors.Checked)
             {
@@ -1017,20 +984,8 @@ namespace QuadaTo.Workspaces
         // Writes the DC injection threshold (variable 35) as typed, as it is read.
         private void butDC_INJECTION_INTEG_MAX_SET_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            {
-            }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             SetCalibrationValue(35, Convert.ToInt16(textDC_Injection_MAX.Text));
@@ -1085,20 +1040,8 @@ namespace QuadaTo.Workspaces
         // Stops the monitoring, then refreshes the selected page; the measures page restarts it.
         private void ActualPageRefresh()
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            {
-            }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             if (tabCalibration_Options.SelectedTab == tabCalibration_ManualVin)
             {
@@ -1123,22 +1066,7 @@ namespace QuadaTo.Workspaces
 
         public void StopMonitoring()
         {
-            MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            {
-            }
-
-            timerCalibrationMonitoring.Enabled = false;
-            MonitoringBar.Stop();
-
-            MainForm.Enabled = true;
+            Workspace_Calibration_3_PHASE_NewParameter.StopMonitoring(RefreshCalibrationMeasures_Thread, timerCalibrationMonitoring, MonitoringBar, MainForm);
         }
 
         // Every gain and offset box; its name without "text" is the PAR_Name of the saved file.
@@ -1150,46 +1078,15 @@ namespace QuadaTo.Workspaces
         // Reads the factors from the unit, then saves them to an XML table.
         private void butSaveCalibrations_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            {
-            }
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             RefreshCalibrationSettings();
 
             timerCalibrationMonitoring.Start();
             MonitoringBar.Start();
 
-            System.Data.DataTable calibrationTable = new System.Data.DataTable("CALIBRATION_FACTORS_1_PHASE");
-            System.Data.DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
-            calibrationTable.Columns.Add("PAR_Value_Single_Phase", System.Type.GetType("System.String"));
-            calibrationTable.PrimaryKey = new System.Data.DataColumn[] { col0 };
-            foreach (TextBox Box in CalibrationFactor_Boxes)
-            {
-                System.Data.DataRow InsertRow = calibrationTable.NewRow();
-                InsertRow["PAR_Name"] = Box.Name.Substring(4);
-                InsertRow["PAR_Value_Single_Phase"] = Box.Text;
-                calibrationTable.Rows.Add(InsertRow);
-            }
-
-            saveFileDialog.FileName = "SN" + (string)UnitSelection.UnitRow["SN"] + "_Calibration_Factors.xml";
-            if (saveFileDialog.ShowDialog() == DialogResult.OK)
-            {
-                try { calibrationTable.WriteXml(saveFileDialog.FileName); }
-                catch (Exception exc)
-                {
-                    MessageBox.Show(exc.Message, LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
-            }
+            Workspace_Calibration_3_PHASE_NewParameter.SaveCalibrationFactors(CalibrationFactor_Boxes, "CALIBRATION_FACTORS_1_PHASE", "PAR_Value_Single_Phase", saveFileDialog, (string)UnitSelection.UnitRow["SN"]);
             MainForm.Enabled = true;
         }
 
@@ -1197,32 +1094,8 @@ namespace QuadaTo.Workspaces
         // writes them.
         private void butLoadCalibrations_Click(object sender, EventArgs e)
         {
-            if (openFileDialog.ShowDialog() == DialogResult.OK)
-            {
-                System.Data.DataTable calibrationTable = new System.Data.DataTable("CALIBRATION_FACTORS_1_PHASE");
-                System.Data.DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
-                calibrationTable.Columns.Add("PAR_Value_Single_Phase", System.Type.GetType("System.String"));
-                calibrationTable.PrimaryKey = new System.Data.DataColumn[] { col0 };
-                try
-                {
-                    System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
-                    readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                    readerSettings.XmlResolver = null;
-                    using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(openFileDialog.FileName, readerSettings))
-                    {
-                        calibrationTable.ReadXml(reader);
-                    }
-                    foreach (System.Data.DataRow calib in calibrationTable.Rows)
-                        foreach (TextBox Box in CalibrationFactor_Boxes)
-                            if (Box.Name.Substring(4) == (string)calib["PAR_Name"])
-                                Box.Text = (string)calib["PAR_Value_Single_Phase"];
-                    checkUseExplicitFactors.Checked = true;
-                }
-                catch
-                {
-                    MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("WrongFileFormat"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
-            }
+            if (Workspace_Calibration_3_PHASE_NewParameter.LoadCalibrationFactors(CalibrationFactor_Boxes, "CALIBRATION_FACTORS_1_PHASE", "PAR_Value_Single_Phase", openFileDialog))
+                checkUseExplicitFactors.Checked = true;
         }
         #endregion
     }

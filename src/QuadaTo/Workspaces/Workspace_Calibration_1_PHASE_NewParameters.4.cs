@@ -542,313 +542,177 @@ namespace QuadaTo.Workspaces
 
         private void butGet_I_IN_1_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_1_ReadMinVal.Text = textI_IN_1_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_1_ReadMaxVal.Text = textI_IN_1_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textI_IN_1_ActualVal, textI_IN_1_ReadMinVal, textI_IN_1_ReadMaxVal);
         }
 
         private void butGet_I_IN_2_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_2_ReadMinVal.Text = textI_IN_2_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_2_ReadMaxVal.Text = textI_IN_2_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textI_IN_2_ActualVal, textI_IN_2_ReadMinVal, textI_IN_2_ReadMaxVal);
         }
 
         private void butGet_I_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_ReadMinVal.Text = textI_OUT_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_ReadMaxVal.Text = textI_OUT_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textI_OUT_ActualVal, textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal);
         }
 
         private void butGet_VPH1N_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_PH1N_ReadMinVal.Text = textVPH1N_ActualVal.Text;
-            }
-            else
-            {
-                textV_PH1N_ReadMaxVal.Text = textVPH1N_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textVPH1N_ActualVal, textV_PH1N_ReadMinVal, textV_PH1N_ReadMaxVal);
         }
 
         private void butGet_VPH2N_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_PH2N_ReadMinVal.Text = textVPH2N_ActualVal.Text;
-            }
-            else
-            {
-                textV_PH2N_ReadMaxVal.Text = textVPH2N_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textVPH2N_ActualVal, textV_PH2N_ReadMinVal, textV_PH2N_ReadMaxVal);
         }
 
         private void butGet_V_BACKUP_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BACKUP_ReadMinVal.Text = textV_BACKUP_ActualVal.Text;
-            }
-            else
-            {
-                textV_BACKUP_ReadMaxVal.Text = textV_BACKUP_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_BACKUP_ActualVal, textV_BACKUP_ReadMinVal, textV_BACKUP_ReadMaxVal);
         }
 
         private void butGet_V_BULK_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_ReadMinVal.Text = textV_BULK_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_ReadMaxVal.Text = textV_BULK_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_BULK_ActualVal, textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal);
         }
 
         private void butGet_V_BULK_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_redundant_ReadMinVal.Text = textV_BULK_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_redundant_ReadMaxVal.Text = textV_BULK_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_BULK_redundant_ActualVal, textV_BULK_redundant_ReadMinVal, textV_BULK_redundant_ReadMaxVal);
         }
 
         private void butGet_V_FF_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_FF_ReadMinVal.Text = textV_FF_ActualVal.Text;
-            }
-            else
-            {
-                textV_FF_ReadMaxVal.Text = textV_FF_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_FF_ActualVal, textV_FF_ReadMinVal, textV_FF_ReadMaxVal);
         }
 
         private void butGet_V_IN_1_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_1_ReadMinVal.Text = textV_IN_1_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_1_ReadMaxVal.Text = textV_IN_1_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_1_ActualVal, textV_IN_1_ReadMinVal, textV_IN_1_ReadMaxVal);
         }
 
         private void butGet_V_IN_1_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_1_redundant_ReadMinVal.Text = textV_IN_1_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_1_redundant_ReadMaxVal.Text = textV_IN_1_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_1_redundant_ActualVal, textV_IN_1_redundant_ReadMinVal, textV_IN_1_redundant_ReadMaxVal);
         }
 
         private void butGet_V_IN_2_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_2_ReadMinVal.Text = textV_IN_2_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_2_ReadMaxVal.Text = textV_IN_2_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_2_ActualVal, textV_IN_2_ReadMinVal, textV_IN_2_ReadMaxVal);
         }
 
         private void butGet_V_IN_2_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_2_redundant_ReadMinVal.Text = textV_IN_2_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_2_redundant_ReadMaxVal.Text = textV_IN_2_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_2_redundant_ActualVal, textV_IN_2_redundant_ReadMinVal, textV_IN_2_redundant_ReadMaxVal);
         }
 
         private void butGet_V_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_ReadMinVal.Text = textV_OUT_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_ReadMaxVal.Text = textV_OUT_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_OUT_ActualVal, textV_OUT_ReadMinVal, textV_OUT_ReadMaxVal);
         }
 
         private void butGet_V_OUT_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_redundant_ReadMinVal.Text = textV_OUT_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_redundant_ReadMaxVal.Text = textV_OUT_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_OUT_redundant_ActualVal, textV_OUT_redundant_ReadMinVal, textV_OUT_redundant_ReadMaxVal);
         }
 
         private void radioCalibrationMIN_CheckedChanged(object sender, EventArgs e)
         {
-            // The point the Get buttons fill is shown in red.
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_1_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_FF_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_FF_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_MeasMaxVal.BackColor = System.Drawing.Color.White;
-            }
+            ShowCalibrationPoint(radioCalibrationMIN.Checked,
+                textI_IN_1_ReadMinVal, textI_IN_1_MeasMinVal, textI_IN_1_ReadMaxVal, textI_IN_1_MeasMaxVal,
+                textI_IN_2_ReadMinVal, textI_IN_2_MeasMinVal, textI_IN_2_ReadMaxVal, textI_IN_2_MeasMaxVal,
+                textI_OUT_ReadMinVal, textI_OUT_MeasMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMaxVal,
+                textV_BACKUP_ReadMinVal, textV_BACKUP_MeasMinVal, textV_BACKUP_ReadMaxVal, textV_BACKUP_MeasMaxVal,
+                textV_BULK_ReadMinVal, textV_BULK_MeasMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMaxVal,
+                textV_BULK_redundant_ReadMinVal, textV_BULK_redundant_MeasMinVal, textV_BULK_redundant_ReadMaxVal, textV_BULK_redundant_MeasMaxVal,
+                textV_FF_ReadMinVal, textV_FF_MeasMinVal, textV_FF_ReadMaxVal, textV_FF_MeasMaxVal,
+                textV_IN_1_ReadMinVal, textV_IN_1_MeasMinVal, textV_IN_1_ReadMaxVal, textV_IN_1_MeasMaxVal,
+                textV_IN_1_redundant_ReadMinVal, textV_IN_1_redundant_MeasMinVal, textV_IN_1_redundant_ReadMaxVal, textV_IN_1_redundant_MeasMaxVal,
+                textV_IN_2_ReadMinVal, textV_IN_2_MeasMinVal, textV_IN_2_ReadMaxVal, textV_IN_2_MeasMaxVal,
+                textV_IN_2_redundant_ReadMinVal, textV_IN_2_redundant_MeasMinVal, textV_IN_2_redundant_ReadMaxVal, textV_IN_2_redundant_MeasMaxVal,
+                textV_OUT_ReadMinVal, textV_OUT_MeasMinVal, textV_OUT_ReadMaxVal, textV_OUT_MeasMaxVal,
+                textV_OUT_redundant_ReadMinVal, textV_OUT_redundant_MeasMinVal, textV_OUT_redundant_ReadMaxVal, textV_OUT_redundant_MeasMaxVal,
+                textV_PH1N_ReadMinVal, textV_PH1N_MeasMinVal, textV_PH1N_ReadMaxVal, textV_PH1N_MeasMaxVal,
+                textV_PH2N_ReadMinVal, textV_PH2N_MeasMinVal, textV_PH2N_ReadMaxVal, textV_PH2N_MeasMaxVal);
+        }
+
+        // A Get button: the measure's actual value becomes its read MIN or MAX point, as the
+        // radio selects. The storage screen's Get buttons use it too.
+        internal static void GetCalibrationPoint(RadioButton PointMIN, TextBox ActualVal, TextBox ReadMinVal, TextBox ReadMaxVal)
+        {
+            if (PointMIN.Checked)
+                ReadMinVal.Text = ActualVal.Text;
             else
+                ReadMaxVal.Text = ActualVal.Text;
+        }
+
+        // The point the Get buttons fill is shown in red. The boxes come four a measure: read MIN,
+        // measured MIN, read MAX, measured MAX.
+        internal static void ShowCalibrationPoint(bool PointMIN, params TextBox[] Boxes)
+        {
+            for (int i = 0; i < Boxes.Length; i++)
+                Boxes[i].BackColor = ((i % 4 < 2) == PointMIN) ? System.Drawing.Color.Red : System.Drawing.Color.White;
+        }
+
+        // Two-point calibration of one measure: K is the measured span over the read span (1 when
+        // the readings are equal), Q lines the MAX point up after taking Drop (the diode voltage
+        // drop of the redundant bulk channel) off. Both are shown in their boxes.
+        internal static void ComputeCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ, float Drop)
+        {
+            float minRead = Convert.ToSingle(ReadMin.Text);
+            float maxRead = Convert.ToSingle(ReadMax.Text);
+            float minMeas = Convert.ToSingle(MeasMin.Text);
+            float maxMeas = Convert.ToSingle(MeasMax.Text);
+
+            float k = 1;
+            if (maxRead != minRead)
+                k = (maxMeas - minMeas) / (maxRead - minRead);
+
+            float q = 0;
+            if (k != 0)
+                q = ((maxMeas - Drop) / k) - maxRead;
+
+            BoxK.Text = k.ToString("0.000");
+            BoxQ.Text = q.ToString("0.000");
+        }
+
+        // Writes the entries of the calibration lists that Pick takes (list number, entry), set
+        // first to Values[list] when Values are given, in service mode and with the wait panel.
+        // A blocking error ends the writing: false then. The storage screen writes through it too.
+        internal static bool WriteCalibrationParameters(DataRow UnitRow, Parameters_GUI[] Lists, Func<int, Parameters_GUI.Parameter_GUI, bool> Pick, string[] Values)
+        {
+            Parameters_GUI.EVENT_Struct Errors = new Parameters_GUI.EVENT_Struct();
+            int Count = 0;
+            foreach (Parameters_GUI List in Lists)
+                Count += List.Parameter_GUI_List.Count;
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
+            Application.DoEvents();
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitRow["Address"], (string)UnitRow["SN"], true);
+
+            bool BlockingError = false;
+            for (int l = 0; l < Lists.Length && !BlockingError; l++)
             {
-                textI_IN_1_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_FF_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_FF_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_MeasMaxVal.BackColor = System.Drawing.Color.Red;
+                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
+                {
+                    if (Pick(l, Lists[l].Parameter_GUI_List[i]))
+                    {
+                        if (Values != null)
+                            Lists[l].Parameter_GUI_List[i]._Output_Object.SetValue(Values[l]);
+                        Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
+                        if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
+                        {
+                            BlockingError = true;
+                            break;
+                        }
+                    }
+                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
+                    Application.DoEvents();
+                }
             }
+
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitRow["Address"], (string)UnitRow["SN"], false);
+            AuroraLog.WaitForm.Hide();
+            return !BlockingError;
         }
 
         private void textMeasVal_KeyPress(object sender, KeyPressEventArgs e)
@@ -883,76 +747,8 @@ namespace QuadaTo.Workspaces
             }
         }
 
-        internal static bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
-        {
-            #region PRIORITY MANAGEMENT
-            if (EVENTS._IsAbortPending)
-            {
-                string msg_title = "";
-                string msg_string = "";
-
-                switch (EVENTS._Op_Result)
-                {
-                    case Aurora_GlobalSettings.Op_Result.Error_Communication:
-                        msg_title += "COMMUNICATION ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_ParOutOfRange:
-                        msg_title += "PARAMETER OUT OF RANGE ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_TargetParNotSet:
-                        msg_title += "TARGET PARAMETER NOT SET ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_Invalid_GridModel_ObjectId:
-                        msg_title += "INVALID GRID/MODEL OBJECT";
-                        break;
-
-                    default:
-                        msg_title += "UNKNOWN ERROR";
-                        break;
-                }
-
-                msg_string += "TARGET PARAMETER:";
-                msg_string += "\r\n";
-                msg_string += "- Index: " + PAR_ID.Index.ToString();
-                msg_string += "\r\n";
-                msg_string += "- Data-type: " + Aurora_GlobalSettings.GS_GetStr_FromDataType(PAR_ID);
-                msg_string += "\r\n";
-                msg_string += "- Device ID: " + PAR_ID._Owner._Node_ID.ToString();
-                msg_string += "\r\n";
-                msg_string += "\r\n";
-                msg_string += "Do you want to continue operation?";
-                #region STATE DEPENDANCE
-                // Configuration and run-time read failures never prompt. The abort is cleared so
-                // the remaining parameters are still read.
-                switch (EVENTS._Op_Type)
-                {
-                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_Configuration:
-                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_RunTime:
-                        EVENTS._IsAbortPending = false;
-                        EVENTS._IsUserTextToBeUsed = false;
-                        break;
-
-                    default:
-                        if (MessageBox.Show(msg_string, msg_title, System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
-                        {
-                            EVENTS._IsAbortPending = false;
-                            EVENTS._IsUserTextToBeUsed = false;
-                        }
-                        else
-                        {
-                            return true;
-                        }
-                        break;
-                }
-                #endregion
-            }
-            #endregion
-
-            return false;
-        }
+        // The same check as the parameters screen (the storage and three-phase screens use it through this name).
+        internal static bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID) { return Workspace_Parameters.IsBlocking_Check_Errors(EVENTS, PAR_ID); }
 
         // Reads the calibration factors (K and Q lists) from the unit into their boxes, as the
         // storage version does for its core lists.
@@ -981,11 +777,45 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = true;
         }
 
+        // One measure of the calibration page (cmd 59 code), shown in its box. False when the read
+        // fails: the boxes then show the error.
+        private bool ReadCalibrationMeasure(byte Code, TextBox Box, out float Value)
+        {
+            Value = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, Code, (byte)0, 1);
+            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
+            {
+                CalibrationMeasuresError();
+                return false;
+            }
+            SetTextBox(Box, Value.ToString("0.000"));
+            return true;
+        }
+
+        // One DSP measure of the calibration page, read from the node (66 inverter, 65 booster)
+        // only when the parameter list holds its factor ParIndex owned by that node; 0 when it
+        // holds none. The reply counts only with status 0. False when the read fails.
+        private bool ReadCalibrationMeasure(ushort ParIndex, Node_ID Owner, ushort Channel, TextBox Box, out float Value)
+        {
+            Value = 0;
+            foreach (Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI Par in PARS_LIST_GUI.Parameter_GUI_List)
+            {
+                if (Par._ID.Index == ParIndex && Par._ID._Owner._Node_ID == Owner)
+                {
+                    Value = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)Owner, (byte)1, Channel, (byte)0, 1);
+                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
+                    {
+                        CalibrationMeasuresError();
+                        return false;
+                    }
+                    break;
+                }
+            }
+            SetTextBox(Box, Value.ToString("0.000"));
+            return true;
+        }
+
         private void RefreshCalibrationMeasures()
         {
-            float val = 0;
-            int i = 0;
-
             // The flag is cleared first and set again only at the very end, so it is true only
             // after a refresh in which every enabled read succeeded.
             IsCalRefreshDone = false;
@@ -994,359 +824,37 @@ namespace QuadaTo.Workspaces
             // the one through CalibrationMeasuresError, sets it back to 300.
             PortConf.ChangeAuroraPortTimeout(500);
             #region VinCalib
-            #region I_IN_1
-            // A plain float read with no parameter-list check, so it is always requested. Only
-            // CommResult is checked here, not RX_Buffer[0].
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)25, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(25, textI_IN_1_ActualVal, out I_IN_1_CalibrationVal))
                 return;
-            }
-            else
-            {
-                I_IN_1_CalibrationVal = val;
-                SetTextBox(textI_IN_1_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region I_IN_2
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)27, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(27, textI_IN_2_ActualVal, out I_IN_2_CalibrationVal))
                 return;
-            }
-            else
-            {
-                I_IN_2_CalibrationVal = val;
-                SetTextBox(textI_IN_2_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_IN_1
-            // val is reset to 0 before each lookup so that a value from the previous measure can't
-            // carry over into this one when no parameter matches.
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7720 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Inverter)
-                {
-                    // Sent to node 66 only when the parameter list holds index 7720 owned by the
-                    // inverter. The channel index comes from the unit's input channel list for
-                    // input "0".
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)66,
-                                                                                 (byte)1,
-                                                                                 AuroraUnitList.SelectInputChannelList_VinMeasureIndex("0"),
-                                                                                 (byte)0, 1);
-                    // The device's answer is accepted only when the transport reported no error
-                    // and the first byte of the receive buffer is zero. A nonzero first byte is
-                    // treated as a failure even though the transport succeeded.
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_IN_1_CalibrationVal = val;
-                        SetTextBox(textV_IN_1_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            // Reached only when the loop ran to the end without a matching parameter. In that case
-            // no request is sent and the field shows 0.000, because val was reset just before the
-            // loop. When a match is found the break leaves i below Count, so this block is
-            // skipped.
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_IN_1_CalibrationVal = val;
-                SetTextBox(textV_IN_1_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_IN_1_redundant
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7720 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Booster)
-                {
-                    // This is the same measure as the inverter read above, but it goes to node 65
-                    // and is gated on the booster owning index 7720.
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)65,
-                                                                                 (byte)1,
-                                                                                 AuroraUnitList.SelectInputChannelList_VinMeasureIndex("0"),
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_IN_1_redundant_CalibrationVal = val;
-                        SetTextBox(textV_IN_1_redundant_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_IN_1_redundant_CalibrationVal = val;
-                SetTextBox(textV_IN_1_redundant_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_IN_2
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7722 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Inverter)
-                {
-                    // This is input "1" of the channel list, gated on index 7722.
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)66,
-                                                                                 (byte)1,
-                                                                                 AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"),
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_IN_2_CalibrationVal = val;
-                        SetTextBox(textV_IN_2_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_IN_2_CalibrationVal = val;
-                SetTextBox(textV_IN_2_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_IN_2_redundant
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7722 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Booster)
-                {
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)65,
-                                                                                 (byte)1,
-                                                                                 AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"),
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_IN_2_redundant_CalibrationVal = val;
-                        SetTextBox(textV_IN_2_redundant_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_IN_2_redundant_CalibrationVal = val;
-                SetTextBox(textV_IN_2_redundant_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_OUT
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7680 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Inverter)
-                {
-                    // Channel 0 is passed as a fixed value, not looked up from the channel list.
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)66,
-                                                                                 (byte)1,
-                                                                                 (ushort)0,
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_OUT_CalibrationVal = val;
-                        SetTextBox(textV_OUT_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_OUT_CalibrationVal = val;
-                SetTextBox(textV_OUT_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_OUT_redundant
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7680 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Booster)
-                {
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)65,
-                                                                                 (byte)1,
-                                                                                 (ushort)0,
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_OUT_redundant_CalibrationVal = val;
-                        SetTextBox(textV_OUT_redundant_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_OUT_redundant_CalibrationVal = val;
-                SetTextBox(textV_OUT_redundant_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region I_OUT
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)2, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(7720, Node_ID.POW_Inverter, AuroraUnitList.SelectInputChannelList_VinMeasureIndex("0"), textV_IN_1_ActualVal, out V_IN_1_CalibrationVal))
                 return;
-            }
-            else
-            {
-                I_OUT_CalibrationVal = val;
-                SetTextBox(textI_OUT_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_BULK
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7712 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Inverter)
-                {
-                    // Fixed channel 45. The charger's bulk read further down uses the same channel
-                    // number on node 72.
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)66,
-                                                                                 (byte)1,
-                                                                                 (ushort)45,
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_BULK_CalibrationVal = val;
-                        SetTextBox(textV_BULK_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_BULK_CalibrationVal = val;
-                SetTextBox(textV_BULK_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_BULK_redundant
-            val = 0;
-            for (i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == 7712 &&
-                    PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID == Node_ID.POW_Booster)
-                {
-                    val = GetValues.RequestDSPFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)65,
-                                                                                 (byte)1,
-                                                                                 (ushort)45,
-                                                                                 (byte)0, 1);
-                    if ((AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0x00))
-                    {
-                        CalibrationMeasuresError();
-                        return;
-                    }
-                    else
-                    {
-                        V_BULK_redundant_CalibrationVal = val;
-                        SetTextBox(textV_BULK_redundant_ActualVal, val.ToString("0.000"));
-                        break;
-                    }
-                }
-            }
-            if (i == PARS_LIST_GUI.Parameter_GUI_List.Count)
-            {
-                V_BULK_redundant_CalibrationVal = val;
-                SetTextBox(textV_BULK_redundant_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_BACKUP
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)180, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(7720, Node_ID.POW_Booster, AuroraUnitList.SelectInputChannelList_VinMeasureIndex("0"), textV_IN_1_redundant_ActualVal, out V_IN_1_redundant_CalibrationVal))
                 return;
-            }
-            else
-            {
-                V_BACKUP_CalibrationVal = val;
-                SetTextBox(textV_BACKUP_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region VFF
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)11, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(7722, Node_ID.POW_Inverter, AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"), textV_IN_2_ActualVal, out V_IN_2_CalibrationVal))
                 return;
-            }
-            else
-            {
-                VFF_CalibrationVal = val;
-                SetTextBox(textV_FF_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_PH1_N
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)38, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(7722, Node_ID.POW_Booster, AuroraUnitList.SelectInputChannelList_VinMeasureIndex("1"), textV_IN_2_redundant_ActualVal, out V_IN_2_redundant_CalibrationVal))
                 return;
-            }
-            else
-            {
-                V_PH1N_CalibrationVal = val;
-                SetTextBox(textVPH1N_ActualVal, val.ToString("0.000"));
-            }
-            #endregion
-            #region V_PH2_N
-            val = GetValues.RequestFloatValue((byte)UnitSelection.UnitRow["Address"], (byte)59, (byte)92, (byte)0, 1);
-            if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
+            if (!ReadCalibrationMeasure(7680, Node_ID.POW_Inverter, (ushort)0, textV_OUT_ActualVal, out V_OUT_CalibrationVal))
                 return;
-            }
-            else
-            {
-                V_PH2N_CalibrationVal = val;
-                SetTextBox(textVPH2N_ActualVal, val.ToString("0.000"));
-            }
+            if (!ReadCalibrationMeasure(7680, Node_ID.POW_Booster, (ushort)0, textV_OUT_redundant_ActualVal, out V_OUT_redundant_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(2, textI_OUT_ActualVal, out I_OUT_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(7712, Node_ID.POW_Inverter, (ushort)45, textV_BULK_ActualVal, out V_BULK_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(7712, Node_ID.POW_Booster, (ushort)45, textV_BULK_redundant_ActualVal, out V_BULK_redundant_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(180, textV_BACKUP_ActualVal, out V_BACKUP_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(11, textV_FF_ActualVal, out VFF_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(38, textVPH1N_ActualVal, out V_PH1N_CalibrationVal))
+                return;
+            if (!ReadCalibrationMeasure(92, textVPH2N_ActualVal, out V_PH2N_CalibrationVal))
+                return;
             #endregion
-            #endregion
-
 
             // This line is reached only when no read failed. The timeout goes back to 300, the
             // same value the error path restores.
@@ -1455,18 +963,8 @@ namespace QuadaTo.Workspaces
         // the measures page only.
         private void ActualPageRefresh()
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             if (tabCalibration_Options.SelectedTab == tabCalibration_ManualVin)
             {
@@ -1486,76 +984,21 @@ namespace QuadaTo.Workspaces
 
         // Two-point calibration of one measure, as butI_IN_1_SET: K and Q are worked out from the
         // read and measured MIN/MAX points (or taken as typed when explicit factors are used),
-        // then written to the unit parameters IndexK and IndexQ. When InverterOwnerOnly is set,
-        // only the parameters owned by the inverter DSP are written (the booster copies are the
-        // redundant measures).
+        // then written to the unit parameters IndexK and IndexQ. InverterOwner true writes only
+        // the copies the inverter DSP owns, false only the others (the booster's redundant
+        // measures), null all.
         private void SetCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ,
-                                           ushort IndexK, ushort IndexQ, bool InverterOwnerOnly)
+                                           ushort IndexK, ushort IndexQ, bool? InverterOwner)
         {
+            StopMonitoring();
             this.MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        System.Windows.Forms.Application.DoEvents();
-            }
-            catch { }
-
-            this.timerCalibrationMonitoring.Stop();
-            this.MonitoringBar.Stop();
-
-            float minRead = Convert.ToSingle(ReadMin.Text);
-            float maxRead = Convert.ToSingle(ReadMax.Text);
-            float minMeas = Convert.ToSingle(MeasMin.Text);
-            float maxMeas = Convert.ToSingle(MeasMax.Text);
-
-            float k, q;
             if (this.checkUseExplicitFactors.Checked == false)
-            {
-                k = 1;
-                if (maxRead != minRead)
-                    k = (maxMeas - minMeas) / (maxRead - minRead);
+                ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
 
-                q = 0;
-                if (k != 0)
-                    q = (maxMeas / k) - maxRead;
-
-                BoxK.Text = k.ToString("0.000");
-                BoxQ.Text = q.ToString("0.000");
-            }
-
-            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct errorSetValue = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
-            System.Windows.Forms.Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
             ushort[] Indexes = { IndexK, IndexQ };
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int p = 0; p < Lists[l].Parameter_GUI_List.Count; p++)
-                {
-                    if (Lists[l].Parameter_GUI_List[p]._ID.Index == Indexes[l] &&
-                        (!InverterOwnerOnly || Lists[l].Parameter_GUI_List[p]._ID._Owner._Node_ID == Aurora_GlobalSettings.Node_ID.POW_Inverter))
-                    {
-                        Lists[l].Set_UserValue_Single(ref errorSetValue, 0, Lists[l].Parameter_GUI_List[p], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
-                        if (IsBlocking_Check_Errors(errorSetValue, Lists[l].Parameter_GUI_List[p]._ID))
-                        {
-                            BlockingError = true;
-                            break;
-                        }
-                    }
-
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    System.Windows.Forms.Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
+            WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => Par._ID.Index == Indexes[l] &&
+                (InverterOwner == null || (Par._ID._Owner._Node_ID == Aurora_GlobalSettings.Node_ID.POW_Inverter) == InverterOwner), null);
 
             RefreshCalibrationSettings();
             this.timerCalibrationMonitoring.Start();
@@ -1586,7 +1029,7 @@ namespace QuadaTo.Workspaces
 
         private void butI_OUT_SET_Click(object sender, EventArgs e)
         {
-            SetCalibrationFactors(textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMinVal, textI_OUT_MeasMaxVal, textI_OUT_K, textI_OUT_Q, 7688, 7689, false);
+            SetCalibrationFactors(textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMinVal, textI_OUT_MeasMaxVal, textI_OUT_K, textI_OUT_Q, 7688, 7689, null);
         }
 
         // Writes the manual Vin settings: the MPPT configuration register (one enable bit per
@@ -1627,6 +1070,17 @@ namespace QuadaTo.Workspaces
 
         private void button2_Click(object sender, EventArgs e)
         {
+        }
+
+        // The factors the save and load buttons keep.
+        private TextBox[] CalibrationFactorBoxes()
+        {
+            return new TextBox[] {
+                textI_IN_1_K, textI_IN_1_Q, textI_IN_2_K, textI_IN_2_Q, textV_IN_1_K, textV_IN_1_Q,
+                textV_IN_1_redundant_K, textV_IN_1_redundant_Q, textV_IN_2_K, textV_IN_2_Q, textV_IN_2_redundant_K, textV_IN_2_redundant_Q,
+                textV_OUT_K, textV_OUT_Q, textV_OUT_redundant_K, textV_OUT_redundant_Q, textI_OUT_K, textI_OUT_Q,
+                textV_BULK_K, textV_BULK_Q, textV_BULK_redundant_K, textV_BULK_redundant_Q, textV_BACKUP_K, textV_BACKUP_Q,
+                textV_FF_K, textV_FF_Q, textV_PH1N_K, textV_PH1N_Q, textV_PH2N_K, textV_PH2N_Q };
         }
 
         private void butSaveCalibrations_Click(object sender, System.EventArgs e)
@@ -1683,166 +1137,16 @@ namespace QuadaTo.Workspaces
             // ConstraintException. Every parameter name below must appear only once.
             dt.PrimaryKey = PK_Columns;
 
-            // Each factor is saved as a pair of rows, one ending in _K and one in _Q. The values
-            // are the raw text of the fields, with no parsing, so an empty or non-numeric field is
-            // written as it is.
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "I_IN_1_K";
-            dr["PAR_Value_Single_Phase"] = textI_IN_1_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "I_IN_1_Q";
-            dr["PAR_Value_Single_Phase"] = textI_IN_1_Q.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "I_IN_2_K";
-            dr["PAR_Value_Single_Phase"] = textI_IN_2_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "I_IN_2_Q";
-            dr["PAR_Value_Single_Phase"] = textI_IN_2_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_1_K";
-            dr["PAR_Value_Single_Phase"] = textV_IN_1_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_1_Q";
-            dr["PAR_Value_Single_Phase"] = textV_IN_1_Q.Text;
-            dt.Rows.Add(dr);
-            
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_1_redundant_K";
-            dr["PAR_Value_Single_Phase"] = textV_IN_1_redundant_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_1_redundant_Q";
-            dr["PAR_Value_Single_Phase"] = textV_IN_1_redundant_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_2_K";
-            dr["PAR_Value_Single_Phase"] = textV_IN_2_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_2_Q";
-            dr["PAR_Value_Single_Phase"] = textV_IN_2_Q.Text;
-            dt.Rows.Add(dr);
-            
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_2_redundant_K";
-            dr["PAR_Value_Single_Phase"] = textV_IN_2_redundant_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_IN_2_redundant_Q";
-            dr["PAR_Value_Single_Phase"] = textV_IN_2_redundant_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_OUT_K";
-            dr["PAR_Value_Single_Phase"] = textV_OUT_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_OUT_Q";
-            dr["PAR_Value_Single_Phase"] = textV_OUT_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_OUT_redundant_K";
-            dr["PAR_Value_Single_Phase"] = textV_OUT_redundant_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_OUT_redundant_Q";
-            dr["PAR_Value_Single_Phase"] = textV_OUT_redundant_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "I_OUT_K";
-            dr["PAR_Value_Single_Phase"] = textI_OUT_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "I_OUT_Q";
-            dr["PAR_Value_Single_Phase"] = textI_OUT_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_BULK_K";
-            dr["PAR_Value_Single_Phase"] = textV_BULK_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_BULK_Q";
-            dr["PAR_Value_Single_Phase"] = textV_BULK_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_BULK_redundant_K";
-            dr["PAR_Value_Single_Phase"] = textV_BULK_redundant_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_BULK_redundant_Q";
-            dr["PAR_Value_Single_Phase"] = textV_BULK_redundant_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_BACKUP_K";
-            dr["PAR_Value_Single_Phase"] = textV_BACKUP_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_BACKUP_Q";
-            dr["PAR_Value_Single_Phase"] = textV_BACKUP_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_FF_K";
-            dr["PAR_Value_Single_Phase"] = textV_FF_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_FF_Q";
-            dr["PAR_Value_Single_Phase"] = textV_FF_Q.Text;
-            dt.Rows.Add(dr);
-
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_PH1N_K";
-            dr["PAR_Value_Single_Phase"] = textV_PH1N_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_PH1N_Q";
-            dr["PAR_Value_Single_Phase"] = textV_PH1N_Q.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_PH2N_K";
-            dr["PAR_Value_Single_Phase"] = textV_PH2N_K.Text;
-            dt.Rows.Add(dr);
-            dr = dt.NewRow();
-            dr["PAR_Name"] = "V_PH2N_Q";
-            dr["PAR_Value_Single_Phase"] = textV_PH2N_Q.Text;
-            dt.Rows.Add(dr);
-
-
-            
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
+            // Each factor is saved as a row named as its box without "text" (I_IN_1_K ...). The
+            // values are the raw text of the fields, with no parsing, so an empty or non-numeric
+            // field is written as it is.
+            foreach (TextBox Box in CalibrationFactorBoxes())
+            {
+                dr = dt.NewRow();
+                dr["PAR_Name"] = Box.Name.Substring(4);
+                dr["PAR_Value_Single_Phase"] = Box.Text;
+                dt.Rows.Add(dr);
+            }
 
             // The suggested file name comes from the unit serial number. For example, SN "123"
             // gives "SN123_Calibration_Factors.xml". The cast requires the SN column to hold a
@@ -1900,90 +1204,12 @@ namespace QuadaTo.Workspaces
                     // Rows are applied in file order. Each known name sets exactly one field.
                     foreach (DataRow dr in dt.Rows)
                     {
-                        // Names not listed here are skipped silently, so a file may hold extra
-                        // rows. Any factor missing from the file keeps the value currently shown
-                        // in its field.
-                        switch ((string)dr["PAR_Name"])
-                        {
-                            case "I_IN_1_K": textI_IN_1_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "I_IN_1_Q": textI_IN_1_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "I_IN_2_K": textI_IN_2_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "I_IN_2_Q": textI_IN_2_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_IN_1_K": textV_IN_1_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_IN_1_Q": textV_IN_1_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_IN_1_redundant_K": textV_IN_1_redundant_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_IN_1_redundant_Q": textV_IN_1_redundant_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_IN_2_K": textV_IN_2_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_IN_2_Q": textV_IN_2_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_IN_2_redundant_K": textV_IN_2_redundant_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_IN_2_redundant_Q": textV_IN_2_redundant_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_OUT_K": textV_OUT_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_OUT_Q": textV_OUT_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_OUT_redundant_K": textV_OUT_redundant_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_OUT_redundant_Q": textV_OUT_redundant_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "I_OUT_K": textI_OUT_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "I_OUT_Q": textI_OUT_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_BULK_K": textV_BULK_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_BULK_Q": textV_BULK_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                                
-                            case "V_BULK_redundant_K": textV_BULK_redundant_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_BULK_redundant_Q": textV_BULK_redundant_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                                
-                            case "V_BACKUP_K": textV_BACKUP_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_BACKUP_Q": textV_BACKUP_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_FF_K":     textV_FF_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_FF_Q":     textV_FF_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                            case "V_PH1N_K":    textV_PH1N_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_PH1N_Q":    textV_PH1N_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_PH2N_K":    textV_PH2N_K.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-                            case "V_PH2N_Q":    textV_PH2N_Q.Text = (string)dr["PAR_Value_Single_Phase"];
-                                break;
-
-                                        
-                                        
-                                        
-                                        
-                                        
-                        }
+                        // Names of no box are skipped silently, so a file may hold extra rows.
+                        // Any factor missing from the file keeps the value currently shown in
+                        // its field.
+                        foreach (TextBox Box in CalibrationFactorBoxes())
+                            if (Box.Name.Substring(4) == (string)dr["PAR_Name"])
+                                Box.Text = (string)dr["PAR_Value_Single_Phase"];
                     }
 
                     // Switches to the explicit factors only when every row was read and applied
@@ -2053,49 +1279,14 @@ namespace QuadaTo.Workspaces
         // screen does with its calibration table, then reads the factors back.
         private void butResetAllCalibrations_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Errors = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
             string[] DefaultValues = { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") };
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
-                {
-                    Lists[l].Parameter_GUI_List[i]._Output_Object.SetValue(DefaultValues[l]);
-                    Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
-                    {
-                        BlockingError = true;
-                        break;
-                    }
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
+            bool Done = WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => true, DefaultValues);
 
             RefreshCalibrationSettings();
-            if (!BlockingError)
+            if (Done)
                 MessageBox.Show(TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), TranslateLabel.GetStringFromName("OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             timerCalibrationMonitoring.Start();

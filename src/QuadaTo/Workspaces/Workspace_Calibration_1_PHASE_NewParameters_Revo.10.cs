@@ -7,6 +7,7 @@ using static RenviLin.Aurora.Aurora_GlobalSettings;
 using QuadaTo.UtilityClasses.LabelTranslation;
 using AuroraComm = RenviLin.Aurora.AuroraComm;
 using WaitForm = RenviLin.Aurora.AuroraLog.WaitForm;
+using static QuadaTo.Workspaces.Workspace_Calibration_1_PHASE_NewParameters;
 
 namespace QuadaTo.Workspaces
 {
@@ -1213,441 +1214,121 @@ namespace QuadaTo.Workspaces
 
         private void butGet_I_IN_1_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_1_ReadMinVal.Text = textI_IN_1_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_1_ReadMaxVal.Text = textI_IN_1_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textI_IN_1_ActualVal, textI_IN_1_ReadMinVal, textI_IN_1_ReadMaxVal);
         }
 
         private void butGet_I_IN_2_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_2_ReadMinVal.Text = textI_IN_2_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_2_ReadMaxVal.Text = textI_IN_2_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textI_IN_2_ActualVal, textI_IN_2_ReadMinVal, textI_IN_2_ReadMaxVal);
         }
 
         private void butGet_I_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_ReadMinVal.Text = textI_OUT_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_ReadMaxVal.Text = textI_OUT_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textI_OUT_ActualVal, textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal);
         }
 
         private void butGet_VPH1N_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_PH1N_ReadMinVal.Text = textVPH1N_ActualVal.Text;
-            }
-            else
-            {
-                textV_PH1N_ReadMaxVal.Text = textVPH1N_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textVPH1N_ActualVal, textV_PH1N_ReadMinVal, textV_PH1N_ReadMaxVal);
         }
 
         private void butGet_VPH2N_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_PH2N_ReadMinVal.Text = textVPH2N_ActualVal.Text;
-            }
-            else
-            {
-                textV_PH2N_ReadMaxVal.Text = textVPH2N_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textVPH2N_ActualVal, textV_PH2N_ReadMinVal, textV_PH2N_ReadMaxVal);
         }
 
         private void butGet_V_BACKUP_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BACKUP_ReadMinVal.Text = textV_BACKUP_ActualVal.Text;
-            }
-            else
-            {
-                textV_BACKUP_ReadMaxVal.Text = textV_BACKUP_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_BACKUP_ActualVal, textV_BACKUP_ReadMinVal, textV_BACKUP_ReadMaxVal);
         }
 
         private void butGet_V_BULK_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_ReadMinVal.Text = textV_BULK_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_ReadMaxVal.Text = textV_BULK_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_BULK_ActualVal, textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal);
         }
 
         private void butGet_V_BULK_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_redundant_ReadMinVal.Text = textV_BULK_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_redundant_ReadMaxVal.Text = textV_BULK_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_BULK_redundant_ActualVal, textV_BULK_redundant_ReadMinVal, textV_BULK_redundant_ReadMaxVal);
         }
 
         private void butGet_V_FF_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_FF_ReadMinVal.Text = textV_FF_ActualVal.Text;
-            }
-            else
-            {
-                textV_FF_ReadMaxVal.Text = textV_FF_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_FF_ActualVal, textV_FF_ReadMinVal, textV_FF_ReadMaxVal);
         }
 
         private void butGet_V_IN_1_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_1_ReadMinVal.Text = textV_IN_1_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_1_ReadMaxVal.Text = textV_IN_1_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_1_ActualVal, textV_IN_1_ReadMinVal, textV_IN_1_ReadMaxVal);
         }
 
         private void butGet_V_IN_1_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_1_redundant_ReadMinVal.Text = textV_IN_1_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_1_redundant_ReadMaxVal.Text = textV_IN_1_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_1_redundant_ActualVal, textV_IN_1_redundant_ReadMinVal, textV_IN_1_redundant_ReadMaxVal);
         }
 
         private void butGet_V_IN_2_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_2_ReadMinVal.Text = textV_IN_2_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_2_ReadMaxVal.Text = textV_IN_2_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_2_ActualVal, textV_IN_2_ReadMinVal, textV_IN_2_ReadMaxVal);
         }
 
         private void butGet_V_IN_2_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_2_redundant_ReadMinVal.Text = textV_IN_2_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_2_redundant_ReadMaxVal.Text = textV_IN_2_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_IN_2_redundant_ActualVal, textV_IN_2_redundant_ReadMinVal, textV_IN_2_redundant_ReadMaxVal);
         }
 
         private void butGet_V_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_ReadMinVal.Text = textV_OUT_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_ReadMaxVal.Text = textV_OUT_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_OUT_ActualVal, textV_OUT_ReadMinVal, textV_OUT_ReadMaxVal);
         }
 
         private void butGet_V_OUT_redundant_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_redundant_ReadMinVal.Text = textV_OUT_redundant_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_redundant_ReadMaxVal.Text = textV_OUT_redundant_ActualVal.Text;
-            }
+            GetCalibrationPoint(radioCalibrationMIN, textV_OUT_redundant_ActualVal, textV_OUT_redundant_ReadMinVal, textV_OUT_redundant_ReadMaxVal);
         }
 
         private void radioCalibrationMIN_CheckedChanged(object sender, EventArgs e)
         {
-            // The point the Get buttons fill is shown in red.
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_1_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseA_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseA_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseA_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseA_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseB_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseB_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseB_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseB_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseA_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseA_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseA_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseA_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseB_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseB_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseB_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseB_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_FF_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_FF_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textVbattBatterySide_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textVbattBatterySide_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textVbattBatterySide_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textVbattBatterySide_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textVbattChargerSide_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textVbattChargerSide_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textVbattChargerSide_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textVbattChargerSide_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textVbulkCharger_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textVbulkCharger_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textVbulkCharger_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textVbulkCharger_MeasMaxVal.BackColor = System.Drawing.Color.White;
-            }
-            else
-            {
-                textI_IN_1_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseA_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseA_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseA_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseA_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseB_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseB_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textIchargePhaseB_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textIchargePhaseB_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseA_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseA_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseA_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseA_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseB_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseB_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textIdischargePhaseB_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textIdischargePhaseB_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BACKUP_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BACKUP_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_FF_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_FF_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_FF_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH1N_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH1N_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_PH2N_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_PH2N_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textVbattBatterySide_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textVbattBatterySide_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textVbattBatterySide_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textVbattBatterySide_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textVbattChargerSide_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textVbattChargerSide_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textVbattChargerSide_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textVbattChargerSide_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textVbulkCharger_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textVbulkCharger_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textVbulkCharger_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textVbulkCharger_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-            }
+            ShowCalibrationPoint(radioCalibrationMIN.Checked,
+                textI_IN_1_ReadMinVal, textI_IN_1_MeasMinVal, textI_IN_1_ReadMaxVal, textI_IN_1_MeasMaxVal,
+                textI_IN_2_ReadMinVal, textI_IN_2_MeasMinVal, textI_IN_2_ReadMaxVal, textI_IN_2_MeasMaxVal,
+                textI_OUT_ReadMinVal, textI_OUT_MeasMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMaxVal,
+                textIchargePhaseA_ReadMinVal, textIchargePhaseA_MeasMinVal, textIchargePhaseA_ReadMaxVal, textIchargePhaseA_MeasMaxVal,
+                textIchargePhaseB_ReadMinVal, textIchargePhaseB_MeasMinVal, textIchargePhaseB_ReadMaxVal, textIchargePhaseB_MeasMaxVal,
+                textIdischargePhaseA_ReadMinVal, textIdischargePhaseA_MeasMinVal, textIdischargePhaseA_ReadMaxVal, textIdischargePhaseA_MeasMaxVal,
+                textIdischargePhaseB_ReadMinVal, textIdischargePhaseB_MeasMinVal, textIdischargePhaseB_ReadMaxVal, textIdischargePhaseB_MeasMaxVal,
+                textV_BACKUP_ReadMinVal, textV_BACKUP_MeasMinVal, textV_BACKUP_ReadMaxVal, textV_BACKUP_MeasMaxVal,
+                textV_BULK_ReadMinVal, textV_BULK_MeasMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMaxVal,
+                textV_BULK_redundant_ReadMinVal, textV_BULK_redundant_MeasMinVal, textV_BULK_redundant_ReadMaxVal, textV_BULK_redundant_MeasMaxVal,
+                textV_FF_ReadMinVal, textV_FF_MeasMinVal, textV_FF_ReadMaxVal, textV_FF_MeasMaxVal,
+                textV_IN_1_ReadMinVal, textV_IN_1_MeasMinVal, textV_IN_1_ReadMaxVal, textV_IN_1_MeasMaxVal,
+                textV_IN_1_redundant_ReadMinVal, textV_IN_1_redundant_MeasMinVal, textV_IN_1_redundant_ReadMaxVal, textV_IN_1_redundant_MeasMaxVal,
+                textV_IN_2_ReadMinVal, textV_IN_2_MeasMinVal, textV_IN_2_ReadMaxVal, textV_IN_2_MeasMaxVal,
+                textV_IN_2_redundant_ReadMinVal, textV_IN_2_redundant_MeasMinVal, textV_IN_2_redundant_ReadMaxVal, textV_IN_2_redundant_MeasMaxVal,
+                textV_OUT_ReadMinVal, textV_OUT_MeasMinVal, textV_OUT_ReadMaxVal, textV_OUT_MeasMaxVal,
+                textV_OUT_redundant_ReadMinVal, textV_OUT_redundant_MeasMinVal, textV_OUT_redundant_ReadMaxVal, textV_OUT_redundant_MeasMaxVal,
+                textV_PH1N_ReadMinVal, textV_PH1N_MeasMinVal, textV_PH1N_ReadMaxVal, textV_PH1N_MeasMaxVal,
+                textV_PH2N_ReadMinVal, textV_PH2N_MeasMinVal, textV_PH2N_ReadMaxVal, textV_PH2N_MeasMaxVal,
+                textVbattBatterySide_ReadMinVal, textVbattBatterySide_MeasMinVal, textVbattBatterySide_ReadMaxVal, textVbattBatterySide_MeasMaxVal,
+                textVbattChargerSide_ReadMinVal, textVbattChargerSide_MeasMinVal, textVbattChargerSide_ReadMaxVal, textVbattChargerSide_MeasMaxVal,
+                textVbulkCharger_ReadMinVal, textVbulkCharger_MeasMinVal, textVbulkCharger_ReadMaxVal, textVbulkCharger_MeasMaxVal);
         }
 
         private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID) { return Workspace_Calibration_1_PHASE_NewParameters.IsBlocking_Check_Errors(EVENTS, PAR_ID); }   // the same check as the single-phase screen
 
+        // Single-point calibration of the backup voltage: K is the measured over the read MIN point
+        // (1 for a zero reading), no offset. Every copy of the gain is written, whatever node owns it.
         private void butV_BACKUP_SET_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (this.RefreshCalibrationMeasures_Thread != null)
-                    while (this.RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            { }
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            float ReadMinVal = Convert.ToSingle(textV_BACKUP_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_BACKUP_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_BACKUP_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_BACKUP_MeasMaxVal.Text);
-
-            float K;
-            float Q;
-
-            // This channel uses a single-point calibration. Only the minimum reading and measured
-            // value are used, and no offset is computed in automatic mode.
             if (!checkUseExplicitFactors.Checked)
             {
-                K = 1;
-                // A zero reading would divide by zero, so K falls back to 1. For example, a
-                // reading of 24.0 against a measured value of 24.6 gives K = 1.025.
-                if (ReadMinVal!=0)  
-                    K = MeasMinVal / ReadMinVal ;
-            
-                textV_BACKUP_K.Text = (K).ToString("0.000");
+                float ReadMinVal = Convert.ToSingle(textV_BACKUP_ReadMinVal.Text);
+                textV_BACKUP_K.Text = (ReadMinVal != 0 ? Convert.ToSingle(textV_BACKUP_MeasMinVal.Text) / ReadMinVal : 1).ToString("0.000");
             }
-            else
-            {
-                K = Convert.ToSingle(textV_BACKUP_K.Text);
-                Q = Convert.ToSingle(textV_BACKUP_Q.Text);
-            }
-
-
-            Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
-
-            // Only one list is scanned here, so the progress maximum is the count of that list
-            // alone.
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-
-            for (ushort i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                // No owner-node condition is applied here, so every entry with this index is
-                // written, whatever node owns it.
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7700)
-                {
-                    PARS_LIST_GUI.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
-                        break;
-                }
-
-                AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
-
-            AuroraLog.WaitForm.Hide();
+            WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI }, (l, Par) => Par._ID.Index == 7700, null);
 
             RefreshCalibrationSettings();
             timerCalibrationMonitoring.Start();
@@ -1656,326 +1337,20 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = true;
         }
 
+        // The redundant measures are the booster's copies; the bulk one takes the diode voltage drop off.
         private void butV_BULK_redundant_SET_Click(object sender, EventArgs e)
         {
-            // MainForm stays disabled until the very end of the handler so that no other command
-            // can reach the unit while calibration parameters are being written.
-            MainForm.Enabled = false;
-
-            try
-            {
-                // This waits for the measurement refresh thread to finish so it is not talking to
-                // the unit during the writes. Application.DoEvents keeps the UI painting while it
-                // waits. Any exception raised here, for example while reading the thread state, is
-                // swallowed, and the write goes ahead.
-                if (this.RefreshCalibrationMeasures_Thread != null)
-                    while (this.RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            { }
-            // The monitoring timer is stopped after the thread has ended, so no new refresh can
-            // start during the writes. It is restarted only after RefreshCalibrationSettings.
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            // Convert.ToSingle parses with the current culture. A blank or non-numeric field
-            // throws here, after MainForm has been disabled and monitoring stopped.
-            float ReadMinVal = Convert.ToSingle(textV_BULK_redundant_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_BULK_redundant_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_BULK_redundant_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_BULK_redundant_MeasMaxVal.Text);
-            // This channel also takes the diode voltage drop into account, and it enters only the
-            // offset.
-            float ReadVal = Convert.ToSingle(textDiodeVoltageDrop.Text);
-
-            float K;
-            float Q;
-
-            // In automatic mode the factors come from a two-point fit and are shown in the boxes.
-            // In explicit mode the values typed in the boxes are used as they are.
-            if (!checkUseExplicitFactors.Checked)
-            {
-                K = 1;
-                // The gain is the measured span over the read span. If both readings are equal the
-                // span is zero, so K stays 1 and there is no division by zero. For example,
-                // readings 100 and 400 with measured values 102 and 406 give K = 304 / 300 ≈
-                // 1.013.
-                if (ReadMaxVal!=ReadMinVal)  
-                    K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
-            
-                Q = 0;
-                // The offset makes the upper reading, minus the diode drop and scaled back by K,
-                // line up. With the numbers above and a drop of 0.7, Q = (406 - 0.7) / 1.0133 -
-                // 400 ≈ -0.03. K cannot be 0 here unless the measured span is 0, in which case Q
-                // stays 0.
-                if (K != 0)
-                    Q = (MeasMaxVal - ReadVal) / (K) - ReadMaxVal;
-
-                // The boxes show three decimals. This is the only place where the automatic result
-                // becomes visible to the operator.
-                textV_BULK_redundant_K.Text = (K).ToString("0.000");
-                textV_BULK_redundant_Q.Text = Q.ToString("0.000");
-            }
-            else
-            {
-                K = Convert.ToSingle(textV_BULK_redundant_K.Text);
-                Q = Convert.ToSingle(textV_BULK_redundant_Q.Text);
-            }
-
-
-            Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
-
-            // The progress maximum is the size of both parameter lists together, because the bar
-            // advances once for every entry scanned, not once for every parameter written.
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-
-            // Service mode is switched on before the writes and switched off after both loops,
-            // including when a write is blocked.
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-
-            bool Blocked = false;
-            for (ushort i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                // Only the parameter with this index is written, and only where it is owned by a
-                // node other than POW_Inverter. Every other entry just advances the progress bar.
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7712 && PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID != (Aurora_GlobalSettings.Node_ID)Aurora_GlobalSettings.Node_ID.POW_Inverter)
-                {
-                    PARS_LIST_GUI.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    // A blocking error stops this loop, and through Blocked it also skips the
-                    // offset loop. In that case the gain and the offset are never written as a
-                    // mismatched pair.
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
-                    {
-                        Blocked = true;
-                        break;
-                    }
-                }
-
-                RenviLin.Aurora.AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            // The offset parameter lives in the separate PARS_LIST_GUI_Q list, so it needs its own
-            // pass, under the same node rule.
-            if (!Blocked)
-            for (ushort i = 0; i < PARS_LIST_GUI_Q.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)7713 && PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._Node_ID != (Aurora_GlobalSettings.Node_ID)Aurora_GlobalSettings.Node_ID.POW_Inverter)
-                {
-                    PARS_LIST_GUI_Q.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    // A blocking error here ends the offset pass. Nothing follows except leaving
-                    // service mode.
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
-                        break;
-                }
-
-                RenviLin.Aurora.AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
-
-            // The wait panel is hidden before the refresh, so the settings that are read back are
-            // shown on an unobstructed screen.
-            AuroraLog.WaitForm.Hide();
-
-            // The settings are read back from the unit after service mode is left, so the screen
-            // shows what the unit actually holds.
-            RefreshCalibrationSettings();
-            timerCalibrationMonitoring.Start();
-            MonitoringBar.Start();
-
-            MainForm.Enabled = true;
+            SetCalibrationFactors(textV_BULK_redundant_ReadMinVal, textV_BULK_redundant_ReadMaxVal, textV_BULK_redundant_MeasMinVal, textV_BULK_redundant_MeasMaxVal, textV_BULK_redundant_K, textV_BULK_redundant_Q, 7712, 7713, false, Convert.ToSingle(textDiodeVoltageDrop.Text));
         }
 
         private void butV_IN_1_redundant_SET_Click(object sender, EventArgs e)
         {
-            MainForm.Enabled = false;
-
-            try
-            {
-                if (this.RefreshCalibrationMeasures_Thread != null)
-                    while (this.RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            { }
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            float ReadMinVal = Convert.ToSingle(textV_IN_1_redundant_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_IN_1_redundant_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_IN_1_redundant_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_IN_1_redundant_MeasMaxVal.Text);
-
-            float K;
-            float Q;
-
-            // This uses the same two-point gain as the other redundant channels, but without a
-            // diode drop term.
-            if (!checkUseExplicitFactors.Checked)
-            {
-                K = 1;
-                if (ReadMaxVal!=ReadMinVal)  
-                    K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
-            
-                Q = 0;
-                // With readings 100 and 400 and measured values 98 and 398, K = 1 and Q = 398 / 1
-                // - 400 = -2.
-                if (K != 0)
-                    Q = (MeasMaxVal) / (K) - ReadMaxVal;
-
-                textV_IN_1_redundant_K.Text = (K).ToString("0.000");
-                textV_IN_1_redundant_Q.Text = Q.ToString("0.000");
-            }
-            else
-            {
-                K = Convert.ToSingle(textV_IN_1_redundant_K.Text);
-                Q = Convert.ToSingle(textV_IN_1_redundant_Q.Text);
-            }
-
-
-            Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-
-            bool Blocked = false;
-            for (ushort i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                // The gain index for this channel. The matching offset index follows it in the Q
-                // list.
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7720 && PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID != (Aurora_GlobalSettings.Node_ID)Aurora_GlobalSettings.Node_ID.POW_Inverter)
-                {
-                    PARS_LIST_GUI.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
-                    {
-                        Blocked = true;
-                        break;
-                    }
-                }
-
-                RenviLin.Aurora.AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            if (!Blocked)
-            for (ushort i = 0; i < PARS_LIST_GUI_Q.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)7721 && PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._Node_ID != (Aurora_GlobalSettings.Node_ID)Aurora_GlobalSettings.Node_ID.POW_Inverter)
-                {
-                    PARS_LIST_GUI_Q.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
-                        break;
-                }
-
-                RenviLin.Aurora.AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
-
-            AuroraLog.WaitForm.Hide();
-
-            RefreshCalibrationSettings();
-            timerCalibrationMonitoring.Start();
-            MonitoringBar.Start();
-
-            MainForm.Enabled = true;
+            SetCalibrationFactors(textV_IN_1_redundant_ReadMinVal, textV_IN_1_redundant_ReadMaxVal, textV_IN_1_redundant_MeasMinVal, textV_IN_1_redundant_MeasMaxVal, textV_IN_1_redundant_K, textV_IN_1_redundant_Q, 7720, 7721, false);
         }
 
         private void butV_IN_2_redundant_SET_Click(object sender, EventArgs e)
         {
-            MainForm.Enabled = false;
-
-            try
-            {
-                if (this.RefreshCalibrationMeasures_Thread != null)
-                    while (this.RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch
-            { }
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            float ReadMinVal = Convert.ToSingle(textV_IN_2_redundant_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_IN_2_redundant_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_IN_2_redundant_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_IN_2_redundant_MeasMaxVal.Text);
-
-            float K;
-            float Q;
-
-            // This uses the same two-point fit as the other redundant input channel, with its own
-            // pair of parameter indices.
-            if (!checkUseExplicitFactors.Checked)
-            {
-                K = 1;
-                if (ReadMaxVal!=ReadMinVal)  
-                    K = (MeasMaxVal - MeasMinVal) / (ReadMaxVal - ReadMinVal);
-            
-                Q = 0;
-                if (K != 0)
-                    Q = (MeasMaxVal) / (K) - ReadMaxVal;
-
-                textV_IN_2_redundant_K.Text = (K).ToString("0.000");
-                textV_IN_2_redundant_Q.Text = Q.ToString("0.000");
-            }
-            else
-            {
-                K = Convert.ToSingle(textV_IN_2_redundant_K.Text);
-                Q = Convert.ToSingle(textV_IN_2_redundant_Q.Text);
-            }
-
-
-            Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-
-            bool Blocked = false;
-            for (ushort i = 0; i < PARS_LIST_GUI.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI.Parameter_GUI_List[i]._ID.Index == (ushort)7722 && PARS_LIST_GUI.Parameter_GUI_List[i]._ID._Owner._Node_ID != (Aurora_GlobalSettings.Node_ID)Aurora_GlobalSettings.Node_ID.POW_Inverter)
-                {
-                    PARS_LIST_GUI.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
-                    {
-                        Blocked = true;
-                        break;
-                    }
-                }
-
-                RenviLin.Aurora.AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            if (!Blocked)
-            for (ushort i = 0; i < PARS_LIST_GUI_Q.Parameter_GUI_List.Count; i++)
-            {
-                if (PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID.Index == (ushort)7723 && PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID._Owner._Node_ID != (Aurora_GlobalSettings.Node_ID)Aurora_GlobalSettings.Node_ID.POW_Inverter)
-                {
-                    PARS_LIST_GUI_Q.Set_UserValue_Single(ref EVENT, 0, PARS_LIST_GUI_Q.Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(EVENT, PARS_LIST_GUI_Q.Parameter_GUI_List[i]._ID))
-                        break;
-                }
-
-                RenviLin.Aurora.AuroraLog.WaitForm.SetProgressBar(RenviLin.Aurora.AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                Application.DoEvents();
-            }
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
-
-            AuroraLog.WaitForm.Hide();
-
-            RefreshCalibrationSettings();
-            timerCalibrationMonitoring.Start();
-            MonitoringBar.Start();
-
-            MainForm.Enabled = true;
+            SetCalibrationFactors(textV_IN_2_redundant_ReadMinVal, textV_IN_2_redundant_ReadMaxVal, textV_IN_2_redundant_MeasMinVal, textV_IN_2_redundant_MeasMaxVal, textV_IN_2_redundant_K, textV_IN_2_redundant_Q, 7722, 7723, false);
         }
 
         public void StopMonitoring()
@@ -2033,18 +1408,8 @@ namespace QuadaTo.Workspaces
         // the measures page only.
         private void ActualPageRefresh()
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             if (tabCalibration_Options.SelectedTab == tabCalibration_ManualVin)
             {
@@ -2064,76 +1429,21 @@ namespace QuadaTo.Workspaces
 
         // Two-point calibration of one measure, as butI_IN_1_SET: K and Q are worked out from the
         // read and measured MIN/MAX points (or taken as typed when explicit factors are used),
-        // then written to the unit parameters IndexK and IndexQ. When InverterOwnerOnly is set,
-        // only the parameters owned by the inverter DSP are written (the booster copies are the
-        // redundant measures).
+        // then written to the unit parameters IndexK and IndexQ. InverterOwner true writes only
+        // the copies the inverter DSP owns, false only the others (the booster's redundant
+        // measures), null all.
         private void SetCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ,
-                                           ushort IndexK, ushort IndexQ, bool InverterOwnerOnly)
+                                           ushort IndexK, ushort IndexQ, bool? InverterOwner, float Drop = 0)
         {
+            StopMonitoring();
             this.MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        System.Windows.Forms.Application.DoEvents();
-            }
-            catch { }
-
-            this.timerCalibrationMonitoring.Stop();
-            this.MonitoringBar.Stop();
-
-            float minRead = Convert.ToSingle(ReadMin.Text);
-            float maxRead = Convert.ToSingle(ReadMax.Text);
-            float minMeas = Convert.ToSingle(MeasMin.Text);
-            float maxMeas = Convert.ToSingle(MeasMax.Text);
-
-            float k, q;
             if (this.checkUseExplicitFactors.Checked == false)
-            {
-                k = 1;
-                if (maxRead != minRead)
-                    k = (maxMeas - minMeas) / (maxRead - minRead);
+                ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, Drop);
 
-                q = 0;
-                if (k != 0)
-                    q = (maxMeas / k) - maxRead;
-
-                BoxK.Text = k.ToString("0.000");
-                BoxQ.Text = q.ToString("0.000");
-            }
-
-            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct errorSetValue = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
-            System.Windows.Forms.Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
             ushort[] Indexes = { IndexK, IndexQ };
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int p = 0; p < Lists[l].Parameter_GUI_List.Count; p++)
-                {
-                    if (Lists[l].Parameter_GUI_List[p]._ID.Index == Indexes[l] &&
-                        (!InverterOwnerOnly || Lists[l].Parameter_GUI_List[p]._ID._Owner._Node_ID == Aurora_GlobalSettings.Node_ID.POW_Inverter))
-                    {
-                        Lists[l].Set_UserValue_Single(ref errorSetValue, 0, Lists[l].Parameter_GUI_List[p], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
-                        if (IsBlocking_Check_Errors(errorSetValue, Lists[l].Parameter_GUI_List[p]._ID))
-                        {
-                            BlockingError = true;
-                            break;
-                        }
-                    }
-
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    System.Windows.Forms.Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
+            WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => Par._ID.Index == Indexes[l] &&
+                (InverterOwner == null || (Par._ID._Owner._Node_ID == Aurora_GlobalSettings.Node_ID.POW_Inverter) == InverterOwner), null);
 
             RefreshCalibrationSettings();
             this.timerCalibrationMonitoring.Start();
@@ -2164,7 +1474,7 @@ namespace QuadaTo.Workspaces
 
         private void butI_OUT_SET_Click(object sender, EventArgs e)
         {
-            SetCalibrationFactors(textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMinVal, textI_OUT_MeasMaxVal, textI_OUT_K, textI_OUT_Q, 7688, 7689, false);
+            SetCalibrationFactors(textI_OUT_ReadMinVal, textI_OUT_ReadMaxVal, textI_OUT_MeasMinVal, textI_OUT_MeasMaxVal, textI_OUT_K, textI_OUT_Q, 7688, 7689, null);
         }
 
         // Writes the manual Vin settings: the MPPT configuration register (one enable bit per
@@ -2211,49 +1521,14 @@ namespace QuadaTo.Workspaces
         // screen does with its calibration table, then reads the factors back.
         private void butResetAllCalibrations_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Errors = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
             string[] DefaultValues = { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") };
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
-                {
-                    Lists[l].Parameter_GUI_List[i]._Output_Object.SetValue(DefaultValues[l]);
-                    Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
-                    {
-                        BlockingError = true;
-                        break;
-                    }
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
+            bool Done = WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => true, DefaultValues);
 
             RefreshCalibrationSettings();
-            if (!BlockingError)
+            if (Done)
                 MessageBox.Show(TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), TranslateLabel.GetStringFromName("OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             timerCalibrationMonitoring.Start();

@@ -1053,330 +1053,105 @@ namespace QuadaTo.Workspaces
 
         private void butGet_I_IN_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_ReadMinVal.Text = textI_IN_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_ReadMaxVal.Text = textI_IN_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_IN_ActualVal, textI_IN_ReadMinVal, textI_IN_ReadMaxVal);
         }
 
         private void butGet_I_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_R_ReadMinVal.Text = textI_OUT_R_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_R_ReadMaxVal.Text = textI_OUT_R_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_OUT_R_ActualVal, textI_OUT_R_ReadMinVal, textI_OUT_R_ReadMaxVal);
         }
 
         private void butGet_I_OUT_S_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_S_ReadMinVal.Text = textI_OUT_S_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_S_ReadMaxVal.Text = textI_OUT_S_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_OUT_S_ActualVal, textI_OUT_S_ReadMinVal, textI_OUT_S_ReadMaxVal);
         }
 
         private void butGet_I_OUT_T_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_T_ReadMinVal.Text = textI_OUT_T_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_T_ReadMaxVal.Text = textI_OUT_T_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_OUT_T_ActualVal, textI_OUT_T_ReadMinVal, textI_OUT_T_ReadMaxVal);
         }
 
         private void butGet_V_BULK_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_ReadMinVal.Text = textV_BULK_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_ReadMaxVal.Text = textV_BULK_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_BULK_ActualVal, textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal);
         }
 
         private void butGet_V_BULK_Inverter_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_Inverter_ReadMinVal.Text = textV_BULK_Inverter_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_Inverter_ReadMaxVal.Text = textV_BULK_Inverter_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_BULK_Inverter_ActualVal, textV_BULK_Inverter_ReadMinVal, textV_BULK_Inverter_ReadMaxVal);
         }
 
         private void butGet_V_BULK_N_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_N_ReadMinVal.Text = textV_BULK_N_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_N_ReadMaxVal.Text = textV_BULK_N_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_BULK_N_ActualVal, textV_BULK_N_ReadMinVal, textV_BULK_N_ReadMaxVal);
         }
 
         private void butGet_V_BULK_P_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_P_ReadMinVal.Text = textV_BULK_P_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_P_ReadMaxVal.Text = textV_BULK_P_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_BULK_P_ActualVal, textV_BULK_P_ReadMinVal, textV_BULK_P_ReadMaxVal);
         }
 
         private void butGet_V_IN_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_ReadMinVal.Text = textV_IN_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_ReadMaxVal.Text = textV_IN_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_IN_ActualVal, textV_IN_ReadMinVal, textV_IN_ReadMaxVal);
         }
 
         private void butGet_V_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_R_ReadMinVal.Text = textV_OUT_R_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_R_ReadMaxVal.Text = textV_OUT_R_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_R_ActualVal, textV_OUT_R_ReadMinVal, textV_OUT_R_ReadMaxVal);
         }
 
         private void butGet_V_OUT_R_Booster_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_R_Booster_ReadMinVal.Text = textV_OUT_R_Booster_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_R_Booster_ReadMaxVal.Text = textV_OUT_R_Booster_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_R_Booster_ActualVal, textV_OUT_R_Booster_ReadMinVal, textV_OUT_R_Booster_ReadMaxVal);
         }
 
         private void butGet_V_OUT_S_Booster_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_S_Booster_ReadMinVal.Text = textV_OUT_S_Booster_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_S_Booster_ReadMaxVal.Text = textV_OUT_S_Booster_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_S_Booster_ActualVal, textV_OUT_S_Booster_ReadMinVal, textV_OUT_S_Booster_ReadMaxVal);
         }
 
         private void butGet_V_OUT_S_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_S_ReadMinVal.Text = textV_OUT_S_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_S_ReadMaxVal.Text = textV_OUT_S_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_S_ActualVal, textV_OUT_S_ReadMinVal, textV_OUT_S_ReadMaxVal);
         }
 
         private void butGet_V_OUT_T_Booster_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_T_Booster_ReadMinVal.Text = textV_OUT_T_Booster_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_T_Booster_ReadMaxVal.Text = textV_OUT_T_Booster_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_T_Booster_ActualVal, textV_OUT_T_Booster_ReadMinVal, textV_OUT_T_Booster_ReadMaxVal);
         }
 
         private void butGet_V_OUT_T_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_T_ReadMinVal.Text = textV_OUT_T_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_T_ReadMaxVal.Text = textV_OUT_T_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_T_ActualVal, textV_OUT_T_ReadMinVal, textV_OUT_T_ReadMaxVal);
         }
 
         private void radioCalibrationMIN_CheckedChanged(object sender, EventArgs e)
         {
             // The point the Get buttons fill is shown in red.
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_Inverter_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_Inverter_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_Inverter_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_Inverter_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_N_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_N_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_N_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_N_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_P_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_P_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_P_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_P_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_Booster_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_Booster_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_Booster_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_Booster_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_Booster_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_Booster_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_Booster_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_Booster_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_Booster_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_Booster_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_Booster_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_Booster_MeasMaxVal.BackColor = System.Drawing.Color.White;
-            }
-            else
-            {
-                textI_IN_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_Inverter_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_Inverter_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_Inverter_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_Inverter_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_N_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_N_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_N_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_N_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_P_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_P_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_P_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_P_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_Booster_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_Booster_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_Booster_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_Booster_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_Booster_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_Booster_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_Booster_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_Booster_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_Booster_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_Booster_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_Booster_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_Booster_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.ShowCalibrationPoint(radioCalibrationMIN.Checked,
+                textI_IN_ReadMinVal, textI_IN_MeasMinVal, textI_IN_ReadMaxVal, textI_IN_MeasMaxVal,
+                textI_OUT_R_ReadMinVal, textI_OUT_R_MeasMinVal, textI_OUT_R_ReadMaxVal, textI_OUT_R_MeasMaxVal,
+                textI_OUT_S_ReadMinVal, textI_OUT_S_MeasMinVal, textI_OUT_S_ReadMaxVal, textI_OUT_S_MeasMaxVal,
+                textI_OUT_T_ReadMinVal, textI_OUT_T_MeasMinVal, textI_OUT_T_ReadMaxVal, textI_OUT_T_MeasMaxVal,
+                textV_BULK_ReadMinVal, textV_BULK_MeasMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMaxVal,
+                textV_BULK_Inverter_ReadMinVal, textV_BULK_Inverter_MeasMinVal, textV_BULK_Inverter_ReadMaxVal, textV_BULK_Inverter_MeasMaxVal,
+                textV_BULK_N_ReadMinVal, textV_BULK_N_MeasMinVal, textV_BULK_N_ReadMaxVal, textV_BULK_N_MeasMaxVal,
+                textV_BULK_P_ReadMinVal, textV_BULK_P_MeasMinVal, textV_BULK_P_ReadMaxVal, textV_BULK_P_MeasMaxVal,
+                textV_IN_ReadMinVal, textV_IN_MeasMinVal, textV_IN_ReadMaxVal, textV_IN_MeasMaxVal,
+                textV_OUT_R_ReadMinVal, textV_OUT_R_MeasMinVal, textV_OUT_R_ReadMaxVal, textV_OUT_R_MeasMaxVal,
+                textV_OUT_R_Booster_ReadMinVal, textV_OUT_R_Booster_MeasMinVal, textV_OUT_R_Booster_ReadMaxVal, textV_OUT_R_Booster_MeasMaxVal,
+                textV_OUT_S_ReadMinVal, textV_OUT_S_MeasMinVal, textV_OUT_S_ReadMaxVal, textV_OUT_S_MeasMaxVal,
+                textV_OUT_S_Booster_ReadMinVal, textV_OUT_S_Booster_MeasMinVal, textV_OUT_S_Booster_ReadMaxVal, textV_OUT_S_Booster_MeasMaxVal,
+                textV_OUT_T_ReadMinVal, textV_OUT_T_MeasMinVal, textV_OUT_T_ReadMaxVal, textV_OUT_T_MeasMaxVal,
+                textV_OUT_T_Booster_ReadMinVal, textV_OUT_T_Booster_MeasMinVal, textV_OUT_T_Booster_ReadMaxVal, textV_OUT_T_Booster_MeasMaxVal);
         }
 
         private void textMeasVal_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != '\r')
-                return;
-            TextBox ActiveControl = (TextBox)sender;
-
-            try
-            {
-                float Val = System.Convert.ToSingle(ActiveControl.Text);
-                ActiveControl.Text = Val.ToString("0.000");
-            }
-            catch
-            {
-                ActiveControl.Text = "0.000";
-            }
+            // Enter tidies the value as leaving the box does.
+            if (e.KeyChar == '\r')
+                textMeasVal_Leave(sender, e);
         }
 
         private void textMeasVal_Leave(object sender, EventArgs e)
@@ -1396,25 +1171,9 @@ namespace QuadaTo.Workspaces
 
         private void textDiodeVoltageDrop_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
+            // Enter tidies the value as leaving the box does.
             if (e.KeyChar == '\r')
-            {
-                try
-                {
-                    // Clamped to 0..10 with three decimals. For example "0.7" becomes "0.700" and
-                    // "12" becomes "10.000", and text that does not parse becomes "0.000".
-                    float val = Convert.ToSingle(textDiodeVoltageDrop.Text);
-                    if (val < 0)
-                        textDiodeVoltageDrop.Text = "0.000";
-                    else if (val > 10)
-                        textDiodeVoltageDrop.Text = "10.000";
-                    else
-                        textDiodeVoltageDrop.Text = val.ToString("0.000");
-                }
-                catch
-                {
-                    textDiodeVoltageDrop.Text = "0.000";
-                }
-            }
+                textDiodeVoltageDrop_Leave(sender, e);
         }
 
         private void textDiodeVoltageDrop_Leave(object sender, System.EventArgs e)
@@ -1530,84 +1289,9 @@ namespace QuadaTo.Workspaces
             System.Drawing.Color FactorBack = Guided ? System.Drawing.Color.LightYellow : System.Drawing.Color.White;
 
             butSetAll.Visible = !Guided;
-            radioCalibrationMAX.Visible = Guided;
-            radioCalibrationMIN.Visible = Guided;
-            butGet_I_IN.Visible = Guided;
-            butGet_I_OUT_R.Visible = Guided;
-            butGet_I_OUT_S.Visible = Guided;
-            butGet_I_OUT_T.Visible = Guided;
-            butGet_V_BULK.Visible = Guided;
-            butGet_V_BULK_Inverter.Visible = Guided;
-            butGet_V_BULK_N.Visible = Guided;
-            butGet_V_BULK_P.Visible = Guided;
-            butGet_V_IN.Visible = Guided;
-            butGet_V_OUT_R.Visible = Guided;
-            butGet_V_OUT_R_Booster.Visible = Guided;
-            butGet_V_OUT_S.Visible = Guided;
-            butGet_V_OUT_S_Booster.Visible = Guided;
-            butGet_V_OUT_T.Visible = Guided;
-            butGet_V_OUT_T_Booster.Visible = Guided;
-            textI_IN_ReadMinVal.Visible = Guided;
-            textI_IN_ReadMaxVal.Visible = Guided;
-            textI_IN_MeasMinVal.Visible = Guided;
-            textI_IN_MeasMaxVal.Visible = Guided;
-            textI_OUT_R_ReadMinVal.Visible = Guided;
-            textI_OUT_R_ReadMaxVal.Visible = Guided;
-            textI_OUT_R_MeasMinVal.Visible = Guided;
-            textI_OUT_R_MeasMaxVal.Visible = Guided;
-            textI_OUT_S_ReadMinVal.Visible = Guided;
-            textI_OUT_S_ReadMaxVal.Visible = Guided;
-            textI_OUT_S_MeasMinVal.Visible = Guided;
-            textI_OUT_S_MeasMaxVal.Visible = Guided;
-            textI_OUT_T_ReadMinVal.Visible = Guided;
-            textI_OUT_T_ReadMaxVal.Visible = Guided;
-            textI_OUT_T_MeasMinVal.Visible = Guided;
-            textI_OUT_T_MeasMaxVal.Visible = Guided;
-            textV_BULK_ReadMinVal.Visible = Guided;
-            textV_BULK_ReadMaxVal.Visible = Guided;
-            textV_BULK_MeasMinVal.Visible = Guided;
-            textV_BULK_MeasMaxVal.Visible = Guided;
-            textV_BULK_Inverter_ReadMinVal.Visible = Guided;
-            textV_BULK_Inverter_ReadMaxVal.Visible = Guided;
-            textV_BULK_Inverter_MeasMinVal.Visible = Guided;
-            textV_BULK_Inverter_MeasMaxVal.Visible = Guided;
-            textV_BULK_N_ReadMinVal.Visible = Guided;
-            textV_BULK_N_ReadMaxVal.Visible = Guided;
-            textV_BULK_N_MeasMinVal.Visible = Guided;
-            textV_BULK_N_MeasMaxVal.Visible = Guided;
-            textV_BULK_P_ReadMinVal.Visible = Guided;
-            textV_BULK_P_ReadMaxVal.Visible = Guided;
-            textV_BULK_P_MeasMinVal.Visible = Guided;
-            textV_BULK_P_MeasMaxVal.Visible = Guided;
-            textV_IN_ReadMinVal.Visible = Guided;
-            textV_IN_ReadMaxVal.Visible = Guided;
-            textV_IN_MeasMinVal.Visible = Guided;
-            textV_IN_MeasMaxVal.Visible = Guided;
-            textV_OUT_R_ReadMinVal.Visible = Guided;
-            textV_OUT_R_ReadMaxVal.Visible = Guided;
-            textV_OUT_R_MeasMinVal.Visible = Guided;
-            textV_OUT_R_MeasMaxVal.Visible = Guided;
-            textV_OUT_R_Booster_ReadMinVal.Visible = Guided;
-            textV_OUT_R_Booster_ReadMaxVal.Visible = Guided;
-            textV_OUT_R_Booster_MeasMinVal.Visible = Guided;
-            textV_OUT_R_Booster_MeasMaxVal.Visible = Guided;
-            textV_OUT_S_ReadMinVal.Visible = Guided;
-            textV_OUT_S_ReadMaxVal.Visible = Guided;
-            textV_OUT_S_MeasMinVal.Visible = Guided;
-            textV_OUT_S_MeasMaxVal.Visible = Guided;
-            textV_OUT_S_Booster_ReadMinVal.Visible = Guided;
-            textV_OUT_S_Booster_ReadMaxVal.Visible = Guided;
-            textV_OUT_S_Booster_MeasMinVal.Visible = Guided;
-            textV_OUT_S_Booster_MeasMaxVal.Visible = Guided;
-            textV_OUT_T_ReadMinVal.Visible = Guided;
-            textV_OUT_T_ReadMaxVal.Visible = Guided;
-            textV_OUT_T_MeasMinVal.Visible = Guided;
-            textV_OUT_T_MeasMaxVal.Visible = Guided;
-            textV_OUT_T_Booster_ReadMinVal.Visible = Guided;
-            textV_OUT_T_Booster_ReadMaxVal.Visible = Guided;
-            textV_OUT_T_Booster_MeasMinVal.Visible = Guided;
-            textV_OUT_T_Booster_MeasMaxVal.Visible = Guided;
-            foreach (TextBox Box in new TextBox[] { textI_IN_K_CH1, textI_IN_K_CH10, textI_IN_K_CH11, textI_IN_K_CH12, textI_IN_K_CH2, textI_IN_K_CH3, textI_IN_K_CH4, textI_IN_K_CH5, textI_IN_K_CH6, textI_IN_K_CH7, textI_IN_K_CH8, textI_IN_K_CH9, textI_IN_Q_CH1, textI_IN_Q_CH10, textI_IN_Q_CH11, textI_IN_Q_CH12, textI_IN_Q_CH2, textI_IN_Q_CH3, textI_IN_Q_CH4, textI_IN_Q_CH5, textI_IN_Q_CH6, textI_IN_Q_CH7, textI_IN_Q_CH8, textI_IN_Q_CH9, textI_OUT_R_K, textI_OUT_R_Q, textI_OUT_S_K, textI_OUT_S_Q, textI_OUT_T_K, textI_OUT_T_Q, textV_BULK_K_BST1, textV_BULK_K_BST2, textV_BULK_K_INV, textV_BULK_N_K, textV_BULK_N_Q, textV_BULK_P_K, textV_BULK_P_Q, textV_BULK_Q_BST1, textV_BULK_Q_BST2, textV_BULK_Q_INV, textV_IN_K_CH1, textV_IN_K_CH10, textV_IN_K_CH11, textV_IN_K_CH12, textV_IN_K_CH2, textV_IN_K_CH3, textV_IN_K_CH4, textV_IN_K_CH5, textV_IN_K_CH6, textV_IN_K_CH7, textV_IN_K_CH8, textV_IN_K_CH9, textV_IN_Q_CH1, textV_IN_Q_CH10, textV_IN_Q_CH11, textV_IN_Q_CH12, textV_IN_Q_CH2, textV_IN_Q_CH3, textV_IN_Q_CH4, textV_IN_Q_CH5, textV_IN_Q_CH6, textV_IN_Q_CH7, textV_IN_Q_CH8, textV_IN_Q_CH9, textV_OUT_R_K, textV_OUT_R_K_BST1, textV_OUT_R_K_BST2, textV_OUT_R_Q, textV_OUT_R_Q_BST1, textV_OUT_R_Q_BST2, textV_OUT_S_K, textV_OUT_S_K_BST1, textV_OUT_S_K_BST2, textV_OUT_S_Q, textV_OUT_S_Q_BST1, textV_OUT_S_Q_BST2, textV_OUT_T_K, textV_OUT_T_K_BST1, textV_OUT_T_K_BST2, textV_OUT_T_Q, textV_OUT_T_Q_BST1, textV_OUT_T_Q_BST2 })
+            foreach (Control Guide in new Control[] { radioCalibrationMAX, radioCalibrationMIN, butGet_I_IN, butGet_I_OUT_R, butGet_I_OUT_S, butGet_I_OUT_T, butGet_V_BULK, butGet_V_BULK_Inverter, butGet_V_BULK_N, butGet_V_BULK_P, butGet_V_IN, butGet_V_OUT_R, butGet_V_OUT_R_Booster, butGet_V_OUT_S, butGet_V_OUT_S_Booster, butGet_V_OUT_T, butGet_V_OUT_T_Booster, textI_IN_ReadMinVal, textI_IN_ReadMaxVal, textI_IN_MeasMinVal, textI_IN_MeasMaxVal, textI_OUT_R_ReadMinVal, textI_OUT_R_ReadMaxVal, textI_OUT_R_MeasMinVal, textI_OUT_R_MeasMaxVal, textI_OUT_S_ReadMinVal, textI_OUT_S_ReadMaxVal, textI_OUT_S_MeasMinVal, textI_OUT_S_MeasMaxVal, textI_OUT_T_ReadMinVal, textI_OUT_T_ReadMaxVal, textI_OUT_T_MeasMinVal, textI_OUT_T_MeasMaxVal, textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMinVal, textV_BULK_MeasMaxVal, textV_BULK_Inverter_ReadMinVal, textV_BULK_Inverter_ReadMaxVal, textV_BULK_Inverter_MeasMinVal, textV_BULK_Inverter_MeasMaxVal, textV_BULK_N_ReadMinVal, textV_BULK_N_ReadMaxVal, textV_BULK_N_MeasMinVal, textV_BULK_N_MeasMaxVal, textV_BULK_P_ReadMinVal, textV_BULK_P_ReadMaxVal, textV_BULK_P_MeasMinVal, textV_BULK_P_MeasMaxVal, textV_IN_ReadMinVal, textV_IN_ReadMaxVal, textV_IN_MeasMinVal, textV_IN_MeasMaxVal, textV_OUT_R_ReadMinVal, textV_OUT_R_ReadMaxVal, textV_OUT_R_MeasMinVal, textV_OUT_R_MeasMaxVal, textV_OUT_R_Booster_ReadMinVal, textV_OUT_R_Booster_ReadMaxVal, textV_OUT_R_Booster_MeasMinVal, textV_OUT_R_Booster_MeasMaxVal, textV_OUT_S_ReadMinVal, textV_OUT_S_ReadMaxVal, textV_OUT_S_MeasMinVal, textV_OUT_S_MeasMaxVal, textV_OUT_S_Booster_ReadMinVal, textV_OUT_S_Booster_ReadMaxVal, textV_OUT_S_Booster_MeasMinVal, textV_OUT_S_Booster_MeasMaxVal, textV_OUT_T_ReadMinVal, textV_OUT_T_ReadMaxVal, textV_OUT_T_MeasMinVal, textV_OUT_T_MeasMaxVal, textV_OUT_T_Booster_ReadMinVal, textV_OUT_T_Booster_ReadMaxVal, textV_OUT_T_Booster_MeasMinVal, textV_OUT_T_Booster_MeasMaxVal })
+                Guide.Visible = Guided;
+            foreach (TextBox Box in CalibrationFactor_Boxes)
             {
                 Box.ReadOnly = Guided;
                 Box.BackColor = FactorBack;
@@ -1621,37 +1305,11 @@ namespace QuadaTo.Workspaces
         private void SetCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ,
                                            ushort IndexK, ushort IndexQ, Node_ID? Owner, int Group)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
             if (checkUseExplicitFactors.Checked == false)
-            {
-                float minRead = Convert.ToSingle(ReadMin.Text);
-                float maxRead = Convert.ToSingle(ReadMax.Text);
-                float minMeas = Convert.ToSingle(MeasMin.Text);
-                float maxMeas = Convert.ToSingle(MeasMax.Text);
-
-                float k = 1;
-                if (maxRead != minRead)
-                    k = (maxMeas - minMeas) / (maxRead - minRead);
-
-                float q = 0;
-                if (k != 0)
-                    q = (maxMeas / k) - maxRead;
-
-                BoxK.Text = k.ToString("0.000");
-                BoxQ.Text = q.ToString("0.000");
-            }
+                Workspace_Calibration_1_PHASE_NewParameters.ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
 
             WriteCalibrationParameters(delegate (Parameter_ID ID, bool IsOffset)
             {
@@ -1670,35 +1328,7 @@ namespace QuadaTo.Workspaces
         // in service mode, then reads the factors back.
         private void WriteCalibrationParameters(Func<Parameter_ID, bool, bool> IsToWrite)
         {
-            Parameters_GUI.EVENT_Struct Errors = new Parameters_GUI.EVENT_Struct();
-            Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
-                {
-                    if (IsToWrite(Lists[l].Parameter_GUI_List[i]._ID, l == 1))
-                    {
-                        Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Op_Access_TargetParameter_FormOptions.None);
-                        if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
-                        {
-                            BlockingError = true;
-                            break;
-                        }
-                    }
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
-
+            Workspace_Calibration_1_PHASE_NewParameters.WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => IsToWrite(Par._ID, l == 1), null);
             RefreshCalibrationSettings();
         }
 
@@ -1801,16 +1431,8 @@ namespace QuadaTo.Workspaces
         // Explicit mode: every factor bound to the unit is written as typed.
         private void butSetAll_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             WriteCalibrationParameters(delegate (Parameter_ID ID, bool IsOffset) { return true; });
 
@@ -1827,15 +1449,21 @@ namespace QuadaTo.Workspaces
         // into their boxes, as the other calibration screens do.
         private void RefreshCalibrationSettings()
         {
-            Parameters_GUI.EVENT_Struct MyEvent = new Parameters_GUI.EVENT_Struct();
-            Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
-
             MainForm.Enabled = false;
+            ReadCalibrationFactors(PARS_LIST_GUI, PARS_LIST_GUI_Q);
+            MainForm.Enabled = true;
+        }
 
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("RefreshingCalibrationSettings"));
+        // Reads the gains (K list) and offsets (Q list) from the unit into their boxes, behind the
+        // wait panel: the factors every POWERCOM calibration screen shows.
+        internal static void ReadCalibrationFactors(Parameters_GUI ListK, Parameters_GUI ListQ)
+        {
+            Parameters_GUI.EVENT_Struct MyEvent = new Parameters_GUI.EVENT_Struct();
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, ListK.Parameter_GUI_List.Count + ListQ.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("RefreshingCalibrationSettings"));
             Application.DoEvents();
 
-            foreach (Parameters_GUI List in Lists)
+            foreach (Parameters_GUI List in new Parameters_GUI[] { ListK, ListQ })
             {
                 for (int i = 0; i < List.Parameter_GUI_List.Count; i++)
                 {
@@ -1847,7 +1475,6 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraLog.WaitForm.Hide();
-            MainForm.Enabled = true;
         }
 
 
@@ -1994,9 +1621,15 @@ namespace QuadaTo.Workspaces
 
         public void StopMonitoring()
         {
+            StopMonitoring(RefreshCalibrationMeasures_Thread, timerCalibrationMonitoring, MonitoringBar, MainForm);
+        }
+
+        // Waits, with the main form disabled, for the running measures refresh to end, then stops
+        // the timer so no tick can restart it: how every calibration screen stops its monitoring.
+        internal static void StopMonitoring(System.Threading.Thread RefreshCalibrationMeasures_Thread, Timer timerCalibrationMonitoring, ActiveBar MonitoringBar, frmMain MainForm)
+        {
             MainForm.Enabled = false;
 
-            // Waits for the running measures refresh to end, then no tick can restart it.
             try
             {
                 if (RefreshCalibrationMeasures_Thread != null)
@@ -2047,18 +1680,8 @@ namespace QuadaTo.Workspaces
         // the measures page only.
         private void ActualPageRefresh()
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             if (tabCalibration_Options.SelectedTab == tabCalibration_ManualVin)
             {
@@ -2080,49 +1703,13 @@ namespace QuadaTo.Workspaces
         // screen does with its calibration table, then reads the factors back.
         private void butResetAllCalibrations_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Errors = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
-            string[] DefaultValues = { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") };
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
-                {
-                    Lists[l].Parameter_GUI_List[i]._Input_Object.SetValue(DefaultValues[l]);
-                    Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
-                    {
-                        BlockingError = true;
-                        break;
-                    }
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
+            bool AllSet = Workspace_Calibration_1_PHASE_NewParameters.WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => true, new[] { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") });
 
             RefreshCalibrationSettings();
-            if (!BlockingError)
+            if (AllSet)
                 MessageBox.Show(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             timerCalibrationMonitoring.Start();
@@ -2141,35 +1728,43 @@ namespace QuadaTo.Workspaces
         // three-phase screen does.
         private void butSaveCalibrations_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped) System.Windows.Forms.Application.DoEvents();
-            }
-            catch { }
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             RefreshCalibrationSettings();
 
             timerCalibrationMonitoring.Start();
             MonitoringBar.Start();
 
-            DataTable calibrationTable = new DataTable("CALIBRATION_FACTORS_3_PHASE");
+            SaveCalibrationFactors(CalibrationFactor_Boxes, "CALIBRATION_FACTORS_3_PHASE", "PAR_Value_3_Phase", saveFileDialog, (string)UnitSelection.UnitRow["SN"]);
+            MainForm.Enabled = true;
+        }
+
+        // Loads a saved table into the factor boxes and switches to explicit factors, so SET or
+        // Set All writes them.
+        private void butLoadCalibrations_Click(object sender, EventArgs e)
+        {
+            if (LoadCalibrationFactors(CalibrationFactor_Boxes, "CALIBRATION_FACTORS_3_PHASE", "PAR_Value_3_Phase", openFileDialog))
+                checkUseExplicitFactors.Checked = true;
+        }
+
+        // Writes the factor boxes to an XML table TableName, each box's name without "text" as its
+        // PAR_Name and its text in the Column: the file every calibration screen saves.
+        internal static void SaveCalibrationFactors(TextBox[] Boxes, string TableName, string Column, SaveFileDialog saveFileDialog, string SN)
+        {
+            DataTable calibrationTable = new DataTable(TableName);
             DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
-            calibrationTable.Columns.Add("PAR_Value_3_Phase", System.Type.GetType("System.String"));
+            calibrationTable.Columns.Add(Column, System.Type.GetType("System.String"));
             calibrationTable.PrimaryKey = new DataColumn[] { col0 };
-            foreach (TextBox Box in CalibrationFactor_Boxes)
+            foreach (TextBox Box in Boxes)
             {
                 DataRow InsertRow = calibrationTable.NewRow();
                 InsertRow["PAR_Name"] = Box.Name.Substring(4);
-                InsertRow["PAR_Value_3_Phase"] = Box.Text;
+                InsertRow[Column] = Box.Text;
                 calibrationTable.Rows.Add(InsertRow);
             }
 
-            saveFileDialog.FileName = "SN" + (string)UnitSelection.UnitRow["SN"] + "_Calibration_Factors.xml";
+            saveFileDialog.FileName = "SN" + SN + "_Calibration_Factors.xml";
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 try { calibrationTable.WriteXml(saveFileDialog.FileName); }
@@ -2178,38 +1773,37 @@ namespace QuadaTo.Workspaces
                     MessageBox.Show(exc.Message, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
             }
-            MainForm.Enabled = true;
         }
 
-        // Loads a saved table into the factor boxes and switches to explicit factors, so SET or
-        // Set All writes them.
-        private void butLoadCalibrations_Click(object sender, EventArgs e)
+        // Loads such a table into the factor boxes; true when it did (the caller then switches to
+        // explicit factors, so SET writes them).
+        internal static bool LoadCalibrationFactors(TextBox[] Boxes, string TableName, string Column, OpenFileDialog openFileDialog)
         {
-            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return false;
+            DataTable calibrationTable = new DataTable(TableName);
+            DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
+            calibrationTable.Columns.Add(Column, System.Type.GetType("System.String"));
+            calibrationTable.PrimaryKey = new DataColumn[] { col0 };
+            try
             {
-                DataTable calibrationTable = new DataTable("CALIBRATION_FACTORS_3_PHASE");
-                DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
-                calibrationTable.Columns.Add("PAR_Value_3_Phase", System.Type.GetType("System.String"));
-                calibrationTable.PrimaryKey = new DataColumn[] { col0 };
-                try
+                System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
+                readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                readerSettings.XmlResolver = null;
+                using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(openFileDialog.FileName, readerSettings))
                 {
-                    System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
-                    readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                    readerSettings.XmlResolver = null;
-                    using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(openFileDialog.FileName, readerSettings))
-                    {
-                        calibrationTable.ReadXml(reader);
-                    }
-                    foreach (DataRow calib in calibrationTable.Rows)
-                        foreach (TextBox Box in CalibrationFactor_Boxes)
-                            if (Box.Name.Substring(4) == (string)calib["PAR_Name"])
-                                Box.Text = (string)calib["PAR_Value_3_Phase"];
-                    checkUseExplicitFactors.Checked = true;
+                    calibrationTable.ReadXml(reader);
                 }
-                catch
-                {
-                    MessageBox.Show(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("WrongFileFormat"), QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
+                foreach (DataRow calib in calibrationTable.Rows)
+                    foreach (TextBox Box in Boxes)
+                        if (Box.Name.Substring(4) == (string)calib["PAR_Name"])
+                            Box.Text = (string)calib[Column];
+                return true;
+            }
+            catch
+            {
+                MessageBox.Show(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("WrongFileFormat"), QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
             }
         }
     }

@@ -366,258 +366,82 @@ namespace QuadaTo.Workspaces
 
         private void butGet_I_IN_1_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_1_ReadMinVal.Text = textI_IN_1_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_1_ReadMaxVal.Text = textI_IN_1_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_IN_1_ActualVal, textI_IN_1_ReadMinVal, textI_IN_1_ReadMaxVal);
         }
 
         private void butGet_I_IN_2_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_2_ReadMinVal.Text = textI_IN_2_ActualVal.Text;
-            }
-            else
-            {
-                textI_IN_2_ReadMaxVal.Text = textI_IN_2_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_IN_2_ActualVal, textI_IN_2_ReadMinVal, textI_IN_2_ReadMaxVal);
         }
 
         private void butGet_I_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_R_ReadMinVal.Text = textI_OUT_R_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_R_ReadMaxVal.Text = textI_OUT_R_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_OUT_R_ActualVal, textI_OUT_R_ReadMinVal, textI_OUT_R_ReadMaxVal);
         }
 
         private void butGet_I_OUT_S_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_S_ReadMinVal.Text = textI_OUT_S_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_S_ReadMaxVal.Text = textI_OUT_S_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_OUT_S_ActualVal, textI_OUT_S_ReadMinVal, textI_OUT_S_ReadMaxVal);
         }
 
         private void butGet_I_OUT_T_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_OUT_T_ReadMinVal.Text = textI_OUT_T_ActualVal.Text;
-            }
-            else
-            {
-                textI_OUT_T_ReadMaxVal.Text = textI_OUT_T_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textI_OUT_T_ActualVal, textI_OUT_T_ReadMinVal, textI_OUT_T_ReadMaxVal);
         }
 
         private void butGet_V_BULK_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_BULK_ReadMinVal.Text = textV_BULK_ActualVal.Text;
-            }
-            else
-            {
-                textV_BULK_ReadMaxVal.Text = textV_BULK_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_BULK_ActualVal, textV_BULK_ReadMinVal, textV_BULK_ReadMaxVal);
         }
 
         private void butGet_V_IN_1_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_1_ReadMinVal.Text = textV_IN_1_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_1_ReadMaxVal.Text = textV_IN_1_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_IN_1_ActualVal, textV_IN_1_ReadMinVal, textV_IN_1_ReadMaxVal);
         }
 
         private void butGet_V_IN_2_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_IN_2_ReadMinVal.Text = textV_IN_2_ActualVal.Text;
-            }
-            else
-            {
-                textV_IN_2_ReadMaxVal.Text = textV_IN_2_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_IN_2_ActualVal, textV_IN_2_ReadMinVal, textV_IN_2_ReadMaxVal);
         }
 
         private void butGet_V_OUT_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_R_ReadMinVal.Text = textV_OUT_R_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_R_ReadMaxVal.Text = textV_OUT_R_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_R_ActualVal, textV_OUT_R_ReadMinVal, textV_OUT_R_ReadMaxVal);
         }
 
         private void butGet_V_OUT_S_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_S_ReadMinVal.Text = textV_OUT_S_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_S_ReadMaxVal.Text = textV_OUT_S_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_S_ActualVal, textV_OUT_S_ReadMinVal, textV_OUT_S_ReadMaxVal);
         }
 
         private void butGet_V_OUT_T_Click(object sender, EventArgs e)
         {
-            if (radioCalibrationMIN.Checked)
-            {
-                textV_OUT_T_ReadMinVal.Text = textV_OUT_T_ActualVal.Text;
-            }
-            else
-            {
-                textV_OUT_T_ReadMaxVal.Text = textV_OUT_T_ActualVal.Text;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.GetCalibrationPoint(radioCalibrationMIN, textV_OUT_T_ActualVal, textV_OUT_T_ReadMinVal, textV_OUT_T_ReadMaxVal);
         }
 
         private void radioCalibrationMIN_CheckedChanged(object sender, EventArgs e)
         {
             // The point the Get buttons fill is shown in red.
-            if (radioCalibrationMIN.Checked)
-            {
-                textI_IN_1_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.White;
-            }
-            else
-            {
-                textI_IN_1_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textI_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textI_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_BULK_redundant_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_BULK_redundant_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_1_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_1_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_IN_2_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_IN_2_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_R_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_R_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_S_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_S_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_ReadMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_MeasMinVal.BackColor = System.Drawing.Color.White;
-                textV_OUT_T_ReadMaxVal.BackColor = System.Drawing.Color.Red;
-                textV_OUT_T_MeasMaxVal.BackColor = System.Drawing.Color.Red;
-            }
+            Workspace_Calibration_1_PHASE_NewParameters.ShowCalibrationPoint(radioCalibrationMIN.Checked,
+                textI_IN_1_ReadMinVal, textI_IN_1_MeasMinVal, textI_IN_1_ReadMaxVal, textI_IN_1_MeasMaxVal,
+                textI_IN_2_ReadMinVal, textI_IN_2_MeasMinVal, textI_IN_2_ReadMaxVal, textI_IN_2_MeasMaxVal,
+                textI_OUT_R_ReadMinVal, textI_OUT_R_MeasMinVal, textI_OUT_R_ReadMaxVal, textI_OUT_R_MeasMaxVal,
+                textI_OUT_S_ReadMinVal, textI_OUT_S_MeasMinVal, textI_OUT_S_ReadMaxVal, textI_OUT_S_MeasMaxVal,
+                textI_OUT_T_ReadMinVal, textI_OUT_T_MeasMinVal, textI_OUT_T_ReadMaxVal, textI_OUT_T_MeasMaxVal,
+                textV_BULK_ReadMinVal, textV_BULK_MeasMinVal, textV_BULK_ReadMaxVal, textV_BULK_MeasMaxVal,
+                textV_BULK_redundant_ReadMinVal, textV_BULK_redundant_MeasMinVal, textV_BULK_redundant_ReadMaxVal, textV_BULK_redundant_MeasMaxVal,
+                textV_IN_1_ReadMinVal, textV_IN_1_MeasMinVal, textV_IN_1_ReadMaxVal, textV_IN_1_MeasMaxVal,
+                textV_IN_2_ReadMinVal, textV_IN_2_MeasMinVal, textV_IN_2_ReadMaxVal, textV_IN_2_MeasMaxVal,
+                textV_OUT_R_ReadMinVal, textV_OUT_R_MeasMinVal, textV_OUT_R_ReadMaxVal, textV_OUT_R_MeasMaxVal,
+                textV_OUT_S_ReadMinVal, textV_OUT_S_MeasMinVal, textV_OUT_S_ReadMaxVal, textV_OUT_S_MeasMaxVal,
+                textV_OUT_T_ReadMinVal, textV_OUT_T_MeasMinVal, textV_OUT_T_ReadMaxVal, textV_OUT_T_MeasMaxVal);
         }
 
         private void textMeasVal_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != '\r')
-                return;
-            TextBox ActiveControl = (TextBox)sender;
-
-            try
-            {
-                float Val = System.Convert.ToSingle(ActiveControl.Text);
-                ActiveControl.Text = Val.ToString("0.000");
-            }
-            catch
-            {
-                ActiveControl.Text = "0.000";
-            }
+            // Enter tidies the value as leaving the box does.
+            if (e.KeyChar == '\r')
+                textMeasVal_Leave(sender, e);
         }
 
         private void textMeasVal_Leave(object sender, EventArgs e)
@@ -637,30 +461,11 @@ namespace QuadaTo.Workspaces
 
         private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID) { return Workspace_Calibration_1_PHASE_NewParameters.IsBlocking_Check_Errors(EVENTS, PAR_ID); }   // the same check as the single-phase screen
 
-        // Reads the calibration factors (K and Q lists) from the unit into their boxes, as the
-        // storage version does for its core lists.
+        // Reads the calibration factors (K and Q lists) from the unit into their boxes.
         private void RefreshCalibrationSettings()
         {
-            Parameters_GUI.EVENT_Struct MyEvent = new Parameters_GUI.EVENT_Struct();
-            Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
-
             MainForm.Enabled = false;
-
-            WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("RefreshingCalibrationSettings"));
-            Application.DoEvents();
-
-            foreach (Parameters_GUI List in Lists)
-            {
-                for (int i = 0; i < List.Parameter_GUI_List.Count; i++)
-                {
-                    List.Get_UserValue_Single(ref MyEvent, 0, List.Parameter_GUI_List[i], false, false, false, false, 0, null, (Byte)List.Parameter_GUI_List[i]._ID._Owner._Node_ID);
-
-                    WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            WaitForm.Hide();
+            Workspace_Calibration_3_PHASE_NewParameter.ReadCalibrationFactors(PARS_LIST_GUI, PARS_LIST_GUI_Q);
             MainForm.Enabled = true;
         }
 
@@ -668,49 +473,13 @@ namespace QuadaTo.Workspaces
         // screen does with its calibration table, then reads the factors back.
         private void butResetAllCalibrations_Click(object sender, EventArgs e)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Errors = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
-            Aurora_GlobalSettings.Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
-            string[] DefaultValues = { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") };
-
-            AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
-                {
-                    Lists[l].Parameter_GUI_List[i]._Output_Object.SetValue(DefaultValues[l]);
-                    Lists[l].Set_UserValue_Single(ref Errors, 0, Lists[l].Parameter_GUI_List[i], false, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
-                    if (IsBlocking_Check_Errors(Errors, Lists[l].Parameter_GUI_List[i]._ID))
-                    {
-                        BlockingError = true;
-                        break;
-                    }
-                    AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            AuroraLog.WaitForm.Hide();
+            bool AllSet = Workspace_Calibration_1_PHASE_NewParameters.WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => true, new[] { (1.0f).ToString("0.000"), (0.0f).ToString("0.000") });
 
             RefreshCalibrationSettings();
-            if (!BlockingError)
+            if (AllSet)
                 MessageBox.Show(TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), TranslateLabel.GetStringFromName("OK"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             timerCalibrationMonitoring.Start();
@@ -719,149 +488,36 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = true;
         }
 
+        // The live measures and the unit measure requests that read them: input currents and
+        // voltages (25, 27, 23, 26), grid phase voltages (61, 62, 63), grid phase currents (39,
+        // 40, 41) and bulk voltage (5).
+        private TextBox[] CalibrationMeasure_Boxes
+        {
+            get { return new TextBox[] { textI_IN_1_ActualVal, textI_IN_2_ActualVal, textV_IN_1_ActualVal, textV_IN_2_ActualVal, textV_OUT_R_ActualVal, textV_OUT_S_ActualVal, textV_OUT_T_ActualVal, textI_OUT_R_ActualVal, textI_OUT_S_ActualVal, textI_OUT_T_ActualVal, textV_BULK_ActualVal }; }
+        }
+
         private void RefreshCalibrationMeasures()
         {
+            byte[] Measures = { 25, 27, 23, 26, 61, 62, 63, 39, 40, 41, 5 };
+            TextBox[] Boxes = CalibrationMeasure_Boxes;
 
             // Cleared at the start and set again only after the last read succeeds. A stopped or
             // failed run leaves it false.
             IsCalRefreshDone = false;
 
-            float ReadValue;
-
-            //I_IN1
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 25, 0, 1);
-
-            // The first failed read reports the error and skips all remaining reads, so the fields
-            // after it keep values from the previous run.
-            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
+            for (int m = 0; m < Measures.Length; m++)
             {
-                CalibrationMeasuresError();
-                return;
+                float ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, Measures[m], 0, 1);
+
+                // The first failed read reports the error and skips all remaining reads, so the fields
+                // after it keep values from the previous run.
+                if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                {
+                    CalibrationMeasuresError();
+                    return;
+                }
+                SetTextBox(Boxes[m], ReadValue.ToString("0.000"));
             }
-
-            I_IN_1_CalibrationVal = ReadValue;
-            SetTextBox(textI_IN_1_ActualVal, ReadValue.ToString("0.000"));
-
-            //I_IN2
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 27, 0, 1);
-            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            I_IN_2_CalibrationVal = ReadValue;
-            SetTextBox(textI_IN_2_ActualVal, ReadValue.ToString("0.000"));
-
-            //V_IN1
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 23, 0, 1);
-
-            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            V_IN_1_CalibrationVal = ReadValue;
-            SetTextBox(textV_IN_1_ActualVal, ReadValue.ToString("0.000"));
-
-            //V_IN2
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 26, 0, 1);
-            if ((AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            V_IN_2_CalibrationVal = ReadValue;
-            SetTextBox(textV_IN_2_ActualVal, ReadValue.ToString("0.000"));
-
-            // Grid phase voltages.
-            byte VGridIdx_R = 61;
-            byte VGridIdx_S = 62;
-            byte VGridIdx_T = 63;
-
-            //VGrid_R
-
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, VGridIdx_R, 0, 1);
-
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            V_OUT_R_CalibrationVal = ReadValue;
-            SetTextBox(textV_OUT_R_ActualVal, ReadValue.ToString("0.000"));
-
-            //VGrid_S
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, VGridIdx_S, 0, 1);
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            V_OUT_S_CalibrationVal = ReadValue;
-            SetTextBox(textV_OUT_S_ActualVal, ReadValue.ToString("0.000"));
-
-            //VGrid_T
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, VGridIdx_T, 0, 1);
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            V_OUT_T_CalibrationVal = ReadValue;
-            SetTextBox(textV_OUT_T_ActualVal, ReadValue.ToString("0.000"));
-
-
-            //Igrid_R
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 39, 0, 1);
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            I_OUT_R_CalibrationVal = ReadValue;
-            SetTextBox(textI_OUT_R_ActualVal, ReadValue.ToString("0.000"));
-
-            //Igrid_S
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 40, 0, 1);
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            I_OUT_S_CalibrationVal = ReadValue;
-            SetTextBox(textI_OUT_S_ActualVal, ReadValue.ToString("0.000"));
-
-            //Igrid_T
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 41, 0, 1);
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            I_OUT_T_CalibrationVal = ReadValue;
-            SetTextBox(textI_OUT_T_ActualVal, ReadValue.ToString("0.000"));
-
-            //Vbulk
-
-            ReadValue = AuroraComm.GetValues.RequestFloatValue((System.Byte)UnitSelection.UnitRow["Address"], 59, 5, 0, 1);
-            if (AuroraComm.CommResult != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
-            {
-                CalibrationMeasuresError();
-                return;
-            }
-
-            V_BULK_CalibrationVal = ReadValue;
-            SetTextBox(textV_BULK_ActualVal, ReadValue.ToString("0.000"));
-
 
             IsCalRefreshDone = true;
         }
@@ -870,22 +526,8 @@ namespace QuadaTo.Workspaces
         {
             // Only the live measurement fields are marked as errors. The K and Q calibration
             // fields keep their last read values.
-            SetTextBox(textI_IN_1_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            SetTextBox(textI_IN_2_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            
-            SetTextBox(textV_IN_1_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            SetTextBox(textV_IN_2_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-
-            SetTextBox(textV_OUT_R_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            SetTextBox(textV_OUT_S_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            SetTextBox(textV_OUT_T_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-
-
-            SetTextBox(textI_OUT_R_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            SetTextBox(textI_OUT_S_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-            SetTextBox(textI_OUT_T_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
-
-            SetTextBox(textV_BULK_ActualVal, TranslateLabel.GetStringFromName("LowercaseError"));
+            foreach (TextBox Box in CalibrationMeasure_Boxes)
+                SetTextBox(Box, TranslateLabel.GetStringFromName("LowercaseError"));
         }
 
         private void SetTextBox(System.Windows.Forms.TextBox MyBox, String Text)
@@ -921,293 +563,32 @@ namespace QuadaTo.Workspaces
 
         private void butSaveCalibrations_Click(object sender, EventArgs e)
         {
+            // Monitoring is paused while the calibration settings are refreshed, so a timer tick
+            // cannot start a new measurement in the middle. It is restarted right after.
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                // Waits for any running calibration refresh thread to reach Stopped before the
-                // settings are re-read. DoEvents keeps the UI thread pumping messages meanwhile,
-                // so the wait does not freeze the window. MainForm is disabled at this point, so
-                // the user cannot start other actions during the wait. Any exception from querying
-                // the thread is swallowed and the save goes on.
-                if (RefreshCalibrationMeasures_Thread != null)
-                {
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped) System.Windows.Forms.Application.DoEvents();
-                }
-            }
-            catch { }
-            // Monitoring is paused while the calibration and DC injection settings are refreshed,
-            // so a timer tick cannot start a new measurement in the middle. It is restarted right
-            // after.
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
             RefreshCalibrationSettings();
-
 
             timerCalibrationMonitoring.Start();
             MonitoringBar.Start();
 
-            // The table name and both column names form the file format. The load handler builds
-            // an identical table, so any rename here must be mirrored there or saved files will no
-            // longer load.
-            DataTable calibrationTable = new DataTable("CALIBRATION_FACTORS_3_PHASE");
-            DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
-            DataColumn col1 = calibrationTable.Columns.Add("PAR_Value_3_Phase", System.Type.GetType("System.String"));
-            // PAR_Name is the primary key, so each parameter name may appear only once. Adding a
-            // duplicate name here would throw a constraint exception.
-            calibrationTable.PrimaryKey = new DataColumn[] { col0 };
-
-            // Every value is stored as the raw text of its box, unparsed. Whatever the operator
-            // typed, including an empty string, is written as is.
-            DataRow InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_IN_1_K";
-            InsertRow["PAR_Value_3_Phase"] = textI_IN_1_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_IN_1_Q";
-            InsertRow["PAR_Value_3_Phase"] = textI_IN_1_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_IN_2_K";
-            InsertRow["PAR_Value_3_Phase"] = textI_IN_2_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_IN_2_Q";
-            InsertRow["PAR_Value_3_Phase"] = textI_IN_2_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_IN_1_K";
-            InsertRow["PAR_Value_3_Phase"] = textV_IN_1_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_IN_1_Q";
-            InsertRow["PAR_Value_3_Phase"] = textV_IN_1_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_IN_2_K";
-            InsertRow["PAR_Value_3_Phase"] = textV_IN_2_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_IN_2_Q";
-            InsertRow["PAR_Value_3_Phase"] = textV_IN_2_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_OUT_R_K";
-            InsertRow["PAR_Value_3_Phase"] = textV_OUT_R_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_OUT_R_Q";
-            InsertRow["PAR_Value_3_Phase"] = textV_OUT_R_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_OUT_S_K";
-            InsertRow["PAR_Value_3_Phase"] = textV_OUT_S_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_OUT_S_Q";
-            InsertRow["PAR_Value_3_Phase"] = textV_OUT_S_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_OUT_T_K";
-            InsertRow["PAR_Value_3_Phase"] = textV_OUT_T_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_OUT_T_Q";
-            InsertRow["PAR_Value_3_Phase"] = textV_OUT_T_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_OUT_R_K";
-            InsertRow["PAR_Value_3_Phase"] = textI_OUT_R_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_OUT_R_Q";
-            InsertRow["PAR_Value_3_Phase"] = textI_OUT_R_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_OUT_S_K";
-            InsertRow["PAR_Value_3_Phase"] = textI_OUT_S_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_OUT_S_Q";
-            InsertRow["PAR_Value_3_Phase"] = textI_OUT_S_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_OUT_T_K";
-            InsertRow["PAR_Value_3_Phase"] = textI_OUT_T_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "I_OUT_T_Q";
-            InsertRow["PAR_Value_3_Phase"] = textI_OUT_T_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_BULK_K";
-            InsertRow["PAR_Value_3_Phase"] = textV_BULK_K.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            InsertRow = calibrationTable.NewRow();
-            InsertRow["PAR_Name"] = "V_BULK_Q";
-            InsertRow["PAR_Value_3_Phase"] = textV_BULK_Q.Text;
-            calibrationTable.Rows.Add(InsertRow);
-
-            // The suggested file name is built from the selected unit's serial number, e.g. serial
-            // 1234 gives "SN1234_Calibration_Factors.xml". The operator can still change it in the
-            // dialog.
-            saveFileDialog.FileName = "SN" + (string)UnitSelection.UnitRow["SN"] + "_Calibration_Factors.xml";
-            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-            {
-                // Write failures, such as a locked or read-only target, are shown to the operator
-                // and not rethrown. The form is then re-enabled below either way.
-                try { calibrationTable.WriteXml(saveFileDialog.FileName); }
-                catch (Exception exc)
-                {
-                    MessageBox.Show(exc.Message, TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                }
-            }
+            Workspace_Calibration_3_PHASE_NewParameter.SaveCalibrationFactors(CalibrationFactor_Boxes, "CALIBRATION_FACTORS_3_PHASE", "PAR_Value_3_Phase", saveFileDialog, (string)UnitSelection.UnitRow["SN"]);
 
             MainForm.Enabled = true;
         }
 
+        // Every gain and offset box; its name without "text" is the PAR_Name of the saved file.
+        private TextBox[] CalibrationFactor_Boxes
+        {
+            get { return new TextBox[] { textI_IN_1_K, textI_IN_1_Q, textI_IN_2_K, textI_IN_2_Q, textV_IN_1_K, textV_IN_1_Q, textV_IN_2_K, textV_IN_2_Q, textV_OUT_R_K, textV_OUT_R_Q, textV_OUT_S_K, textV_OUT_S_Q, textV_OUT_T_K, textV_OUT_T_Q, textI_OUT_R_K, textI_OUT_R_Q, textI_OUT_S_K, textI_OUT_S_Q, textI_OUT_T_K, textI_OUT_T_Q, textV_BULK_K, textV_BULK_Q }; }
+        }
+
+        // Loaded factors are applied as hand-entered values (explicit mode).
         private void butLoadCalibrations_Click(object sender, EventArgs e)
         {
-            // Nothing changes unless the operator confirms a file. Cancelling leaves every box and
-            // both explicit-factor check boxes as they were.
-            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-            {
-                // Built with the same name, columns and key as in the save handler, so ReadXml
-                // maps the saved elements straight onto these columns.
-                DataTable calibrationTable = new DataTable("CALIBRATION_FACTORS_3_PHASE");
-                DataColumn col0 = calibrationTable.Columns.Add("PAR_Name", System.Type.GetType("System.String"));
-                DataColumn col1 = calibrationTable.Columns.Add("PAR_Value_3_Phase", System.Type.GetType("System.String"));
-                calibrationTable.PrimaryKey = new DataColumn[] { col0 };
-                try
-                {
-                    System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
-                    // DTDs are refused and no resolver is set, so the reader never fetches
-                    // external entities or other files named inside the XML. A file that contains
-                    // a DTD raises an exception and is reported as a wrong file format.
-                    readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                    readerSettings.XmlResolver = null;
-                    using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(openFileDialog.FileName, readerSettings))
-                    {
-                        // ReadXml fills only elements that match this table's name and columns. A
-                        // file with a different table name loads zero rows and leaves every box
-                        // unchanged, but the check boxes below are still set. A repeated PAR_Name
-                        // breaks the primary key and ends in the wrong-format message.
-                        calibrationTable.ReadXml(reader);
-                    }
-
-                    // Boxes whose name is absent from the file keep their current text. Names not
-                    // listed in the switch are ignored.
-                    foreach (DataRow calib in calibrationTable.Rows)
-                    {
-                        // Each value is cast straight to string. A row whose value element is
-                        // missing holds DBNull, and the cast throws. Rows handled before that
-                        // point have already updated their boxes, so a failing file can leave a
-                        // partial update behind.
-                        switch ((string)calib["PAR_Name"])
-                        {
-                            case "I_IN_1_K":
-                                textI_IN_1_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_IN_1_Q":
-                                textI_IN_1_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_IN_2_K":
-                                textI_IN_2_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_IN_2_Q":
-                                textI_IN_2_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_IN_1_K":
-                                textV_IN_1_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_IN_1_Q":
-                                textV_IN_1_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_IN_2_K":
-                                textV_IN_2_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_IN_2_Q":
-                                textV_IN_2_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_OUT_R_K":
-                                textV_OUT_R_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_OUT_R_Q":
-                                textV_OUT_R_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_OUT_S_K":
-                                textV_OUT_S_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_OUT_S_Q":
-                                textV_OUT_S_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_OUT_T_K":
-                                textV_OUT_T_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_OUT_T_Q":
-                                textV_OUT_T_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_OUT_R_K":
-                                textI_OUT_R_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_OUT_R_Q":
-                                textI_OUT_R_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_OUT_S_K":
-                                textI_OUT_S_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_OUT_S_Q":
-                                textI_OUT_S_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_OUT_T_K":
-                                textI_OUT_T_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "I_OUT_T_Q":
-                                textI_OUT_T_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_BULK_K":
-                                textV_BULK_K.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                            case "V_BULK_Q":
-                                textV_BULK_Q.Text = (string)calib["PAR_Value_3_Phase"];
-                                break;
-                        }
-                    }
-
-                    // Loaded factors are applied as hand-entered values, switching both sections
-                    // to explicit mode. Setting Checked raises the CheckedChanged handler only
-                    // when the value actually changes.
-                    checkUseExplicitFactors.Checked = true;
-                }
-                catch
-                {
-                    // Every failure in reading or applying the file reports the same wrong-format
-                    // message, whatever its actual cause.
-                    MessageBox.Show(TranslateLabel.GetStringFromName("WrongFileFormat"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
-            }
+            if (Workspace_Calibration_3_PHASE_NewParameter.LoadCalibrationFactors(CalibrationFactor_Boxes, "CALIBRATION_FACTORS_3_PHASE", "PAR_Value_3_Phase", openFileDialog))
+                checkUseExplicitFactors.Checked = true;
         }
 
         private void checkUseExplicitFactors_CheckedChanged(object sender, EventArgs e)
@@ -1226,168 +607,21 @@ namespace QuadaTo.Workspaces
                 color = System.Drawing.Color.LightYellow;
             }
 
-            radioCalibrationMAX.Visible = visible;
-            radioCalibrationMIN.Visible = visible;
-
-            butGet_I_IN_1.Visible = visible;
-            butGet_I_IN_2.Visible = visible;
-            butGet_V_IN_1.Visible = visible;
-            butGet_V_IN_2.Visible = visible;
-            butGet_V_OUT_R.Visible = visible;
-            butGet_V_OUT_S.Visible = visible;
-            butGet_V_OUT_T.Visible = visible;
-            butGet_I_OUT_R.Visible = visible;
-            butGet_I_OUT_S.Visible = visible;
-            butGet_I_OUT_T.Visible = visible;
-            butGet_V_BULK.Visible = visible;
-
-            labelReadMin_DC.Visible = visible;
-            labelReadMin_AC.Visible = visible;
-            labelReadMax_DC.Visible = visible;
-            labelReadMax_AC.Visible = visible;
-            labelMeasMin_DC.Visible = visible;
-            labelMeasMin_AC.Visible = visible;
-            labelMeasMax_DC.Visible = visible;
-            labelMeasMax_AC.Visible = visible;
-
-            textI_IN_1_ReadMinVal.Visible = visible;
-            textI_IN_2_ReadMinVal.Visible = visible;
-            textV_IN_1_ReadMinVal.Visible = visible;
-            textV_IN_2_ReadMinVal.Visible = visible;
-            textV_OUT_R_ReadMinVal.Visible = visible;
-            textV_OUT_S_ReadMinVal.Visible = visible;
-            textV_OUT_T_ReadMinVal.Visible = visible;
-            textI_OUT_R_ReadMinVal.Visible = visible;
-            textI_OUT_S_ReadMinVal.Visible = visible;
-            textI_OUT_T_ReadMinVal.Visible = visible;
-            textV_BULK_ReadMinVal.Visible = visible;
-
-            textI_IN_1_ReadMaxVal.Visible = visible;
-            textI_IN_2_ReadMaxVal.Visible = visible;
-            textV_IN_1_ReadMaxVal.Visible = visible;
-            textV_IN_2_ReadMaxVal.Visible = visible;
-            textV_OUT_R_ReadMaxVal.Visible = visible;
-            textV_OUT_S_ReadMaxVal.Visible = visible;
-            textV_OUT_T_ReadMaxVal.Visible = visible;
-            textI_OUT_R_ReadMaxVal.Visible = visible;
-            textI_OUT_T_ReadMaxVal.Visible = visible;
-            textI_OUT_S_ReadMaxVal.Visible = visible;
-            textV_BULK_ReadMaxVal.Visible = visible;
-
-            textI_IN_1_MeasMinVal.Visible = visible;
-            textI_IN_2_MeasMinVal.Visible = visible;
-            textV_IN_1_MeasMinVal.Visible = visible;
-            textV_IN_2_MeasMinVal.Visible = visible;
-            textV_OUT_R_MeasMinVal.Visible = visible;
-            textV_OUT_S_MeasMinVal.Visible = visible;
-            textV_OUT_T_MeasMinVal.Visible = visible;
-            textI_OUT_R_MeasMinVal.Visible = visible;
-            textI_OUT_S_MeasMinVal.Visible = visible;
-            textI_OUT_T_MeasMinVal.Visible = visible;
-            textV_BULK_MeasMinVal.Visible = visible;
-
-            textI_IN_1_MeasMaxVal.Visible = visible;
-            textI_IN_2_MeasMaxVal.Visible = visible;
-            textV_IN_1_MeasMaxVal.Visible = visible;
-            textV_IN_2_MeasMaxVal.Visible = visible;
-            textV_OUT_R_MeasMaxVal.Visible = visible;
-            textV_OUT_S_MeasMaxVal.Visible = visible;
-            textV_OUT_T_MeasMaxVal.Visible = visible;
-            textI_OUT_R_MeasMaxVal.Visible = visible;
-            textI_OUT_S_MeasMaxVal.Visible = visible;
-            textI_OUT_T_MeasMaxVal.Visible = visible;
-            textV_BULK_MeasMaxVal.Visible = visible;
+            foreach (Control Guide in new Control[] { radioCalibrationMAX, radioCalibrationMIN, butGet_I_IN_1, butGet_I_IN_2, butGet_V_IN_1, butGet_V_IN_2, butGet_V_OUT_R, butGet_V_OUT_S, butGet_V_OUT_T, butGet_I_OUT_R, butGet_I_OUT_S, butGet_I_OUT_T, butGet_V_BULK, labelReadMin_DC, labelReadMin_AC, labelReadMax_DC, labelReadMax_AC, labelMeasMin_DC, labelMeasMin_AC, labelMeasMax_DC, labelMeasMax_AC, textI_IN_1_ReadMinVal, textI_IN_2_ReadMinVal, textV_IN_1_ReadMinVal, textV_IN_2_ReadMinVal, textV_OUT_R_ReadMinVal, textV_OUT_S_ReadMinVal, textV_OUT_T_ReadMinVal, textI_OUT_R_ReadMinVal, textI_OUT_S_ReadMinVal, textI_OUT_T_ReadMinVal, textV_BULK_ReadMinVal, textI_IN_1_ReadMaxVal, textI_IN_2_ReadMaxVal, textV_IN_1_ReadMaxVal, textV_IN_2_ReadMaxVal, textV_OUT_R_ReadMaxVal, textV_OUT_S_ReadMaxVal, textV_OUT_T_ReadMaxVal, textI_OUT_R_ReadMaxVal, textI_OUT_T_ReadMaxVal, textI_OUT_S_ReadMaxVal, textV_BULK_ReadMaxVal, textI_IN_1_MeasMinVal, textI_IN_2_MeasMinVal, textV_IN_1_MeasMinVal, textV_IN_2_MeasMinVal, textV_OUT_R_MeasMinVal, textV_OUT_S_MeasMinVal, textV_OUT_T_MeasMinVal, textI_OUT_R_MeasMinVal, textI_OUT_S_MeasMinVal, textI_OUT_T_MeasMinVal, textV_BULK_MeasMinVal, textI_IN_1_MeasMaxVal, textI_IN_2_MeasMaxVal, textV_IN_1_MeasMaxVal, textV_IN_2_MeasMaxVal, textV_OUT_R_MeasMaxVal, textV_OUT_S_MeasMaxVal, textV_OUT_T_MeasMaxVal, textI_OUT_R_MeasMaxVal, textI_OUT_S_MeasMaxVal, textI_OUT_T_MeasMaxVal, textV_BULK_MeasMaxVal })
+                Guide.Visible = visible;
 
             // ReadOnly takes the Visible flag on purpose: factors can only be typed by hand while
             // the measuring controls are hidden.
-            textI_IN_1_K.ReadOnly = visible;
-            textI_IN_1_K.BackColor = color;
-
-            textI_IN_2_K.ReadOnly = visible;
-            textI_IN_2_K.BackColor = color;
-
-            textV_IN_1_K.ReadOnly = visible;
-            textV_IN_1_K.BackColor = color;
-
-            textV_IN_2_K.ReadOnly = visible;
-            textV_IN_2_K.BackColor = color;
-
-            textV_OUT_R_K.ReadOnly = visible;
-            textV_OUT_R_K.BackColor = color;
-
-            textV_OUT_S_K.ReadOnly = visible;
-            textV_OUT_S_K.BackColor = color;
-
-            textV_OUT_T_K.ReadOnly = visible;
-            textV_OUT_T_K.BackColor = color;
-
-
-            textI_OUT_R_K.ReadOnly = visible;
-            textI_OUT_R_K.BackColor = color;
-
-            textI_OUT_S_K.ReadOnly = visible;
-            textI_OUT_S_K.BackColor = color;
-
-            textI_OUT_T_K.ReadOnly = visible;
-            textI_OUT_T_K.BackColor = color;
-
-            textV_BULK_K.ReadOnly = visible;
-            textV_BULK_K.BackColor = color;
-
-
-            textI_IN_1_Q.ReadOnly = visible;
-            textI_IN_1_Q.BackColor = color;
-
-            textI_IN_2_Q.ReadOnly = visible;
-            textI_IN_2_Q.BackColor = color;
-
-            textV_IN_1_Q.ReadOnly = visible;
-            textV_IN_1_Q.BackColor = color;
-
-            textV_IN_2_Q.ReadOnly = visible;
-            textV_IN_2_Q.BackColor = color;
-
-            textV_OUT_R_Q.ReadOnly = visible;
-            textV_OUT_R_Q.BackColor = color;
-
-            textV_OUT_S_Q.ReadOnly = visible;
-            textV_OUT_S_Q.BackColor = color;
-
-            textV_OUT_T_Q.ReadOnly = visible;
-            textV_OUT_T_Q.BackColor = color;
-
-
-            textI_OUT_R_Q.ReadOnly = visible;
-            textI_OUT_R_Q.BackColor = color;
-
-            textI_OUT_S_Q.ReadOnly = visible;
-            textI_OUT_S_Q.BackColor = color;
-
-            textI_OUT_T_Q.ReadOnly = visible;
-            textI_OUT_T_Q.BackColor = color;
-
-            textV_BULK_Q.ReadOnly = visible;
-            textV_BULK_Q.BackColor = color;
-
+            foreach (TextBox Box in CalibrationFactor_Boxes)
+            {
+                Box.ReadOnly = visible;
+                Box.BackColor = color;
+            }
         }
 
         public void StopMonitoring()
         {
-            MainForm.Enabled = false;
-
-            // Waits for the running measures refresh to end, then no tick can restart it.
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Enabled = false;
-            MonitoringBar.Stop();
-
-            MainForm.Enabled = true;
+            Workspace_Calibration_3_PHASE_NewParameter.StopMonitoring(RefreshCalibrationMeasures_Thread, timerCalibrationMonitoring, MonitoringBar, MainForm);
         }
 
         private void Workspace_Calibration_3_PHASE_NewParameter_Core_Load(object sender, EventArgs e)
@@ -1421,18 +655,8 @@ namespace QuadaTo.Workspaces
         // the measures page only.
         private void ActualPageRefresh()
         {
+            StopMonitoring();
             MainForm.Enabled = false;
-
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
 
             if (tabCalibration_Options.SelectedTab == tabCalibration_Measures)
             {
@@ -1453,67 +677,13 @@ namespace QuadaTo.Workspaces
         private void SetCalibrationFactors(TextBox ReadMin, TextBox ReadMax, TextBox MeasMin, TextBox MeasMax, TextBox BoxK, TextBox BoxQ,
                                            ushort[] IndexesK, ushort[] IndexesQ)
         {
+            StopMonitoring();
             MainForm.Enabled = false;
 
-            try
-            {
-                if (RefreshCalibrationMeasures_Thread != null)
-                    while (RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Stopped)
-                        Application.DoEvents();
-            }
-            catch { }
-
-            timerCalibrationMonitoring.Stop();
-            MonitoringBar.Stop();
-
-            float minRead = Convert.ToSingle(ReadMin.Text);
-            float maxRead = Convert.ToSingle(ReadMax.Text);
-            float minMeas = Convert.ToSingle(MeasMin.Text);
-            float maxMeas = Convert.ToSingle(MeasMax.Text);
-
             if (checkUseExplicitFactors.Checked == false)
-            {
-                float k = 1;
-                if (maxRead != minRead)
-                    k = (maxMeas - minMeas) / (maxRead - minRead);
+                Workspace_Calibration_1_PHASE_NewParameters.ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
 
-                float q = 0;
-                if (k != 0)
-                    q = (maxMeas / k) - maxRead;
-
-                BoxK.Text = k.ToString("0.000");
-                BoxQ.Text = q.ToString("0.000");
-            }
-
-            Parameters_GUI.EVENT_Struct errorSetValue = new Parameters_GUI.EVENT_Struct();
-
-            WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
-            Application.DoEvents();
-            SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            bool BlockingError = false;
-            Parameters_GUI[] Lists = { PARS_LIST_GUI, PARS_LIST_GUI_Q };
-            ushort[][] Indexes = { IndexesK, IndexesQ };
-            for (int l = 0; l < Lists.Length && !BlockingError; l++)
-            {
-                for (int p = 0; p < Lists[l].Parameter_GUI_List.Count; p++)
-                {
-                    if (Array.IndexOf(Indexes[l], Lists[l].Parameter_GUI_List[p]._ID.Index) >= 0)
-                    {
-                        Lists[l].Set_UserValue_Single(ref errorSetValue, 0, Lists[l].Parameter_GUI_List[p], false, Op_Access_TargetParameter_FormOptions.None);
-                        if (IsBlocking_Check_Errors(errorSetValue, Lists[l].Parameter_GUI_List[p]._ID))
-                        {
-                            BlockingError = true;
-                            break;
-                        }
-                    }
-                    WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
-                    Application.DoEvents();
-                }
-            }
-
-            SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
-            WaitForm.Hide();
+            Workspace_Calibration_1_PHASE_NewParameters.WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => Array.IndexOf(l == 0 ? IndexesK : IndexesQ, Par._ID.Index) >= 0, null);
 
             RefreshCalibrationSettings();
             timerCalibrationMonitoring.Start();

@@ -787,6 +787,8 @@ namespace QuadaTo.Workspaces
             // 
             // timerPowerLog
             // 
+            this.timerPowerLog.Enabled = true;
+            this.timerPowerLog.Interval = 1000;
             this.timerPowerLog.Tick += new System.EventHandler(this.timerMainCycle_Tick);
             // 
             // butSetup_SpecialFunctions_RadioFrequencyInjection

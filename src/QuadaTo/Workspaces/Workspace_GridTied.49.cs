@@ -22,7 +22,7 @@ namespace QuadaTo.Workspaces
 {
     public partial class Workspace_GridTied : UserControl
     {
-        private List<int> Alarm_Num;
+        private List<int> Alarm_Num = new List<int>();
 
         private void buttondebug_removelatch_Click(object sender, EventArgs e)
         {
@@ -250,7 +250,7 @@ namespace QuadaTo.Workspaces
                         // cannot convert stops the load, and whatever was read up to that point is
                         // kept.
                         Int32.TryParse(worksheet.Cell(i, 1).Value.ToString(), out alarm_num);
-                        alarm_num = Convert.ToInt16(worksheet.Cell(i, 1).Value);
+                        alarm_num = Convert.ToInt16(worksheet.Cell(i, 1).Value.ToString());
                     }
                     catch
                     {

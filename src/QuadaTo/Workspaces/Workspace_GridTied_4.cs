@@ -16,6 +16,7 @@ namespace QuadaTo.Workspaces
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Workspace_GridTied));
             resources.ApplyResources(this.butDebug_UartTraffic, "butDebug_UartTraffic");
+            this.butDebug_UartTraffic.BackColor = System.Drawing.Color.Transparent;
             this.butDebug_UartTraffic.Name = "butDebug_UartTraffic";
             this.butDebug_UartTraffic.UseVisualStyleBackColor = true;
             this.butDebug_UartTraffic.Click += new System.EventHandler(this.butDebug_UartTraffic_Click);

@@ -23,6 +23,16 @@ namespace QuadaTo.Workspaces
         /// </summary>
         public bool EnterInTabpage()
         {
+            return EnterInTabpage(ParentForm, UnitSelection, ref GS_States, ref GS_GRID_Info, ref GS_MODEL_Info, PARS_LIST, PARS_LIST_GUI, IsRefreshed_PARS_LIST, gridVARS, checkWriteMarked, checkReadChecked,
+                labelGS_State_Main, labelGS_State_Operative, labelGS_State_Memory, labelUSER_State_Memory, labelGRID_actual_ID, labelMODEL_actual_ID, butReadVARS_Click);
+        }
+
+        // Shared with Workspace_Parameters_Core, which passes its own controls and lists.
+        internal static bool EnterInTabpage(Form ParentForm, AuroraData.UnitSelection UnitSelection, ref Aurora_GlobalSettings.GS_States GS_States, ref Aurora_GlobalSettings.GS_OBJECT_Info GS_GRID_Info,
+            ref Aurora_GlobalSettings.GS_OBJECT_Info GS_MODEL_Info, List<Aurora_GlobalSettings.UserParameter_Item> PARS_LIST, Aurora_GlobalSettings.Parameters_GUI PARS_LIST_GUI, bool IsRefreshed_PARS_LIST,
+            DataGridView gridVARS, CheckBox checkWriteMarked, CheckBox checkReadChecked, Label labelGS_State_Main, Label labelGS_State_Operative, Label labelGS_State_Memory, Label labelUSER_State_Memory,
+            Label labelGRID_actual_ID, Label labelMODEL_actual_ID, EventHandler butReadVARS_Click)
+        {
             checkWriteMarked.Checked = true;
             checkReadChecked.Checked = true;
 
@@ -76,7 +86,7 @@ namespace QuadaTo.Workspaces
                 labelMODEL_actual_ID.Text = "N/A";
             }
 
-            gridVARS_Init();
+            gridVARS_Init(gridVARS);
 
             bool IsRefreshDone = true;
 
@@ -144,7 +154,7 @@ namespace QuadaTo.Workspaces
                             // This guard skips rows beyond the grid's row count.
                             if ((i + j) < gridVARS.Rows.Count)
                             {
-                                if (IsNull_ParsListItem_ParseAndShow(Row_Data_List[j], Convert.ToUInt16(i + j)))
+                                if (IsNull_ParsListItem_ParseAndShow(gridVARS, PARS_LIST, Row_Data_List[j], Convert.ToUInt16(i + j)))
                                 {
                                     IsListEnded = true;
                                     break;
@@ -218,7 +228,7 @@ namespace QuadaTo.Workspaces
         /// Parses one downloaded row and fills grid row PARS_LIST_Index. It returns true only when
         /// the row is the end-of-list marker; in that case nothing is added to PARS_LIST.
         /// </summary>
-        private bool IsNull_ParsListItem_ParseAndShow(byte[] Row_Data, UInt16 PARS_LIST_Index)
+        internal static bool IsNull_ParsListItem_ParseAndShow(DataGridView gridVARS, List<Aurora_GlobalSettings.UserParameter_Item> PARS_LIST, byte[] Row_Data, UInt16 PARS_LIST_Index)
         {
             Aurora_GlobalSettings.UserParameter_Item pars_list_item;
             Aurora_GlobalSettings.Parameter_Value_Get par_null_value;
@@ -345,7 +355,7 @@ namespace QuadaTo.Workspaces
         /// USER_PAR_Item_SIZE. Values 1 to 26 each get their own colour, and anything else falls
         /// through to Coral.
         /// </summary>
-        private static Color RowColorByIdGroupView(int idGroup)
+        internal static Color RowColorByIdGroupView(int idGroup)
         {
             idGroup %= USER_PAR_Item_SIZE;
 
@@ -385,7 +395,7 @@ namespace QuadaTo.Workspaces
         /// text. A memory error on a configuration or run-time read shows "N/A", which the read
         /// loop later paints Tomato; every other failure shows "error".
         /// </summary>
-        private void EVENT_Op_Error(ref Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Event)
+        internal static void EVENT_Op_Error(ref Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Event)
         {
             Event._IsAbortPending = true;
             Event._IsUserTextToBeUsed = true;
@@ -416,7 +426,7 @@ namespace QuadaTo.Workspaces
         /// Returns true only when the user declines to continue after a failed operation, and the
         /// caller then stops the read loop.
         /// </summary>
-        private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
+        internal static bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
         {
             #region PRIORITY MANAGEMENT
             if (EVENTS._IsAbortPending)

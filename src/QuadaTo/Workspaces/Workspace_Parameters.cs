@@ -351,13 +351,13 @@ namespace QuadaTo.Workspaces
         /// Resets gridVARS to PARS_LIST_Items_NUM placeholder rows. Every text cell shows "N/A",
         /// both check boxes are cleared, and every cell is grayed out.
         /// </summary>
-        public void gridVARS_Init()
+        public static void gridVARS_Init(DataGridView gridVARS)
         {
             //Setup the starting content of the 'gridVARS'
-            this.gridVARS.Rows.Clear();
+            gridVARS.Rows.Clear();
             // Rows.Add(int) throws if PARS_LIST_Items_NUM is below 1, so the list size must be
             // positive when this runs.
-            this.gridVARS.Rows.Add(PARS_LIST_Items_NUM);
+            gridVARS.Rows.Add(PARS_LIST_Items_NUM);
             foreach (DataGridViewRow row in gridVARS.Rows)
             {
                 row.Cells["CH_DESC"].Value = "N/A";

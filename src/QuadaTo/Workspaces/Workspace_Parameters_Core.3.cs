@@ -230,6 +230,12 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridVARS_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            VARS_CellMouseClick(PARS_LIST, gridVARS, e);
+        }
+
+        // Shared with Workspace_Parameters, which passes its own list and grid.
+        internal static void VARS_CellMouseClick(System.Collections.Generic.List<UserParameter_Item> PARS_LIST, DataGridView gridVARS, DataGridViewCellMouseEventArgs e)
+        {
             Parameters_GUI.EVENT_Struct pev = new Parameters_GUI.EVENT_Struct();
 
             // A click on the header row gives RowIndex -1, which would otherwise index PARS_LIST
@@ -290,6 +296,11 @@ namespace QuadaTo.Workspaces
         /// matches, Target_NodeId keeps its earlier value.
         /// </summary>
         private void comboTargetNodeId_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            TargetNodeId_Select(comboTargetNodeId, ref Target_NodeId);
+        }
+
+        internal static void TargetNodeId_Select(ComboBox comboTargetNodeId, ref Aurora_GlobalSettings.Node_ID Target_NodeId)
         {
             string[] str = Enum.GetNames(typeof(Node_ID));
             Node_ID[] vals = (Node_ID[])Enum.GetValues(typeof(Node_ID));

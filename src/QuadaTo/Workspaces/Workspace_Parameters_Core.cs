@@ -248,7 +248,7 @@ namespace QuadaTo.Workspaces
             this.PARS_LIST_GUI = new Parameters_GUI(this.UnitRows);
             // This replaces any delegate already set, rather than adding to it. Operation errors
             // from PARS_LIST_GUI go only to this workspace's EVENT_Op_Error.
-            this.PARS_LIST_GUI._EVENT_Op_Error = new Parameters_GUI.EVENT_Op_Error(EVENT_Op_Error);
+            this.PARS_LIST_GUI._EVENT_Op_Error = new Parameters_GUI.EVENT_Op_Error(Workspace_Parameters.EVENT_Op_Error);
 
             //Get the loaded load-policies list
             foreach (string item in Enum.GetNames(typeof(GS_Load_Policy)))
@@ -472,277 +472,14 @@ namespace QuadaTo.Workspaces
 
         public bool EnterInTabpage()
         {
-            checkWriteMarked.Checked = true;
-            checkReadChecked.Checked = true;
-
-            // When the state query fails the labels show "N/A", and the error check below uses
-            // whatever GS_States already holds.
-            if (Aurora_GlobalSettings.GS_Get_MainStates((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ref GS_States) == 0)
-            {
-                labelGS_State_Main.Text = GS_States.Main.ToString();
-
-                labelGS_State_Operative.Text = GS_States.Operative.ToString();
-                labelGS_State_Memory.Text = GS_States.GS_Memory.ToString();
-                labelUSER_State_Memory.Text = GS_States.USER_Memory.ToString();
-            }
-            else
-            {
-                labelGS_State_Main.Text = "N/A";
-
-                labelGS_State_Operative.Text = "N/A";
-                labelGS_State_Memory.Text = "N/A";
-                labelUSER_State_Memory.Text = "N/A";
-            }
-
-            // The list is cleared before the main-state check, so an error return leaves PARS_LIST
-            // empty.
-            PARS_LIST.Clear();
-
-            if ((GS_States.Main == Aurora_GlobalSettings.GS_State_Main.Error_InvalidId) || 
-                (GS_States.Main == Aurora_GlobalSettings.GS_State_Main.Error_InvalidGsData) ||
-                (GS_States.Main == Aurora_GlobalSettings.GS_State_Main.Error_InvalidGsFat) ||
-                (GS_States.Main == Aurora_GlobalSettings.GS_State_Main.Error_InvalidId))
-            {
-                MessageBox.Show("ERROR: GS Main State is not OK-->" + GS_States.Main.ToString(), "ERROR", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-
-            if (Aurora_GlobalSettings.GS_Get_GRID_Info((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ref GS_GRID_Info) == 0)
-            {
-                labelGRID_actual_ID.Text = GS_GRID_Info.ID_Actual.Bytes[1].ToString("X2") + ", " + GS_GRID_Info.ID_Actual.Bytes[0].ToString("X2");
-            }
-            else
-            {
-                labelGRID_actual_ID.Text = "N/A";
-            }
-
-            if (Aurora_GlobalSettings.GS_Get_MODEL_Info((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ref GS_MODEL_Info) == 0)
-            {
-                labelMODEL_actual_ID.Text = GS_MODEL_Info.ID_Actual.Bytes[1].ToString("X2") + ", " + GS_MODEL_Info.ID_Actual.Bytes[0].ToString("X2");
-            }
-            else
-            {
-                labelMODEL_actual_ID.Text = "N/A";
-            }
-
-            gridVARS_Init();
-
-            bool IsRefreshDone = true;
-
-            // The user is asked only when the list has been loaded before; a first entry always
-            // downloads.
-            if (IsRefreshed_PARS_LIST && (MessageBox.Show("Do you want to refresh the PARS LIST?", "PARS LIST", System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes))
-            {
-                IsRefreshDone = false;
-            }
-
-            if (IsRefreshDone)
-            {
-                bool IsRepeatRequested;
-
-                // The whole download restarts from row 0 whenever the user chooses to repeat after
-                // a block error.
-                do
-                {
-                    IsRepeatRequested = false;
-
-                    PARS_LIST.Clear();
-
-                    try
-                    {
-                        // ParentForm can be null when the control is not hosted in a form, and the
-                        // empty catch covers that case. Here the form is disabled so the user
-                        // cannot act during the download.
-                        ParentForm.Enabled = false;
-                    }
-                    catch
-                    { }
-
-                    gridVARS.Visible = false;
-
-                    AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_Items_NUM, 0, "PARS LIST DOWNLOAD");
-
-                    // Fast communication mode is switched on only for the download loop. Line 144
-                    // restores normal mode after every attempt, including failed ones.
-                    AuroraBoot.SetComm_FAST_MODE((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true, false, false);
-
-                    // Rows are requested in blocks starting at i and stepping by 5. Each returned
-                    // row is placed at grid row i + j, so the grid order follows the unit's list
-                    // order.
-                    for (int i = 0; i < PARS_LIST_Items_NUM; i += 5)
-                    {
-                        List<byte[]> Row_Data_List = new List<byte[]>();
-                        bool IsListEnded = false;
-
-                        AuroraLog.WaitForm.SetProgressBar(i);
-                        // DoEvents keeps the wait panel painting while the UI thread is blocked.
-                        Application.DoEvents();
-
-                        if (Aurora_GlobalSettings.GS_Get_USER_PAR_Rows((byte)UnitSelection.UnitRow["Address"], ref Row_Data_List, (ushort)i) != 0)
-                        {
-                            if (MessageBox.Show("Error during the download process.\r\n\r\nDo you want to repeat the operation?", "PARS LIST", System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
-                            {
-                                IsRepeatRequested = true;
-                            }
-
-                            break;
-                        }
-
-                        for (int j = 0; j < Row_Data_List.Count; j++)
-                        {
-                            // This guard skips rows beyond the grid's row count.
-                            if ((i + j) < gridVARS.Rows.Count)
-                            {
-                                if (IsNull_ParsListItem_ParseAndShow(Row_Data_List[j], Convert.ToUInt16(i + j)))
-                                {
-                                    IsListEnded = true;
-                                    break;
-                                }
-                            }
-                        }
-
-                        if (IsListEnded)
-                        {
-                            break;
-                        }
-                    }
-                }
-                while (IsRepeatRequested);
-
-                AuroraBoot.SetComm_NORMAL_MODE((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true, false, false);
-
-                AuroraLog.WaitForm.Hide();
-
-                try
-                {
-                    ParentForm.Enabled = true;
-                }
-                catch
-                { }
-
-                gridVARS.Visible = true;
-
-                // Grid rows past the downloaded count are hidden so stale rows from a longer list
-                // are not shown.
-                foreach (DataGridViewRow item in gridVARS.Rows)
-                { 
-                    if (item.Index >= PARS_LIST.Count)
-                    {
-                        item.Visible = false;
-                        Application.DoEvents();
-                    }
-                }
-                Application.DoEvents();
-
-                // The GUI list is rebuilt in the same order as PARS_LIST. butReadVARS_Click relies
-                // on GUI item i and grid row i referring to the same parameter.
-                PARS_LIST_GUI.Parameter_GUI_List.Clear();
-                #region PARAMETERS GUI
-                for (int j = 0; j < PARS_LIST.Count ; j++)
-                {
-                    Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI pgm_x;
-
-                    pgm_x = new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI(PARS_LIST[j]._ID.ID,
-                                                                                   4,
-                                                                                   new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(gridVARS.Rows[j].Cells["CH_READ"], "Value"),
-                                                                                   new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(gridVARS.Rows[j].Cells["CH_W_REAL"], "Value"),
-                                                                                   new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(gridVARS.Rows[j].Cells["CH_VAL_NODE_CONF"], "Value"),
-                                                                                   new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(gridVARS.Rows[j].Cells["CH_VAL_NODE_RUN_TIME"], "Value"),
-                                                                                   new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(gridVARS.Rows[j].Cells["CH_VAL_DEFAULT"], "Value"),
-                                                                                   new Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI.IO_Object(gridVARS.Rows[j].Cells["CH_VAL_DEFAULT_BY_OBJ"], "Value")
-                        );
-                    PARS_LIST_GUI.Parameter_GUI_List.Add(pgm_x);
-                }
-                #endregion
-            }
-
-            // Values are always read on entry, even when the user declined the refresh, so the
-            // grid shows current data.
-            butReadVARS_Click(null, null);
-
-            return true;
-        }
-
-        private void EVENT_Op_Error(ref Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Event)
-        {
-            Event._IsAbortPending = true;
-            Event._IsUserTextToBeUsed = true;
-
-            switch (Event._Op_Result)
-            {
-                case Aurora_GlobalSettings.Op_Result.Error_Memory:
-                    switch (Event._Op_Type)
-                    {
-                        case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_Configuration:
-                        case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_RunTime:
-                            Event._UserText = "N/A";
-                            break;
-
-                        default:
-                            Event._UserText = "error";
-                            break;
-                    }
-                    break;
-
-                default:
-                    Event._UserText = "error";
-                    break;
-            }
+            return Workspace_Parameters.EnterInTabpage(ParentForm, UnitSelection, ref GS_States, ref GS_GRID_Info, ref GS_MODEL_Info, PARS_LIST, PARS_LIST_GUI, IsRefreshed_PARS_LIST, gridVARS, checkWriteMarked, checkReadChecked,
+                labelGS_State_Main, labelGS_State_Operative, labelGS_State_Memory, labelUSER_State_Memory, labelGRID_actual_ID, labelMODEL_actual_ID, butReadVARS_Click);
         }
 
         private void PropertyEditor_SourceValueChanged(object sender, EventArgs e)
         {
             //Save the workspace settings
             this.SaveWorkspaceSettings();
-        }
-
-        public void gridVARS_Init()
-        {
-            //Setup the starting content of the 'gridVARS'
-            this.gridVARS.Rows.Clear();
-            // Rows.Add(int) throws if PARS_LIST_Items_NUM is below 1, so the list size must be
-            // positive when this runs.
-            this.gridVARS.Rows.Add(PARS_LIST_Items_NUM);
-            foreach (DataGridViewRow row in gridVARS.Rows)
-            {
-                row.Cells["CH_DESC"].Value = "N/A";
-                // Columns 1 and 2 are reached by index and cast to check-box cells. Reordering the
-                // columns, or changing their type, makes this cast throw InvalidCastException.
-                DataGridViewCheckBoxCell CHK_Cell = (DataGridViewCheckBoxCell)row.Cells[1];
-                // FalseValue is used instead of false so the cleared state matches whatever value
-                // the column defines as unchecked.
-                CHK_Cell.Value = CHK_Cell.FalseValue;
-                CHK_Cell = (DataGridViewCheckBoxCell)row.Cells[2];
-                CHK_Cell.Value = CHK_Cell.FalseValue;
-                row.Cells["CH_PAR_ID_Index"].Value = "N/A";
-                row.Cells["CH_PAR_ID_DataType"].Value = "N/A";
-                row.Cells["CH_PAR_ID_OwnerId"].Value = "N/A";
-                row.Cells["CH_PAR_ID_OwnerGroup"].Value = "N/A";
-                row.Cells["CH_RANGE_Conf"].Value = "N/A";
-                row.Cells["CH_RANGE_MIN"].Value = "N/A";
-                row.Cells["CH_RANGE_MAX"].Value = "N/A";
-                row.Cells["CH_RANGE_STEP"].Value = "N/A";
-                row.Cells["CH_MU"].Value = "N/A";
-                row.Cells["CH_READ"].Value = "N/A";
-                row.Cells["CH_W_REAL"].Value = "N/A";
-                // Only the write column is locked here. The other cells keep whatever ReadOnly
-                // state the grid gives them.
-                row.Cells["CH_W_REAL"].ReadOnly = true;
-                foreach (DataGridViewCell cell in row.Cells)
-                {
-                    // Setting the selection color as well keeps a placeholder row gray when it is
-                    // selected.
-                    cell.Style.BackColor = Color.Gray;
-                    cell.Style.SelectionBackColor = Color.Gray;
-                }
-                // These cells are filled after the color loop, but they are still grayed by it,
-                // because the loop covers every cell of the row.
-                row.Cells["CH_PREDEFINEDLOADPOLICY"].Value = "N/A";
-                row.Cells["CH_INTERCOMINDEX"].Value = "N/A";
-                row.Cells["CH_INTERCOMDATATYPE"].Value = "N/A";
-                row.Cells["CH_INTERCOMSHARINGPRIORITY"].Value = "N/A";
-                row.Cells["CH_DEBUG_COUNTER_VALUE"].Value = "N/A";
-            }
         }
 
         private void butReadVARS_Click(object sender, EventArgs e)
@@ -791,7 +528,7 @@ namespace QuadaTo.Workspaces
                                                        (byte)Target_NodeId,
                                                        Target_ModuleIndex
                         );
-                    if (IsBlocking_Check_Errors(Event_Report, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
+                    if (Workspace_Parameters.IsBlocking_Check_Errors(Event_Report, PARS_LIST_GUI.Parameter_GUI_List[i]._ID))
                     {
                         break;
                     }
@@ -1011,7 +748,7 @@ namespace QuadaTo.Workspaces
                                                            options);
 
                         // Check write result
-                        if (IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
+                        if (Workspace_Parameters.IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
                         {
                             break;
                         }
@@ -1037,7 +774,7 @@ namespace QuadaTo.Workspaces
                                                                255, 0);
 
                             // Check read result
-                            if (IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
+                            if (Workspace_Parameters.IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
                             {
                                 break;
                             }
@@ -1110,7 +847,7 @@ namespace QuadaTo.Workspaces
                         PARS_LIST_GUI.Set_RunTimeValue_Single(ref error, 0, PARS_LIST_GUI.Parameter_GUI_List[i], false, (byte)Target_NodeId);
                         
                         // Check write result
-                        if (IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
+                        if (Workspace_Parameters.IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
                         {
                             break;
                         }
@@ -1132,7 +869,7 @@ namespace QuadaTo.Workspaces
                                                                (byte)Target_NodeId, Target_ModuleIndex);
 
                             // Check read result
-                            if (IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
+                            if (Workspace_Parameters.IsBlocking_Check_Errors(error, PARS_LIST_GUI.Parameter_GUI_List[i]._ID) == true)
                             {
                                 break;
                             }
@@ -1145,233 +882,6 @@ namespace QuadaTo.Workspaces
             // finished or stopped at a blocking error.
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             RenviLin.Aurora.AuroraLog.WaitForm.Hide();
-        }
-
-        private bool IsNull_ParsListItem_ParseAndShow(byte[] Row_Data, UInt16 PARS_LIST_Index)
-        {
-            Aurora_GlobalSettings.UserParameter_Item pars_list_item;
-            Aurora_GlobalSettings.Parameter_Value_Get par_null_value;
-
-            pars_list_item = new Aurora_GlobalSettings.UserParameter_Item(Row_Data, 0);
-
-            // A row with Index 0xFFFF and DataType 0xFF marks the end of the list. Every grid row
-            // from the current list count onward is hidden, and returning true stops the download
-            // loops.
-            if ((pars_list_item._ID.ID.Index == 0xFFFF) && (pars_list_item._ID.ID.DataType == 0xFF))
-            {
-                for (int i = PARS_LIST.Count; i < PARS_LIST_Items_NUM; i++)
-                {
-                    gridVARS.Rows[i].Visible = false;
-                }
-
-                return true;
-            }
-
-            // The item is added before the grid is filled, so PARS_LIST.Count stays one past the
-            // last filled row. The end-marker branch and the row hiding after download both rely
-            // on this.
-            PARS_LIST.Add(pars_list_item);
-
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_DESC"].Value = pars_list_item._ID.ID.Descriptor_Str + " - Index (" + pars_list_item._ID.ID.Index.ToString() + ")";
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_PAR_ID_Index"].Value = pars_list_item._ID.ID.Index.ToString();
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_PAR_ID_DataType"].Value = Aurora_GlobalSettings.GS_GetStr_FromDataType(pars_list_item._ID.ID);
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_PAR_ID_OwnerId"].Value = pars_list_item._ID.ID._Owner._Node_ID.ToString();
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_PAR_ID_OwnerGroup"].Value = pars_list_item._ID.ID._Owner._Group.ToString();
-            #region RANGE MODE
-            string range_mode;
-
-            range_mode  = "";
-            range_mode += pars_list_item._Range._Mode.ToString();
-
-            // The range-mode colour goes on the CH_RANGE_Conf cell. Modes not listed keep the
-            // cell's existing colour.
-            switch (pars_list_item._Range._Mode)
-            {
-                case Aurora_GlobalSettings.Parameter_Mode.Free:
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.BackColor = Color.White;
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.SelectionBackColor = Color.White;
-                    break;
-
-                case Aurora_GlobalSettings.Parameter_Mode.MinMax:
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.BackColor = Color.Tomato;
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.SelectionBackColor = Color.Tomato;
-                    break;
-
-                case Aurora_GlobalSettings.Parameter_Mode.Form:
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.BackColor = Color.Gray;
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.SelectionBackColor = Color.Gray;
-                    break;
-
-                case Aurora_GlobalSettings.Parameter_Mode.Form_Req:
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.BackColor = Color.CornflowerBlue;
-                    gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Style.SelectionBackColor = Color.CornflowerBlue;
-                    break;
-
-                default:
-                    break;
-            }
-
-            if (pars_list_item._Range._IsRangeToBeChecked)
-            {
-                range_mode += ", check";
-            }
-
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_Conf"].Value = range_mode;
-            #endregion
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_MIN"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, pars_list_item._Range._MIN, 4);
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_MAX"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, pars_list_item._Range._MAX, 4);
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_RANGE_STEP"].Value = "N/A";
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_MU"].Value = pars_list_item._ID.ID.MeasureUnit_Str;
-
-            // A four-byte zero value fills the configured, run-time and default-by-object cells
-            // until butReadVARS_Click reads the real values.
-            par_null_value = new Aurora_GlobalSettings.Parameter_Value_Get(new byte[] { 0, 0, 0, 0 }, 0, false);
-            
-            // The read and write cells both start from the stored USER value, so an unedited row
-            // writes back what it read.
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_READ"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, pars_list_item._Values.USER, 4);
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_W_REAL"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, pars_list_item._Values.USER, 4);
-
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_VAL_NODE_CONF"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, par_null_value, 4);
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_VAL_NODE_RUN_TIME"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, par_null_value, 4);
-
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_VAL_DEFAULT"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, pars_list_item._Values.DEFAULT, 4);
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_VAL_DEFAULT_BY_OBJ"].Value = Aurora_GlobalSettings.GS_GetText_FromParValue(pars_list_item._ID.ID, par_null_value, 4);
-
-            // Every cell except column 7 is reset to white first, because grid rows are reused
-            // across refreshes. Column 7 keeps the range-mode colour set above.
-            foreach (DataGridViewCell item in gridVARS.Rows[PARS_LIST_Index].Cells)
-            {
-                if ((item.ColumnIndex != 7))
-                {
-                    item.Style.BackColor = Color.White;
-                    item.Style.SelectionBackColor = Color.White;
-                }
-
-                // Columns 0 to 5 then take the group colour. It is derived from the high byte of
-                // the index; for example, Index 0x0312 gives 0x0312 / 256 = 3.
-                if ((item.ColumnIndex == 0) ||
-                    (item.ColumnIndex == 1) ||
-                    (item.ColumnIndex == 2) ||
-                    (item.ColumnIndex == 3) ||
-                    (item.ColumnIndex == 4) ||
-                    (item.ColumnIndex == 5))
-                {
-                    item.Style.BackColor = RowColorByIdGroupView(pars_list_item._ID.ID.Index / 256);
-                    item.Style.SelectionBackColor = RowColorByIdGroupView(pars_list_item._ID.ID.Index / 256);
-                }
-            }
-
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_W_REAL"].ReadOnly = false;
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_DESC"].Style.SelectionBackColor = Color.CornflowerBlue;
-            gridVARS.Rows[PARS_LIST_Index].Cells["CH_DESC"].Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-
-            return false;
-        }
-
-        private bool IsBlocking_Check_Errors(Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct EVENTS, Aurora_GlobalSettings.Parameter_ID PAR_ID)
-        {
-            #region PRIORITY MANAGEMENT
-            if (EVENTS._IsAbortPending)
-            {
-                string msg_title = "";
-                string msg_string = "";
-
-                switch (EVENTS._Op_Result)
-                {
-                    case Aurora_GlobalSettings.Op_Result.Error_Communication:
-                        msg_title += "COMMUNICATION ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_ParOutOfRange:
-                        msg_title += "PARAMETER OUT OF RANGE ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_TargetParNotSet:
-                        msg_title += "TARGET PARAMETER NOT SET ERROR";
-                        break;
-
-                    case Aurora_GlobalSettings.Op_Result.Error_Invalid_GridModel_ObjectId:
-                        msg_title += "INVALID GRID/MODEL OBJECT";
-                        break;
-
-                    default:
-                        msg_title += "UNKNOWN ERROR";
-                        break;
-                }
-
-                msg_string += "TARGET PARAMETER:";
-                msg_string += "\r\n";
-                msg_string += "- Index: " + PAR_ID.Index.ToString();
-                msg_string += "\r\n";
-                msg_string += "- Data-type: " + Aurora_GlobalSettings.GS_GetStr_FromDataType(PAR_ID);
-                msg_string += "\r\n";
-                msg_string += "- Device ID: " + PAR_ID._Owner._Node_ID.ToString();
-                msg_string += "\r\n";
-                msg_string += "\r\n";
-                msg_string += "Do you want to continue operation?";
-                #region STATE DEPENDANCE
-                // Configuration and run-time read failures never prompt. The abort is cleared so
-                // the remaining parameters are still read.
-                switch (EVENTS._Op_Type)
-                {
-                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_Configuration:
-                    case Aurora_GlobalSettings.Op_Type.TargetPar_Get_UserValue_RunTime:
-                        EVENTS._IsAbortPending = false;
-                        EVENTS._IsUserTextToBeUsed = false;
-                        break;
-
-                    default:
-                        if (MessageBox.Show(msg_string, msg_title, System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
-                        {
-                            EVENTS._IsAbortPending = false;
-                            EVENTS._IsUserTextToBeUsed = false;
-                        }
-                        else
-                        {
-                            return true;
-                        }
-                        break;
-                }
-                #endregion
-            }
-            #endregion
-
-            return false;
-        }
-
-        private static Color RowColorByIdGroupView(int idGroup)
-        {
-            idGroup %= USER_PAR_Item_SIZE;
-
-            if (idGroup == 1) { return Color.White; }
-            if (idGroup == 2) { return Color.Aqua; }
-            if (idGroup == 3) { return Color.Bisque; }
-            if (idGroup == 4) { return Color.Plum; }
-            if (idGroup == 5) { return Color.Coral; }
-            if (idGroup == 6) { return Color.Fuchsia; }
-            if (idGroup == 7) { return Color.Gold; }
-            if (idGroup == 8) { return Color.Gray; }
-            if (idGroup == 9) { return Color.Green; }
-            if (idGroup == 10) { return Color.Pink; }
-            if (idGroup == 11) { return Color.Magenta; }
-            if (idGroup == 12) { return Color.Orange; }
-            if (idGroup == 13) { return Color.Salmon; }
-            if (idGroup == 14) { return Color.SeaGreen; }
-            if (idGroup == 15) { return Color.LightBlue; }
-            if (idGroup == 16) { return Color.LightCoral; }
-            if (idGroup == 17) { return Color.LightGray; }
-            if (idGroup == 18) { return Color.LightGreen; }
-            if (idGroup == 19) { return Color.LightPink; }
-            if (idGroup == 20) { return Color.LightSalmon; }
-            if (idGroup == 21) { return Color.LightSeaGreen; }
-            if (idGroup == 22) { return Color.Silver; }
-            if (idGroup == 23) { return Color.GreenYellow; }
-            if (idGroup == 24) { return Color.Azure; }
-            if (idGroup == 25) { return Color.DarkGray; }
-            if (idGroup == 26) { return Color.DarkOrange; }
-
-            return Color.Coral;
         }
     }
 }

@@ -1616,8 +1616,10 @@ namespace QuadaTo.Workspaces
             // 
             // dataGridViewCheckBoxColumn1
             // 
+            this.dataGridViewCheckBoxColumn1.FalseValue = "false";
             this.dataGridViewCheckBoxColumn1.HeaderText = "data Grid View Check Box Column1";
             this.dataGridViewCheckBoxColumn1.Name = "dataGridViewCheckBoxColumn1";
+            this.dataGridViewCheckBoxColumn1.TrueValue = "read";
             // 
             // dataGridViewTextBoxColumn9
             // 
@@ -1724,8 +1726,10 @@ namespace QuadaTo.Workspaces
             // 
             // Column2
             // 
+            this.Column2.FalseValue = "false";
             this.Column2.HeaderText = "Column2";
             this.Column2.Name = "Column2";
+            this.Column2.TrueValue = "read";
             // 
             // chDataIndex
             // 

@@ -352,26 +352,6 @@ namespace QuadaTo.Workspaces
             else LoadDataList_Lite();
             }
 
-    #region TEXTBOXES
-        /// <summary>
-        /// Marshals the write onto the UI thread with a synchronous Invoke. Any exception is
-        /// swallowed, so a disposed box is silently skipped.
-        /// </summary>
-        private void SetTextBox(TextBox MyBox, string Text)
-            {
-            try
-                {
-                if (MyBox.InvokeRequired)
-                    {
-                    SetTextCallback d = new SetTextCallback(SetTextBox);
-                    this.Invoke(d, new object[] { MyBox, Text });
-                    }
-                else MyBox.Text = Text;
-                }
-            catch { ;}
-            }            
-    #endregion
-
     #region TABS
         private void tabMain_SelectedIndexChanged(object sender, EventArgs e)
             {             
@@ -460,88 +440,7 @@ namespace QuadaTo.Workspaces
     #endregion
 
     #region REFRESH_MONITORING
-        /// <summary>
-        /// Reads each state row from the device, two 4-byte requests per row, and writes the
-        /// decoded value into column 1. A failed send or a non-zero status ends the whole pass, so
-        /// later rows keep their old values.
-        /// </summary>
-        private void RefreshMonitoring_States()
-            {
-            int MyMemIndex = 0;
-            for (int MyIndex = 0; MyIndex < gridStates.Rows.Count; MyIndex++)
-                {
-                AuroraComm.TX_DataBuffer[0] = MyPartnerData.StructID;              
-                AuroraComm.TX_DataBuffer[1] = 2;   //operation variable read
-
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Byte")                 
-                    MyMemIndex = Convert.ToByte((string)gridStates.Rows[MyIndex].Cells[2].Value);
-                // Slots are 6 bytes apart starting at offset 16. Slot 3 starts at 16 + 3*6 = 34.
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Slot")                 
-                    MyMemIndex = 16 + Convert.ToByte((string)gridStates.Rows[MyIndex].Cells[2].Value) * 6;
-                
-                byte[] MyData = new byte[8];
-                // A slot's value takes the first 4 bytes and its type code is byte 4, so 8 bytes
-                // are read even though a slot spans 6.
-                for (int j = 0; j < 2; j++)//request 8 bytes ONCE BY TWO MESSAGES
-                    {                    
-                    // The address goes out high byte first in [2] and low byte in [3]. Address 34
-                    // gives [2]=0 and [3]=34.
-                    AuroraComm.TX_DataBuffer[3] = (byte)(MyMemIndex);                    
-                    AuroraComm.TX_DataBuffer[2] = (byte)(MyMemIndex >> 8);  
-
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
-                    if (AuroraComm.RX_Buffer[0] != 0x00) return;
-                                                                       
-                    //update buffer
-                    for (int i = 0; i < 4; i++) MyData[j * 4 + i] = AuroraComm.RX_Buffer[(2 + i)];                     
-                    MyMemIndex += 4;  //next grp of 4 bytes
-                    }
-
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Byte")                
-                    gridStates.Rows[MyIndex].Cells[1].Value = MyData[0].ToString();  
-                                
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Slot")
-                    {
-                    // These values are decoded with BitConverter, which follows host byte order,
-                    // unlike the big-endian decoding in the measures refresh. An unknown type code
-                    // leaves the cell unchanged.
-                    switch (MyData[4])
-                        {
-                        case 0:                             
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToSingle(MyData, 0).ToString("0.000");
-                            break;
-
-                        case 10:
-                        case 20:                        
-                        case 30:
-                        case 110:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToUInt32(MyData, 0).ToString("0");
-                            break;
-
-                        case 11:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToUInt16(MyData, 0).ToString("0");
-                            break;
-
-                        case 12:
-                        case 120:
-                            gridStates.Rows[MyIndex].Cells[1].Value = MyData[0].ToString("0");
-                            break;
-
-                        case 100:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToInt32(MyData, 0).ToString("0");
-                            break;
-
-                        case 101:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToInt16(MyData, 0).ToString("0");
-                            break;
-
-                        case 102:
-                            gridStates.Rows[MyIndex].Cells[1].Value = MyData[0].ToString("0");
-                            break;
-                        }
-                    }                
-                }            
-            }
+        private void RefreshMonitoring_States() { Workspace_Partner_INTERCOM_STD.RefreshMonitoring_States(gridStates, MyPartnerData, UnitSelection); }
     #endregion
     }
 }

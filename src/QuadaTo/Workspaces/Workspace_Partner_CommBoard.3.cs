@@ -812,7 +812,7 @@ namespace QuadaTo.Workspaces
 						}
 
 						if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
-															  127, 
+															  118, 
 															  AuroraComm.TX_DataBuffer, 
 															  true, 1) != 0
 							||

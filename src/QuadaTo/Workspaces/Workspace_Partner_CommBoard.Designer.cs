@@ -750,8 +750,10 @@ namespace QuadaTo.Workspaces
             // 
             // Column2
             // 
+            this.Column2.FalseValue = "false";
             this.Column2.HeaderText = "Column2";
             this.Column2.Name = "Column2";
+            this.Column2.TrueValue = "read";
             // 
             // groupSPD_States
             // 

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 using RenviLin.Aurora;
@@ -9,229 +7,25 @@ using RenviLin.Aurora;
 namespace QuadaTo.Workspaces
 {
     /// <summary>
-    /// Programs the firmware of one DSP of the unit with the bootloader method of its row (PROG_METHOD "OLD"), through the MCU that hosts it.
+    /// Programs the firmware of one DSP of the unit with the bootloader method of its row (PROG_METHOD "OLD"), through the MCU that hosts it:
+    /// the MCU panel without its backup option.
     /// </summary>
-    public partial class Workspace_Programming_Dsp_INT : UserControl
+    public partial class Workspace_Programming_Dsp_INT : Workspace_Programming_INT
     {
-        #region ... Members ...
-
-        public ToolStripProgressBar MainProgressBar;
-        private Byte MyAddr;
-
-        private DataRow MyAPU_Row;
         private DataRow MyDSP_Row;
 
-        private TreeNode MyNode;
-
-        TextBox textCmdLog;
-
-        RadioButton radioUseAuroraConverter;
-
-        #endregion
-
-        #region ... Controls ...
-
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.GroupBox groupProgram;
-        private System.Windows.Forms.Label labelFW_File;
-        private System.Windows.Forms.Label labelFW_FilePath;
-        private System.Windows.Forms.Button butLoadFW_File;
-        private System.Windows.Forms.Button butStartProgramming;
-        private System.Windows.Forms.PictureBox picProgrammingResult;
-        private System.Windows.Forms.Label labelProgrammingResult;
-        private System.Windows.Forms.Label labelProgrammingAdvice;
-        private System.Windows.Forms.OpenFileDialog openFileDialog_BEN;
-
-        #endregion
-
         public Workspace_Programming_Dsp_INT(ToolStripProgressBar MyBar, Byte DeviceAddr, DataRow APU_Row, DataRow DSP_Row, TextBox CmdLog, RadioButton UseAuroraConverter, TreeNode Node)
+            : base(MyBar, DeviceAddr, APU_Row, DSP_Row, CmdLog, UseAuroraConverter, Node)
         {
-            InitializeComponent();
-
-            this.Dock = DockStyle.Fill;
-
-            MainProgressBar = MyBar;
-            textCmdLog = CmdLog;
-            radioUseAuroraConverter = UseAuroraConverter;
-            MyAddr = DeviceAddr;
-            MyAPU_Row = APU_Row;
             MyDSP_Row = DSP_Row;
-
-            MyNode = Node;
-
-            groupProgram.Text = "Program " + DSP_Row["Function"];
-        }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Component Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.groupProgram = new System.Windows.Forms.GroupBox();
-            this.labelFW_File = new System.Windows.Forms.Label();
-            this.labelFW_FilePath = new System.Windows.Forms.Label();
-            this.butLoadFW_File = new System.Windows.Forms.Button();
-            this.butStartProgramming = new System.Windows.Forms.Button();
-            this.picProgrammingResult = new System.Windows.Forms.PictureBox();
-            this.labelProgrammingResult = new System.Windows.Forms.Label();
-            this.labelProgrammingAdvice = new System.Windows.Forms.Label();
-            this.openFileDialog_BEN = new System.Windows.Forms.OpenFileDialog();
-            this.groupProgram.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picProgrammingResult)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // groupProgram
-            // 
-            this.groupProgram.Controls.Add(this.labelFW_File);
-            this.groupProgram.Controls.Add(this.labelFW_FilePath);
-            this.groupProgram.Controls.Add(this.butLoadFW_File);
-            this.groupProgram.Controls.Add(this.butStartProgramming);
-            this.groupProgram.Controls.Add(this.picProgrammingResult);
-            this.groupProgram.Controls.Add(this.labelProgrammingResult);
-            this.groupProgram.Controls.Add(this.labelProgrammingAdvice);
-            this.groupProgram.Location = new System.Drawing.Point(8, 8);
-            this.groupProgram.Name = "groupProgram";
-            this.groupProgram.Size = new System.Drawing.Size(600, 200);
-            this.groupProgram.TabStop = false;
-            this.groupProgram.Text = "Program";
-            // 
-            // labelFW_File
-            // 
-            this.labelFW_File.Location = new System.Drawing.Point(12, 28);
-            this.labelFW_File.Name = "labelFW_File";
-            this.labelFW_File.Size = new System.Drawing.Size(90, 20);
-            this.labelFW_File.Text = "Firmware file";
-            // 
-            // labelFW_FilePath
-            // 
-            this.labelFW_FilePath.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.labelFW_FilePath.Location = new System.Drawing.Point(104, 26);
-            this.labelFW_FilePath.Name = "labelFW_FilePath";
-            this.labelFW_FilePath.Size = new System.Drawing.Size(400, 22);
-            this.labelFW_FilePath.Text = "...";
-            // 
-            // butLoadFW_File
-            // 
-            this.butLoadFW_File.Location = new System.Drawing.Point(510, 25);
-            this.butLoadFW_File.Name = "butLoadFW_File";
-            this.butLoadFW_File.Size = new System.Drawing.Size(80, 24);
-            this.butLoadFW_File.Text = "Load";
-            this.butLoadFW_File.UseVisualStyleBackColor = true;
-            this.butLoadFW_File.Click += new System.EventHandler(this.butLoadFW_File_Click);
-            // 
-            // butStartProgramming
-            // 
-            this.butStartProgramming.Enabled = false;
-            this.butStartProgramming.Location = new System.Drawing.Point(104, 84);
-            this.butStartProgramming.Name = "butStartProgramming";
-            this.butStartProgramming.Size = new System.Drawing.Size(160, 28);
-            this.butStartProgramming.Text = "START PROGRAMMING";
-            this.butStartProgramming.UseVisualStyleBackColor = true;
-            this.butStartProgramming.Click += new System.EventHandler(this.butStartProgramming_Click);
-            // 
-            // picProgrammingResult
-            // 
-            this.picProgrammingResult.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.picProgrammingResult.Location = new System.Drawing.Point(12, 120);
-            this.picProgrammingResult.Name = "picProgrammingResult";
-            this.picProgrammingResult.Size = new System.Drawing.Size(48, 48);
-            this.picProgrammingResult.TabStop = false;
-            // 
-            // labelProgrammingResult
-            // 
-            this.labelProgrammingResult.Location = new System.Drawing.Point(66, 122);
-            this.labelProgrammingResult.Name = "labelProgrammingResult";
-            this.labelProgrammingResult.Size = new System.Drawing.Size(520, 20);
-            this.labelProgrammingResult.Text = "";
-            // 
-            // labelProgrammingAdvice
-            // 
-            this.labelProgrammingAdvice.Location = new System.Drawing.Point(66, 146);
-            this.labelProgrammingAdvice.Name = "labelProgrammingAdvice";
-            this.labelProgrammingAdvice.Size = new System.Drawing.Size(520, 40);
-            this.labelProgrammingAdvice.Text = "";
-            // 
-            // openFileDialog_BEN
-            // 
-            this.openFileDialog_BEN.Filter = "Firmware files (*.ben;*.bin)|*.ben;*.bin|All files (*.*)|*.*";
-            // 
-            // Workspace_Programming_Dsp_INT
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.groupProgram);
+            DeviceKind = "DSP";
+            checkJumpFwBackup.Visible = false;
             this.Name = "Workspace_Programming_Dsp_INT";
-            this.Size = new System.Drawing.Size(620, 220);
-            this.groupProgram.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.picProgrammingResult)).EndInit();
-            this.ResumeLayout(false);
         }
 
-        #endregion
-
-        private void butLoadFW_File_Click(object sender, EventArgs e)
+        internal override AuroraBoot.FwUpdateResult UpdateFW()
         {
-            textCmdLog.Clear();
-
-            openFileDialog_BEN.InitialDirectory = Environment.CurrentDirectory;
-            if (openFileDialog_BEN.ShowDialog() != DialogResult.OK)
-                return;
-
-            labelFW_FilePath.Text = openFileDialog_BEN.FileName;
-            textCmdLog.Text = textCmdLog.Text + "Opened file: " + openFileDialog_BEN.FileName + "\r\n\r\n";
-            butStartProgramming.Enabled = true;
-        }
-
-        private void butStartProgramming_Click(object sender, EventArgs e)
-        {
-            AuroraBoot.FwUpdateResult RetVal;
-
-            this.ParentForm.Enabled = false;
-            RetVal = AuroraBoot.UpdateFW_DSP(labelFW_FilePath.Text, MyAddr, MyAPU_Row, MyDSP_Row["DEVICE_ID"].ToString(), (byte)MyDSP_Row["DEVICE_NUM"], radioUseAuroraConverter.Checked, true, (string)MyDSP_Row["PROG_METHOD"]);
-
-            this.ParentForm.Enabled = true;
-
-            Workspace_Programming_Interface.TreeDevice MyDevice = (Workspace_Programming_Interface.TreeDevice)MyNode.Tag;
-            if (RetVal.IsOk || RetVal.IsAborted)
-            {
-                picProgrammingResult.BackgroundImage = QuadaTo.Properties.Resources.op_ok_43;
-                labelProgrammingResult.Text = "---> PROGRAMMING OK";
-                labelProgrammingAdvice.Text = "Target device is correctly programmed.";
-                if (RetVal.IsOk)
-                {
-                    MyDevice.State = Workspace_Programming_Interface.TreeDeviceState.OK;
-                    MyNode.ImageIndex = 1;
-                    MyNode.SelectedImageIndex = 1;
-                    MyNode.ToolTipText = "DSP is ok!";
-                }
-            }
-            else
-            {
-                picProgrammingResult.BackgroundImage = QuadaTo.Properties.Resources.op_ko_43;
-                labelProgrammingResult.Text = "---> PROGRAMMING FAILED";
-                labelProgrammingAdvice.Text = RetVal.ResultStr;
-
-                MyDevice.State = Workspace_Programming_Interface.TreeDeviceState.NOT_PROGRAMMED;
-                MyNode.ImageIndex = 2;
-                MyNode.SelectedImageIndex = 2;
-                MyNode.ToolTipText = "DSP is not programmed!";
-            }
+            return AuroraBoot.UpdateFW_DSP(labelFW_FilePath.Text, MyAddr, MyAPU_Row, MyDSP_Row["DEVICE_ID"].ToString(), (byte)MyDSP_Row["DEVICE_NUM"], radioUseAuroraConverter.Checked, true, (string)MyDSP_Row["PROG_METHOD"]);
         }
     }
 }

@@ -284,90 +284,12 @@ namespace QuadaTo.Workspaces
 
         private void gridCountryTable_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 1)
-            {
-                if (gridCountryTable.Rows[e.RowIndex].Cells[1].Value == null) gridCountryTable.Rows[e.RowIndex].Cells[1].Value = "0";
-
-                if ((string)gridCountryTable.Rows[e.RowIndex].Cells[1].Value == "0")
-                {
-                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.BackColor = Color.White;
-                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.SelectionBackColor = Color.White;
-                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.BackColor = Color.White;
-                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.SelectionBackColor = Color.White;
-                }
-                else
-                {
-                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.BackColor = Color.Yellow;
-                    gridCountryTable.Rows[e.RowIndex].Cells[1].Style.SelectionBackColor = Color.Yellow;
-                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.BackColor = Color.Yellow;
-                    gridCountryTable.Rows[e.RowIndex].Cells[2].Style.SelectionBackColor = Color.Yellow;
-                }
-            }
-            if (e.ColumnIndex == 2)
-            {
-                try
-                {
-                    if (gridCountryTable.Rows[e.RowIndex].Cells[2].Value == null) gridCountryTable.Rows[e.RowIndex].Cells[2].Value = "0";
-                    else
-                    {
-                        Convert.ToByte((string)(gridCountryTable.Rows[e.RowIndex].Cells[2].Value));
-                    }
-                }
-                catch
-                {
-                    gridCountryTable.Rows[e.RowIndex].Cells[2].Value = "0";
-                }
-            }
-
-            try
-            {
-                Workspace_Programming_Ext_Flash_GridLangChanged(null, null);
-            }
-            catch { }
+            Workspace_Programming_Ext_Flash_DISPLAY.CountryTable_CellValueChanged(gridCountryTable, e, Workspace_Programming_Ext_Flash_GridLangChanged);
         }
 
         void butCompareVARS_withGS_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < gridVARS.Rows.Count; i++)
-            {
-                // Every row is reset to regular black first, so highlighting left over from an
-                // earlier comparison is cleared.
-                Font tmpFont
-                    = new Font(gridVARS.RowsDefaultCellStyle.Font, FontStyle.Regular);
-                gridVARS.Rows[i].Cells[2].Style.ForeColor = Color.Black;
-                gridVARS.Rows[i].Cells[3].Style.ForeColor = Color.Black;
-                gridVARS.Rows[i].Cells[2].Style.Font = tmpFont;
-                gridVARS.Rows[i].Cells[3].Style.Font = tmpFont;
-
-                string tmpDesc = "";
-                try { tmpDesc = (string)gridVARS.Rows[i].Cells[4].Value; }
-                catch { }
-                if (tmpDesc != "< NONE >" && !tmpDesc.Contains("< NOT FOR FLASH >"))
-                {
-                    float UI_RealVal = Convert.ToSingle((string)gridVARS.Rows[i].Cells[2].Value);
-                    float GS_RealVal = (float)gridVARS.Rows[i].Cells[4].Value;
-                    try
-                    {
-                        // The tolerance is 1/5000 (0.02 %) of the reference, made positive. For
-                        // example, a reference of 2500 gives ±0.5, so any value from 2499.5 to
-                        // 2500.5 counts as equal. A reference of 0 gives a zero band, so only an
-                        // exact match passes.
-                        float tmpPercent = (GS_RealVal / 5000);
-                        if (tmpPercent < 0) { tmpPercent *= -1f; }
-                        if (UI_RealVal < (GS_RealVal - (tmpPercent)) || UI_RealVal > (GS_RealVal + (tmpPercent)))
-                        {
-                            tmpFont = new Font(gridVARS.RowsDefaultCellStyle.Font, FontStyle.Bold);
-                            gridVARS.Rows[i].Cells[2].Style.ForeColor = Color.DarkGoldenrod;
-                            gridVARS.Rows[i].Cells[3].Style.ForeColor = Color.DarkGoldenrod;
-                            gridVARS.Rows[i].Cells[2].Style.Font = tmpFont;
-                            gridVARS.Rows[i].Cells[3].Style.Font = tmpFont;
-                        }
-                    }
-                    catch
-                    {
-                    }
-                }
-            }
+            Workspace_Programming_Ext_Flash_DISPLAY.CompareVARS_withGS(gridVARS);
         }
     }
 }

@@ -83,6 +83,12 @@ public partial class Workspace_Programming_Ext_Flash_DISPLAY : UserControl
 
         private void gridCountryTable_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            CountryTable_CellValueChanged(gridCountryTable, e, Workspace_Programming_Ext_Flash_GridLangChanged);
+        }
+
+        // Shared with Workspace_Programming_Ext_Flash, which passes its own grid and handler.
+        internal static void CountryTable_CellValueChanged(DataGridView gridCountryTable, DataGridViewCellEventArgs e, EventHandler Workspace_Programming_Ext_Flash_GridLangChanged)
+        {
             if (e.ColumnIndex == 1)
             {
                 if (gridCountryTable.Rows[e.RowIndex].Cells[1].Value == null) gridCountryTable.Rows[e.RowIndex].Cells[1].Value = "0";

@@ -181,6 +181,12 @@ namespace QuadaTo.Workspaces
 
         void butCompareVARS_withGS_Click(object sender, System.EventArgs e)
         {
+            CompareVARS_withGS(gridVARS);
+        }
+
+        // Shared with Workspace_Programming_Ext_Flash, which passes its own grid.
+        internal static void CompareVARS_withGS(DataGridView gridVARS)
+        {
             for (int i = 0; i < gridVARS.Rows.Count; i++)
             {
                 // Every row is reset to regular black first, so highlighting left over from an

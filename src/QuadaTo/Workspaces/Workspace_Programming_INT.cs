@@ -16,16 +16,19 @@ namespace QuadaTo.Workspaces
         #region ... Members ...
 
         public ToolStripProgressBar MainProgressBar;
-        private Byte MyAddr;
+        protected Byte MyAddr;
 
-        private DataRow MyAPU_Row;
+        protected DataRow MyAPU_Row;
         private DataRow MyMCU_Row;
 
         private TreeNode MyNode;
 
         TextBox textCmdLog;
 
-        RadioButton radioUseAuroraConverter;
+        protected RadioButton radioUseAuroraConverter;
+
+        // "MCU", or "DSP" in Workspace_Programming_Dsp_INT: the device named in the tree tooltip.
+        protected string DeviceKind = "MCU";
 
         #endregion
 
@@ -34,9 +37,9 @@ namespace QuadaTo.Workspaces
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox groupProgram;
         private System.Windows.Forms.Label labelFW_File;
-        private System.Windows.Forms.Label labelFW_FilePath;
+        protected System.Windows.Forms.Label labelFW_FilePath;
         private System.Windows.Forms.Button butLoadFW_File;
-        private System.Windows.Forms.CheckBox checkJumpFwBackup;
+        protected System.Windows.Forms.CheckBox checkJumpFwBackup;
         private System.Windows.Forms.Button butStartProgramming;
         private System.Windows.Forms.PictureBox picProgrammingResult;
         private System.Windows.Forms.Label labelProgrammingResult;
@@ -214,7 +217,7 @@ namespace QuadaTo.Workspaces
             AuroraBoot.FwUpdateResult RetVal;
 
             this.ParentForm.Enabled = false;
-            RetVal = AuroraBoot.UpdateFW_MCU(labelFW_FilePath.Text, MyAddr, '-', "", (byte)MyMCU_Row["EXT_FLASH_ID"], radioUseAuroraConverter.Checked, true, checkJumpFwBackup.Checked, (string)MyMCU_Row["PROG_METHOD"], false);
+            RetVal = UpdateFW();
 
             this.ParentForm.Enabled = true;
 
@@ -229,7 +232,7 @@ namespace QuadaTo.Workspaces
                     MyDevice.State = Workspace_Programming_Interface.TreeDeviceState.OK;
                     MyNode.ImageIndex = 1;
                     MyNode.SelectedImageIndex = 1;
-                    MyNode.ToolTipText = "MCU is ok!";
+                    MyNode.ToolTipText = DeviceKind + " is ok!";
                 }
             }
             else
@@ -241,8 +244,13 @@ namespace QuadaTo.Workspaces
                 MyDevice.State = Workspace_Programming_Interface.TreeDeviceState.NOT_PROGRAMMED;
                 MyNode.ImageIndex = 2;
                 MyNode.SelectedImageIndex = 2;
-                MyNode.ToolTipText = "MCU is not programmed!";
+                MyNode.ToolTipText = DeviceKind + " is not programmed!";
             }
+        }
+
+        internal virtual AuroraBoot.FwUpdateResult UpdateFW()
+        {
+            return AuroraBoot.UpdateFW_MCU(labelFW_FilePath.Text, MyAddr, '-', "", (byte)MyMCU_Row["EXT_FLASH_ID"], radioUseAuroraConverter.Checked, true, checkJumpFwBackup.Checked, (string)MyMCU_Row["PROG_METHOD"], false);
         }
     }
 }

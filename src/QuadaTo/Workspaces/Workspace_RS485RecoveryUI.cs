@@ -150,14 +150,14 @@ namespace QuadaTo.Workspaces
 
                             // Reset Button Port 1
                             DataGridViewButtonCell btnCell0 = (DataGridViewButtonCell)this.dataGridView_FoundUnits.Rows[j].Cells["Col_ResetToDefault_Port1"];
-                            btnCell0.FlatStyle = FlatStyle.Popup;
+                            btnCell0.FlatStyle = FlatStyle.Flat;
                             btnCell0.Style.BackColor = Color.Tomato;
                             btnCell0.Style.SelectionBackColor = Color.Tomato;
                             btnCell0.Value = "RESET";
 
                             // Reset Button Port 2
                             DataGridViewButtonCell btnCell1 = (DataGridViewButtonCell)this.dataGridView_FoundUnits.Rows[j].Cells["Col_ResetToDefault_Port2"];
-                            btnCell1.FlatStyle = FlatStyle.Popup;
+                            btnCell1.FlatStyle = FlatStyle.Flat;
                             btnCell1.Style.BackColor = Color.Tomato;
                             btnCell1.Style.SelectionBackColor = Color.Tomato;
                             btnCell1.Value = "RESET";
@@ -249,14 +249,14 @@ namespace QuadaTo.Workspaces
 
                                 // Reset Button Port 1
                                 DataGridViewButtonCell btnCell0 = (DataGridViewButtonCell)this.dataGridView_FoundUnits.Rows[j].Cells["Col_ResetToDefault_Port1"];
-                                btnCell0.FlatStyle = FlatStyle.Popup;
+                                btnCell0.FlatStyle = FlatStyle.Flat;
                                 btnCell0.Style.BackColor = Color.Tomato;
                                 btnCell0.Style.SelectionBackColor = Color.Tomato;
                                 btnCell0.Value = "RESET";
 
                                 // Reset Button Port 2
                                 DataGridViewButtonCell btnCell1 = (DataGridViewButtonCell)this.dataGridView_FoundUnits.Rows[j].Cells["Col_ResetToDefault_Port2"];
-                                btnCell1.FlatStyle = FlatStyle.Popup;
+                                btnCell1.FlatStyle = FlatStyle.Flat;
                                 btnCell1.Style.BackColor = Color.Tomato;
                                 btnCell1.Style.SelectionBackColor = Color.Tomato;
                                 btnCell1.Value = "RESET";

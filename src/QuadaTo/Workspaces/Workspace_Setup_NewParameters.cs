@@ -116,6 +116,27 @@ namespace QuadaTo.Workspaces
             }
         }
 
+        /// <summary>
+        /// Text handler of a page's boxes, given its pairs of edit box and read box: a read box that changes shows its value
+        /// in its edit box, and an edit box is red while its text differs from its read box's, else white.
+        /// </summary>
+        internal static void ShowReadValues(object Sender, params TextBox[] Pairs)
+        {
+            for (int i = 0; i < Pairs.Length; i += 2)
+            {
+                if (Sender == Pairs[i + 1])
+                    Pairs[i].Text = Pairs[i + 1].Text;
+                if (Sender == Pairs[i])
+                    Pairs[i].BackColor = Pairs[i].Text != Pairs[i + 1].Text ? System.Drawing.Color.Red : System.Drawing.Color.White;
+            }
+        }
+
+        /// <summary>A register word as read (the text of its read box) with the bits of Mask replaced by Value, as text.</summary>
+        internal static string WithBits(string Read, uint Mask, uint Value)
+        {
+            return ((Convert.ToUInt32(Read) & ~Mask) | Value).ToString();
+        }
+
         public void tabSetup_new_sub_SelectedIndexChanged(Object sender, EventArgs e)
         {
             this.ActualPageRefresh();

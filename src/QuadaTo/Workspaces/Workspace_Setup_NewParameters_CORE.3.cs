@@ -267,7 +267,7 @@ namespace QuadaTo.Workspaces
                     DataGridViewComboBoxCell.Value = DataGridViewComboBoxCell.Items[(byte)DIN_Chn._Mode];
 
                     DataGridViewButtonCell DataGridViewButtonCell = (DataGridViewButtonCell)gridDigital_Inputs.Rows[gridDigital_Inputs.Rows.Count - 1].Cells["CH_DIN_SET"];
-                    DataGridViewButtonCell.FlatStyle = FlatStyle.Popup;
+                    DataGridViewButtonCell.FlatStyle = FlatStyle.Flat;
                     DataGridViewButtonCell.Style.BackColor = System.Drawing.Color.Tomato;
                     DataGridViewButtonCell.Style.SelectionBackColor = System.Drawing.Color.Tomato;
                     DataGridViewButtonCell.Value = "SET";
@@ -296,7 +296,7 @@ namespace QuadaTo.Workspaces
                     DataGridViewComboBoxCell.Value = DataGridViewComboBoxCell.Items[(byte)DOUT_Chn._Mode];
                     
                     DataGridViewButtonCell DataGridViewButtonCell = (DataGridViewButtonCell)gridDigital_Outputs.Rows[gridDigital_Outputs.Rows.Count - 1].Cells["CH_DOUT_SET"];
-                    DataGridViewButtonCell.FlatStyle = FlatStyle.Popup;
+                    DataGridViewButtonCell.FlatStyle = FlatStyle.Flat;
                     DataGridViewButtonCell.Style.BackColor = System.Drawing.Color.Tomato;
                     DataGridViewButtonCell.Style.SelectionBackColor = System.Drawing.Color.Tomato;
                     DataGridViewButtonCell.Value = "SET";

@@ -385,7 +385,7 @@ namespace QuadaTo.Workspaces
           // out above, so it is never looked up here.
           gridDigitalInputs.Value = gridDigitalInputs.Items[checked ((int) (byte) (uint) din._Mode)];
           DataGridViewButtonCell gridDigitalInputs1 = (DataGridViewButtonCell) this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_SET"];
-          gridDigitalInputs1.FlatStyle = FlatStyle.Popup;
+          gridDigitalInputs1.FlatStyle = FlatStyle.Flat;
           gridDigitalInputs1.Style.BackColor = Color.Tomato;
           gridDigitalInputs1.Style.SelectionBackColor = Color.Tomato;
           gridDigitalInputs1.Value = (object) "SET";
@@ -423,7 +423,7 @@ namespace QuadaTo.Workspaces
           // not placed before any listed mode in the enum.
           gridDigitalOutputs.Value = gridDigitalOutputs.Items[checked ((int) (byte) (uint) dout._Mode)];
           DataGridViewButtonCell gridDigitalOutputs1 = (DataGridViewButtonCell) this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_SET"];
-          gridDigitalOutputs1.FlatStyle = FlatStyle.Popup;
+          gridDigitalOutputs1.FlatStyle = FlatStyle.Flat;
           gridDigitalOutputs1.Style.BackColor = Color.Tomato;
           gridDigitalOutputs1.Style.SelectionBackColor = Color.Tomato;
           gridDigitalOutputs1.Value = (object) "SET";

@@ -102,7 +102,7 @@ namespace QuadaTo.Workspaces
 
                     //Button...
                     DataGridViewButtonCell BTN = (DataGridViewButtonCell)gridSerialLinks.Rows[gridSerialLinks.Rows.Count - 1].Cells["CH_SERIAL_LINK_SET"];
-                    BTN.FlatStyle = FlatStyle.Popup;
+                    BTN.FlatStyle = FlatStyle.Flat;
                     BTN.Style.BackColor = System.Drawing.Color.Tomato;
                     BTN.Style.SelectionBackColor = System.Drawing.Color.Tomato;
                     BTN.Value = "SET";

@@ -804,6 +804,7 @@ namespace QuadaTo.Workspaces
             resources.ApplyResources(this.comboDOUTSlot_Sel, "comboDOUTSlot_Sel");
             this.comboDOUTSlot_Sel.FormattingEnabled = true;
             this.comboDOUTSlot_Sel.Name = "comboDOUTSlot_Sel";
+            this.comboDOUTSlot_Sel.SelectionChangeCommitted += new System.EventHandler(this.comboDOUTSlot_Sel_SelectedIndexChanged);
 
             // grouper5
             resources.ApplyResources(this.grouper5, "grouper5");

@@ -684,275 +684,73 @@ namespace QuadaTo.Workspaces
     }
 
         private void comboOF_DeratingType_SelectedIndexChanged(object sender, EventArgs e)
-    {
-      UInt32 auxValue;
-      UInt32 ConfigRead = 0x0000;
-
-      if (comboOF_DeratingType.SelectedItem != null)
-      {
-        // Throws if the read-back text is empty or non-numeric.
-        ConfigRead = Convert.ToUInt32(textOF_DeratingType_Read.Text);
-
-        // Clears bits 8..11, the derating-type field, and keeps every other bit of the read
-        // configuration.
-        ConfigRead &= 0xFFFFF0FF;
-
-        auxValue = 0;
-
-        if (comboOF_DeratingType.SelectedIndex == 0)
-          auxValue |= 0x0000;
-
-        if (comboOF_DeratingType.SelectedIndex == 1)
-          auxValue |= 0x0100;
-
-        if (comboOF_DeratingType.SelectedIndex == 2)
-          auxValue |= 0x0200;
-
-
-        // Index 1 puts 1 into the field, index 2 puts 2. Example: read 0x0305 with index 2 gives
-        // 0x0205 (517). Any other index leaves the field at zero.
-        ConfigRead |= auxValue;
-
-        textOF_DeratingType.Text = ConfigRead.ToString();
-      }
-
-
-    }
+        {
+            // The derating type is bits 8..11 of the configuration read: index 1 puts 1 there, index 2 puts 2.
+            if (comboOF_DeratingType.SelectedItem != null)
+                textOF_DeratingType.Text = Workspace_Setup_NewParameters.WithBits(textOF_DeratingType_Read.Text, 0xF00, (uint)comboOF_DeratingType.SelectedIndex << 8);
+        }
 
         private void switchGroundingKit_Click_1(object sender, EventArgs e)
         {
-            uint value = 0;
-            uint orig = Convert.ToUInt32(text_gndkitenable_read.Text);
-            // Only bit 18 (mask 0x40000) is cleared. The sense is inverted: the switch on leaves
-            // the bit at 0, and the switch off sets it.
-            orig = orig & 0xFFFBFFFF; // set bit 18 to 0
-            // Worked example: a read-back value of 262145 (0x40001) gives 1 with the switch on and
-            // 262145 with the switch off.
-            if (switchGroundingKit.Value)
-                value = 0x0; // Enable
-            else
-                value = 0x40000; // Disable
-
-            orig = orig | value;
-
-            text_gndkitenable.Text = orig.ToString();
-
+            // Bit 18 of the register read: 0 with the switch on (kit enabled), 1 with it off.
+            text_gndkitenable.Text = Workspace_Setup_NewParameters.WithBits(text_gndkitenable_read.Text, 0x40000, switchGroundingKit.Value ? 0u : 0x40000u);
             WriteToUnits(PARS_LIST_GUI_GFI, 3328);
             Setup_Refresh_GFI();
         }
 
         private void switch_releaseramp_Click(object sender, EventArgs e)
         {
-            uint value = 0;
-            uint orig = Convert.ToUInt32(textOF_DeratingType_Read.Text);
-            // Only bit 4 (mask 0x10) is cleared; all other bits keep their read-back values.
-            // Convert.ToUInt32 throws on empty, non-numeric or negative text, so the read-back box
-            // must hold a valid unsigned number before this switch is used.
-            orig = orig & 0xFFFFFFEF; // set bit 4 to 0
-
-            // Worked example: a read-back value of 19 (0x13) masks to 3. The switch on gives 3 |
-            // 0x10 = 19; the switch off leaves 3.
-            if (switch_releaseramp.Value)
-                value = 0x10; // Enable
-            else
-                value = 0x0; // Disable
-
-            orig = orig | value;
-
-            // The edit box gets the new word before any unit is written, so it holds the combined
-            // value for the whole loop.
-            textOF_DeratingType.Text = orig.ToString();
-
+            // Bit 4 of the configuration read: 1 with the switch on.
+            textOF_DeratingType.Text = Workspace_Setup_NewParameters.WithBits(textOF_DeratingType_Read.Text, 0x10, switch_releaseramp.Value ? 0x10u : 0u);
             WriteToUnits(PARS_LIST_GUI_AC_OFDERATING, 1280);
             Setup_RefreshAcSide_OFderating();
         }
 
+        // Each page's read boxes show their values in the edit boxes, and an edit box is red while it
+        // differs from what was read (as CORE's pages do): its pairs of edit and read box.
         private void textSetup_ACside_GridConn_ReadValue_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textMaxVAC_BeforeConn_Read)
-                    textMaxVAC_BeforeConn.Text = currentTextBox.Text;
-            if (currentTextBox == textMinVAC_BeforeConn_Read)
-                textMinVAC_BeforeConn.Text = currentTextBox.Text;
-            if (currentTextBox == textMaxFAC_BeforeConn_Read)
-                textMaxFAC_BeforeConn.Text = currentTextBox.Text;
-            if (currentTextBox == textMinFAC_BeforeConn_Read)
-                textMinFAC_BeforeConn.Text = currentTextBox.Text;
-            if (currentTextBox == textTimeForGridCheck_Read)
-                textTimeForGridCheck.Text = currentTextBox.Text;
-            if (currentTextBox == textTimeForGridCheck_AfterGridFault_Read)
-                textTimeForGridCheck_AfterGridFault.Text = currentTextBox.Text;
-            if (currentTextBox == textSlowRamp_SlewRate_Read)
-                textSlowRamp_SlewRate.Text = currentTextBox.Text;
+            Workspace_Setup_NewParameters.ShowReadValues(sender, textMaxVAC_BeforeConn, textMaxVAC_BeforeConn_Read, textMinVAC_BeforeConn, textMinVAC_BeforeConn_Read,
+                textMaxFAC_BeforeConn, textMaxFAC_BeforeConn_Read, textMinFAC_BeforeConn, textMinFAC_BeforeConn_Read, textTimeForGridCheck, textTimeForGridCheck_Read,
+                textTimeForGridCheck_AfterGridFault, textTimeForGridCheck_AfterGridFault_Read, textSlowRamp_SlewRate, textSlowRamp_SlewRate_Read);
         }
 
         private void textSetup_ACside_GridConn_Value_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textMaxVAC_BeforeConn)
-            {
-                // The comparison is on text, not on numbers, so "50" and "50.0" count as different
-                // and show red.
-                if (currentTextBox.Text != textMaxVAC_BeforeConn_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textMinVAC_BeforeConn)
-            {
-                if (currentTextBox.Text != textMinVAC_BeforeConn_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textMaxFAC_BeforeConn)
-            {
-                if (currentTextBox.Text != textMaxFAC_BeforeConn_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textMinFAC_BeforeConn)
-            {
-                if (currentTextBox.Text != textMinFAC_BeforeConn_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textTimeForGridCheck)
-            {
-                if (currentTextBox.Text != textTimeForGridCheck_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textTimeForGridCheck_AfterGridFault)
-            {
-                if (currentTextBox.Text != textTimeForGridCheck_AfterGridFault_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textSlowRamp_SlewRate)
-            {
-                if (currentTextBox.Text != textSlowRamp_SlewRate_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
+            textSetup_ACside_GridConn_ReadValue_TextChanged(sender, e);
         }
 
         private void textSetup_ACside_OFderating_ReadValue_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textMaxFAC_ForDeratingStart_Read)
-                textMaxFAC_ForDeratingStart.Text = currentTextBox.Text;
-            if (currentTextBox == textOF_Derating_SlewRate_Read)
-                textOF_Derating_SlewRate.Text = currentTextBox.Text;
-            // The switch handler for the release ramp reads its base word from the read-back box,
-            // not from this edit box.
-            if (currentTextBox == textOF_DeratingType_Read)
-                textOF_DeratingType.Text = currentTextBox.Text;
-            if (currentTextBox == textRestoreTime_AfterOFDerating_Read)
-                textRestoreTime_AfterOFDerating.Text = currentTextBox.Text;
+            Workspace_Setup_NewParameters.ShowReadValues(sender, textMaxFAC_ForDeratingStart, textMaxFAC_ForDeratingStart_Read, textOF_Derating_SlewRate, textOF_Derating_SlewRate_Read,
+                textOF_DeratingType, textOF_DeratingType_Read, textRestoreTime_AfterOFDerating, textRestoreTime_AfterOFDerating_Read);
+            // The derating-type word is shown both as a number and in a combo box, so both take the same colour.
+            comboOF_DeratingType.BackColor = textOF_DeratingType.BackColor;
         }
 
         private void textSetup_ACside_OFderating_Value_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textMaxFAC_ForDeratingStart)
-            {
-                if (currentTextBox.Text != textMaxFAC_ForDeratingStart_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textOF_Derating_SlewRate)
-            {
-                if (currentTextBox.Text != textOF_Derating_SlewRate_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            // The derating-type word is shown both as a number and in a combo box, so both take
-            // the same colour.
-            if (currentTextBox == textOF_DeratingType)
-            {
-                if (currentTextBox.Text != textOF_DeratingType_Read.Text)
-                {
-                    currentTextBox.BackColor = Color.Red;
-                    comboOF_DeratingType.BackColor = Color.Red;
-                }
-                else
-                {
-                    currentTextBox.BackColor = Color.White;
-                    comboOF_DeratingType.BackColor = Color.White;
-                }
-
-            }
-            if (currentTextBox == textRestoreTime_AfterOFDerating)
-            {
-                if (currentTextBox.Text != textRestoreTime_AfterOFDerating_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
+            textSetup_ACside_OFderating_ReadValue_TextChanged(sender, e);
         }
 
         private void textSetup_GFI_ReadValue_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textMinR_ISO_Read)
-                textMinR_ISO.Text = currentTextBox.Text;
-            if (currentTextBox == textTimeR_ISO_Read)
-                textTimeR_ISO.Text = currentTextBox.Text;
-            if (currentTextBox == textMaxVgnd_Read)
-                textMaxVgnd.Text = currentTextBox.Text;
+            Workspace_Setup_NewParameters.ShowReadValues(sender, textMinR_ISO, textMinR_ISO_Read, textTimeR_ISO, textTimeR_ISO_Read, textMaxVgnd, textMaxVgnd_Read);
         }
 
         private void textSetup_GFI_Value_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textMinR_ISO)
-            {
-                if (currentTextBox.Text != textMinR_ISO_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textTimeR_ISO)
-            {
-                if (currentTextBox.Text != textTimeR_ISO_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
-            if (currentTextBox == textMaxVgnd)
-            {
-                if (currentTextBox.Text != textMaxVgnd_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
+            textSetup_GFI_ReadValue_TextChanged(sender, e);
         }
 
         private void textSetup_VoutAvgDerating_ReadValue_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textVoutAvgDerating_THR_Read)
-                textVoutAvgDerating_THR.Text = currentTextBox.Text;
+            Workspace_Setup_NewParameters.ShowReadValues(sender, textVoutAvgDerating_THR, textVoutAvgDerating_THR_Read);
         }
 
         private void textSetup_VoutAvgDerating_Value_TextChanged(object sender, EventArgs e)
         {
-            TextBox currentTextBox = (TextBox)sender;
-            if (currentTextBox == textVoutAvgDerating_THR)
-            {
-                if (currentTextBox.Text != textVoutAvgDerating_THR_Read.Text)
-                    currentTextBox.BackColor = Color.Red;
-                else
-                    currentTextBox.BackColor = Color.White;
-            }
+            textSetup_VoutAvgDerating_ReadValue_TextChanged(sender, e);
         }
     }
 }

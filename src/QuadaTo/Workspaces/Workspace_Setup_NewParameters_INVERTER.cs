@@ -30,13 +30,14 @@ namespace QuadaTo.Workspaces
         // Codes with no other name in the program: the protection registers excluded from the
         // full grid-protection write (as CORE excludes them), the protection/derating enable
         // (the register the CORE page toggles), and this tool's own choices for the ride-through
-        // enable, the special-function configuration command and the DOUT slot command.
+        // enable and the special-function configuration command. The DOUT slot command is the
+        // alarm-contact mask command GridTied's alarm page sends (same sub-commands).
         private static class AuroraEnumerator
         {
             public enum RemoteParameters : ushort { PROTECTION_ENABLE = 513, MAX_VAC_HIGH_PROT_CONV_CONNECT = 513, MAX_VAC_HIGH_PROT_CONV_STANDALONE = 769, RIDE_THROUGH_ENABLE = 3112 };
             public enum CommandMessage : byte { SET_SPECIAL_FUNCTION_CONFIG = 0x8C };
         }
-        private enum CommandCodes : byte { SUPERVISOR_SetDOUTSlot = 0x8D };
+        private enum CommandCodes : byte { SUPERVISOR_SetDOUTSlot = AuroraComm.AuroraCommands.DIGITAL_ALARM_FLAGS_RW };
 
         #region "Old private classes"
         private TreeView MyAuroraTree;
@@ -162,6 +163,12 @@ namespace QuadaTo.Workspaces
                 dataSetup_CCside_MPPT_ManualVin_References.Rows.Add(Channel.ToString(), "", "");
                 dataSetup_CCside_MPPT_ManualVin_Enable.Rows.Add(Channel.ToString(), false);
             }
+            // The DOUT page's slots and modes (Custom left out), as the Parameters workspace lists them.
+            for (int i = 0; i < 16; i++)
+                comboDOUTSlot_Sel.Items.Add(i.ToString());
+            foreach (string item in System.Enum.GetNames(typeof(Aurora_GlobalSettings.DIN_Slots.DOUT.Mode)))
+                if (item != Aurora_GlobalSettings.DIN_Slots.DOUT.Mode.Custom.ToString()) comboDOUTMode.Items.Add(item);
+            comboDOUTSlot_Sel.SelectedIndex = 0;
         }
         private TabControl tabSetup_Options;
         private TabPage tabSetup_Digital_IO;

@@ -462,7 +462,8 @@ namespace QuadaTo.Workspaces
         /// decoded value into column 1. A failed send or a non-zero status ends the whole pass, so
         /// later rows keep their old values.
         /// </summary>
-        private void RefreshMonitoring_States()
+        private void RefreshMonitoring_States() { RefreshMonitoring_States(gridStates, MyPartnerData, UnitSelection); }
+        internal static void RefreshMonitoring_States(DataGridView gridStates, Workspace_GridTied.PartnerDevice MyPartnerData, AuroraData.UnitSelection UnitSelection)
             {
             int MyMemIndex = 0;
             for (int MyIndex = 0; MyIndex < gridStates.Rows.Count; MyIndex++)
