@@ -153,10 +153,10 @@ namespace QuadaTo.Tests
             using (FileStream FarEnd = new FileStream(RunningProgram.Port + ".dev", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
             {
                 Thread Writer = new Thread(() => { Thread.Sleep(300); FarEnd.Write(Reply, 0, Reply.Length); FarEnd.Flush(); });
-                Writer.Start();
                 SerialCommStates Result = P.Run(() =>
                 {
                     PortConf.ChangeAuroraPortTimeout(1500);
+                    Writer.Start();   // once the program's thread is free to send
                     try { return TXRX.SendAuroraMessage(10, 59, new byte[6], false, 1); }
                     finally { PortConf.ChangeAuroraPortTimeout(AURORA_DEFAULT_TIMEOUT); }
                 });
