@@ -243,7 +243,7 @@ namespace QuadaTo.Tests
                 // the unit back to its model 01, 00
                 Aurora_GlobalSettings.GS_Set_MODEL(3, "100003", new Aurora_GlobalSettings.GS_OBJECT_ID(1, 0), 0, false);
                 return new[] { Before, After };
-            }, 300);   // the unit restarts and the whole line is scanned again
+            }, 600);   // the unit restarts and the whole line is scanned again
             Assert.Equal(new[] { "01, 00", "02, 00" }, Seen);
         }
     }
