@@ -101,7 +101,7 @@ namespace Device
             foreach (string p in ("7680:B=1 7681:B=0 7688:B=1 7689:B=0 7694:B=1 7695:B=0 7700:B=1 7701:B=0 7708:B=1 7710:B=1 7712:B=1 7713:B=0 " +
                 "7720:B=1 7721:B=0 7722:B=1 7723:B=0 7728:B=1 7729:B=0 7730:B=1 7731:B=0 7680:A=1 7681:A=0 7712:A=1 7713:A=0 7720:A=1 7721:A=0 " +
                 "7722:A=1 7723:A=0 2048:A=0 7682:B=1 7683:B=0 7684:B=1 7685:B=0 7690:B=1 7691:B=0 7692:B=1 7693:B=0 " +
-                "7862:B=1 7863:B=0 7864:B=1 7865:B=0 7696:A=1 7697:A=0 7698:A=1 7699:A=0").Split(' '))
+                "7862:B=1 7863:B=0 7864:B=1 7865:B=0 7696:A=1 7697:A=0 7698:A=1 7699:A=0 7808:H=1 7809:H=0 7810:H=1 7811:H=0 7712:H=1 7713:H=0 7816:H=1 7817:H=0 7818:H=1 7819:H=0 7824:H=1 7825:H=0 7826:H=1 7827:H=0").Split(' '))
             {
                 byte[] id = { (byte)(ushort.Parse(p.Substring(0, 4)) >> 8), (byte)ushort.Parse(p.Substring(0, 4)), 6, 0, (byte)p[5] };
                 ParList.Add(id);
@@ -357,8 +357,8 @@ namespace Device
                 if (p.Length > 2) Units[addr].Id["Partners"] = p[2].TrimStart('*');
                 if (p.Length > 2 && p[2].StartsWith("*")) Units[addr].Id["OldIntercom"] = "1";
                 if (p.Length > 3) Units[addr].Id["Nodes"] = p[3];
-                // without POWERCOM the calibration gains are variables (55/56): 1 in Q14 (power 207: Q13), offsets 0
-                if (Units[addr].Id["Nodes"] == "") foreach (byte v in new byte[] { 133, 135, 147, 149, 29, 131, 41, 53, 59, 145, 207 }) Units[addr].Usi[v] = (ushort)(v == 207 ? 0x2000 : 0x4000);
+                // without POWERCOM the calibration gains are variables (55/56): 1 in Q14 (power 207: Q13), offsets 0; three-phase: phases S, T 45 47 55 57
+                if (Units[addr].Id["Nodes"] == "") foreach (byte v in new byte[] { 133, 135, 147, 149, 29, 131, 41, 53, 59, 145, 207, 45, 47, 55, 57 }) Units[addr].Usi[v] = (ushort)(v == 207 ? 0x2000 : 0x4000);
                 if (p.Length > 1 && p[1].Length > 1) Units[addr].Id["Kind"] = p[1].Substring(1, 1);
             }
             Line = new FileStream(rest[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
@@ -560,6 +560,8 @@ namespace Device
 
                 // ---- clock ----
                 case 70: PutBE(r, 2, (uint)u.Clock()); break;
+                case 45 when !u.Service: Array.Copy(d, 0, u.Reg("gf:flashptr"), 0, 4); break;   // ground-fault page: the MCU's flash pointer (LE [0..3]); in service mode (debug clock) 45 sets the clock
+                case 46: if (d[0] == 1) u.Reg("gf:ram", 256)[d[1]] = d[2]; else r[0] = 0x33; break;   // ground-fault page: [0] 1 writes RAM byte [1] with [2]
                 case 71: case 45: u.ClockSecs = BE(d, 0); u.ClockSetAt = DateTime.Now; break;   // 45: set with the statistics adjusted
 
                 // ---- service mode ----
@@ -613,6 +615,14 @@ namespace Device
                     }
                     if (d[0] == 11) Array.Copy(d, 2, u.Reg("83:10:" + d[1]), 0, 4);  // slot input offsets: 11 writes, 10 reads ([1] slot << 4 | kind, BE float [2..5])
                     if (d[0] == 0x5D) u.AutotestAt.Clear();                          // self-tests back to idle
+                    if (d[0] == 0x5A && d[2] == 1)                                   // parameter backup [1]: 0 download (the parameter memory into the backup area), 1 upload (back from it), 2 reset
+                    {                                                                // (backup cleared); [2] 1 starts it, 0 asks: [2] 1 done, 2 not supported, 3 failed (no backup)
+                        byte[] bk; bool held = u.Mem.TryGetValue("83:90:backup", out bk);
+                        if (d[1] == 0) u.Mem["83:90:backup"] = (byte[])u.ParEeprom.Clone();
+                        if (d[1] == 1 && held) bk.CopyTo(u.ParEeprom, 0);
+                        if (d[1] == 2) u.Mem.Remove("83:90:backup");
+                        u.Reg(k, 1)[0] = (byte)(d[1] > 2 ? 2 : d[1] == 1 && !held ? 3 : 1); break;
+                    }
                     if (d[0] == 0xCE) { if (d[1] == 0 || d[1] > 64) r[0] = (byte)'4'; else if (u.Alarm == 0) { u.Alarm = d[1]; r[2] = 1; } break; }   // simulate alarm [1] (1..64): [2] 1 raised, 0 another one pending
                     if (d[0] == 0xF1 && d[1] == 0x65) u.Alarm = 0;                   // alarm reset
                     if (d[0] == 0xF1 && d[1] != 0x65) { byte[] pf = u.Reg("af:" + d[2] + ":" + d[3], 2); if (d[1] == 0x64) { pf[0] = d[4]; pf[1] = d[5]; } Copy(pf, r, 2); break; }   // profile of alarm [2], field [3] (LE word): 0 reads, 0x64 writes [4..5]

@@ -12,8 +12,9 @@ namespace QuadaTo.Tests
     /// The calibration, parameter (VARS) and setup screens of the grid-tied workspace, opened from its tabs
     /// for inverter 2 of the stand-in (a single-phase POWERCOM unit: Workspace_Calibration_1_PHASE_NewParameters,
     /// Workspace_Parameters, Workspace_Setup_NewParameters_INVERTER), and the calibrations of inverter 4
-    /// (three-phase, Workspace_Calibration_3_PHASE_NewParameter), 5 (central core, Workspace_Calibration_3_PHASE_NewParameter_Core)
-    /// and 8 (no POWERCOM commands: the old-protocol Workspace_Calibration_1_PHASE).
+    /// (three-phase, Workspace_Calibration_3_PHASE_NewParameter; 11, an export model, the same screen on the storage question),
+    /// 5 (central core, Workspace_Calibration_3_PHASE_NewParameter_Core) and 8 and 1 (no POWERCOM commands: the old-protocol
+    /// Workspace_Calibration_1_PHASE and Workspace_Calibration_3_PHASE).
     /// </summary>
     [Collection("Program")]
     public class CalibrationParametersSetupTests
@@ -42,22 +43,26 @@ namespace QuadaTo.Tests
 
 
         [Fact]
-        public void Calibration_ShowsTheMeasuresAndTheFactorsOfTheUnit()
+        public void Calibration_ShowsTheMeasuresAndTheFactorsOfTheUnit_SavedFactorsLoadBack()
         {
             string[] Shown = P.Run(() =>
             {
                 Workspace_GridTied G = OpenTab("tabCalibration");
                 Control C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
-                string[] s = { C.GetType().Name, Find<TextBox>(C, "textI_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_K").Text, Find<TextBox>(C, "textV_OUT_Q").Text, Find<TextBox>(C, "textV_IN_1_redundant_K").Text };
+                string[] s = { C.GetType().Name, Find<TextBox>(C, "textI_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_K").Text, Find<TextBox>(C, "textV_OUT_Q").Text, Find<TextBox>(C, "textV_IN_1_redundant_K").Text, "", "" };
+                // the factors saved, one spoiled, the file loaded back: explicit factors
+                SaveSpoilLoad(P, C, "textI_OUT_Q").CopyTo(s, 5);
+                s[5] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             // the stand-in's input current 1 (8.2 A); gains 1 and offsets 0 as the unit holds them
-            Assert.Equal(new[] { "Workspace_Calibration_1_PHASE_NewParameters", "8.200", "1.000", "0.000", "1.000" }, Shown);
+            Assert.Equal(new[] { "Workspace_Calibration_1_PHASE_NewParameters", "8.200", "1.000", "0.000", "1.000", "0.000 True" }, Shown.Take(6));
+            Assert.Contains("<PAR_Name>I_OUT_Q</PAR_Name>", Shown[6]);
         }
 
         [Fact]
-        public void Calibration_SetVout_WritesTheFactorsWorkedOutFromTwoPoints()
+        public void Calibration_SetVout_WritesTheFactorsWorkedOutFromTwoPoints_ResetAllPutsThemBack()
         {
             string[] Shown = P.Run(() =>
             {
@@ -70,16 +75,19 @@ namespace QuadaTo.Tests
                 // a new visit builds the screen again and reads the factors from the unit
                 G = OpenTab("tabCalibration");
                 C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
-                string[] s = { Find<TextBox>(C, "textV_OUT_K").Text, Find<TextBox>(C, "textV_OUT_Q").Text, Find<TextBox>(C, "textV_OUT_redundant_K").Text };
-                // back to 1 and 0: the meter agrees with the reading
-                Find<TextBox>(C, "textV_OUT_ReadMinVal").Text = Find<TextBox>(C, "textV_OUT_MeasMinVal").Text = "100";
-                Find<TextBox>(C, "textV_OUT_ReadMaxVal").Text = Find<TextBox>(C, "textV_OUT_MeasMaxVal").Text = "200";
-                Click(C, "butV_OUT_SET_Click");
+                string[] s = { Find<TextBox>(C, "textV_OUT_K").Text, Find<TextBox>(C, "textV_OUT_Q").Text, Find<TextBox>(C, "textV_OUT_redundant_K").Text, "", "", "" };
+                // all back to their defaults; a new visit reads them
+                int Notices = P.Notices.Count;
+                Click(C, "butResetAllCalibrations_Click");
+                G = OpenTab("tabCalibration");
+                C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
+                s[3] = Find<TextBox>(C, "textV_OUT_K").Text; s[4] = Find<TextBox>(C, "textV_OUT_Q").Text; s[5] = string.Join(" ", P.Notices.Skip(Notices));
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             // the booster's copy (redundant V OUT) is left alone
-            Assert.Equal(new[] { "1.200", "-8.333", "1.000" }, Shown);
+            Assert.Equal(new[] { "1.200", "-8.333", "1.000", "1.000", "0.000" }, Shown.Take(5));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[5]);
         }
 
         [Fact]
@@ -115,51 +123,7 @@ namespace QuadaTo.Tests
             Assert.Equal(new[] { "1.2500", "1.0000", "" }, Shown);
         }
 
-        [Fact]
-        public void Calibration_ResetAll_PutsEveryFactorBackToItsDefault()
-        {
-            string[] Shown = P.Run(() =>
-            {
-                Workspace_GridTied G = OpenTab("tabCalibration");
-                Control C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
-                // an output-current calibration first: K = 1.1
-                Find<TextBox>(C, "textI_OUT_ReadMinVal").Text = "10"; Find<TextBox>(C, "textI_OUT_ReadMaxVal").Text = "20";
-                Find<TextBox>(C, "textI_OUT_MeasMinVal").Text = "11"; Find<TextBox>(C, "textI_OUT_MeasMaxVal").Text = "22";
-                Click(C, "butI_OUT_SET_Click");
-                string Before = Find<TextBox>(C, "textI_OUT_K").Text;
-                int Notices = P.Notices.Count;
-                Click(C, "butResetAllCalibrations_Click");
-                G = OpenTab("tabCalibration");
-                C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
-                string[] s = { Before, Find<TextBox>(C, "textI_OUT_K").Text, Find<TextBox>(C, "textI_OUT_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
-                P.CloseUnit(BackToFirstTab: true);
-                return s;
-            });
-            Assert.Equal(new[] { "1.100", "1.000", "0.000" }, Shown.Take(3));
-            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[3]);
-        }
 
-        [Fact]
-        public void Calibration_SavedFactorsLoadBackAsExplicitFactors()
-        {
-            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calib1_" + Guid.NewGuid().ToString("N") + ".xml");
-            string[] Shown = P.Run(() =>
-            {
-                Control C = OpenCalibration();
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butSaveCalibrations_Click");
-                Find<TextBox>(C, "textI_OUT_Q").Text = "9";
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butLoadCalibrations_Click");
-                string[] s = { Find<TextBox>(C, "textI_OUT_Q").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
-                P.CloseUnit(BackToFirstTab: true);
-                return s;
-            });
-            string Saved = System.IO.File.ReadAllText(File);
-            System.IO.File.Delete(File);
-            Assert.Equal(new[] { "0.000", "True" }, Shown);
-            Assert.Contains("<PAR_Name>I_OUT_Q</PAR_Name>", Saved);
-        }
 
         [Fact]
         public void ThreePhaseCalibration_ShowsThePhaseMeasuresAndTheFactors()
@@ -178,69 +142,41 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void ThreePhaseCalibration_SetIoutS_WritesTheFactorsOfThatPhaseOnly()
+        public void StorageThreePhaseCalibration_SetIoutSThenResetAll_SavedFactorsLoadBack()
         {
             string[] Shown = P.Run(() =>
             {
-                Control C = OpenCalibration(4);
+                // inverter 11: a three-phase export model ('Nw'); Yes to the storage question
+                int Notices = P.Notices.Count;
+                P.Answers.Enqueue(DialogResult.Yes);
+                Workspace_Calibration_3_PHASE_NewParameter C = (Workspace_Calibration_3_PHASE_NewParameter)OpenCalibration(11);
+                P.Answers.Clear();   // no Yes left for a later box if the question was not asked
+                Until(() => Find<TextBox>(C, "textI_OUT_T_ActualVal").Text != "", 5);   // the measures are polled every 2 s
+                string[] s = { string.Join(" | ", P.Notices.Skip(Notices)), Find<TextBox>(C, "textV_OUT_S_ActualVal").Text, Find<TextBox>(C, "textI_OUT_T_ActualVal").Text, Find<TextBox>(C, "textI_OUT_S_K").Text, "", "", "", "", "", "", "", "" };
                 Find<TextBox>(C, "textI_OUT_S_ReadMinVal").Text = "100"; Find<TextBox>(C, "textI_OUT_S_ReadMaxVal").Text = "200";
                 Find<TextBox>(C, "textI_OUT_S_MeasMinVal").Text = "110"; Find<TextBox>(C, "textI_OUT_S_MeasMaxVal").Text = "230";
                 Click(C, "butI_OUT_S_SET_Click");
-                // the factors as the unit now holds them, read again
+                // the factors as the unit now holds them, read again; then all back to their defaults, read again
                 Find<TextBox>(C, "textI_OUT_S_K").Text = Find<TextBox>(C, "textI_OUT_S_Q").Text = "";
-                ((Workspace_Calibration_3_PHASE_NewParameter)C).tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
-                string[] s = { Find<TextBox>(C, "textI_OUT_S_K").Text, Find<TextBox>(C, "textI_OUT_S_Q").Text, Find<TextBox>(C, "textI_OUT_R_K").Text };
-                Find<TextBox>(C, "textI_OUT_S_ReadMinVal").Text = Find<TextBox>(C, "textI_OUT_S_MeasMinVal").Text = "100";
-                Find<TextBox>(C, "textI_OUT_S_ReadMaxVal").Text = Find<TextBox>(C, "textI_OUT_S_MeasMaxVal").Text = "200";
-                Click(C, "butI_OUT_S_SET_Click");
-                P.CloseUnit(BackToFirstTab: true);
-                return s;
-            });
-            Assert.Equal(new[] { "1.200", "-8.333", "1.000" }, Shown);
-        }
-
-        [Fact]
-        public void ThreePhaseCalibration_ResetAll_PutsEveryFactorBackToItsDefault()
-        {
-            string[] Shown = P.Run(() =>
-            {
-                Control C = OpenCalibration(4);
-                Find<TextBox>(C, "textV_OUT_T_ReadMinVal").Text = "200"; Find<TextBox>(C, "textV_OUT_T_ReadMaxVal").Text = "250";
-                Find<TextBox>(C, "textV_OUT_T_MeasMinVal").Text = "190"; Find<TextBox>(C, "textV_OUT_T_MeasMaxVal").Text = "240";
-                Click(C, "butV_OUT_T_SET_Click");
-                string Before = Find<TextBox>(C, "textV_OUT_T_Q").Text;
-                int Notices = P.Notices.Count;
+                C.tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                s[4] = Find<TextBox>(C, "textI_OUT_S_K").Text; s[5] = Find<TextBox>(C, "textI_OUT_S_Q").Text; s[6] = Find<TextBox>(C, "textI_OUT_R_K").Text;
+                Notices = P.Notices.Count;
                 Click(C, "butResetAllCalibrations_Click");
-                Find<TextBox>(C, "textV_OUT_T_K").Text = Find<TextBox>(C, "textV_OUT_T_Q").Text = "";
-                ((Workspace_Calibration_3_PHASE_NewParameter)C).tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
-                string[] s = { Before, Find<TextBox>(C, "textV_OUT_T_K").Text, Find<TextBox>(C, "textV_OUT_T_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                s[7] = string.Join(" ", P.Notices.Skip(Notices));
+                Find<TextBox>(C, "textI_OUT_S_K").Text = Find<TextBox>(C, "textI_OUT_S_Q").Text = "";
+                C.tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                s[8] = Find<TextBox>(C, "textI_OUT_S_K").Text; s[9] = Find<TextBox>(C, "textI_OUT_S_Q").Text;
+                SaveSpoilLoad(P, C, "textV_OUT_S_K").CopyTo(s, 10);
+                s[10] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
-            Assert.Equal(new[] { "-10.000", "1.000", "0.000" }, Shown.Take(3));
-            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[3]);
-        }
-
-        [Fact]
-        public void ThreePhaseCalibration_SavedFactorsLoadBackAsExplicitFactors()
-        {
-            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calib3_" + Guid.NewGuid().ToString("N") + ".xml");
-            string[] Shown = P.Run(() =>
-            {
-                Control C = OpenCalibration(4);
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butSaveCalibrations_Click");
-                Find<TextBox>(C, "textV_OUT_S_K").Text = "9";
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butLoadCalibrations_Click");
-                string[] s = { Find<TextBox>(C, "textV_OUT_S_K").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
-                P.CloseUnit(BackToFirstTab: true);
-                return s;
-            });
-            string Saved = System.IO.File.ReadAllText(File);
-            System.IO.File.Delete(File);
-            Assert.Equal(new[] { "1.000", "True" }, Shown);
-            Assert.Contains("<PAR_Name>V_OUT_S_K</PAR_Name>", Saved);
+            Assert.Contains("Display Only Storage System Parameter?", Shown[0]);
+            // grid voltage 230 V, phase current as for inverter 4; K 1.2 and Q 230 / 1.2 - 200 on phase S only; then 1 and 0
+            Assert.Equal(new[] { "230.000", "8.379", "1.000", "1.200", "-8.333", "1.000" }, Shown.Skip(1).Take(6));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[7]);
+            Assert.Equal(new[] { "1.000", "0.000", "1.000 True" }, Shown.Skip(8).Take(3));
+            Assert.Contains("<PAR_Name>V_OUT_S_K</PAR_Name>", Shown[11]);
         }
 
         [Fact]
@@ -278,7 +214,7 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void CoreCalibration_SetVoutS_ThenResetAll_TheUnitHoldsTheFactors()
+        public void CoreCalibration_SetVoutS_ThenResetAll_TheUnitHoldsTheFactors_SavedFactorsLoadBack()
         {
             string[] Shown = P.Run(() =>
             {
@@ -292,35 +228,18 @@ namespace QuadaTo.Tests
                 string K = Find<TextBox>(C, "textV_OUT_S_K").Text, Q = Find<TextBox>(C, "textV_OUT_S_Q").Text, R = Find<TextBox>(C, "textV_OUT_R_K").Text;
                 int Notices = P.Notices.Count;
                 Click(C, "butResetAllCalibrations_Click");   // it reads the factors back
-                string[] s = { K, Q, R, Find<TextBox>(C, "textV_OUT_S_K").Text, Find<TextBox>(C, "textV_OUT_S_Q").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                string[] s = { K, Q, R, Find<TextBox>(C, "textV_OUT_S_K").Text, Find<TextBox>(C, "textV_OUT_S_Q").Text, string.Join(" ", P.Notices.Skip(Notices)), "", "" };
+                SaveSpoilLoad(P, C, "textV_BULK_Q").CopyTo(s, 6);
+                s[6] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "1.200", "-8.333", "1.000", "1.000", "0.000" }, Shown.Take(5));
             Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[5]);
+            Assert.Equal("0.000 True", Shown[6]);
+            Assert.Contains("<PAR_Name>V_BULK_Q</PAR_Name>", Shown[7]);
         }
 
-        [Fact]
-        public void CoreCalibration_SavedFactorsLoadBackAsExplicitFactors()
-        {
-            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calibcore_" + Guid.NewGuid().ToString("N") + ".xml");
-            string[] Shown = P.Run(() =>
-            {
-                Control C = OpenCalibration(5);
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butSaveCalibrations_Click");
-                Find<TextBox>(C, "textV_BULK_Q").Text = "9";
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butLoadCalibrations_Click");
-                string[] s = { Find<TextBox>(C, "textV_BULK_Q").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
-                P.CloseUnit(BackToFirstTab: true);
-                return s;
-            });
-            string Saved = System.IO.File.ReadAllText(File);
-            System.IO.File.Delete(File);
-            Assert.Equal(new[] { "0.000", "True" }, Shown);
-            Assert.Contains("<PAR_Name>V_BULK_Q</PAR_Name>", Saved);
-        }
 
         [Fact]
         public void OldCalibration_ShowsTheMeasures_SetVin1WritesTheFactors()
@@ -350,7 +269,7 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void OldCalibration_ResetAll_PutsEveryFactorBackToItsDefault()
+        public void OldCalibration_ResetAll_PutsEveryFactorBackToItsDefault_SavedFactorsLoadBack()
         {
             string[] Shown = P.Run(() =>
             {
@@ -362,34 +281,67 @@ namespace QuadaTo.Tests
                 string Before = Find<TextBox>(C, "textI_OUT_K").Text;
                 int Notices = P.Notices.Count;
                 Click(C, "butResetAllCalibrations_Click");   // it reads the factors back
-                string[] s = { Before, Find<TextBox>(C, "textI_OUT_K").Text, Find<TextBox>(C, "textI_OUT_Q").Text, Find<TextBox>(C, "textP_OUT_K").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                string[] s = { Before, Find<TextBox>(C, "textI_OUT_K").Text, Find<TextBox>(C, "textI_OUT_Q").Text, Find<TextBox>(C, "textP_OUT_K").Text, string.Join(" ", P.Notices.Skip(Notices)), "", "" };
+                SaveSpoilLoad(P, C, "textV_BULK_K").CopyTo(s, 5);
+                s[5] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "1.100", "1.000", "0.000", "1.000" }, Shown.Take(4));
             Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[4]);
+            Assert.Equal("1.000 True", Shown[5]);
+            Assert.Contains("<PAR_Name>V_BULK_K</PAR_Name>", Shown[6]);
         }
 
+
         [Fact]
-        public void OldCalibration_SavedFactorsLoadBackAsExplicitFactors()
+        public void OldThreePhaseCalibration_ShowsTheMeasures_SetVoutSThenResetAll_SavedFactorsLoadBack()
         {
-            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calibold_" + Guid.NewGuid().ToString("N") + ".xml");
             string[] Shown = P.Run(() =>
             {
-                Control C = OpenCalibration(8);
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butSaveCalibrations_Click");
-                Find<TextBox>(C, "textV_BULK_K").Text = "9";
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butLoadCalibrations_Click");
-                string[] s = { Find<TextBox>(C, "textV_BULK_K").Text, Find<CheckBox>(C, "checkUseExplicitFactors").Checked.ToString() };
+                // inverter 1: three-phase without POWERCOM commands; the screen opens on its Manual Vin page, its Measures page reads the factors
+                Control C = OpenCalibration(1);
+                Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_Measures");
+                Until(() => Find<TextBox>(C, "textI_OUT_T_ActualVal").Text != "", 5);   // the measures are polled every 2 s
+                string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_OUT_S_ActualVal").Text, Find<TextBox>(C, "textI_OUT_T_ActualVal").Text, Find<TextBox>(C, "textV_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_S_K").Text,
+                               "", "", "", "", "", "", "", "" };
+                // read 100 and 200 where the meter shows 110 and 230: K = 1.2, Q = 230 - 1.2 * 200 = -10, as the unit holds it (Q15 of the output full scale)
+                Find<TextBox>(C, "textV_OUT_S_ReadMinVal").Text = "100"; Find<TextBox>(C, "textV_OUT_S_ReadMaxVal").Text = "200";
+                Find<TextBox>(C, "textV_OUT_S_MeasMinVal").Text = "110"; Find<TextBox>(C, "textV_OUT_S_MeasMaxVal").Text = "230";
+                Click(C, "butV_OUT_S_SET_Click");
+                Find<TextBox>(C, "textV_OUT_S_K").Text = Find<TextBox>(C, "textV_OUT_S_Q").Text = "";
+                Click(C, "tabCalibration_Options_SelectedIndexChanged");
+                s[5] = Find<TextBox>(C, "textV_OUT_S_K").Text; s[6] = Find<TextBox>(C, "textV_OUT_S_Q").Text; s[7] = Find<TextBox>(C, "textV_OUT_R_K").Text;
+                int Notices = P.Notices.Count;
+                Click(C, "butResetAllCalibrations_Click");   // it reads the factors back
+                s[8] = string.Join(" ", P.Notices.Skip(Notices)); s[9] = Find<TextBox>(C, "textV_OUT_S_K").Text; s[10] = Find<TextBox>(C, "textV_OUT_S_Q").Text;
+                SaveSpoilLoad(P, C, "textV_OUT_T_K").CopyTo(s, 11);
+                s[11] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
+            // the stand-in's grid voltage, phase current (as for inverter 4) and input voltage 1; gain 1 as the unit holds it
+            Assert.Equal(new[] { "Workspace_Calibration_3_PHASE", "230.000", "8.379", "380.000", "1.000", "1.200", "-9.995", "1.000" }, Shown.Take(8));
+            Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[8]);
+            Assert.Equal(new[] { "1.000", "0.000", "1.000 True" }, Shown.Skip(9).Take(3));
+            Assert.Contains("<PAR_Name>V_OUT_T_K</PAR_Name>", Shown[12]);
+        }
+
+        /// <summary>
+        /// A calibration screen's save and load as its buttons run them: the factors saved to a new file, Box spoiled, the file
+        /// loaded back. What Box then shows and the file's text (the file is removed).
+        /// </summary>
+        internal static string[] SaveSpoilLoad(RunningProgram P, Control C, string Box)
+        {
+            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calib_" + Guid.NewGuid().ToString("N") + ".xml");
+            P.FileAnswers.Enqueue(File);
+            Click(C, "butSaveCalibrations_Click");
+            Find<TextBox>(C, Box).Text = "9";
+            P.FileAnswers.Enqueue(File);
+            Click(C, "butLoadCalibrations_Click");
             string Saved = System.IO.File.ReadAllText(File);
             System.IO.File.Delete(File);
-            Assert.Equal(new[] { "1.000", "True" }, Shown);
-            Assert.Contains("<PAR_Name>V_BULK_K</PAR_Name>", Saved);
+            return new[] { Find<TextBox>(C, Box).Text, Saved };
         }
     }
 }

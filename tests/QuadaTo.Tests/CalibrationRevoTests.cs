@@ -62,7 +62,7 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void RevoCalibration_SetVbackupThenResetAll_PutsTheGainBackToOne()
+        public void RevoCalibration_SetVbackupThenResetAll_PutsTheGainBackToOne_SavedFactorsLoadBack()
         {
             string[] Shown = P.Run(() =>
             {
@@ -73,34 +73,43 @@ namespace QuadaTo.Tests
                 string Before = Find<TextBox>(C, "textV_BACKUP_K").Text;
                 int Notices = P.Notices.Count;
                 Click(C, "butResetAllCalibrations_Click");
-                string[] s = { Before, Find<TextBox>(C, "textV_BACKUP_K").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                string[] s = { Before, Find<TextBox>(C, "textV_BACKUP_K").Text, string.Join(" ", P.Notices.Skip(Notices)), "", "" };
+                // the factors saved, one spoiled, the file loaded back
+                CalibrationParametersSetupTests.SaveSpoilLoad(P, C, "textV_BULK_redundant_Q").CopyTo(s, 3);
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
             Assert.Equal(new[] { "1.100", "1.000" }, Shown.Take(2));
             Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[2]);
+            Assert.Equal("0.000", Shown[3]);
+            Assert.Contains("<PAR_Name>V_BULK_redundant_Q</PAR_Name>", Shown[4]);
         }
+    
 
         [Fact]
-        public void RevoCalibration_SavedFactorsLoadBack()
+        public void RevoCalibration_ChargerGroup_SetsTheBatterySideVoltageThenResetAll()
         {
-            string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "calibrevo_" + Guid.NewGuid().ToString("N") + ".xml");
             string[] Shown = P.Run(() =>
             {
-                Control C = OpenRevo();
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butSaveCalibrations_Click");
-                Find<TextBox>(C, "textV_BULK_redundant_Q").Text = "9";
-                P.FileAnswers.Enqueue(File);
-                Click(C, "butLoadCalibrations_Click");
-                string[] s = { Find<TextBox>(C, "textV_BULK_redundant_Q").Text };
+                Control G = P.OpenUnit("INVERTER100009", ThroughPlant: true);
+                P.Answers.Enqueue(DialogResult.Yes);
+                Find<TabControl>(G, "tabMain").SelectedTab = Find<TabPage>(G, "tabCalibration");
+                Pump(2);
+                P.Answers.Clear();
+                Control C = Find<TabPage>(G, "tabCalibration").Controls.Cast<Control>().Single();
+                string[] s = { string.Join(",", Find<ComboBox>(C, "comboBoxCalibrationStorageChargerIndex").Items.Cast<object>()), Find<TextBox>(C, "textVbattBatterySide_K_CH1").Text, "", "", "" };
+                // the charger reads 100 and 200 where the meter shows 110 and 230: K = 1.2, Q = 230 / 1.2 - 200
+                Find<TextBox>(C, "textVbattBatterySide_ReadMinVal").Text = "100"; Find<TextBox>(C, "textVbattBatterySide_ReadMaxVal").Text = "200";
+                Find<TextBox>(C, "textVbattBatterySide_MeasMinVal").Text = "110"; Find<TextBox>(C, "textVbattBatterySide_MeasMaxVal").Text = "230";
+                Click(C, "butVbattBatterySide_SET_Click");
+                s[2] = Find<TextBox>(C, "textVbattBatterySide_K_CH1").Text; s[3] = Find<TextBox>(C, "textVbattBatterySide_Q_CH1").Text;
+                Click(C, "butResetAllCalibrations_Click");
+                s[4] = Find<TextBox>(C, "textVbattBatterySide_K_CH1").Text;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
-            string Saved = System.IO.File.ReadAllText(File);
-            System.IO.File.Delete(File);
-            Assert.Equal(new[] { "0.000" }, Shown);
-            Assert.Contains("<PAR_Name>V_BULK_redundant_Q</PAR_Name>", Saved);
+            // unit 9's charger (H, module 0) in the ID table's newer layout; its gain 7808 and offset 7809 written and read back
+            Assert.Equal(new[] { "Charger 1", "1.000", "1.200", "-8.333", "1.000" }, Shown);
         }
     }
 }

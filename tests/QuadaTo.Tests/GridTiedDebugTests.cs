@@ -209,6 +209,43 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void ParsBackup_DownloadUploadReset_KeepAndRestoreTheParameterMemory()
+        {
+            int Before = P.Notices.Count;
+            byte[][] Words = P.Run(() =>
+            {
+                Workspace_GridTied G = P.OpenUnit();
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_Utility_ParsBackup");
+                    // the word at 0x0100 of the parameter memory: read (24), written (23) through the program's line
+                    Func<byte[], byte[]> Word = Write =>
+                    {
+                        AuroraComm.TX_DataBuffer[0] = 0x01; AuroraComm.TX_DataBuffer[1] = 0x00;
+                        if (Write != null) { Write.CopyTo(AuroraComm.TX_DataBuffer, 2); AuroraComm.TXRX.SendAuroraMessage(2, 23, AuroraComm.TX_DataBuffer, true, 3); }
+                        AuroraComm.TXRX.SendAuroraMessage(2, 24, AuroraComm.TX_DataBuffer, true, 3);
+                        return AuroraComm.RX_Buffer.Skip(2).Take(4).ToArray();
+                    };
+                    Action<string> Launch = Handler => { P.Answers.Enqueue(DialogResult.Yes); Click(G, Handler); };
+                    byte[] Kept = Word(null);
+                    Launch("butDebug_Utility_ParsBackup_Download_Click");
+                    byte[] Changed = Word(Kept.Select(b => (byte)~b).ToArray());
+                    Launch("butDebug_Utility_ParsBackup_Upload_Click");
+                    byte[] Restored = Word(null);
+                    // no backup left to upload
+                    Launch("butDebug_Utility_ParsBackup_Reset_Click");
+                    Launch("butDebug_Utility_ParsBackup_Upload_Click");
+                    return new[] { Kept, Changed, Restored };
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.NotEqual(Words[0], Words[1]);
+            Assert.Equal(Words[0], Words[2]);
+            Assert.Equal(new[] { "OK: Operation complete.", "OK: Operation complete.", "OK: Operation complete.", "ERROR: Operation failed." },
+                P.Notices.Skip(Before).Where(n => !n.StartsWith("WARNING")).ToArray());
+        }
+
+        [Fact]
         public void FlashAccess_UploadThenDownload_GivesTheImageBack()
         {
             // a folder kept between runs: the file dialogs start in the folder of the last one
@@ -403,7 +440,7 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void GfFaultSimulation_TripsTheUnit()
+        public void GfPage_SetsTheMcuMemoryAndItsFaultSimulationTripsTheUnit()
         {
             int Before = P.Notices.Count;
             byte[] Alarm = P.Run(() =>
@@ -412,6 +449,11 @@ namespace QuadaTo.Tests
                 try
                 {
                     ShowDebugPage(G, "tabDebug_GF_Memory");
+                    F<TextBox>(G, "textDebug_GF_Memory_NewFlashPointer").Text = "1A2B3C";
+                    Click(G, "butDebug_GF_Memory_SetFlashPointer_Click");
+                    F<TextBox>(G, "textDebug_GF_Memory_RamByte_Offset").Text = "7F";
+                    F<TextBox>(G, "textDebug_GF_Memory_RamByte_Value").Text = "A5";
+                    Click(G, "butDebug_GF_Memory_SetRamByte_Click");
                     Click(G, "butDebug_GF_SimulateAdcFault_Click");
                     byte Tripped = UnitAlarm(3);
                     ShowDebugPage(G, "tabDebug_SimulateAlarm");
@@ -421,7 +463,7 @@ namespace QuadaTo.Tests
                 finally { P.CloseUnit(); }
             });
             Assert.Equal(new byte[] { 12, 0 }, Alarm);
-            Assert.Equal(new[] { "OK: Operation executed." }, P.Notices.Skip(Before).ToArray());
+            Assert.Equal(new[] { "OK: Operation executed.", "OK: Operation executed.", "OK: Operation executed." }, P.Notices.Skip(Before).ToArray());
         }
 
         [Fact]

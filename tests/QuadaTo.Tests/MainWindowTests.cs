@@ -91,7 +91,7 @@ namespace QuadaTo.Tests
                     P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
                     return P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
                 });
-                Assert.Equal(new[] { "INVERTER100002", "INVERTER100003" }, Found);
+                Assert.Equal(new[] { "INVERTER100001", "INVERTER100002", "INVERTER100003" }, Found);
                 Assert.Equal(new[] { string.Format(TranslateLabel.GetStringFromName("MaxRS485AddressIsX"), 3), "3" },
                     new[] { Status("statusMaxScanAddr"), Registry.Read("Settings", "RS485_SCAN.MaxAddress", "") });
             }
@@ -408,6 +408,44 @@ namespace QuadaTo.Tests
             finally
             {
                 P.Run(() => SetRackId("100007", "-3G97-"));
+            }
+        }
+
+        [Fact]
+        public void RackNode_FinalSetupSendsTheParametersOfTheRackType()
+        {
+            int Notices = P.Notices.Count;
+            Func<float[]> Read = () => new byte[] { 13, 156 }.Select(n => AuroraComm.GetValues.AuroraCentral.GetParametersFloatVar(AuroraData.UnitSearch.GetRackUnit("100007", AuroraData.UnitTypes.INVERTER), n).FloatValue).ToArray();
+            float[] Was = P.Run(() =>
+            {
+                if (P.Tree().Nodes.Find("RACK100007", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                return Read();
+            });
+            try
+            {
+                float[] Sent = P.Run(() =>
+                {
+                    P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
+                    Control W = P.Workspace();
+                    // a type of the folders under RACK_types\Nationality (IT, with transformer); net filters and AC switch as shown (on)
+                    F<ComboBox>(W, "comboRackType").SelectedItem = "PVI-CENTRAL-100-IT";
+                    F<TextBox>(W, "SelectedUnit_Step3").Text = "SN100007";
+                    Click(W, "butSendParameters_Click");
+                    return Read();
+                });
+                Assert.Equal(new[] { 1f, 1f }, Sent);
+                Assert.Equal(Notices, P.Notices.Count);
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    System.Data.DataRow Module = AuroraData.UnitSearch.GetRackUnit("100007", AuroraData.UnitTypes.INVERTER);
+                    AuroraComm.SetValues.AuroraCentral.SetParametersFloatVar(Module, 13, Was[0], false);
+                    AuroraComm.SetValues.AuroraCentral.SetParametersFloatVar(Module, 156, Was[1], false);
+                    P.Tree().SelectedNode = P.Tree().Nodes[0];
+                    return 0;
+                });
             }
         }
 

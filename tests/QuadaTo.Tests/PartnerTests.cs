@@ -236,6 +236,31 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void PartnerTree_ServiceBoardNode_SetsTheAuxRs485ProtocolAndBaudRate()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                try
+                {
+                    Control Board = OpenPartner("SERVICE", "INVERTER100006");
+                    ComboBox Protocol = F<ComboBox>(Board, "comboAUX_RS485_Protocol"), BaudRate = F<ComboBox>(Board, "comboAUX_RS485_BaudRate");
+                    Protocol.SelectedItem = "MODBUS (slave)";
+                    BaudRate.SelectedItem = "38400";
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(Board, "butAUX_RS485_Set_Click");
+                    string[] Read = { Protocol.SelectedItem + "", BaudRate.SelectedItem + "", BaudRate.Enabled + "" };
+                    // any other protocol runs at 19200
+                    Protocol.SelectedItem = "AURORA (slave)";
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(Board, "butAUX_RS485_Set_Click");
+                    return Read.Concat(new[] { Protocol.SelectedItem + "", BaudRate.SelectedItem + "", BaudRate.Enabled + "" }).ToArray();
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new[] { "MODBUS (slave)", "38400", "True", "AURORA (slave)", "19200", "False" }, Shown);
+        }
+
+        [Fact]
         public void PartnerTree_NetworkingNode_MeasuresTab_ReadsTheListedMeasures()
         {
             Control Board = P.Run(() => OpenPartner("NETWORKING", "INVERTER100006"));
@@ -329,6 +354,33 @@ namespace QuadaTo.Tests
             // the stand-in's unit 6 has a charger (H) among its POWERCOM nodes; only a charger polls states and measures:
             // the State and Battery rows of CONF_files\ESS_Collecting_List.xml, three each
             Assert.Equal(new[] { "tabID,tabStates,tabMeasure", "POW_Charger", "C012", "3", "3" }, Shown);
+        }
+    
+
+        [Fact]
+        public void PowercomTree_BatterySystemNode_ShowsOneColumnPerBattery()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = P.OpenUnit("INVERTER100009", ThroughPlant: true);
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabPOWERCOM_Devices");
+                    Click(W, "butPOWERCOM_Devices_Refresh_Click");
+                    TreeView Devices = F<TreeView>(W, "treePOWERCOM_Devices");
+                    TreeNode System1 = Devices.Nodes[0].Nodes["BatterySystem_1"];
+                    Devices.SelectedNode = System1;
+                    Control Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
+                    string[] Shown = { string.Join(",", System1.Nodes.Cast<TreeNode>().Select(n => n.Name)), F<Label>(Device, "labelName").Text, F<GroupBox>(Device, "groupBox2").Visible + "", "" };
+                    F<TabControl>(Device, "tabMain").SelectedTab = F<TabPage>(Device, "tabStates");
+                    F<TabControl>(Device, "tabMain").SelectedTab = F<TabPage>(Device, "tabMeasure");
+                    Shown[3] = string.Join(",", F<DataGridView>(Device, "dataGridViewPCOMTabMeasure").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    return Shown;
+                }
+                finally { P.CloseUnit(); }
+            });
+            // unit 9's charger in the newer layout: battery system 1 with its charger and BMS; one battery column
+            Assert.Equal(new[] { "Charger 1,BMS 1", "POW_Charger", "True", "ID,Battery 1,Unit" }, Shown);
         }
     }
 }

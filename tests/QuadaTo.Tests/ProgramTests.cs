@@ -43,7 +43,7 @@ namespace QuadaTo.Tests
                 return P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n).ToArray();
             });
             // the Aurora-Central module at address 7 sits in its own rack
-            Assert.Equal(new[] { "INVERTER100002", "INVERTER100003", "INVERTER100004", "INVERTER100005", "INVERTER100006", "INVERTER100008", "INVERTER100009", "RACK100007" }, Nodes);
+            Assert.Equal(new[] { "INVERTER100001", "INVERTER100002", "INVERTER100003", "INVERTER100004", "INVERTER100005", "INVERTER100006", "INVERTER100008", "INVERTER100009", "INVERTER100011", "RACK100007" }, Nodes);
         }
 
         [Fact]

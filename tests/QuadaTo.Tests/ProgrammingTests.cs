@@ -192,7 +192,7 @@ namespace QuadaTo.Tests
                 Control I = OpenFromMenu("programInterfaceNEWToolStripMenuItem_Click");
                 Click(I, "butRefresh_Click");
                 TreeView Tree = Find<TreeView>(I, "treeAPU");
-                string Listed = string.Join("|", Tree.Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
+                string Listed = string.Join("|", Tree.Nodes.Cast<TreeNode>().Where(n => n.Text.StartsWith("Addr. 2 ") || n.Text.StartsWith("Addr. 3 ")).Select(n => n.Text));
                 Tree.SelectedNode = Tree.Nodes.Find("MCU_SUPERVISOR", true).First(n => ((Workspace_Programming_Interface.TreeDevice)n.Tag).Addr == 2);
                 Application.DoEvents();
                 Control Mcu = ((Panel)Field(I, "panelWorkspace")).Controls[0];

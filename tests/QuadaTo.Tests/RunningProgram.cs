@@ -17,14 +17,14 @@ namespace QuadaTo.Tests
 {
     /// <summary>
     /// The program as Program.Main starts it: frmMain run on its own UI thread, pointed at the device
-    /// stand-in's line (stubs/run-device.sh 2 3 4:N 5:W 6:O:PESQeF:ABH 7:C 255) through its own settings. Jobs run on that thread, as
+    /// stand-in's line (stubs/run-device.sh 1:N:WD: 2 3 4:N 5:W 6:O:PESQeF:ABH 7:C '8:O:*DEF:' 9:Iw:WD:ABH 11:Nw 255) through its own settings. Jobs run on that thread, as
     /// from the menus. Message boxes are closed and kept in Notices, so no test waits on one.
     /// </summary>
     public sealed class RunningProgram : IDisposable
     {
         // the program's end of the stand-in's line (stubs/run-device.sh -p PORT)
         public static readonly string Port = Environment.GetEnvironmentVariable("QUADATO_TEST_PORT") ?? "/tmp/ttyQ0";
-        public const int MaxScanAddress = 9;
+        public const int MaxScanAddress = 11;
 
         public frmMain Main;
         public readonly List<string> Notices = new List<string>();
@@ -45,7 +45,7 @@ namespace QuadaTo.Tests
             if (!Directory.Exists(Path.Combine(Application.StartupPath, "CONF_files")))
                 throw new InvalidOperationException("no CONF_files beside the runner (" + Application.StartupPath + "): run the tests with the xunit.console.exe of the test output folder");
             if (!File.Exists(Port))
-                throw new InvalidOperationException("no device stand-in on " + Port + ": run the tests through stubs/run-device.sh 2 3 4:N 5:W 6:O:PESQeF:ABH 7:C 255 -- ...");
+                throw new InvalidOperationException("no device stand-in on " + Port + ": run the tests through stubs/run-device.sh 1:N:WD: 2 3 4:N 5:W 6:O:PESQeF:ABH 7:C '8:O:*DEF:' 9:Iw:WD:ABH 11:Nw 255 -- ...");
             Registry.Write("Settings", "COM.PortName", Port);
             Registry.Write("Settings", "COM.BaudRate", "19200");
             Registry.Write("Settings", "RS485_SCAN.MaxAddress", MaxScanAddress.ToString());
@@ -86,7 +86,7 @@ namespace QuadaTo.Tests
         }
 
         /// <summary>Runs a job on the program's UI thread; fails instead of hanging.</summary>
-        public T Run<T>(Func<T> Job, int TimeoutSeconds = 300)
+        public T Run<T>(Func<T> Job, int TimeoutSeconds = 120)
         {
             T Value = default(T);
             Exception Error = null;
@@ -185,6 +185,7 @@ namespace QuadaTo.Tests
                 AuroraData.PrvNode = null;
             }
             Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(Node, true).Single();
+            LetGoOfDisposed();
             return (Workspace_GridTied)Workspace();
         }
 
@@ -193,6 +194,7 @@ namespace QuadaTo.Tests
         {
             if (BackToFirstTab) Find<TabControl>(Workspace(), "tabMain").SelectedIndex = 0;
             Tree().SelectedNode = Tree().Nodes[0];
+            LetGoOfDisposed();
         }
 
         /// <summary>As frmMain does when another unit is picked: the workspace shown (the one given, or what a plant refresh left) goes;
@@ -205,6 +207,78 @@ namespace QuadaTo.Tests
             if (Screen != null) Screen.Dispose();
             Tree().SelectedNode = null;
             AuroraData.PrvNode = null;
+            LetGoOfDisposed();
+        }
+
+        /// <summary>
+        /// Under Mono a workspace frmMain has disposed stays in memory (some 40 MB each, and the whole run slows with the heap):
+        /// Mono keeps the message queue of every thread that showed a form (with the thread and its start delegate), and the
+        /// window of a control whose handle outlives the dispose (a date picker's calendar, a menu, a panel the workspace held
+        /// aside). Lets go of those, as Mono would: the queues of ended threads, and the windows of disposed controls or of
+        /// unparented ones that belong to a disposed control.
+        /// </summary>
+        private static void LetGoOfDisposed()
+        {
+            System.Collections.Hashtable Queues = (System.Collections.Hashtable)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MessageQueues", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            List<Thread> Ended;
+            lock (Queues.SyncRoot) Ended = Queues.Keys.Cast<Thread>().Where(t => !t.IsAlive).ToList();
+            foreach (Thread Gone in Ended)
+            {
+                object Queue = Queues[Gone];
+                if (((System.Collections.ArrayList)Queue.GetType().GetField("timer_list", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Queue)).Count == 0) Queues.Remove(Gone);
+            }
+            Type HwndType = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd");
+            System.Collections.Hashtable Hwnds = (System.Collections.Hashtable)HwndType.GetField("windows", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            List<System.Collections.DictionaryEntry> Left;
+            lock (Hwnds) Left = Hwnds.Cast<System.Collections.DictionaryEntry>().ToList();
+            foreach (System.Collections.DictionaryEntry Entry in Left)
+            {
+                object Queue = HwndType.GetField("queue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Entry.Value);
+                Thread Of = Queue == null ? null : (Thread)Queue.GetType().GetField("thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Queue);
+                Control Shown = Control.FromHandle((IntPtr)HwndType.GetProperty("Handle").GetValue(Entry.Value));
+                if (Of != null && !Of.IsAlive && (Shown == null || Shown.IsDisposed)) lock (Hwnds) if (Hwnds[Entry.Key] == Entry.Value) Hwnds.Remove(Entry.Key);
+            }
+            System.Collections.Hashtable Windows = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            List<System.Collections.DictionaryEntry> Entries;
+            lock (Windows) Entries = Windows.Cast<System.Collections.DictionaryEntry>().ToList();
+            foreach (System.Collections.DictionaryEntry Entry in Entries)
+            {
+                FieldInfo OwnerField = Entry.Value.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                Control Owner = OwnerField == null ? null : OwnerField.GetValue(Entry.Value) as Control;
+                if (Owner == null || Owner is Form) continue;
+                if (!Owner.IsDisposed && Owner.Parent == null && OwnedByDisposed(Owner)) Owner.Dispose();
+                if (Owner.IsDisposed) lock (Windows) if (Windows[Entry.Key] == Entry.Value) Windows.Remove(Entry.Key);
+            }
+        }
+
+        /// <summary>Whether a control (or the component whose handlers it calls, as a tooltip's window) points at disposed controls only.</summary>
+        private static bool OwnedByDisposed(object Owner, bool AndHandlers = true)
+        {
+            bool Any = false, Live = false;
+            for (Type T = Owner.GetType(); T != null; T = T.BaseType)
+                foreach (FieldInfo Link in T.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    object To = Link.GetValue(Owner);
+                    IEnumerable<Control> Tos = To is Control ? new[] { (Control)To } : To is System.Collections.ArrayList ? ((System.Collections.ArrayList)To).OfType<Control>() : Enumerable.Empty<Control>();
+                    foreach (Control C in Tos.Where(c => c != Owner && !(c is Form)))
+                        if (C.IsDisposed) Any = true; else if (!(Owner is Control) && C.Parent != null) Live = true;
+                }
+            if (Any && !Live) return true;
+            if (!AndHandlers || !(Owner is System.ComponentModel.Component)) return false;
+            // the components its handlers serve (a tooltip), and the controls its menu items call
+            if (Handlers(Owner).Any(d => d.Target is System.ComponentModel.Component && d.Target != Owner && !(d.Target is Form) && OwnedByDisposed(d.Target, false))) return true;
+            return Owner is ToolStrip && ((ToolStrip)Owner).Items.Cast<ToolStripItem>().SelectMany(Handlers).Any(d => d.Target is Control && ((Control)d.Target).IsDisposed);
+        }
+
+        private static IEnumerable<Delegate> Handlers(object Of)
+        {
+            object List = typeof(System.ComponentModel.Component).GetField("events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Of);
+            object Entry = List == null ? null : typeof(System.ComponentModel.EventHandlerList).GetField("_head", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(List);
+            for (; Entry != null; Entry = Entry.GetType().GetField("_next", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Entry))
+            {
+                Delegate Handler = (Delegate)Entry.GetType().GetField("_handler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Entry);
+                if (Handler != null) foreach (Delegate One in Handler.GetInvocationList()) yield return One;
+            }
         }
 
         private void CloseNotices()

@@ -107,13 +107,14 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", "0.500"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
             });
             Assert.Equal(new[]
             {
                 Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
-                Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("textMaxVgnd", "40.000"),
+                Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
                 Expected("textMaxVin_BeforeConn", "480.000"),
             }, Seen);
         }
@@ -145,6 +146,7 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", "0.500"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
             });
@@ -153,7 +155,7 @@ namespace QuadaTo.Tests
                 "Workspace_Setup_NewParameters_CORE",
                 Expected("textVstart_1", "420.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxVAC_HighProt", "276.000"),
                 Expected("textMaxFAC_ForDeratingStart", "50.200"), Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"),
-                Expected("TEXT_LVRT_SET", "1.000"), Expected("textMaxVgnd", "40.000"),
+                Expected("text_ai_confregister_FShift", "4"), Expected("TEXT_LVRT_SET", "1.000"), Expected("textMaxVgnd", "40.000"),
             }, Seen);
         }
 
@@ -281,33 +283,29 @@ namespace QuadaTo.Tests
         }
 
         /// <summary>
-        /// Voltage-protection page (OV/UV steps): it shows the unit's thresholds and which steps its disable register
-        /// (528: bit n OV n+1, bit 16+n UV n+1) turns off.
+        /// Voltage-protection page (OV/UV steps): its Set writes a step's threshold and, from the steps' switches, the
+        /// disable register (513: bit n OV n+1, bit 16+n UV n+1); the page, read again by the Set, shows both as the unit holds them.
         /// </summary>
         [Fact]
-        public void InverterVoltageProtection_ThePageShowsTheUnitsSteps()
+        public void InverterVoltageProtection_SetWritesTheStepsAndThePageReadsThemBack()
         {
             string Seen = OnSetup("INVERTER100004", S =>
             {
-                Func<ushort, byte, string, bool> Write = (Index, Type, Value) =>
-                {
-                    Aurora_GlobalSettings.Parameter_ID ID = new Aurora_GlobalSettings.Parameter_ID();
-                    ID.Index = Index;
-                    ID.DataType = Type;
-                    ID._Owner._Group = Aurora_GlobalSettings.Parameter_ID.Owner.Group.POWERCOM;
-                    ID._Owner._Node_ID = Aurora_GlobalSettings.Node_ID.POW_Inverter;
-                    return Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue(4, "100004", ID, Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ID, Value)) == Aurora_GlobalSettings.Op_Result.Ok;
-                };
-                Write(528, 4, "65537");
-                Write(530, 6, "287.5");
+                TextBox OV2 = Find<TextBox>(S, "textOV2_Read");
+                NationalInstruments.UI.WindowsForms.Switch OV1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV1_enable");
+                Func<string> Shown = () => OV2.Text + " " + OV1.Value + " " + Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable").Value;
                 Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
-                string Shown = string.Join(" ", Find<TextBox>(S, "textOV2_Read").Text, Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV1_enable").Value,
-                    Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV2_enable").Value, Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable").Value);
-                Write(528, 4, "0");
-                Write(530, 6, "0");
-                return Shown;
+                string Before = OV2.Text;
+                Find<TextBox>(S, "textOV2").Text = "287.500";
+                OV1.Value = false;
+                Click(S, "button1_Click");
+                string Written = Shown();
+                Find<TextBox>(S, "textOV2").Text = Before;
+                OV1.Value = true;
+                Click(S, "button1_Click");
+                return string.Join(" | ", Written, Shown() == Before + " True True");
             });
-            Assert.Equal("287.500 False True False", Seen);
+            Assert.Equal("287.500 False True | True", Seen);
         }
     }
 }

@@ -250,32 +250,32 @@ namespace QuadaTo.Workspaces
                         {
                             // The folder name is appended as is; LoadParametersForUnit recognises
                             // only ES, IT, DE, FR, CN and US.
-                            temp = "PVI-CENTRAL-50-" + dir.ToString();
+                            temp = "PVI-CENTRAL-50-" + dir.Name;
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-100-" + dir.ToString();
+                            temp = "PVI-CENTRAL-100-" + dir.Name;
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-150-" + dir.ToString();
+                            temp = "PVI-CENTRAL-150-" + dir.Name;
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-200-" + dir.ToString();
+                            temp = "PVI-CENTRAL-200-" + dir.Name;
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-250-" + dir.ToString();
+                            temp = "PVI-CENTRAL-250-" + dir.Name;
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-300-" + dir.ToString();
+                            temp = "PVI-CENTRAL-300-" + dir.Name;
                             comboRackType.Items.Add(temp);
                         }
                         if (subDir.Name == "TL")
                         {
-                            temp = "PVI-CENTRAL-50-" + dir.ToString() + " TL";
+                            temp = "PVI-CENTRAL-50-" + dir.Name + " TL";
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-100-" + dir.ToString() + " TL";
+                            temp = "PVI-CENTRAL-100-" + dir.Name + " TL";
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-150-" + dir.ToString() + " TL";
+                            temp = "PVI-CENTRAL-150-" + dir.Name + " TL";
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-200-" + dir.ToString() + " TL";
+                            temp = "PVI-CENTRAL-200-" + dir.Name + " TL";
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-250-" + dir.ToString() + " TL";
+                            temp = "PVI-CENTRAL-250-" + dir.Name + " TL";
                             comboRackType.Items.Add(temp);
-                            temp = "PVI-CENTRAL-300-" + dir.ToString() + " TL";
+                            temp = "PVI-CENTRAL-300-" + dir.Name + " TL";
                             comboRackType.Items.Add(temp);
                         }
                     }

@@ -565,6 +565,7 @@ namespace QuadaTo.Workspaces
             waitPanel.TopMost = true;
 
             while(!IsWorkspaceLoadedOnForm){Application.DoEvents(); }
+            waitPanel.Close();
         }
 
         /// <summary>

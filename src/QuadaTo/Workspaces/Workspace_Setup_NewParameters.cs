@@ -78,19 +78,19 @@ namespace QuadaTo.Workspaces
         }
 
         // Pages the INVERTER and CORE panels bind alike (entries as BindPage takes them).
-        internal const string PAGE_GRIDPROT_VOLTAGE = "528u:text_registergridprot_voltage 525u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE " +
-            "529:textOV1 530:textOV2 531:textOV3 532:textOV4 533:textOV5 534:textOV6 535:textOV7 536:textOV8 " +
-            "537:textOV1_TripTime 538:textOV2_TripTime 539:textOV3_TripTime 540:textOV4_TripTime 541:textOV5_TripTime 542:textOV6_TripTime 543:textOV7_TripTime 544:textOV8_TripTime " +
-            "545:textUV1 546:textUV2 547:textUV3 548:textUV4 549:textUV5 550:textUV6 551:textUV7 552:textUV8 " +
-            "553:textUV1_TripTime 554:textUV2_TripTime 555:textUV3_TripTime 556:textUV4_TripTime 557:textUV5_TripTime 558:textUV6_TripTime 559:textUV7_TripTime 560:textUV8_TripTime";
-        internal const string PAGE_AVGDERATING = "513u:text_config:text_configread 1792:textVoutAvgDerating_THR";
+        internal const string PAGE_GRIDPROT_VOLTAGE = "513u:text_registergridprot_voltage 519u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE " +
+            "525:textOV1 526:textOV2 527:textOV3 528:textOV4 529:textOV5 530:textOV6 531:textOV7 532:textOV8 " +
+            "557:textOV1_TripTime 558:textOV2_TripTime 559:textOV3_TripTime 560:textOV4_TripTime 561:textOV5_TripTime 562:textOV6_TripTime 563:textOV7_TripTime 564:textOV8_TripTime " +
+            "541:textUV1 542:textUV2 543:textUV3 544:textUV4 545:textUV5 546:textUV6 547:textUV7 548:textUV8 " +
+            "573:textUV1_TripTime 574:textUV2_TripTime 575:textUV3_TripTime 576:textUV4_TripTime 577:textUV5_TripTime 578:textUV6_TripTime 579:textUV7_TripTime 580:textUV8_TripTime";
+        internal const string PAGE_AVGDERATING = "513u:text_config:text_configread 680:textVoutAvgDerating_THR";
         internal const string PAGE_ANTIISLANDING = "1536u:text_ai_confregister_reactive:text_ai_confregister_reactive_read " +
             "1586u:text_ai_confregister_FShift:text_ai_confregister_FShift_read 1600u:text_ai_confregister_FDrift:text_ai_confregister_FDrift_read " +
-            "1566u:text_ai_confregister_FDerivate:text_ai_confregister_FDerivate_read 1568:textAntiIslanding_MaxDeltaF 1570:textAntiIslanding_MaxDeg 1572:textAntiIslanding_MaxDeltaCycle";
+            "1566u:text_ai_confregister_FDerivate:text_ai_confregister_FDerivate_read 1568:textAntiIslanding_MaxDeltaF";
         internal const string PAGE_HVRT = "3114:TEXT_HVRT_SET:TEXT_HVRT_READ 3116:TEXT_LVRT_SET:TEXT_LVRT_READ 3118:TEXT_HFRT_SET:TEXT_HFRT_READ " +
-            "3120:TEXT_LFRT_SET:TEXT_LFRT_READ 3122:textK_LVRT_Set:textK_LVRT_Read";
-        internal const string PAGE_OFDERATING = "1280u:textOF_DeratingType 1281:textMaxFAC_ForDeratingStart 1282:textOF_Derating_SlewRate " +
-            "1283u:textRestoreTime_AfterOFDerating";
+            "3120:TEXT_LFRT_SET:TEXT_LFRT_READ 3076:textK_LVRT_Set:textK_LVRT_Read";
+        internal const string PAGE_OFDERATING = "1280u:textOF_DeratingType 1283:textMaxFAC_ForDeratingStart " +
+            "1287u:textRestoreTime_AfterOFDerating";
 
         /// <summary>
         /// Fills the parameter list of one setup page. Entries, space separated: "INDEX[u]:EDIT[:READ[:RUN]]" -
@@ -129,6 +129,72 @@ namespace QuadaTo.Workspaces
                 if (Sender == Pairs[i])
                     Pairs[i].BackColor = Pairs[i].Text != Pairs[i + 1].Text ? System.Drawing.Color.Red : System.Drawing.Color.White;
             }
+        }
+
+        /// <summary>
+        /// Writes the list's parameters (only the one of index OnlyIndex when it is 0 or more) to the selected unit, or to
+        /// every unit of the rack that apply-to-all and the same-model check take; system controllers are skipped, and a
+        /// blocking error ends that unit's writes. UnitRows[0], the unit of the page's lists, points at each unit in turn.
+        /// </summary>
+        internal static void WriteToUnits(Aurora_GlobalSettings.Parameters_GUI List, int OnlyIndex, DataRow[] UnitRows, DataRow Selected, bool ToAllUnits, bool SameModelsOnly,
+            Func<Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct, Aurora_GlobalSettings.Parameter_ID, bool> IsBlocking_Check_Errors)
+        {
+            DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
+
+            AuroraLog.WaitForm.DisplayWaitPanel(0, List.Parameter_GUI_List.Count, 0, "PARS WRITE");
+            for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
+            {
+                UnitRows[0] = auxTable.Rows[i];
+
+                if (((byte)auxTable.Rows[i]["TypeChar"]) == VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                    continue;
+
+                Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Event = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
+                Application.DoEvents();
+
+                if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)Selected["Address"])) || ToAllUnits)
+                {
+                    if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)Selected["TypeChar"])) || !SameModelsOnly)
+                    {
+                        for (int iPars = 0; iPars < List.Parameter_GUI_List.Count; iPars++)
+                        {
+                            if (OnlyIndex >= 0 && List.Parameter_GUI_List[iPars]._ID.Index != OnlyIndex)
+                                continue;
+                            AuroraLog.WaitForm.SetProgressBar(iPars);
+
+                            List.Set_UserValue_Single(ref Event, 0, List.Parameter_GUI_List[iPars], true, Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None);
+
+                            if (IsBlocking_Check_Errors(Event, List.Parameter_GUI_List[iPars]._ID))
+                                break;
+                        }
+                    }
+                }
+                Application.DoEvents();
+            }
+            UnitRows[0] = Selected;
+            AuroraLog.WaitForm.Hide();
+        }
+
+        /// <summary>Each parameter's read value shown in its edit box (as the other pages' read boxes show theirs), for the page's Set to write.</summary>
+        internal static void ShowReadValues(Aurora_GlobalSettings.Parameters_GUI List)
+        {
+            foreach (Aurora_GlobalSettings.Parameters_GUI.Parameter_GUI Par in List.Parameter_GUI_List)
+                Par._Output_Object.SetValue(Par._Input_Object.GetValue());
+        }
+
+        /// <summary>
+        /// The voltage-protection page's disable register as its Set writes it: as read, with the bit of each step switched
+        /// off set and of each step switched on cleared (bit n: OV n+1, bit 16+n: UV n+1, as the page's refresh reads them).
+        /// </summary>
+        internal static string VoltageStepsRegister(Control Page, string Read)
+        {
+            uint Off = 0;
+            for (int n = 0; n < 8; n++)
+            {
+                if (!((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find("switchOV" + (n + 1) + "_enable", true)[0]).Value) Off |= 1u << n;
+                if (!((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find("switchUV" + (n + 1) + "_enable", true)[0]).Value) Off |= 1u << (16 + n);
+            }
+            return WithBits(Read, 0xFF00FF, Off);
         }
 
         /// <summary>A register word as read (the text of its read box) with the bits of Mask replaced by Value, as text.</summary>

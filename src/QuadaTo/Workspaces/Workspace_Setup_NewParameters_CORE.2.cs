@@ -257,6 +257,7 @@ namespace QuadaTo.Workspaces
                     null,
                     (byte)PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
+            Workspace_Setup_NewParameters.ShowReadValues(this.PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE);
 
             // OV
             uint val1 = Convert.ToUInt32(this.text_registergridprot_voltage_Read.Text);
@@ -365,6 +366,17 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = true;
             AuroraLog.WaitForm.Hide();
         }
+        /// <summary>
+        /// Set of the voltage-protection page: the steps' switches give the disable register, and every threshold and
+        /// trip time is written as its box shows it; the page is read again.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.text_registergridprot_voltage.Text = Workspace_Setup_NewParameters.VoltageStepsRegister(this, this.text_registergridprot_voltage_Read.Text);
+            Workspace_Setup_NewParameters.WriteToUnits(this.PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, -1, this.UnitRows, this.UnitSelection.UnitRow, this.switchApplyToAllUnits.Value,
+                this.checkRestrictSetupOnlyToSameModels.Checked, this.IsBlocking_Check_Errors);
+            this.Setup_RefreshAcSide_GridProt_New_V();
+        }
         private void Setup_Refresh_GFI()
         {
             // This loop and the other AC-side loops update a progress bar without opening the wait
@@ -418,6 +430,7 @@ namespace QuadaTo.Workspaces
                     null,
                     (byte)PARS_LIST_GUI_AC_ANTIISLANDING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
+            Workspace_Setup_NewParameters.ShowReadValues(this.PARS_LIST_GUI_AC_ANTIISLANDING);
 
             uint val1 = Convert.ToUInt32(this.text_ai_confregister_reactive_read.Text);
             uint val2 = Convert.ToUInt32(this.text_ai_confregister_FShift_read.Text);

@@ -554,6 +554,17 @@ namespace QuadaTo.Workspaces
             this.ParentForm.Enabled = true;
         }
 
+        /// <summary>
+        /// Set of the anti-islanding page: its registers and thresholds are written as their boxes show them; the page
+        /// is read again.
+        /// </summary>
+        private void butSetup_ACside_AntiIslanding_Set_Click(object sender, EventArgs e)
+        {
+            Workspace_Setup_NewParameters.WriteToUnits(PARS_LIST_GUI_AC_ANTIISLANDING, -1, UnitRows, UnitSelection.UnitRow, switchApplyToAllUnits.Value,
+                checkRestrictSetupOnlyToSameModels.Checked, IsBlocking_Check_Errors);
+            Setup_RefreshAcSide_AntiIslanding();
+        }
+
 
         /// <summary>
         /// Hides the delta-T group and its send button when passive anti-islanding is at index 0.

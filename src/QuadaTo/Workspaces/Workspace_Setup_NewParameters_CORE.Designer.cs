@@ -1167,6 +1167,7 @@ namespace QuadaTo.Workspaces
             resources.ApplyResources(this.butSetup_ACside_AntiIslanding_Set, "butSetup_ACside_AntiIslanding_Set");
             this.butSetup_ACside_AntiIslanding_Set.Name = "butSetup_ACside_AntiIslanding_Set";
             this.butSetup_ACside_AntiIslanding_Set.UseVisualStyleBackColor = false;
+            this.butSetup_ACside_AntiIslanding_Set.Click += new System.EventHandler(this.butSetup_ACside_AntiIslanding_Set_Click);
             resources.ApplyResources(this.Fgrid_Nom, "Fgrid_Nom");
             this.Fgrid_Nom.Name = "Fgrid_Nom";
             resources.ApplyResources(this.text_ai_confregister_FDerivate, "text_ai_confregister_FDerivate");
@@ -1982,6 +1983,7 @@ namespace QuadaTo.Workspaces
             this.button1.ForeColor = System.Drawing.Color.Black;
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             resources.ApplyResources(this.label61, "label61");
             this.label61.ForeColor = System.Drawing.Color.Black;
             this.label61.Name = "label61";

@@ -66,24 +66,22 @@ namespace QuadaTo.Workspaces
             // The parameters each page reads and writes (see Workspace_Setup_NewParameters.BindPage), at the
             // indexes the INVERTER panel uses; the registers its switches write alone are the ones its Set skips.
             Node_ID Node = Node_ID.POW_Core_Supervisor;
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_DC, Node, "256u:text_multiplemaxscan:text_multiplemaxscan 257:textVstart_1 258:textVstart_2 " +
-                "269u:textT_UV 270:textMPPT_Amp 271u:textScan_Period 272:textKforBulk 273:textQforBulk");
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDCONN, Node, "2304:textVar93_Read:textVar93_Read " +
-                "2305:textTripTime_MaxVAC_HighProt_FOR_SLOW_RAMP_ValForBooster_Set:textTripTime_MaxVAC_HighProt_FOR_SLOW_RAMP_Read " +
-                "2306:textTripTime_MinVAC_HighProt_FOR_SLOW_RAMP_ValForBooster_Set:textTripTime_MinVAC_HighProt_FOR_SLOW_RAMP_Read 2307:textMaxVAC_BeforeConn " +
-                "2308:textMinVAC_BeforeConn 2309:textMaxFAC_BeforeConn 2310:textMinFAC_BeforeConn 2311u:textTimeForGridCheck 2312u:textTimeForGridCheck_AfterGridFault " +
-                "2313:textSlowRamp_SlewRate");
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT, Node, "513u:text_registergridprot 769u:text_registergridprot_F 514:textMaxVAC_HighProt " +
-                "515:textMaxVAC_LowProt 516:textMinVAC_LowProt 517:textMinVAC_HighProt 520:textTripTime_MaxVAC_HighProt 525u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE " +
-                "770:textMaxFAC_HighProt 771:textMaxFAC_LowProt 772:textMinFAC_LowProt 773:textMinFAC_HighProt 778:textTripTime_MaxFAC_HighProt_CONV " +
-                "779:textTripTime_MaxFAC_LowProt_CONV 780:textTripTime_MinFAC_LowProt_CONV 781:textTripTime_MinFAC_HighProt_CONV");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_DC, Node, "256u:text_multiplemaxscan:text_multiplemaxscan 1:textVstart_1 2:textVstart_2 " +
+                "8u:textT_UV 2050:textMPPT_Amp 257u:textScan_Period 1832:textKforBulk 1833:textQforBulk");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDCONN, Node, "523:textMaxVAC_BeforeConn " +
+                "524:textMinVAC_BeforeConn 773:textMaxFAC_BeforeConn 774:textMinFAC_BeforeConn 521u:textTimeForGridCheck 522u:textTimeForGridCheck_AfterGridFault " +
+                "2305:textSlowRamp_SlewRate");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT, Node, "513u:text_registergridprot 769u:text_registergridprot_F 526:textMaxVAC_HighProt " +
+                "525:textMaxVAC_LowProt 541:textMinVAC_LowProt 542:textMinVAC_HighProt 558:textTripTime_MaxVAC_HighProt 519u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE " +
+                "776:textMaxFAC_HighProt 775:textMaxFAC_LowProt 791:textMinFAC_LowProt 792:textMinFAC_HighProt 808:textTripTime_MaxFAC_HighProt_CONV " +
+                "807:textTripTime_MaxFAC_LowProt_CONV 823:textTripTime_MinFAC_LowProt_CONV 824:textTripTime_MinFAC_HighProt_CONV");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_MPPT, Node, "2048u:textBox_confmppt:textBox_confmppt 2053:textBox_vrefset:textBox_vrefread " +
                 "7885:textBox_Q_DCinjection:textBox_Q_DCinjection_read");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_MANUAL_VIN, Node, "2048u:text_mpptconfreg:text_mpptconfreg:text_mpptconfreg_run " +
                 "2053:text_vrefset:text_VinRef_eeprom_read:text_VinRef_runtime_read");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_OFDERATING, Node, Workspace_Setup_NewParameters.PAGE_OFDERATING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_AVGDERATING, Node, Workspace_Setup_NewParameters.PAGE_AVGDERATING);
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_GFI, Node, "3328u:text_gndkitenable:text_gndkitenable_read 3329:textMinR_ISO 3330u:textTimeR_ISO 3331:textMaxVgnd");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_GFI, Node, "3328u:text_gndkitenable:text_gndkitenable_read 3330:textMinR_ISO 3331u:textTimeR_ISO 3332:textMaxVgnd");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_HVRT, Node, Workspace_Setup_NewParameters.PAGE_HVRT);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_ANTIISLANDING, Node, Workspace_Setup_NewParameters.PAGE_ANTIISLANDING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, Node, Workspace_Setup_NewParameters.PAGE_GRIDPROT_VOLTAGE);

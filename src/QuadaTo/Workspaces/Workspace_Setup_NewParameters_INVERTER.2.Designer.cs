@@ -217,6 +217,7 @@ namespace QuadaTo.Workspaces
             resources.ApplyResources(this.butSetup_ACside_AntiIslanding_Set, "butSetup_ACside_AntiIslanding_Set");
             this.butSetup_ACside_AntiIslanding_Set.Name = "butSetup_ACside_AntiIslanding_Set";
             this.butSetup_ACside_AntiIslanding_Set.UseVisualStyleBackColor = false;
+            this.butSetup_ACside_AntiIslanding_Set.Click += new System.EventHandler(this.butSetup_ACside_AntiIslanding_Set_Click);
             //
             // Fgrid_Nom
             //

@@ -300,6 +300,7 @@ namespace QuadaTo.Workspaces
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
+            Workspace_Setup_NewParameters.ShowReadValues(PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE);
             //NEW ENABLE & SPLIT
             uint x = Convert.ToUInt32(text_registergridprot_voltage_Read.Text);
 
@@ -467,6 +468,17 @@ namespace QuadaTo.Workspaces
             AuroraLog.WaitForm.Hide();
         }
 
+        /// <summary>
+        /// Set of the voltage-protection page: the steps' switches give the disable register, and every threshold and
+        /// trip time is written as its box shows it; the page is read again.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            text_registergridprot_voltage.Text = Workspace_Setup_NewParameters.VoltageStepsRegister(this, text_registergridprot_voltage_Read.Text);
+            WriteToUnits(PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, -1);
+            Setup_RefreshAcSide_GridProt_New_V();
+        }
+
         //----------------------------GFI----------------------------
         private void Setup_Refresh_GFI()
         {
@@ -515,6 +527,7 @@ namespace QuadaTo.Workspaces
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
+            Workspace_Setup_NewParameters.ShowReadValues(PARS_LIST_GUI_AC_ANTIISLANDING);
             uint x1 = Convert.ToUInt32(text_ai_confregister_reactive_read.Text);
             uint x2 = Convert.ToUInt32(text_ai_confregister_FShift_read.Text);
             uint x3 = Convert.ToUInt32(text_ai_confregister_FDrift_read.Text);

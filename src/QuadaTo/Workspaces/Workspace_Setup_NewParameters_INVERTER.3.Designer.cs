@@ -202,6 +202,7 @@ namespace QuadaTo.Workspaces
             this.button1.ForeColor = System.Drawing.Color.Black;
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             resources.ApplyResources(this.label61, "label61");
             this.label61.ForeColor = System.Drawing.Color.Black;
             this.label61.Name = "label61";

@@ -385,6 +385,16 @@ namespace QuadaTo.Workspaces
         }
 
         /// <summary>
+        /// Set of the anti-islanding page: its registers and thresholds are written as their boxes show them; the page
+        /// is read again.
+        /// </summary>
+        private void butSetup_ACside_AntiIslanding_Set_Click(object sender, EventArgs e)
+        {
+            WriteToUnits(PARS_LIST_GUI_AC_ANTIISLANDING, -1);
+            Setup_RefreshAcSide_AntiIslanding();
+        }
+
+        /// <summary>
         /// Bit 0 of the configuration register follows the slow-ramp switch. Other bits are kept as
         /// read. For example, a read of 6 with the switch on gives (6 &amp; ~1) | 1 = 7.
         /// </summary>
@@ -625,40 +635,7 @@ namespace QuadaTo.Workspaces
     /// </summary>
     private void WriteToUnits(Parameters_GUI List, int OnlyIndex)
     {
-      DataTable auxTable = ((DataTable)AuroraData.rackTable.Rows[0]["Inverters"]);
-
-      WaitForm.DisplayWaitPanel(0, List.Parameter_GUI_List.Count, 0, "PARS WRITE");
-      for (int i = 0; i < auxTable.Rows.Count; i++)       // For each Inverter
-      {
-        UnitRows[0] = auxTable.Rows[i];
-
-        if (((byte)auxTable.Rows[i]["TypeChar"]) == RenviLin.Aurora.AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
-          continue;
-
-        Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct();
-        Application.DoEvents();
-
-        if ((((byte)auxTable.Rows[i]["Address"]) == ((byte)UnitSelection.UnitRow["Address"])) || ((switchApplyToAllUnits.Value)))
-        {
-          if ((((byte)auxTable.Rows[i]["TypeChar"]) == ((byte)UnitSelection.UnitRow["TypeChar"])) || (checkRestrictSetupOnlyToSameModels.Checked == false))
-          {
-            for (int iPars = 0; iPars < List.Parameter_GUI_List.Count; iPars++)
-            {
-              if (OnlyIndex >= 0 && List.Parameter_GUI_List[iPars]._ID.Index != OnlyIndex)
-                continue;
-              WaitForm.SetProgressBar(iPars);
-
-              List.Set_UserValue_Single(ref Event, 0, List.Parameter_GUI_List[iPars], true, Op_Access_TargetParameter_FormOptions.None);
-
-              if (IsBlocking_Check_Errors(Event, List.Parameter_GUI_List[iPars]._ID))
-                break;
-            }
-          }
-        }
-        Application.DoEvents();
-      }
-      UnitRows[0] = UnitSelection.UnitRow;
-      WaitForm.Hide();
+      Workspace_Setup_NewParameters.WriteToUnits(List, OnlyIndex, UnitRows, UnitSelection.UnitRow, switchApplyToAllUnits.Value, checkRestrictSetupOnlyToSameModels.Checked, IsBlocking_Check_Errors);
     }
 
         private void butSetup_GFI_Set_Click(object sender, System.EventArgs e)

@@ -126,32 +126,30 @@ namespace QuadaTo.Workspaces
             // The parameters each page reads and writes (see Workspace_Setup_NewParameters.BindPage); the
             // registers its switches write alone are the ones its Set skips (256, 513, 769, 2304, 10752 ...).
             Aurora_GlobalSettings.Node_ID Node = Aurora_GlobalSettings.Node_ID.POW_Inverter;
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_DC, Node, "256u:text_multiplemaxscan:text_multiplemaxscan 257:textVstart_1 258:textVstart_2 259:textVstart_3 " +
-                "260:textVstart_4 261:textVstart_5 262:textVstart_6 263:textVstart_7 264:textVstart_8 265:textVstart_9 266:textVstart_10 267:textVstart_11 268:textVstart_12 " +
-                "269u:textT_UV 270:textMPPT_Amp 271u:textScan_Period 2049u:textSetup_CCside_MPPT_ManualVin_ConfigReg2:textSetup_CCside_MPPT_ManualVin_ConfigReg_Read " +
-                "2064:text_NewVinRef_ch1:text_actualVin_Ref_ch1 2065:text_NewVinRef_ch2:text_actualVin_Ref_ch2 2066:text_NewVinRef_ch3:text_actualVin_Ref_ch3 " +
-                "2067:text_NewVinRef_ch4:text_actualVin_Ref_ch4 2068:text_NewVinRef_ch5:text_actualVin_Ref_ch5 2069:text_NewVinRef_ch6:text_actualVin_Ref_ch6 " +
-                "2070:text_NewVinRef_ch7:text_actualVin_Ref_ch7 2071:text_NewVinRef_ch8:text_actualVin_Ref_ch8 2072:text_NewVinRef_ch9:text_actualVin_Ref_ch9 " +
-                "2073:text_NewVinRef_ch10:text_actualVin_Ref_ch10 2074:text_NewVinRef_ch11:text_actualVin_Ref_ch11 2075:text_NewVinRef_ch12:text_actualVin_Ref_ch12");
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDCONN, Node, "2304u:textregisterconf 2307:textMaxVAC_BeforeConn 2308:textMinVAC_BeforeConn " +
-                "2309:textMaxFAC_BeforeConn 2310:textMinFAC_BeforeConn 2311u:textTimeForGridCheck 2312u:textTimeForGridCheck_AfterGridFault 2313:textSlowRamp_SlewRate");
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT, Node, "513u:text_registergridprot 769u:text_registergridprot_F 514:textMaxVAC_HighProt " +
-                "515:textMaxVAC_LowProt 516:textMinVAC_LowProt 517:textMinVAC_HighProt 518:textMinVAC_minminmin:textMinVAC_uminminmin_Read 519:textKLVRT " +
-                "520:textTripTime_MaxVAC_HighProt 521:textTripTime_MaxVAC_LowProt 522:textTripTime_MinVAC_LowProt 523:textTripTime_MinVAC_HighProt " +
-                "524:textTripTime_MinVAC_minminmin 525u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE 770:textMaxFAC_HighProt 771:textMaxFAC_LowProt " +
-                "772:textMinFAC_LowProt 773:textMinFAC_HighProt 778:textTripTime_MaxFAC_HighProt_CONV 779:textTripTime_MaxFAC_LowProt_CONV " +
-                "780:textTripTime_MinFAC_LowProt_CONV 781:textTripTime_MinFAC_HighProt_CONV");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_DC, Node, "256u:text_multiplemaxscan:text_multiplemaxscan 1:textVstart_1 2:textVstart_2 14:textVstart_3 " +
+                "17:textVstart_4 20:textVstart_5 23:textVstart_6 26:textVstart_7 29:textVstart_8 " +
+                "8u:textT_UV 2050:textMPPT_Amp 257u:textScan_Period 2048u:textSetup_CCside_MPPT_ManualVin_ConfigReg2:textSetup_CCside_MPPT_ManualVin_ConfigReg_Read " +
+                "2053:text_NewVinRef_ch1:text_actualVin_Ref_ch1 2054:text_NewVinRef_ch2:text_actualVin_Ref_ch2 2055:text_NewVinRef_ch3:text_actualVin_Ref_ch3 " +
+                "2056:text_NewVinRef_ch4:text_actualVin_Ref_ch4 2057:text_NewVinRef_ch5:text_actualVin_Ref_ch5 2058:text_NewVinRef_ch6:text_actualVin_Ref_ch6 " +
+                "2066:text_NewVinRef_ch7:text_actualVin_Ref_ch7 2067:text_NewVinRef_ch8:text_actualVin_Ref_ch8");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDCONN, Node, "2304u:textregisterconf 523:textMaxVAC_BeforeConn 524:textMinVAC_BeforeConn " +
+                "773:textMaxFAC_BeforeConn 774:textMinFAC_BeforeConn 521u:textTimeForGridCheck 522u:textTimeForGridCheck_AfterGridFault 2305:textSlowRamp_SlewRate");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT, Node, "513u:text_registergridprot 769u:text_registergridprot_F 526:textMaxVAC_HighProt " +
+                "525:textMaxVAC_LowProt 541:textMinVAC_LowProt 542:textMinVAC_HighProt 543:textMinVAC_minminmin:textMinVAC_uminminmin_Read 3076:textKLVRT " +
+                "558:textTripTime_MaxVAC_HighProt 557:textTripTime_MaxVAC_LowProt 573:textTripTime_MinVAC_LowProt 574:textTripTime_MinVAC_HighProt " +
+                "575:textTripTime_MinVAC_minminmin 519u:textSPLIT_SINGLE_PHASE:textSPLIT_SINGLE_PHASE 776:textMaxFAC_HighProt 775:textMaxFAC_LowProt " +
+                "791:textMinFAC_LowProt 792:textMinFAC_HighProt 808:textTripTime_MaxFAC_HighProt_CONV 807:textTripTime_MaxFAC_LowProt_CONV " +
+                "823:textTripTime_MinFAC_LowProt_CONV 824:textTripTime_MinFAC_HighProt_CONV");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, Node, Workspace_Setup_NewParameters.PAGE_GRIDPROT_VOLTAGE);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_OFDERATING, Node, Workspace_Setup_NewParameters.PAGE_OFDERATING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_AVGDERATING, Node, Workspace_Setup_NewParameters.PAGE_AVGDERATING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_ANTIISLANDING, Node, Workspace_Setup_NewParameters.PAGE_ANTIISLANDING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_HVRT, Node, Workspace_Setup_NewParameters.PAGE_HVRT);
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_GFI, Node, "3328u:text_gndkitenable:text_gndkitenable_read 3329:textMinR_ISO 3330u:textTimeR_ISO 3331:textMaxVgnd " +
-                "3332:text_KRiso_read:text_KRiso_read");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_GFI, Node, "3328u:text_gndkitenable:text_gndkitenable_read 3330:textMinR_ISO 3331u:textTimeR_ISO 3332:textMaxVgnd " +
+                "3340:text_KRiso_read:text_KRiso_read");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_DEBUG, Node, "8704u:textSetup_Debug_SUCR 65280u:textSetup_Debug_DCR 7885:textBox_Q_DCinjection:textBox_Q_DCinjection_read " +
                 "2048u:textBox_confmppt:textBox_confmppt 2053:textBox_vrefset:textBox_vrefread");
-            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_SPECIALFUNCTIONS, Node, "3112u:textSpecialFunctions_RBH_ConfigurationRegister:textSpecialFunctions_RBH_ConfigurationRegister " +
-                "3113:text_RadioFrequencyInjection_Set:text_RadioFrequencyInjection_Read");
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_SPECIALFUNCTIONS, Node, "3112u:textSpecialFunctions_RBH_ConfigurationRegister:textSpecialFunctions_RBH_ConfigurationRegister");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_NIGHT_MODE, Node, "10752u:textRegister_NightMode 10753:textMaxVin_BeforeConn 10754:textMinVBulk_BeforeConn " +
                 "10755u:textCheckConnectionTOUT");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_CEI021SPI, Node, "769u:textSetup_ACside_CEI021SPI_LocCMD_DisReg:textSetup_ACside_CEI021SPI_LocCMD_DisReg_Read:textSetup_ACside_CEI021SPI_LocCMD_DisReg_Run");

@@ -162,6 +162,7 @@ namespace RenviLin.Aurora
                     UnitRack["CommState"] = AuroraData.UnitCommStates.COMM_OK;
                     // the scan reads no string combiners
                     UnitRow["StringCombsToMonitor"] = (byte)0;
+                    UnitRow["StringCombManager"] = false.ToString();
                 }
                 AuroraData.UnitPark.AddUnitToRack(UnitRow, UnitRack, AuroraData.UnitTypes.INVERTER, false);
             }
