@@ -15,7 +15,7 @@
 //   PARTNERS: the type characters of the partner boards behind the unit, default WD: D display, E communication
 //   board, F string/fuse control, S service board, e Ethernet, W Wi-Fi, P protocol adapter, Q networking; led by * the
 //   older intercom: no 126, the boards addressed by structure ID = position; NODES: its POWERCOM nodes, default AB
-//   (A booster, B inverter, H charger), none: a unit without the POWERCOM commands (no ID table, 146 [1] 101/200);
+//   (A booster, B inverter, H charger, with its BMS J: 161), none: a unit without the POWERCOM commands (no ID table, 146 [1] 101/200);
 //   255 also plays the RS232/485 converter on the line; -v logs every frame on stderr)
 using System;
 using System.Collections.Generic;
@@ -89,7 +89,7 @@ namespace Device
                 "SN=" + sn, "PN=-3G97-", "WY=2512", "RackSN=" + sn, "RackPN=-3G97-", "Model=" + model, "Grid=E", "Trafo=N", "Kind=N",
                 "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=C205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
                 "Update=12345", "Boot=BT01", "Nodes=AB", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
-                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567", "Sel=18", "Fan=2800" })
+                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567", "Sel=18", "Fan=2800", "BmsCore=0103", "BmsApp=0210", "Vbat=200", "Ibat=5" })
                 Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
             // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
             Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
@@ -192,6 +192,7 @@ namespace Device
                 case 0x55: case 0x56: case 0x57: return (float)(vg * Math.Sqrt(3));
                 case 0x5D: return (float)(vg * Math.Sqrt(2));
                 case 0x34: case 0x35: case 0x50: return Reg("83:30", 1)[0] == 1 ? (float)D("Fan") : 0f;   // fan speeds (rpm): on while the fan test runs
+                case 0x8C: case 0x90: case 0x94: return Id["Nodes"].Contains('H') ? (float)(code == 0x8C ? D("Vbat") : code == 0x90 ? D("Ibat") : D("Vbat") * D("Ibat")) : 0f;   // battery 1 of the charger (H): voltage, current, power
                 default: return 0f;                                             // every other channel reads zero
             }
         }
@@ -749,6 +750,11 @@ namespace Device
                         if (d[0] == 1) Array.Copy(d, 2, u.Reg("pc:" + d[1]), 0, 4);
                         Copy(u.Reg("pc:" + d[1]), r, 2); break;
                     }
+                case 161 when d[0] == 'J' && d[1] == 200 && (d[2] | d[3] << 8) <= 4:   // the BMS (J) of each charger (H) among the nodes, module [5]: its ID row by offset [2..3] (0 node, module, application level; 1 FW of its FAT, 2 sub FW, 3 core FW, 4 application FW)
+                    if (u.Id["Nodes"].Count(c => c == 'H') <= d[5]) r[2] = 0xFF;
+                    else if (d[2] == 0) { r[2] = d[0]; r[3] = d[5]; r[4] = 1; }
+                    else Text(r, 2, 4, d[2] == 1 ? Encoding.ASCII.GetString(u.FatOf(d[0]), 34, 4) : u.Id[new[] { "SubFW1", "BmsCore", "BmsApp" }[d[2] - 2]]);
+                    break;
                 case 161: Copy(u.Reg("bat:" + d[0] + ":" + (d[2] | d[3] << 8) + ":" + d[5]), r, 2); break;
 
                 // ---- partner boards behind the unit: 126 find/select, 0x74 read area, 117/118/127 parameters ----

@@ -371,16 +371,20 @@ namespace QuadaTo.Tests
                     TreeNode System1 = Devices.Nodes[0].Nodes["BatterySystem_1"];
                     Devices.SelectedNode = System1;
                     Control Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
-                    string[] Shown = { string.Join(",", System1.Nodes.Cast<TreeNode>().Select(n => n.Name)), F<Label>(Device, "labelName").Text, F<GroupBox>(Device, "groupBox2").Visible + "", "" };
+                    string[] Shown = { string.Join(",", System1.Nodes.Cast<TreeNode>().Select(n => n.Name)), F<Label>(Device, "labelName").Text, F<GroupBox>(Device, "groupBox2").Visible + "", "", F<Label>(Device, "lbFW2").Text };
                     F<TabControl>(Device, "tabMain").SelectedTab = F<TabPage>(Device, "tabStates");
                     F<TabControl>(Device, "tabMain").SelectedTab = F<TabPage>(Device, "tabMeasure");
-                    Shown[3] = string.Join(",", F<DataGridView>(Device, "dataGridViewPCOMTabMeasure").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-                    return Shown;
+                    DataGridView Measures = F<DataGridView>(Device, "dataGridViewPCOMTabMeasure");
+                    Shown[3] = string.Join(",", Measures.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)) + ";" + string.Join(",", Measures.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                    Devices.SelectedNode = System1.Nodes["BMS 1"];
+                    Device = F<Panel>(W, "panelPOWERCOM_Devices_Workspace").Controls.Cast<Control>().Single();
+                    return Shown.Concat(new[] { "labelName", "labelApplicationLevel", "labelFW_Version" }.Select(n => F<Label>(Device, n).Text)).ToArray();
                 }
                 finally { P.CloseUnit(); }
             });
-            // unit 9's charger in the newer layout: battery system 1 with its charger and BMS; one battery column
-            Assert.Equal(new[] { "Charger 1,BMS 1", "POW_Charger", "True", "ID,Battery 1,Unit" }, Shown);
+            // unit 9's charger in the newer layout: battery system 1 with its charger and BMS (its core and application
+            // firmware, 161); one battery column, the stand-in's battery at 200 V; the BMS node shows the BMS's own identity
+            Assert.Equal(new[] { "Charger 1,BMS 1", "POW_Charger", "True", "ID,Battery 1,Unit;Battery Voltage,200,V", "Core 0103 (App 0210)", "POW_BMS", "Application", "C012" }, Shown);
         }
     }
 }

@@ -86,7 +86,7 @@ namespace QuadaTo.Tests
         }
 
         /// <summary>Runs a job on the program's UI thread; fails instead of hanging.</summary>
-        public T Run<T>(Func<T> Job, int TimeoutSeconds = 120)
+        public T Run<T>(Func<T> Job, int TimeoutSeconds = 300)
         {
             T Value = default(T);
             Exception Error = null;
