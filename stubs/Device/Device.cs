@@ -89,7 +89,7 @@ namespace Device
                 "SN=" + sn, "PN=-3G97-", "WY=2512", "RackSN=" + sn, "RackPN=-3G97-", "Model=" + model, "Grid=E", "Trafo=N", "Kind=N",
                 "FW1=C012", "FW2=B012", "FW3=A012", "SubFW1=0105", "SubFW2=C205", "SubFW3=0305", "ExtFlash=F001", "ExtFlashId=EF16",
                 "Update=12345", "Boot=BT01", "Nodes=AB", "Partners=WD", "Vin1=380", "Iin1=8.2", "Vin2=360", "Iin2=7.9", "Vgrid=230", "Fgrid=50",
-                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567", "Sel=18", "Fan=2800", "BmsCore=0103", "BmsApp=0210", "Vbat=200", "Ibat=5" })
+                "Pnom=6000", "Eff=0.97", "Tamb=25", "Energy=1234567", "Sel=18", "Fan=2800", "CombPN=-3S12-", "CombFW=S105", "BmsCore=0103", "BmsApp=0210", "Vbat=200", "Ibat=5" })
                 Id[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
             // firmware versions read as parameters (56/130: 1 model, 101 supervisor, 110 DSP a and 28 DSP b, 4 hex digits led by the target letter)
             Usi[1] = (ushort)model; Usi[28] = 0xB012; Usi[101] = 0x0C12; Usi[110] = 0xA012;
@@ -556,8 +556,17 @@ namespace Device
                         else Copy(u.Reg(key), r, 2);
                         break;
                     }
-                case 200: r[2] = r[3] = r[4] = r[5] = 0; break;                     // string combiner: fuses ok, no alarms
-                case 201: PutF(r, 2, d[1] < 10 ? (float)(u.D("Iin1") / 10) : d[1] == 11 ? (float)u.D("Vin1") : 0f); break;
+                case 212: case 217: case 200: case 201:                             // string combiners: a central module whose parameter 154 is 1 manages 153 of them
+                    {
+                        float mgr, num; u.Flt.TryGetValue(154, out mgr); u.Flt.TryGetValue(153, out num);
+                        int field = cmd >= 212 ? d[0] : d[0] + 1;                       // 212/217: [0] the field number; 200/201: the field number - 1
+                        double i = u.Running ? u.D("Iin1") / num : 0;                   // input 1 of the module, shared by its combiners
+                        if (mgr != 1 || field < 1 || field > num) r[0] = 0x33;
+                        else if (cmd == 212) Text(r, 0, 6, d[1] == 0 ? (u.Addr * 1000 + 100 + field).ToString("D6") : u.Id["CombPN"]);   // [1] 0: SN, 1: PN, status slot included
+                        else if (cmd == 217) Text(r, 2, 4, u.Id["CombFW"]);
+                        else if (cmd == 201) PutF(r, 2, (float)(d[1] < 10 ? i / 10 : d[1] == 16 ? i : d[1] == 11 ? u.Vin(1) : d[1] == 10 ? u.D("Tamb") + 5 : 0));   // [1] 0-9 string currents, 16 their sum, 11 voltage, 10 inner temperature, 12-15 AUX inputs (none)
+                        break;                                                          // 200: [2..5] fuse and string-current flags, all clear
+                    }
 
                 // ---- clock ----
                 case 70: PutBE(r, 2, (uint)u.Clock()); break;
@@ -709,13 +718,18 @@ namespace Device
                         byte[] t = u.Reg("gs:target", 5);
                         if (t.All(x => x == 0)) { r[0] = 52; break; }
                         string par = "gs:par:" + BitConverter.ToString(t) + ":";
-                        if (d[0] == 200 || d[0] == 201) { Array.Copy(d, 1, u.Reg(par + (d[0] == 200 ? 0 : 4)), 0, 4); Copy(u.Reg(par + (d[0] == 200 ? 0 : 4)), r, 2); }
-                        if (d[0] == 200)                                              // parameter-change log record: ID (index LE), seconds LE, value LE, source External
+                        if (d[0] == 200)                                              // the user value; parameter-change log record: ID (index LE), seconds LE, value LE, source External
                         {
+                            Array.Copy(d, 1, u.Reg(par + 0), 0, 4); Copy(u.Reg(par + 0), r, 2);
                             byte[] rec = { t[1], t[0], t[2], t[3], t[4], 0, 0, 0, 0, d[4], d[3], d[2], d[1], 0, 0, 0, 0, 0, 0, (byte)'E' };
                             BitConverter.GetBytes((uint)u.Clock()).CopyTo(rec, 5);
                             if (!u.Logs.ContainsKey(1)) u.Logs[1] = new List<byte[]>();
                             u.Logs[1].Add(rec);
+                        }
+                        else if (d[0] == 201 || d[0] == 4)                            // the run-time value, held per node: 201 writes that of node [5], 4 reads that of node [1]
+                        {
+                            if (d[0] == 201) Array.Copy(d, 1, u.Reg(par + "4:" + d[5]), 0, 4);
+                            Copy(u.Reg(par + "4:" + (d[0] == 4 ? d[1] : d[5])), r, 2);
                         }
                         else if (d[0] == 2) { r[1] = 0; Copy(u.Reg(par + 1), r, 2); }
                         else if (d[0] == 100) { byte[] desc = u.Reg(par + "desc", 256); int i = u.Reg(par + "di", 1)[0]++; Array.Copy(desc, (i * 4) % 256, r, 2, 4); }

@@ -440,6 +440,76 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void BoardSwitches_SetTheSelectorThatTheUnitShowsAfterItsRestartAndTheRescan()
+        {
+            int Before = P.Notices.Count;
+            string[] Shown = P.Run(() =>
+            {
+                // the unit at the last scanned address: the set rescans the line up to the unit's address, so the tree keeps every unit
+                Workspace_GridTied G = P.OpenUnit("INVERTER100011");
+                NationalInstruments.UI.WindowsForms.Knob Msb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_MSB"), Lsb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_LSB");
+                byte Old = 0;
+                string Units = string.Join(",", P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_BoardSwitches");
+                    Old = (byte)((int)Msb.Value << 4 | (int)Lsb.Value);
+                    Msb.Value = 3; Lsb.Value = 9;
+                    Click(G, "butExtSel_Set_Click");
+                    // the rescan selects the plant: the unit's workspace opened anew reads the selector
+                    G = P.OpenUnit("INVERTER100011");
+                    ShowDebugPage(G, "tabDebug_BoardSwitches");
+                    Msb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_MSB"); Lsb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_LSB");
+                    return new[] { Old.ToString("X2"), Msb.Value + "/" + Lsb.Value, string.Join(",", P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name)) == Units ? "same units" : Units };
+                }
+                finally
+                {
+                    // the unit's own selector back, as the job writes it (83, 150 and "TIBS"), without its restart and rescan
+                    AuroraComm.TX_DataBuffer[0] = 150; AuroraComm.TX_DataBuffer[1] = Old;
+                    System.Text.Encoding.ASCII.GetBytes("TIBS").CopyTo(AuroraComm.TX_DataBuffer, 2);
+                    AuroraComm.TXRX.SendAuroraMessage(11, 83, AuroraComm.TX_DataBuffer, true, 3);
+                    P.CloseUnit();
+                }
+            });
+            Assert.Equal(new[] { "12", "3/9", "same units" }, Shown);
+            Assert.Equal(new[] { "OK: New country selector value set." }, P.Notices.Skip(Before).Select(n => n.Split('\r')[0]).ToArray());
+        }
+
+        [Fact]
+        public void BoardSwitches_SetTheInputModeThatTheUnitShowsAfterItsRestartAndTheRescan()
+        {
+            int Before = P.Notices.Count;
+            string[] Shown = P.Run(() =>
+            {
+                // the unit at the last scanned address, as for the selector: the rescan keeps every unit
+                Workspace_GridTied G = P.OpenUnit("INVERTER100011");
+                string Units = string.Join(",", P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
+                try
+                {
+                    ShowDebugPage(G, "tabDebug_BoardSwitches");
+                    string Old = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchInputMode").Value.ToString();
+                    F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchInputMode").Value = true;
+                    Click(G, "switchInputMode_Click");
+                    G = P.OpenUnit("INVERTER100011");
+                    ShowDebugPage(G, "tabDebug_BoardSwitches");
+                    return new[] { Old, F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchInputMode").Value.ToString(), string.Join(",", P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name)) == Units ? "same units" : Units };
+                }
+                finally
+                {
+                    // the unit's independent inputs back, as the job writes them (55 on vars 105 and 211), without its restart and rescan
+                    foreach (byte Var in new byte[] { 105, 211 })
+                    {
+                        AuroraComm.TX_DataBuffer[0] = Var; AuroraComm.TX_DataBuffer[1] = 0; AuroraComm.TX_DataBuffer[2] = 0;
+                        AuroraComm.TXRX.SendAuroraMessage(11, 55, AuroraComm.TX_DataBuffer, true, 3);
+                    }
+                    P.CloseUnit();
+                }
+            });
+            Assert.Equal(new[] { "False", "True", "same units" }, Shown);
+            Assert.Equal(new[] { "OK: New input-mode set." }, P.Notices.Skip(Before).Select(n => n.Split('\r')[0]).ToArray());
+        }
+
+        [Fact]
         public void GfPage_SetsTheMcuMemoryAndItsFaultSimulationTripsTheUnit()
         {
             int Before = P.Notices.Count;

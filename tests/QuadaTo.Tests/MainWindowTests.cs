@@ -450,6 +450,44 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void StringCombNode_ShowsTheCombinerItsRacksManagerReads()
+        {
+            Func<System.Data.DataRow> Module = () => AuroraData.UnitSearch.GetRackUnit("100007", AuroraData.UnitTypes.INVERTER);
+            float[] Was = P.Run(() =>
+            {
+                if (P.Tree().Nodes.Find("RACK100007", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                return new byte[] { 153, 154 }.Select(n => AuroraComm.GetValues.AuroraCentral.GetParametersFloatVar(Module(), n).FloatValue).ToArray();
+            });
+            try
+            {
+                string[] Shown = P.Run(() =>
+                {
+                    // the rack's module manages one string combiner (step 2); the program then scans the plant again
+                    P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
+                    F<TextBox>(P.Workspace(), "SelectedUnit_Step2").Text = "SN100007";
+                    F<TextBox>(P.Workspace(), "StringCombNum").Text = "1";
+                    Click(P.Workspace(), "butSendStringCombManager_Click");
+                    P.Tree().SelectedNode = P.Tree().Nodes.Find("STRINGCOMB007101", true).Single();
+                    Control W = P.Workspace();
+                    Until(() => F<TextBox>(W, "textV_Global").Text != "", 15);
+                    return new[] { W.GetType().Name }.Concat(new[] { "textSN", "textPN", "textFW", "textManagerAddress", "textI_channel1", "textI_Global", "textV_Global" }.Select(n => F<TextBox>(W, n).Text)).ToArray();
+                });
+                // module 7's input 1 (380 V, 8.2 A) through the ten strings of its one combiner
+                Assert.Equal(new[] { "Workspace_StringComb", "007101", "-3S12-", "S105", "7", "0.82 A", "8.20 A", "380.0 V" }, Shown);
+            }
+            finally
+            {
+                P.Run(() =>
+                {
+                    AuroraComm.SetValues.AuroraCentral.SetParametersFloatVar(Module(), 153, Was[0], false);
+                    AuroraComm.SetValues.AuroraCentral.SetParametersFloatVar(Module(), 154, Was[1], false);
+                    P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    return 0;
+                });
+            }
+        }
+
+        [Fact]
         public void WindBoxNode_ReadsTheWindBoxsValues()
         {
             try

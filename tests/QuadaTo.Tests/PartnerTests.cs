@@ -355,6 +355,44 @@ namespace QuadaTo.Tests
             // the State and Battery rows of CONF_files\ESS_Collecting_List.xml, three each
             Assert.Equal(new[] { "tabID,tabStates,tabMeasure", "POW_Charger", "C012", "3", "3" }, Shown);
         }
+
+        [Fact]
+        public void PowercomDevice_ParameterOfTheTargetNode_IsWrittenAndReadBack()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Workspace_GridTied W = P.OpenUnit("INVERTER100006");
+                try
+                {
+                    // a device's parameters: the VARS tab's parameter screen with its target-node option on
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabVARS");
+                    F<TabControl>(W, "tabVARS_Sections").SelectedTab = F<TabPage>(W, "tabVARS_Parameters");
+                    Workspace_Parameters Pars = F<Workspace_Parameters>(W, "_Workspace_Parameters");
+                    F<CheckBox>(Pars, "checkAccessTargetNode").Checked = true;
+                    F<CheckBox>(Pars, "checkReadAlsoRunTimeValue").Checked = true;
+                    DataGridView Grid = F<DataGridView>(Pars, "gridVARS");
+                    DataGridViewRow Row = Grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7808");
+                    Call(Pars, "gridVARS_CellContentClick", Grid, new DataGridViewCellEventArgs(1, Row.Index));
+                    Call(Pars, "gridVARS_CellContentClick", Grid, new DataGridViewCellEventArgs(2, Row.Index));
+                    string[] s = new string[4];
+                    int Notices = P.Notices.Count;
+                    for (int i = 0; i < 3; i++)
+                    {
+                        // the charger: 1.25 written (and read back), the booster read, the charger's 0 written back
+                        F<ComboBox>(Pars, "comboTargetNodeId").SelectedItem = i == 1 ? "POW_Booster" : "POW_Charger";
+                        Row.Cells["CH_W_REAL"].Value = i == 0 ? "1.25" : "0";
+                        P.Answers.Enqueue(DialogResult.Yes);                   // "... operations ... will be performed on the target"
+                        Click(Pars, i == 1 ? "butReadVARS_Click" : "butWriteVARS_Click");
+                        s[i] = (string)Row.Cells["CH_VAL_NODE_RUN_TIME"].Value;
+                    }
+                    s[3] = (P.Notices.Count - Notices) + "";
+                    return s;
+                }
+                finally { P.CloseUnit(); }
+            });
+            // unit 6's charger (H) keeps its own run-time value of parameter 7808, the booster's stays 0; no box but the three warnings
+            Assert.Equal(new[] { "1.2500", "0.0000", "0.0000", "3" }, Shown);
+        }
     
 
         [Fact]

@@ -110,12 +110,13 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
+                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F", "textBox134", "textBox129", "button2_Click", "51.500"),
             });
             Assert.Equal(new[]
             {
                 Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
                 Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
-                Expected("textMaxVin_BeforeConn", "480.000"),
+                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"),
             }, Seen);
         }
 
@@ -264,6 +265,31 @@ namespace QuadaTo.Tests
             Assert.Equal(new[] { "2 2 Crepuscolar", "2 2 Production", "0 3" }, Seen);
         }
 
+        /// <summary>
+        /// Serial-links page of the inverter: it lists the unit's two RS485 links as read, and the parity of the first (the
+        /// line's own: its row's SET writes the unit's own address, speed and protocol with it) is read back when the page
+        /// is shown again.
+        /// </summary>
+        [Fact]
+        public void InverterSerialLinks_SetALinksParity_ThePageReadsItBack()
+        {
+            string[] Seen = OnSetup("INVERTER100002", S =>
+            {
+                DataGridView Links = Find<DataGridView>(S, "gridSerialLinks");
+                Func<string, string> SetRow = Parity =>
+                {
+                    Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value = Parity;
+                    Click(S, "gridSerialLink_CellContentClick", new DataGridViewCellEventArgs(5, 0));
+                    Show(S, "tabSetup_Serial_Links");
+                    return Links.Rows.Count + " " + Links.Rows[0].Cells["CH_SERIAL_LINK_BPS"].Value + " " + Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value;
+                };
+                Show(S, "tabSetup_Serial_Links");
+                string Was = (string)Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value;
+                return new[] { SetRow("Odd"), SetRow(Was) };
+            });
+            Assert.Equal(new[] { "2 Bps_19200 Odd", "2 Bps_19200 None" }, Seen);
+        }
+
         /// <summary>Remote ON/OFF of the core's special functions: the unit goes to Remote OFF (global state 25) and back to Run.</summary>
         [Fact]
         public void CoreRemoteOnOff_TheUnitsStateFollows()
@@ -306,6 +332,34 @@ namespace QuadaTo.Tests
                 return string.Join(" | ", Written, Shown() == Before + " True True");
             });
             Assert.Equal("287.500 False True | True", Seen);
+        }
+
+        /// <summary>
+        /// Frequency-protection page of the core (default control names, laid out as the voltage page: textBox134/129 where
+        /// textOV2/textOV2_Read stand, switch27 where switchOV1_enable does): its Set writes OF2 (776) and, from the steps'
+        /// switches, the disable register 769 (bit 0 OF1); the page, read again by the Set, shows both as the unit holds them.
+        /// </summary>
+        [Fact]
+        public void CoreFrequencyProtection_SetWritesTheStepsAndThePageReadsThemBack()
+        {
+            string Seen = OnSetup("INVERTER100005", S =>
+            {
+                TextBox OF2 = Find<TextBox>(S, "textBox129");
+                NationalInstruments.UI.WindowsForms.Switch OF1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switch27");
+                Func<string> Shown = () => OF2.Text + " " + OF1.Value + " " + Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switch26").Value + " " + Find<TextBox>(S, "textBox102").Text;
+                Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F");
+                string Before = Shown();
+                string Was = OF2.Text;
+                Find<TextBox>(S, "textBox134").Text = "51.500";
+                OF1.Value = false;
+                Click(S, "button2_Click");
+                string Written = Shown();
+                Find<TextBox>(S, "textBox134").Text = Was;
+                OF1.Value = true;
+                Click(S, "button2_Click");
+                return string.Join(" | ", Written, Shown() == Before);
+            });
+            Assert.Equal("51.500 False True 1 | True", Seen);
         }
     }
 }

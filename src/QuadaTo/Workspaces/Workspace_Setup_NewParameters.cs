@@ -83,6 +83,19 @@ namespace QuadaTo.Workspaces
             "557:textOV1_TripTime 558:textOV2_TripTime 559:textOV3_TripTime 560:textOV4_TripTime 561:textOV5_TripTime 562:textOV6_TripTime 563:textOV7_TripTime 564:textOV8_TripTime " +
             "541:textUV1 542:textUV2 543:textUV3 544:textUV4 545:textUV5 546:textUV6 547:textUV7 548:textUV8 " +
             "573:textUV1_TripTime 574:textUV2_TripTime 575:textUV3_TripTime 576:textUV4_TripTime 577:textUV5_TripTime 578:textUV6_TripTime 579:textUV7_TripTime 580:textUV8_TripTime";
+        // The frequency-protection page (default control names) is laid out as a copy of the voltage page: its controls
+        // stand in the voltage page's order (textBox1 where textOV8_TripTime_Read stands, switch27 where switchOV1_enable ...),
+        // so each takes the voltage box's frequency twin (OF n 775.., UF n 791.., their trip times 807.. and 823..,
+        // disable register 769). textBox103/104 and 105 have no twin on the voltage page and stay unbound.
+        internal const string PAGE_GRIDPROT_FREQUENCY = "769u:textBox101:textBox102 " +
+            "775:textBox126:textBox125 776:textBox134:textBox129 777:textBox22:textBox21 778:textBox24:textBox23 779:textBox14:textBox13 780:textBox16:textBox15 781:textBox6:textBox5 782:textBox8:textBox7 " +
+            "807:textBox118:textBox108 808:textBox107:textBox106 809:textBox20:textBox19 810:textBox18:textBox17 811:textBox12:textBox11 812:textBox10:textBox9 813:textBox4:textBox3 814:textBox2:textBox1 " +
+            "791:textBox124:textBox123 792:textBox128:textBox127 793:textBox46:textBox45 794:textBox48:textBox47 795:textBox38:textBox37 796:textBox40:textBox39 797:textBox30:textBox29 798:textBox32:textBox31 " +
+            "823:textBox120:textBox119 824:textBox122:textBox121 825:textBox42:textBox41 826:textBox44:textBox43 827:textBox34:textBox33 828:textBox36:textBox35 829:textBox26:textBox25 830:textBox28:textBox27";
+        // The step switches of the two protection pages, over 1-8 then under 1-8 (see StepsRegister).
+        internal static readonly string[] STEPS_VOLTAGE = ("switchOV1_enable switchOV2_enable switchOV3_enable switchOV4_enable switchOV5_enable switchOV6_enable switchOV7_enable switchOV8_enable " +
+            "switchUV1_enable switchUV2_enable switchUV3_enable switchUV4_enable switchUV5_enable switchUV6_enable switchUV7_enable switchUV8_enable").Split(' ');
+        internal static readonly string[] STEPS_FREQUENCY = "switch27 switch28 switch5 switch6 switch3 switch4 switch1 switch2 switch26 switch25 switch12 switch11 switch10 switch9 switch8 switch7".Split(' ');
         internal const string PAGE_AVGDERATING = "513u:text_config:text_configread 680:textVoutAvgDerating_THR";
         internal const string PAGE_ANTIISLANDING = "1536u:text_ai_confregister_reactive:text_ai_confregister_reactive_read " +
             "1586u:text_ai_confregister_FShift:text_ai_confregister_FShift_read 1600u:text_ai_confregister_FDrift:text_ai_confregister_FDrift_read " +
@@ -183,18 +196,37 @@ namespace QuadaTo.Workspaces
         }
 
         /// <summary>
-        /// The voltage-protection page's disable register as its Set writes it: as read, with the bit of each step switched
-        /// off set and of each step switched on cleared (bit n: OV n+1, bit 16+n: UV n+1, as the page's refresh reads them).
+        /// A protection page's disable register as its Set writes it: as read, with the bit of each step switched off set
+        /// and of each step switched on cleared (bit n: over step n+1, bit 16+n: under step n+1, as the voltage page's
+        /// refresh and the CEI 0-21 page read them). Switches: the steps' switches, over 1-8 then under 1-8.
         /// </summary>
-        internal static string VoltageStepsRegister(Control Page, string Read)
+        internal static string StepsRegister(Control Page, string Read, string[] Switches)
         {
             uint Off = 0;
-            for (int n = 0; n < 8; n++)
-            {
-                if (!((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find("switchOV" + (n + 1) + "_enable", true)[0]).Value) Off |= 1u << n;
-                if (!((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find("switchUV" + (n + 1) + "_enable", true)[0]).Value) Off |= 1u << (16 + n);
-            }
+            for (int n = 0; n < 16; n++)
+                if (!((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find(Switches[n], true)[0]).Value) Off |= 1u << (n < 8 ? n : 8 + n);
             return WithBits(Read, 0xFF00FF, Off);
+        }
+
+        /// <summary>
+        /// Refresh of a protection page: its list read from the unit into the read boxes and shown in the edit boxes, and
+        /// each step's switch on unless its bit of the disable register read (the text of RegisterRead) is set.
+        /// </summary>
+        internal static void RefreshSteps(Control Page, Aurora_GlobalSettings.Parameters_GUI List, TextBox RegisterRead, string[] Switches)
+        {
+            Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct Event = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
+            AuroraLog.WaitForm.DisplayWaitPanel(0, List.Parameter_GUI_List.Count, 0, "REFRESHING AC SIDE GRID PROT");
+            for (int i = 0; i < List.Parameter_GUI_List.Count; i++)
+            {
+                List.Get_UserValue_Single(ref Event, 0, List.Parameter_GUI_List[i], false, false, false, false, 0, null, (byte)List.Parameter_GUI_List[i]._ID._Owner._Node_ID);
+                AuroraLog.WaitForm.SetProgressBar(i + 1);
+                Application.DoEvents();
+            }
+            ShowReadValues(List);
+            uint Off = Convert.ToUInt32(RegisterRead.Text);
+            for (int n = 0; n < 16; n++)
+                ((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find(Switches[n], true)[0]).Value = (Off & 1u << (n < 8 ? n : 8 + n)) == 0;
+            AuroraLog.WaitForm.Hide();
         }
 
         /// <summary>A register word as read (the text of its read box) with the bits of Mask replaced by Value, as text.</summary>

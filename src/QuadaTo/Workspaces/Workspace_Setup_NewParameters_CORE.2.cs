@@ -91,6 +91,12 @@ namespace QuadaTo.Workspaces
                     this.Setup_RefreshAcSide_GridProt_New_V();
                     this.ParentForm.Enabled = true;
                 }
+                if (this.tabSetup_ACside_Options.SelectedTab == this.tabSetup_ACside_GridProt_New_F)
+                {
+                    this.ParentForm.Enabled = false;
+                    this.Setup_RefreshAcSide_GridProt_New_F();
+                    this.ParentForm.Enabled = true;
+                }
             }
 
             if (this.tabSetup_Options.SelectedTab == this.tabSetup_GFI)
@@ -372,10 +378,25 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            this.text_registergridprot_voltage.Text = Workspace_Setup_NewParameters.VoltageStepsRegister(this, this.text_registergridprot_voltage_Read.Text);
+            this.text_registergridprot_voltage.Text = Workspace_Setup_NewParameters.StepsRegister(this, this.text_registergridprot_voltage_Read.Text, Workspace_Setup_NewParameters.STEPS_VOLTAGE);
             Workspace_Setup_NewParameters.WriteToUnits(this.PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, -1, this.UnitRows, this.UnitSelection.UnitRow, this.switchApplyToAllUnits.Value,
                 this.checkRestrictSetupOnlyToSameModels.Checked, this.IsBlocking_Check_Errors);
             this.Setup_RefreshAcSide_GridProt_New_V();
+        }
+        private void Setup_RefreshAcSide_GridProt_New_F()
+        {
+            Workspace_Setup_NewParameters.RefreshSteps(this, this.PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY, this.textBox102, Workspace_Setup_NewParameters.STEPS_FREQUENCY);
+        }
+        /// <summary>
+        /// Set of the frequency-protection page, as the voltage page's: the steps' switches give the disable register, and
+        /// every threshold and trip time is written as its box shows it; the page is read again.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.textBox101.Text = Workspace_Setup_NewParameters.StepsRegister(this, this.textBox102.Text, Workspace_Setup_NewParameters.STEPS_FREQUENCY);
+            Workspace_Setup_NewParameters.WriteToUnits(this.PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY, -1, this.UnitRows, this.UnitSelection.UnitRow, this.switchApplyToAllUnits.Value,
+                this.checkRestrictSetupOnlyToSameModels.Checked, this.IsBlocking_Check_Errors);
+            this.Setup_RefreshAcSide_GridProt_New_F();
         }
         private void Setup_Refresh_GFI()
         {

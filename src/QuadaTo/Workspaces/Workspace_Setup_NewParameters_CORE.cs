@@ -33,6 +33,7 @@ namespace QuadaTo.Workspaces
         Parameters_GUI PARS_LIST_GUI_HVRT;
         Parameters_GUI PARS_LIST_GUI_AC_ANTIISLANDING;
         Parameters_GUI PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE;
+        Parameters_GUI PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY;
 
         System.Data.DataRow[] UnitRows = new System.Data.DataRow[1];
 
@@ -62,6 +63,7 @@ namespace QuadaTo.Workspaces
             PARS_LIST_GUI_HVRT = new Parameters_GUI(UnitRows);
             PARS_LIST_GUI_AC_ANTIISLANDING = new Parameters_GUI(UnitRows);
             PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE = new Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY = new Parameters_GUI(UnitRows);
 
             // The parameters each page reads and writes (see Workspace_Setup_NewParameters.BindPage), at the
             // indexes the INVERTER panel uses; the registers its switches write alone are the ones its Set skips.
@@ -85,6 +87,7 @@ namespace QuadaTo.Workspaces
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_HVRT, Node, Workspace_Setup_NewParameters.PAGE_HVRT);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_ANTIISLANDING, Node, Workspace_Setup_NewParameters.PAGE_ANTIISLANDING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, Node, Workspace_Setup_NewParameters.PAGE_GRIDPROT_VOLTAGE);
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY, Node, Workspace_Setup_NewParameters.PAGE_GRIDPROT_FREQUENCY);
         }
 
         private System.ComponentModel.IContainer components;

@@ -131,6 +131,12 @@ namespace QuadaTo.Workspaces
                     Setup_RefreshAcSide_GridProt_New_V();
                     this.ParentForm.Enabled = true;
                 }
+                if (tabSetup_ACside_Options.SelectedTab == tabSetup_ACside_GridProt_New_F)
+                {
+                    this.ParentForm.Enabled = false;
+                    Setup_RefreshAcSide_GridProt_New_F();
+                    this.ParentForm.Enabled = true;
+                }
                 if (tabSetup_ACside_Options.SelectedTab == tabSetup_ACside_CEI021SPI)
                 {
                     // DISABLE APPLY TO ALL UNITS!!!!!!!!!!!!!!!!
@@ -474,9 +480,26 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            text_registergridprot_voltage.Text = Workspace_Setup_NewParameters.VoltageStepsRegister(this, text_registergridprot_voltage_Read.Text);
+            text_registergridprot_voltage.Text = Workspace_Setup_NewParameters.StepsRegister(this, text_registergridprot_voltage_Read.Text, Workspace_Setup_NewParameters.STEPS_VOLTAGE);
             WriteToUnits(PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, -1);
             Setup_RefreshAcSide_GridProt_New_V();
+        }
+
+        //-----------------------AC SIDE TABPAGE GRID PROT 2 = NEW F --------------------
+        private void Setup_RefreshAcSide_GridProt_New_F()
+        {
+            Workspace_Setup_NewParameters.RefreshSteps(this, PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY, textBox102, Workspace_Setup_NewParameters.STEPS_FREQUENCY);
+        }
+
+        /// <summary>
+        /// Set of the frequency-protection page, as the voltage page's: the steps' switches give the disable register, and
+        /// every threshold and trip time is written as its box shows it; the page is read again.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            textBox101.Text = Workspace_Setup_NewParameters.StepsRegister(this, textBox102.Text, Workspace_Setup_NewParameters.STEPS_FREQUENCY);
+            WriteToUnits(PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY, -1);
+            Setup_RefreshAcSide_GridProt_New_F();
         }
 
         //----------------------------GFI----------------------------

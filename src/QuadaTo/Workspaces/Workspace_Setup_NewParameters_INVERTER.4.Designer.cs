@@ -104,6 +104,7 @@ namespace QuadaTo.Workspaces {
             this.button2.ForeColor = System.Drawing.Color.Black;
             this.button2.Name = "button2";
             this.button2.UseVisualStyleBackColor = false;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             resources.ApplyResources(this.label63, "label63");
             this.label63.ForeColor = System.Drawing.Color.Black;
             this.label63.Name = "label63";

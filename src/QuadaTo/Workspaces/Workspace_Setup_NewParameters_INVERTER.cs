@@ -68,6 +68,7 @@ namespace QuadaTo.Workspaces
         private Aurora_GlobalSettings.Parameters_GUI PARS_LIST_GUI_AC_ANTIISLANDING;
         
         private Aurora_GlobalSettings.Parameters_GUI PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE;
+        private Aurora_GlobalSettings.Parameters_GUI PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY;
         
         private Aurora_GlobalSettings.Parameters_GUI PARS_LIST_GUI_AC_CEI021SPI;
 
@@ -118,6 +119,7 @@ namespace QuadaTo.Workspaces
             PARS_LIST_GUI_HVRT = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
             PARS_LIST_GUI_AC_ANTIISLANDING = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
             PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
+            PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
             PARS_LIST_GUI_AC_CEI021SPI = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
             PARS_LIST_GUI_AC_OUTPUTRATING = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
             PARS_LIST_GUI_NIGHT_MODE = new Aurora_GlobalSettings.Parameters_GUI(UnitRows);
@@ -141,6 +143,7 @@ namespace QuadaTo.Workspaces
                 "791:textMinFAC_LowProt 792:textMinFAC_HighProt 808:textTripTime_MaxFAC_HighProt_CONV 807:textTripTime_MaxFAC_LowProt_CONV " +
                 "823:textTripTime_MinFAC_LowProt_CONV 824:textTripTime_MinFAC_HighProt_CONV");
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE, Node, Workspace_Setup_NewParameters.PAGE_GRIDPROT_VOLTAGE);
+            Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_GRIDPROT_FREQUENCY, Node, Workspace_Setup_NewParameters.PAGE_GRIDPROT_FREQUENCY);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_OFDERATING, Node, Workspace_Setup_NewParameters.PAGE_OFDERATING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_AVGDERATING, Node, Workspace_Setup_NewParameters.PAGE_AVGDERATING);
             Workspace_Setup_NewParameters.BindPage(this, PARS_LIST_GUI_AC_ANTIISLANDING, Node, Workspace_Setup_NewParameters.PAGE_ANTIISLANDING);

@@ -151,6 +151,7 @@ namespace RenviLin.Aurora
 
                 // an Aurora-Central module goes into the rack whose SN and PN it holds
                 DataRow UnitRack = RackRow;
+                List<DataRow> StringCombs = new List<DataRow>();
                 if (AuroraUtility.IsAuroraCentral(TypeChar))
                 {
                     UnitRack = AuroraData.rackTable.NewRow();
@@ -160,11 +161,33 @@ namespace RenviLin.Aurora
                     UnitRack["Type"] = UnitRow["Type"];
                     UnitRack["UnitSelected"] = false;
                     UnitRack["CommState"] = AuroraData.UnitCommStates.COMM_OK;
-                    // the scan reads no string combiners
-                    UnitRow["StringCombsToMonitor"] = (byte)0;
-                    UnitRow["StringCombManager"] = false.ToString();
+                    // 154: 1 on the module that manages the rack's string combiners, 153: how many (the rack workspace's step 2)
+                    bool Manager = AuroraComm.GetValues.AuroraCentral.GetParametersFloatVar(UnitRow, 154).FloatValue == 1;
+                    UnitRow["StringCombManager"] = Manager.ToString();
+                    UnitRow["StringCombsToMonitor"] = (byte)(Manager ? AuroraComm.GetValues.AuroraCentral.GetParametersFloatVar(UnitRow, 153).FloatValue : 0);
+                    // each combiner through its manager, by its field number: base part SN, extended part PN, DSP part FW
+                    for (byte Field = 1; Field <= (byte)UnitRow["StringCombsToMonitor"]; Field++)
+                    {
+                        DataRow CombRow = AuroraData.stringcombTable.NewRow();
+                        CombRow["SN"] = AuroraComm.GetValues.RequestStringCombStringData(Addr, Field, AuroraComm.GetValues.AuroraStringData.COMB_Part);
+                        // a combiner that gives no SN is kept by its field number
+                        if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) CombRow["SN"] = "FN-" + Field;
+                        CombRow["PN"] = AuroraComm.GetValues.RequestStringCombStringData(Addr, Field, AuroraComm.GetValues.AuroraStringData.COMB_Part_Ext);
+                        CombRow["WY"] = "";
+                        CombRow["FW"] = AuroraComm.GetValues.RequestStringCombStringData(Addr, Field, AuroraComm.GetValues.AuroraStringData.DSP_Part);
+                        CombRow["rackSN"] = UnitRow["rackSN"];
+                        CombRow["Address"] = Field;
+                        CombRow["ManagerAddress"] = Addr;
+                        CombRow["UnitSelected"] = false;
+                        CombRow["CommState"] = AuroraData.UnitCommStates.COMM_OK;
+                        CombRow["StandAloneModule"] = false;
+                        CombRow["UnitData"] = new AuroraData.AuroraStringCombData();
+                        StringCombs.Add(CombRow);
+                    }
+                    UnitRow["StringCombsFound"] = (byte)StringCombs.FindAll(c => !((string)c["SN"]).StartsWith("FN-")).Count;
                 }
                 AuroraData.UnitPark.AddUnitToRack(UnitRow, UnitRack, AuroraData.UnitTypes.INVERTER, false);
+                foreach (DataRow CombRow in StringCombs) AuroraData.UnitPark.AddUnitToRack(CombRow, UnitRack, AuroraData.UnitTypes.STRINGCOMB, false);
             }
             WaitForm.Hide();
         }
