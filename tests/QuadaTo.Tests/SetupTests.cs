@@ -290,6 +290,27 @@ namespace QuadaTo.Tests
             Assert.Equal(new[] { "2 Bps_19200 Odd", "2 Bps_19200 None" }, Seen);
         }
 
+        /// <summary>The core's serial-links page: the second link's parity set with its row's SET is shown when the page is read again.</summary>
+        [Fact]
+        public void CoreSerialLinks_SetALinksParity_ThePageReadsItBack()
+        {
+            string[] Seen = OnSetup("INVERTER100005", S =>
+            {
+                DataGridView Links = Find<DataGridView>(S, "dataGridView1");
+                Func<string, string> SetRow = Parity =>
+                {
+                    Links.Rows[1].Cells["CH_SERIAL_LINK_PARITY"].Value = Parity;
+                    Click(S, "gridSerialLink_CellContentClick", new DataGridViewCellEventArgs(5, 1));
+                    Show(S, "tabSetup_Serial_Links");
+                    return Links.Rows.Count + " " + Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value + " " + Links.Rows[1].Cells["CH_SERIAL_LINK_PARITY"].Value;
+                };
+                Show(S, "tabSetup_Serial_Links");
+                string Was = (string)Links.Rows[1].Cells["CH_SERIAL_LINK_PARITY"].Value;
+                return new[] { SetRow("Even"), SetRow(Was) };
+            });
+            Assert.Equal(new[] { "2 None Even", "2 None None" }, Seen);
+        }
+
         /// <summary>Remote ON/OFF of the core's special functions: the unit goes to Remote OFF (global state 25) and back to Run.</summary>
         [Fact]
         public void CoreRemoteOnOff_TheUnitsStateFollows()

@@ -306,6 +306,89 @@ namespace QuadaTo.Workspaces
 
         void Setup_Serial_Links_Refresh()
         {
+            frmWait wff=new frmWait();
+            MainForm.Enabled = false;
+            wff.Show();
+            // The scan stops at the first absent slot, so the list holds the present slots only,
+            // in slot order: row n of the grid is slot n.
+            _SerialLink_Slots = new SerialLink_Slots((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            MainForm.Enabled = true;
+            wff.Hide();
+
+            dataGridView1.Rows.Clear();
+            foreach (SerialLink_Slots.SerialLink SL in _SerialLink_Slots._List)
+            {
+                DataGridViewRow Row = dataGridView1.Rows[dataGridView1.Rows.Add()];
+                Row.Cells["CH_SERIAL_LINK_INDEX"].Value = " ( " + Row.Index + " ) " + (Row.Index < 2 ? " RS485" + (Row.Index + 1) + " " : "");
+                Row.Cells["CH_SERIAL_LINK_ADDRESS"].Value = SL._Address.ToString();
+
+                // Protocols offered: the range of the slot's protocol parameter (0..2 when it has none)
+                uint Min_Protocol_Mode = 0, Max_Protocol_Mode = 2;
+                foreach (UserParameter_Item Par in ParentWorkspace._Workspace_Parameters_Core.PARS_LIST)
+                {
+                    if (Par._ID.ID.Index != SL.GetProtocolParameterID().Index) continue;
+                    if (Par._Range._Mode == Parameter_Mode.MinMax)
+                    {
+                        Min_Protocol_Mode = Convert.ToUInt32(GS_GetText_FromParValue(Par._ID.ID, Par._Range._MIN, 4));
+                        Max_Protocol_Mode = Convert.ToUInt32(GS_GetText_FromParValue(Par._ID.ID, Par._Range._MAX, 4));
+                    }
+                    break;
+                }
+                DataGridViewComboBoxCell LinkProtocol = (DataGridViewComboBoxCell)Row.Cells["CH_SERIAL_LINK_PROTOCOL"];
+                foreach (SerialLink_Slots.SerialLink.Protocol item in Enum.GetValues(typeof(SerialLink_Slots.SerialLink.Protocol)))
+                {
+                    if ((uint)item >= Min_Protocol_Mode && (uint)item <= Max_Protocol_Mode) LinkProtocol.Items.Add(item.ToString());
+                }
+                if (!LinkProtocol.Items.Contains(SL._Protocol.ToString())) LinkProtocol.Items.Add("???");
+                LinkProtocol.Value = LinkProtocol.Items.Contains(SL._Protocol.ToString()) ? SL._Protocol.ToString() : "???";
+
+                DataGridViewComboBoxCell BPS = (DataGridViewComboBoxCell)Row.Cells["CH_SERIAL_LINK_BPS"];
+                BPS.Items.AddRange(Enum.GetNames(typeof(SerialLink_Slots.SerialLink.BaudRate)));
+                BPS.Value = BPS.Items[(byte)SL._BaudRate];
+                DataGridViewComboBoxCell Parity = (DataGridViewComboBoxCell)Row.Cells["CH_SERIAL_LINK_PARITY"];
+                Parity.Items.AddRange(Enum.GetNames(typeof(SerialLink_Slots.SerialLink.Parity)));
+                Parity.Value = Parity.Items[(byte)SL._Parity];
+
+                DataGridViewButtonCell DataGridViewButtonCell = (DataGridViewButtonCell)Row.Cells["dataGridViewButtonColumn2"];
+                DataGridViewButtonCell.FlatStyle = FlatStyle.Flat;
+                DataGridViewButtonCell.Style.BackColor = System.Drawing.Color.Tomato;
+                DataGridViewButtonCell.Style.SelectionBackColor = System.Drawing.Color.Tomato;
+                DataGridViewButtonCell.Value = "SET";
+            }
+        }
+
+        void gridSerialLink_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            //e.ColumnIndex == 5 --> SET button column index
+            if (e.ColumnIndex != 5) return;
+
+            // Every link in Modbus RTU leaves no link for this program
+            bool AllModbusRTU = true;
+            foreach (DataGridViewRow Row in dataGridView1.Rows) AllModbusRTU &= (string)Row.Cells["CH_SERIAL_LINK_PROTOCOL"].Value == "Modbus_RTU_Slave";
+            if (AllModbusRTU && MessageBox.Show("If you set both ports in Modbus RTU-Mode, QuadaTo will STOP work immediately \r\n\r\nDo you wish to continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+
+            DataGridViewRow Link = dataGridView1.Rows[e.RowIndex];
+            DataTable Temp__Inverters_List = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
+            WaitForm.DisplayWaitPanel(0, Temp__Inverters_List.Rows.Count, 0, "PARS WRITE");
+            for (int uniCounter = 0; uniCounter < Temp__Inverters_List.Rows.Count; uniCounter++)
+            {
+                // Units with POWERCOM parameters: the selected one (or all), of the same model code unless unrestricted
+                if ((byte)Temp__Inverters_List.Rows[uniCounter]["ParametersMode"] != 0
+                    && ((byte)Temp__Inverters_List.Rows[uniCounter]["Address"] == (byte)UnitSelection.UnitRow["Address"] || switchApplyToAllUnits.Value)
+                    && ((byte)Temp__Inverters_List.Rows[uniCounter]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"] || !checkRestrictSetupOnlyToSameModels.Checked))
+                {
+                    if (!_SerialLink_Slots._List[e.RowIndex].IsOk_Set((byte)Temp__Inverters_List.Rows[uniCounter]["Address"], (string)Temp__Inverters_List.Rows[uniCounter]["SN"], (byte)Temp__Inverters_List.Rows[uniCounter]["Address"]
+                                                                    , (SerialLink_Slots.SerialLink.BaudRate)Enum.Parse(typeof(SerialLink_Slots.SerialLink.BaudRate), (string)Link.Cells["CH_SERIAL_LINK_BPS"].Value)
+                                                                    , (SerialLink_Slots.SerialLink.Protocol)Enum.Parse(typeof(SerialLink_Slots.SerialLink.Protocol), (string)Link.Cells["CH_SERIAL_LINK_PROTOCOL"].Value)
+                                                                    , (SerialLink_Slots.SerialLink.Parity)Enum.Parse(typeof(SerialLink_Slots.SerialLink.Parity), (string)Link.Cells["CH_SERIAL_LINK_PARITY"].Value)))
+                    {
+                        if (MessageBox.Show("Error on serial link on index : " + (string)Link.Cells["CH_SERIAL_LINK_INDEX"].Value + "\r\n\r\nDo you wish to continue?", "ERROR", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.Cancel) {break; }
+                    }
+                }
+                WaitForm.SetProgressBar(uniCounter + 1);
+                Application.DoEvents();
+            }
+            WaitForm.Hide();
         }
         #endregion
 

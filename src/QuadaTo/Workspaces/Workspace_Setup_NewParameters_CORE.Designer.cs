@@ -4264,8 +4264,13 @@ namespace QuadaTo.Workspaces
             this.groupBox17.Controls.Add(this.textKforBulk);
             resources.ApplyResources(this.gridDigitalOutput_Alarm_Configuration, "gridDigitalOutput_Alarm_Configuration");
             this.gridDigitalOutput_Alarm_Configuration.Name = "gridDigitalOutput_Alarm_Configuration";
+            this.dataGridView1.AllowUserToAddRows = false;
             resources.ApplyResources(this.dataGridView1, "dataGridView1");
+            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.CH_SERIAL_LINK_INDEX, this.CH_SERIAL_LINK_PROTOCOL, this.CH_SERIAL_LINK_ADDRESS, this.CH_SERIAL_LINK_BPS, this.CH_SERIAL_LINK_PARITY, this.dataGridViewButtonColumn2});
             this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.RowHeadersVisible = false;
+            this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSerialLink_CellContentClick);
             this.dataGridViewButtonColumn2.Name = "dataGridViewButtonColumn2";
             resources.ApplyResources(this.label272, "label272");
             this.label272.Name = "label272";

@@ -22,6 +22,7 @@ namespace QuadaTo.Workspaces
         public ActiveBar MonitoringBar;
         frmMain MainForm;
         Aurora_GlobalSettings.DIN_Slots _DIN_Slots;
+        Aurora_GlobalSettings.SerialLink_Slots _SerialLink_Slots;
         Parameters_GUI PARS_LIST_GUI_DC;
         Parameters_GUI PARS_LIST_GUI_AC_GRIDCONN;
         Parameters_GUI PARS_LIST_GUI_AC_GRIDPROT;
