@@ -526,6 +526,7 @@ namespace QuadaTo
 			this.treeAuroraView.HideSelection = false;
 			this.treeAuroraView.ItemHeight = 38;
 			this.treeAuroraView.Name = "treeAuroraView";
+			this.treeAuroraView.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeAuroraView_ItemDrag);
 			// 
 			// label1
 			// 
@@ -1652,6 +1653,12 @@ namespace QuadaTo
 				panelWorkspace.Controls.Add(new Workspace_WindBox(UnitSelection, MyMonitor, MainProgressBar, MonitoringBar));
 				break;
 			}
+		}
+
+		// a module node dragged from the tree-menu drops on the rack workspace's "selected unit" boxes
+		private void treeAuroraView_ItemDrag(object sender, ItemDragEventArgs e)
+		{
+			treeAuroraView.DoDragDrop(e.Item, DragDropEffects.Copy);
 		}
 
 		public void cmdRefreshPlant_Click(object sender, EventArgs e)

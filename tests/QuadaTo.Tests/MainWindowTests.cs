@@ -374,12 +374,26 @@ namespace QuadaTo.Tests
             }
         }
 
+        /// <summary>
+        /// Opens the rack workspace's final set-up tab and drops the module node (address 7) on the step's "selected unit" box, as
+        /// Windows Forms delivers a drag from the unit tree: DragEnter, then DragDrop where the box takes it.
+        /// </summary>
+        private void DropModule(Control W, string Box)
+        {
+            F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabFinalSetUp");
+            TextBox To = F<TextBox>(W, Box);
+            Point At = To.PointToScreen(new Point(To.Width / 2, To.Height / 2));
+            DragEventArgs Drag = new DragEventArgs(new DataObject(P.Tree().Nodes.Find("INVERTER100007", true).Single()), 1, At.X, At.Y, DragDropEffects.Copy, DragDropEffects.None);
+            Call(To, "OnDragEnter", Drag);
+            if (Drag.Effect != DragDropEffects.None) Call(To, "OnDragDrop", Drag);
+        }
+
         /// <summary>Sends a rack ID to the module at address 7 from its rack's workspace; the program then scans the plant again.</summary>
         private string[] SetRackId(string RackSN, string RackPN)
         {
             P.Tree().SelectedNode = P.Tree().Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name.StartsWith("RACK"));
             Control W = P.Workspace();
-            ((TextBox)Field(W, "SelectedUnit_Step1")).Text = "SN100007";
+            DropModule(W, "SelectedUnit_Step1");
             ((TextBox)Field(W, "rackSN")).Text = RackSN;
             ((TextBox)Field(W, "rackPN")).Text = RackPN;
             ((TextBox)Field(W, "rackNumber")).Text = "1";
@@ -429,7 +443,7 @@ namespace QuadaTo.Tests
                     Control W = P.Workspace();
                     // a type of the folders under RACK_types\Nationality (IT, with transformer); net filters and AC switch as shown (on)
                     F<ComboBox>(W, "comboRackType").SelectedItem = "PVI-CENTRAL-100-IT";
-                    F<TextBox>(W, "SelectedUnit_Step3").Text = "SN100007";
+                    DropModule(W, "SelectedUnit_Step3");
                     Click(W, "butSendParameters_Click");
                     return Read();
                 });
@@ -462,18 +476,18 @@ namespace QuadaTo.Tests
             {
                 string[] Shown = P.Run(() =>
                 {
-                    // the rack's module manages one string combiner (step 2); the program then scans the plant again
+                    // the rack's module, dragged from the tree, manages two string combiners (step 2); the program then scans the plant again
                     P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
-                    F<TextBox>(P.Workspace(), "SelectedUnit_Step2").Text = "SN100007";
-                    F<TextBox>(P.Workspace(), "StringCombNum").Text = "1";
+                    DropModule(P.Workspace(), "SelectedUnit_Step2");
+                    F<TextBox>(P.Workspace(), "StringCombNum").Text = "2";
                     Click(P.Workspace(), "butSendStringCombManager_Click");
                     P.Tree().SelectedNode = P.Tree().Nodes.Find("STRINGCOMB007101", true).Single();
                     Control W = P.Workspace();
                     Until(() => F<TextBox>(W, "textV_Global").Text != "", 15);
                     return new[] { W.GetType().Name }.Concat(new[] { "textSN", "textPN", "textFW", "textManagerAddress", "textI_channel1", "textI_Global", "textV_Global" }.Select(n => F<TextBox>(W, n).Text)).ToArray();
                 });
-                // module 7's input 1 (380 V, 8.2 A) through the ten strings of its one combiner
-                Assert.Equal(new[] { "Workspace_StringComb", "007101", "-3S12-", "S105", "7", "0.82 A", "8.20 A", "380.0 V" }, Shown);
+                // module 7's input 1 (380 V, 8.2 A) through the ten strings of each of its two combiners
+                Assert.Equal(new[] { "Workspace_StringComb", "007101", "-3S12-", "S105", "7", "0.41 A", "4.10 A", "380.0 V" }, Shown);
             }
             finally
             {
@@ -513,6 +527,19 @@ namespace QuadaTo.Tests
                     return 0;
                 });
             }
+        }
+
+        /// <summary>Types Keys over the text of Box as the keyboard does: each character goes through the box's KeyPress, and the box takes it unless refused.</summary>
+        private static string Type(TextBox Box, string Keys)
+        {
+            Box.SelectAll();
+            foreach (char Key in Keys)
+            {
+                KeyPressEventArgs Press = new KeyPressEventArgs(Key);
+                Call(Box, "OnKeyPress", Press);
+                if (!Press.Handled) Box.SelectedText = Key.ToString();
+            }
+            return Box.Text;
         }
 
         /// <summary>Configuration -> discovery's Start in Mode (0 one address, 1 a range); then the reset button of link 1 of row ResetRow.</summary>
@@ -565,6 +592,28 @@ namespace QuadaTo.Tests
                 });
                 Assert.Equal(new[] { "3 Modbus_RTU_Slave Modbus_RTU_Slave None 19200" }, Found[0]);
                 Assert.Equal(new[] { "3 Aurora_Slave Aurora_Slave None 19200" }, Found[1]);
+            }
+            finally
+            {
+                P.Run(() => { P.Workspace()?.Dispose(); return 0; });
+            }
+        }
+
+        [Fact]
+        public void Discovery_AddressBoxesRefuseLetters()
+        {
+            try
+            {
+                string[] Typed = P.Run(() =>
+                {
+                    Click(P.Main, "startDiscoveryProcessToolStripMenuItem_Click");
+                    Control W = P.Workspace();
+                    Find<ComboBox>(W, "comboBox_Mode").SelectedIndex = 0;
+                    string Single = Type(Find<TextBox>(W, "text_SingleAddress"), "a9b");
+                    Find<ComboBox>(W, "comboBox_Mode").SelectedIndex = 1;
+                    return new[] { Single, Type(Find<TextBox>(W, "text_MinAddress"), "a9b"), Type(Find<TextBox>(W, "text_MaxAddress"), "a9b") };
+                });
+                Assert.Equal(new[] { "9", "9", "9" }, Typed);
             }
             finally
             {

@@ -783,6 +783,8 @@ namespace QuadaTo.Workspaces
             this.SelectedUnit_Step3.Size = new Size(179, 20);
             this.SelectedUnit_Step3.TabIndex = 32;
             this.SelectedUnit_Step3.TextAlign = HorizontalAlignment.Center;
+            this.SelectedUnit_Step3.DragEnter += new DragEventHandler(this.SelectedUnit_DragEnter);
+            this.SelectedUnit_Step3.DragDrop += new DragEventHandler(this.SelectedUnit_DragDrop);
             // 
             // StepAdvice3
             // 
@@ -943,6 +945,8 @@ namespace QuadaTo.Workspaces
             this.SelectedUnit_Step2.Size = new Size(201, 20);
             this.SelectedUnit_Step2.TabIndex = 3;
             this.SelectedUnit_Step2.TextAlign = HorizontalAlignment.Center;
+            this.SelectedUnit_Step2.DragEnter += new DragEventHandler(this.SelectedUnit_DragEnter);
+            this.SelectedUnit_Step2.DragDrop += new DragEventHandler(this.SelectedUnit_DragDrop);
             // 
             // StepAdvice2
             // 
@@ -1152,6 +1156,8 @@ namespace QuadaTo.Workspaces
             this.SelectedUnit_Step1.Size = new Size(180, 20);
             this.SelectedUnit_Step1.TabIndex = 0;
             this.SelectedUnit_Step1.TextAlign = HorizontalAlignment.Center;
+            this.SelectedUnit_Step1.DragEnter += new DragEventHandler(this.SelectedUnit_DragEnter);
+            this.SelectedUnit_Step1.DragDrop += new DragEventHandler(this.SelectedUnit_DragDrop);
             // 
             // StepAdvice1
             // 

@@ -302,6 +302,16 @@ namespace QuadaTo.Workspaces
         {
             SelectedUnit_Step1.Enabled = !AllUnits_Step1.Checked;
         }
+        // ======= UNIT DROPPED FROM THE TREE-MENU (steps 1, 2, 3) =======
+        private void SelectedUnit_DragEnter(object sender, DragEventArgs e)
+        {
+            TreeNode node = (TreeNode)e.Data.GetData(typeof(TreeNode));
+            e.Effect = (node != null && node.Name.StartsWith("INVERTER")) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+        private void SelectedUnit_DragDrop(object sender, DragEventArgs e)
+        {
+            ((TextBox)sender).Text = "Module SN" + ((TreeNode)e.Data.GetData(typeof(TreeNode))).Name.Replace("INVERTER", "");
+        }
         // ================================================
         // --- LED STRIP ANIMATION ---
         // ================================================

@@ -772,16 +772,19 @@ namespace QuadaTo.Workspaces
             // 
             resources.ApplyResources(this.text_MaxAddress, "text_MaxAddress");
             this.text_MaxAddress.Name = "text_MaxAddress";
+            this.text_MaxAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_MaxAddress_KeyPress);
             // 
             // text_MinAddress
             // 
             resources.ApplyResources(this.text_MinAddress, "text_MinAddress");
             this.text_MinAddress.Name = "text_MinAddress";
+            this.text_MinAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_MinAddress_KeyPress);
             // 
             // text_SingleAddress
             // 
             resources.ApplyResources(this.text_SingleAddress, "text_SingleAddress");
             this.text_SingleAddress.Name = "text_SingleAddress";
+            this.text_SingleAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_SingleAddress_KeyPress);
             // 
             // label_Mode
             // 
