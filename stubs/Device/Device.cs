@@ -324,7 +324,7 @@ namespace Device
             if (app.All(x => x == 0xFF) && app.Length > 0) return 3;                            // pages missing
             ushort c = Crc.Calc(app, 0, app.Length, false);
             if (!(fat[151] == 0xFF && fat[152] == 0xFF) && (fat[151] != (byte)c || fat[152] != (byte)(c >> 8))) return 101;
-            Fat[target] = fat;
+            Fat[target] = Fat[fat[34]] = fat;                                                   // read back (253) by the target named or by the processor its version letter names
             string fw = Encoding.ASCII.GetString(fat, 34, 4);
             if (target == (byte)Id["Model"][0] || target == (byte)Id["FW1"][0] || fw[0] == Id["FW1"][0]) Id["FW1"] = fw;   // the version letter names the processor
             ushort dspVer;                                                                       // DSP a / b (240 [0]=1 [1]=node)
@@ -516,8 +516,8 @@ namespace Device
                     break;
                 case 96: if (d[0] == 1) Text(r, 2, 4, u.Id["PN"].Substring(1, 4)); else { r[2] = 1; r[3] = 1; } break;   // HW key: [0]=1 bytes 4-7 (the PN), 0 bytes 0-3 (option bits)
                 case 97: break;                                                     // [2] DSP a, [3] DSP b: 0 = programmed
-                case 253:                                                           // FAT field of a target: [1] offset, [4] target
-                    { byte[] fat = u.FatOf(d[4]); for (int i = 0; i < 4 && d[1] + i < 512; i++) r[2 + i] = fat[d[1] + i]; break; }
+                case 253:                                                           // FAT of target [4] from offset [1..2] LE: as many bytes as the reply carries (4, 128 in programming mode)
+                    { byte[] fat = u.FatOf(d[4]); for (int i = 0, off = d[1] | d[2] << 8; i < r.Length - 4 && off + i < 512; i++) r[2 + i] = fat[off + i]; break; }
 
                 // ---- states and measures ----
                 case 50: r[2] = u.InverterState; r[3] = u.Dc1State; r[4] = u.Dc2State; r[5] = u.Alarm; break;

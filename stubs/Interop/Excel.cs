@@ -206,22 +206,21 @@ namespace Microsoft.Office.Interop.Excel
 
         private static object RawValue(IXLCell Cell)
         {
-            XLCellValue Value = Cell.Value;
-            if (Value.IsBlank) return null;
-            if (Value.IsNumber) return Value.GetNumber();
-            if (Value.IsBoolean) return Value.GetBoolean();
-            if (Value.IsDateTime) return Value.GetDateTime().ToOADate();
-            if (Value.IsTimeSpan) return Value.GetTimeSpan().TotalDays;
-            return Value.ToString();
+            if (Cell.IsEmpty()) return null;
+            switch (Cell.DataType)
+            {
+                case XLDataType.Number: return Cell.GetDouble();
+                case XLDataType.Boolean: return Cell.GetBoolean();
+                case XLDataType.DateTime: return Cell.GetDateTime().ToOADate();
+                case XLDataType.TimeSpan: return Cell.GetTimeSpan().TotalDays;
+                default: return Cell.GetString();
+            }
         }
 
-        private static XLCellValue CellValue(object Value)
+        /// <summary>What a cell takes: a text that reads as a number (or a date) is stored as one, as Excel does.</summary>
+        private static object CellValue(object Value)
         {
-            if (Value == null) return Blank.Value;
-            if (Value is string) return (string)Value;
-            if (Value is bool) return (bool)Value;
-            if (Value is DateTime) return (DateTime)Value;
-            return Convert.ToDouble(Value);
+            return Value ?? string.Empty;
         }
     }
 }

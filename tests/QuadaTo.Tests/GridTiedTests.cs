@@ -239,6 +239,48 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void EnergyBuffer_SavedXlsx_LoadsBackAsTheDaysToWrite()
+        {
+            string Saved = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt_ene_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                string[][] Days = P.Run(() =>
+                {
+                    Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
+                    try
+                    {
+                        F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                        F<TabControl>(W, "tabStatsSections").SelectedTab = F<TabPage>(W, "tabENE_Buffer");
+                        ListView List = F<ListView>(W, "listENE_Buffer");
+                        // a column's days from the day pointer (the red row) back, around the buffer
+                        Func<int, string[]> Around = Column =>
+                        {
+                            int At = List.Items.Cast<ListViewItem>().Single(it => it.BackColor == System.Drawing.Color.Red).Index;
+                            return Enumerable.Range(0, 366).Select(k => List.Items[(At + 366 - k) % 366].SubItems[Column].Text).ToArray();
+                        };
+                        F<ComboBox>(W, "comboStatistics_Buffer_Selection").SelectedItem = "Buffer_1_Int32";
+                        for (int i = 0; i < 366; i++) List.Items[i].Text = (5000 + i).ToString();
+                        Click(W, "butENE_BufferWrite_Click");
+                        Click(W, "butENE_BufferRead_Click");
+                        string[] Read = Around(2);
+                        F<TextBox>(W, "textEneBuffer_XlsRow_Save").Text = F<TextBox>(W, "textEneBuffer_XlsRow").Text = "1";
+                        F<TextBox>(W, "textEneBuffer_XlsColumn_Save").Text = F<TextBox>(W, "textEneBuffer_XlsColumn").Text = "A";
+                        P.FileAnswers.Enqueue(Saved);
+                        Click(W, "butSaveEneBufferOnXls_Click");
+                        P.FileAnswers.Enqueue(Saved);
+                        Click(W, "butLoadEneBufferFromXls_Click");
+                        return new[] { Read, Around(0) };
+                    }
+                    finally { P.CloseUnit(); }
+                });
+                // the days read, saved and loaded back as the days to write, in their order around the pointer
+                Assert.Contains("5365", Days[0]);
+                Assert.Equal(Days[0], Days[1]);
+            }
+            finally { System.IO.File.Delete(Saved); }
+        }
+
+        [Fact]
         public void InitEnergy_SetsTheTotalEnergyCounterShownByTheStatistics()
         {
             string[] Shown = P.Run(() =>
@@ -337,7 +379,8 @@ namespace QuadaTo.Tests
                 using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook(Written))
                 {
                     ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheet("Alarm List");
-                    Assert.Equal(new[] { "E007", "3", "0000", "" }, new[] { "D2", "E2", "D3", "E3" }.Select(c => Sheet.Cell(c).GetString()).ToArray());
+                    // alarm 9 has no profile: its code "0000" is kept as Excel keeps a text that reads as a number
+                    Assert.Equal(new[] { "E007", "3", "0", "" }, new[] { "D2", "E2", "D3", "E3" }.Select(c => Sheet.Cell(c).GetString()).ToArray());
                 }
                 Assert.Empty(P.Notices.Skip(Before));
             }

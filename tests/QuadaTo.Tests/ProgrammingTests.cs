@@ -59,13 +59,13 @@ namespace QuadaTo.Tests
 
         private static ushort Crc(byte[] b, int n) { ushort c = 0xFFFF; for (int i = 0; i < n; i++) { c ^= b[i]; for (int k = 0; k < 8; k++) c = (c & 1) != 0 ? (ushort)((c >> 1) ^ 0x8408) : (ushort)(c >> 1); } return (ushort)(c ^ 0xFFFF); }
 
-        /// <summary>A small supervisor image: a 512-byte FAT (version, 2 pages of 1 KiB, application CRC) and its application.</summary>
-        private static string Image(string Version)
+        /// <summary>A small supervisor image: a 512-byte FAT (version, pages of 1 KiB, application CRC) and its application.</summary>
+        private static string Image(string Version, int Pages = 2)
         {
-            byte[] App = Enumerable.Range(0, 2048).Select(i => (byte)(i * 7)).ToArray();
+            byte[] App = Enumerable.Range(0, Pages * 1024).Select(i => (byte)(i * 7)).ToArray();
             byte[] Fat = Enumerable.Repeat((byte)0xFF, 512).ToArray();
             System.Text.Encoding.ASCII.GetBytes(Version).CopyTo(Fat, 34);
-            Fat[63] = 0; Fat[64] = 2; Fat[181] = 0; Fat[182] = 4;
+            Fat[63] = 0; Fat[64] = (byte)Pages; Fat[181] = 0; Fat[182] = 4;
             // target memory: map version "0001", owner 'C', image at 0x100000, backup at 0x200000
             new byte[] { 0x30, 0x30, 0x30, 0x31, (byte)'C', 0, 0, 0x10, 0, 0, 0, 0x20, 0 }.CopyTo(Fat, 188);
             ushort c = Crc(App, App.Length); Fat[151] = (byte)c; Fat[152] = (byte)(c >> 8);
@@ -185,7 +185,7 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
-        public void Interface_ListsTheUnitAndProgramsItsMcu()
+        public void Interface_ListsTheUnitProgramsItsMcuAndReadsItsFat()
         {
             string[] r = P.Run(() =>
             {
@@ -199,15 +199,20 @@ namespace QuadaTo.Tests
                 List<string> Done = new List<string>();
                 foreach (string Version in new[] { "C013", "C012" })
                 {
-                    P.FileAnswers.Enqueue(Image(Version));
+                    P.FileAnswers.Enqueue(Image(Version, Version == "C013" ? 3 : 2));
                     Click(Mcu, "butLoadFW_File_Click");
                     Click(Mcu, "butStartProgramming_Click");
                     Done.Add(Find<Label>(Mcu, "labelProgrammingResult").Text + " " + Firmware(2));
                 }
+                // the FAT the unit holds: the last image's version and pages
+                Find<TabControl>(Mcu, "tabMain").SelectedTab = Find<TabPage>(Mcu, "tabReadBootInfo");
+                Click(Mcu, "butReadMyFAT_Click");
+                DataGridView Fat = Find<DataGridView>(Mcu, "gridMyFAT_Read");
+                Done.Add(Fat.Rows[4].Cells[1].Value + " " + Fat.Rows[8].Cells[1].Value + " " + Find<Label>(Mcu, "labelFW_My_Crc").Text);
                 CloseWorkspace();
-                return new[] { Listed, Mcu.GetType().Name, Done[0], Done[1] };
+                return new[] { Listed, Mcu.GetType().Name, Done[0], Done[1], Done[2] };
             }, 300);
-            Assert.Equal(new[] { "Addr. 2 - 3G97 - Single-phase inverter|Addr. 3 - 3G97 - Single-phase inverter", "Workspace_Programming_INT_NEW", "---> PROGRAMMING OK C013", "---> PROGRAMMING OK C012" }, r);
+            Assert.Equal(new[] { "Addr. 2 - 3G97 - Single-phase inverter|Addr. 3 - 3G97 - Single-phase inverter", "Workspace_Programming_INT_NEW", "---> PROGRAMMING OK C013", "---> PROGRAMMING OK C012", "C012 2 FAT checksum OK" }, r);
         }
 
         [Fact]
