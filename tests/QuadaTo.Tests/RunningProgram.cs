@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -107,15 +108,101 @@ namespace QuadaTo.Tests
             return Of.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(Of);
         }
 
+        /// <summary>A field of a screen; a control (but a tab page, which its tab control's header brings in) only as a user can see and reach it.</summary>
         public static T F<T>(object Of, string Name)
         {
-            return (T)Field(Of, Name);
+            object Value = Field(Of, Name);
+            if (Value is Control && !(Value is TabPage)) Reach((Control)Value, false);
+            return (T)Value;
         }
 
-        /// <summary>The control named Name anywhere within In.</summary>
+        /// <summary>The control named Name anywhere within In, as a user can see and reach it (a tab page: its tab control's header brings it in).</summary>
         public static T Find<T>(Control In, string Name) where T : Control
         {
-            return (T)In.Controls.Find(Name, true).Single();
+            T Found = (T)In.Controls.Find(Name, true).Single();
+            if (!(Found is TabPage)) Reach(Found, false);
+            return Found;
+        }
+
+        /// <summary>
+        /// Fails unless a user sees C at the program's default window size (and, Usable, can work it): C and its ancestors shown
+        /// (and enabled), on a shown window, and some of it within each ancestor's visible area, or brought in by its scrolling.
+        /// </summary>
+        public static void Reach(Control C, bool Usable)
+        {
+            if (Environment.GetEnvironmentVariable("QUADATO_REACH_LOG") != null) Sweep(C);
+            string Why = Unreachable(C, Usable);
+            if (Why != null) Fail(C.Name + " (" + C.GetType().Name + ") cannot be reached by a user: " + Why);
+        }
+
+        private static string Unreachable(Control C, bool Usable)
+        {
+            if (C.IsDisposed) return "disposed";
+            if (!C.Visible) return "hidden (" + C.Name + Enumerable.Repeat(C, 1).Concat(Ancestors(C)).Where(a => !a.Visible).Select(a => ", by " + a.Name + " " + a.GetType().Name).Last() + ")";
+            if (Usable && !C.Enabled) return "disabled";
+            Rectangle Seen = new Rectangle(Point.Empty, C.Size);
+            Control At = C;
+            for (; At.Parent != null; At = At.Parent)
+            {
+                Seen.Offset(At.Location);
+                // a sibling drawn over it that covers all that shows of it
+                Rectangle Shown = Seen;
+                Control Over = At.Parent.Controls.Cast<Control>().TakeWhile(c => c != At).FirstOrDefault(c => c.Visible && c.Bounds.Contains(Shown));
+                if (Over != null) return "covered by " + Over.Name + " (" + Over.GetType().Name + ") in " + At.Parent.Name;
+                ScrollableControl Scrolls = At.Parent as ScrollableControl;
+                Rectangle Room = At.Parent.ClientRectangle;
+                if (Scrolls != null && Scrolls.AutoScroll && Seen.Right > Scrolls.AutoScrollPosition.X && Seen.Bottom > Scrolls.AutoScrollPosition.Y)
+                    Seen = new Rectangle(Room.Location, new Size(Math.Min(Seen.Width, Room.Width), Math.Min(Seen.Height, Room.Height)));
+                else Seen.Intersect(Room);
+                if (Seen.Width < Math.Min(C.Width, 8) || Seen.Height < Math.Min(C.Height, 8) || Seen.Width <= 0 || Seen.Height <= 0)
+                    return "outside what " + At.Parent.Name + " (" + At.Parent.GetType().Name + ", " + Room.Width + "x" + Room.Height + (Scrolls == null || !Scrolls.AutoScroll ? ", no scrolling" : "") + ") shows of " + At.Name + " at " + At.Bounds;
+            }
+            return At is Form ? null : "on no window";
+        }
+
+        // TEMP survey
+        static readonly HashSet<string> Swept = new HashSet<string>();
+        static void Sweep(Control From)
+        {
+            Control Top = From; while (Top.Parent != null) Top = Top.Parent;
+            List<Control> All = Within(Top).ToList();
+            if (!Swept.Add("#" + Top.GetHashCode() + "/" + All.Count)) return;
+            FieldInfo Own = typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (Control C in All)
+            {
+                if (!(bool)Own.GetValue(C) || C is TabPage || C.Width <= 0 || C.Height <= 0) continue;
+                bool Hidden = false; for (Control Up = C.Parent; Up != null; Up = Up.Parent) if (!(bool)Own.GetValue(Up) && !(Up is TabPage)) Hidden = true;
+                if (Hidden) continue;
+                Rectangle Seen = new Rectangle(Point.Empty, C.Size);
+                for (Control At = C; At.Parent != null; At = At.Parent)
+                {
+                    Seen.Offset(At.Location);
+                    ScrollableControl Scrolls = At.Parent as ScrollableControl;
+                    Rectangle Room = At.Parent.ClientRectangle;
+                    if (Scrolls != null && Scrolls.AutoScroll && Seen.Right > Scrolls.AutoScrollPosition.X && Seen.Bottom > Scrolls.AutoScrollPosition.Y)
+                        Seen = new Rectangle(Room.Location, new Size(Math.Min(Seen.Width, Room.Width), Math.Min(Seen.Height, Room.Height)));
+                    else Seen.Intersect(Room);
+                    if (Seen.Width < Math.Min(C.Width, 8) || Seen.Height < Math.Min(C.Height, 8) || Seen.Width <= 0 || Seen.Height <= 0)
+                    {
+                        string Path = string.Join("/", Enumerable.Repeat(C, 1).Concat(Ancestors(C)).Reverse().Select(a => a.Name == "" ? a.GetType().Name : a.Name));
+                        string Line = "SWEEP " + Path + " " + C.Bounds + " | clipped by " + At.Parent.Name + " (" + At.Parent.GetType().Name + " " + Room.Width + "x" + Room.Height + ") holding " + At.Name + " " + At.Bounds;
+                        if (Swept.Add(Line)) File.AppendAllText(Environment.GetEnvironmentVariable("QUADATO_REACH_LOG"), Line + "\n");
+                        break;
+                    }
+                }
+            }
+        }
+
+        private static void Fail(string Why)
+        {
+            string Log = Environment.GetEnvironmentVariable("QUADATO_REACH_LOG");
+            if (Log == null) throw new InvalidOperationException(Why);
+            File.AppendAllText(Log, "@@ " + Why + "\n" + string.Join("\n", new System.Diagnostics.StackTrace(true).ToString().Split('\n').Where(l => l.Contains("QuadaTo.Tests") && !l.Contains("RunningProgram"))) + "\n");
+        }
+
+        private static IEnumerable<Control> Ancestors(Control C)
+        {
+            for (Control Up = C.Parent; Up != null; Up = Up.Parent) yield return Up;
         }
 
         /// <summary>Calls a method of a screen (a handler with its own sender and event data) by name.</summary>
@@ -124,10 +211,69 @@ namespace QuadaTo.Tests
             Screen.GetType().GetMethod(Method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Screen, Arguments);
         }
 
-        /// <summary>Runs a handler of a screen as its control's click does (no sender, empty event data unless given).</summary>
+        /// <summary>
+        /// Runs a handler of a screen as its control's click does (no sender, empty event data unless given): fails unless a control
+        /// or menu item a user can see and work at the default window size runs it (or only the screen itself or a timer does).
+        /// </summary>
         public static void Click(object Screen, string Handler, EventArgs Args = null, object Sender = null)
         {
+            if (Environment.GetEnvironmentVariable("QUADATO_REACH_LOG") != null && Screen is Control) Sweep((Control)Screen);
+            List<object> Wired = WiredTo(Screen, Handler);
+            List<string> Why = Wired.Select(w => w is Control ? Unreachable((Control)w, true) : w is ToolStripItem ? Unreachable((ToolStripItem)w) : null).ToList();
+            if (Wired.Count == 0) Fail("no control or menu item of " + Screen.GetType().Name + " runs " + Handler);
+            else if (!Why.Contains(null))
+                Fail(Handler + " cannot be run by a user: " + string.Join("; ", Wired.Select((w, i) => (w is Control ? ((Control)w).Name : ((ToolStripItem)w).Name) + " " + Why[i])));
             Call(Screen, Handler, Sender, Args ?? EventArgs.Empty);
+        }
+
+        /// <summary>The controls, menu items and other parts of Screen (and Screen itself) whose events run its method Handler.</summary>
+        private static List<object> WiredTo(object Screen, string Handler)
+        {
+            List<object> Parts = new List<object> { Screen };
+            for (Type T = Screen.GetType(); T != null && T.Assembly != typeof(Control).Assembly; T = T.BaseType)
+                Parts.AddRange(T.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(f => f.GetValue(Screen)).OfType<System.ComponentModel.Component>());
+            if (Screen is Control) Parts.AddRange(Within((Control)Screen));
+            Parts.AddRange(Parts.OfType<ToolStrip>().SelectMany(s => Items(s.Items)).Concat(Parts.OfType<ToolStripDropDownItem>().SelectMany(i => Items(i.DropDownItems))).ToList());
+            return Parts.Distinct().Where(p => Delegates(p).Any(d => d.Target == Screen && d.Method.Name == Handler)).ToList();
+        }
+
+        private static IEnumerable<Control> Within(Control C)
+        {
+            foreach (Control Child in C.Controls)
+            {
+                yield return Child;
+                foreach (Control Inner in Within(Child)) yield return Inner;
+            }
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection Of)
+        {
+            foreach (ToolStripItem Item in Of)
+            {
+                yield return Item;
+                if (Item is ToolStripDropDownItem) foreach (ToolStripItem Inner in Items(((ToolStripDropDownItem)Item).DropDownItems)) yield return Inner;
+            }
+        }
+
+        /// <summary>The handlers of a part's events: those kept in its event list, and its field-like events.</summary>
+        private static IEnumerable<Delegate> Delegates(object Of)
+        {
+            IEnumerable<Delegate> Kept = Of is System.ComponentModel.Component ? Handlers(Of) : Enumerable.Empty<Delegate>();
+            for (Type T = Of.GetType(); T != null; T = T.BaseType)
+                Kept = Kept.Concat(T.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))
+                    .Select(f => (Delegate)f.GetValue(Of)).Where(d => d != null).SelectMany(d => d.GetInvocationList()));
+            return Kept;
+        }
+
+        /// <summary>Why a user could not work a menu item (null: he can): it and the items it drops from shown and enabled, on a menu he reaches.</summary>
+        private static string Unreachable(ToolStripItem Item)
+        {
+            for (ToolStripItem At = Item; At != null; At = At.OwnerItem)
+            {
+                if (!At.Available || !At.Enabled) return (At.Available ? "disabled" : "hidden") + (At == Item ? "" : " (" + At.Name + ")");
+                if (At.OwnerItem == null) return At.Owner == null ? "on no menu" : At.Owner is ContextMenuStrip ? null : Unreachable(At.Owner, true);
+            }
+            return null;
         }
 
         /// <summary>Lets the program's timers and the line run for a while, until Done holds.</summary>
