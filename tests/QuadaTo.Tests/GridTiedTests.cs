@@ -66,11 +66,12 @@ namespace QuadaTo.Tests
             Func<string, string, string> SetWY = (Week, Year) =>
             {
                 Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
+                F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabSetID");
                 F<TextBox>(W, "textSetSN").Text = "100002";
                 F<TextBox>(W, "textSetPN").Text = "-3G97-";
                 F<TextBox>(W, "textSetWeek").Text = Week;
                 F<TextBox>(W, "textSetYear").Text = Year;
-                Call(W, "butSetManufacturingData_Click", F<Button>(W, "butSetManufacturingData"), EventArgs.Empty);
+                Click(W, "butSetManufacturingData_Click", null, F<Button>(W, "butSetManufacturingData"));
                 string WY = (string)AuroraData.UnitSearch.GetRackUnit("100002", AuroraData.UnitTypes.INVERTER)["WY"];
                 P.CloseUnit();
                 return WY;
@@ -92,18 +93,18 @@ namespace QuadaTo.Tests
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
                     ListView List = F<ListView>(W, "listStatsCounters");
-                    Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                    Click(W, "butStatsCounters_Refresh_Click");
                     string Old = List.Items[0].SubItems[2].Text;
                     F<CheckBox>(W, "checkStatsCounters_WriteRAM").Checked = true;
                     F<CheckBox>(W, "checkStatsCounters_WriteChecked").Checked = false;
                     F<CheckBox>(W, "checkStatsCounters_WriteEEPROM").Checked = false;
                     List.Items[0].Text = "4321";
-                    Call(W, "butStatsCounters_Write_Click", null, EventArgs.Empty);
+                    Click(W, "butStatsCounters_Write_Click");
                     List.Items[0].Text = "0";
-                    Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                    Click(W, "butStatsCounters_Refresh_Click");
                     string Read = List.Items[0].SubItems[2].Text;
                     List.Items[0].Text = Old;
-                    Call(W, "butStatsCounters_Write_Click", null, EventArgs.Empty);
+                    Click(W, "butStatsCounters_Write_Click");
                     return new[] { Read, List.Items[0].SubItems[1].Text };
                 }
                 finally { P.CloseUnit(); }
@@ -120,12 +121,13 @@ namespace QuadaTo.Tests
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                    F<TabControl>(W, "tabStatsSections").SelectedTab = F<TabPage>(W, "tabENE_Buffer");
                     ListView List = F<ListView>(W, "listENE_Buffer");
                     ComboBox Buffer = F<ComboBox>(W, "comboStatistics_Buffer_Selection");
                     Buffer.SelectedItem = "Buffer_1_Int32";
                     for (int i = 0; i < 366; i++) List.Items[i].Text = (i * 10).ToString();
-                    Call(W, "butENE_BufferWrite_Click", null, EventArgs.Empty);
-                    Call(W, "butENE_BufferRead_Click", null, EventArgs.Empty);
+                    Click(W, "butENE_BufferWrite_Click");
+                    Click(W, "butENE_BufferRead_Click");
                     return new[] { 0, 1, 300, 365 }.Select(d => List.Items[d].SubItems[2].Text).ToArray();
                 }
                 finally { P.CloseUnit(); }
@@ -145,7 +147,7 @@ namespace QuadaTo.Tests
                     F<TabControl>(W, "tabStatsSections").SelectedTab = F<TabPage>(W, "tabPowerGraph");
                     RenviLin.RenviLin_Graph Graph = F<RenviLin.RenviLin_Graph>(W, "graphPower");
                     int Before = LinePixels(Graph);
-                    Call(W, "butPowerGraph_Read_Click", null, EventArgs.Empty);
+                    Click(W, "butPowerGraph_Read_Click");
                     int After = LinePixels(Graph);
                     ListView List = F<ListView>(W, "listPowerGraph");
                     object[] Snap = new object[2];
@@ -180,7 +182,7 @@ namespace QuadaTo.Tests
                     NationalInstruments.UI.WindowsForms.Switch AllUnits = F<NationalInstruments.UI.WindowsForms.Switch>(W, "switchEventLog_Mode");
                     bool Was = AllUnits.Value;
                     typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AllUnits, new object[] { EventArgs.Empty });
-                    Call(W, "butReadAlarmsLog_Click", null, EventArgs.Empty);
+                    Click(W, "butReadAlarmsLog_Click");
                     return new[] { Was, AllUnits.Value };
                 }
                 finally { P.CloseUnit(); }
@@ -214,15 +216,16 @@ namespace QuadaTo.Tests
                     try
                     {
                         F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
+                        F<TabControl>(W, "tabStatsSections").SelectedTab = F<TabPage>(W, "tabENE_Buffer");
                         ListView List = F<ListView>(W, "listENE_Buffer");
                         F<TextBox>(W, "textEneBuffer_XlsRow").Text = "1";
                         F<TextBox>(W, "textEneBuffer_XlsColumn").Text = "A";
                         P.FileAnswers.Enqueue(Loaded);
-                        Call(W, "butLoadEneBufferFromXls_Click", null, EventArgs.Empty);
+                        Click(W, "butLoadEneBufferFromXls_Click");
                         F<TextBox>(W, "textEneBuffer_XlsRow_Save").Text = "1";
                         F<TextBox>(W, "textEneBuffer_XlsColumn_Save").Text = "A";
                         P.FileAnswers.Enqueue(Saved);
-                        Call(W, "butSaveEneBufferOnXls_Click", null, EventArgs.Empty);
+                        Click(W, "butSaveEneBufferOnXls_Click");
                         return new[] { 2, 1, 0, 365, 3 }.Select(d => List.Items[d].Text).Concat(new[] { (List.Items[2].BackColor == System.Drawing.Color.Red).ToString() }).ToArray();
                     }
                     finally { P.CloseUnit(); }
@@ -290,17 +293,20 @@ namespace QuadaTo.Tests
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
                     ListView List = F<ListView>(W, "listStatsCounters");
+                    TabControl Sections = F<TabControl>(W, "tabStatsSections");
                     Func<string, string> Init = Value =>
                     {
+                        Sections.SelectedTab = F<TabPage>(W, "tabInitEnergy");
                         F<CheckBox>(W, "checkInitEnergy_TOT").Checked = true;
                         F<CheckBox>(W, "checkInitEnergy_PAR").Checked = false;
                         F<TextBox>(W, "textInitEnergy_TOT").Text = Value;
                         P.Answers.Enqueue(DialogResult.Yes);
-                        Call(W, "butInitEnergy_Click", null, EventArgs.Empty);
-                        Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                        Click(W, "butInitEnergy_Click");
+                        Sections.SelectedTab = F<TabPage>(W, "tabCounters");
+                        Click(W, "butStatsCounters_Refresh_Click");
                         return List.Items[4].SubItems[2].Text;
                     };
-                    Call(W, "butStatsCounters_Refresh_Click", null, EventArgs.Empty);
+                    Click(W, "butStatsCounters_Refresh_Click");
                     string Old = List.Items[4].SubItems[2].Text;
                     return new[] { Init("123456"), Init(Old), Old };
                 }
@@ -319,13 +325,14 @@ namespace QuadaTo.Tests
                 try
                 {
                     F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabEventLog");
+                    F<TabControl>(W, "tabEventLogSections").SelectedTab = F<TabPage>(W, "tabVarsLog");
                     ListView List = F<ListView>(W, "listVarsLog");
                     // the DC channel cut-off enable (224), written as the setup does, then put back
                     System.Data.DataRow Unit = AuroraData.UnitSearch.GetRackUnit("100002", AuroraData.UnitTypes.INVERTER);
                     AuroraComm.GetValues.GetInt16Result Old = AuroraComm.GetValues.AuroraGridTied.GetParametersUsiVar(Unit, 224);
                     MethodInfo SetVar = W.GetType().GetMethod("SetVar", BindingFlags.NonPublic | BindingFlags.Instance);
                     SetVar.Invoke(W, new object[] { (byte)224, 1f, false, false, false });
-                    Call(W, "butReadVarsLog_Click", null, EventArgs.Empty);
+                    Click(W, "butReadVarsLog_Click");
                     string[][] Read = List.Items.Cast<ListViewItem>().Select(it => new[] { it.Text, it.SubItems[1].Text }).ToArray();
                     SetVar.Invoke(W, new object[] { (byte)224, (float)Old.Int16Value, false, false, false });
                     return Read;
@@ -364,13 +371,13 @@ namespace QuadaTo.Tests
                             F<TextBox>(W, "textDebug_AlarmProfile_Code").Text = "5";
                             F<ComboBox>(W, "comboDebug_AlarmProfile_Field").SelectedIndex = Field;
                             F<TextBox>(W, "textDebug_AlarmProfile_FieldValue").Text = Value;
-                            Call(W, "butDebug_AlarmProfile_Set_Click", null, EventArgs.Empty);
+                            Click(W, "butDebug_AlarmProfile_Set_Click");
                         };
                         SetField(0, "69"); SetField(1, "7"); SetField(2, "3");
                         P.FileAnswers.Enqueue(List);
-                        Call(W, "button_selectfileal_Click", null, EventArgs.Empty);
-                        Call(W, "button_getalarmprofile_Click", null, EventArgs.Empty);
-                        Call(W, "button_writealarmprofilesonfile_Click", null, EventArgs.Empty);
+                        Click(W, "button_selectfileal_Click");
+                        Click(W, "button_getalarmprofile_Click");
+                        Click(W, "button_writealarmprofilesonfile_Click");
                         SetField(0, "0"); SetField(1, "0"); SetField(2, "0");
                         return 0;
                     }
@@ -399,9 +406,9 @@ namespace QuadaTo.Tests
                     ShowDebugPage(W, "tabDebug_SD_Update");
                     string[] Boxes = { "textDebug_SD_Card_State", "textDebug_SD_Update_TotalTargets", "textDebug_SD_Update_ProcessedTargets", "textDebug_SD_Update_State" };
                     Until(() => Boxes.All(b => F<TextBox>(W, b).Text != ""), 10);
-                    Call(W, "butDebug_SD_Update_LaunchUpdate_Click", null, EventArgs.Empty);
-                    Call(W, "butDebug_SD_Update_RefuseUpdate_Click", null, EventArgs.Empty);
-                    Call(W, "butDebug_SD_Update_ResetUpdate_Click", null, EventArgs.Empty);
+                    Click(W, "butDebug_SD_Update_LaunchUpdate_Click");
+                    Click(W, "butDebug_SD_Update_RefuseUpdate_Click");
+                    Click(W, "butDebug_SD_Update_ResetUpdate_Click");
                     return Boxes.Select(b => F<TextBox>(W, b).Text).ToArray();
                 }
                 finally
@@ -437,14 +444,14 @@ namespace QuadaTo.Tests
                         F<TextBox>(W, "textDebug_ProgramTIB_FlashAddress").Text = "30000";
                         P.FileAnswers.Enqueue(File);
                         P.Answers.Enqueue(DialogResult.Yes);
-                        Call(W, "butDebug_ProgramTIB_Start_Click", null, EventArgs.Empty);
+                        Click(W, "butDebug_ProgramTIB_Start_Click");
                         // read back as the flash access page reads the unit's flash
                         ShowDebugPage(W, "tabDebug_FlashAccess");
                         F<TextBox>(W, "textDebug_FlashAccess_Offset").Text = "30000";
                         F<TextBox>(W, "textDebug_FlashAccess_Size").Text = "400";
                         F<CheckBox>(W, "checkDebug_FlashAccess_UseFileSize").Checked = false;
                         P.FileAnswers.Enqueue(Down);
-                        Call(W, "butDebug_FlashAccess_Download_Click", null, EventArgs.Empty);
+                        Click(W, "butDebug_FlashAccess_Download_Click");
                         return 0;
                     }
                     finally { P.CloseUnit(); }

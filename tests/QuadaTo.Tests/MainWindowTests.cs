@@ -14,13 +14,32 @@ namespace QuadaTo.Tests
 {
     /// <summary>The main window's menus and unit tree, each item through frmMain's own handler, against the stand-in.</summary>
     [Collection("Program")]
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
         private readonly RunningProgram P;
+        private AccessLevel.AccessLevel_Type[] Levels;
 
         public MainWindowTests(RunningProgram Program)
         {
             P = Program;
+        }
+
+        /// <summary>
+        /// The levels a service user sets on Application -> access level (guru, FACTORY): the program then shows the Configuration menu and
+        /// the rack's final set-up page; the tree's selection goes, as that item does. Dispose puts back the levels before.
+        /// </summary>
+        private void Guru()
+        {
+            Levels = Levels ?? new[] { AccessLevel.MainForm_AccessLevel, AccessLevel.UnitWorkspace_AccessLevel };
+            P.Tree().SelectedNode = null;
+            AuroraData.PrvNode = null;
+            AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;
+            AccessLevel.MainForm_AccessLevel = AccessLevel.AccessLevel_Type.guru;
+        }
+
+        public void Dispose()
+        {
+            if (Levels != null) P.Run(() => { AccessLevel.UnitWorkspace_AccessLevel = Levels[1]; AccessLevel.MainForm_AccessLevel = Levels[0]; return 0; });
         }
 
         private string Status(string Name) { return ((ToolStripStatusLabel)Field(P.Main, Name)).Text; }
@@ -179,6 +198,7 @@ namespace QuadaTo.Tests
             {
                 P.Run(() =>
                 {
+                    Guru();
                     Click(P.Main, "toolSetupAreaAccess_Click");
                     Find<TextBox>(P.Workspace(), "textName").Text = "anna";
                     Find<TextBox>(P.Workspace(), "textSurname").Text = "verdi";
@@ -212,6 +232,7 @@ namespace QuadaTo.Tests
             {
                 int[] Counts = P.Run(() =>
                 {
+                    Guru();
                     Click(P.Main, "toolConfAuroraUnitList_Click");
                     ListView Devices = Find<ListView>(P.Workspace(), "listDeviceID");
                     int Before = Devices.Items.Count;
@@ -265,6 +286,7 @@ namespace QuadaTo.Tests
                 string[] Found = P.Run(() =>
                 {
                     AuroraLog.MaxScanAddress = 10;
+                    Guru();
                     Click(P.Main, "assignRS485AddressesToolStripMenuItem_Click");
                     return ScanAndAssign("100003", "10");
                 });
@@ -394,9 +416,9 @@ namespace QuadaTo.Tests
             P.Tree().SelectedNode = P.Tree().Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name.StartsWith("RACK"));
             Control W = P.Workspace();
             DropModule(W, "SelectedUnit_Step1");
-            ((TextBox)Field(W, "rackSN")).Text = RackSN;
-            ((TextBox)Field(W, "rackPN")).Text = RackPN;
-            ((TextBox)Field(W, "rackNumber")).Text = "1";
+            F<TextBox>(W, "rackSN").Text = RackSN;
+            F<TextBox>(W, "rackPN").Text = RackPN;
+            F<TextBox>(W, "rackNumber").Text = "1";
             Click(W, "butSendRackID_Data_Click");
             return P.Tree().Nodes.Find("RACK" + RackSN, true).SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name).ToArray();
         }
@@ -411,8 +433,9 @@ namespace QuadaTo.Tests
                 {
                     // the stand-in's Aurora-Central module (address 7) sits in its rack, SN 100007
                     if (P.Tree().Nodes.Find("RACK100007", true).Length == 0) P.Main.cmdRefreshPlant_Click(null, EventArgs.Empty);
+                    Guru();
                     P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
-                    DataGridView Ids = (DataGridView)Field(P.Workspace(), "gridManufacturingInfo");
+                    DataGridView Ids = F<DataGridView>(P.Workspace(), "gridManufacturingInfo");
                     return new[] { P.Workspace().GetType().Name, (string)Ids.Rows[0].Cells[1].Value }.Concat(SetRackId("200007", "-3C01-")).ToArray();
                 });
                 Assert.Equal(new[] { "Workspace_CentralRack", "100007", "INVERTER100007" }, Shown);
@@ -439,9 +462,11 @@ namespace QuadaTo.Tests
             {
                 float[] Sent = P.Run(() =>
                 {
+                    Guru();
                     P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
                     Control W = P.Workspace();
                     // a type of the folders under RACK_types\Nationality (IT, with transformer); net filters and AC switch as shown (on)
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabFinalSetUp");
                     F<ComboBox>(W, "comboRackType").SelectedItem = "PVI-CENTRAL-100-IT";
                     DropModule(W, "SelectedUnit_Step3");
                     Click(W, "butSendParameters_Click");
@@ -477,6 +502,7 @@ namespace QuadaTo.Tests
                 string[] Shown = P.Run(() =>
                 {
                     // the rack's module, dragged from the tree, manages two string combiners (step 2); the program then scans the plant again
+                    Guru();
                     P.Tree().SelectedNode = P.Tree().Nodes.Find("RACK100007", true).Single();
                     DropModule(P.Workspace(), "SelectedUnit_Step2");
                     F<TextBox>(P.Workspace(), "StringCombNum").Text = "2";
@@ -551,7 +577,7 @@ namespace QuadaTo.Tests
             if (To != null) Find<TextBox>(W, "text_MaxAddress").Text = To;
             Click(W, "button_Start_Click");
             DataGridView Grid = Find<DataGridView>(W, "dataGridView_FoundUnits");
-            if (ResetRow >= 0) Call(W, "dataGridView_FoundUnits_CellContentClick", Grid, new DataGridViewCellEventArgs(6, ResetRow));
+            if (ResetRow >= 0) Click(W, "dataGridView_FoundUnits_CellContentClick", new DataGridViewCellEventArgs(6, ResetRow), Grid);
             return Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { "Col_Address", "Col_ConnectedLink", "Col_RS485Link1", "Col_Parity", "Col_BaudRate" }.Select(c => r.Cells[c].Value))).ToArray();
         }
 
@@ -565,6 +591,7 @@ namespace QuadaTo.Tests
                     // unit 2's first serial link at 9600 bps, as the setup does it; the reset puts back 19200
                     Aurora_GlobalSettings.SerialLink_Slots.SerialLink Link = new Aurora_GlobalSettings.SerialLink_Slots(2, "100002", true)._List[0];
                     Assert.True(Link.IsOk_Set(2, "100002", 2, Aurora_GlobalSettings.SerialLink_Slots.SerialLink.BaudRate.Bps_9600, Link._Protocol, Link._Parity));
+                    Guru();
                     Click(P.Main, "startDiscoveryProcessToolStripMenuItem_Click");
                     return Discover(1, "2", "3", 0);
                 });
@@ -587,6 +614,7 @@ namespace QuadaTo.Tests
                     // unit 3's first serial link set to Modbus RTU, as the setup does it
                     Aurora_GlobalSettings.SerialLink_Slots.SerialLink Link = new Aurora_GlobalSettings.SerialLink_Slots(3, "100003", true)._List[0];
                     Assert.True(Link.IsOk_Set(3, "100003", 3, Link._BaudRate, Aurora_GlobalSettings.SerialLink_Slots.SerialLink.Protocol.Modbus_RTU_Slave, Link._Parity));
+                    Guru();
                     Click(P.Main, "startDiscoveryProcessToolStripMenuItem_Click");
                     return new[] { Discover(0, "3", null, 0), Discover(0, "3") };
                 });
@@ -606,6 +634,7 @@ namespace QuadaTo.Tests
             {
                 string[] Typed = P.Run(() =>
                 {
+                    Guru();
                     Click(P.Main, "startDiscoveryProcessToolStripMenuItem_Click");
                     Control W = P.Workspace();
                     Find<ComboBox>(W, "comboBox_Mode").SelectedIndex = 0;

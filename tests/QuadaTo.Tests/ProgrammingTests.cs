@@ -22,10 +22,19 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
+        private AccessLevel.AccessLevel_Type Level;
+
         private void CloseWorkspace()
         {
             Panel W = P.WorkspacePanel();
             if (W.Controls.Count > 0) { W.Controls[0].Dispose(); W.Controls.Clear(); }
+            AccessLevel.MainForm_AccessLevel = Level;
+        }
+
+        /// <summary>Selects a tab page of a screen, as a user clicks its header.</summary>
+        private static void Show(Control In, string Tabs, string Page)
+        {
+            Find<TabControl>(In, Tabs).SelectedTab = Find<TabPage>(In, Page);
         }
 
         [Fact]
@@ -77,8 +86,11 @@ namespace QuadaTo.Tests
             return Ben;
         }
 
+        /// <summary>Opens a screen from the Programming menu, at the level that shows the menu (guru; CloseWorkspace puts back the level before).</summary>
         private Control OpenFromMenu(string Handler)
         {
+            Level = AccessLevel.MainForm_AccessLevel;
+            AccessLevel.MainForm_AccessLevel = AccessLevel.AccessLevel_Type.guru;
             Click(P.Main, Handler);
             Application.DoEvents();
             return P.WorkspacePanel().Controls[0];
@@ -137,6 +149,7 @@ namespace QuadaTo.Tests
                 string[] Tibs = { CreateTib("C013", "12346")[0], CreateTib("C012", "12345")[0] };
                 Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
                 Find<RadioButton>(M, "radioUseSingleAddr").Checked = true;
+                Click(M, "radioAddrRangeSelection_Click");
                 Find<TextBox>(M, "textSingleAddr").Text = "2";
                 Click(M, "butRefresh_APU_List_Click");
                 DataGridView Units = Find<DataGridView>(M, "gridAuroraProgrammableUnits");
@@ -158,11 +171,15 @@ namespace QuadaTo.Tests
         [Fact]
         public void Manager_PingPongTestUpdatesToEachFileInTurn()
         {
+            AccessLevel.AccessLevel_Type Unit = AccessLevel.UnitWorkspace_AccessLevel;
             string[] r = P.Run(() =>
             {
                 string[] Tibs = { CreateTib("C013", "12346")[0], CreateTib("C012", "12345")[0] };
+                // the debug options show above the lite level
+                AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;
                 Control M = OpenFromMenu("programMANAGERToolStripMenuItem_Click");
                 Find<RadioButton>(M, "radioUseSingleAddr").Checked = true;
+                Click(M, "radioAddrRangeSelection_Click");
                 Find<TextBox>(M, "textSingleAddr").Text = "2";
                 Click(M, "butRefresh_APU_List_Click");
                 CheckBox Lower = Find<CheckBox>(M, "checkUpdateIfFwIsLowerOrEqual");
@@ -178,6 +195,7 @@ namespace QuadaTo.Tests
                 string[] Done = { Find<TextBox>(M, "textTEST_target").Text, Find<TextBox>(M, "textTEST_Passed").Text, Firmware(2) };
                 Lower.Checked = Was;
                 CloseWorkspace();
+                AccessLevel.UnitWorkspace_AccessLevel = Unit;
                 return Done;
             }, 300);
             // one cycle: the first file (C013), then the second (C012)
@@ -197,6 +215,7 @@ namespace QuadaTo.Tests
                 Application.DoEvents();
                 Control Mcu = ((Panel)Field(I, "panelWorkspace")).Controls[0];
                 List<string> Done = new List<string>();
+                Show(Mcu, "tabProgramPages", "tabProgramCmd");
                 foreach (string Version in new[] { "C013", "C012" })
                 {
                     P.FileAnswers.Enqueue(Image(Version, Version == "C013" ? 3 : 2));
@@ -205,7 +224,7 @@ namespace QuadaTo.Tests
                     Done.Add(Find<Label>(Mcu, "labelProgrammingResult").Text + " " + Firmware(2));
                 }
                 // the FAT the unit holds: the last image's version and pages
-                Find<TabControl>(Mcu, "tabMain").SelectedTab = Find<TabPage>(Mcu, "tabReadBootInfo");
+                Show(Mcu, "tabMain", "tabReadBootInfo");
                 Click(Mcu, "butReadMyFAT_Click");
                 DataGridView Fat = Find<DataGridView>(Mcu, "gridMyFAT_Read");
                 Done.Add(Fat.Rows[4].Cells[1].Value + " " + Fat.Rows[8].Cells[1].Value + " " + Find<Label>(Mcu, "labelFW_My_Crc").Text);
@@ -225,10 +244,12 @@ namespace QuadaTo.Tests
             P.Run(() =>
             {
                 Control L = OpenFromMenu("toolCreate_LangFlash_Click");
+                Show(L, "tabMain", "tabHandleLANG");
                 Click(L, "butLANG_New_Click");
                 Find<TextBox>(L, "textLANG_Label").Text = "ENGLISH";
                 Click(L, "textLANG_Label_Leave");
                 Click(L, "listLANGS_AfterLabelEdit", new LabelEditEventArgs(0, "HELLO"));
+                Show(L, "tabMain", "tabManage");
                 Find<TextBox>(L, "textFLASH_Version").Text = "L001";
                 Find<TextBox>(L, "textFLASH_SetVersion").Text = "L001";
                 Find<TextBox>(L, "textFLASH_ID").Text = "EF16";
@@ -251,8 +272,10 @@ namespace QuadaTo.Tests
         /// <summary>Adds a grid object through the program's dialog.</summary>
         private void NewGrid(Control X, string Id)
         {
+            Show(X, "tabMain", "tabHandleGRID");
             P.DialogJobs.Enqueue(f => { Find<TextBox>(f, "textChar").Text = Id; Click(f, "okButton_Click"); });
             Click(X, "butGRID_New_Click");
+            Show(X, "tabMain", "tabManage");
         }
 
         [Fact]
@@ -263,6 +286,7 @@ namespace QuadaTo.Tests
             string[] r = P.Run(() =>
             {
                 Control X = OpenFromMenu("toolProgramExtFlash_Click");
+                Show(X, "tabMain", "tabManage");
                 // unit 3; its model (O) names no flash family, so the flash type is chosen by hand
                 Find<ComboBox>(X, "comboDeviceAddress").SelectedIndex = 2;
                 Find<ComboBox>(X, "comboFlashType").SelectedIndex = 1;
