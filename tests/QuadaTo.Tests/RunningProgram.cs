@@ -130,9 +130,8 @@ namespace QuadaTo.Tests
         /// </summary>
         public static void Reach(Control C, bool Usable)
         {
-            if (Environment.GetEnvironmentVariable("QUADATO_REACH_LOG") != null) Sweep(C);
             string Why = Unreachable(C, Usable);
-            if (Why != null) Fail(C.Name + " (" + C.GetType().Name + ") cannot be reached by a user: " + Why);
+            if (Why != null) throw new InvalidOperationException(C.Name + " (" + C.GetType().Name + ") cannot be reached by a user: " + Why);
         }
 
         private static string Unreachable(Control C, bool Usable)
@@ -160,46 +159,6 @@ namespace QuadaTo.Tests
             return At is Form ? null : "on no window";
         }
 
-        // TEMP survey
-        static readonly HashSet<string> Swept = new HashSet<string>();
-        static void Sweep(Control From)
-        {
-            Control Top = From; while (Top.Parent != null) Top = Top.Parent;
-            List<Control> All = Within(Top).ToList();
-            if (!Swept.Add("#" + Top.GetHashCode() + "/" + All.Count)) return;
-            FieldInfo Own = typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (Control C in All)
-            {
-                if (!(bool)Own.GetValue(C) || C is TabPage || C.Width <= 0 || C.Height <= 0) continue;
-                bool Hidden = false; for (Control Up = C.Parent; Up != null; Up = Up.Parent) if (!(bool)Own.GetValue(Up) && !(Up is TabPage)) Hidden = true;
-                if (Hidden) continue;
-                Rectangle Seen = new Rectangle(Point.Empty, C.Size);
-                for (Control At = C; At.Parent != null; At = At.Parent)
-                {
-                    Seen.Offset(At.Location);
-                    ScrollableControl Scrolls = At.Parent as ScrollableControl;
-                    Rectangle Room = At.Parent.ClientRectangle;
-                    if (Scrolls != null && Scrolls.AutoScroll && Seen.Right > Scrolls.AutoScrollPosition.X && Seen.Bottom > Scrolls.AutoScrollPosition.Y)
-                        Seen = new Rectangle(Room.Location, new Size(Math.Min(Seen.Width, Room.Width), Math.Min(Seen.Height, Room.Height)));
-                    else Seen.Intersect(Room);
-                    if (Seen.Width < Math.Min(C.Width, 8) || Seen.Height < Math.Min(C.Height, 8) || Seen.Width <= 0 || Seen.Height <= 0)
-                    {
-                        string Path = string.Join("/", Enumerable.Repeat(C, 1).Concat(Ancestors(C)).Reverse().Select(a => a.Name == "" ? a.GetType().Name : a.Name));
-                        string Line = "SWEEP " + Path + " " + C.Bounds + " | clipped by " + At.Parent.Name + " (" + At.Parent.GetType().Name + " " + Room.Width + "x" + Room.Height + ") holding " + At.Name + " " + At.Bounds;
-                        if (Swept.Add(Line)) File.AppendAllText(Environment.GetEnvironmentVariable("QUADATO_REACH_LOG"), Line + "\n");
-                        break;
-                    }
-                }
-            }
-        }
-
-        private static void Fail(string Why)
-        {
-            string Log = Environment.GetEnvironmentVariable("QUADATO_REACH_LOG");
-            if (Log == null) throw new InvalidOperationException(Why);
-            File.AppendAllText(Log, "@@ " + Why + "\n" + string.Join("\n", new System.Diagnostics.StackTrace(true).ToString().Split('\n').Where(l => l.Contains("QuadaTo.Tests") && !l.Contains("RunningProgram"))) + "\n");
-        }
-
         private static IEnumerable<Control> Ancestors(Control C)
         {
             for (Control Up = C.Parent; Up != null; Up = Up.Parent) yield return Up;
@@ -217,12 +176,11 @@ namespace QuadaTo.Tests
         /// </summary>
         public static void Click(object Screen, string Handler, EventArgs Args = null, object Sender = null)
         {
-            if (Environment.GetEnvironmentVariable("QUADATO_REACH_LOG") != null && Screen is Control) Sweep((Control)Screen);
             List<object> Wired = WiredTo(Screen, Handler);
             List<string> Why = Wired.Select(w => w is Control ? Unreachable((Control)w, true) : w is ToolStripItem ? Unreachable((ToolStripItem)w) : null).ToList();
-            if (Wired.Count == 0) Fail("no control or menu item of " + Screen.GetType().Name + " runs " + Handler);
-            else if (!Why.Contains(null))
-                Fail(Handler + " cannot be run by a user: " + string.Join("; ", Wired.Select((w, i) => (w is Control ? ((Control)w).Name : ((ToolStripItem)w).Name) + " " + Why[i])));
+            if (Wired.Count == 0) throw new InvalidOperationException("no control or menu item of " + Screen.GetType().Name + " runs " + Handler);
+            if (!Why.Contains(null))
+                throw new InvalidOperationException(Handler + " cannot be run by a user: " + string.Join("; ", Wired.Select((w, i) => (w is Control ? ((Control)w).Name : ((ToolStripItem)w).Name) + " " + Why[i])));
             Call(Screen, Handler, Sender, Args ?? EventArgs.Empty);
         }
 
