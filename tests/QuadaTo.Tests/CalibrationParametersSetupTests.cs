@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuadaTo.Workspaces;
 using Xunit;
@@ -106,15 +105,15 @@ namespace QuadaTo.Tests
                 {
                     // the row's write box ticked, its new value typed, Write; then its read box ticked, Read
                     Grid.Rows[Row].Cells["CH_W_REAL"].Value = Value;
-                    W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(1, Row) });
+                    Click(W, "gridVARS_CellContentClick", new DataGridViewCellEventArgs(1, Row), Grid);
                     Click(W, "butWriteVARS_Click");
                     Grid.Rows[Row].Cells["CH_READ"].Value = "";
-                    W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(2, Row) });
+                    Click(W, "gridVARS_CellContentClick", new DataGridViewCellEventArgs(2, Row), Grid);
                     Click(W, "butReadVARS_Click");
                     s[Value == "1" ? 1 : 0] = (string)Grid.Rows[Row].Cells["CH_READ"].Value;
                     // untick both for the next round
-                    W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(1, Row) });
-                    W.GetType().GetMethod("gridVARS_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(W, new object[] { Grid, new DataGridViewCellEventArgs(2, Row) });
+                    Click(W, "gridVARS_CellContentClick", new DataGridViewCellEventArgs(1, Row), Grid);
+                    Click(W, "gridVARS_CellContentClick", new DataGridViewCellEventArgs(2, Row), Grid);
                 }
                 s[2] = string.Join(" ", P.Notices.Skip(Notices));
                 P.CloseUnit(BackToFirstTab: true);
@@ -158,13 +157,13 @@ namespace QuadaTo.Tests
                 Click(C, "butI_OUT_S_SET_Click");
                 // the factors as the unit now holds them, read again; then all back to their defaults, read again
                 Find<TextBox>(C, "textI_OUT_S_K").Text = Find<TextBox>(C, "textI_OUT_S_Q").Text = "";
-                C.tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                Click(C, "tabCalibration_Options_SelectedIndexChanged");
                 s[4] = Find<TextBox>(C, "textI_OUT_S_K").Text; s[5] = Find<TextBox>(C, "textI_OUT_S_Q").Text; s[6] = Find<TextBox>(C, "textI_OUT_R_K").Text;
                 Notices = P.Notices.Count;
                 Click(C, "butResetAllCalibrations_Click");
                 s[7] = string.Join(" ", P.Notices.Skip(Notices));
                 Find<TextBox>(C, "textI_OUT_S_K").Text = Find<TextBox>(C, "textI_OUT_S_Q").Text = "";
-                C.tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                Click(C, "tabCalibration_Options_SelectedIndexChanged");
                 s[8] = Find<TextBox>(C, "textI_OUT_S_K").Text; s[9] = Find<TextBox>(C, "textI_OUT_S_Q").Text;
                 SaveSpoilLoad(P, C, "textV_OUT_S_K").CopyTo(s, 10);
                 s[10] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
@@ -224,7 +223,7 @@ namespace QuadaTo.Tests
                 Click(C, "butV_OUT_S_SET_Click");
                 // the factors as the unit now holds them, read again; then all back to their defaults
                 Find<TextBox>(C, "textV_OUT_S_K").Text = Find<TextBox>(C, "textV_OUT_S_Q").Text = "";
-                C.tabCalibration_Options_SelectedIndexChanged(null, EventArgs.Empty);
+                Click(C, "tabCalibration_Options_SelectedIndexChanged");
                 string K = Find<TextBox>(C, "textV_OUT_S_K").Text, Q = Find<TextBox>(C, "textV_OUT_S_Q").Text, R = Find<TextBox>(C, "textV_OUT_R_K").Text;
                 int Notices = P.Notices.Count;
                 Click(C, "butResetAllCalibrations_Click");   // it reads the factors back

@@ -26,18 +26,18 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        /// <summary>Opens the unit's workspace as the unit tree does and returns the parameter screen GridTied hosts;
-        /// with Enter, shows the VARS tab and its parameter page (the screen then reads the unit's list and values).</summary>
-        private Control OpenParameters(string Node, bool Enter, out Workspace_GridTied G)
+        /// <summary>Opens the unit's workspace as the unit tree does, shows the VARS tab and its parameter page (the screen then
+        /// reads the unit's list and values) and the screen's Pages, outer to inner; returns the parameter screen GridTied hosts.</summary>
+        private Control OpenParameters(string Node, out Workspace_GridTied G, params string[] Pages)
         {
             G = P.OpenUnit(Node);
             TabPage Page = Find<TabPage>(G, "tabVARS_Parameters");
-            if (Enter)
-            {
-                Find<TabControl>(G, "tabMain").SelectedTab = Find<TabPage>(G, "tabVARS");
-                Find<TabControl>(G, "tabVARS_Sections").SelectedTab = Page;
-            }
-            return Page.Controls.Cast<Control>().Single();
+            Find<TabControl>(G, "tabMain").SelectedTab = Find<TabPage>(G, "tabVARS");
+            Find<TabControl>(G, "tabVARS_Sections").SelectedTab = Page;
+            Control W = Page.Controls.Cast<Control>().Single();
+            foreach (string Inner in Pages)
+                Find<TabControl>(W, Find<TabPage>(W, Inner).Parent.Name).SelectedTab = Find<TabPage>(W, Inner);
+            return W;
         }
 
         /// <summary>Types the values into the named controls (check boxes take "True"/"False", combo boxes the item's position).</summary>
@@ -58,12 +58,12 @@ namespace QuadaTo.Tests
 
         /// <summary>Sets slot 1 of a slot kind (Pwm, DOUT ...) to the values, clears the screen, gets the slot back and shows it;
         /// then sets the slot to the cleared values (what the unit held before).</summary>
-        private string[] SetAndGetBack(string Node, string Kind, string[] Names, string[] Values, string[] Cleared)
+        private string[] SetAndGetBack(string Node, string Kind, string[] Names, string[] Values, string[] Cleared, params string[] Pages)
         {
             return P.Run(() =>
             {
                 Workspace_GridTied G;
-                Control W = OpenParameters(Node, false, out G);
+                Control W = OpenParameters(Node, out G, Pages);
                 Find<ComboBox>(W, "combo" + Kind + "Slot_Sel").SelectedIndex = 1;
                 Type(W, Names, Values);
                 Click(W, "but" + Kind + "Slot_Set_Click");
@@ -89,7 +89,7 @@ namespace QuadaTo.Tests
             {
                 int Notices = P.Notices.Count;
                 Workspace_GridTied G;
-                Control W = OpenParameters("INVERTER100005", true, out G);
+                Control W = OpenParameters("INVERTER100005", out G);
                 DataGridViewRow[] Rows = Find<DataGridView>(W, "gridVARS").Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToArray();
                 DataGridViewRow Vff = Rows.Single(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7694");
                 string[] s = { W.GetType().Name, Rows.Count(r => (string)r.Cells["CH_READ"].Value == "N/A").ToString(), (string)Vff.Cells["CH_DESC"].Value, (string)Vff.Cells["CH_READ"].Value, Find<Label>(W, "labelGS_State_Main").Text, string.Join(" ", P.Notices.Skip(Notices)) };
@@ -107,7 +107,7 @@ namespace QuadaTo.Tests
             string[] Seen = P.Run(() =>
             {
                 Workspace_GridTied G;
-                Control W = OpenParameters("INVERTER100002", true, out G);
+                Control W = OpenParameters("INVERTER100002", out G);
                 DataGridView Grid = Find<DataGridView>(W, "gridVARS");
                 DataGridViewRow Vff = Grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7694");
                 P.FileAnswers.Enqueue(File_);
@@ -130,7 +130,7 @@ namespace QuadaTo.Tests
             string[] Seen = P.Run(() =>
             {
                 Workspace_GridTied G;
-                Control W = OpenParameters("INVERTER100002", true, out G);
+                Control W = OpenParameters("INVERTER100002", out G, "tabOptions_GlobalSettings");
                 Click(W, "butINDEX_Get_Objects_Click");
                 Click(W, "butCOUNTRY_Get_Click");
                 string[] s = { string.Join(" | ", Find<ComboBox>(W, "comboGRID_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
@@ -156,7 +156,7 @@ namespace QuadaTo.Tests
             string[][] Seen = P.Run(() =>
             {
                 Workspace_GridTied G;
-                Control W = OpenParameters("INVERTER100002", true, out G);
+                Control W = OpenParameters("INVERTER100002", out G, "tabOptions_DeratingSlots");
                 Find<ComboBox>(W, "comboDeratingSlot_Sel").SelectedIndex = 1;
                 Type(W, Names, Values);
                 Click(W, "butDeratingSlot_Set_Click");
@@ -186,7 +186,7 @@ namespace QuadaTo.Tests
             string[] Seen = P.Run(() =>
             {
                 Workspace_GridTied G;
-                Control W = OpenParameters("INVERTER100004", false, out G);
+                Control W = OpenParameters("INVERTER100004", out G, "tabOptions_ThermalProtectionSlots");
                 Find<ComboBox>(W, "comboThermalProtectionSlot_Sel").SelectedIndex = 2;
                 Type(W, Names, Values);
                 Click(W, "butThermalProtectionSlot_Set_Click");
@@ -205,21 +205,21 @@ namespace QuadaTo.Tests
         public void Parameters_PwmSlot_SetIsReadBack()
         {
             // the read goes to the same parameters the write sets (the inverter's supervisor node)
-            Assert.Equal(PwmValues, SetAndGetBack("INVERTER100003", "Pwm", PwmNames, PwmValues, PwmCleared));
+            Assert.Equal(PwmValues, SetAndGetBack("INVERTER100003", "Pwm", PwmNames, PwmValues, PwmCleared, "tabOptions_PwmSlots"));
         }
 
         [Fact]
         public void ParametersCore_PwmSlot_SetIsReadBack()
         {
             // the core's own parameter IDs on both sides
-            Assert.Equal(PwmValues, SetAndGetBack("INVERTER100005", "Pwm", PwmNames, PwmValues, PwmCleared));
+            Assert.Equal(PwmValues, SetAndGetBack("INVERTER100005", "Pwm", PwmNames, PwmValues, PwmCleared, "tabOptions_PwmSlots"));
         }
 
         [Fact]
         public void Parameters_DoutSlot_SetModeIsReadBack()
         {
             string[] Names = { "checkDOUTSlot_Enable", "comboDOUTMode" };
-            Assert.Equal(new[] { "False", "3" }, SetAndGetBack("INVERTER100002", "DOUT", Names, new[] { "False", "3" }, new[] { "True", "0" }));
+            Assert.Equal(new[] { "False", "3" }, SetAndGetBack("INVERTER100002", "DOUT", Names, new[] { "False", "3" }, new[] { "True", "0" }, "tabOption_DIO", "tabDIO_DOUT"));
         }
 
         [Fact]
@@ -228,7 +228,7 @@ namespace QuadaTo.Tests
             string[] Seen = P.Run(() =>
             {
                 Workspace_GridTied G;
-                Control W = OpenParameters("INVERTER100003", true, out G);
+                Control W = OpenParameters("INVERTER100003", out G, "tabOptions_GlobalSettings");
                 string Before = Find<Label>(W, "labelMODEL_actual_ID").Text;
                 // MODEL <02, 00> loaded, without the factory model; the unit restarts and the plant is read again
                 Find<TextBox>(W, "textMODEL_ID_Low").Text = "02";
@@ -237,7 +237,7 @@ namespace QuadaTo.Tests
                 P.Answers.Enqueue(DialogResult.No);
                 Click(W, "butMODEL_Load_Click");
                 P.DisposeWorkspace();
-                W = OpenParameters("INVERTER100003", true, out G);
+                W = OpenParameters("INVERTER100003", out G, "tabOptions_GlobalSettings");
                 string After = Find<Label>(W, "labelMODEL_actual_ID").Text;
                 P.DisposeWorkspace(G);
                 // the unit back to its model 01, 00
