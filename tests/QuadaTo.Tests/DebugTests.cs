@@ -108,6 +108,8 @@ namespace QuadaTo.Tests
                 try
                 {
                     Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(W, "tabDebug_MemoryAccessService");
+                    // the page's controls come on once Read has set the unit's clock and read the headers
+                    Click(B, "buttonReadHeaders_Click");
                     Click(B, "buttonRefreshState_Click");
                     DataGridView Grid = Find<DataGridView>(B, "dataGridView1");
                     return new[] { Find<Label>(B, "labelFram").Text }.Concat(Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value)))).ToArray();
@@ -140,9 +142,11 @@ namespace QuadaTo.Tests
                     Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(P.OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
                     try
                     {
+                        Click(B, "buttonReadHeaders_Click", EventArgs.Empty);
                         Click(B, "buttonRefreshState_Click", EventArgs.Empty);
                         // a click on header 0's first trigger time downloads that event; the timer reads it in blocks
                         Click(B, "dataGridViewTimeStamp_CellContentClick", new DataGridViewCellEventArgs(3, 0));
+                        Find<TabControl>(B, "tabControl1").SelectedTab = Find<TabPage>(B, "tabPage2");
                         Button Save = Find<Button>(B, "buttonCsvSave");
                         for (int i = 0; i < 1000 && !Save.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                         P.FileAnswers.Enqueue(Csv);
@@ -156,6 +160,7 @@ namespace QuadaTo.Tests
                     Workspace_BlackBox B = OpenDebugPage<Workspace_BlackBox>(P.OpenUnit("INVERTER100004"), "tabDebug_MemoryAccessService");
                     try
                     {
+                        Find<TabControl>(B, "tabControl1").SelectedTab = Find<TabPage>(B, "tabPage2");
                         P.FileAnswers.Enqueue(Csv);
                         Click(B, "buttonCsvLoad_Click", EventArgs.Empty);
                         return Charted(B);
@@ -183,6 +188,7 @@ namespace QuadaTo.Tests
                 Func<string, ComboBox> Combo = n => Find<ComboBox>(B, n);
                 try
                 {
+                    Click(B, "buttonReadHeaders_Click", EventArgs.Empty);
                     Click(B, "buttonRefreshState_Click", EventArgs.Empty);
                     Find<RadioButton>(B, "radioButtonHeader3").Checked = true;
                     Click(B, "radioButtonHeader_Click", EventArgs.Empty);
@@ -233,9 +239,11 @@ namespace QuadaTo.Tests
                 try
                 {
                     // the BMS count comes from the POWERCOM device table, read by the Devices page's Refresh
+                    TabControl Main = Find<TabControl>(W, "tabMain");
+                    Main.SelectedTab = Find<TabPage>(W, "tabPOWERCOM_Devices");
                     Click(W, "butPOWERCOM_Devices_Refresh_Click", EventArgs.Empty);
+                    Main.SelectedTab = Find<TabPage>(W, "tabMonitoring");
                     TabControl Sub = Find<TabControl>(W, "TabsubMonitoring");
-                    Find<TabControl>(W, "tabMain").SelectedTab = (TabPage)Sub.Parent;
                     Sub.SelectedTab = Find<TabPage>(W, "TabsubMonitoring_ESS_newReact");
                     DataGridView Grid = Find<DataGridView>(Within<Workspace_ESSNewReact>(Sub.SelectedTab).Single(), "gridESS");
                     return Grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
@@ -256,12 +264,12 @@ namespace QuadaTo.Tests
                 Workspace_GridTied W = P.OpenUnit("INVERTER100005");
                 try
                 {
-                    // the first visit makes the page before the core's parameter list is read; the next one has them
-                    OpenDebugPage<Workspace_Debug_Core>(W, "tabDebug_Core");
-                    OpenDebugPage<Workspace_IDSlotsAccess>(W, "tab_IDslotsAccess");
+                    // the VARS tab reads the core's parameter list; the debug page made after it has its parameters
+                    Find<TabControl>(W, "tabMain").SelectedTab = Find<TabPage>(W, "tabVARS");
                     Workspace_Debug_Core C = OpenDebugPage<Workspace_Debug_Core>(W, "tabDebug_Core");
                     NationalInstruments.UI.WindowsForms.Switch Riso = Find<NationalInstruments.UI.WindowsForms.Switch>(C, "switch_enable_RISO");
-                    Func<string> Read = () => Find<TextBox>(C, "textMinR_ISO_Read").Text + "|" + Find<ComboBox>(C, "combo_debugCore_GNDMode").SelectedIndex + "|" + Find<TextBox>(C, "text_debugcore_gndkitenable_read").Text + "|" + Riso.Value;
+                    // the enable register as read (a box the page keeps hidden; its R-ISO switch shows bit 0)
+                    Func<string> Read = () => Find<TextBox>(C, "textMinR_ISO_Read").Text + "|" + Find<ComboBox>(C, "combo_debugCore_GNDMode").SelectedIndex + "|" + ((TextBox)Field(C, "text_debugcore_gndkitenable_read")).Text + "|" + Riso.Value;
                     Action<string, int> Set = (MinRiso, Mode) =>
                     {
                         Find<TextBox>(C, "textMinR_ISO").Text = MinRiso;

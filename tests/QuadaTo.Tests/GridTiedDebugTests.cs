@@ -112,7 +112,8 @@ namespace QuadaTo.Tests
                     P.Answers.Enqueue(DialogResult.Yes);
                     Click(G, "butAutotest_Start_Click");
                     string During = (string)Grid.Rows[1].Cells[1].Value + "/" + Grid.Rows[1].Cells[1].Style.BackColor.Name;
-                    Until(() => F<Control>(G, "groupAutotest_Report").Visible, 10);
+                    // the report shows once the unit ends the test
+                    Until(() => ((Control)Field(G, "groupAutotest_Report")).Visible, 10);
                     string Report = F<Label>(G, "labelAutotest_Result").Text + "/" + (string)Grid.Rows[1].Cells[1].Value;
                     Click(G, "butAutotest_Reset_Click");
                     return new[] { During, Report, System.Text.RegularExpressions.Regex.Replace(F<Label>(G, "labelAutotest_Time").Text, "[0-9]", "9"), (string)Grid.Rows[1].Cells[1].Value };
@@ -381,13 +382,18 @@ namespace QuadaTo.Tests
                     ShowDebugPage(G, "tabDebug_TriggerOnAlarm");
                     F<TextBox>(G, "textDebug_TriggerOnAlarm_Code").Text = "47";
                     Click(G, "butDebug_TriggerOnAlarm_AddAlarm_Click");
+                    ShowDebugPage(G, "tabDebug_SimulateAlarm");
                     F<TextBox>(G, "textDebug_SimulateAlarm_Code").Text = "47";
                     Click(G, "textDebug_SimulateAlarm_Code_Leave", Sender: F<TextBox>(G, "textDebug_SimulateAlarm_Code"));
                     P.DialogJobs.Enqueue(f => Shown = f.Controls["labelAlarm"].Text);
                     Click(G, "butDebug_SimulateAlarm_Click");
                     byte Raised = UnitAlarm(3);
+                    // the trigger page, shown again, watches the unit's alarm
+                    ShowDebugPage(G, "tabDebug_TriggerOnAlarm");
                     Until(() => Shown != null, 5);
+                    string Watched = (string)F<DataGridView>(G, "gridDebug_TriggerOnAlarm").Rows[0].Cells[1].Value;
                     // a second alarm while this one is pending is refused
+                    ShowDebugPage(G, "tabDebug_SimulateAlarm");
                     Click(G, "butDebug_SimulateAlarm_Click");
                     Click(G, "butDebug_Alarm_Reset_Click");
                     string Label = F<TextBox>(G, "textDebug_SimulateAlarm_Label").Text;
@@ -395,7 +401,7 @@ namespace QuadaTo.Tests
                     F<TextBox>(G, "textDebug_SimulateAlarm_Code").Text = "99";
                     Click(G, "textDebug_SimulateAlarm_Code_Leave", Sender: F<TextBox>(G, "textDebug_SimulateAlarm_Code"));
                     Click(G, "butDebug_SimulateAlarm_Click");
-                    return new[] { Label, (string)F<DataGridView>(G, "gridDebug_TriggerOnAlarm").Rows[0].Cells[1].Value, Raised.ToString(), UnitAlarm(3).ToString() };
+                    return new[] { Label, Watched, Raised.ToString(), UnitAlarm(3).ToString() };
                 }
                 finally { P.CloseUnit(); }
             });
@@ -447,12 +453,12 @@ namespace QuadaTo.Tests
             {
                 // the unit at the last scanned address: the set rescans the line up to the unit's address, so the tree keeps every unit
                 Workspace_GridTied G = P.OpenUnit("INVERTER100011");
-                NationalInstruments.UI.WindowsForms.Knob Msb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_MSB"), Lsb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_LSB");
                 byte Old = 0;
                 string Units = string.Join(",", P.Tree().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
                 try
                 {
                     ShowDebugPage(G, "tabDebug_BoardSwitches");
+                    NationalInstruments.UI.WindowsForms.Knob Msb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_MSB"), Lsb = F<NationalInstruments.UI.WindowsForms.Knob>(G, "knobExtSel_LSB");
                     Old = (byte)((int)Msb.Value << 4 | (int)Lsb.Value);
                     Msb.Value = 3; Lsb.Value = 9;
                     Click(G, "butExtSel_Set_Click");

@@ -23,14 +23,14 @@ namespace QuadaTo.Tests
             P = Program;
         }
 
-        /// <summary>Opens a setup page: the main tab, then the option page (and the AC-side page).</summary>
+        /// <summary>Opens a setup page: the main tab, then the option page (and the AC-side page within it).</summary>
         private static void ShowSetupPage(Workspace_GridTied G, string Option, string AcPage = null)
         {
             F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabSetup");
-            if (AcPage != null) F<TabControl>(G, "tabSetup_ACside_Options").SelectedTab = F<TabPage>(G, AcPage);
             TabControl Options = F<TabControl>(G, "tabSetup_Options");
             if (Options.SelectedTab == F<TabPage>(G, Option)) Options.SelectedTab = Options.TabPages[Options.SelectedIndex == 0 ? 1 : 0];
             Options.SelectedTab = F<TabPage>(G, Option);
+            if (AcPage != null) F<TabControl>(G, "tabSetup_ACside_Options").SelectedTab = F<TabPage>(G, AcPage);
         }
 
         private static string[] Texts(Workspace_GridTied G, params string[] Boxes)
@@ -219,21 +219,22 @@ namespace QuadaTo.Tests
             {
                 Workspace_GridTied G = P.OpenUnit("INVERTER100003");
                 TabControl Tabs = F<TabControl>(G, "tabMain");
-                ComboBox Mode = F<ComboBox>(G, "comboReactPow_Mode");
-                TextBox CosPhi = F<TextBox>(G, "textCosPhiSetPoint");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
+                ComboBox Mode = F<ComboBox>(G, "comboReactPow_Mode");
+                // the set point as read: its box shows once cos-phi fixed is picked
+                TextBox CosPhi = (TextBox)Field(G, "textCosPhiSetPoint");
                 int BeforeMode = Mode.SelectedIndex;
                 string BeforeCosPhi = CosPhi.Text;
                 Mode.SelectedIndex = 1;   // cos-phi fixed
                 F<ComboBox>(G, "comboCosPhiSign").SelectedIndex = 0;
-                CosPhi.Text = "0.9000";
+                F<TextBox>(G, "textCosPhiSetPoint").Text = "0.9000";
                 Click(G, "butReactPow_Set_Click");
                 string Frame = F<TextBox>(G, "textReactPow_CommandFrame").Text;
                 Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
-                string Read = Mode.SelectedIndex + " " + CosPhi.Text;
-                Mode.SelectedIndex = BeforeMode;
+                string Read = Mode.SelectedIndex + " " + F<TextBox>(G, "textCosPhiSetPoint").Text;
                 CosPhi.Text = BeforeCosPhi;
+                Mode.SelectedIndex = BeforeMode;
                 Click(G, "butReactPow_Set_Click");
                 Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
@@ -342,7 +343,10 @@ namespace QuadaTo.Tests
                 System.Collections.Generic.List<double> Log = (System.Collections.Generic.List<double>)Ys.GetValue(F<RenviLin.RenviLin_WaweFormGraph>(G, "graphPowerLog").Graph.Plots[0]);
                 Func<string, double> SetP = Perc =>
                 {
+                    // the setpoint is typed on the power-reduction page; the log's Set P sends it
+                    F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabPowerReduction");
                     F<TextBox>(G, "textPowerReduction_NewSetpoint").Text = Perc;
+                    ShowDebugPage(G, "tabDebug_PowerLog");
                     Click(G, "butPowLog_SetP_Click");
                     // the log's timer reads the unit's limit once a second
                     int n = Log.Count;
@@ -386,25 +390,28 @@ namespace QuadaTo.Tests
             string[] Seen = P.Run(() =>
             {
                 Workspace_GridTied G = P.OpenUnit("INVERTER100002");
-                // each box with the validator the designer gives it: text typed, then focus leaves
+                // each box on its page, with the validator the designer gives it: text typed, then focus leaves
                 string[][] Cases =
                 {
-                    new[] { "textPowerReduction_Timeout", "textByte_1_254_Leave", "0" },
-                    new[] { "textPowerReduction_Timeout", "textByte_1_254_Leave", "255" },
-                    new[] { "textPowerReduction_Timeout", "textByte_1_254_Leave", "abc" },
-                    new[] { "textPowerReduction_Smooth", "textFloat2_MAX_256_27_Leave", "300" },
-                    new[] { "textPowerReduction_Smooth", "textFloat2_MAX_256_27_Leave", "2.5" },
-                    new[] { "textPowerReduction_NewSetpoint", "textByte_PercString_Leave", "120 %" },
-                    new[] { "textPowerReduction_NewSetpoint", "textByte_PercString_Leave", "x" },
-                    new[] { "textCosPhiSetPoint", "textFloat4_COS_PHI_Leave", "1.5" },
+                    new[] { "tabPowerReduction", "textPowerReduction_Timeout", "textByte_1_254_Leave", "0" },
+                    new[] { "tabPowerReduction", "textPowerReduction_Timeout", "textByte_1_254_Leave", "255" },
+                    new[] { "tabPowerReduction", "textPowerReduction_Timeout", "textByte_1_254_Leave", "abc" },
+                    new[] { "tabPowerReduction", "textPowerReduction_Smooth", "textFloat2_MAX_256_27_Leave", "300" },
+                    new[] { "tabPowerReduction", "textPowerReduction_Smooth", "textFloat2_MAX_256_27_Leave", "2.5" },
+                    new[] { "tabPowerReduction", "textPowerReduction_NewSetpoint", "textByte_PercString_Leave", "120 %" },
+                    new[] { "tabPowerReduction", "textPowerReduction_NewSetpoint", "textByte_PercString_Leave", "x" },
+                    new[] { "tabReactivePowerRegulation", "textCosPhiSetPoint", "textFloat4_COS_PHI_Leave", "1.5" },
                 };
                 string[] r = new string[Cases.Length];
                 for (int i = 0; i < Cases.Length; i++)
                 {
-                    TextBox Box = F<TextBox>(G, Cases[i][0]);
+                    F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, Cases[i][0]);
+                    // the cos-phi box shows with its mode
+                    if (Cases[i][1] == "textCosPhiSetPoint") F<ComboBox>(G, "comboReactPow_Mode").SelectedIndex = 1;
+                    TextBox Box = F<TextBox>(G, Cases[i][1]);
                     string Old = Box.Text;
-                    Box.Text = Cases[i][2];
-                    Click(G, Cases[i][1], Sender: Box);
+                    Box.Text = Cases[i][3];
+                    Click(G, Cases[i][2], Sender: Box);
                     r[i] = Box.Text;
                     Box.Text = Old;
                 }

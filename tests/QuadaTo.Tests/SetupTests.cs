@@ -47,13 +47,34 @@ namespace QuadaTo.Tests
             });
         }
 
-        /// <summary>Shows a page of the panel (an option tab, and the AC-side tab within it): the panel reads it from the unit.</summary>
+        /// <summary>Shows a page of the panel (an option tab, then the AC-side tab within it): the panel reads it from the unit.</summary>
         private static void Show(UserControl Panel, string Option, string AcPage = null)
         {
             TabControl Options = Find<TabControl>(Panel, "tabSetup_Options");
-            if (AcPage != null) Find<TabControl>(Panel, "tabSetup_ACside_Options").SelectedTab = Find<TabPage>(Panel, AcPage);
             if (Options.SelectedTab == Find<TabPage>(Panel, Option)) Options.SelectedIndex = Options.SelectedIndex == 0 ? 1 : 0;
             Options.SelectedTab = Find<TabPage>(Panel, Option);
+            if (AcPage != null) Find<TabControl>(Panel, "tabSetup_ACside_Options").SelectedTab = Find<TabPage>(Panel, AcPage);
+        }
+
+        /// <summary>Picks an item of a list as a user does: the list's commit follows the selection.</summary>
+        private static void Choose(ComboBox List, int Index)
+        {
+            List.SelectedIndex = Index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(List, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The anti-islanding page's max delta-F, round-tripped: the page shows its box and Set only while passive
+        /// anti-islanding is on, so it is picked on in its list first, and put back as it was after.
+        /// </summary>
+        private static string DeltaFRoundTrip(UserControl S, string Value)
+        {
+            Show(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding");
+            int Was = Find<ComboBox>(S, "combo_PassiveAI").SelectedIndex;
+            Choose(Find<ComboBox>(S, "combo_PassiveAI"), 1);
+            string Seen = RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", Value);
+            Choose(Find<ComboBox>(S, "combo_PassiveAI"), Was);
+            return Seen;
         }
 
         /// <summary>
@@ -78,8 +99,8 @@ namespace QuadaTo.Tests
         /// <summary>The manual input voltage of channel 1 (References grid of the DC page): written with the page's Set, read back into the grid.</summary>
         private static string ManualVinRoundTrip(UserControl S, string Value)
         {
-            DataGridView Grid = Find<DataGridView>(S, "dataSetup_CCside_MPPT_ManualVin_References");
             Show(S, "tabSetup_CCside");
+            DataGridView Grid = Find<DataGridView>(S, "dataSetup_CCside_MPPT_ManualVin_References");
             string Before = Convert.ToString(Grid[1, 0].Value);
             Grid[2, 0].Value = Value;
             Click(S, "butSetup_CCside_Set_Click_1");
@@ -106,7 +127,7 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridConn", "textMaxVAC_BeforeConn", "textMaxVAC_BeforeConn_Read", "butSetup_ACside_GridConn_Set_Click_1", "262.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
-                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", "0.500"),
+                DeltaFRoundTrip(S, "0.500"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
@@ -146,7 +167,7 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "textMaxVAC_HighProt", "textMaxVAC_HighProt_Read", "butSetup_ACside_GridProt_Set_Click", "276.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
-                RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "textAntiIslanding_MaxDeltaF", "textAntiIslanding_MaxDeltaF_Read", "button_setdeltat_Click", "0.500"),
+                DeltaFRoundTrip(S, "0.500"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
@@ -169,9 +190,9 @@ namespace QuadaTo.Tests
         {
             bool[] Seen = OnSetup("INVERTER100004", S =>
             {
+                Show(S, "tabSetup_ACside", "tabSetup_ACside_CEI021SPI");
                 NationalInstruments.UI.WindowsForms.Switch OF1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchSetup_ACside_CEI021SPI_EEVal_OF1_Enable");
                 NationalInstruments.UI.WindowsForms.Switch UF1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchSetup_ACside_CEI021SPI_EEVal_UF1_Enable");
-                Show(S, "tabSetup_ACside", "tabSetup_ACside_CEI021SPI");
                 Find<RadioButton>(S, "radioButtonSetup_ACside_CEI021SPI_LocCMD_Disable").Checked = true;
                 Click(S, "buttonSetup_ACside_CEI021SPI_LocCMD_Send_Click");
                 bool[] Disabled = { OF1.Value, UF1.Value };
@@ -188,8 +209,8 @@ namespace QuadaTo.Tests
         {
             string[] Seen = OnSetup("INVERTER100002", S =>
             {
-                TextBox State = Find<TextBox>(S, "textBox_mpptstate_debug");
                 Show(S, "tabSetup_Debug");
+                TextBox State = Find<TextBox>(S, "textBox_mpptstate_debug");
                 string Was = State.Text;
                 Click(S, "button_MPPTOFF_DEBUG_Click");
                 Show(S, "tabSetup_Debug");
@@ -235,6 +256,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = OnSetup("INVERTER100002", S =>
             {
+                Show(S, "tabSetup_Digital_IO");
                 DataGridView Outputs = Find<DataGridView>(S, "gridDigital_Outputs");
                 Func<string, string> SetRow = Mode =>
                 {
@@ -243,10 +265,10 @@ namespace QuadaTo.Tests
                     Show(S, "tabSetup_Digital_IO");
                     return Find<DataGridView>(S, "gridDigital_Inputs").Rows.Count + " " + Outputs.Rows.Count + " " + Outputs.Rows[1].Cells["CH_DOUT_MODE"].Value;
                 };
-                Show(S, "tabSetup_Digital_IO");
                 string Was = (string)Outputs.Rows[1].Cells["CH_DOUT_MODE"].Value;
                 string[] Rows = { SetRow("Crepuscolar"), SetRow(Was) };
 
+                Show(S, "tabDIO_DOUT");
                 ComboBox Slot = Find<ComboBox>(S, "comboDOUTSlot_Sel"), Mode = Find<ComboBox>(S, "comboDOUTMode");
                 Action Pick = () => typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Slot, new object[] { EventArgs.Empty });
                 Slot.SelectedIndex = 1;
@@ -275,6 +297,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = OnSetup("INVERTER100002", S =>
             {
+                Show(S, "tabSetup_Serial_Links");
                 DataGridView Links = Find<DataGridView>(S, "gridSerialLinks");
                 Func<string, string> SetRow = Parity =>
                 {
@@ -283,7 +306,6 @@ namespace QuadaTo.Tests
                     Show(S, "tabSetup_Serial_Links");
                     return Links.Rows.Count + " " + Links.Rows[0].Cells["CH_SERIAL_LINK_BPS"].Value + " " + Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value;
                 };
-                Show(S, "tabSetup_Serial_Links");
                 string Was = (string)Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value;
                 return new[] { SetRow("Odd"), SetRow(Was) };
             });
@@ -296,6 +318,7 @@ namespace QuadaTo.Tests
         {
             string[] Seen = OnSetup("INVERTER100005", S =>
             {
+                Show(S, "tabSetup_Serial_Links");
                 DataGridView Links = Find<DataGridView>(S, "dataGridView1");
                 Func<string, string> SetRow = Parity =>
                 {
@@ -304,7 +327,6 @@ namespace QuadaTo.Tests
                     Show(S, "tabSetup_Serial_Links");
                     return Links.Rows.Count + " " + Links.Rows[0].Cells["CH_SERIAL_LINK_PARITY"].Value + " " + Links.Rows[1].Cells["CH_SERIAL_LINK_PARITY"].Value;
                 };
-                Show(S, "tabSetup_Serial_Links");
                 string Was = (string)Links.Rows[1].Cells["CH_SERIAL_LINK_PARITY"].Value;
                 return new[] { SetRow("Even"), SetRow(Was) };
             });
@@ -317,6 +339,7 @@ namespace QuadaTo.Tests
         {
             byte[] Seen = OnSetup("INVERTER100005", S =>
             {
+                Show(S, "tabSetup_SpecialFunctions");
                 Func<string, byte> Send = Radio =>
                 {
                     Find<RadioButton>(S, Radio).Checked = true;
@@ -338,10 +361,10 @@ namespace QuadaTo.Tests
         {
             string Seen = OnSetup("INVERTER100004", S =>
             {
+                Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
                 TextBox OV2 = Find<TextBox>(S, "textOV2_Read");
                 NationalInstruments.UI.WindowsForms.Switch OV1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV1_enable");
                 Func<string> Shown = () => OV2.Text + " " + OV1.Value + " " + Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable").Value;
-                Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
                 string Before = OV2.Text;
                 Find<TextBox>(S, "textOV2").Text = "287.500";
                 OV1.Value = false;
@@ -365,10 +388,10 @@ namespace QuadaTo.Tests
         {
             string Seen = OnSetup("INVERTER100005", S =>
             {
+                Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F");
                 TextBox OF2 = Find<TextBox>(S, "textBox129");
                 NationalInstruments.UI.WindowsForms.Switch OF1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switch27");
                 Func<string> Shown = () => OF2.Text + " " + OF1.Value + " " + Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switch26").Value + " " + Find<TextBox>(S, "textBox102").Text;
-                Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F");
                 string Before = Shown();
                 string Was = OF2.Text;
                 Find<TextBox>(S, "textBox134").Text = "51.500";

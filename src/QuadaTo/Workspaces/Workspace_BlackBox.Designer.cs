@@ -1343,8 +1343,9 @@ namespace QuadaTo.Workspaces
             this.panel2.Controls.Add(this.buttonCsvLoad);
             this.panel2.Location = new System.Drawing.Point(8, 464);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(1000, 36);
+            this.panel2.Size = new System.Drawing.Size(1000, 53);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel2.AutoScroll = true;
             // 
             // radioButtonMove
             // 
@@ -1497,8 +1498,9 @@ namespace QuadaTo.Workspaces
             this.panelInfo.Controls.Add(this.richTextBoxCursorCH8);
             this.panelInfo.Location = new System.Drawing.Point(8, 576);
             this.panelInfo.Name = "panelInfo";
-            this.panelInfo.Size = new System.Drawing.Size(210, 520);
+            this.panelInfo.Size = new System.Drawing.Size(227, 520);
             this.panelInfo.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panelInfo.AutoScroll = true;
             this.panelInfo.BackColor = System.Drawing.Color.Black;
             // 
             // richTextBoxCursorX
