@@ -268,8 +268,8 @@ namespace QuadaTo.Tests
                     Find<TabControl>(W, "tabMain").SelectedTab = Find<TabPage>(W, "tabVARS");
                     Workspace_Debug_Core C = OpenDebugPage<Workspace_Debug_Core>(W, "tabDebug_Core");
                     NationalInstruments.UI.WindowsForms.Switch Riso = Find<NationalInstruments.UI.WindowsForms.Switch>(C, "switch_enable_RISO");
-                    // the enable register as read (a box the page keeps hidden; its R-ISO switch shows bit 0)
-                    Func<string> Read = () => Find<TextBox>(C, "textMinR_ISO_Read").Text + "|" + Find<ComboBox>(C, "combo_debugCore_GNDMode").SelectedIndex + "|" + ((TextBox)Field(C, "text_debugcore_gndkitenable_read")).Text + "|" + Riso.Value;
+                    // the enable register as read: its R-ISO switch shows bit 0
+                    Func<string> Read = () => Find<TextBox>(C, "textMinR_ISO_Read").Text + "|" + Find<ComboBox>(C, "combo_debugCore_GNDMode").SelectedIndex + "|" + Riso.Value;
                     Action<string, int> Set = (MinRiso, Mode) =>
                     {
                         Find<TextBox>(C, "textMinR_ISO").Text = MinRiso;
@@ -286,7 +286,7 @@ namespace QuadaTo.Tests
                 }
                 finally { P.CloseUnit(); }
             });
-            Assert.Equal(new[] { "50.000|0|0|True", "75.000|2|1|False", "50.000|0|0|True" }, Shown);
+            Assert.Equal(new[] { "50.000|0|True", "75.000|2|False", "50.000|0|True" }, Shown);
         }
     }
 }

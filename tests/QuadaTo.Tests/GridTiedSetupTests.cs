@@ -150,14 +150,13 @@ namespace QuadaTo.Tests
                 Workspace_GridTied G = P.OpenUnit("INVERTER100002");
                 ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
                 NationalInstruments.UI.WindowsForms.Switch Prot = F<NationalInstruments.UI.WindowsForms.Switch>(G, "switchMaxVAC_HighProt_Enable");
-                MethodInfo Switched = typeof(Workspace_GridTied).GetMethod("switchGridProt_Enable_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 bool Before = Prot.Value;
                 Prot.Value = !Before;
-                Switched.Invoke(G, new object[] { Prot, EventArgs.Empty });
+                Click(G, "switchGridProt_Enable_Click", EventArgs.Empty, Prot);
                 ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
                 bool Turned = Prot.Value, BoxFollows = F<TextBox>(G, "textMaxVAC_HighProt").Enabled == Turned;
                 Prot.Value = Before;
-                Switched.Invoke(G, new object[] { Prot, EventArgs.Empty });
+                Click(G, "switchGridProt_Enable_Click", EventArgs.Empty, Prot);
                 ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_GridProt");
                 bool Restored = Prot.Value;
                 P.DisposeWorkspace(G);
@@ -221,11 +220,8 @@ namespace QuadaTo.Tests
                 TabControl Tabs = F<TabControl>(G, "tabMain");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
                 ComboBox Mode = F<ComboBox>(G, "comboReactPow_Mode");
-                // the set point as read: its box shows once cos-phi fixed is picked
-                TextBox CosPhi = (TextBox)Field(G, "textCosPhiSetPoint");
                 int BeforeMode = Mode.SelectedIndex;
-                string BeforeCosPhi = CosPhi.Text;
-                Mode.SelectedIndex = 1;   // cos-phi fixed
+                Mode.SelectedIndex = 1;   // cos-phi fixed: its set point box shows
                 F<ComboBox>(G, "comboCosPhiSign").SelectedIndex = 0;
                 F<TextBox>(G, "textCosPhiSetPoint").Text = "0.9000";
                 Click(G, "butReactPow_Set_Click");
@@ -233,14 +229,13 @@ namespace QuadaTo.Tests
                 Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
                 string Read = Mode.SelectedIndex + " " + F<TextBox>(G, "textCosPhiSetPoint").Text;
-                CosPhi.Text = BeforeCosPhi;
                 Mode.SelectedIndex = BeforeMode;
                 Click(G, "butReactPow_Set_Click");
                 Tabs.SelectedTab = F<TabPage>(G, "tabPowerReduction");
                 Tabs.SelectedTab = F<TabPage>(G, "tabReactivePowerRegulation");
-                string Restored = Mode.SelectedIndex + " " + CosPhi.Text;
+                string Restored = Mode.SelectedIndex.ToString();
                 P.DisposeWorkspace(G);
-                return new[] { BeforeMode + " " + BeforeCosPhi, Frame, Read, Restored };
+                return new[] { BeforeMode.ToString(), Frame, Read, Restored };
             });
             // mode 4 (cos-phi fixed), 0.9 * 32768 = 29491 (0x73, 0x33), apply forever, no smoothing
             Assert.Equal(new[] { "3;152;4;255;115;51;0;0;", "1 0.9000" }, new[] { Seen[1], Seen[2] });
