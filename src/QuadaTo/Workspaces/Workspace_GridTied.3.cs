@@ -693,6 +693,12 @@ namespace QuadaTo.Workspaces
             // Variations config page
             if (tabMain.SelectedTab == tabVARS)
             {
+                // the global variables page reads every variable of the unit as it is made
+                if (tabVARS_GLOBAL.Controls.Count == 0)
+                {
+                    tabVARS_ALL.Controls.Add(new Workspace_GridTied_VARS(this, UnitSelection));
+                    tabVARS_GLOBAL.Controls.Add(new Workspace_GridTied_VARS_GLOBAL(this, UnitSelection));
+                }
                 try
                 {
                     if ((byte)UnitSelection.UnitRow["ParametersMode"] == (byte)AuroraCommands.ParametersMode.POWERCOM)

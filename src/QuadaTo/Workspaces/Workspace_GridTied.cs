@@ -242,8 +242,8 @@ namespace QuadaTo.Workspaces
                 subItem.BackColor = Color.LightYellow;
             }
 
-            // Daily energy buffer: 366 days (leap year), column 1 is the day number
-            for (int i = 1; i <= 366; i++)
+            // Daily energy buffer: 366 days (leap year), column 1 is the row's own index (the Save writes it, the Load and Read take it as the slot)
+            for (int i = 0; i < 366; i++)
             {
                 ListViewItem Item = listENE_Buffer.Items.Add("0");
                 Item.UseItemStyleForSubItems = false;
@@ -305,10 +305,8 @@ namespace QuadaTo.Workspaces
             // The Problems grid of this workspace is filled the first time its tab is shown
             AuroraProblems.populatefirsttime = true;
 
-            // VARS tab: all variables, global variables and, for POWERCOM units, the parameter
-            // screen (core units and system controllers get the core one)
-            tabVARS_ALL.Controls.Add(new Workspace_GridTied_VARS(this, UnitSelection));
-            tabVARS_GLOBAL.Controls.Add(new Workspace_GridTied_VARS_GLOBAL(this, UnitSelection));
+            // VARS tab: for POWERCOM units, the parameter screen (core units and system controllers
+            // get the core one); its pages of all and global variables are made when it is first shown
             if ((byte)UnitSelection.UnitRow["ParametersMode"] == (byte)AuroraComm.AuroraCommands.ParametersMode.POWERCOM)
             {
                 string ParsFilePath = Application.StartupPath + "\\CONF_files\\POWERCOM_Parameters.xml";
