@@ -235,14 +235,14 @@ namespace QuadaTo.Tests
                 using (ClosedXML.Excel.XLWorkbook Book = new ClosedXML.Excel.XLWorkbook(Saved))
                 {
                     ClosedXML.Excel.IXLWorksheet Sheet = Book.Worksheet(1);
-                    Assert.Equal(new[] { "3", "2", "1", "366", "4" }, new[] { 1, 2, 3, 4, 366 }.Select(r => Sheet.Cell("B" + r).GetString()).ToArray());
+                    Assert.Equal(new[] { "2", "1", "0", "365", "3" }, new[] { 1, 2, 3, 4, 366 }.Select(r => Sheet.Cell("B" + r).GetString()).ToArray());
                 }
             }
             finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
         }
 
         [Fact]
-        public void EnergyBuffer_SavedXlsx_LoadsBackAsTheDaysToWrite()
+        public void EnergyBuffer_SavedXlsx_LoadsBackIntoTheSameRows()
         {
             string Saved = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gt_ene_" + Guid.NewGuid().ToString("N") + ".xlsx");
             try
@@ -255,30 +255,30 @@ namespace QuadaTo.Tests
                         F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabStats");
                         F<TabControl>(W, "tabStatsSections").SelectedTab = F<TabPage>(W, "tabENE_Buffer");
                         ListView List = F<ListView>(W, "listENE_Buffer");
-                        // a column's days from the day pointer (the red row) back, around the buffer
-                        Func<int, string[]> Around = Column =>
-                        {
-                            int At = List.Items.Cast<ListViewItem>().Single(it => it.BackColor == System.Drawing.Color.Red).Index;
-                            return Enumerable.Range(0, 366).Select(k => List.Items[(At + 366 - k) % 366].SubItems[Column].Text).ToArray();
-                        };
+                        // a column of every row, and the day pointer's row (the red one)
+                        Func<int, string[]> Rows = Column => List.Items.Cast<ListViewItem>().Select(it => it.SubItems[Column].Text).ToArray();
+                        Func<string> Pointer = () => List.Items.Cast<ListViewItem>().Single(it => it.BackColor == System.Drawing.Color.Red).Index.ToString();
                         F<ComboBox>(W, "comboStatistics_Buffer_Selection").SelectedItem = "Buffer_1_Int32";
                         for (int i = 0; i < 366; i++) List.Items[i].Text = (5000 + i).ToString();
                         Click(W, "butENE_BufferWrite_Click");
                         Click(W, "butENE_BufferRead_Click");
-                        string[] Read = Around(2);
+                        string[] Read = Rows(2);
+                        string Before = Pointer();
                         F<TextBox>(W, "textEneBuffer_XlsRow_Save").Text = F<TextBox>(W, "textEneBuffer_XlsRow").Text = "1";
                         F<TextBox>(W, "textEneBuffer_XlsColumn_Save").Text = F<TextBox>(W, "textEneBuffer_XlsColumn").Text = "A";
                         P.FileAnswers.Enqueue(Saved);
                         Click(W, "butSaveEneBufferOnXls_Click");
+                        for (int i = 0; i < 366; i++) List.Items[i].Text = "0";
                         P.FileAnswers.Enqueue(Saved);
                         Click(W, "butLoadEneBufferFromXls_Click");
-                        return new[] { Read, Around(0) };
+                        return new[] { Read, Rows(0), new[] { Before, Pointer() } };
                     }
                     finally { P.CloseUnit(); }
                 });
-                // the days read, saved and loaded back as the days to write, in their order around the pointer
-                Assert.Contains("5365", Days[0]);
+                // each day read, saved and loaded back as the day to write of its own row, the pointer on its row
+                Assert.Equal("5365", Days[0][365]);
                 Assert.Equal(Days[0], Days[1]);
+                Assert.Equal(Days[2][0], Days[2][1]);
             }
             finally { System.IO.File.Delete(Saved); }
         }
