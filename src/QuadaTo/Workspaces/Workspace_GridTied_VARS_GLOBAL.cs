@@ -1183,6 +1183,10 @@ namespace QuadaTo.Workspaces
         {
             DataGridViewCheckBoxCell RowCell;
 
+            // The check box cell has also entered edit with its own toggled state, which the grid
+            // would store as a bool when the edit ends, replacing TrueValue or FalseValue set below.
+            gridVARS.CancelEdit();
+
             //if we select the first column, we mark the cell
             if (e.ColumnIndex == 1)
             {
