@@ -860,6 +860,8 @@ namespace QuadaTo.Workspaces
                         gridVARS.Rows[rr].Cells[4].Style.SelectionBackColor = Color.Red;
                     }
                 }
+                // Mono repaints no cell for a change of its colours alone.
+                gridVARS.Invalidate();
                 return;
             }
 
@@ -883,6 +885,7 @@ namespace QuadaTo.Workspaces
                         gridVARS.Rows[rr].Cells[4].Style.SelectionBackColor = Color.White;
                     }
             }
+            gridVARS.Invalidate();
         }
 
         /// <summary>
@@ -913,6 +916,7 @@ namespace QuadaTo.Workspaces
                         gridVARS.Rows[rr].Cells[8].Style.SelectionBackColor = Color.Yellow;
                     }
                 }
+                gridVARS.Invalidate();
                 return;
             }
 
@@ -946,6 +950,7 @@ namespace QuadaTo.Workspaces
                         gridVARS.Rows[rr].Cells[8].Style.SelectionBackColor = Color.White;
                     }
             }
+            gridVARS.Invalidate();
         }
 
         /// <summary>
@@ -999,6 +1004,10 @@ namespace QuadaTo.Workspaces
         private void gridVARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewCheckBoxCell cb = null;
+            // The flag keeps the value set below: Mono's check box cell, left in edit mode by the
+            // click, would commit a bool over it.
+            if (e.ColumnIndex == 1 || e.ColumnIndex == 2)
+                gridVARS.CancelEdit();
             if (e.ColumnIndex == 1)
             {
                 cb = (DataGridViewCheckBoxCell)gridVARS.Rows[e.RowIndex].Cells[1];
@@ -1100,6 +1109,7 @@ namespace QuadaTo.Workspaces
                         }
                 }
             }
+            gridVARS.Invalidate();
         }
 
         /// <summary>
@@ -1132,13 +1142,15 @@ namespace QuadaTo.Workspaces
                     }
                 }
             }
+            gridVARS.Invalidate();
         }
 
         #endregion
 
         /// <summary>
         /// Same content as butSaveToXml_Click (read columns 5 and 6, read flag, label; one row per
-        /// grid row), written as a worksheet whose first row holds the column names.
+        /// grid row), written as a worksheet whose first row holds the column names. The real
+        /// values are kept as the text shown ("Infinity" is no number a workbook may hold).
         /// </summary>
         private void butSaveToXls_Click(object sender, EventArgs e)
         {
@@ -1158,7 +1170,7 @@ namespace QuadaTo.Workspaces
                     foreach (DataGridViewRow row in gridVARS.Rows)
                     {
                         ws.Cell(row.Index + 2, 1).Value = row.Index.ToString();
-                        ws.Cell(row.Index + 2, 2).Value = (string)row.Cells[5].Value;
+                        ws.Cell(row.Index + 2, 2).SetValue((string)row.Cells[5].Value);
                         ws.Cell(row.Index + 2, 3).Value = (string)row.Cells[6].Value;
                         ws.Cell(row.Index + 2, 4).Value = (string)row.Cells[2].Value;
                         ws.Cell(row.Index + 2, 5).Value = (string)row.Cells[0].Value;
