@@ -1046,6 +1046,8 @@ namespace QuadaTo.Workspaces
                     }
                 }
             }
+            // Mono repaints no cell for a change of its colours alone.
+            gridVARS.Invalidate();
         }
 
         /// <summary>
@@ -1107,6 +1109,7 @@ namespace QuadaTo.Workspaces
                     }
                 }
             }
+            gridVARS.Invalidate();
         }
 
         private void checkReadFromDsp_CheckedChanged(object sender, EventArgs e)
@@ -1280,6 +1283,7 @@ namespace QuadaTo.Workspaces
                     }
                 }
             }
+            gridVARS.Invalidate();
         }
 
         /// <summary>
@@ -1307,6 +1311,7 @@ namespace QuadaTo.Workspaces
                     }
                 }
             }
+            gridVARS.Invalidate();
         }
 
         #endregion
@@ -1589,7 +1594,8 @@ namespace QuadaTo.Workspaces
 
         /// <summary>
         /// Same content as butSaveToXml_Click (read columns 5 and 6, read flag, label; one row per
-        /// grid row), written as a worksheet whose first row holds the column names.
+        /// grid row), written as a worksheet whose first row holds the column names. The real
+        /// values are kept as the text shown ("Infinity" is no number a workbook may hold).
         /// </summary>
         private void butSaveToXls_Click(object sender, EventArgs e)
         {
@@ -1609,7 +1615,7 @@ namespace QuadaTo.Workspaces
                     foreach (DataGridViewRow row in gridVARS.Rows)
                     {
                         ws.Cell(row.Index + 2, 1).Value = row.Index.ToString();
-                        ws.Cell(row.Index + 2, 2).Value = (string)row.Cells[5].Value;
+                        ws.Cell(row.Index + 2, 2).SetValue((string)row.Cells[5].Value);
                         ws.Cell(row.Index + 2, 3).Value = (string)row.Cells[6].Value;
                         ws.Cell(row.Index + 2, 4).Value = (string)row.Cells[2].Value;
                         ws.Cell(row.Index + 2, 5).Value = (string)row.Cells[0].Value;
