@@ -173,7 +173,7 @@ namespace QuadaTo.Workspaces
                                 Item.SubItems.Add(_iValue.ToString());
 
                                 //--- Convert variable value
-                                float _realValue = GetRealVarFromConv(_time_bytes[0], (Int16)_iValue, (Byte)UnitSelection.UnitRow["TypeChar"]);
+                                float _realValue = GetRealVarFromConv(_time_bytes[0], (Int16)_iValue, (Byte)RackTable.Rows[k]["TypeChar"]);
                                 Item.SubItems.Add(_realValue.ToString("0.000"));
 
                                 // VarLabels must hold an entry for every variable number a unit
@@ -468,11 +468,11 @@ namespace QuadaTo.Workspaces
                 // display order. The loader puts them back in the same positions.
                 dr["Var_Num"] = _item.SubItems[1].Text;
                 dr["Time_String"] = _item.SubItems[2].Text;
-                dr["Var_Value"] = _item.SubItems[3].Text;
-                dr["Var_Value_CONV"] = _item.SubItems[4].Text;
-                dr["Var_Descriptor"] = _item.SubItems[5].Text;
-                dr["Var_Source"] = _item.SubItems[6].Text;
-                dr["Var_PSW"] = _item.SubItems[7].Text;
+                dr["Var_Value"] = _item.SubItems.Count > 3 ? _item.SubItems[3].Text : "";
+                dr["Var_Value_CONV"] = _item.SubItems.Count > 4 ? _item.SubItems[4].Text : "";
+                dr["Var_Descriptor"] = _item.SubItems.Count > 5 ? _item.SubItems[5].Text : "";
+                dr["Var_Source"] = _item.SubItems.Count > 6 ? _item.SubItems[6].Text : "";
+                dr["Var_PSW"] = _item.SubItems.Count > 7 ? _item.SubItems[7].Text : "";
                 dr["Unit_SN"] = _item.SubItems[0].Text;
 
                 dt.Rows.Add(dr);
