@@ -147,10 +147,10 @@ namespace QuadaTo.Workspaces
                         (byte)PARS_LIST_GUI_MANUAL_VIN.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
 
-            // Both texts are filled by the read loop; Convert.ToUInt32 throws on empty or
-            // non-numeric text, and nothing here catches it, so the wait panel would stay shown.
-            uint val1 = Convert.ToUInt32(this.text_mpptconfreg.Text);
-            uint val2 = Convert.ToUInt32(this.text_mpptconfreg_run.Text);
+            // Both texts are filled by the read loop; empty or non-numeric text is taken as 0.
+            uint val1, val2;
+            uint.TryParse(this.text_mpptconfreg.Text, out val1);
+            uint.TryParse(this.text_mpptconfreg_run.Text, out val2);
 
             if ((val1 & 0x1) == 0x1)
             {
