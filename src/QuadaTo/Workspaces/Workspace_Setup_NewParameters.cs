@@ -223,7 +223,8 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
             }
             ShowReadValues(List);
-            uint Off = Convert.ToUInt32(RegisterRead.Text);
+            uint Off;
+            uint.TryParse(RegisterRead.Text, out Off);
             for (int n = 0; n < 16; n++)
                 ((NationalInstruments.UI.WindowsForms.Switch)Page.Controls.Find(Switches[n], true)[0]).Value = (Off & 1u << (n < 8 ? n : 8 + n)) == 0;
             AuroraLog.WaitForm.Hide();

@@ -266,7 +266,8 @@ namespace QuadaTo.Workspaces
             Workspace_Setup_NewParameters.ShowReadValues(this.PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE);
 
             // OV
-            uint val1 = Convert.ToUInt32(this.text_registergridprot_voltage_Read.Text);
+            uint val1;
+            uint.TryParse(this.text_registergridprot_voltage_Read.Text, out val1);
             if ((val1 & 0x00000001) == 0x00000001) { this.switchOV1_enable.Value = false; }
             if ((val1 & 0x00000002) == 0x00000002) { this.switchOV2_enable.Value = false; }
             if ((val1 & 0x00000004) == 0x00000004) { this.switchOV3_enable.Value = false; }
@@ -288,7 +289,7 @@ namespace QuadaTo.Workspaces
 
             // Only bit 0 is mirrored into the split/single-phase voltage field as "1" or "0"; the
             // other bits are ignored.
-            val1 = Convert.ToUInt32(this.textSPLIT_SINGLE_PHASE.Text);
+            uint.TryParse(this.textSPLIT_SINGLE_PHASE.Text, out val1);
             if ((val1 & 0x01) == 0x01) { this.textSPLIT_SINGLE_PHASE_voltage.Text = "1"; }
             else { this.textSPLIT_SINGLE_PHASE_voltage.Text = "0"; }
 
@@ -422,7 +423,8 @@ namespace QuadaTo.Workspaces
                     (byte)PARS_LIST_GUI_GFI.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
 
-            uint val = Convert.ToUInt32(this.text_gndkitenable_read.Text);
+            uint val;
+            uint.TryParse(this.text_gndkitenable_read.Text, out val);
             // Both bits 0x40000 and 0x80000 must be set to show the grounding kit as off; one bit
             // alone leaves the switch on. Example: 0x40000 gives on, 0xC0000 gives off.
             if ((val & 0xC0000) == 0xC0000)
@@ -453,10 +455,11 @@ namespace QuadaTo.Workspaces
             }
             Workspace_Setup_NewParameters.ShowReadValues(this.PARS_LIST_GUI_AC_ANTIISLANDING);
 
-            uint val1 = Convert.ToUInt32(this.text_ai_confregister_reactive_read.Text);
-            uint val2 = Convert.ToUInt32(this.text_ai_confregister_FShift_read.Text);
-            uint val3 = Convert.ToUInt32(this.text_ai_confregister_FDrift_read.Text);
-            uint val4 = Convert.ToUInt32(this.text_ai_confregister_FDerivate_read.Text);
+            uint val1, val2, val3, val4;
+            uint.TryParse(this.text_ai_confregister_reactive_read.Text, out val1);
+            uint.TryParse(this.text_ai_confregister_FShift_read.Text, out val2);
+            uint.TryParse(this.text_ai_confregister_FDrift_read.Text, out val3);
+            uint.TryParse(this.text_ai_confregister_FDerivate_read.Text, out val4);
 
             // The active anti-islanding methods are checked in a fixed order: reactive, then
             // frequency shift, then frequency drift. The first one with bit 0 set decides the
@@ -511,7 +514,8 @@ namespace QuadaTo.Workspaces
                     (byte)PARS_LIST_GUI_AC_AVGDERATING.Parameter_GUI_List[i]._ID._Owner._Node_ID);
             }
 
-            uint val1 = Convert.ToUInt32(this.text_configread.Text);
+            uint val1;
+            uint.TryParse(this.text_configread.Text, out val1);
             if ((val1 & 0x4000) == 0x4000)
             {
                 this.switchVoutAvgProtection_Set.Value = false;

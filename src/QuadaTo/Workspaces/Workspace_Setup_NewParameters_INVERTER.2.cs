@@ -226,9 +226,9 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
             }
 
-            // Convert.ToUInt32 throws if the read field is empty or not numeric, which leaves
-            // MainForm disabled and the wait panel shown.
-            uint x = Convert.ToUInt32(textRegister_NightMode_Read.Text);
+            // An empty or non-numeric read field is taken as 0.
+            uint x;
+            uint.TryParse(textRegister_NightMode_Read.Text, out x);
             if ((x & 0x01) == 0x01)
             {
                 switchNightMode_Enable.Value = true;
@@ -308,7 +308,8 @@ namespace QuadaTo.Workspaces
             }
             Workspace_Setup_NewParameters.ShowReadValues(PARS_LIST_GUI_AC_GRIDPROT_VOLTAGE);
             //NEW ENABLE & SPLIT
-            uint x = Convert.ToUInt32(text_registergridprot_voltage_Read.Text);
+            uint x;
+            uint.TryParse(text_registergridprot_voltage_Read.Text, out x);
 
             // Bits 0 to 7 disable OV1 to OV8 in order. For example x = 0x00000005 turns off OV1
             // and OV3 and leaves the others on.
@@ -383,7 +384,7 @@ namespace QuadaTo.Workspaces
 
 
             // Bit 0 of the split single-phase register is shown as "1" or "0" in a separate field.
-            x = Convert.ToUInt32(textSPLIT_SINGLE_PHASE.Text);
+            uint.TryParse(textSPLIT_SINGLE_PHASE.Text, out x);
             if ((x & ((uint)0x00000001)) == 0x00000001)
             {
                 //THE ARRANGEMENT OF THE TEXTBOXES IS A MESS IF YOU ENABLE DISABLE WISELY
@@ -551,10 +552,11 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
             }
             Workspace_Setup_NewParameters.ShowReadValues(PARS_LIST_GUI_AC_ANTIISLANDING);
-            uint x1 = Convert.ToUInt32(text_ai_confregister_reactive_read.Text);
-            uint x2 = Convert.ToUInt32(text_ai_confregister_FShift_read.Text);
-            uint x3 = Convert.ToUInt32(text_ai_confregister_FDrift_read.Text);
-            uint x4 = Convert.ToUInt32(text_ai_confregister_FDerivate_read.Text);
+            uint x1, x2, x3, x4;
+            uint.TryParse(text_ai_confregister_reactive_read.Text, out x1);
+            uint.TryParse(text_ai_confregister_FShift_read.Text, out x2);
+            uint.TryParse(text_ai_confregister_FDrift_read.Text, out x3);
+            uint.TryParse(text_ai_confregister_FDerivate_read.Text, out x4);
             // Only one active anti-islanding method is shown, checked in the order reactive,
             // frequency shift, frequency drift; if several enable bits are set, the first wins.
             // Index 0 means none.
@@ -607,7 +609,8 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
             }
 
-            uint x = Convert.ToUInt32(text_configread.Text);
+            uint x;
+            uint.TryParse(text_configread.Text, out x);
             //CONFIG CONF_REG
             //BIT0: ENABLE V AVG
             //BIT1: ENABLE DERATING

@@ -130,8 +130,9 @@ namespace QuadaTo.Workspaces
         // register means that protection is disabled, so a set bit turns its switch off. For
         // example num3 = 0x00010002 turns off MaxVAC high and MinVAC low and leaves the other
         // switches on.
-        uint num3 = Convert.ToUInt32(this.text_registergridprot_Read.Text);
-        uint num4 = Convert.ToUInt32(this.text_registergridprot_F_Read.Text);
+        uint num3, num4;
+        uint.TryParse(this.text_registergridprot_Read.Text, out num3);
+        uint.TryParse(this.text_registergridprot_F_Read.Text, out num4);
         if (((int) num3 & 2) == 2)
           this.switchMaxVAC_HighProt_Enable.Value = false;
         if (((int) num3 & 1) == 1)
@@ -152,7 +153,8 @@ namespace QuadaTo.Workspaces
           this.switchMinFAC_HighProt_Enable.Value = false;
         // Only bit 0 of the split single phase value is kept, so any odd value is shown as 1 and
         // any even value as 0.
-        uint num5 = Convert.ToUInt32(this.textSPLIT_SINGLE_PHASE.Text);
+        uint num5;
+        uint.TryParse(this.textSPLIT_SINGLE_PHASE.Text, out num5);
         if (((int) num5 & 1) == 1)
           this.textSPLIT_SINGLE_PHASE.Text = "1";
         else
