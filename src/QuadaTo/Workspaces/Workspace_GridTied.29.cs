@@ -232,9 +232,7 @@ namespace QuadaTo.Workspaces
                         // written, while LastAccessedAddr follows the row.
                         VarReturn.SN = (string)UnitSelection.UnitRow["SN"];
 
-                        // The conversion always uses the selected unit's TypeChar, so every unit
-                        // in the rack receives the value scaled for the selected model.
-                        short VarVal_Converted = GetConvVarFromReal(VarNum, VarVal, (byte)UnitSelection.UnitRow["TypeChar"]);
+                        short VarVal_Converted = GetConvVarFromReal(VarNum, VarVal, (byte)InvTable.Rows[InvIndex]["TypeChar"]);
 
 
                         AuroraComm.TX_DataBuffer[0] = VarNum;
@@ -514,9 +512,7 @@ namespace QuadaTo.Workspaces
                                 Var_Objects[j].Setup.LastAccessedAddr = (byte)(InvTable.Rows[InvIndex]["Address"]);
                                 Var_Objects[j].Setup.SN = (string)InvTable.Rows[InvIndex]["SN"];
 
-                                // Scaling uses the selected unit's TypeChar for every unit in the
-                                // rack.
-                                short Var_Converted = GetConvVarFromReal(Var_Objects[j].VarNum, Var_Objects[j].VarVal, (byte)UnitSelection.UnitRow["TypeChar"]);
+                                short Var_Converted = GetConvVarFromReal(Var_Objects[j].VarNum, Var_Objects[j].VarVal, (byte)InvTable.Rows[InvIndex]["TypeChar"]);
 
 
                                 AuroraComm.TX_DataBuffer[0] = Var_Objects[j].VarNum;
@@ -562,7 +558,7 @@ namespace QuadaTo.Workspaces
                                         if (VarRead.CmdOk)
                                         {
                                             Var_Objects[j].Setup.VarReadbackValue_Conv = VarRead.Int16Value;
-                                            Var_Objects[j].Setup.VarReadbackValue_Real = GetRealVarFromConv(Var_Objects[j].VarNum, VarRead.Int16Value, (byte)UnitSelection.UnitRow["TypeChar"]);
+                                            Var_Objects[j].Setup.VarReadbackValue_Real = GetRealVarFromConv(Var_Objects[j].VarNum, VarRead.Int16Value, (byte)InvTable.Rows[InvIndex]["TypeChar"]);
                                         }
                                     }
                                 }
