@@ -342,6 +342,52 @@ namespace QuadaTo.Tests
             Assert.Contains(new[] { "100002", "224" }, Rows);
         }
 
+        /// <summary>
+        /// Every unit of the rack, of any model: the 10-min average grid voltage (69: tenths on single-phase units, whole
+        /// volts on three-phase ones) written to all units is in each unit's log as the value written. A log file of the
+        /// three-column layout, loaded, saves and loads back as it was shown.
+        /// </summary>
+        [Fact]
+        public void VarsLog_AllUnits_EachUnitsValueInItsOwnModelsScale_OlderFileSavesBack()
+        {
+            string Dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuadaTo.Tests.GridTied")).FullName;
+            string Old = System.IO.Path.Combine(Dir, "vl_" + Guid.NewGuid().ToString("N") + ".xml"), Saved = Old.Replace("vl_", "vls_");
+            System.IO.File.WriteAllText(Old, "<DocumentElement><ALARMS><Var_Num>69</Var_Num><Time_String>01/02/2000 00:00:00</Time_String><Var_Value>2530</Var_Value></ALARMS></DocumentElement>");
+            string[][] Rows = P.Run(() =>
+            {
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
+                NationalInstruments.UI.WindowsForms.Switch AllUnits = null;
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabEventLog");
+                    F<TabControl>(W, "tabEventLogSections").SelectedTab = F<TabPage>(W, "tabVarsLog");
+                    AllUnits = F<NationalInstruments.UI.WindowsForms.Switch>(W, "switchEventLog_Mode");
+                    ListView List = F<ListView>(W, "listVarsLog");
+                    MethodInfo SetVar = W.GetType().GetMethod("SetVar", BindingFlags.NonPublic | BindingFlags.Instance);
+                    SetVar.Invoke(W, new object[] { (byte)69, 253f, false, true, false });
+                    AllUnits.Value = true;
+                    F<CheckBox>(W, "checkEventLog_RestrictSetupOnlyToSameModels").Checked = false;
+                    Click(W, "butReadVarsLog_Click");
+                    string[][] Read = List.Items.Cast<ListViewItem>().Where(it => it.SubItems[1].Text == "69").Select(it => new[] { it.Text, it.SubItems[4].Text }).ToArray();
+                    SetVar.Invoke(W, new object[] { (byte)69, 0f, false, true, false });
+                    Func<string> Shown = () => string.Join("|", List.Items.Cast<ListViewItem>().Select(it => it.Text + " " + it.SubItems[1].Text + " " + it.SubItems[2].Text));
+                    P.FileAnswers.Enqueue(Old);
+                    Click(W, "butLoadVarsLogFromXml_Click");
+                    string Loaded = Shown();
+                    P.FileAnswers.Enqueue(Saved);
+                    Click(W, "butSaveVarsLogToXml_Click");
+                    List.Items.Clear();
+                    P.FileAnswers.Enqueue(Saved);
+                    Click(W, "butLoadVarsLogFromXml_Click");
+                    return Read.Concat(new[] { new[] { Loaded, Shown() } }).ToArray();
+                }
+                finally { if (AllUnits != null) AllUnits.Value = false; P.CloseUnit(); }
+            });
+            Assert.Contains(new[] { "100002", "253.000" }, Rows);
+            Assert.Contains(new[] { "100004", "253.000" }, Rows);
+            Assert.Equal(new[] { "69 01/02/2000 00:00:00 2530", "69 01/02/2000 00:00:00 2530" }, Rows.Last());
+        }
+
         [Fact]
         public void AlarmProfiles_ReadForTheAlarmsOfAWorkbook_AreWrittenIntoItsMarkedCells()
         {
