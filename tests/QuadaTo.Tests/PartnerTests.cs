@@ -98,7 +98,7 @@ namespace QuadaTo.Tests
             Assert.Equal("Grid frequency=50.000", Shown[2]);
         }
 
-        [Fact(Skip = "no user reaches it: the STD workspace opens only at main-window level FACTORY (Workspace_GridTied.19.cs), which the access-level screen does not offer, and its Load button's panel is hidden at every unit level")]
+        [Fact(Skip = "no user reaches it: the STD workspace opens only at main-window level FACTORY (Workspace_GridTied.PartnerDevices.cs), which the access-level screen does not offer, and its Load button's panel is hidden at every unit level")]
         public void PartnerTree_FactoryStdWorkspace_WritesAParameterAndReadsItBack()
         {
             string[] Shown = P.Run(() =>
