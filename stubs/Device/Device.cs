@@ -311,7 +311,7 @@ namespace Device
         }
 
         // Internal programming (240): take the FAT and application written to the external flash,
-        // check them, install the new firmware on the target. Returns the result code of AuroraBoot.12.cs.
+        // check them, install the new firmware on the target. Returns the result code of AuroraBoot.UpdateFW.cs.
         public byte Program(byte target)
         {
             if (FwStart == uint.MaxValue) return 3;
