@@ -2,7 +2,7 @@
 //
 // It opens the far end of a pty pair (socat) and plays one or more units at the RS485 addresses given
 // on its command line, answering every frame addressed to them the way a unit does (frames as in
-// src/RenviLin/Aurora/AuroraComm.2.cs, CRC-16/X-25 as in src/RenviLin/Crc/Crc16Static.cs). Nothing is canned: each
+// src/RenviLin/Aurora/AuroraComm.SendAndReceive.cs, CRC-16/X-25 as in src/RenviLin/Crc/Crc16Static.cs). Nothing is canned: each
 // unit is one table of state (identity, parameters, settings, clock, flash, logs) plus the protocol
 // rules below; what is written is read back, measures follow from the state, firmware blocks are
 // taken and checked as the update sequence sends them. Commands it does not know get status 0x33.
