@@ -208,7 +208,7 @@ namespace QuadaTo.Tests
             Assert.Equal(new[] { "2.500", "-0.250", "mA  " }, Shown);
         }
 
-        [Fact(Skip = "no user reaches it: the communication board's parameter page is removed at every unit level the access-level screen offers (Workspace_Partner_CommBoard.2.cs)")]
+        [Fact(Skip = "no user reaches it: the communication board's parameter page is removed at every unit level the access-level screen offers (Workspace_Partner_CommBoard.ConstructorAndMonitoring.cs)")]
         public void PartnerTree_CommBoardNode_WritesTheParameterListAndReadsItBack()
         {
             string Shown = P.Run(() =>
