@@ -1,4 +1,4 @@
-// String self-test wizard of the fuse-control add-on. Its only caller (Workspace_Partner_FuseControl.2.cs)
+// String self-test wizard of the fuse-control add-on. Its only caller (Workspace_Partner_FuseControl.ConstructorAndTabs.cs)
 // gives nothing but this constructor: it adds the wizard to panelSTRINGS_SelftestWizard, whose tab is
 // removed for every access level, so the wizard is built and never shown. It keeps what it is given.
 
