@@ -512,8 +512,8 @@ namespace RenviLin.Aurora
                 // text.
                 if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                 catch { }
-                // Only this first step guards its formatting. A failure here shows "error" instead
-                // of throwing.
+                // This step and the run-time one guard their formatting. A failure in either shows
+                // "error" instead of throwing.
                 try
                 {
                     if (Event._IsUserTextToBeUsed)
@@ -544,9 +544,13 @@ namespace RenviLin.Aurora
                         : Aurora_GlobalSettings.GS_Get_TargetParameter_Value_RunTime((byte)_UnitRows[UnitIndex]["Address"], (string)_UnitRows[UnitIndex]["SN"], Par._ID, TargetNodeId, ref Value, (byte)TargetModuleIndex);
                     if (Event._Op_Result != Aurora_GlobalSettings.Op_Result.Ok) try { _EVENT_Op_Error(ref Event); }
                     catch { }
-                    if (Event._IsUserTextToBeUsed)
-                        Par._Input_Object_RUN_TIME.SetValue(Event._UserText);
-                    else Par._Input_Object_RUN_TIME.SetValue(Aurora_GlobalSettings.GS_GetText_FromParValue(Par._ID, Value, Par._DecimalDigits));
+                    try
+                    {
+                        if (Event._IsUserTextToBeUsed)
+                            Par._Input_Object_RUN_TIME.SetValue(Event._UserText);
+                        else Par._Input_Object_RUN_TIME.SetValue(Aurora_GlobalSettings.GS_GetText_FromParValue(Par._ID, Value, Par._DecimalDigits));
+                    }
+                    catch { Par._Input_Object_RUN_TIME.SetValue("error"); }
                 }
                 //TargetPar - Get_DefaultValue:
                 if (IsRequired_DefaultValue)
