@@ -24,14 +24,14 @@ namespace QuadaTo.Workspaces
       // the end, so an exception in between leaves it disabled.
       WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count, 0, "REFRESHING AC SIDE OF DERATING");
       Application.DoEvents();
-      int num = checked (PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count - 1);
+      int lastIndex = checked (PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count - 1);
       int index = 0;
-      while (index <= num)
+      while (index <= lastIndex)
       {
         // Every entry in the OF derating list is read through the AVG derating list object, not
         // through its own list; the target parameter and node ID still come from the OF derating
         // list.
-        PARS_LIST_GUI_AC_AVGDERATING.Get_UserValue_Single(ref EVENT_struct, (byte) 0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), (Aurora_GlobalSettings.GS_OBJECT_ID) null, (byte) PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[index]._ID._Owner._Node_ID);
+        PARS_LIST_GUI_AC_AVGDERATING.Get_UserValue_Single(ref EVENT_struct, 0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), null, (byte) PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List[index]._ID._Owner._Node_ID);
         WaitForm.SetProgressBar(checked (index + 1));
         Application.DoEvents();
         checked { ++index; }
@@ -40,8 +40,8 @@ namespace QuadaTo.Workspaces
       {
         // Bit 4 of the derating type enables the release ramp; the mode combo is shown only when
         // it is set.
-        uint num1 = Convert.ToUInt32(this.textOF_DeratingType_Read.Text);
-        if (((int) num1 & 16) != 16)
+        uint deratingType = Convert.ToUInt32(this.textOF_DeratingType_Read.Text);
+        if ((deratingType & 16) != 16)
           this.switch_releaseramp.Value = false;
         else
           this.switch_releaseramp.Value = true;
@@ -51,9 +51,9 @@ namespace QuadaTo.Workspaces
           this.label_deratingmode.Visible = true;
           // Bit 8 selects index 1 and bit 9 index 2, with bit 8 taking priority when both are set;
           // neither bit selects index 0.
-          if (((int) num1 & 256) == 256)
+          if ((deratingType & 256) == 256)
             this.comboOF_DeratingType.SelectedIndex = 1;
-          else if (((int) num1 & 512) == 512)
+          else if ((deratingType & 512) == 512)
             this.comboOF_DeratingType.SelectedIndex = 2;
           else
             this.comboOF_DeratingType.SelectedIndex = 0;
@@ -117,45 +117,45 @@ namespace QuadaTo.Workspaces
       Application.DoEvents();
       checked
       {
-        int num1 = PARS_LIST_GUI_AC_GRIDPROT.Parameter_GUI_List.Count - 1;
-        int num2 = 0;
-        while (num2 <= num1)
+        int lastIndex = PARS_LIST_GUI_AC_GRIDPROT.Parameter_GUI_List.Count - 1;
+        int index = 0;
+        while (index <= lastIndex)
         {
-          PARS_LIST_GUI_AC_GRIDPROT.Get_UserValue_Single(ref EVENT_struct, (byte) 0, PARS_LIST_GUI_AC_GRIDPROT.Parameter_GUI_List[num2], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), (Aurora_GlobalSettings.GS_OBJECT_ID) null, (byte) PARS_LIST_GUI_AC_GRIDPROT.Parameter_GUI_List[num2]._ID._Owner._Node_ID);
-          WaitForm.SetProgressBar(num2 + 1);
+          PARS_LIST_GUI_AC_GRIDPROT.Get_UserValue_Single(ref EVENT_struct, 0, PARS_LIST_GUI_AC_GRIDPROT.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), null, (byte) PARS_LIST_GUI_AC_GRIDPROT.Parameter_GUI_List[index]._ID._Owner._Node_ID);
+          WaitForm.SetProgressBar(index + 1);
           Application.DoEvents();
-          ++num2;
+          ++index;
         }
         // Both registers are read after the loop has filled their text boxes; a bit set in either
         // register means that protection is disabled, so a set bit turns its switch off. For
-        // example num3 = 0x00010002 turns off MaxVAC high and MinVAC low and leaves the other
-        // switches on.
-        uint num3, num4;
-        uint.TryParse(this.text_registergridprot_Read.Text, out num3);
-        uint.TryParse(this.text_registergridprot_F_Read.Text, out num4);
-        if (((int) num3 & 2) == 2)
+        // example voltageDisableRegister = 0x00010002 turns off MaxVAC high and MinVAC low and
+        // leaves the other switches on.
+        uint voltageDisableRegister, frequencyDisableRegister;
+        uint.TryParse(this.text_registergridprot_Read.Text, out voltageDisableRegister);
+        uint.TryParse(this.text_registergridprot_F_Read.Text, out frequencyDisableRegister);
+        if (((int) voltageDisableRegister & 2) == 2)
           this.switchMaxVAC_HighProt_Enable.Value = false;
-        if (((int) num3 & 1) == 1)
+        if (((int) voltageDisableRegister & 1) == 1)
           this.switchMaxVAC_LowProt_Enable.Value = false;
-        if (((int) num3 & 65536) == 65536)
+        if (((int) voltageDisableRegister & 65536) == 65536)
           this.switchMinVAC_LowProt_Enable.Value = false;
-        if (((int) num3 & 131072) == 131072)
+        if (((int) voltageDisableRegister & 131072) == 131072)
           this.switchMinVAC_HighProt_Enable.Value = false;
-        if (((int) num3 & 262144) == 262144)
+        if (((int) voltageDisableRegister & 262144) == 262144)
           this.switchMinVAC_Uminminmin_Enable.Value = false;
-        if (((int) num4 & 2) == 2)
+        if (((int) frequencyDisableRegister & 2) == 2)
           this.switchMaxFAC_HighProt_Enable.Value = false;
-        if (((int) num4 & 1) == 1)
+        if (((int) frequencyDisableRegister & 1) == 1)
           this.switchMaxFAC_LowProt_Enable.Value = false;
-        if (((int) num4 & 65536) == 65536)
+        if (((int) frequencyDisableRegister & 65536) == 65536)
           this.switchMinFAC_LowProt_Enable.Value = false;
-        if (((int) num4 & 131072) == 131072)
+        if (((int) frequencyDisableRegister & 131072) == 131072)
           this.switchMinFAC_HighProt_Enable.Value = false;
         // Only bit 0 of the split single phase value is kept, so any odd value is shown as 1 and
         // any even value as 0.
-        uint num5;
-        uint.TryParse(this.textSPLIT_SINGLE_PHASE.Text, out num5);
-        if (((int) num5 & 1) == 1)
+        uint splitSinglePhase;
+        uint.TryParse(this.textSPLIT_SINGLE_PHASE.Text, out splitSinglePhase);
+        if (((int) splitSinglePhase & 1) == 1)
           this.textSPLIT_SINGLE_PHASE.Text = "1";
         else
           this.textSPLIT_SINGLE_PHASE.Text = "0";
@@ -209,11 +209,11 @@ namespace QuadaTo.Workspaces
       Parameters_GUI.EVENT_Struct EVENT_struct = new Parameters_GUI.EVENT_Struct();
       WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count, 0, "REFRESHING AC SIDE LVRT/HVRT LFRT/HFRT");
       Application.DoEvents();
-      int num = checked (PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count - 1);
+      int lastIndex = checked (PARS_LIST_GUI_HVRT.Parameter_GUI_List.Count - 1);
       int index = 0;
-      while (index <= num)
+      while (index <= lastIndex)
       {
-        PARS_LIST_GUI_HVRT.Get_UserValue_Single(ref EVENT_struct, (byte) 0, PARS_LIST_GUI_HVRT.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), (Aurora_GlobalSettings.GS_OBJECT_ID) null, (byte) PARS_LIST_GUI_HVRT.Parameter_GUI_List[index]._ID._Owner._Node_ID);
+        PARS_LIST_GUI_HVRT.Get_UserValue_Single(ref EVENT_struct, 0, PARS_LIST_GUI_HVRT.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), null, (byte) PARS_LIST_GUI_HVRT.Parameter_GUI_List[index]._ID._Owner._Node_ID);
         WaitForm.SetProgressBar(checked (index + 1));
         Application.DoEvents();
         checked { ++index; }
@@ -229,11 +229,11 @@ namespace QuadaTo.Workspaces
       Parameters_GUI.EVENT_Struct EVENT_struct = new Parameters_GUI.EVENT_Struct();
       Application.DoEvents();
       WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List.Count, 0, "REFRESHING SPECIAL FUNCTIONS");
-      int num = checked (PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List.Count - 1);
+      int lastIndex = checked (PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List.Count - 1);
       int index = 0;
-      while (index <= num)
+      while (index <= lastIndex)
       {
-        PARS_LIST_GUI_SPECIALFUNCTIONS.Get_UserValue_Single(ref EVENT_struct, (byte) 0, PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), (Aurora_GlobalSettings.GS_OBJECT_ID) null, (byte) PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List[index]._ID._Owner._Node_ID);
+        PARS_LIST_GUI_SPECIALFUNCTIONS.Get_UserValue_Single(ref EVENT_struct, 0, PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), null, (byte) PARS_LIST_GUI_SPECIALFUNCTIONS.Parameter_GUI_List[index]._ID._Owner._Node_ID);
         WaitForm.SetProgressBar(checked (index + 1));
         Application.DoEvents();
         checked { ++index; }
@@ -263,11 +263,11 @@ namespace QuadaTo.Workspaces
       Application.DoEvents();
       checked
       {
-        int num1 = PARS_LIST_GUI_DC.Parameter_GUI_List.Count - 1;
+        int lastIndex = PARS_LIST_GUI_DC.Parameter_GUI_List.Count - 1;
         int index = 0;
-        while (index <= num1)
+        while (index <= lastIndex)
         {
-          PARS_LIST_GUI_DC.Get_UserValue_Single(ref EVENT_struct, (byte) 0, PARS_LIST_GUI_DC.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), (Aurora_GlobalSettings.GS_OBJECT_ID) null, (byte) PARS_LIST_GUI_DC.Parameter_GUI_List[index]._ID._Owner._Node_ID);
+          PARS_LIST_GUI_DC.Get_UserValue_Single(ref EVENT_struct, 0, PARS_LIST_GUI_DC.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), null, (byte) PARS_LIST_GUI_DC.Parameter_GUI_List[index]._ID._Owner._Node_ID);
           // Progress here is advanced from the bar's current value instead of index + 1, so the
           // bar ends at Count only if it starts at zero, as the wait panel is opened with 0.
           WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
@@ -283,9 +283,9 @@ namespace QuadaTo.Workspaces
         // Undervoltage time and scan period are converted from milliseconds to whole seconds,
         // truncating, e.g. 1500 becomes 1.
         this.textT_UV_Read.Text = (Convert.ToInt32(this.textT_UV_Read.Text) / 1000).ToString();
-        uint num6 = Convert.ToUInt32(this.text_multiplemaxscan.Text);
+        uint multipleMaxScan = Convert.ToUInt32(this.text_multiplemaxscan.Text);
         // Bit 1 of the multiple max scan register enables scanning.
-        if (((int) num6 & 2) != 2)
+        if (((int) multipleMaxScan & 2) != 2)
           this.switchScan_Enable.Value = false;
         else
           this.switchScan_Enable.Value = true;
@@ -304,11 +304,11 @@ namespace QuadaTo.Workspaces
       Application.DoEvents();
       checked
       {
-        int num1 = PARS_LIST_GUI_AC_GRIDCONN.Parameter_GUI_List.Count - 1;
+        int lastIndex = PARS_LIST_GUI_AC_GRIDCONN.Parameter_GUI_List.Count - 1;
         int index = 0;
-        while (index <= num1)
+        while (index <= lastIndex)
         {
-          PARS_LIST_GUI_AC_GRIDCONN.Get_UserValue_Single(ref EVENT_struct, (byte) 0, PARS_LIST_GUI_AC_GRIDCONN.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), (Aurora_GlobalSettings.GS_OBJECT_ID) null, (byte) PARS_LIST_GUI_AC_GRIDCONN.Parameter_GUI_List[index]._ID._Owner._Node_ID);
+          PARS_LIST_GUI_AC_GRIDCONN.Get_UserValue_Single(ref EVENT_struct, 0, PARS_LIST_GUI_AC_GRIDCONN.Parameter_GUI_List[index], false, false, false, false, default (Aurora_GlobalSettings.GS_Object_Type), null, (byte) PARS_LIST_GUI_AC_GRIDCONN.Parameter_GUI_List[index]._ID._Owner._Node_ID);
           WaitForm.SetProgressBar(index + 1);
           Application.DoEvents();
           ++index;
@@ -362,25 +362,25 @@ namespace QuadaTo.Workspaces
           // Outside the first case, only the first two listed inputs get a suffix label (R1, R2);
           // later rows get the bare slot index in brackets.
           if (this.IsNotTrio50orFactoryMode())
-            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = (object) din._Slot_Index.ToString();
+            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = din._Slot_Index.ToString();
           else if (this.gridDigital_Inputs.Rows.Count == 1)
           {
             str1 = " R1 ";
-            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = (object) (" ( " + din._Slot_Index.ToString() + " ) " + str1);
+            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = " ( " + din._Slot_Index.ToString() + " ) " + str1;
           }
           else
           {
             // Row count is already incremented by the Add above, so 2 means the second listed
             // input.
             str1 = this.gridDigital_Inputs.Rows.Count != 2 ? "" : " R2 ";
-            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = (object) (" ( " + din._Slot_Index.ToString() + " ) " + str1);
+            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = " ( " + din._Slot_Index.ToString() + " ) " + str1;
           }
-          this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_SLOT_INDEX"].Value = (object) din._Slot_Index.ToString();
+          this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_SLOT_INDEX"].Value = din._Slot_Index.ToString();
           DataGridViewComboBoxCell gridDigitalInputs = (DataGridViewComboBoxCell) this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_MODE"];
           foreach (string name in Enum.GetNames(typeof (Aurora_GlobalSettings.DIN_Slots.DIN.Mode)))
           {
             if (name.ToString() != Aurora_GlobalSettings.DIN_Slots.DIN.Mode.Custom.ToString())
-              gridDigitalInputs.Items.Add((object) name.ToString());
+              gridDigitalInputs.Items.Add(name.ToString());
           }
           // The combo items skip Custom, so indexing by the numeric mode value lines up only while
           // Custom comes after every other member of the enum; rows with Custom mode are filtered
@@ -390,7 +390,7 @@ namespace QuadaTo.Workspaces
           gridDigitalInputs1.FlatStyle = FlatStyle.Flat;
           gridDigitalInputs1.Style.BackColor = Color.Tomato;
           gridDigitalInputs1.Style.SelectionBackColor = Color.Tomato;
-          gridDigitalInputs1.Value = (object) "SET";
+          gridDigitalInputs1.Value = "SET";
         }
       }
       this.gridDigital_Outputs.Rows.Clear();
@@ -403,23 +403,23 @@ namespace QuadaTo.Workspaces
           // Outputs follow the same labelling: the first listed gets ALARM, the second AUX, the
           // rest none.
           if (this.IsNotTrio50orFactoryMode())
-            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = (object) dout._Slot_Index.ToString();
+            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = dout._Slot_Index.ToString();
           else if (this.gridDigital_Outputs.Rows.Count == 1)
           {
             str2 = " ALARM ";
-            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = (object) (" ( " + dout._Slot_Index.ToString() + " ) " + str2);
+            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = " ( " + dout._Slot_Index.ToString() + " ) " + str2;
           }
           else
           {
             str2 = this.gridDigital_Outputs.Rows.Count != 2 ? "" : " AUX ";
-            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = (object) (" ( " + dout._Slot_Index.ToString() + " ) " + str2);
+            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = " ( " + dout._Slot_Index.ToString() + " ) " + str2;
           }
-          this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_SLOT_INDEX"].Value = (object) dout._Slot_Index.ToString();
+          this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_SLOT_INDEX"].Value = dout._Slot_Index.ToString();
           DataGridViewComboBoxCell gridDigitalOutputs = (DataGridViewComboBoxCell) this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_MODE"];
           foreach (string name in Enum.GetNames(typeof (Aurora_GlobalSettings.DIN_Slots.DOUT.Mode)))
           {
             if (name.ToString() != Aurora_GlobalSettings.DIN_Slots.DOUT.Mode.Custom.ToString())
-              gridDigitalOutputs.Items.Add((object) name.ToString());
+              gridDigitalOutputs.Items.Add(name.ToString());
           }
           // Same rule as the inputs: the item index equals the numeric DOUT mode only if Custom is
           // not placed before any listed mode in the enum.
@@ -428,7 +428,7 @@ namespace QuadaTo.Workspaces
           gridDigitalOutputs1.FlatStyle = FlatStyle.Flat;
           gridDigitalOutputs1.Style.BackColor = Color.Tomato;
           gridDigitalOutputs1.Style.SelectionBackColor = Color.Tomato;
-          gridDigitalOutputs1.Value = (object) "SET";
+          gridDigitalOutputs1.Value = "SET";
         }
       }
     }
