@@ -708,11 +708,11 @@ namespace QuadaTo.Workspaces
             FLASH_Programming_Dealer_Short_Form_Information[0xc0] = (byte)MyChar[0];
 
             /* Set Target Address */
-            uint num2 = Convert.ToUInt32(this.textLANG_MemoryStart.Text, 16);
-            FLASH_Programming_Dealer_Short_Form_Information[0xc1] = (byte)num2;
-            FLASH_Programming_Dealer_Short_Form_Information[0xc2] = (byte)(num2 >> 8);
-            FLASH_Programming_Dealer_Short_Form_Information[0xc3] = (byte)(num2 >> 0x10);
-            FLASH_Programming_Dealer_Short_Form_Information[0xc4] = (byte)(num2 >> 0x18);
+            uint targetAddress = Convert.ToUInt32(this.textLANG_MemoryStart.Text, 16);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc1] = (byte)targetAddress;
+            FLASH_Programming_Dealer_Short_Form_Information[0xc2] = (byte)(targetAddress >> 8);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc3] = (byte)(targetAddress >> 0x10);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc4] = (byte)(targetAddress >> 0x18);
 
             ByteArray.AddRange(FLASH_Programming_Dealer_Short_Form_Information);
             List<byte> list2 = new List<byte>();
@@ -731,7 +731,7 @@ namespace QuadaTo.Workspaces
                     // listLANG_OBJECT, not by tree order. The body starts 0x200 bytes into the
                     // file, so slot k begins at file offset 0x1000 + 0xFC00 * k. Slot 14, the
                     // last, ends at body offset 0xED200, which is inside the 0xEFE00-byte body.
-                    int num5 = 0xe00 + (0xfc00 * k);
+                    int slotStart = 0xe00 + (0xfc00 * k);
                     for (int m = 0; m < 0x7e0; m++)
                     {
                         char[] chArray = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
@@ -743,8 +743,8 @@ namespace QuadaTo.Workspaces
                             // character 2 lands at body offset 0xE00 + 0x20 + 4 = 0xE24. Only the
                             // first 16 characters are read, so every stored message must be at
                             // least that long.
-                            list2[num5 + ((m * 0x20) + (n * 2))] = (byte)chArray[n];
-                            list2[(num5 + ((m * 0x20) + (n * 2))) + 1] = 0xff;
+                            list2[slotStart + ((m * 0x20) + (n * 2))] = (byte)chArray[n];
+                            list2[(slotStart + ((m * 0x20) + (n * 2))) + 1] = 0xff;
                         }
                     }
                 }
@@ -762,9 +762,9 @@ namespace QuadaTo.Workspaces
             // Body bytes 8 to 57 are zeroed. Bytes 0x3A to 0x48 then hold one flag per slot: 1 for
             // a listed object whose label is not "<EMPTY>", and 0 otherwise, including slots
             // beyond the list's length.
-            for (int num8 = 0; num8 < 50; num8++)
+            for (int offset = 0; offset < 50; offset++)
             {
-                list2[8 + num8] = 0;
+                list2[8 + offset] = 0;
             }
             for (int p = 0; p < 15; p++)
             {
@@ -811,7 +811,7 @@ namespace QuadaTo.Workspaces
         private void SaveGridLangOnFile(string FileName)
         {
             DataSet set = new DataSet("FLASH_" + this.textFLASH_SetVersion.Text);
-            int num2;
+            int objectIndex;
             int i;
             DataTable table = new DataTable("ID");
             DataColumn column = table.Columns.Add("ID_String", typeof(string));
@@ -828,26 +828,26 @@ namespace QuadaTo.Workspaces
             set.Tables.Add(table);
             foreach (TreeNode node in this.treeLangFlash.Nodes[0].Nodes)
             {
-                for (num2 = 0; num2 < this.listLANG_OBJECT.Count; num2++)
+                for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                 {
-                    if (this.listLANG_OBJECT[num2].MyNode.Name == node.Name)
+                    if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node.Name)
                     {
                         break;
                     }
                 }
-                _ = this.listLANG_OBJECT[num2];
+                _ = this.listLANG_OBJECT[objectIndex];
                 // The table name is "LANG_<list index>_<label>". Loading takes the label from
                 // after the first underscore and ignores the number. Tables are written in tree
                 // order, so a reload rebuilds the list in tree order.
-                DataTable table4 = new DataTable("LANG_" + num2.ToString() + "_" + this.listLANG_OBJECT[num2].MyID_Label);
+                DataTable table4 = new DataTable("LANG_" + objectIndex.ToString() + "_" + this.listLANG_OBJECT[objectIndex].MyID_Label);
                 DataColumn column2 = table4.Columns.Add("MSG_Number", typeof(string));
                 table4.Columns.Add("MSG_String", typeof(string));
                 table4.PrimaryKey = new DataColumn[] { column2 };
-                for (i = 0; i < this.listLANG_OBJECT[num2].MESSAGES.Length; i++)
+                for (i = 0; i < this.listLANG_OBJECT[objectIndex].MESSAGES.Length; i++)
                 {
                     DataRow row2 = table4.NewRow();
                     row2["MSG_Number"] = i.ToString();
-                    row2["MSG_String"] = this.listLANG_OBJECT[num2].MESSAGES[i];
+                    row2["MSG_String"] = this.listLANG_OBJECT[objectIndex].MESSAGES[i];
                     table4.Rows.Add(row2);
                 }
                 set.Tables.Add(table4);
