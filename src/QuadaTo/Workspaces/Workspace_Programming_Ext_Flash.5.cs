@@ -186,11 +186,11 @@ namespace QuadaTo.Workspaces
             FLASH_Programming_Dealer_Short_Form_Information[0xc0] = (byte)MyChar[0];
 
             /* Set Target Address */
-            uint num2 = Convert.ToUInt32(this.textLANG_MemoryStart.Text, 16);
-            FLASH_Programming_Dealer_Short_Form_Information[0xc1] = (byte)num2;
-            FLASH_Programming_Dealer_Short_Form_Information[0xc2] = (byte)(num2 >> 8);
-            FLASH_Programming_Dealer_Short_Form_Information[0xc3] = (byte)(num2 >> 0x10);
-            FLASH_Programming_Dealer_Short_Form_Information[0xc4] = (byte)(num2 >> 0x18);
+            uint targetAddress = Convert.ToUInt32(this.textLANG_MemoryStart.Text, 16);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc1] = (byte)targetAddress;
+            FLASH_Programming_Dealer_Short_Form_Information[0xc2] = (byte)(targetAddress >> 8);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc3] = (byte)(targetAddress >> 0x10);
+            FLASH_Programming_Dealer_Short_Form_Information[0xc4] = (byte)(targetAddress >> 0x18);
 
             ByteArray.AddRange(FLASH_Programming_Dealer_Short_Form_Information);
             List<byte> list2 = new List<byte>();
@@ -209,7 +209,7 @@ namespace QuadaTo.Workspaces
                     // listLANG_OBJECT, not by tree order. The body starts 0x200 bytes into the
                     // file, so slot k begins at file offset 0x1000 + 0xFC00 * k. Slot 14, the
                     // last, ends at body offset 0xED200, which is inside the 0xEFE00-byte body.
-                    int num5 = 0xe00 + (0xfc00 * k);
+                    int slotStart = 0xe00 + (0xfc00 * k);
                     for (int m = 0; m < this.listLANG_OBJECT[k].MESSAGES.Length; m++)
                     {
                         char[] chArray = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
@@ -221,8 +221,8 @@ namespace QuadaTo.Workspaces
                             // character 2 lands at body offset 0xE00 + 0x20 + 4 = 0xE24. Only the
                             // first 16 characters are read, so every stored message must be at
                             // least that long.
-                            list2[num5 + ((m * 0x20) + (n * 2))] = (byte)chArray[n];
-                            list2[(num5 + ((m * 0x20) + (n * 2))) + 1] = 0xff;
+                            list2[slotStart + ((m * 0x20) + (n * 2))] = (byte)chArray[n];
+                            list2[(slotStart + ((m * 0x20) + (n * 2))) + 1] = 0xff;
                         }
                     }
                 }
@@ -240,9 +240,9 @@ namespace QuadaTo.Workspaces
             // Body bytes 8 to 57 are zeroed. Bytes 0x3A to 0x48 then hold one flag per slot: 1 for
             // a listed object whose label is not "<EMPTY>", and 0 otherwise, including slots
             // beyond the list's length.
-            for (int num8 = 0; num8 < 50; num8++)
+            for (int offset = 0; offset < 50; offset++)
             {
-                list2[8 + num8] = 0;
+                list2[8 + offset] = 0;
             }
             for (int p = 0; p < 15; p++)
             {
