@@ -64,14 +64,12 @@ namespace QuadaTo.Workspaces_FormLike
 						e.CancelEdit = true;
 						// Item 13 accepts only 0 to 65535; the other editable items accept a
 						// 32-bit unsigned value.
-						ushort num = Convert.ToUInt16(e.Label);
-						this.listStatsCounters.Items[e.Item].Text = num.ToString();
+						this.listStatsCounters.Items[e.Item].Text = Convert.ToUInt16(e.Label).ToString();
 					}
 					else if (e.Item != 12)
 					{
 						e.CancelEdit = true;
-						uint num2 = Convert.ToUInt32(e.Label);
-						this.listStatsCounters.Items[e.Item].Text = num2.ToString();
+						this.listStatsCounters.Items[e.Item].Text = Convert.ToUInt32(e.Label).ToString();
 					}
 				}
 			}
