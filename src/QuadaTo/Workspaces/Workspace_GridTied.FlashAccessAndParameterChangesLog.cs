@@ -117,7 +117,13 @@ namespace QuadaTo
                     // mem_Addr on.
                     mem_Addr = Convert.ToUInt32(textDebug_FlashAccess_Offset.Text, 16);
                     /* write with 1024byte unit */
-                    memImage = new byte[fStream.Length];
+                    // The image is padded with 0xFF up to whole 1024-byte blocks of mem_Size, so
+                    // bytes past the file end read as erased flash.
+                    memImage = new byte[Math.Max(fStream.Length, ((long)mem_Size + 1023) / 1024 * 1024)];
+                    for (loop2 = 0; loop2 < memImage.Length; loop2++)
+                    {
+                        memImage[loop2] = 0xff;
+                    }
                     fStream.Read(memImage, 0, (int)fStream.Length);
                     // Blocks are 1024 bytes, so the image is taken in whole 1024-byte steps from
                     // offset 0.
