@@ -340,7 +340,7 @@ namespace QuadaTo
                     // The flash type combo is set from the table row at the comboType index, so
                     // the unit list combo and the flash device table must share the same order.
                     comboType.SelectedIndex = AuroraUnitList.Get_UnitListComboBox_FromIDChar_SelectedIndex((byte)drow["IDByte"], (byte)drow["SecondaryIDByte"]);
-                    comboFlashType.SelectedIndex = Convert.ToInt32(AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["FlashTypeString"]);
+                    comboFlashType.SelectedItem = (string)AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["FlashTypeString"];
                     butFLASH_Load.Enabled = true;
                     butFLASH_Read.Enabled = true;
                     return;
