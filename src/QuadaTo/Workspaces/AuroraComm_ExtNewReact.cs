@@ -284,9 +284,10 @@ namespace QuadaTo.Workspaces
                     // The CRC check runs over the first 8 bytes.
                     Boolean isCRCOk = Crc16Static.CalcCrc16(AuroraComm_ExtNewReact.RxDataBuffer, 8, false);
 
-                    // Signals waiting senders that a reply arrived, whatever the CRC result; the
+                    // Signals waiting senders that a reply with a valid CRC arrived; the
                     // event is manual-reset, so it stays set until reset elsewhere.
-                    WaitEvent.Set();
+                    if (isCRCOk)
+                        WaitEvent.Set();
                 }
             }
             catch { /* Catch serial port Exception here */ }
