@@ -528,14 +528,14 @@ namespace QuadaTo.Workspaces
                             //
                             switch (i)
                             {
-                                case 1:
+                                case 0:
                                     textCurrentTolerance_G1.Text = _read_float.ToString();
                                     break;
-                                case 2:
+                                case 1:
                                     textCurrentTolerance_G2.Text = _read_float.ToString();
                                     break;
-                                case 3:
-                                    textCurrentTolerance_G2.Text = _read_float.ToString();
+                                case 2:
+                                    textCurrentTolerance_G3.Text = _read_float.ToString();
                                     break;
                             }
                         }
