@@ -357,7 +357,7 @@ namespace QuadaTo.Workspaces
                 Buffer = Buffer + "Header Info\r\n";
                 Buffer = Buffer + ";Header;" + u8_DownloadHeader.ToString() + "\r\n";
                 Buffer = Buffer + ";Event;" + u8_DownloadEvent.ToString() + "\r\n";
-                Buffer = Buffer + ";Start Time;" + dataGridView1[u8_DownloadEvent + 2, u8_DownloadHeader].Value + "\r\n";
+                Buffer = Buffer + ";Start Time;" + dataGridView1[2, u8_DownloadHeader].Value + "\r\n";
                 Buffer = Buffer + ";Event Time;" + dataGridView1[u8_DownloadEvent + 3, u8_DownloadHeader].Value + "\r\n";
                 Buffer = Buffer + "\r\n";
                 Buffer = Buffer + "Window Info\r\n";
