@@ -93,8 +93,7 @@ namespace QuadaTo.Workspaces
                 case RenviLin.Aurora.e_BB_DATATYPE.e_BB_DATATYPE_u16:
                 case RenviLin.Aurora.e_BB_DATATYPE.e_BB_DATATYPE_u32:
 
-                    if (!U32.TryParse(this.numericUpDownTrigLevel.Text, out my_32bitValue.u32) &&
-                        !U32.TryParse("2", out my_32bitValue.u32))
+                    if (!U32.TryParse(this.numericUpDownTrigLevel.Text, out my_32bitValue.u32))
                     {
                         MessageBox.Show("Trigger level wrong value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         TabControlEnableDisable(true);
