@@ -43,8 +43,9 @@ namespace QuadaTo.Workspaces
             // the main form.
             MonitoringBar.Stop();
 
-            // Service mode is entered before any parameter write. Every failure exit below returns
-            // without leaving service mode, and only the success path turns it off.
+            // Service mode is entered before any parameter write. Every communication failure exit
+            // below returns without leaving service mode; only the success path and an unreadable
+            // explicit offset turn it off.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
               (string)UnitSelection.UnitRow["SN"], true);
 
@@ -148,7 +149,13 @@ namespace QuadaTo.Workspaces
             {
                 // fattore esplicito
 
-                Offset = Convert.ToSingle(textDC_Injection_Offset_READ.Text);
+                if (!float.TryParse(textDC_Injection_Offset_READ.Text, out Offset))
+                {
+                    AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
+                        (string)UnitSelection.UnitRow["SN"], false);
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
 
                 // The explicit value is truncated toward zero, not rounded. For example, 12.7 is
                 // sent as 12 and -12.7 as -12.
@@ -224,12 +231,20 @@ namespace QuadaTo.Workspaces
             {
                 // In computed mode the current measurement is taken as the offset itself and is
                 // shown back with one decimal before being sent.
-                DC_Inj_Meas = Convert.ToSingle(textDC_Injection_MEAS.Text);
+                if (!float.TryParse(textDC_Injection_MEAS.Text, out DC_Inj_Meas))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
                 textDC_Injection_Offset_MEAS.Text = DC_Inj_Meas.ToString("0.0");
             }
             else
             {
-                DC_Inj_Meas = Convert.ToSingle(textDC_Injection_Offset_MEAS.Text);
+                if (!float.TryParse(textDC_Injection_Offset_MEAS.Text, out DC_Inj_Meas))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
             // The measure offset is sent in tenths. For example, 1.23 becomes 12; a value above
@@ -473,10 +488,14 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            V_OUT_DcDc_ReadMinVal = Convert.ToSingle(textV_OUT_DcDc_ReadMinVal.Text);
-            V_OUT_DcDc_ReadMaxVal = Convert.ToSingle(textV_OUT_DcDc_ReadMaxVal.Text);
-            V_OUT_DcDc_MeasMinVal = Convert.ToSingle(textV_OUT_DcDc_MeasMinVal.Text);
-            V_OUT_DcDc_MeasMaxVal = Convert.ToSingle(textV_OUT_DcDc_MeasMaxVal.Text);
+            if (!float.TryParse(textV_OUT_DcDc_ReadMinVal.Text, out V_OUT_DcDc_ReadMinVal) ||
+                !float.TryParse(textV_OUT_DcDc_ReadMaxVal.Text, out V_OUT_DcDc_ReadMaxVal) ||
+                !float.TryParse(textV_OUT_DcDc_MeasMinVal.Text, out V_OUT_DcDc_MeasMinVal) ||
+                !float.TryParse(textV_OUT_DcDc_MeasMaxVal.Text, out V_OUT_DcDc_MeasMaxVal))
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             
             #region fattori calcolati
@@ -504,8 +523,12 @@ namespace QuadaTo.Workspaces
             {
                 #region fattori imposti
                 // fattore esplicito
-                V_OUT_DcDc_k = Convert.ToSingle(textV_OUT_DcDc_K.Text);
-                V_OUT_DcDc_q = Convert.ToSingle(textV_OUT_DcDc_Q.Text);
+                if (!float.TryParse(textV_OUT_DcDc_K.Text, out V_OUT_DcDc_k) ||
+                    !float.TryParse(textV_OUT_DcDc_Q.Text, out V_OUT_DcDc_q))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
                 #endregion
             }
 
@@ -593,6 +616,15 @@ namespace QuadaTo.Workspaces
 
             MainForm.Enabled = true;
 
+        }
+
+        private void ResumeCalibrationMonitoring()
+        {
+            // rimetto in funzione la barra degli errori
+            timerCalibrationMonitoring.Start();
+            MonitoringBar.Start();
+
+            MainForm.Enabled = true;
         }
 
         private void butGet_V_OUT_DcDc_Click(object sender, EventArgs e)
