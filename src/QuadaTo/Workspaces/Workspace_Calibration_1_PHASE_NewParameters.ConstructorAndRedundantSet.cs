@@ -134,8 +134,11 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
+            bool Writing = false;
+            try
+            {
             // Convert.ToSingle parses with the current culture. A blank or non-numeric field
-            // throws here, after MainForm has been disabled and monitoring stopped.
+            // throws here; the finally below restarts monitoring and re-enables MainForm.
             float ReadMinVal = Convert.ToSingle(textV_BULK_redundant_ReadMinVal.Text);
             float ReadMaxVal = Convert.ToSingle(textV_BULK_redundant_ReadMaxVal.Text);
             float MeasMinVal = Convert.ToSingle(textV_BULK_redundant_MeasMinVal.Text);
@@ -184,6 +187,7 @@ namespace QuadaTo.Workspaces
             // The progress maximum is the size of both parameter lists together, because the bar
             // advances once for every entry scanned, not once for every parameter written.
             AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("ParsWrite"));
+            Writing = true;
             Application.DoEvents();
 
             // Service mode is switched on before the writes and switched off after both loops,
@@ -232,15 +236,30 @@ namespace QuadaTo.Workspaces
 
             // The wait panel is hidden before the refresh, so the settings that are read back are
             // shown on an unobstructed screen.
+            Writing = false;
             AuroraLog.WaitForm.Hide();
 
             // The settings are read back from the unit after service mode is left, so the screen
             // shows what the unit actually holds.
             RefreshCalibrationSettings();
-            timerCalibrationMonitoring.Start();
-            MonitoringBar.Start();
+            }
+            finally
+            {
+                if (Writing)
+                {
+                    AuroraLog.WaitForm.Hide();
+                    try
+                    {
+                        AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
+                    }
+                    catch
+                    { }
+                }
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
 
-            MainForm.Enabled = true;
+                MainForm.Enabled = true;
+            }
         }
 
         private void butV_IN_1_redundant_SET_Click(object sender, EventArgs e)
