@@ -44,19 +44,27 @@ namespace QuadaTo.Workspaces
             this.timerCalibrationMonitoring.Stop();
             this.MonitoringBar.Stop();
 
-            // Convert.ToSingle parses with the current culture, and text that is empty or not
-            // numeric throws here. By that point the main form is already disabled and the timer
-            // and bar are stopped.
-            float minRead = Convert.ToSingle(this.textI_IN_1_ReadMinVal.Text);
-            float maxRead = Convert.ToSingle(this.textI_IN_1_ReadMaxVal.Text);
+            // Convert.ToSingle parses with the current culture. Text that is empty or not numeric
+            // ends the handler here, after the timer, the bar and the main form are restarted.
+            float minRead, maxRead, minMeas, maxMeas;
+            try
+            {
+                minRead = Convert.ToSingle(this.textI_IN_1_ReadMinVal.Text);
+                maxRead = Convert.ToSingle(this.textI_IN_1_ReadMaxVal.Text);
 
-            float minMeas = Convert.ToSingle(this.textI_IN_1_MeasMinVal.Text);
-            float maxMeas = Convert.ToSingle(this.textI_IN_1_MeasMaxVal.Text);
+                minMeas = Convert.ToSingle(this.textI_IN_1_MeasMinVal.Text);
+                maxMeas = Convert.ToSingle(this.textI_IN_1_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float k,q;
             // With the box unchecked, the factors are derived from the four read and measured
             // values. Checked, the K and Q boxes are parsed as typed, and text that does not parse
-            // throws from Convert.ToSingle.
+            // ends the handler the same way.
             if (this.checkUseExplicitFactors.Checked == false)
             {
                 k = 1;
@@ -80,8 +88,11 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                k = Convert.ToSingle(this.textI_IN_1_K.Text);
-                q = Convert.ToSingle(this.textI_IN_1_Q.Text);
+                if (!float.TryParse(this.textI_IN_1_K.Text, out k) || !float.TryParse(this.textI_IN_1_Q.Text, out q))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
             Parameters_GUI.EVENT_Struct errorSetValue = new Parameters_GUI.EVENT_Struct();
@@ -175,11 +186,20 @@ namespace QuadaTo.Workspaces
             this.MonitoringBar.Stop();
 
             // This uses the same steps as input 1, but with its own boxes and parameter indexes.
-            float minRead = Convert.ToSingle(this.textI_IN_2_ReadMinVal.Text);
-            float maxRead = Convert.ToSingle(this.textI_IN_2_ReadMaxVal.Text);
+            float minRead, maxRead, minMeas, maxMeas;
+            try
+            {
+                minRead = Convert.ToSingle(this.textI_IN_2_ReadMinVal.Text);
+                maxRead = Convert.ToSingle(this.textI_IN_2_ReadMaxVal.Text);
 
-            float minMeas = Convert.ToSingle(this.textI_IN_2_MeasMinVal.Text);
-            float maxMeas = Convert.ToSingle(this.textI_IN_2_MeasMaxVal.Text);
+                minMeas = Convert.ToSingle(this.textI_IN_2_MeasMinVal.Text);
+                maxMeas = Convert.ToSingle(this.textI_IN_2_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float k, q;
             if (this.checkUseExplicitFactors.Checked == false)
@@ -197,8 +217,11 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                k = Convert.ToSingle(this.textI_IN_2_K.Text);
-                q = Convert.ToSingle(this.textI_IN_2_Q.Text);
+                if (!float.TryParse(this.textI_IN_2_K.Text, out k) || !float.TryParse(this.textI_IN_2_Q.Text, out q))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
             Parameters_GUI.EVENT_Struct errorSetValue = new Parameters_GUI.EVENT_Struct();
@@ -281,11 +304,20 @@ namespace QuadaTo.Workspaces
             this.MonitoringBar.Stop();
 
 
-            float minRead = Convert.ToSingle(this.textV_PH1N_ReadMinVal.Text);
-            float maxRead = Convert.ToSingle(this.textV_PH1N_ReadMaxVal.Text);
+            float minRead, maxRead, minMeas, maxMeas;
+            try
+            {
+                minRead = Convert.ToSingle(this.textV_PH1N_ReadMinVal.Text);
+                maxRead = Convert.ToSingle(this.textV_PH1N_ReadMaxVal.Text);
 
-            float minMeas = Convert.ToSingle(this.textV_PH1N_MeasMinVal.Text);
-            float maxMeas = Convert.ToSingle(this.textV_PH1N_MeasMaxVal.Text);
+                minMeas = Convert.ToSingle(this.textV_PH1N_MeasMinVal.Text);
+                maxMeas = Convert.ToSingle(this.textV_PH1N_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float k, q;
             if (this.checkUseExplicitFactors.Checked == false)
@@ -300,8 +332,11 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                k = Convert.ToSingle(this.textV_PH1N_K.Text);
-                q = Convert.ToSingle(this.textV_PH1N_Q.Text);
+                if (!float.TryParse(this.textV_PH1N_K.Text, out k) || !float.TryParse(this.textV_PH1N_Q.Text, out q))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
             Parameters_GUI.EVENT_Struct errorSetValue = new Parameters_GUI.EVENT_Struct();
@@ -362,11 +397,20 @@ namespace QuadaTo.Workspaces
             this.timerCalibrationMonitoring.Stop();
             this.MonitoringBar.Stop();
 
-            float minRead = Convert.ToSingle(this.textV_PH2N_ReadMinVal.Text);
-            float maxRead = Convert.ToSingle(this.textV_PH2N_ReadMaxVal.Text);
+            float minRead, maxRead, minMeas, maxMeas;
+            try
+            {
+                minRead = Convert.ToSingle(this.textV_PH2N_ReadMinVal.Text);
+                maxRead = Convert.ToSingle(this.textV_PH2N_ReadMaxVal.Text);
 
-            float minMeas = Convert.ToSingle(this.textV_PH2N_MeasMinVal.Text);
-            float maxMeas = Convert.ToSingle(this.textV_PH2N_MeasMaxVal.Text);
+                minMeas = Convert.ToSingle(this.textV_PH2N_MeasMinVal.Text);
+                maxMeas = Convert.ToSingle(this.textV_PH2N_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float k, q;
             if (this.checkUseExplicitFactors.Checked == false)
@@ -380,8 +424,11 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                k = Convert.ToSingle(this.textV_PH2N_K.Text);
-                q = Convert.ToSingle(this.textV_PH2N_Q.Text);
+                if (!float.TryParse(this.textV_PH2N_K.Text, out k) || !float.TryParse(this.textV_PH2N_Q.Text, out q))
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
             Parameters_GUI.EVENT_Struct errorSetValue = new Parameters_GUI.EVENT_Struct();
@@ -472,6 +519,13 @@ namespace QuadaTo.Workspaces
                 // Text that does not parse falls back to zero, as it does on Enter.
                 textDiodeVoltageDrop.Text = "0.000";
             }
+        }
+
+        private void ResumeCalibrationMonitoring()
+        {
+            this.timerCalibrationMonitoring.Start();
+            this.MonitoringBar.Start();
+            this.MainForm.Enabled = true;
         }
 
         #endregion
