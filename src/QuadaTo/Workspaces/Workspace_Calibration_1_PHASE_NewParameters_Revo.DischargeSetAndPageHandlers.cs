@@ -59,15 +59,33 @@ namespace QuadaTo.Workspaces
 
             textBatteryDefaultPowerDischarge.Text = textBatteryDefaultPowerDischarge_DEF.Text;
 
-            // All four reference values are parsed in both modes. A non-numeric entry throws here,
-            // even when explicit factors are selected.
-            float ReadMinVal = Convert.ToSingle(textIdischargePhaseA_ReadMinVal.Text);
+            // All four reference values are parsed in both modes. A non-numeric entry restarts
+            // monitoring, re-enables the main form and ends the method, even when explicit factors
+            // are selected.
+            float ReadMinVal;
 
-            float ReadMaxVal = Convert.ToSingle(textIdischargePhaseA_ReadMaxVal.Text);
+            float ReadMaxVal;
 
-            float MeasMinVal = Convert.ToSingle(textIdischargePhaseA_MeasMinVal.Text);
+            float MeasMinVal;
 
-            float MeasMaxVal = Convert.ToSingle(textIdischargePhaseA_MeasMaxVal.Text);
+            float MeasMaxVal;
+
+            if (!float.TryParse(textIdischargePhaseA_ReadMinVal.Text, out ReadMinVal) ||
+                !float.TryParse(textIdischargePhaseA_ReadMaxVal.Text, out ReadMaxVal) ||
+                !float.TryParse(textIdischargePhaseA_MeasMinVal.Text, out MeasMinVal) ||
+                !float.TryParse(textIdischargePhaseA_MeasMaxVal.Text, out MeasMaxVal))
+            {
+                timerCalibrationMonitoring.Start();
+
+                if (!checkUseExplicitFactors.Checked)
+                {
+                    MonitoringBar.Start();
+                }
+
+                MainForm.Enabled = true;
+
+                return;
+            }
 
             float K;
 
@@ -303,8 +321,8 @@ namespace QuadaTo.Workspaces
 
             #endregion
 
-            // The main form is re-enabled only on this path. An exception thrown earlier in the
-            // method would leave it disabled.
+            // The main form is re-enabled on this path and on the early exit for a non-numeric
+            // entry. Any other exception thrown earlier in the method would leave it disabled.
             MainForm.Enabled = true;
 
             return;
