@@ -155,6 +155,8 @@ namespace QuadaTo.Workspaces
             Int32 i = 0;
 
             MainForm.Enabled = false;
+            try
+            {
 
             // Clears first, so any box the reads below don't reach is left showing zero.
             RefreshCalibrationTextBoxes();
@@ -437,10 +439,14 @@ namespace QuadaTo.Workspaces
 
             }
 
-            // Re-enables the form and closes the wait panel only after every read has finished.
-            MainForm.Enabled = true;
+            }
+            finally
+            {
+                // Re-enables the form and closes the wait panel after every read has finished, or when one throws.
+                MainForm.Enabled = true;
 
-            WaitForm.Hide();
+                WaitForm.Hide();
+            }
         }
         /// <summary>
         /// Reads the live storage measures for the selected charger into the actual-value boxes.
