@@ -60,10 +60,18 @@ namespace QuadaTo.Workspaces
 
             // Convert.ToSingle parses with the current culture, so the decimal separator typed in
             // these boxes must match the regional settings of the PC.
-            ReadMin = Convert.ToSingle(textV_OUT_redundant_ReadMinVal.Text);
-            ReadMax = Convert.ToSingle(textV_OUT_redundant_ReadMaxVal.Text);
-            MeasMin = Convert.ToSingle(textV_OUT_redundant_MeasMinVal.Text);
-            MeasMax = Convert.ToSingle(textV_OUT_redundant_MeasMaxVal.Text);
+            try
+            {
+                ReadMin = Convert.ToSingle(textV_OUT_redundant_ReadMinVal.Text);
+                ReadMax = Convert.ToSingle(textV_OUT_redundant_ReadMaxVal.Text);
+                MeasMin = Convert.ToSingle(textV_OUT_redundant_MeasMinVal.Text);
+                MeasMax = Convert.ToSingle(textV_OUT_redundant_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             // In auto mode the factor comes from the reference readings. In explicit mode it is
             // taken from what the user typed in the K and Q boxes.
@@ -83,8 +91,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_OUT_redundant_K.Text);
-                Q = Convert.ToSingle(textV_OUT_redundant_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_OUT_redundant_K.Text);
+                    Q = Convert.ToSingle(textV_OUT_redundant_Q.Text);
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
             }
 
 
@@ -171,10 +187,18 @@ namespace QuadaTo.Workspaces
 
             Single ReadMin, ReadMax, MeasMin, MeasMax, K, Q;
 
-            ReadMin = Convert.ToSingle(textV_FF_ReadMinVal.Text);
-            ReadMax = Convert.ToSingle(textV_FF_ReadMaxVal.Text);
-            MeasMin = Convert.ToSingle(textV_FF_MeasMinVal.Text);
-            MeasMax = Convert.ToSingle(textV_FF_MeasMaxVal.Text);
+            try
+            {
+                ReadMin = Convert.ToSingle(textV_FF_ReadMinVal.Text);
+                ReadMax = Convert.ToSingle(textV_FF_ReadMaxVal.Text);
+                MeasMin = Convert.ToSingle(textV_FF_MeasMinVal.Text);
+                MeasMax = Convert.ToSingle(textV_FF_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -189,8 +213,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_FF_K.Text);
-                Q = Convert.ToSingle(textV_FF_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_FF_K.Text);
+                    Q = Convert.ToSingle(textV_FF_Q.Text);
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
             }
 
 
@@ -608,6 +640,15 @@ namespace QuadaTo.Workspaces
         }        
 
         
+        private void ResumeAfterInvalidInput(Exception ex)
+        {
+            timerCalibrationMonitoring.Start();
+            if (checkUseExplicitFactors.Checked == false)
+                MonitoringBar.Start();
+            MainForm.Enabled = true;
+            MessageBox.Show(ex.Message);
+        }
+
         // ******************     I_IN_1   *********************
         private void butI_IN_1_SET_Click_1(object sender, EventArgs e)
         {
@@ -631,10 +672,18 @@ namespace QuadaTo.Workspaces
             // PARAMETRI
             Single ReadMin, ReadMax, MeasMin, MeasMax, K, Q;
 
-            ReadMin = Convert.ToSingle(textI_IN_1_ReadMinVal.Text);
-            ReadMax = Convert.ToSingle(textI_IN_1_ReadMaxVal.Text);
-            MeasMin = Convert.ToSingle(textI_IN_1_MeasMinVal.Text);
-            MeasMax = Convert.ToSingle(textI_IN_1_MeasMaxVal.Text);
+            try
+            {
+                ReadMin = Convert.ToSingle(textI_IN_1_ReadMinVal.Text);
+                ReadMax = Convert.ToSingle(textI_IN_1_ReadMaxVal.Text);
+                MeasMin = Convert.ToSingle(textI_IN_1_MeasMinVal.Text);
+                MeasMax = Convert.ToSingle(textI_IN_1_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             // Two-point calibration, using the model Y = J / K - Q.
             if (checkUseExplicitFactors.Checked == false)
@@ -659,8 +708,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textI_IN_1_K.Text);
-                Q = Convert.ToSingle(textI_IN_1_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textI_IN_1_K.Text);
+                    Q = Convert.ToSingle(textI_IN_1_Q.Text);
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
             }
 
 
