@@ -16,6 +16,9 @@ namespace QuadaTo.Workspaces
             // while DoEvents pumps messages. Every exit path has to reach the re-enable at the
             // end.
             MainForm.Enabled = false;
+            bool ServiceModeOn = false;
+            try
+            {
             //Thread Refresh processing
             try
             {
@@ -39,7 +42,7 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Stop();
 
             // Convert.ToSingle parses with the current culture and throws on empty or malformed
-            // text. That exception leaves the form disabled and the timer stopped.
+            // text. The finally below then restarts the timer and re-enables the form.
             float ReadMinVal = Convert.ToSingle(textI_IN_2_ReadMinVal.Text);
             float ReadMaxVal = Convert.ToSingle(textI_IN_2_ReadMaxVal.Text);
             float MeasMinVal = Convert.ToSingle(textI_IN_2_MeasMinVal.Text);
@@ -86,6 +89,7 @@ namespace QuadaTo.Workspaces
 
             // Parameters are written only while the unit is in service mode. Service mode is
             // switched off again after both loops, even when a blocking error cut them short.
+            ServiceModeOn = true;
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             // A blocking error while writing a gain parameter skips the whole offset loop, so a
             // gain is never paired with a stale offset write.
@@ -109,19 +113,29 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
             }
 
+            ServiceModeOn = false;
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 
             WaitForm.Hide();
             // Reloads the settings from the unit, so the boxes show what was actually stored, not
             // what was typed.
             RefreshCalibrationSettings();
-            timerCalibrationMonitoring.Start();
-            //Calibration Monitoring bar management
-            if (!checkUseExplicitFactors.Checked)
-            {
-                MonitoringBar.Start();
             }
-            MainForm.Enabled = true;
+            finally
+            {
+                if (ServiceModeOn)
+                {
+                    SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                    WaitForm.Hide();
+                }
+                timerCalibrationMonitoring.Start();
+                //Calibration Monitoring bar management
+                if (!checkUseExplicitFactors.Checked)
+                {
+                    MonitoringBar.Start();
+                }
+                MainForm.Enabled = true;
+            }
         }
 
         private void butV_PH1N_SET_Click(object sender, EventArgs e)
