@@ -39,6 +39,8 @@ namespace QuadaTo.Workspaces
 			timerCalibrationMonitoring.Stop();
 			this.MonitoringBar.Stop();
 			
+			try
+			{
 			float minVset = Convert.ToSingle(this.textVbulkCharger_ReadMinVal.Text);
 			float maxVset = Convert.ToSingle(this.textVbulkCharger_ReadMaxVal.Text);
 			float minVmeas = Convert.ToSingle(this.textVbulkCharger_MeasMinVal.Text);
@@ -125,6 +127,17 @@ namespace QuadaTo.Workspaces
 						Q = Convert.ToSingle(textVbulkCharger_Q_CH3.Text);
 					}
 					break;
+			}
+			}
+			catch
+			{
+				timerCalibrationMonitoring.Start();
+				if (!this.checkUseExplicitFactors.Checked)
+				{
+					this.MonitoringBar.Start();
+				}
+				MainForm.Enabled = true;
+				throw;
 			}
 
 			Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
@@ -220,6 +233,8 @@ Do_Exit:
 			textBatteryDefaultPowerCharge.Text = textBatteryDefaultPowerCharge_DEF.Text;
 			textBatteryDefaultPowerDischarge.Text = textBatteryDefaultPowerDischarge_DEF.Text;
 
+			try
+			{
 			float minIset = Convert.ToSingle(this.textIchargePhaseA_ReadMinVal.Text);
 			float maxIset = Convert.ToSingle(this.textIchargePhaseA_ReadMaxVal.Text);
 			float minImeas = Convert.ToSingle(this.textIchargePhaseA_MeasMinVal.Text);
@@ -294,6 +309,17 @@ Do_Exit:
 						Q = Convert.ToSingle(textIchargePhaseA_Q_CH3.Text);
 					}
 					break;
+			}
+			}
+			catch
+			{
+				timerCalibrationMonitoring.Start();
+				if (!this.checkUseExplicitFactors.Checked)
+				{
+					this.MonitoringBar.Start();
+				}
+				MainForm.Enabled = true;
+				throw;
 			}
 
 			Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
@@ -396,6 +422,8 @@ Do_Exit:
 			textBatteryDefaultPowerCharge.Text = textBatteryDefaultPowerCharge_DEF.Text;
 			textBatteryDefaultPowerDischarge.Text = textBatteryDefaultPowerDischarge_DEF.Text;
 
+			try
+			{
 			float minIset = Convert.ToSingle(this.textIchargePhaseB_ReadMinVal.Text);
 			float maxIset = Convert.ToSingle(this.textIchargePhaseB_ReadMaxVal.Text);
 			float minImeas = Convert.ToSingle(this.textIchargePhaseB_MeasMinVal.Text);
@@ -470,6 +498,17 @@ Do_Exit:
 						Q = Convert.ToSingle(textIchargePhaseB_Q_CH3.Text);
 					}
 					break;
+			}
+			}
+			catch
+			{
+				timerCalibrationMonitoring.Start();
+				if (!this.checkUseExplicitFactors.Checked)
+				{
+					this.MonitoringBar.Start();
+				}
+				MainForm.Enabled = true;
+				throw;
 			}
 
 			Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
