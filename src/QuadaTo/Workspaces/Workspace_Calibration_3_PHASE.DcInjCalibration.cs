@@ -113,13 +113,11 @@ namespace QuadaTo.Workspaces
 				if(!DC_Inj_SampleBufferFull)
 				{
 					DC_Inj_SampleNum_Actual++;
-					if(DC_Inj_SampleNum_Actual >= DC_Inj_SampleNum_MAX)
+					if(DC_Inj_SampleNum_Actual < DC_Inj_SampleNum_MAX)
 					{
-						// Enable Buffer Full Flag
-						DC_Inj_SampleBufferFull = true;	
+						// Exit Sub
+						return;
 					}
-					// Exit Sub
-					return;
 				}
 			
 				// Calculate Actual Values
@@ -144,6 +142,9 @@ namespace QuadaTo.Workspaces
                 DC_Inj_R_Val = (float)Sum_RVal / (float)DC_Inj_SampleNum_MAX / 1.0f;
                 DC_Inj_S_Val = (float)Sum_SVal / (float)DC_Inj_SampleNum_MAX / 1.0f;
                 DC_Inj_T_Val = (float)Sum_TVal / (float)DC_Inj_SampleNum_MAX / 1.0f;
+
+				// Enable Buffer Full Flag
+				DC_Inj_SampleBufferFull = true;
             }
             else
             {
