@@ -39,8 +39,19 @@ namespace QuadaTo.Workspaces
 			// The low-threshold time goes in the low byte and the high-threshold time in the high
 			// byte. For example, 10 and 20 give 0x140A, sent high byte first as 0x14, 0x0A. Each
 			// field must be 0-255, or Convert.ToByte throws.
-			Data_U16 = (Convert.ToByte(textDC_Inj_LOW_THR_ProtTime.Text));
-			Data_U16 |= (UInt16)(Convert.ToByte(textDC_Inj_HIGH_THR_ProtTime.Text) << 8);
+			try
+			{
+				Data_U16 = (Convert.ToByte(textDC_Inj_LOW_THR_ProtTime.Text));
+				Data_U16 |= (UInt16)(Convert.ToByte(textDC_Inj_HIGH_THR_ProtTime.Text) << 8);
+			}
+			catch
+			{
+				RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)(UnitSelection.UnitRow["Address"]), (string)(UnitSelection.UnitRow["SN"]), false);
+				timerDC_Inj_Monitoring.Start();
+				MonitoringBar.Start();
+				MainForm.Enabled = true;
+				return;
+			}
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[0]= 99; //cmdRealTimeValues_DC_Injection_Time
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[1]= (byte)(Data_U16 >> 8);
 			RenviLin.Aurora.AuroraComm.TX_DataBuffer[2]= (byte)(Data_U16);
@@ -138,12 +149,12 @@ namespace QuadaTo.Workspaces
 			// No refresh runs while the workspace is detached from a form.
 			if(this.Parent != null) //form is visible
 			{
-				// A refresh starts only when the first non-null of the checked threads is not
-				// running. If neither thread exists, it starts every tick.
-				if (RefreshCalibrationMeasures_Thread != null) 
+				// A refresh starts only when the previous refresh thread has ended; before the
+				// first one, only when the DC injection thread is not running.
+				if (RefreshDC_Inj_Measures_NEW_Thread != null) 
 				{
 					//Start only if the previous requests have finished!
-					if(RefreshCalibrationMeasures_Thread.ThreadState != System.Threading.ThreadState.Running) 
+					if(!RefreshDC_Inj_Measures_NEW_Thread.IsAlive) 
 					{
 						RefreshDC_Inj_Measures_NEW_Thread = new Thread(RefreshDC_Inj_Measures_NEW);
 						// A fixed culture makes number parsing and formatting in the refresh
