@@ -403,12 +403,17 @@ namespace QuadaTo.Workspaces
 
             #region PGA Gain & Offset values
 
-            // Convert.ToSingle follows the current culture's decimal separator. Empty or
-            // non-numeric text throws here, before any message is sent to the unit.
-            float x1 = Convert.ToSingle(textI_IN_1_ReadMinVal.Text);
-            float y1 = Convert.ToSingle(textI_IN_1_ReadMaxVal.Text);
-            float x2 = Convert.ToSingle(textI_IN_1_MeasMinVal.Text);
-            float y2 = Convert.ToSingle(textI_IN_1_MeasMaxVal.Text);
+            // float.TryParse follows the current culture's decimal separator. Empty or
+            // non-numeric text returns here, before any message is sent to the unit.
+            float x1, y1, x2, y2;
+            if (!float.TryParse(textI_IN_1_ReadMinVal.Text, out x1) || !float.TryParse(textI_IN_1_ReadMaxVal.Text, out y1) ||
+                !float.TryParse(textI_IN_1_MeasMinVal.Text, out x2) || !float.TryParse(textI_IN_1_MeasMaxVal.Text, out y2))
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                return;
+            }
 
             float slope;
             float intercept;
@@ -529,10 +534,15 @@ namespace QuadaTo.Workspaces
 
             #region PGA Gain & Offset values
 
-            float x1 = Convert.ToSingle(textI_IN_2_ReadMinVal.Text);
-            float y1 = Convert.ToSingle(textI_IN_2_ReadMaxVal.Text);
-            float x2 = Convert.ToSingle(textI_IN_2_MeasMinVal.Text);
-            float y2 = Convert.ToSingle(textI_IN_2_MeasMaxVal.Text);
+            float x1, y1, x2, y2;
+            if (!float.TryParse(textI_IN_2_ReadMinVal.Text, out x1) || !float.TryParse(textI_IN_2_ReadMaxVal.Text, out y1) ||
+                !float.TryParse(textI_IN_2_MeasMinVal.Text, out x2) || !float.TryParse(textI_IN_2_MeasMaxVal.Text, out y2))
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                return;
+            }
 
             float slope;
             float intercept;
@@ -635,10 +645,15 @@ namespace QuadaTo.Workspaces
 
             // Only the R phase points are used. The S and T captures do not take part in this
             // output voltage calibration.
-            float x1 = Convert.ToSingle(textV_OUT_R_ReadMinVal.Text);
-            float y1 = Convert.ToSingle(textV_OUT_R_ReadMaxVal.Text);
-            float x2 = Convert.ToSingle(textV_OUT_R_MeasMinVal.Text);
-            float y2 = Convert.ToSingle(textV_OUT_R_MeasMaxVal.Text);
+            float x1, y1, x2, y2;
+            if (!float.TryParse(textV_OUT_R_ReadMinVal.Text, out x1) || !float.TryParse(textV_OUT_R_ReadMaxVal.Text, out y1) ||
+                !float.TryParse(textV_OUT_R_MeasMinVal.Text, out x2) || !float.TryParse(textV_OUT_R_MeasMaxVal.Text, out y2))
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                return;
+            }
 
             float slope;
             float intercept;
