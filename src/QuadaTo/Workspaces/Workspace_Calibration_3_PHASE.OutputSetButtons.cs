@@ -52,12 +52,22 @@ namespace QuadaTo.Workspaces
             Single K, Q;
 
             // Convert.ToSingle parses with the current culture, and empty or non-numeric text
-            // throws. A throw here happens after MainForm was disabled and before the timer was
-            // stopped, and nothing in this handler catches it, so the form stays disabled.
-            minReadVal = Convert.ToSingle(textV_OUT_S_ReadMinVal.Text);
-            maxReadVal = Convert.ToSingle(textV_OUT_S_ReadMaxVal.Text);
-            minMeasVal = Convert.ToSingle(textV_OUT_S_MeasMinVal.Text);
-            maxMeasVal = Convert.ToSingle(textV_OUT_S_MeasMaxVal.Text);
+            // throws. A throw here happens after MainForm was disabled and the timer was
+            // stopped, so the catch below restarts monitoring and re-enables the form first.
+            try
+            {
+                minReadVal = Convert.ToSingle(textV_OUT_S_ReadMinVal.Text);
+                maxReadVal = Convert.ToSingle(textV_OUT_S_ReadMaxVal.Text);
+                minMeasVal = Convert.ToSingle(textV_OUT_S_MeasMinVal.Text);
+                maxMeasVal = Convert.ToSingle(textV_OUT_S_MeasMaxVal.Text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
 
             // When the box is unchecked, K and Q come from a two-point line fit, measured = K *
             // read + Q, through the two reference pairs. When it is checked, the factors are taken
