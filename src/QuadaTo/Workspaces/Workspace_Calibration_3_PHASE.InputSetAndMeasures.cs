@@ -51,12 +51,21 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Stop();
 
 
-            // Convert.ToSingle uses the current culture here, and empty or non-numeric text throws
-            // FormatException.
-            float ReadMinVal = System.Convert.ToSingle(textV_IN_1_ReadMinVal.Text);
-            float ReadMaxVal = System.Convert.ToSingle(textV_IN_1_ReadMaxVal.Text);
-            float MeasMinVal = System.Convert.ToSingle(textV_IN_1_MeasMinVal.Text);
-            float MeasMaxVal = System.Convert.ToSingle(textV_IN_1_MeasMaxVal.Text);
+            // float.TryParse uses the current culture here, and empty or non-numeric text restores
+            // polling and the form and returns.
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            if (!float.TryParse(textV_IN_1_ReadMinVal.Text, out ReadMinVal)
+                    || !float.TryParse(textV_IN_1_ReadMaxVal.Text, out ReadMaxVal)
+                    || !float.TryParse(textV_IN_1_MeasMinVal.Text, out MeasMinVal)
+                    || !float.TryParse(textV_IN_1_MeasMaxVal.Text, out MeasMaxVal))
+            {
+                timerCalibrationMonitoring.Start();
+
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+
+                return;
+            }
 
             float K;
             float Q;
@@ -466,7 +475,7 @@ namespace QuadaTo.Workspaces
 
         /// <summary>
         /// Each tick starts a fresh polling thread, unless a DC injection refresh thread exists and
-        /// is running.
+        /// is running or, with none, the previous polling run is still going.
         /// </summary>
         private void timerCalibrationMonitoring_Tick(System.Object sender, System.EventArgs e)
         {
@@ -500,9 +509,9 @@ namespace QuadaTo.Workspaces
                     return;
                 }
             }
-            else
+            else if (RefreshCalibrationMeasures_Thread == null || !RefreshCalibrationMeasures_Thread.IsAlive)
             {
-                // No injection thread exists, so polling always starts.
+                // No injection thread exists, so polling starts unless the previous run is still going.
                 RefreshCalibrationMeasures_Thread = new System.Threading.Thread(RefreshCalibrationMeasures);
                 RefreshCalibrationMeasures_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
                 RefreshCalibrationMeasures_Thread.Start();
