@@ -26,8 +26,21 @@ namespace QuadaTo.Workspaces
 
             // The unit suffixes shown in the text boxes are stripped before parsing. Any other
             // text in the box makes the Convert call throw.
-            uint IsVinRampStepTime = Convert.ToUInt32(textVinRampStepTime.Text.Replace(TranslateLabel.GetStringFromName("msStep"), ""));
-            float IsVinRampTime = Convert.ToSingle(textVinRampTime.Text.Replace(TranslateLabel.GetStringFromName("sTime"), ""));
+            uint IsVinRampStepTime;
+            float IsVinRampTime;
+            float TargetVdc;
+            try
+            {
+                IsVinRampStepTime = Convert.ToUInt32(textVinRampStepTime.Text.Replace(TranslateLabel.GetStringFromName("msStep"), ""));
+                IsVinRampTime = Convert.ToSingle(textVinRampTime.Text.Replace(TranslateLabel.GetStringFromName("sTime"), ""));
+                TargetVdc = Convert.ToSingle(textVinRef.Text.Replace(TranslateLabel.GetStringFromName("Volt"), ""));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
+            }
             // Number of ramp increments. For example, a 2 s ramp with 100 ms steps gives 2 * 1000
             // / 100 = 20 steps. The cast truncates, so 2.05 s with 100 ms steps also gives 20.
             int Total_Step = (int)(IsVinRampTime * 1000 / IsVinRampStepTime);
@@ -35,7 +48,6 @@ namespace QuadaTo.Workspaces
             float IvVinCh2 = 0;
             float OneIncrementalStep = 0;
 
-            float TargetVdc = Convert.ToSingle(textVinRef.Text.Replace(TranslateLabel.GetStringFromName("Volt"), ""));
             // Scales volts to a signed fraction of full scale times 2^15. For example, with a full
             // scale of 1000 V, a 500 V target gives 0.5 * 32768 = 16384 (0x4000). The same
             // conversion is reversed in RefreshManualVinSettings.
@@ -392,13 +404,13 @@ namespace QuadaTo.Workspaces
                         }
 
                         AuroraComm.SetValues.UnitServiceMode((byte)GridTable.Rows[i]["Address"], (string)GridTable.Rows[i]["SN"], false);
-
-                        // This reads the selected unit, not the rack unit just written.
-                        RefreshManualVinSettings();
                     }
                 }
                 // The wait panel is hidden after the last unit, including when some units failed.
                 RenviLin.Aurora.AuroraLog.WaitForm.Hide();
+
+                // This reads the selected unit, not the rack units just written.
+                RefreshManualVinSettings();
            }
 
 
