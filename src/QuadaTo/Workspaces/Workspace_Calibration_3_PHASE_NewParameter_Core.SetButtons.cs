@@ -60,10 +60,10 @@ namespace QuadaTo.Workspaces
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Convert.ToSingle throws on empty or non-numeric text. That happens here, before
             // service mode is entered and before anything is written.
-            Min_Read = System.Convert.ToSingle(textV_OUT_R_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textV_OUT_R_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textV_OUT_R_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textV_OUT_R_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textV_OUT_R_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textV_OUT_R_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textV_OUT_R_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textV_OUT_R_MeasMaxVal.Text);
             // Calculate K and Q factors.
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -95,8 +95,8 @@ namespace QuadaTo.Workspaces
             {
                 // When explicit factors are checked, the typed K and Q are used as they are and
                 // the read and measured fields play no part.
-                Factor_K = System.Convert.ToSingle(textV_OUT_R_K.Text);
-                Factor_Q = System.Convert.ToSingle(textV_OUT_R_Q.Text);
+                Factor_K = ConvertCalibrationField(textV_OUT_R_K.Text);
+                Factor_Q = ConvertCalibrationField(textV_OUT_R_Q.Text);
             }
             
             // One event struct is reused by every write, so each check below sees the status of
@@ -170,10 +170,10 @@ namespace QuadaTo.Workspaces
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Non-numeric text throws here, before service mode is entered.
-            Min_Read = System.Convert.ToSingle(textV_OUT_S_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textV_OUT_S_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textV_OUT_S_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textV_OUT_S_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textV_OUT_S_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textV_OUT_S_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textV_OUT_S_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textV_OUT_S_MeasMaxVal.Text);
             // Calculate K and Q factors.
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -197,8 +197,8 @@ namespace QuadaTo.Workspaces
             else
             {
                 // Typed factors replace the derived ones unchanged.
-                Factor_K = System.Convert.ToSingle(textV_OUT_S_K.Text);
-                Factor_Q = System.Convert.ToSingle(textV_OUT_S_Q.Text);
+                Factor_K = ConvertCalibrationField(textV_OUT_S_K.Text);
+                Factor_Q = ConvertCalibrationField(textV_OUT_S_Q.Text);
             }
             
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -260,10 +260,10 @@ namespace QuadaTo.Workspaces
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Non-numeric text throws here, before service mode is entered.
-            Min_Read = System.Convert.ToSingle(textV_OUT_T_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textV_OUT_T_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textV_OUT_T_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textV_OUT_T_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textV_OUT_T_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textV_OUT_T_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textV_OUT_T_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textV_OUT_T_MeasMaxVal.Text);
             // Calculate K and Q factors.
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -286,8 +286,8 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                Factor_K = System.Convert.ToSingle(textV_OUT_T_K.Text);
-                Factor_Q = System.Convert.ToSingle(textV_OUT_T_Q.Text);
+                Factor_K = ConvertCalibrationField(textV_OUT_T_K.Text);
+                Factor_Q = ConvertCalibrationField(textV_OUT_T_Q.Text);
             }
             
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -348,10 +348,10 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Stop();
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
-            Min_Read = System.Convert.ToSingle(textI_OUT_R_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textI_OUT_R_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textI_OUT_R_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textI_OUT_R_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textI_OUT_R_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textI_OUT_R_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textI_OUT_R_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textI_OUT_R_MeasMaxVal.Text);
             // No "Calculate" comment marks this block, but it derives K and Q the same way as the
             // voltage handlers, apart from the offset formula.
             if (checkUseExplicitFactors.Checked == false)
@@ -373,8 +373,8 @@ namespace QuadaTo.Workspaces
             {
                 // Typed factors replace the derived ones. They must follow the same measured = K *
                 // read + Q convention.
-                Factor_K = System.Convert.ToSingle(textI_OUT_R_K.Text);
-                Factor_Q = System.Convert.ToSingle(textI_OUT_R_Q.Text);
+                Factor_K = ConvertCalibrationField(textI_OUT_R_K.Text);
+                Factor_Q = ConvertCalibrationField(textI_OUT_R_Q.Text);
             }
 
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -436,10 +436,10 @@ namespace QuadaTo.Workspaces
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Non-numeric text throws here, before service mode is entered.
-            Min_Read = System.Convert.ToSingle(textI_OUT_S_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textI_OUT_S_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textI_OUT_S_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textI_OUT_S_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textI_OUT_S_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textI_OUT_S_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textI_OUT_S_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textI_OUT_S_MeasMaxVal.Text);
             if (checkUseExplicitFactors.Checked == false)
             {
                 Factor_K = 1.0F;
@@ -455,8 +455,8 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                Factor_K = System.Convert.ToSingle(textI_OUT_S_K.Text);
-                Factor_Q = System.Convert.ToSingle(textI_OUT_S_Q.Text);
+                Factor_K = ConvertCalibrationField(textI_OUT_S_K.Text);
+                Factor_Q = ConvertCalibrationField(textI_OUT_S_Q.Text);
             }
 
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -517,10 +517,10 @@ namespace QuadaTo.Workspaces
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Non-numeric text throws here, before service mode is entered.
-            Min_Read = System.Convert.ToSingle(textI_OUT_T_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textI_OUT_T_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textI_OUT_T_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textI_OUT_T_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textI_OUT_T_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textI_OUT_T_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textI_OUT_T_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textI_OUT_T_MeasMaxVal.Text);
             if (checkUseExplicitFactors.Checked == false)
             {
                 Factor_K = 1.0F;
@@ -535,8 +535,8 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                Factor_K = System.Convert.ToSingle(textI_OUT_T_K.Text);
-                Factor_Q = System.Convert.ToSingle(textI_OUT_T_Q.Text);
+                Factor_K = ConvertCalibrationField(textI_OUT_T_K.Text);
+                Factor_Q = ConvertCalibrationField(textI_OUT_T_Q.Text);
             }
 
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -597,10 +597,10 @@ namespace QuadaTo.Workspaces
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Non-numeric text throws here, before service mode is entered.
-            Min_Read = System.Convert.ToSingle(textV_IN_1_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textV_IN_1_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textV_IN_1_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textV_IN_1_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textV_IN_1_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textV_IN_1_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textV_IN_1_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textV_IN_1_MeasMaxVal.Text);
             // Calculate K and Q factors.
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -623,8 +623,8 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                Factor_K = System.Convert.ToSingle(textV_IN_1_K.Text);
-                Factor_Q = System.Convert.ToSingle(textV_IN_1_Q.Text);
+                Factor_K = ConvertCalibrationField(textV_IN_1_K.Text);
+                Factor_Q = ConvertCalibrationField(textV_IN_1_Q.Text);
             }
             
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -685,10 +685,10 @@ namespace QuadaTo.Workspaces
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q;
             // Non-numeric text throws here, before service mode is entered.
-            Min_Read = System.Convert.ToSingle(textV_IN_2_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textV_IN_2_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textV_IN_2_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textV_IN_2_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textV_IN_2_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textV_IN_2_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textV_IN_2_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textV_IN_2_MeasMaxVal.Text);
             // Calculate K and Q factors.
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -709,8 +709,8 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                Factor_K = System.Convert.ToSingle(textV_IN_2_K.Text);
-                Factor_Q = System.Convert.ToSingle(textV_IN_2_Q.Text);
+                Factor_K = ConvertCalibrationField(textV_IN_2_K.Text);
+                Factor_Q = ConvertCalibrationField(textV_IN_2_Q.Text);
             }
             
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -771,13 +771,13 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Stop();
 
             float Min_Read, Max_Read, Min_Meas, Max_Meas, Factor_K, Factor_Q, Diode_Vdrops;
-            Min_Read = System.Convert.ToSingle(textV_BULK_ReadMinVal.Text);
-            Max_Read = System.Convert.ToSingle(textV_BULK_ReadMaxVal.Text);
-            Min_Meas = System.Convert.ToSingle(textV_BULK_MeasMinVal.Text);
-            Max_Meas = System.Convert.ToSingle(textV_BULK_MeasMaxVal.Text);
+            Min_Read = ConvertCalibrationField(textV_BULK_ReadMinVal.Text);
+            Max_Read = ConvertCalibrationField(textV_BULK_ReadMaxVal.Text);
+            Min_Meas = ConvertCalibrationField(textV_BULK_MeasMinVal.Text);
+            Max_Meas = ConvertCalibrationField(textV_BULK_MeasMaxVal.Text);
             // The diode drop is parsed even in explicit mode, so this field must hold a number in
             // both modes.
-            Diode_Vdrops = System.Convert.ToSingle(textDiodeVoltageDrop.Text);
+            Diode_Vdrops = ConvertCalibrationField(textDiodeVoltageDrop.Text);
             // Calculate K and Q factors.
             if (checkUseExplicitFactors.Checked == false)
             {
@@ -802,8 +802,8 @@ namespace QuadaTo.Workspaces
             else
             {
                 // Typed factors replace the derived ones, and the diode drop then has no effect.
-                Factor_K = System.Convert.ToSingle(textV_BULK_K.Text);
-                Factor_Q = System.Convert.ToSingle(textV_BULK_Q.Text);
+                Factor_K = ConvertCalibrationField(textV_BULK_K.Text);
+                Factor_Q = ConvertCalibrationField(textV_BULK_Q.Text);
             }
 
             EVENT_Struct SetParameter_EVENT = new EVENT_Struct();
@@ -845,6 +845,25 @@ namespace QuadaTo.Workspaces
         }
 
         #endregion
+
+        /// <summary>
+        /// Parses a calibration field. If parsing fails, monitoring is restarted and the main form
+        /// enabled again before the exception is passed on.
+        /// </summary>
+        private float ConvertCalibrationField(string text)
+        {
+            try
+            {
+                return System.Convert.ToSingle(text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
+        }
 
     }
 }
