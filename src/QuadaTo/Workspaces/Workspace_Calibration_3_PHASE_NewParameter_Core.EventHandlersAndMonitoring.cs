@@ -143,11 +143,21 @@ namespace QuadaTo.Workspaces
             this.timerCalibrationMonitoring.Stop();
             this.MonitoringBar.Stop();
 
-            min = Convert.ToSingle(this.textV_BULK_redundant_ReadMinVal.Text);
-            max = Convert.ToSingle(this.textV_BULK_redundant_ReadMaxVal.Text);
-            MeasMin = Convert.ToSingle(this.textV_BULK_redundant_MeasMinVal.Text);
-            MeasMax = Convert.ToSingle(this.textV_BULK_redundant_MeasMaxVal.Text);
-            DiodeDrop = Convert.ToSingle(this.textDiodeVoltageDrop.Text);
+            try
+            {
+                min = Convert.ToSingle(this.textV_BULK_redundant_ReadMinVal.Text);
+                max = Convert.ToSingle(this.textV_BULK_redundant_ReadMaxVal.Text);
+                MeasMin = Convert.ToSingle(this.textV_BULK_redundant_MeasMinVal.Text);
+                MeasMax = Convert.ToSingle(this.textV_BULK_redundant_MeasMaxVal.Text);
+                DiodeDrop = Convert.ToSingle(this.textDiodeVoltageDrop.Text);
+            }
+            catch
+            {
+                this.timerCalibrationMonitoring.Start();
+                this.MonitoringBar.Start();
+                MainForm.Enabled = true;
+                return;
+            }
 
             if (!checkUseExplicitFactors.Checked)
             {
