@@ -487,6 +487,7 @@ namespace QuadaTo.Workspaces
                 try
                 {
                     int pos = data.IndexOf("\r\n");
+                    if (pos < 0) pos = data.Length;
                     string sample = data.Substring(0, pos);
 
                     res = myscan.Scan(sample, "{Byte};{Single};");
@@ -499,7 +500,8 @@ namespace QuadaTo.Workspaces
                     }
                 }
                 catch { }
-                data = data.Substring(data.IndexOf("\r\n") + 2);
+                int nextPos = data.IndexOf("\r\n");
+                data = (nextPos < 0) ? "" : data.Substring(nextPos + 2);
             } while (data.Length > 0);
 
 
