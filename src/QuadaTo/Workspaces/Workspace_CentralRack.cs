@@ -1291,7 +1291,7 @@ namespace QuadaTo.Workspaces
             Scanner scanner = null;
             object[] ScanResult = null;
 
-            fullS = File.ReadAllText(IniFilePath);
+            fullS = File.ReadAllText(IniFilePath).Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n";
             S = fullS;
 
             scanner = new Scanner();
@@ -1304,9 +1304,8 @@ namespace QuadaTo.Workspaces
             {
                 try
                 {
-                    // A line is read only up to a CRLF; a final line without one makes Substring
-                    // throw, is never scanned, and is then trimmed one character per pass until S
-                    // is empty.
+                    // A line is read only up to a CRLF; line endings are made CRLF and one is
+                    // appended on load, so the final line is read as well.
                     int idx = S.IndexOf("\r\n");
                     string line = S.Substring(0, idx);
                     // Only lines shaped "number;value;" give two results; comments, blank lines
