@@ -73,7 +73,8 @@ namespace QuadaTo.Workspaces {
 
             // Limits are nominal 490 to 800 V, offset at most 30 V and step 1 to 5 s. This keeps
             // the start at or below 830 V and the end at or above 460 V.
-            if ((Convert.ToInt32(text_NominalInputVoltage.Text) < 490) || (Convert.ToInt32(text_NominalInputVoltage.Text) > 800) || (Convert.ToInt32(text_InputVoltageOffset.Text) > 30) || (Convert.ToInt32(text_StepDuration.Text) > 5) || (Convert.ToInt32(text_StepDuration.Text) <= 0)) {
+            int Parsed;
+            if (!int.TryParse(text_NominalInputVoltage.Text, out Parsed) || !int.TryParse(text_InputVoltageOffset.Text, out Parsed) || !int.TryParse(text_StepDuration.Text, out Parsed) || (Convert.ToInt32(text_NominalInputVoltage.Text) < 490) || (Convert.ToInt32(text_NominalInputVoltage.Text) > 800) || (Convert.ToInt32(text_InputVoltageOffset.Text) > 30) || (Convert.ToInt32(text_StepDuration.Text) > 5) || (Convert.ToInt32(text_StepDuration.Text) <= 0)) {
                 MessageBox.Show("Please respect settings limit",
                     "ERROR",
                     MessageBoxButtons.OK,
@@ -110,8 +111,8 @@ namespace QuadaTo.Workspaces {
                 AuroraComm.TX_DataBuffer[0] = 0x02;
                 AuroraComm.TX_DataBuffer[1] = 0x01;
 
-                // A nonzero first reply byte aborts the setup, shows a message for that code and
-                // re-enables the panel before returning.
+                // A failed send or a nonzero first reply byte aborts the setup, shows a message (for
+                // the reply code, if any) and re-enables the panel before returning.
                 if (((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 102, AuroraComm.TX_DataBuffer, true, 3)) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
                     if (AuroraComm.RX_Buffer[0] != 0) {
                         switch (AuroraComm.RX_Buffer[0]) {
@@ -134,9 +135,11 @@ namespace QuadaTo.Workspaces {
                                     MessageBoxIcon.Error);
                                 break;
                         }
-                        this.Enabled = true;
-                        return;
+                    } else {
+                        MessageBox.Show("Communication error on address " + UnitSelection.UnitRow["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    this.Enabled = true;
+                    return;
                 }
 
                 // Blocks the UI thread for one second between the two messages.
@@ -168,9 +171,11 @@ namespace QuadaTo.Workspaces {
                                 MessageBox.Show("Communication error on address " + UnitSelection.UnitRow["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
                         }
-                        this.Enabled = true;
-                        return;
+                    } else {
+                        MessageBox.Show("Communication error on address " + UnitSelection.UnitRow["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    this.Enabled = true;
+                    return;
                 }
 
                 text_InputVoltageReference.Text = text_InputVoltageStartingPoint.Text;
@@ -201,7 +206,12 @@ namespace QuadaTo.Workspaces {
                 AuroraComm.TX_DataBuffer[4] = bytes[1];
                 AuroraComm.TX_DataBuffer[5] = bytes[0];
 
-                AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 102, AuroraComm.TX_DataBuffer, true, 3);
+                if (((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 102, AuroraComm.TX_DataBuffer, true, 3)) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+                    MessageBox.Show("Communication error on address " + UnitSelection.UnitRow["Address"].ToString() + ".", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    button_swapping.Enabled = false;
+                    this.Enabled = true;
+                    return;
+                }
 
                 text_InputVoltageReference.Text = ActualInputVoltage.ToString("0");
 
