@@ -454,9 +454,9 @@ namespace QuadaTo.Workspaces
             {
                 byte[] MyFileBytes = File.ReadAllBytes(MyFiles[n].FullName);
 
-                for (int m = 0; m < UPD.Length; m++)
+                for (int m = 0; m < 5; m++)
                 {
-                    // Every character of the version text is written at the position from row 30
+                    // The 5 version characters are written at the position from row 30
                     // of AuroraBoot.FAT_TABLE. This happens before the CRC below, so the CRC
                     // includes it.
                     MyFileBytes[(int)AuroraBoot.FAT_TABLE.Rows[30]["OFFSET"] + m] = (byte)UPD[m];
