@@ -231,9 +231,9 @@ namespace QuadaTo.Workspaces
             DataSet set1 = new DataSet();
             if (this.openFileDialog_XML_BIN.ShowDialog() == DialogResult.OK)
             {
-                // The prompt appears only when more than one object exists, so an unsaved FLASH
-                // holding a single object is replaced without asking.
-                if ((!this.DataSaved && (this.listLANG_OBJECT.Count > 1)) && (MessageBox.Show("The current FLASH is not saved!\r\nDo you wish to save before loading new object?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes))
+                // The prompt appears whenever at least one object exists, so only an unsaved FLASH
+                // holding no object is replaced without asking.
+                if ((!this.DataSaved && (this.listLANG_OBJECT.Count > 0)) && (MessageBox.Show("The current FLASH is not saved!\r\nDo you wish to save before loading new object?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes))
                 {
                     this.butDataSave_Click(null, null);
                 }
@@ -369,7 +369,7 @@ namespace QuadaTo.Workspaces
         {
             if (MessageBox.Show("Do you wish to create a new FLASH?", "NEW FLASH", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
-                if ((!this.DataSaved && (this.listLANG_OBJECT.Count > 1)) && (MessageBox.Show("The current FLASH is not saved!\r\nDo you wish to save before opening new object?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes))
+                if ((!this.DataSaved && (this.listLANG_OBJECT.Count > 0)) && (MessageBox.Show("The current FLASH is not saved!\r\nDo you wish to save before opening new object?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes))
                 {
                     this.butDataSave_Click(null, null);
                 }
@@ -418,9 +418,14 @@ namespace QuadaTo.Workspaces
                 // until they are renamed.
                 this.textLANG_Label.Text = "<EMPTY>";
                 TreeNode node = this.treeLangFlash.Nodes[0].Nodes.Add("LANG_" + this.treeLangFlash.Nodes[0].Nodes.Count.ToString());
-                // The Name "LANG_<index>" is the key that save and move use to find a node's
-                // object.
-                node.Name = "LANG_" + node.Index.ToString();
+                // The Name "LANG_<number>", unique within the tree, is the key that save and move
+                // use to find a node's object.
+                int num = node.Index;
+                while (this.treeLangFlash.Nodes[0].Nodes.ContainsKey("LANG_" + num.ToString()))
+                {
+                    num++;
+                }
+                node.Name = "LANG_" + num.ToString();
                 node.Text = node.Index.ToString() + ". (" + this.textLANG_Label.Text + ")";
                 node.ImageIndex = 2;
                 node.SelectedImageIndex = 2;
@@ -612,7 +617,7 @@ namespace QuadaTo.Workspaces
             {
                 for (int i = 0; i < this.listLANG_OBJECT.Count; i++)
                 {
-                    if (this.listLANG_OBJECT[i].MyNode == this.treeLangFlash.SelectedNode)
+                    if (this.listLANG_OBJECT[i].MyNode.Name == this.treeLangFlash.SelectedNode.Name)
                     {
                         this.listLANG_OBJECT.RemoveAt(i);
                         break;
@@ -620,7 +625,7 @@ namespace QuadaTo.Workspaces
                 }
                 // When the removed object is the one being edited, the editor is cleared and
                 // disabled as well.
-                if (this.MyLANG_OBJECT.MyNode == this.treeLangFlash.SelectedNode)
+                if ((this.MyLANG_OBJECT.MyNode != null) && (this.MyLANG_OBJECT.MyNode.Name == this.treeLangFlash.SelectedNode.Name))
                 {
                     this.MyLANG_OBJECT = new LANG_OBJECT();
                     this.treeLANG_Selection.Nodes[0].ImageIndex = 2;
@@ -635,9 +640,8 @@ namespace QuadaTo.Workspaces
                 this.treeLangFlash.SelectedNode.Remove();
                 foreach (TreeNode node in this.treeLangFlash.Nodes[0].Nodes)
                 {
-                    // Nodes are paired with objects by position here, so this relies on the tree
-                    // and listLANG_OBJECT holding the same order.
-                    node.Text = node.Index.ToString() + ". (" + this.listLANG_OBJECT[node.Index].MyID_Label + ")";
+                    // Nodes are paired with objects by Name, as in the move handlers.
+                    node.Text = node.Index.ToString() + ". (" + this.listLANG_OBJECT.Find(o => o.MyNode.Name == node.Name).MyID_Label + ")";
                 }
                 try
                 {
@@ -899,10 +903,10 @@ namespace QuadaTo.Workspaces
         {
             if (e.KeyChar == '\r')
             {
-                if (this.textFLASH_Version.Text.Length < 4)
+                if (this.textFLASH_ID.Text.Length < 4)
                 {
                     MessageBox.Show("The FLASH ID has to be 4 characters long!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.textFLASH_Version.Text = "3L13";
+                    this.textFLASH_ID.Text = "3L13";
                 }
                 else
                 {
@@ -913,10 +917,10 @@ namespace QuadaTo.Workspaces
 
         private void textFLASH_ID_Leave(object sender, EventArgs e)
         {
-            if (this.textFLASH_Version.Text.Length < 4)
+            if (this.textFLASH_ID.Text.Length < 4)
             {
                 MessageBox.Show("The FLASH ID has to be 4 characters long!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.textFLASH_Version.Text = "3L13";
+                this.textFLASH_ID.Text = "3L13";
             }
             else
             {
@@ -1064,13 +1068,13 @@ namespace QuadaTo.Workspaces
                 int num = 0;
                 while (num < this.listLANG_OBJECT.Count)
                 {
-                    if (this.listLANG_OBJECT[num].MyNode == data)
+                    if (this.listLANG_OBJECT[num].MyNode.Name == data.Name)
                     {
                         break;
                     }
                     num++;
                 }
-                // The dropped node is matched to its object by reference.
+                // The dropped node is matched to its object by Name.
                 this.MyLANG_OBJECT = this.listLANG_OBJECT[num];
                 this.treeLANG_Selection.Nodes[0].Name = data.Name;
                 this.treeLANG_Selection.Nodes[0].ImageIndex = 0;
