@@ -125,9 +125,10 @@ namespace QuadaTo.Workspaces
         private void switch_enable_RISO_Click(object sender, EventArgs e)
         {
             UInt32 newvalue = 0x00;
-            // Convert.ToUInt32 throws on empty, non-numeric or negative text, and nothing in this
-            // handler catches it.
-            UInt32 enablevalue = Convert.ToUInt32(this.text_debugcore_gndkitenable_read.Text);
+            // UInt32.TryParse fails on empty, non-numeric or negative text, and the handler then
+            // returns without writing.
+            UInt32 enablevalue;
+            if (!UInt32.TryParse(this.text_debugcore_gndkitenable_read.Text, out enablevalue)) return;
             // This is a read-modify-write of the last value read, so the grounding kit bit and any
             // other bits are kept. 0xFFFFFFFF - 0x01 = 0xFFFFFFFE clears only bit 0. For example,
             // a read of 262145 (0x40001) with the switch on gives 262144 (0x40000) to write.
@@ -229,7 +230,8 @@ namespace QuadaTo.Workspaces
         {
             UInt32 newvalue = 0x00;
 
-            UInt32 enablevalue = Convert.ToUInt32(this.text_debugcore_gndkitenable_read.Text);
+            UInt32 enablevalue;
+            if (!UInt32.TryParse(this.text_debugcore_gndkitenable_read.Text, out enablevalue)) return;
 
             // 0xFFFFFFFF - 0x40000 = 0xFFFBFFFF clears only the grounding kit bit, so bit 0
             // (R-ISO) keeps the value last read.
