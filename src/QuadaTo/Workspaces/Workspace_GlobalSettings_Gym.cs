@@ -590,7 +590,7 @@ namespace QuadaTo.Workspaces
                             cell.Style.SelectionBackColor = System.Drawing.Color.White;
                         }
                     }
-                    gridVARS.Rows[index].Cells[(int)Parameters_GridInd.READ].ReadOnly = false;
+                    gridVARS.Rows[index].Cells[(int)Parameters_GridInd.W_REAL].ReadOnly = false;
                 }
 
             // This label is reached after the end marker, after the last of the 2048 items, and
@@ -1013,12 +1013,12 @@ namespace QuadaTo.Workspaces
                     if ((Check.Value == Check.FalseValue)
                     && (checkWriteMarked.Checked == true))
                     { 
-                        if (gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.W_REAL].Style.BackColor
+                        if (gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.READ].Style.BackColor
                                 != Color.Gray)
                         {
-                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.W_REAL].Style.BackColor
+                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.READ].Style.BackColor
                                 = Color.White;
-                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.W_REAL].Style.SelectionBackColor
+                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.READ].Style.SelectionBackColor
                                 = Color.White;
                         }
                     }
@@ -1026,12 +1026,12 @@ namespace QuadaTo.Workspaces
                     else if ((Check.Value == Check.TrueValue)
                     && (checkWriteMarked.Checked == true))
                     { 
-                        if (gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.W_REAL].Style.BackColor
+                        if (gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.READ].Style.BackColor
                                 != Color.Gray)
                         {
-                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.W_REAL].Style.BackColor
+                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.READ].Style.BackColor
                                 = Color.Red;
-                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.W_REAL].Style.SelectionBackColor
+                            gridVARS.Rows[e.RowIndex].Cells[(int)Parameters_GridInd.READ].Style.SelectionBackColor
                                 = Color.Red;
                         }
                     }
@@ -1389,9 +1389,19 @@ namespace QuadaTo.Workspaces
                 case 3: Policy = (byte)GS_Load_Policy.TEMPORARY_LIVE_RECOVERY; break;
             }
 
-            GS_OBJECT_ID GRID_ID =  new GS_OBJECT_ID(
-                Convert.ToByte(textGRID_ID_Low.Text, 16),
-                Convert.ToByte(textGRID_ID_High.Text, 16));
+            GS_OBJECT_ID GRID_ID;
+            try
+            {
+                GRID_ID =  new GS_OBJECT_ID(
+                    Convert.ToByte(textGRID_ID_Low.Text, 16),
+                    Convert.ToByte(textGRID_ID_High.Text, 16));
+            }
+            catch
+            {
+                MessageBox.Show("Grid not valid.",
+                    "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                goto L_abort;
+            }
 
             switch (GS_Set_GRID(
                    (Byte)UnitSelection.UnitRow["Address"],    // Unit Item Address 
@@ -1871,10 +1881,6 @@ namespace QuadaTo.Workspaces
             {
                 goto L_abort;
             }
-
-            GS_OBJECT_ID GRD_ID =  new GS_OBJECT_ID(
-                Convert.ToByte(textGRID_ID_Low.Text, 16),
-                Convert.ToByte(textGRID_ID_High.Text, 16));
 
             // Unlike the Load buttons, any result other than Ok shows one generic message.
             if (GS_Reset_COUNTRY(
