@@ -127,9 +127,9 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
 
                 // This copies a full 128 bytes from offset i, whatever the file or EEPROM length
-                // is.
+                // is. Bytes past the end of the file are sent as zero.
                 for (int j = 0; j < 128; j++)
-                    AuroraComm.TX_DataBuffer[j] = m_memory[i + j];
+                    AuroraComm.TX_DataBuffer[j] = (i + j < m_memory.Length) ? m_memory[i + j] : (byte)0;
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 12, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -260,7 +260,7 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
 
                 for (int j = 0; j < 128; j++)
-                    AuroraComm.TX_DataBuffer[j] = m_memory[i + j];
+                    AuroraComm.TX_DataBuffer[j] = (i + j < m_memory.Length) ? m_memory[i + j] : (byte)0;
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 12, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -453,11 +453,17 @@ namespace QuadaTo.Workspaces
 
         private void butSetGridLang_Click(object sender, EventArgs e)
         {
+            // The code is parsed before service mode is entered, so text that is not a number
+            // from 0 to 255 leaves the unit untouched.
+            byte langCode;
+            if (!byte.TryParse(textLangCode.Text, out langCode))
+            {
+                MessageBox.Show("Invalid language code!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             AuroraComm.TX_DataBuffer[0] = 1;
-            // Convert.ToByte throws on text that is not a number from 0 to 255. The throw happens
-            // after service mode was entered, so the unit stays in service mode.
-            AuroraComm.TX_DataBuffer[1] = Convert.ToByte(textLangCode.Text);
+            AuroraComm.TX_DataBuffer[1] = langCode;
             // Command 115 is sent with selector 1 and the code in byte 1.
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 115, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
             {
