@@ -164,7 +164,10 @@ namespace QuadaTo.Workspaces
                     RealVarValue = VarVal / (float)Math.Pow(2, 15);
                     break;
                 case (byte)Q1.AntiIslanding_PERCENT:
-                    RealVarValue = VarVal / (float)Math.Pow(2, 15) * 100;
+                    if (IsAntiIslandingPercent_NewConversionMethodRequired(UNIT_ModelId))
+                        RealVarValue = VarVal;
+                    else
+                        RealVarValue = VarVal / (float)Math.Pow(2, 15) * 100;
                     break;
                 default:
                     // Unlisted variables pass through as an unsigned word, so the result ranges
