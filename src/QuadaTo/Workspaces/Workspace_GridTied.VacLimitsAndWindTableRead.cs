@@ -13,10 +13,10 @@ namespace QuadaTo.Workspaces
 		/// </summary>
 		private void butMIN_VAC_VL_Set_Click(object sender, EventArgs e) 
 		{
-			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			// Convert.ToSingle uses the current culture and throws on empty or non-numeric text,
 			// before anything is sent.
 			float MinInsertVoltage = System.Convert.ToSingle(textMIN_VAC_VL.Text);
+			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			short MinInsertVoltageConv = GetConvVarFromReal(11, MinInsertVoltage, (byte)UnitSelection.UnitRow["TypeChar"]);
 			// Write frame for command 55: byte 0 is the parameter id and bytes 1-2 are the
 			// converted value, high byte first. For example, 2300 (0x08FC) is sent as 8, 252.
@@ -68,8 +68,8 @@ namespace QuadaTo.Workspaces
 		/// </summary>
 		private void butNOM_VAC_Set_Click(object sender, EventArgs e)
 		{
-			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			float NomVol = System.Convert.ToSingle(textNOM_VAC.Text);
+			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			short NomVolConv = GetConvVarFromReal(201, NomVol, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 201;
 			AuroraComm.TX_DataBuffer[1] = (byte)(NomVolConv >> 8);
@@ -100,8 +100,8 @@ namespace QuadaTo.Workspaces
 		/// </summary>
 		private void butMAX_AVG_VAC_Set_Click(object sender, EventArgs e)
 		{
-			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			float GridAverageMaxVoltage = System.Convert.ToSingle(textMAX_AVG_VAC.Text);
+			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			short GridAverageMaxVoltageConv = GetConvVarFromReal(10, GridAverageMaxVoltage, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 10;
 			AuroraComm.TX_DataBuffer[1] = (byte)(GridAverageMaxVoltageConv >> 8);
@@ -133,6 +133,8 @@ namespace QuadaTo.Workspaces
 		/// </summary>
 		private void butPhaseMode_Set_Click(object sender, EventArgs e)
 		{
+			float MaxVolRead = System.Convert.ToSingle(textMAX_VAC_Read.Text);
+			float MinVolRead = System.Convert.ToSingle(textMIN_VAC_Read.Text);
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 			// The combo index is sent as the mode value. The read-back below treats 0 as SINGLE
 			// and any other value as SPLIT.
@@ -151,7 +153,7 @@ namespace QuadaTo.Workspaces
 				// sends the limits unhalved.
 				if ((string)comboPhaseMode.SelectedItem == "SPLIT")
 				{
-					float MaxVolSplit = System.Convert.ToSingle(textMAX_VAC_Read.Text);
+					float MaxVolSplit = MaxVolRead;
 					// The value is converted with id 124 but written as parameter 24. The minimum
 					// limit below does the same with 123 and 23.
 					short MaxVolSplitConv = GetConvVarFromReal(124, MaxVolSplit, (byte)UnitSelection.UnitRow["TypeChar"]);
@@ -170,7 +172,7 @@ namespace QuadaTo.Workspaces
 					}
 					else
 					{
-						float MinVolSplit = System.Convert.ToSingle(textMIN_VAC_Read.Text);
+						float MinVolSplit = MinVolRead;
 						short MinVolSplitConv = GetConvVarFromReal(123, MinVolSplit, (byte)UnitSelection.UnitRow["TypeChar"]);
 						MinVolSplitConv /= 2;
 						AuroraComm.TX_DataBuffer[0] = 23;
@@ -186,7 +188,7 @@ namespace QuadaTo.Workspaces
 				}
 				else
 				{
-					float MaxVolSingle = System.Convert.ToSingle(textMAX_VAC_Read.Text);
+					float MaxVolSingle = MaxVolRead;
 					short MaxVolSingleConv = GetConvVarFromReal(124, MaxVolSingle, (byte)UnitSelection.UnitRow["TypeChar"]);
 					AuroraComm.TX_DataBuffer[0] = 24;
 					AuroraComm.TX_DataBuffer[1] = (byte)(MaxVolSingleConv >> 8);
@@ -199,7 +201,7 @@ namespace QuadaTo.Workspaces
 					}
 					else
 					{
-						float MinVolSingle = System.Convert.ToSingle(textMIN_VAC_Read.Text);
+						float MinVolSingle = MinVolRead;
 						short MinVolSingleConv = GetConvVarFromReal(123, MinVolSingle, (byte)UnitSelection.UnitRow["TypeChar"]);
 						AuroraComm.TX_DataBuffer[0] = 23;
 						AuroraComm.TX_DataBuffer[1] = (byte)(MinVolSingleConv >> 8);
