@@ -43,8 +43,17 @@ namespace QuadaTo.Workspaces
             int ee;
             for (ee = 0; ee < gridWIND_TABLE.Rows.Count; ee++)
             {
-                float VV = Convert.ToSingle((String)gridWIND_TABLE.Rows[ee].Cells[1].Value);
-                float PP = Convert.ToSingle((String)gridWIND_TABLE.Rows[ee].Cells[2].Value);
+                float VV, PP;
+                try
+                {
+                    VV = Convert.ToSingle((String)gridWIND_TABLE.Rows[ee].Cells[1].Value);
+                    PP = Convert.ToSingle((String)gridWIND_TABLE.Rows[ee].Cells[2].Value);
+                }
+                catch
+                {
+                    // Text that can't be parsed is reported by the conversion loop below.
+                    break;
+                }
                 if (VV != 0 && PP != 0) break;
             }
             // The loop only runs to the end when no row has both a nonzero V/F and a nonzero P. A
@@ -124,16 +133,27 @@ namespace QuadaTo.Workspaces
                     NextRampTable_Buff.Add(1);
                 else
                     NextRampTable_Buff.Add(0);
-                // These cells are converted without a string cast, unlike the checks above, and no
-                // try/catch guards this loop. Text that can't be parsed throws here even when
-                // RefreshGraphOnly skipped the format checks.
-                float tempVV = Convert.ToSingle(gridWIND_TABLE.Rows[index].Cells[1].Value);
+                // These cells are converted without a string cast, unlike the checks above. Text
+                // that can't be parsed is reported here even when RefreshGraphOnly skipped the
+                // format checks.
+                float tempVV;
+                float tempPP;
+                try
+                {
+                    tempVV = Convert.ToSingle(gridWIND_TABLE.Rows[index].Cells[1].Value);
+                    tempPP = Convert.ToSingle(gridWIND_TABLE.Rows[index].Cells[2].Value);
+                }
+                catch
+                {
+                    MessageBox.Show("Value at index " + index.ToString() + " has a wrong format.\r\n\r\nThe table is not valid and it will not be written on the unit.", "INVALID TABLE", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return WindTableCheckResult.BAD_FORMAT;
+                }
                 Byte[] FloatBytes = BitConverter.GetBytes(tempVV);
                 NextRampTable_Buff.Add(FloatBytes[3]);
                 NextRampTable_Buff.Add(FloatBytes[2]);
                 NextRampTable_Buff.Add(FloatBytes[1]);
                 NextRampTable_Buff.Add(FloatBytes[0]);
-                tempVV = Convert.ToSingle(gridWIND_TABLE.Rows[index].Cells[2].Value);
+                tempVV = tempPP;
                 FloatBytes = BitConverter.GetBytes(tempVV);
                 NextRampTable_Buff.Add(FloatBytes[3]);
                 NextRampTable_Buff.Add(FloatBytes[2]);
@@ -259,8 +279,18 @@ namespace QuadaTo.Workspaces
             if (checkSet_WindTablePars.Checked)
             {
                 // Write PowerSlope
+                float pSlope;
+                try
+                {
+                    pSlope = Convert.ToSingle(textPowerSlope.Text);
+                }
+                catch
+                {
+                    MessageBox.Show("The power slope value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    this.ParentForm.Enabled = true;
+                    return;
+                }
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-                float pSlope = Convert.ToSingle(textPowerSlope.Text);
                 Int16 pSlopeConv = GetConvVarFromReal((int)VARIABLES.TARGET_CONV_VAR.PSLOPE, pSlope, ((byte)UnitSelection.UnitRow["TypeChar"]));
                 AuroraComm.TX_DataBuffer[0] = (int)VARIABLES.TARGET_CONV_VAR.PSLOPE;
                 // The converted value is sent high byte first, after the variable code.
