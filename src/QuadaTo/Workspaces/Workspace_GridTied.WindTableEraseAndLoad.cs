@@ -431,9 +431,15 @@ namespace QuadaTo.Workspaces
             float FtempVal;
             Int16 I16tempVal;
 
-            // Convert.ToSingle throws on text it cannot parse, and nothing here catches it. The
-            // form would then stay disabled with service mode on.
-            FtempVal = Convert.ToSingle(textPowerSlope.Text);
+            // Text that cannot be parsed switches service mode off again and enables the form
+            // before returning.
+            if (!float.TryParse(textPowerSlope.Text, out FtempVal))
+            {
+                AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
+                MessageBox.Show("The power slope value is not a valid number.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
+            }
             // GetConvVarFromReal turns the entered value into the unit's raw 16-bit form for
             // parameter 32 and this unit's TypeChar. The raw value is sent high byte first.
             I16tempVal = GetConvVarFromReal(32, FtempVal, ((byte)UnitSelection.UnitRow["TypeChar"]));
@@ -477,7 +483,13 @@ namespace QuadaTo.Workspaces
             float FtempVal;
             Int16 I16tempVal;
 
-            FtempVal = Convert.ToSingle(textVstart.Text);
+            if (!float.TryParse(textVstart.Text, out FtempVal))
+            {
+                AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
+                MessageBox.Show("The Vstart value is not a valid number.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
+            }
             // Parameter 130 is start voltage. It uses the same raw conversion and the same
             // high-byte-first layout as the power slope.
             I16tempVal = GetConvVarFromReal(130, FtempVal, ((byte)UnitSelection.UnitRow["TypeChar"]));
@@ -527,7 +539,13 @@ namespace QuadaTo.Workspaces
             float FtempVal;
             Int16 I16tempVal;
 
-            FtempVal = Convert.ToSingle(textTprot_UV.Text);
+            if (!float.TryParse(textTprot_UV.Text, out FtempVal))
+            {
+                AuroraComm.SetValues.UnitServiceMode(((byte)UnitSelection.UnitRow["Address"]), ((string)UnitSelection.UnitRow["SN"]), false);
+                MessageBox.Show("The UV protection time value is not a valid number.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
+            }
             // Parameter 139 is the undervoltage protection time, converted and sent in the same
             // way.
             I16tempVal = GetConvVarFromReal(139, FtempVal, ((byte)UnitSelection.UnitRow["TypeChar"]));
