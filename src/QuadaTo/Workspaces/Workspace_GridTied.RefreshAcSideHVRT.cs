@@ -16,6 +16,7 @@ namespace QuadaTo.Workspaces
             short UsiVar;
             short PosVar, NegVar;
             float esp = 0, esp1, espPos;
+            bool hfrtOk = false;
             
             // These boxes are blanked first so nothing from the previous unit stays on screen
             // while the reads run.
@@ -153,6 +154,7 @@ namespace QuadaTo.Workspaces
                UsiVar <<= 8;
                UsiVar |= AuroraComm.RX_Buffer[3];
                k = GetRealVarFromConv(0xF6, UsiVar, (Byte)UnitSelection.UnitRow["TypeChar"]);
+               hfrtOk = true;
                this.TEXT_HFRT_READ.Text = k.ToString("0.00");
             }
             else
@@ -163,16 +165,15 @@ namespace QuadaTo.Workspaces
             // The unit goes into service mode before the write and leaves it in both branches
             // below.
             AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true); 
-            // If the read failed, k still holds its last value (the 0x5C result, or 0), and that
-            // is what gets written back.
+            // The value is written back only if the HFRT read above succeeded.
             UsiVar = GetConvVarFromReal(0xF6, k, (Byte)UnitSelection.UnitRow["TypeChar"]);
             AuroraComm.TX_DataBuffer[0] = 0xF6;
             // The value is sent high byte first in TX bytes 1 and 2, after the code in byte 0.
             AuroraComm.TX_DataBuffer[1] = (byte)(UsiVar >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(UsiVar);
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0)
+            if (hfrtOk && ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0)
                 ||
-            (AuroraComm.RX_Buffer[0] != 0x00))
+            (AuroraComm.RX_Buffer[0] != 0x00)))
             {
                 // A failed write blanks the LFRT box, not the HFRT one.
                 this.TEXT_LFRT_READ.Text = "0.00"; 
