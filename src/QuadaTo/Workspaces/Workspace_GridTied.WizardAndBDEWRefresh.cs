@@ -144,6 +144,14 @@ namespace QuadaTo.Workspaces
             //MULTIPLI INVERTER
             DataTable UnitTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
 
+            byte DelayCheck;
+            if (!byte.TryParse(textDebug_CountrySel_DelatBetweenDifferentUnits.Text, out DelayCheck))
+            {
+                MessageBox.Show("Invalid delay between units (0 to 255 s)!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
+            }
+
             WaitForm.DisplayWaitPanel(0, UnitTable.Rows.Count, 0, "Configuring country selector...");
 
             // Units are handled one at a time. The first failure stops the whole batch, and units
