@@ -22,10 +22,10 @@ namespace QuadaTo.Workspaces
         private void butOF_Time_BST_Set_Click(object sender, EventArgs e)
         {
             //set service mode to true
-            SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
             //Get Value -------------------------------------------------------
             float V_Temp = Convert.ToSingle(textOF_Time_BST.Text);
+
+            SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             //Set OVERFREQUENCY TIME --------------------------------------------
             //define convert values
@@ -147,6 +147,7 @@ namespace QuadaTo.Workspaces
             // Partners are refreshed only after this pause; the UI thread is blocked for the whole
             // 2 s.
             Thread.Sleep(2000);
+            SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             MainForm.Enabled = true;
             butRefreshPartners_Click(null, null);
         }
@@ -154,6 +155,8 @@ namespace QuadaTo.Workspaces
         //Special Functions
         private void butSpecFunc_Vout_THR_Set_Click(object sender, EventArgs e)
         {
+            float V_Full = Convert.ToSingle(textSpecFunc_FullPow_Vout_THR.Text);
+
             // The timed settings refresh and monitoring are paused so their traffic cannot
             // interleave with these writes on the shared buffers.
             timerBDEW_SettingsRefresh.Stop();
@@ -182,7 +185,7 @@ namespace QuadaTo.Workspaces
             }
 
             //set full output
-            V_Temp = Convert.ToSingle(textSpecFunc_FullPow_Vout_THR.Text);
+            V_Temp = V_Full;
             ConvertedValue = GetConvVarFromReal(84, V_Temp, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             TX_DataBuffer[0] = 84;
