@@ -601,14 +601,25 @@ namespace QuadaTo.Workspaces
         }
         private void button13_Click(object sender, EventArgs e)
         {
-            // This handler does not pause monitoring, unlike the other writers in this file.
+            // Convert.ToSingle parses the text with the current culture of the UI thread.
+            byte[] bytes = BitConverter.GetBytes(Convert.ToSingle(textPowerOffset.Text));
+
+            // Wait for monitoring thread to stop, like the other writers in this file.
+            if (CosPhiMode9_Monitoring_Thread != null)
+            {
+                while (CosPhiMode9_Monitoring_Thread.ThreadState != ThreadState.Stopped)
+                {
+                    Application.DoEvents();
+                }
+            }
+            timerCosPhiMode9_Monitoring.Stop();
+            MonitoringBar.Stop();
+
             AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), true);
 
             // The fixed first byte goes ahead of the float, so the float takes bytes 1 to 4, most
             // significant first.
             AuroraComm.TX_DataBuffer[0] = 0xF0;
-            // Convert.ToSingle parses the text with the current culture of the UI thread.
-            byte[] bytes = BitConverter.GetBytes(Convert.ToSingle(textPowerOffset.Text));
             AuroraComm.TX_DataBuffer[1] = bytes[3];
             AuroraComm.TX_DataBuffer[2] = bytes[2];
             AuroraComm.TX_DataBuffer[3] = bytes[1];
@@ -618,11 +629,15 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                timerCosPhiMode9_Monitoring.Start();
+                MonitoringBar.Start();
                 return;
             }
 
             // Service mode is switched off after a successful write as well.
             AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
+            timerCosPhiMode9_Monitoring.Start();
+            MonitoringBar.Start();
         }
         private void timerCosPhiMode9_Monitoring_Tick(object sender, EventArgs e)
         {
@@ -631,9 +646,8 @@ namespace QuadaTo.Workspaces
             {
                 if (CosPhiMode9_Monitoring_Thread != null)
                 {
-                    // A new thread is created only when the previous one is not in the Running
-                    // state.
-                    if (CosPhiMode9_Monitoring_Thread.ThreadState == ThreadState.Running) return;
+                    // A new thread is created only when the previous one is no longer alive.
+                    if (CosPhiMode9_Monitoring_Thread.IsAlive) return;
                     CosPhiMode9_Monitoring_Thread = new Thread(CosPhiMode9_Monitoring);
                     // The en-US culture makes number formatting and parsing on the monitoring
                     // thread use a dot as the decimal separator, whatever the system locale is.
