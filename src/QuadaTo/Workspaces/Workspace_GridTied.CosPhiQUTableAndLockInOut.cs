@@ -259,8 +259,17 @@ namespace QuadaTo.Workspaces
             IsTableOk_CosPhi_Q_U = false;
             for (int i = 0; i < 4; i++)
             {
-                x[i] = Convert.ToDouble((string)gridCosPhi_Q_U.Rows[i].Cells[1].Value);
-                y[i] = Convert.ToDouble((string)gridCosPhi_Q_U.Rows[i].Cells[2].Value);
+                try
+                {
+                    x[i] = Convert.ToDouble((string)gridCosPhi_Q_U.Rows[i].Cells[1].Value);
+                    y[i] = Convert.ToDouble((string)gridCosPhi_Q_U.Rows[i].Cells[2].Value);
+                }
+                catch (FormatException)
+                {
+                    MessageBox.Show("The point on index " + i.ToString() + " does not contain a valid number.", "BAD TABLE", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                    return;
+                }
                 y[i] = y[i] / 100;
 
                 if (x[i] > XMax)
@@ -572,7 +581,7 @@ namespace QuadaTo.Workspaces
                     // A new poll starts only once the previous thread has stopped running, so
                     // polls never overlap. The thread gets en-US culture so number formatting is
                     // the same on every machine.
-                    if (CosPhiMode10_Monitoring_Thread.ThreadState != ThreadState.Running)
+                    if (!CosPhiMode10_Monitoring_Thread.IsAlive)
                     {
                         CosPhiMode10_Monitoring_Thread = new Thread(CosPhiMode10_Monitoring);
                         CosPhiMode10_Monitoring_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
@@ -774,8 +783,8 @@ namespace QuadaTo.Workspaces
         // #OV CURVA 110% -> Temporizzazione allarmi
         private void butOV_110_Time_INV_Set_Click(object sender, EventArgs e)
         {
-            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             float dataf = Convert.ToSingle(textOV_110_Time_INV.Text);
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             // The delay is converted to the unit's scaled 16-bit form for variable 90. The
             // conversion depends on the model's TypeChar.
             short datai = GetConvVarFromReal(90, dataf, (byte)UnitSelection.UnitRow["TypeChar"]); ;
