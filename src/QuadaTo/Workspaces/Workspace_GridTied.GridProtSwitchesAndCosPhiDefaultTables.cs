@@ -222,7 +222,7 @@ namespace QuadaTo.Workspaces
                 textTripTime_MinFAC_LowProt_CONV.Enabled = TEMP_SWITCH.Value;
                 textMinFAC_LowProt_Read.Enabled = TEMP_SWITCH.Value;
                 textTripTime_MinFAC_LowProt_CONV_Read.Enabled = TEMP_SWITCH.Value;
-                MASK_SET = VARS_NUM;
+                MASK_SET = 0x0100;
             }
             if (TEMP_SWITCH == switchMinFAC_HighProt_Enable)
             {
@@ -236,6 +236,7 @@ namespace QuadaTo.Workspaces
             // The clear mask is the bitwise complement of the set mask, so one mask value drives
             // both directions. For example, a set mask of 0x2020 gives a clear mask of 0xDFDF.
             MASK_CLEAR = (ushort)((~MASK_SET) & 0xFFFF);
+            bool STATUS_READ = false;
 
             DI_STATUS_OLD = 0;
 
@@ -252,9 +253,17 @@ namespace QuadaTo.Workspaces
                     DI_STATUS_OLD = AuroraComm.RX_Buffer[2];
                     DI_STATUS_OLD <<= 8;
                     DI_STATUS_OLD |= AuroraComm.RX_Buffer[3];
+                    STATUS_READ = true;
                 }
             }
             
+            if (!STATUS_READ)
+            {
+                MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
+            }
+
             // The status bits work in reverse. Turning a protection on clears its bits, and
             // turning it off sets them. All other bits keep the value just read from the unit.
             if (TEMP_SWITCH.Value)
