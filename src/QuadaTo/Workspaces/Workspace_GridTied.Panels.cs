@@ -135,14 +135,17 @@ namespace QuadaTo.Workspaces {
             ushort SUPERVISOR_COMMAND_OFFSET_SET_Mask = 0x7FFF;
             ushort Setup_RegisterValue = 0;
 
-            // If the read fails or the unit answers with a non-zero status, Setup_RegisterValue
-            // stays 0, so the value written is only the gain bit (0x8000) or nothing (0x0000).
+            // If the read fails or the unit answers with a non-zero status, nothing is written.
             if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0)) {
                 // The register comes back high byte first in RX_Buffer[2] and low byte in
                 // RX_Buffer[3], e.g. 0x12, 0x34 gives 0x1234.
                 Setup_RegisterValue = (ushort)(AuroraComm.RX_Buffer[2]);
                 Setup_RegisterValue <<= 8;
                 Setup_RegisterValue |= AuroraComm.RX_Buffer[3];
+            } else {
+                MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
             }
 
             // Only bit 15 changes and the other 15 bits are written back as read. With the switch
@@ -623,8 +626,13 @@ namespace QuadaTo.Workspaces {
             DC_Injection_AutoCompensation |= (ushort)(AC_phase << 1);
 
             // Offsets above 8191 lose their top bits in the 16-bit cast after the shift.
-            // Non-numeric text throws after the form is disabled.
-            ushort DCinjCompValue = Convert.ToUInt16(textDC_Injection_AutoCompensation_Offset.Text);
+            // Non-numeric text is rejected and the form is enabled again.
+            ushort DCinjCompValue;
+            if (!ushort.TryParse(textDC_Injection_AutoCompensation_Offset.Text, out DCinjCompValue)) {
+                MessageBox.Show("Invalid offset value!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
+            }
             DC_Injection_AutoCompensation |= (ushort)(DCinjCompValue << 3);
             #endregion
 
