@@ -96,7 +96,7 @@ namespace QuadaTo.Workspaces
                             AuroraLog.WaitForm.SetProgressBar(x);
                             Application.DoEvents();
 
-                            if (radioReadAlarms.Checked)
+                            if (radioFill_Log_ALARMS.Checked)
                             {
                                 TX_Address = ALARM_LOG_START_ADDR + (LOG_block * 12);
                             }
@@ -529,10 +529,10 @@ namespace QuadaTo.Workspaces
                         bVal = 0x00;
                         TB.Text = "0";
                     }
-                    // Find returns null when no label has this index, and reading Label would then
-                    // throw.
+                    // Find returns null when no label has this index, and the label is then left
+                    // empty.
                     FileIni_AlarmList_Class AlarmItem = FileIniClass.AlarmListLabel.Find((FileIni_AlarmList_Class AL) => AL.AlarmIndex == bVal);
-                    textDebug_SimulateAlarm_Label.Text = AlarmItem.Label;
+                    textDebug_SimulateAlarm_Label.Text = (AlarmItem != null) ? AlarmItem.Label : "";
                     break;
             }
         }
@@ -551,7 +551,7 @@ namespace QuadaTo.Workspaces
                 TB.Text = "0";
             }
             FileIni_AlarmList_Class AlarmItem = FileIniClass.AlarmListLabel.Find((FileIni_AlarmList_Class AL) => AL.AlarmIndex == bVal);
-            textDebug_SimulateAlarm_Label.Text = AlarmItem.Label;
+            textDebug_SimulateAlarm_Label.Text = (AlarmItem != null) ? AlarmItem.Label : "";
         }
 
         private void butDebug_SimulateAlarm_Click(object sender, EventArgs e)
@@ -596,7 +596,17 @@ namespace QuadaTo.Workspaces
                 textDebug_ProgramTIB_FilePath.Text = openTibFileDialog.FileName;
 
                 // The flash address is typed in hexadecimal.
-                uint FlashAddr = Convert.ToUInt32(textDebug_ProgramTIB_FlashAddress.Text, 16);
+                uint FlashAddr;
+                try
+                {
+                    FlashAddr = Convert.ToUInt32(textDebug_ProgramTIB_FlashAddress.Text, 16);
+                }
+                catch
+                {
+                    timerDebug_FwUpdate.Enabled = true;
+                    timerDebug_FwUpdate.Start();
+                    throw;
+                }
 
                 AuroraBoot.FwUpdateResult Res = RenviLin.Aurora.AuroraBoot.WriteExtFlash_FromBinaryFile(openTibFileDialog.FileName, (byte)UnitSelection.UnitRow["Address"], FlashAddr, false, true);
                 if (!Res.IsOk)
@@ -636,9 +646,9 @@ namespace QuadaTo.Workspaces
                     }
                 }
 
-                timerDebug_FwUpdate.Enabled = true;
-                timerDebug_FwUpdate.Start();
             }
+            timerDebug_FwUpdate.Enabled = true;
+            timerDebug_FwUpdate.Start();
         }
         private void butDebug_ProgramTIB_RestoreUpdate_Click(object sender, EventArgs e)
         {
