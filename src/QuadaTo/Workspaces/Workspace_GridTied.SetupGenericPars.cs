@@ -283,9 +283,16 @@ namespace QuadaTo.Workspaces
                 Application.DoEvents();
 
                 ReadStr = (string)gridSetup_GenericPars.Rows[i].Cells[0].Value;
-                // A cell in column 0 that does not parse as a byte throws here with no catch. That
-                // exception ends the loop and the wait panel stays shown.
-                ParIndex = Convert.ToByte(ReadStr);
+                // A cell in column 0 that does not parse as a byte is skipped, so the remaining
+                // rows are still read and the wait panel is hidden at the end.
+                try
+                {
+                    ParIndex = Convert.ToByte(ReadStr);
+                }
+                catch
+                {
+                    continue;
+                }
                 
                 AuroraComm.TX_DataBuffer[0] = ParIndex;
                 Byte ReadRetVal;
