@@ -236,12 +236,12 @@ namespace QuadaTo.Workspaces
         }
 
         /// <summary>
-        /// Column 3 is toggled by hand on every content click. The cell value flips between
+        /// Column 3 is toggled by hand on every content click in an editable row. The cell value flips between
         /// TrueValue and FalseValue.
         /// </summary>
         private void gridAlarmContact_Conf_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 3)
+            if (e.ColumnIndex == 3 && !gridAlarmContact_Conf.Rows[e.RowIndex].Cells[3].ReadOnly)
             {
                 DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)gridAlarmContact_Conf.Rows[e.RowIndex].Cells[3];
                 if (cell.Value == cell.TrueValue)
