@@ -1444,14 +1444,14 @@ namespace QuadaTo.Workspaces {
                         //------------------------------
 
                         if (AID._Partner_Devices._Protocol_Adapter._BMS.States[1]._Value.UI8 != (byte)8) {
-                            text_ESS_SB_WarningState.Text = "No Alarm";
+                            text_ESS_SB_AlarmType1.Text = "No Alarm";
                         } else {
                             text_ESS_GB_AlarmState.Text = "Fault 1";
                         }
                         if (AID._Partner_Devices._Protocol_Adapter._BMS.States[1]._Value.UI8 != (byte)9) {
-                            text_ESS_SB_AlarmType1.Text = "No Alarm";
+                            text_ESS_SB_WarningState.Text = "No Alarm";
                         } else {
-                            text_ESS_GB_AlarmState.Text = "Fault 1";
+                            text_ESS_GB_AlarmState.Text = "Warning";
                         }
                         if (AID._Partner_Devices._Protocol_Adapter._BMS.States[1]._Value.UI8 != (byte)10) {
                             text_ESS_SB_AlarmType2.Text = "No Alarm";
