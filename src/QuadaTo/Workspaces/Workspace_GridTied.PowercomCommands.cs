@@ -346,6 +346,8 @@ namespace QuadaTo.Workspaces
                 // Service mode is switched on before the command is sent and switched off again at
                 // the end of this block, on both the success and the failure path.
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+                try
+                {
                 Value_Get Data = new Value_Get(
                     GS_GetValueBytes_FromStr(POWERCOM_Commands_Operative_DataType, textPOWERCOM_Commands_Operative_InputData.Text), 0, false,
                     POWERCOM_Commands_Operative_DataType);
@@ -386,7 +388,15 @@ namespace QuadaTo.Workspaces
                     RetData = new Value_Get(RX_Buffer, 2, false, POWERCOM_Commands_Operative_DataType);
                     textPOWERCOM_Commands_Operative_OutputData.Text = GetText_FromValue(POWERCOM_Commands_Operative_DataType, RetData, 4);
                 }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+                finally
+                {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                }
             }
         }
 
@@ -398,6 +408,8 @@ namespace QuadaTo.Workspaces
                 // Service mode is switched on here and off again at the end of this block, whether
                 // or not the command succeeds.
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+                try
+                {
                 Value_Get Data = new Value_Get(
                     GS_GetValueBytes_FromStr(POWERCOM_Commands_Debug_Booster_DataType, textPOWERCOM_Commands_Debug_Booster_InputData.Text), 0, false,
                     POWERCOM_Commands_Debug_Booster_DataType);
@@ -438,7 +450,11 @@ namespace QuadaTo.Workspaces
                     RetData = new Value_Get(RX_Buffer, 2, false, POWERCOM_Commands_Debug_Booster_DataType);
                     textPOWERCOM_Commands_Debug_Booster_OutputData.Text = GetText_FromValue(POWERCOM_Commands_Debug_Booster_DataType, RetData, 4);
                 }
+                }
+                finally
+                {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                }
             }
         }
 
@@ -523,8 +539,10 @@ namespace QuadaTo.Workspaces
         private void butPOWERCOM_Devices_Refresh_Click(object sender, EventArgs e)
         {
             // The parent stays disabled while the device tables are queried and the tree is
-            // rebuilt. If an exception is thrown in between, it is not enabled again.
+            // rebuilt. If an exception is thrown in between, it is still enabled again.
             this.Parent.Enabled = false;
+            try
+            {
             ID_TABLE_List = new ID_TABLE_List(
                 (byte)UnitSelection.UnitRow["Address"],
                 (byte)UnitSelection.UnitRow["TypeChar"],
@@ -534,7 +552,11 @@ namespace QuadaTo.Workspaces
             ID_BMS_TABLE_List = new ID_BMS_TABLE_LIST(ID_TABLE_List,
                 (byte)UnitSelection.UnitRow["Address"]);
             treePOWERCOM_Devices_Refresh();
+            }
+            finally
+            {
             this.Parent.Enabled = true;
+            }
         }
         #endregion
     }
