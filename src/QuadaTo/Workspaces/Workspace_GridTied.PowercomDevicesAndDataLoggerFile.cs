@@ -124,9 +124,11 @@ namespace QuadaTo.Workspaces
 
         for (int DDev = 0; DDev < ID_TABLE_List._List.Count; DDev++)
         {
-          // Matching is by substring of the node-ID text in the node name, so the first list entry
-          // whose ID text occurs in the name wins.
-          if (treePOWERCOM_Devices.SelectedNode.Name.Contains(ID_TABLE_List._List[DDev]._Node_ID + ""))
+          // Matching compares the node name with the name built for the list entry in
+          // treePOWERCOM_Devices_Refresh.
+          if (treePOWERCOM_Devices.SelectedNode.Name == (ID_TABLE_List._List[DDev].CanThereBeSameTypeDevices
+              ? ID_TABLE_List._List[DDev]._Node_ID + "" + (ID_TABLE_List._List[DDev]._Module_Index + 1)
+              : ID_TABLE_List._List[DDev]._Node_ID + ""))
           {
             try
             {
@@ -148,7 +150,9 @@ namespace QuadaTo.Workspaces
             AuroraPOWERCOM.ID_BMS_TABLE GBMS = null;
             int Battery_System_Number = 0;
             bool Json_CAN_Devices = false;
-            if (treePOWERCOM_Devices.SelectedNode.Parent != null)
+            if (treePOWERCOM_Devices.SelectedNode.Parent != null &&
+                (treePOWERCOM_Devices.SelectedNode.Name.StartsWith("BatterySystem_") ||
+                 treePOWERCOM_Devices.SelectedNode.Parent.Name.StartsWith("BatterySystem_")))
             {
               // Selecting a battery-system node itself opens the panel for that system with CAN
               // devices shown; only systems 1 to 3 are recognised.
@@ -157,8 +161,7 @@ namespace QuadaTo.Workspaces
               else if (treePOWERCOM_Devices.SelectedNode.Name == "BatterySystem_3") { Battery_System_Number = 3; Json_CAN_Devices = true;}
 
               if (Battery_System_Number != 0)
-              if (ID_BMS_TABLE_List._List.Count > 0)
-              GBMS = ID_BMS_TABLE_List._List[Battery_System_Number - 1];
+              GBMS = FindBmsForSystem(Battery_System_Number);
 
 
               // Selecting a child opens the charger panel; a child that is not the matching
@@ -168,8 +171,7 @@ namespace QuadaTo.Workspaces
               else if (treePOWERCOM_Devices.SelectedNode.Parent.Name == "BatterySystem_3") { if (treePOWERCOM_Devices.SelectedNode.Name != "Charger 3") ResMode = true; Battery_System_Number = 3; }
 
               if (ResMode && Battery_System_Number != 0)
-              if (ID_BMS_TABLE_List._List.Count > 0)
-                GBMS = ID_BMS_TABLE_List._List[Battery_System_Number - 1];
+                GBMS = FindBmsForSystem(Battery_System_Number);
 
              
               this.panelPOWERCOM_Devices_Workspace.Controls.Clear();
@@ -193,6 +195,17 @@ namespace QuadaTo.Workspaces
 
     
 
+
+    private AuroraPOWERCOM.ID_BMS_TABLE FindBmsForSystem(int systemNumber)
+    {
+      if (ID_BMS_TABLE_List == null) return null;
+      for (int i = 0; i < ID_BMS_TABLE_List._List.Count; i++)
+      {
+        if (ID_BMS_TABLE_List._List[i]._Module_Index == systemNumber - 1)
+          return ID_BMS_TABLE_List._List[i];
+      }
+      return null;
+    }
 
     #region "     Filesystem    "
 
@@ -410,13 +423,12 @@ namespace QuadaTo.Workspaces
       }
       else
       {
-        gridDataLogger.Rows.Add();
-        // GetLastRow on Displayed rows is used to find the row just added; this relies on all rows
-        // being visible.
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].ContextMenuStrip = contextMenu_datalogger;
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[1].Value = UnitSelection.UnitRow["Address"];
+        int NewRowIndex = gridDataLogger.Rows.Add();
+        // The index returned by Add is used to find the row just added.
+        gridDataLogger.Rows[NewRowIndex].ContextMenuStrip = contextMenu_datalogger;
+        gridDataLogger.Rows[NewRowIndex].Cells[1].Value = UnitSelection.UnitRow["Address"];
         DataGridViewCheckBoxCell cell10 =
-            (DataGridViewCheckBoxCell)gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[9];
+            (DataGridViewCheckBoxCell)gridDataLogger.Rows[NewRowIndex].Cells[9];
         cell10.Value = cell10.FalseValue;
         s32_DataLogger_MinimumLoggingPeriod = gridDataLogger.Rows.Count * (AuroraComm.RX_Timeout_ms + AuroraComm.Delay_Between_Consecutive_Transfers_ms);
         textDataLogger_Period_Leave(null, null);
@@ -434,27 +446,27 @@ namespace QuadaTo.Workspaces
       }
       else
       {
-        gridDataLogger.Rows.Add();
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].ContextMenuStrip = contextMenu_datalogger;
+        int NewRowIndex = gridDataLogger.Rows.Add();
+        gridDataLogger.Rows[NewRowIndex].ContextMenuStrip = contextMenu_datalogger;
         // A delay row uses a fixed template: seconds delay stored as a Float, the millisecond
         // variant below as Int32, both BigEndian, with "---" placeholders in the text columns.
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[0].Value = "Delay_[s]";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[1].Value = UnitSelection.UnitRow["Address"];
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[2].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[3].Value = "6";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[4].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[5].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[6].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[7].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[8].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[0].Value = "Delay_[s]";
+        gridDataLogger.Rows[NewRowIndex].Cells[1].Value = UnitSelection.UnitRow["Address"];
+        gridDataLogger.Rows[NewRowIndex].Cells[2].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[3].Value = "6";
+        gridDataLogger.Rows[NewRowIndex].Cells[4].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[5].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[6].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[7].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[8].Value = "0";
         DataGridViewCheckBoxCell cell10 =
-            (DataGridViewCheckBoxCell)gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[9];
+            (DataGridViewCheckBoxCell)gridDataLogger.Rows[NewRowIndex].Cells[9];
         cell10.Value = cell10.FalseValue;
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[10].Value = "\"---\"";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[11].Value = "\"---\"";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[12].Value = "2";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[13].Value = "Float";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[14].Value = "BigEndian";
+        gridDataLogger.Rows[NewRowIndex].Cells[10].Value = "\"---\"";
+        gridDataLogger.Rows[NewRowIndex].Cells[11].Value = "\"---\"";
+        gridDataLogger.Rows[NewRowIndex].Cells[12].Value = "2";
+        gridDataLogger.Rows[NewRowIndex].Cells[13].Value = "Float";
+        gridDataLogger.Rows[NewRowIndex].Cells[14].Value = "BigEndian";
         s32_DataLogger_MinimumLoggingPeriod = gridDataLogger.Rows.Count * (AuroraComm.RX_Timeout_ms + AuroraComm.Delay_Between_Consecutive_Transfers_ms);
         textDataLogger_Period_Leave(null, null);
       }
@@ -472,25 +484,25 @@ namespace QuadaTo.Workspaces
       }
       else
       {
-        gridDataLogger.Rows.Add();
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].ContextMenuStrip = contextMenu_datalogger;
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[0].Value = "Delay_[ms]";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[1].Value = UnitSelection.UnitRow["Address"];
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[2].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[3].Value = "5";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[4].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[5].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[6].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[7].Value = "0";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[8].Value = "0";
+        int NewRowIndex = gridDataLogger.Rows.Add();
+        gridDataLogger.Rows[NewRowIndex].ContextMenuStrip = contextMenu_datalogger;
+        gridDataLogger.Rows[NewRowIndex].Cells[0].Value = "Delay_[ms]";
+        gridDataLogger.Rows[NewRowIndex].Cells[1].Value = UnitSelection.UnitRow["Address"];
+        gridDataLogger.Rows[NewRowIndex].Cells[2].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[3].Value = "5";
+        gridDataLogger.Rows[NewRowIndex].Cells[4].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[5].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[6].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[7].Value = "0";
+        gridDataLogger.Rows[NewRowIndex].Cells[8].Value = "0";
         DataGridViewCheckBoxCell cell10 =
-            (DataGridViewCheckBoxCell)gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[9];
+            (DataGridViewCheckBoxCell)gridDataLogger.Rows[NewRowIndex].Cells[9];
         cell10.Value = cell10.FalseValue;
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[10].Value = "\"---\"";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[11].Value = "\"---\"";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[12].Value = "2";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[13].Value = "Int32";
-        gridDataLogger.Rows[gridDataLogger.Rows.GetLastRow(DataGridViewElementStates.Displayed)].Cells[14].Value = "BigEndian";
+        gridDataLogger.Rows[NewRowIndex].Cells[10].Value = "\"---\"";
+        gridDataLogger.Rows[NewRowIndex].Cells[11].Value = "\"---\"";
+        gridDataLogger.Rows[NewRowIndex].Cells[12].Value = "2";
+        gridDataLogger.Rows[NewRowIndex].Cells[13].Value = "Int32";
+        gridDataLogger.Rows[NewRowIndex].Cells[14].Value = "BigEndian";
         s32_DataLogger_MinimumLoggingPeriod = gridDataLogger.Rows.Count * (AuroraComm.RX_Timeout_ms + AuroraComm.Delay_Between_Consecutive_Transfers_ms);
         textDataLogger_Period_Leave(null, null);
       }
@@ -687,9 +699,15 @@ namespace QuadaTo.Workspaces
       }
 
       // Clamps delta-T to the range 115..500 before writing and also overwrites the degree box for
-      // the clamped case. A non-numeric entry makes Convert.ToInt32 throw here, after the
+      // the clamped case. A non-numeric entry refreshes the boxes and stops here, after the
       // confirmation and the first read.
-      if (Convert.ToInt32(textAntiIslanding_MaxDeltaT.Text) < 115)
+      int MaxDeltaT;
+      if (!int.TryParse(textAntiIslanding_MaxDeltaT.Text, out MaxDeltaT))
+      {
+        Setup_RefreshAcSide_AntiIslanding();
+        return;
+      }
+      if (MaxDeltaT < 115)
       {
         textAntiIslanding_MaxDeltaT.Text = "115";
         textAntiIslanding_MaxDeg.Text = "2";
