@@ -33,8 +33,7 @@ namespace QuadaTo.Workspaces
                 Setup_RefreshAcSide_AntiIslanding();
                 return;
             }
-            // If reading 0xca fails, fact stays 0. The division then gives Infinity or NaN, and
-            // Convert.ToInt32 on that text throws an exception.
+            // If reading 0xca fails, an error is shown and nothing is written.
             Single fact = 0;
             AuroraComm.TX_DataBuffer[0] = 0xca;
             // The 16-bit value comes back big-endian in RX_Buffer[2] (high byte) and RX_Buffer[3]
@@ -46,6 +45,11 @@ namespace QuadaTo.Workspaces
                 Value <<= 8;
                 Value |= AuroraComm.RX_Buffer[3];
                 fact = GetRealVarFromConv(0xca, Value, (Byte)UnitSelection.UnitRow["TypeChar"]);
+            }
+            else
+            {
+                MessageBox.Show("Reading parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             // One period lasts 1/fact seconds, so the time limit is deg / 360 / fact in seconds,
             // times 1e6 for microseconds. Example: 5 degrees at fact 50 gives 5 / 50 / 360 * 1e6 ≈
@@ -430,7 +434,7 @@ namespace QuadaTo.Workspaces
                 Int16 Value, Value2;
                 if (switchSetup_ParsMode.Value || (Byte)Inverters.Rows[j]["Address"] == (Byte)UnitSelection.UnitRow["Address"])
                 {
-                    if ((Byte)Inverters.Rows[j]["TypeChar"] == (Byte)UnitSelection.UnitRow["TypeChar"] || !checkEventLog_RestrictSetupOnlyToSameModels.Checked)
+                    if ((Byte)Inverters.Rows[j]["TypeChar"] == (Byte)UnitSelection.UnitRow["TypeChar"] || !checkSetup_RestrictSetupOnlyToSameModels.Checked)
                     {
                         // Both variables are read before either one is written, so a read failure
                         // on this unit stops the loop before anything is written to it.
