@@ -29,10 +29,10 @@ namespace QuadaTo.Workspaces
         {
             short wData = 0;
             float APPOGGIO = 0;
-            // The 0..3 check below applies to this K_LVRT box, whichever button was pressed.
+            // The 0..3 check below applies to this K_LVRT box, only when its own button was pressed.
             // Out-of-range text is replaced with the nearest bound, and the write goes ahead only
             // if the user confirms.
-            float ftemp = Convert.ToSingle(textK_LVRT_Set.Text, Application.CurrentCulture);
+            float ftemp = (sender == button_set_k_lvrt) ? Convert.ToSingle(textK_LVRT_Set.Text, Application.CurrentCulture) : 0;
 
             if (ftemp < 0)
             {
@@ -125,15 +125,19 @@ namespace QuadaTo.Workspaces
                     // The low byte keeps the LVRT value just read from the unit, so setting HVRT
                     // leaves LVRT unchanged.
                     wData |= AuroraComm.RX_Buffer[3];
-                    wData = GetConvVarFromReal((int)Globals.Variables.VACAUTORANGE_V, wData, (byte)UnitSelection.UnitRow["TypeChar"]);//Test convert
 
 
 
                 }
+                else
+                {
+                    MessageBox.Show("Read error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
 
 
-                // If the read above fails, wData is still 0 here and that 0 is what gets written.
+                // The read above succeeded, so wData holds both limits when it is written.
                 var VS = SetVar((int)Globals.Variables.VACAUTORANGE_V, wData, false , switchSetup_ParsMode.Value,
                 checkSetup_RestrictSetupOnlyToSameModels.Checked);
 
@@ -191,6 +195,11 @@ namespace QuadaTo.Workspaces
                     }
 
                     wData |= GetConvVarFromReal((int)Globals.Variables.VACAUTORANGE_V, ftemp, (byte)UnitSelection.UnitRow["TypeChar"]);
+                }
+                else
+                {
+                    MessageBox.Show("Read error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 var VS = SetVar((int)Globals.Variables.VACAUTORANGE_V, wData, false, switchSetup_ParsMode.Value,
@@ -380,10 +389,15 @@ namespace QuadaTo.Workspaces
                 read_temp = AuroraComm.RX_Buffer[2];
                 read_temp = (ushort)(read_temp << 8);
                 // LIMIT_FLAGS arrives big-endian: RX_Buffer[2] is the high byte and RX_Buffer[3]
-                // the low byte. If the read fails, read_temp stays 0 and only the chosen bit is
-                // applied on top of that 0.
+                // the low byte. If the read fails, nothing is written.
                 read_temp |= AuroraComm.RX_Buffer[3];
 
+            }
+            else
+            {
+                this.ParentForm.Enabled = true;
+                MessageBox.Show("Read error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             // Modify part of the read Var 
