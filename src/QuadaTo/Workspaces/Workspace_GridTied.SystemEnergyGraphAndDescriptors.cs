@@ -517,9 +517,11 @@ namespace QuadaTo.Workspaces
                 case "None":
                     V = 0;
                     break;
+                case "Single Phase":
                 case "Single_Phase":
                     V = 1;
                     break;
+                case "Three Phase":
                 case "Three_Phase":
                     V = 2;
                     break;            
