@@ -51,6 +51,8 @@ namespace QuadaTo.Workspaces
             // Service mode is switched on once for every command, before any frame is sent. It is
             // switched off again at the end of the handler, whatever the outcome of the command.
             AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), UnitSelection.UnitRow["SN"].ToString(), true);
+            try
+            {
             Button c = (Button)sender;
             // The wait panel is shown and DoEvents is called so that it paints before the blocking
             // serial exchanges start.
@@ -103,8 +105,8 @@ namespace QuadaTo.Workspaces
                 }
                 // The second frame is sent even when the first one reported an error.
                 // Convert.ToSingle parses with the current culture and throws on empty or
-                // non-numeric text. When that happens the first frame has already gone out and the
-                // code at the end of this handler does not run.
+                // non-numeric text. When that happens the first frame has already gone out, and the
+                // code at the end of this handler still runs before the exception propagates.
                 byte[] tempByte = new byte[4];
                 tempByte = AuroraUtility.GetBytesSingle(Convert.ToSingle(textBox_duty_Core.Text));
                 // TX_DataBuffer is shared and fully rewritten here, bytes 0 to 5, so nothing left
@@ -289,7 +291,8 @@ namespace QuadaTo.Workspaces
                 byte[] tempByte = new byte[4];
                 // The text is parsed as an integer and then widened to a single for encoding. A
                 // value such as "230.5" or an empty box makes Convert.ToInt32 throw before any
-                // frame is sent, while the unit is already in service mode.
+                // frame is sent, while the unit is already in service mode; the code at the end of
+                // this handler still runs before the exception propagates.
                 tempByte = AuroraUtility.GetBytesSingle(Convert.ToInt32(textBox_VoltageRef.Text));
                 // Uses message type 102 with sub-command byte 3, unlike the read, which goes
                 // through type 129. The value bytes follow the same reversed order as the duty
@@ -702,6 +705,9 @@ namespace QuadaTo.Workspaces
                 // Blocks the UI thread for 500 ms before the service-mode-off frame is sent.
                 Thread.Sleep(500);
             }
+            }
+            finally
+            {
             // Service mode is left before monitoring restarts, so the first poll sees the unit in
             // normal mode.
             AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), UnitSelection.UnitRow["SN"].ToString(), false);
@@ -714,6 +720,7 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Start();
             // The wait panel is hidden only after monitoring has restarted.
             AuroraLog.WaitForm.Hide();
+            }
         }
 
 
