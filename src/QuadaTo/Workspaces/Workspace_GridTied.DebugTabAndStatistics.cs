@@ -132,7 +132,16 @@ namespace QuadaTo.Workspaces
                 Data_ID_Base linkid;
                 Enum.TryParse<Data_ID_Base>((string)gridDebug_TDI_GP_Data.Rows[e.RowIndex].Cells["CH_TDI_LinkId"].Value, out linkid);
 
-                byte linkidEx = Convert.ToByte((string)gridDebug_TDI_GP_Data.Rows[e.RowIndex].Cells["CH_TDI_LinkId_Ext"].Value);
+                byte linkidEx;
+                try
+                {
+                    linkidEx = Convert.ToByte((string)gridDebug_TDI_GP_Data.Rows[e.RowIndex].Cells["CH_TDI_LinkId_Ext"].Value);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    MessageBox.Show("Link extension must be a number from 0 to 255.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
 
                 // Convert value from string to byte[] array
