@@ -130,11 +130,16 @@ namespace QuadaTo.Workspaces
             timerCosPhiMode9_Monitoring.Stop(); MonitoringBar.Stop();
 
             // Convert.ToSingle parses with the UI thread's culture and throws on bad text. If the
-            // first conversion throws, nothing is set and the timer stays stopped.
-            Workspace_ReactivePower_Testing_Mode9_Input_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_fP_Input_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
-            Workspace_ReactivePower_Testing_Mode9_Input_Lockin_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_fP_Input_Lockin_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
-
-            timerCosPhiMode9_Monitoring.Start(); MonitoringBar.Start();
+            // first conversion throws, nothing is set and the timer is still restarted.
+            try
+            {
+                Workspace_ReactivePower_Testing_Mode9_Input_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_fP_Input_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
+                Workspace_ReactivePower_Testing_Mode9_Input_Lockin_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_fP_Input_Lockin_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
+            }
+            finally
+            {
+                timerCosPhiMode9_Monitoring.Start(); MonitoringBar.Start();
+            }
         }
 
         private void butCosPhi_Q_U_TestSettings_Set_Click(object sender, EventArgs e)
@@ -266,7 +271,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void timerDebug_FwUpdate_Tick(object sender, EventArgs e)
         {
-            if (Debug_SD_Update_Monitoring_Thread != null) { if (Debug_SD_Update_Monitoring_Thread.ThreadState != System.Threading.ThreadState.Running) { Debug_SD_Update_Monitoring_Thread = new Thread(Debug_SD_Update_Monitoring); Debug_SD_Update_Monitoring_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US"); Debug_SD_Update_Monitoring_Thread.Start(); } }
+            if (Debug_SD_Update_Monitoring_Thread != null) { if (!Debug_SD_Update_Monitoring_Thread.IsAlive) { Debug_SD_Update_Monitoring_Thread = new Thread(Debug_SD_Update_Monitoring); Debug_SD_Update_Monitoring_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US"); Debug_SD_Update_Monitoring_Thread.Start(); } }
             else { Debug_SD_Update_Monitoring_Thread = new Thread(Debug_SD_Update_Monitoring); Debug_SD_Update_Monitoring_Thread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US"); Debug_SD_Update_Monitoring_Thread.Start(); }
         }
 
@@ -419,10 +424,16 @@ namespace QuadaTo.Workspaces
         {
             // The main form is disabled for the duration of the blocking statistics call so the
             // user cannot start other link traffic. If the offset or days text is not an integer,
-            // Convert throws before the call and the form stays disabled.
+            // Convert throws before the call and the form is enabled again.
             MainForm.Enabled = false;
-            textBox_sc.Text = SndCommandStatistics_Group((byte)Aurora_GlobalSettings.Node_ID.UI_SystemController, Convert.ToInt32(textBox_offset.Text), Convert.ToInt32(textBox_Ndays.Text));
-            MainForm.Enabled = true;
+            try
+            {
+                textBox_sc.Text = SndCommandStatistics_Group((byte)Aurora_GlobalSettings.Node_ID.UI_SystemController, Convert.ToInt32(textBox_offset.Text), Convert.ToInt32(textBox_Ndays.Text));
+            }
+            finally
+            {
+                MainForm.Enabled = true;
+            }
         }
 
         private void button_calc_ss_Click(object sender, EventArgs e)
