@@ -217,7 +217,7 @@ namespace QuadaTo.Workspaces
 
         /// <summary>
         /// Loads the alarm numbers from column 1 of the "Alarm List" sheet, starting at row 2 under
-        /// the header. The loop stops before the last used row, so that row is never read.
+        /// the header. The loop reads every row up to and including the last used row.
         /// </summary>
         private void button_selectfileal_Click(object sender, EventArgs e)
         {
@@ -242,7 +242,7 @@ namespace QuadaTo.Workspaces
                 Col_Num = Convert.ToInt16(Col_Used.ColumnNumber());
 
                 int alarm_num;
-                for (int i = 2; i < Row_Num; i++)
+                for (int i = 2; i <= Row_Num; i++)
                 {
                     try
                     {
