@@ -27,6 +27,11 @@ namespace QuadaTo.Workspaces
                 }
                 else
                 {
+                    if ((snChars.Length < 6) || (pnChars.Length < 6) || (weekYearChars.Length < 4))
+                    {
+                        MessageBox.Show("Invalid SN, PN or WY!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     AuroraComm.SetValues.UnitServiceMode((byte) UnitSelection.UnitRow["Address"], (string) UnitSelection.UnitRow["SN"], true);
                     AuroraComm.TX_DataBuffer[0] = (byte) snChars[0];
                     AuroraComm.TX_DataBuffer[1] = (byte) snChars[1];
@@ -86,6 +91,13 @@ namespace QuadaTo.Workspaces
                 }
                 else
                 {
+                    int rackNumber;
+                    int startingAddress;
+                    if (!int.TryParse(this.textSetRackNumber_Central.Text, out rackNumber) || !int.TryParse(this.textSetStartingAddress_Central.Text, out startingAddress))
+                    {
+                        MessageBox.Show("Invalid Rack Number or Starting Address!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     AuroraComm.SetValues.UnitServiceMode((byte) UnitSelection.UnitRow["Address"], (string) UnitSelection.UnitRow["SN"], true);
                     AuroraComm.TX_DataBuffer[0] = (byte) snChars[0];
                     AuroraComm.TX_DataBuffer[1] = (byte) snChars[1];
@@ -147,7 +159,7 @@ namespace QuadaTo.Workspaces
                                     {
                                         AuroraComm.TX_DataBuffer[0] = 1;
                                         AuroraComm.TX_DataBuffer[1] = 0;
-                                        byte[] rackNumberBytes = AuroraUtility.ConvertInt32in4B(Convert.ToInt32(this.textSetRackNumber_Central.Text));
+                                        byte[] rackNumberBytes = AuroraUtility.ConvertInt32in4B(rackNumber);
                                         AuroraComm.TX_DataBuffer[2] = rackNumberBytes[3];
                                         AuroraComm.TX_DataBuffer[3] = rackNumberBytes[2];
                                         AuroraComm.TX_DataBuffer[4] = rackNumberBytes[1];
@@ -160,7 +172,7 @@ namespace QuadaTo.Workspaces
                                         {
                                             AuroraComm.TX_DataBuffer[0] = 0;
                                             AuroraComm.TX_DataBuffer[1] = 0;
-                                            byte[] startingAddressBytes = AuroraUtility.ConvertInt32in4B(Convert.ToInt32(this.textSetStartingAddress_Central.Text));
+                                            byte[] startingAddressBytes = AuroraUtility.ConvertInt32in4B(startingAddress);
                                             AuroraComm.TX_DataBuffer[2] = startingAddressBytes[3];
                                             AuroraComm.TX_DataBuffer[3] = startingAddressBytes[2];
                                             AuroraComm.TX_DataBuffer[4] = startingAddressBytes[1];
