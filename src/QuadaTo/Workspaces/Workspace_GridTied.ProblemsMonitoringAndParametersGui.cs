@@ -26,9 +26,9 @@ namespace QuadaTo.Workspaces
             if (TabsubMonitoring.SelectedTab == TabsubMonitoring_Problems)
             {
                 // The poll period scales with the grid: 100 ms per row, so 12 rows give a 1200 ms
-                // interval. Zero rows give an interval of 0, which Timer rejects with an
-                // exception.
-                timerMonitoring_Problems.Interval = grid_problems.Rows.Count * 100;
+                // interval. With zero rows the interval is left as it was.
+                if (grid_problems.Rows.Count > 0)
+                    timerMonitoring_Problems.Interval = grid_problems.Rows.Count * 100;
                 // The timer is stopped while the rows are polled, so a slow serial exchange cannot
                 // start a second pass on top of this one. It is restarted after the loop.
                 timerMonitoring_Problems.Stop();
