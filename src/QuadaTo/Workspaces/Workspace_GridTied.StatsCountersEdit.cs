@@ -73,7 +73,7 @@ namespace QuadaTo.Workspaces
 			{
 				if (e.Label != null)
 				{
-					// For rows other than 12, the edit is cancelled, and the text is replaced by
+					// For every row, the edit is cancelled, and the text is replaced by
 					// the parsed number. This normalises input such as "007" to "7". Text that
 					// fails to parse or is out of range throws, the empty catch swallows it, and
 					// the old text is kept.
@@ -83,7 +83,13 @@ namespace QuadaTo.Workspaces
 						ushort shortValue = Convert.ToUInt16(e.Label);
 						this.listStatsCounters.Items[e.Item].Text = shortValue.ToString();
 					}
-					else if (e.Item != 12)
+					else if (e.Item == 6 || e.Item == 7)
+					{
+						e.CancelEdit = true;
+						float floatValue = Convert.ToSingle(e.Label);
+						this.listStatsCounters.Items[e.Item].Text = floatValue.ToString("R");
+					}
+					else
 					{
 						e.CancelEdit = true;
 						uint counterValue = Convert.ToUInt32(e.Label);
