@@ -156,8 +156,8 @@ namespace QuadaTo.Workspaces
             UInt32 myuint32;
             Int32 myint32;
 
-            // Writes happen with the unit in service mode. Only the path where every day is
-            // written successfully reaches the call further down that turns service mode off.
+            // Writes happen with the unit in service mode. Every exit path turns service mode
+            // off again.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
                                                  (string)UnitSelection.UnitRow["SN"], true);
 
@@ -189,12 +189,11 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] &= 0x03;
                 AuroraComm.TX_DataBuffer[0] |= (byte)(tipo << 2);
 
-                // All three conversions run whatever the type is, so each row's text must parse as
-                // a float, a UInt32 and an Int32 at the same time. A negative or fractional value
-                // makes Convert throw.
-                myfloat = Convert.ToSingle(listENE_Buffer.Items[i].Text);
-                myuint32 = Convert.ToUInt32(listENE_Buffer.Items[i].Text);
-                myint32 = Convert.ToInt32(listENE_Buffer.Items[i].Text);
+                // Only the conversion that matches the type and the sign option runs, so each
+                // row's text must parse as that one type.
+                myfloat = (tipo == 0) ? Convert.ToSingle(listENE_Buffer.Items[i].Text) : 0.0F;
+                myuint32 = (tipo != 0 && !checkStatistics_DailyBuffer_ENE_Sign.Checked) ? Convert.ToUInt32(listENE_Buffer.Items[i].Text) : 0;
+                myint32 = (tipo != 0 && checkStatistics_DailyBuffer_ENE_Sign.Checked) ? Convert.ToInt32(listENE_Buffer.Items[i].Text) : 0;
                 if (tipo == 0)
                     buffer_4byte = BitConverter.GetBytes(myfloat);
                 else
@@ -222,6 +221,8 @@ namespace QuadaTo.Workspaces
                         // are zero.
                         if (AuroraComm.RX_Buffer[2] != 0)
                         {
+                            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
+                                                                 (string)UnitSelection.UnitRow["SN"], false);
                             AuroraLog.WaitForm.Hide();
                             MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -229,6 +230,8 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
+                        AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
+                                                             (string)UnitSelection.UnitRow["SN"], false);
                         AuroraLog.WaitForm.Hide();
                         MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -236,6 +239,8 @@ namespace QuadaTo.Workspaces
                 }
                 else
                 {
+                    AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
+                                                         (string)UnitSelection.UnitRow["SN"], false);
                     AuroraLog.WaitForm.Hide();
                     MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -629,6 +634,7 @@ namespace QuadaTo.Workspaces
                 finally
                 {
                     AuroraComm.TX_DataBuffer[0] = 0x13;
+                    AuroraComm.TX_DataBuffer[1] = 0x01;
                     // 3600 is written big-endian in bytes 2 to 5 as 00 00 0E 10. The reply is not
                     // checked, because this runs on every exit path.
                     myuint = 3600;
