@@ -311,10 +311,22 @@ namespace QuadaTo.Workspaces
                     {
                         // Column 4 is parsed in the current display format. Base 16 also accepts a
                         // leading "0x".
-                        if (radioHEX.Checked == true)
-                            myconv = Convert.ToUInt16((string)gridVARS.Rows[dy].Cells[4].Value, 16);
-                        else
-                            myconv = Convert.ToUInt16((string)gridVARS.Rows[dy].Cells[4].Value);
+                        try
+                        {
+                            if (radioHEX.Checked == true)
+                                myconv = Convert.ToUInt16((string)gridVARS.Rows[dy].Cells[4].Value, 16);
+                            else
+                                myconv = Convert.ToUInt16((string)gridVARS.Rows[dy].Cells[4].Value);
+                        }
+                        catch
+                        {
+                            WaitForm.Hide();
+                            MessageBox.Show("Cannot write VAR " + dy + "! (invalid value)", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                            // Disabilita la service mode
+                            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                            return;
+                        }
                         // set indec variabile da Setare
                         AuroraComm.TX_DataBuffer[0] = (byte)dy;
                         // Request layout is index, high byte, low byte. The word 0x1234 goes out
