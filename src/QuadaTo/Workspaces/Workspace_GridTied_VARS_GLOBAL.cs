@@ -318,7 +318,7 @@ namespace QuadaTo.Workspaces
                         if (FileIniClass.IniVarList_Type(iRow, (byte)Convert.ToChar((byte)UnitSelection.UnitRow["TypeChar"])) == 0 ||
                             checkCompareWithDefHex.Checked == true)
                         {
-                            DEF_Value = AuroraUtility.ConvertHexStringToShort((string)gridVARS.Rows[iRow].Cells[10].Value);
+                            DEF_Value = AuroraUtility.ConvertHexStringToUInt16((string)gridVARS.Rows[iRow].Cells[10].Value);
                             if (checkCompareWithDefHex.Checked == true)
                                 tollerance = 0.0F;
                             realValue = MyValue;
@@ -411,7 +411,7 @@ namespace QuadaTo.Workspaces
                             if (FileIniClass.IniVarList_Type(iRow, (byte)Convert.ToChar((byte)UnitSelection.UnitRow["TypeChar"])) == 0 ||
                                 checkCompareWithDefHex.Checked == true)
                             {
-                                DEF_Value = AuroraUtility.ConvertHexStringToShort((string)gridVARS.Rows[iRow].Cells[10].Value);
+                                DEF_Value = AuroraUtility.ConvertHexStringToUInt16((string)gridVARS.Rows[iRow].Cells[10].Value);
                                 if (checkCompareWithDefHex.Checked == true)
                                     tollerance = 0.0F;
                                 realValue = MyValue;
@@ -505,10 +505,21 @@ namespace QuadaTo.Workspaces
                     ushort Val;
                     // Convert.ToUInt16 with base 16 accepts a leading "0x", so "0x1234" gives
                     // 4660. In decimal mode the text must be a plain number from 0 to 65535.
-                    if (radioHEX.Checked)
-                        Val = Convert.ToUInt16((string)gridVARS.Rows[iRow].Cells[4].Value, 16);
-                    else
-                        Val = Convert.ToUInt16((string)gridVARS.Rows[iRow].Cells[4].Value);
+                    try
+                    {
+                        if (radioHEX.Checked)
+                            Val = Convert.ToUInt16((string)gridVARS.Rows[iRow].Cells[4].Value, 16);
+                        else
+                            Val = Convert.ToUInt16((string)gridVARS.Rows[iRow].Cells[4].Value);
+                    }
+                    catch
+                    {
+                        AuroraLog.WaitForm.Hide();
+                        MessageBox.Show("Cannot write VAR " + VarNum.ToString() + "! (invalid value)", "ERROR",
+                                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                        return;
+                    }
 
                     AuroraComm.TX_DataBuffer[0] = VarNum;
                     // High byte first, the same order replies are decoded in: 0x1234 is sent as
@@ -1158,7 +1169,7 @@ namespace QuadaTo.Workspaces
             {
                 try
                 {
-                    ushort ConvValue = AuroraUtility.ConvertHexStringToUInt16((string)gridVARS.Rows[e.RowIndex].Cells[4].Value);
+                    ushort ConvValue = radioHEX.Checked ? AuroraUtility.ConvertHexStringToUInt16((string)gridVARS.Rows[e.RowIndex].Cells[4].Value) : Convert.ToUInt16((string)gridVARS.Rows[e.RowIndex].Cells[4].Value);
                     // The row index is passed as the VAR number here, while column 3 parses it
                     // from the description. The two agree only while row i holds VAR i.
                     float realValue = Workspace_GridTied.GetRealVarFromConv((byte)e.RowIndex, (short)ConvValue, (byte)UnitSelection.UnitRow["TypeChar"]);
