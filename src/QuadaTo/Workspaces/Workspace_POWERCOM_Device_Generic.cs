@@ -523,18 +523,18 @@ namespace QuadaTo.Workspaces
                             // "--".
                             if (aurMeas.AuroraMeas.MeasLabel.Contains("Voltage"))
                             {
-                                // Unit sits at _BMS_Count + 1 only for counts 1 to 3. For example,
+                                // The Unit column is addressed by name. For example,
                                 // a count of 2 gives ID, Battery 1, Battery 2, Unit, so Unit is
                                 // column 3.
-                                myDataRow[_BMS_Count+1] = "V";
+                                myDataRow["Unit"] = "V";
                             }
                             else if (aurMeas.AuroraMeas.MeasLabel.Contains("Current"))
                             {
-                                myDataRow[_BMS_Count + 1] = "A";
+                                myDataRow["Unit"] = "A";
                             }
                             else
                             {
-                                myDataRow[_BMS_Count + 1] = "--";
+                                myDataRow["Unit"] = "--";
                             }
 
                             myDataTable2.Rows.Add(myDataRow);
