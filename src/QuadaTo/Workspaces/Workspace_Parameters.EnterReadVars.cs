@@ -535,7 +535,16 @@ namespace QuadaTo.Workspaces
                 {
                     // The object id is built from two hexadecimal text boxes, low byte first.
                     // Convert.ToByte with base 16 throws on empty or invalid text.
-                    Aurora_GlobalSettings.GS_OBJECT_ID OBJECT_ID = new Aurora_GlobalSettings.GS_OBJECT_ID(Convert.ToByte(textObjectId_L.Text, 16), Convert.ToByte(textObjectId_H.Text, 16));
+                    Aurora_GlobalSettings.GS_OBJECT_ID OBJECT_ID;
+                    try
+                    {
+                        OBJECT_ID = new Aurora_GlobalSettings.GS_OBJECT_ID(Convert.ToByte(textObjectId_L.Text, 16), Convert.ToByte(textObjectId_H.Text, 16));
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Invalid object id.", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    }
 
                     PARS_LIST_GUI.Get_UserValue_Single(ref Event_Report,
                                                        0,
