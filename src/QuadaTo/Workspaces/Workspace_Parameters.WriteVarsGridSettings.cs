@@ -334,6 +334,9 @@ namespace QuadaTo.Workspaces
         // Handling for check box edit on the grid
         private void gridVARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             // Column 1 is the write check box, and it is toggled here by hand. Read-only check
             // boxes are left as they are. The colour only changes while the write-marked view is
             // on, and grey cells are never recoloured.
