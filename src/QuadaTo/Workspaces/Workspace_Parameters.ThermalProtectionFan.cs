@@ -117,6 +117,17 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void butThermalProtectionSlot_Set_Click(object sender, EventArgs e) {
             int Slot = this.comboThermalProtectionSlot_Sel.SelectedIndex;
+            UInt16 CheckIndex;
+            byte CheckDevID;
+            float CheckFloat;
+            if (!UInt16.TryParse(this.textThermalProtectionSlot_InputId_Index.Text, out CheckIndex)
+                || !Byte.TryParse(this.textThermalProtectionSlot_InputId_DeviceId.Text, out CheckDevID)
+                || !Single.TryParse(this.textThermalProtectionSlot_OTH.Text, out CheckFloat)
+                || !Single.TryParse(this.textThermalProtectionSlot_OTH_RestoreHysteresis.Text, out CheckFloat)
+                || !Single.TryParse(this.textThermalProtectionSlot_UTH.Text, out CheckFloat)
+                || !Single.TryParse(this.textThermalProtectionSlot_UTH_RestoreHysteresis.Text, out CheckFloat)
+                || !Single.TryParse(this.textThermalProtectionSlot_Ioffset.Text, out CheckFloat))
+                return;
             Parent.Enabled = false;
             // Enter service mode before any write. The matching exit at the end always runs, even
             // when an earlier step fails, unless an exception is thrown.
@@ -140,9 +151,8 @@ namespace QuadaTo.Workspaces
                     RetVal.UI32 = (RetVal.UI32 & (UInt32)(~(1 << (Slot + 16))));
 
                 if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], ParameID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParameID, RetVal.UI32.ToString()), false, RenviLin.Aurora.Aurora_GlobalSettings.Op_Access_TargetParameter_FormOptions.None) == RenviLin.Aurora.Aurora_GlobalSettings.Op_Result.Ok) {
-                    // The conversions throw on empty or non-numeric text and on values above 65535
-                    // or 255. That exception aborts the handler after the disable register has
-                    // already been written and with service mode still on.
+                    // The texts were checked at the start of the handler, before service mode was
+                    // entered, so these conversions do not throw.
                     UInt16 Index = Convert.ToUInt16(this.textThermalProtectionSlot_InputId_Index.Text);
                     // Here the data type comes from the combo's position, while the read selects
                     // it by enum name. Both agree only if the combo items are listed in enum-value
@@ -208,8 +218,8 @@ namespace QuadaTo.Workspaces
                 }
             }
             // Leave service mode. The parameter calls above return error codes rather than
-            // throwing, so this line is reached on every path unless the text conversions above
-            // throw.
+            // throwing, and the texts were checked at the start, so this line is reached on every
+            // path.
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
             Parent.Enabled = true;
         }
