@@ -22,6 +22,8 @@ namespace QuadaTo.Workspaces
 
             // The do/while(false) runs only once. It lets any failed step break straight to the
             // code that leaves service mode.
+            try
+            {
             do
             {
                 // The disable register holds one bit for every slot. It is read first so that only
@@ -245,9 +247,13 @@ namespace QuadaTo.Workspaces
             } while (false);
 
             
+            }
+            finally
+            {
             // Leaves service mode after a success and after any break.
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             this.Parent.Enabled = true;
+            }
         }
 
         private void label66_Click(object sender, System.EventArgs e)
@@ -333,6 +339,8 @@ namespace QuadaTo.Workspaces
             int TargetCombBoxIndex = comboDINSlot_Sel.SelectedIndex;
             this.Parent.Enabled = false;
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            try
+            {
 
 
             RenviLin.Aurora.Aurora_GlobalSettings.Parameter_ID ParID = null;
@@ -380,9 +388,13 @@ namespace QuadaTo.Workspaces
                 // left.
                 RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ParID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParID, ReadValue.UI32.ToString()));
             } while (false);
+            }
+            finally
+            {
 
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             this.Parent.Enabled = true;
+            }
         }
     }
 }
