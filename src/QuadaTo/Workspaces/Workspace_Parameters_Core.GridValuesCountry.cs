@@ -107,9 +107,9 @@ namespace QuadaTo.Workspaces
 
         private void gridVARS_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            // Column 12 is the edited value column. After the edit, the value in column 13 is
+            // Column 13 is the edited value column. After the edit, the value in column 13 is
             // passed through GS_AdjustParValStr_ByParId with code 0x03 and written back.
-            if (e.ColumnIndex == 12)
+            if (e.ColumnIndex == 13)
             {
                 try
                 {
