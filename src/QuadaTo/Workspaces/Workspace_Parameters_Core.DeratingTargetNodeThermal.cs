@@ -22,8 +22,8 @@ namespace QuadaTo.Workspaces
         /// Writes one derating slot to the unit as a chain of parameter writes, each attempted only
         /// if the previous one returned 0, so the first failure skips everything after it. Service
         /// mode is entered before the chain and left after it on every path through the chain. A
-        /// Convert call that throws on bad text leaves the parent disabled and the unit in service
-        /// mode.
+        /// Convert call that throws on bad text still leaves service mode and re-enables the parent
+        /// before the exception propagates.
         /// </summary>
         private void butDeratingSlot_Set_Click(object sender, EventArgs e)
         {
@@ -53,6 +53,8 @@ namespace QuadaTo.Workspaces
 
             // Disabling the parent blocks other commands from the user while the sequence runs.
             Parent.Enabled = false;
+            try
+            {
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
@@ -215,6 +217,9 @@ namespace QuadaTo.Workspaces
 
 
 
+            }
+            finally
+            {
             // Runs even when the write chain stopped early, so the unit leaves service mode after
             // a partial write.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -222,6 +227,7 @@ namespace QuadaTo.Workspaces
             Parent.Enabled = true;
 
             if (graphMonitoring) butDeratingSlot_Graph_Monitor_Click(null, null);
+            }
         }
         /// <summary>
         /// Column 12 opens the value-format dialog read-only and column 13 opens it for editing and
@@ -419,13 +425,15 @@ namespace QuadaTo.Workspaces
 
         /// <summary>
         /// Writes one thermal protection slot inside service mode as a chain of writes; a failed
-        /// step skips the rest. A Convert exception leaves the parent disabled and service mode on.
+        /// step skips the rest. A Convert exception still leaves service mode and re-enables the parent.
         /// </summary>
         private void butThermalProtectionSlot_Set_Click(object sender, EventArgs e)
         {
             int slot = comboThermalProtectionSlot_Sel.SelectedIndex;
 
             Parent.Enabled = false;
+            try
+            {
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
@@ -507,10 +515,14 @@ namespace QuadaTo.Workspaces
                 }
             }
 
+            }
+            finally
+            {
             // Always leaves service mode, even after a partial write.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 
             Parent.Enabled = true;
+            }
         }
     }
 }
