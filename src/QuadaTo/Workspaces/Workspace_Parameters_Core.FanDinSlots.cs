@@ -171,6 +171,8 @@ namespace QuadaTo.Workspaces
             // Writes are wrapped in service mode; it is switched off again at the end whether or
             // not the chain of writes succeeded.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            try
+            {
 
             //Fan Enable Register
             Parameter_ID PID = null;
@@ -282,9 +284,13 @@ namespace QuadaTo.Workspaces
                 }
             }
 
+            }
+            finally
+            {
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 
             Parent.Enabled = true;
+            }
         }
 
         private void label66_Click(object sender, EventArgs e)
@@ -369,6 +375,8 @@ namespace QuadaTo.Workspaces
             Parent.Enabled = false;
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            try
+            {
 
             //DIN Disable Register
             Parameter_ID PID = null;
@@ -418,8 +426,12 @@ namespace QuadaTo.Workspaces
                     }                    
                 }
             }
+            }
+            finally
+            {
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             Parent.Enabled = true;
+            }
         }
     }
 }
