@@ -41,8 +41,14 @@ namespace QuadaTo.Workspaces
             GS_OBJECT_ID ID;
             Byte LP = 0;
             // Convert.ToByte with base 16 throws on empty or non-hex text, or on values above FF.
-            // Nothing catches that here, so the exception stops the click before anything is sent.
-            ID = new GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
+            // The id is not used by the country load, so such text is ignored here.
+            try
+            {
+                ID = new GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
+            }
+            catch
+            {
+            }
 
             // The fourth policy option is sent as 255 instead of 3. Any other index, including -1
             // when nothing is selected, leaves the default 0.
@@ -98,7 +104,13 @@ namespace QuadaTo.Workspaces
                 return;
             }
             GS_OBJECT_ID ID;
-            ID = new GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
+            try
+            {
+                ID = new GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
+            }
+            catch
+            {
+            }
             // The result is cast to a byte, and any nonzero value is reported as the same generic
             // error.
             Byte Res = (Byte)RenviLin.Aurora.Aurora_GlobalSettings.GS_Reset_COUNTRY((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"]);
