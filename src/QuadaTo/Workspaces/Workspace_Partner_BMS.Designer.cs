@@ -53,7 +53,7 @@ namespace QuadaTo.Workspaces
                 //......................................
 
                 //---------------------------------------
-                switch (AuroraComm.TX_DataBuffer[3])
+                switch (Convert.ToByte(gridMeasures.Rows[i].Cells[4].Value))
                 {
                     //float type
                     case 0:
@@ -665,7 +665,7 @@ namespace QuadaTo.Workspaces
                 {
                     try
                     {
-                        short ud = (Convert.ToInt16(gridPars.Rows[e.RowIndex].Cells[1].Value));
+                        byte ud = (Convert.ToByte(gridPars.Rows[e.RowIndex].Cells[1].Value));
                         gridPars.Rows[e.RowIndex].Cells[1].Value = ud.ToString();
                     }
                     catch
