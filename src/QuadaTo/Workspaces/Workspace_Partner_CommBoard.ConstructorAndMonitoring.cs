@@ -397,7 +397,7 @@ namespace QuadaTo.Workspaces
         private void timerMonitoring_Tick(object sender, EventArgs e)
         {            
             // Once the control is taken off its parent, ticks still fire but start no poll.
-            if (Parent != null)
+            if (Parent != null && (RefreshMonitoring_Thread == null || !RefreshMonitoring_Thread.IsAlive))
             {
                 // Only these two tabs choose a worker. The timer is started only from
                 // ActualPageRefresh when one of them is selected, and is stopped on every tab
@@ -444,7 +444,10 @@ namespace QuadaTo.Workspaces
                 if (AuroraComm.RX_Buffer[0] != 0) return;
                 // The reading is the 4 bytes from RX_Buffer[2] on, taken as a big-endian float.
                 float val = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                gridMeasures.Rows[cont].Cells[2].Value = val.ToString("0.000");
+                string text = val.ToString("0.000");
+                // As in SetTextBox, an Invoke that fails once the control is gone ends the pass.
+                try { Invoke((MethodInvoker)delegate { gridMeasures.Rows[cont].Cells[2].Value = text; }); }
+                catch { return; }
             }
         }
 
@@ -486,6 +489,9 @@ namespace QuadaTo.Workspaces
 
             // In Mask[4], bit 0x01 drives ledState_OTH and bits 0x02 and 0x04 the two arc fault
             // LEDs; a set bit shows red, a clear bit green.
+            try
+            {
+            Invoke((MethodInvoker)delegate {
             if ((Mask[4] & 0x01) != 0)
             {
                 ledState_OTH.BackgroundImage = QuadaTo.Properties.Resources.led_r;
@@ -584,6 +590,9 @@ namespace QuadaTo.Workspaces
             {
                 ledState_ARC_FAULT_DC_2.BackgroundImage = QuadaTo.Properties.Resources.led_g;
             }
+            });
+            }
+            catch { }
         }
 
         /// <summary>
