@@ -776,6 +776,8 @@ namespace QuadaTo.Workspaces
 
 						AuroraComm.TX_DataBuffer[0] = 0x02;
 						AuroraComm.TX_DataBuffer[1] = (byte) i;
+						try
+						{
 						switch(i)
 						{
 							case 27:
@@ -785,8 +787,8 @@ namespace QuadaTo.Workspaces
 							case 32:
 							case 33:
 								// The text is parsed as an unsigned integer and sent big-endian,
-								// mirroring the read. gridPars_CellEndEdit keeps the cell text
-								// parseable.
+								// mirroring the read. Text left unparseable by a failed edit in
+								// gridPars_CellEndEdit ends the write in the catch below.
 								uLongNumber = System.Convert.ToUInt32((string) gridPars.Rows[i].Cells[1].Value);
 								AuroraComm.TX_DataBuffer[2] = (byte) (uLongNumber >> 24);
 								AuroraComm.TX_DataBuffer[3] = (byte) (uLongNumber >> 16);
@@ -809,6 +811,19 @@ namespace QuadaTo.Workspaces
 								AuroraComm.TX_DataBuffer[5] = (byte) b_Array[0];
 								break;
 
+						}
+						}
+						catch
+						{
+							AuroraComm.SetValues.UnitServiceMode((byte) UnitSelection.UnitRow["Address"],
+																 (string) UnitSelection.UnitRow["SN"],
+																 false);
+
+							AuroraLog.WaitForm.Hide();
+
+							MessageBox.Show("Invalid parameter value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+							return;
 						}
 
 						if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
