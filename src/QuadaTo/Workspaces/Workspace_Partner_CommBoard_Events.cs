@@ -92,27 +92,27 @@ namespace QuadaTo.Workspaces
             if (this.switchSPD_DC_1_Used.Value == true)
                 CommBoard_DIN_Mask |= (uint)0x00000020;
             else
-                CommBoard_DIN_Mask &= (uint)0x000000df;
+                CommBoard_DIN_Mask &= (uint)0xffffffdf;
 
             if (this.switchSPD_DC_2_Used.Value == true)
                 CommBoard_DIN_Mask |= (uint)0x00000010;
             else
-                CommBoard_DIN_Mask &= (uint)0x000000ef;
+                CommBoard_DIN_Mask &= (uint)0xffffffef;
 
             if (this.switchSPD_AC_Used.Value == true)
                 CommBoard_DIN_Mask |= (uint)0x00000008;
             else
-                CommBoard_DIN_Mask &= (uint)0x000000f7;
+                CommBoard_DIN_Mask &= (uint)0xfffffff7;
 
             if (this.switchARC_FAULT_DC_2_Used.Value == true)
                 CommBoard_DIN_Mask |= (uint)0x00000004;
             else
-                CommBoard_DIN_Mask &= (uint)0x000000fb;
+                CommBoard_DIN_Mask &= (uint)0xfffffffb;
 
             if (this.switchARC_FAULT_DC_1_Used.Value == true)
                 CommBoard_DIN_Mask |= (uint)0x00000002;
             else
-                CommBoard_DIN_Mask &= (uint)0x000000fd;
+                CommBoard_DIN_Mask &= (uint)0xfffffffd;
 
             // The mask goes back in the same byte order it was read in, with byte 2 as the most
             // significant and byte 5 as the least.
