@@ -902,7 +902,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridPARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 // The cast needs column 2 to be a check box column. A different cell type there
                 // throws InvalidCastException.
