@@ -105,6 +105,8 @@ namespace QuadaTo.Workspaces
                             // Buffer layout: byte 0 is the parameter index from column 3, byte 1
                             // the data type from column 5, bytes 2 to 5 the value, most
                             // significant byte first.
+                            try
+                            {
                             AuroraComm.TX_DataBuffer[0] = Convert.ToByte(gridPars.Rows[x].Cells[3].Value);
                             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(gridPars.Rows[x].Cells[5].Value);
 
@@ -180,6 +182,15 @@ namespace QuadaTo.Workspaces
                                     AuroraComm.TX_DataBuffer[4] = valuebytes[1];
                                     AuroraComm.TX_DataBuffer[5] = valuebytes[0];
                                     break;
+                            }
+                            }
+                            catch
+                            {
+                                // Exit the Unit Service Mode and restore the UI before passing the error on.
+                                AuroraComm.SetValues.UnitServiceMode((byte)UnitRows[0]["Address"], (String)UnitRows[0]["SN"], false);
+                                AuroraLog.WaitForm.Hide();
+                                MainForm.Enabled = true;
+                                throw;
                             }
 
                             // A write counts as failed when the send returns nonzero or when the
