@@ -99,6 +99,7 @@ namespace QuadaTo.Workspaces
                 if (tabMain.SelectedTab == tabStates) RefreshMonitoring_Thread = new Thread(RefreshMonitoring_States);
                 if (tabMain.SelectedTab == tabMeasures) RefreshMonitoring_Thread = new Thread(RefreshMonitoring_Measures);
                 if (tabMain.SelectedTab == tabFuse_Calibration) RefreshMonitoring_Thread = new Thread(RefreshMonitoring_Measures_Calibration);
+                if (tabMain.SelectedTab != tabStates && tabMain.SelectedTab != tabMeasures && tabMain.SelectedTab != tabFuse_Calibration) return;
 
                 // The refresh thread gets the en-US culture so numbers are formatted and parsed
                 // with a dot decimal separator, whatever the system locale is.
