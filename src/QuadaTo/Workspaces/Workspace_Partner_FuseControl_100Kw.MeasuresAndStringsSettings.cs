@@ -330,8 +330,16 @@ namespace QuadaTo.Workspaces
         
         AuroraComm.TX_DataBuffer[0] = (byte)(163+iCH); // target user msgid
         AuroraComm.TX_DataBuffer[1] = 101;
-        // Convert.ToInt16 accepts only whole numbers from -32768 to 32767. Other text throws.
-        Int16 iVAL = Convert.ToInt16(tb.Text);
+        // Int16.TryParse accepts only whole numbers from -32768 to 32767. Other text is rejected.
+        Int16 iVAL;
+        if (!Int16.TryParse(tb.Text, out iVAL))
+        {
+          //exit service mode
+          AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
+          MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          MainForm.Enabled = true;
+          return;
+        }
         byte[] newVAL = System.BitConverter.GetBytes(iVAL);
         AuroraComm.TX_DataBuffer[2] = 0;
         AuroraComm.TX_DataBuffer[3] = 0;
@@ -540,8 +548,9 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
         {
+          MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         AuroraComm.TX_DataBuffer[0] = 207; // target user msg id
@@ -567,8 +576,9 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
         {
+          MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         AuroraComm.TX_DataBuffer[0] = 195; // target user msg id
@@ -583,8 +593,9 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
         {
+          MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         //exit service mode
@@ -592,6 +603,7 @@ namespace QuadaTo.Workspaces
         // Waits 2.5 s after leaving service mode before the values are read back.
         System.Threading.Thread.Sleep(1000 * 2 + 500);
         RefreshGlobalSettings();
+        MainForm.Enabled = true;
       
       }
    }
