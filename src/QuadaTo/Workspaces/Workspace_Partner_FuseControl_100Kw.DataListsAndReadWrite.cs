@@ -486,7 +486,7 @@ namespace QuadaTo.Workspaces
                 {
                     try
                     {
-                        short int8Value = Convert.ToInt16((string)this.gridPars.Rows[e.RowIndex].Cells[1].Value);
+                        byte int8Value = Convert.ToByte((string)this.gridPars.Rows[e.RowIndex].Cells[1].Value);
                         this.gridPars.Rows[e.RowIndex].Cells[1].Value = string.Concat(int8Value);
                     }
                     catch
@@ -772,8 +772,8 @@ namespace QuadaTo.Workspaces
                         case 0x66:
                         {
                             byte int8Value = Convert.ToByte((string)this.gridPars.Rows[i].Cells[1].Value);
-                            // Only byte 5 carries the value. Convert.ToByte accepts 0 to 255 and
-                            // throws outside that range, and nothing here catches it.
+                            // Only byte 5 carries the value. Convert.ToByte accepts 0 to 255, the
+                            // range the read shows and the cell editor keeps.
                             AuroraComm.TX_DataBuffer[2] = 0;
                             AuroraComm.TX_DataBuffer[3] = 0;
                             AuroraComm.TX_DataBuffer[4] = 0;
