@@ -79,12 +79,23 @@ namespace QuadaTo.Workspaces
 
         private void butPars_InsertData_Click(object sender, System.EventArgs e)
         {
-            byte dataIndex = Convert.ToByte(textDataIndex_Pars.Text);
-            string datatype_text = (string)comboDataType_Pars.SelectedItem;
-            byte datatype = (byte)comboDataType_Pars.SelectedIndex;
-            // The combo box position is mapped to the protocol type code through this table, so
-            // the order of the combo items must match the table.
-            datatype = DataTypeCodes_FromComboBoxIndexes[datatype];
+            byte dataIndex;
+            string datatype_text;
+            byte datatype;
+            try
+            {
+                dataIndex = Convert.ToByte(textDataIndex_Pars.Text);
+                datatype_text = (string)comboDataType_Pars.SelectedItem;
+                datatype = (byte)comboDataType_Pars.SelectedIndex;
+                // The combo box position is mapped to the protocol type code through this table, so
+                // the order of the combo items must match the table.
+                datatype = DataTypeCodes_FromComboBoxIndexes[datatype];
+            }
+            catch (Exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Please insert all data", "Warning");
+                return;
+            }
 
             foreach (DataGridViewRow row in gridPars.Rows)
             {
@@ -247,6 +258,8 @@ namespace QuadaTo.Workspaces
         private void switchCurrentCheck_Click(object sender, EventArgs e)
         {
             MainForm.Enabled = false;
+            try
+            {
             NationalInstruments.UI.WindowsForms.Switch thisSwitch = (NationalInstruments.UI.WindowsForms.Switch)sender;
 
             uint mask_thisSwitch = 0x00000000;
@@ -348,6 +361,11 @@ namespace QuadaTo.Workspaces
 
             MainForm.Enabled = true;
 			RefreshStringCurrentTolerancePanel();
+            }
+            finally
+            {
+                MainForm.Enabled = true;
+            }
         }
 
         private void RefreshMonitoring_Measures_Calibration()
@@ -421,7 +439,7 @@ namespace QuadaTo.Workspaces
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_s16.ToString("0");
                         break;
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Int8):
-                        byte reading_s8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
+                        sbyte reading_s8 = (sbyte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_s8.ToString("0");
                         break;
 
@@ -454,7 +472,7 @@ namespace QuadaTo.Workspaces
             }
 
             // REFRESH K VALUE
-            if ((e.ColumnIndex == 8) && (e.RowIndex >= 0) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Read_min"] != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Read_max"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Meas_min"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Meas_max"].Value == null ) == false)
+            if ((e.ColumnIndex == 8) && (e.RowIndex >= 0) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Read_min"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Read_max"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Meas_min"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Meas_max"].Value == null ) == false)
             {
                 // The monitoring timer and thread are stopped first so the factor write and
                 // read-back have the link to themselves. The timer is restarted afterwards.
