@@ -386,10 +386,19 @@ namespace QuadaTo.Workspaces
 
             // These fields must hold numbers in the current culture. The Leave handlers normally
             // keep them that way.
-            float ReadMinVal = Convert.ToSingle(textI_IN_1_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textI_IN_1_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textI_IN_1_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textI_IN_1_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textI_IN_1_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textI_IN_1_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textI_IN_1_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textI_IN_1_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
             #endregion
             #region Calculate K and Q factors
             float K;
@@ -418,8 +427,16 @@ namespace QuadaTo.Workspaces
             {
                 // In explicit mode the typed K and Q are sent as they stand, and the Read and Meas
                 // values are not used.
-                K = Convert.ToSingle(textI_IN_1_K.Text);
-                Q = Convert.ToSingle(textI_IN_1_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textI_IN_1_K.Text);
+                    Q = Convert.ToSingle(textI_IN_1_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
 
 
             }
@@ -520,10 +537,19 @@ namespace QuadaTo.Workspaces
 
             #region Read values from calibration page
 
-            float ReadMinVal = Convert.ToSingle(textI_IN_2_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textI_IN_2_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textI_IN_2_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textI_IN_2_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textI_IN_2_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textI_IN_2_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textI_IN_2_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textI_IN_2_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
             #endregion
             #region Calculate K and Q factors
             float K;
@@ -544,8 +570,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textI_IN_2_K.Text);
-                Q = Convert.ToSingle(textI_IN_2_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textI_IN_2_K.Text);
+                    Q = Convert.ToSingle(textI_IN_2_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
 
 
             }
@@ -634,10 +668,19 @@ namespace QuadaTo.Workspaces
 
             #region Read values from calibration page
 
-            float ReadMinVal = Convert.ToSingle(textV_OUT_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_OUT_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_OUT_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_OUT_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_OUT_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_OUT_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_OUT_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_OUT_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
             #endregion
             #region Calculate K and Q factors
             float K;
@@ -658,8 +701,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_OUT_K.Text);
-                Q = Convert.ToSingle(textV_OUT_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_OUT_K.Text);
+                    Q = Convert.ToSingle(textV_OUT_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
 
 
             }
@@ -748,10 +799,19 @@ namespace QuadaTo.Workspaces
 
             #region Read values from calibration page
 
-            float ReadMinVal = Convert.ToSingle(textV_NEUTR_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_NEUTR_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_NEUTR_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_NEUTR_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_NEUTR_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_NEUTR_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_NEUTR_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_NEUTR_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
             #endregion
             #region Calculate K and Q factors
             float K;
@@ -772,8 +832,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_NEUTR_K.Text);
-                Q = Convert.ToSingle(textV_NEUTR_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_NEUTR_K.Text);
+                    Q = Convert.ToSingle(textV_NEUTR_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
 
 
             }
