@@ -950,10 +950,19 @@ namespace QuadaTo.Workspaces
 
             if (!checkUseExplicitFactors.Checked)
             {
-                float ReadMinVal = Convert.ToSingle(ReadMin.Text);
-                float ReadMaxVal = Convert.ToSingle(ReadMax.Text);
-                float MeasMinVal = Convert.ToSingle(MeasMin.Text);
-                float MeasMaxVal = Convert.ToSingle(MeasMax.Text);
+                float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+                try
+                {
+                    ReadMinVal = Convert.ToSingle(ReadMin.Text);
+                    ReadMaxVal = Convert.ToSingle(ReadMax.Text);
+                    MeasMinVal = Convert.ToSingle(MeasMin.Text);
+                    MeasMaxVal = Convert.ToSingle(MeasMax.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
 
                 k = 1;
                 if (ReadMaxVal != ReadMinVal)
@@ -965,8 +974,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                k = Convert.ToSingle(BoxK.Text);
-                q = Convert.ToSingle(BoxQ.Text);
+                try
+                {
+                    k = Convert.ToSingle(BoxK.Text);
+                    q = Convert.ToSingle(BoxQ.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
             short k_Register = (short)System.Math.Round(k * System.Math.Pow(2.0, GainShift));
@@ -1019,8 +1036,19 @@ namespace QuadaTo.Workspaces
             StopMonitoring();
             MainForm.Enabled = false;
 
+            short Value;
+            try
+            {
+                Value = Convert.ToInt16(textDC_Injection_MAX.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
+
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-            SetCalibrationValue(35, Convert.ToInt16(textDC_Injection_MAX.Text));
+            SetCalibrationValue(35, Value);
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 
             RefreshCalibrationSettings();
