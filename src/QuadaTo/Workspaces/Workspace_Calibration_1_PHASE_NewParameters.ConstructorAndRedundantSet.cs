@@ -277,10 +277,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_IN_1_redundant_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_IN_1_redundant_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_IN_1_redundant_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_IN_1_redundant_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_IN_1_redundant_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_IN_1_redundant_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_IN_1_redundant_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_IN_1_redundant_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float K;
             float Q;
@@ -304,8 +313,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_IN_1_redundant_K.Text);
-                Q = Convert.ToSingle(textV_IN_1_redundant_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_IN_1_redundant_K.Text);
+                    Q = Convert.ToSingle(textV_IN_1_redundant_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
 
@@ -374,10 +391,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_IN_2_redundant_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_IN_2_redundant_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_IN_2_redundant_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_IN_2_redundant_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_IN_2_redundant_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_IN_2_redundant_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_IN_2_redundant_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_IN_2_redundant_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float K;
             float Q;
@@ -399,8 +425,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_IN_2_redundant_K.Text);
-                Q = Convert.ToSingle(textV_IN_2_redundant_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_IN_2_redundant_K.Text);
+                    Q = Convert.ToSingle(textV_IN_2_redundant_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
 
@@ -468,10 +502,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_BACKUP_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_BACKUP_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_BACKUP_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_BACKUP_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_BACKUP_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_BACKUP_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_BACKUP_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_BACKUP_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float K;
             float Q;
@@ -490,8 +533,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_BACKUP_K.Text);
-                Q = Convert.ToSingle(textV_BACKUP_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_BACKUP_K.Text);
+                    Q = Convert.ToSingle(textV_BACKUP_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
 
@@ -544,10 +595,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_OUT_redundant_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_OUT_redundant_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_OUT_redundant_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_OUT_redundant_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_OUT_redundant_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_OUT_redundant_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_OUT_redundant_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_OUT_redundant_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float K;
             float Q;
@@ -564,8 +624,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_OUT_redundant_K.Text);
-                Q = Convert.ToSingle(textV_OUT_redundant_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_OUT_redundant_K.Text);
+                    Q = Convert.ToSingle(textV_OUT_redundant_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
 
@@ -615,10 +683,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_FF_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_FF_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_FF_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_FF_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_FF_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_FF_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_FF_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_FF_MeasMaxVal.Text);
+            }
+            catch
+            {
+                ResumeCalibrationMonitoring();
+                return;
+            }
 
             float K;
             float Q;
@@ -634,8 +711,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_FF_K.Text);
-                Q = Convert.ToSingle(textV_FF_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_FF_K.Text);
+                    Q = Convert.ToSingle(textV_FF_Q.Text);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
             }
 
 

@@ -994,7 +994,17 @@ namespace QuadaTo.Workspaces
             this.MainForm.Enabled = false;
 
             if (this.checkUseExplicitFactors.Checked == false)
-                ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
+            {
+                try
+                {
+                    ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
+                }
+                catch
+                {
+                    ResumeCalibrationMonitoring();
+                    return;
+                }
+            }
 
             ushort[] Indexes = { IndexK, IndexQ };
             WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => Par._ID.Index == Indexes[l] &&
