@@ -157,10 +157,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_PH1N_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_PH1N_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_PH1N_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_PH1N_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_PH1N_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_PH1N_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_PH1N_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_PH1N_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             float K, Q;
             if (!checkUseExplicitFactors.Checked)
@@ -178,8 +187,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_PH1N_K.Text);
-                Q = Convert.ToSingle(textV_PH1N_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_PH1N_K.Text);
+                    Q = Convert.ToSingle(textV_PH1N_Q.Text);
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
             }
 
             Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct(); //CR306
@@ -233,10 +250,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textV_PH2N_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textV_PH2N_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textV_PH2N_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textV_PH2N_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textV_PH2N_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textV_PH2N_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textV_PH2N_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textV_PH2N_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             float K, Q;
             if (!checkUseExplicitFactors.Checked)
@@ -250,8 +276,16 @@ namespace QuadaTo.Workspaces
             }
             else
             {
-                K = Convert.ToSingle(textV_PH2N_K.Text);
-                Q = Convert.ToSingle(textV_PH2N_Q.Text);
+                try
+                {
+                    K = Convert.ToSingle(textV_PH2N_K.Text);
+                    Q = Convert.ToSingle(textV_PH2N_Q.Text);
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
             }
 
             Parameters_GUI.EVENT_Struct Event = new Parameters_GUI.EVENT_Struct(); //CR306
@@ -305,10 +339,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textVbattBatterySide_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textVbattBatterySide_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textVbattBatterySide_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textVbattBatterySide_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textVbattBatterySide_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textVbattBatterySide_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textVbattBatterySide_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textVbattBatterySide_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             float K, Q;
             // The charger index comes from the combo box text. A text that is not in
@@ -334,8 +377,16 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        K = Convert.ToSingle(textVbattBatterySide_K_CH1.Text);
-                        Q = Convert.ToSingle(textVbattBatterySide_Q_CH1.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textVbattBatterySide_K_CH1.Text);
+                            Q = Convert.ToSingle(textVbattBatterySide_Q_CH1.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
                     break;
                 case 1:
@@ -356,8 +407,16 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        K = Convert.ToSingle(textVbattBatterySide_K_CH2.Text);
-                        Q = Convert.ToSingle(textVbattBatterySide_Q_CH2.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textVbattBatterySide_K_CH2.Text);
+                            Q = Convert.ToSingle(textVbattBatterySide_Q_CH2.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
                     break;
                 case 2:
@@ -378,8 +437,16 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        K = Convert.ToSingle(textVbattBatterySide_K_CH3.Text);
-                        Q = Convert.ToSingle(textVbattBatterySide_Q_CH3.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textVbattBatterySide_K_CH3.Text);
+                            Q = Convert.ToSingle(textVbattBatterySide_Q_CH3.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
                     break;
             }
@@ -446,10 +513,19 @@ namespace QuadaTo.Workspaces
             timerCalibrationMonitoring.Stop();
             MonitoringBar.Stop();
 
-            float ReadMinVal = Convert.ToSingle(textVbattChargerSide_ReadMinVal.Text);
-            float ReadMaxVal = Convert.ToSingle(textVbattChargerSide_ReadMaxVal.Text);
-            float MeasMinVal = Convert.ToSingle(textVbattChargerSide_MeasMinVal.Text);
-            float MeasMaxVal = Convert.ToSingle(textVbattChargerSide_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textVbattChargerSide_ReadMinVal.Text);
+                ReadMaxVal = Convert.ToSingle(textVbattChargerSide_ReadMaxVal.Text);
+                MeasMinVal = Convert.ToSingle(textVbattChargerSide_MeasMinVal.Text);
+                MeasMaxVal = Convert.ToSingle(textVbattChargerSide_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             float K, Q;
             switch (ChargerListDict[comboBoxCalibrationStorageChargerIndex.Text])
@@ -472,8 +548,16 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        K = Convert.ToSingle(textVbattChargerSide_K_CH1.Text);
-                        Q = Convert.ToSingle(textVbattChargerSide_Q_CH1.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textVbattChargerSide_K_CH1.Text);
+                            Q = Convert.ToSingle(textVbattChargerSide_Q_CH1.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
                     break;
                 case 1:
@@ -494,8 +578,16 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        K = Convert.ToSingle(textVbattChargerSide_K_CH2.Text);
-                        Q = Convert.ToSingle(textVbattChargerSide_Q_CH2.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textVbattChargerSide_K_CH2.Text);
+                            Q = Convert.ToSingle(textVbattChargerSide_Q_CH2.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
                     break;
                 case 2:
@@ -516,8 +608,16 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        K = Convert.ToSingle(textVbattChargerSide_K_CH3.Text);
-                        Q = Convert.ToSingle(textVbattChargerSide_Q_CH3.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textVbattChargerSide_K_CH3.Text);
+                            Q = Convert.ToSingle(textVbattChargerSide_Q_CH3.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
                     break;
             }
