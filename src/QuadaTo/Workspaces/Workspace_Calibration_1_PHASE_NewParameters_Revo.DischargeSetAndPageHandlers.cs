@@ -127,11 +127,18 @@ namespace QuadaTo.Workspaces
                     else
                     {
                         // In explicit-factor mode the typed factors are used and the reference
-                        // readings above are ignored. Convert.ToSingle throws on text that is not
-                        // a number, and this happens before service mode is entered, so nothing
-                        // has been written yet.
-                        K = Convert.ToSingle(textIdischargePhaseA_K_CH1.Text);
-                        Q = Convert.ToSingle(textIdischargePhaseA_Q_CH1.Text);
+                        // readings above are ignored. Text that is not a number ends the handler
+                        // before service mode is entered, so nothing has been written yet.
+                        try
+                        {
+                            K = Convert.ToSingle(textIdischargePhaseA_K_CH1.Text);
+                            Q = Convert.ToSingle(textIdischargePhaseA_Q_CH1.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
 
                     break;
@@ -159,8 +166,16 @@ namespace QuadaTo.Workspaces
 
                     else
                     {
-                        K = Convert.ToSingle(textIdischargePhaseA_K_CH2.Text);
-                        Q = Convert.ToSingle(textIdischargePhaseA_Q_CH2.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textIdischargePhaseA_K_CH2.Text);
+                            Q = Convert.ToSingle(textIdischargePhaseA_Q_CH2.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
 
                     break;
@@ -188,8 +203,16 @@ namespace QuadaTo.Workspaces
 
                     else
                     {
-                        K = Convert.ToSingle(textIdischargePhaseA_K_CH3.Text);
-                        Q = Convert.ToSingle(textIdischargePhaseA_Q_CH3.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textIdischargePhaseA_K_CH3.Text);
+                            Q = Convert.ToSingle(textIdischargePhaseA_Q_CH3.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
 
                     break;
@@ -373,13 +396,22 @@ namespace QuadaTo.Workspaces
 
             textBatteryDefaultPowerDischarge.Text = textBatteryDefaultPowerDischarge_DEF.Text;
 
-            float ReadMinVal = Convert.ToSingle(textIdischargePhaseB_ReadMinVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            try
+            {
+                ReadMinVal = Convert.ToSingle(textIdischargePhaseB_ReadMinVal.Text);
 
-            float ReadMaxVal = Convert.ToSingle(textIdischargePhaseB_ReadMaxVal.Text);
+                ReadMaxVal = Convert.ToSingle(textIdischargePhaseB_ReadMaxVal.Text);
 
-            float MeasMinVal = Convert.ToSingle(textIdischargePhaseB_MeasMinVal.Text);
+                MeasMinVal = Convert.ToSingle(textIdischargePhaseB_MeasMinVal.Text);
 
-            float MeasMaxVal = Convert.ToSingle(textIdischargePhaseB_MeasMaxVal.Text);
+                MeasMaxVal = Convert.ToSingle(textIdischargePhaseB_MeasMaxVal.Text);
+            }
+            catch (Exception ex)
+            {
+                ResumeAfterInvalidInput(ex);
+                return;
+            }
 
             float K;
 
@@ -410,8 +442,16 @@ namespace QuadaTo.Workspaces
 
                     else
                     {
-                        K = Convert.ToSingle(textIdischargePhaseB_K_CH1.Text);
-                        Q = Convert.ToSingle(textIdischargePhaseB_Q_CH1.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textIdischargePhaseB_K_CH1.Text);
+                            Q = Convert.ToSingle(textIdischargePhaseB_Q_CH1.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
 
                     break;
@@ -439,8 +479,16 @@ namespace QuadaTo.Workspaces
 
                     else
                     {
-                        K = Convert.ToSingle(textIdischargePhaseB_K_CH2.Text);
-                        Q = Convert.ToSingle(textIdischargePhaseB_Q_CH2.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textIdischargePhaseB_K_CH2.Text);
+                            Q = Convert.ToSingle(textIdischargePhaseB_Q_CH2.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
 
                     break;
@@ -468,8 +516,16 @@ namespace QuadaTo.Workspaces
 
                     else
                     {
-                        K = Convert.ToSingle(textIdischargePhaseB_K_CH3.Text);
-                        Q = Convert.ToSingle(textIdischargePhaseB_Q_CH3.Text);
+                        try
+                        {
+                            K = Convert.ToSingle(textIdischargePhaseB_K_CH3.Text);
+                            Q = Convert.ToSingle(textIdischargePhaseB_Q_CH3.Text);
+                        }
+                        catch (Exception ex)
+                        {
+                            ResumeAfterInvalidInput(ex);
+                            return;
+                        }
                     }
 
                     break;
@@ -1343,8 +1399,16 @@ namespace QuadaTo.Workspaces
 
             if (!checkUseExplicitFactors.Checked)
             {
-                float ReadMinVal = Convert.ToSingle(textV_BACKUP_ReadMinVal.Text);
-                textV_BACKUP_K.Text = (ReadMinVal != 0 ? Convert.ToSingle(textV_BACKUP_MeasMinVal.Text) / ReadMinVal : 1).ToString("0.000");
+                try
+                {
+                    float ReadMinVal = Convert.ToSingle(textV_BACKUP_ReadMinVal.Text);
+                    textV_BACKUP_K.Text = (ReadMinVal != 0 ? Convert.ToSingle(textV_BACKUP_MeasMinVal.Text) / ReadMinVal : 1).ToString("0.000");
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
             }
             WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI }, (l, Par) => Par._ID.Index == 7700, null);
 
@@ -1457,7 +1521,17 @@ namespace QuadaTo.Workspaces
             this.MainForm.Enabled = false;
 
             if (this.checkUseExplicitFactors.Checked == false)
-                ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, Drop);
+            {
+                try
+                {
+                    ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, Drop);
+                }
+                catch (Exception ex)
+                {
+                    ResumeAfterInvalidInput(ex);
+                    return;
+                }
+            }
 
             ushort[] Indexes = { IndexK, IndexQ };
             WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => Par._ID.Index == Indexes[l] &&
