@@ -249,7 +249,7 @@ namespace QuadaTo.Tests
                 // the screen opens on its Manual Vin page; its Measures page reads the factors and polls the measures every 2 s
                 Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_Measures");
                 Pump(2);
-                string[] s = { C.GetType().Name, Find<TextBox>(C, "textI_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_ActualVal").Text, Find<TextBox>(C, "textV_OUT_K").Text, "", "", "" };
+                string[] s = { C.GetType().Name, Find<TextBox>(C, "textI_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_ActualVal").Text, Find<TextBox>(C, "textV_OUT_K").Text, "", "", "", "" };
                 // read 100 and 200 where the meter shows 110 and 230: K = 1.2, Q = 230 - 1.2 * 200 = -10, as the unit holds it (Q15 of the 1000 V input full scale)
                 Find<TextBox>(C, "textV_IN_1_ReadMinVal").Text = "100"; Find<TextBox>(C, "textV_IN_1_ReadMaxVal").Text = "200";
                 Find<TextBox>(C, "textV_IN_1_MeasMinVal").Text = "110"; Find<TextBox>(C, "textV_IN_1_MeasMaxVal").Text = "230";
@@ -261,10 +261,16 @@ namespace QuadaTo.Tests
                 Find<TextBox>(C, "textV_IN_1_ReadMinVal").Text = Find<TextBox>(C, "textV_IN_1_MeasMinVal").Text = "100";
                 Find<TextBox>(C, "textV_IN_1_ReadMaxVal").Text = Find<TextBox>(C, "textV_IN_1_MeasMaxVal").Text = "200";
                 Click(C, "butV_IN_1_SET_Click");
+                // an explicit DC injection offset left empty: the SET ends with the window usable and the measures polled again
+                Find<CheckBox>(C, "checkUseExplicitFactors").Checked = true;
+                Find<TextBox>(C, "textDC_Injection_Offset_READ").Text = "";
+                Click(C, "butDC_INJECTION_READ_SET_TO_ZERO_Click");
+                s[7] = P.Main.Enabled + " " + ((Timer)Field(C, "timerCalibrationMonitoring")).Enabled;
+                Find<CheckBox>(C, "checkUseExplicitFactors").Checked = false;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
-            Assert.Equal(new[] { "Workspace_Calibration_1_PHASE", "8.200", "230.000", "1.000", "1.200", "-10.010", "1.000" }, Shown);
+            Assert.Equal(new[] { "Workspace_Calibration_1_PHASE", "8.200", "230.000", "1.000", "1.200", "-10.010", "1.000", "True True" }, Shown);
         }
 
         [Fact]
