@@ -201,10 +201,19 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Stop();
 
 
-            float ReadMinVal = System.Convert.ToSingle(textV_IN_2_ReadMinVal.Text);
-            float ReadMaxVal = System.Convert.ToSingle(textV_IN_2_ReadMaxVal.Text);
-            float MeasMinVal = System.Convert.ToSingle(textV_IN_2_MeasMinVal.Text);
-            float MeasMaxVal = System.Convert.ToSingle(textV_IN_2_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            if (!float.TryParse(textV_IN_2_ReadMinVal.Text, out ReadMinVal)
+                    || !float.TryParse(textV_IN_2_ReadMaxVal.Text, out ReadMaxVal)
+                    || !float.TryParse(textV_IN_2_MeasMinVal.Text, out MeasMinVal)
+                    || !float.TryParse(textV_IN_2_MeasMaxVal.Text, out MeasMaxVal))
+            {
+                timerCalibrationMonitoring.Start();
+
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+
+                return;
+            }
 
             float K;
             float Q;
@@ -322,10 +331,19 @@ namespace QuadaTo.Workspaces
             MonitoringBar.Stop();
 
 
-            float ReadMinVal = System.Convert.ToSingle(textV_BULK_ReadMinVal.Text);
-            float ReadMaxVal = System.Convert.ToSingle(textV_BULK_ReadMaxVal.Text);
-            float MeasMinVal = System.Convert.ToSingle(textV_BULK_MeasMinVal.Text);
-            float MeasMaxVal = System.Convert.ToSingle(textV_BULK_MeasMaxVal.Text);
+            float ReadMinVal, ReadMaxVal, MeasMinVal, MeasMaxVal;
+            if (!float.TryParse(textV_BULK_ReadMinVal.Text, out ReadMinVal)
+                    || !float.TryParse(textV_BULK_ReadMaxVal.Text, out ReadMaxVal)
+                    || !float.TryParse(textV_BULK_MeasMinVal.Text, out MeasMinVal)
+                    || !float.TryParse(textV_BULK_MeasMaxVal.Text, out MeasMaxVal))
+            {
+                timerCalibrationMonitoring.Start();
+
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+
+                return;
+            }
 
             float K;
             float Q;
