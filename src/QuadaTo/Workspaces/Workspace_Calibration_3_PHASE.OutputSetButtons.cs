@@ -256,10 +256,20 @@ namespace QuadaTo.Workspaces
             Single minReadVal, maxReadVal, minMeasVal, maxMeasVal;
             Single K, Q;
 
-            minReadVal = Convert.ToSingle(textV_OUT_T_ReadMinVal.Text);
-            maxReadVal = Convert.ToSingle(textV_OUT_T_ReadMaxVal.Text);
-            minMeasVal = Convert.ToSingle(textV_OUT_T_MeasMinVal.Text);
-            maxMeasVal = Convert.ToSingle(textV_OUT_T_MeasMaxVal.Text);
+            try
+            {
+                minReadVal = Convert.ToSingle(textV_OUT_T_ReadMinVal.Text);
+                maxReadVal = Convert.ToSingle(textV_OUT_T_ReadMaxVal.Text);
+                minMeasVal = Convert.ToSingle(textV_OUT_T_MeasMinVal.Text);
+                maxMeasVal = Convert.ToSingle(textV_OUT_T_MeasMaxVal.Text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
 
             if (!checkUseExplicitFactors.Checked)
             {
@@ -420,10 +430,20 @@ namespace QuadaTo.Workspaces
             Single minReadVal, maxReadVal, minMeasVal, maxMeasVal;
             Single K, Q;
 
-            minReadVal = Convert.ToSingle(textP_OUT_ReadMinVal.Text);
-            maxReadVal = Convert.ToSingle(textP_OUT_ReadMaxVal.Text);
-            minMeasVal = Convert.ToSingle(textP_OUT_MeasMinVal.Text);
-            maxMeasVal = Convert.ToSingle(textP_OUT_MeasMaxVal.Text);
+            try
+            {
+                minReadVal = Convert.ToSingle(textP_OUT_ReadMinVal.Text);
+                maxReadVal = Convert.ToSingle(textP_OUT_ReadMaxVal.Text);
+                minMeasVal = Convert.ToSingle(textP_OUT_MeasMinVal.Text);
+                maxMeasVal = Convert.ToSingle(textP_OUT_MeasMaxVal.Text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
 
             if (!checkUseExplicitFactors.Checked)
             {
@@ -532,10 +552,20 @@ namespace QuadaTo.Workspaces
             Single minReadVal, maxReadVal, minMeasVal, maxMeasVal;
             Single K, Q;
 
-            minReadVal = Convert.ToSingle(textI_OUT_R_ReadMinVal.Text);
-            maxReadVal = Convert.ToSingle(textI_OUT_R_ReadMaxVal.Text);
-            minMeasVal = Convert.ToSingle(textI_OUT_R_MeasMinVal.Text);
-            maxMeasVal = Convert.ToSingle(textI_OUT_R_MeasMaxVal.Text);
+            try
+            {
+                minReadVal = Convert.ToSingle(textI_OUT_R_ReadMinVal.Text);
+                maxReadVal = Convert.ToSingle(textI_OUT_R_ReadMaxVal.Text);
+                minMeasVal = Convert.ToSingle(textI_OUT_R_MeasMinVal.Text);
+                maxMeasVal = Convert.ToSingle(textI_OUT_R_MeasMaxVal.Text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
 
             if (!checkUseExplicitFactors.Checked)
             {
@@ -640,10 +670,20 @@ namespace QuadaTo.Workspaces
             Single minReadVal, maxReadVal, minMeasVal, maxMeasVal;
             Single K, Q;
 
-            minReadVal = Convert.ToSingle(textI_OUT_S_ReadMinVal.Text);
-            maxReadVal = Convert.ToSingle(textI_OUT_S_ReadMaxVal.Text);
-            minMeasVal = Convert.ToSingle(textI_OUT_S_MeasMinVal.Text);
-            maxMeasVal = Convert.ToSingle(textI_OUT_S_MeasMaxVal.Text);
+            try
+            {
+                minReadVal = Convert.ToSingle(textI_OUT_S_ReadMinVal.Text);
+                maxReadVal = Convert.ToSingle(textI_OUT_S_ReadMaxVal.Text);
+                minMeasVal = Convert.ToSingle(textI_OUT_S_MeasMinVal.Text);
+                maxMeasVal = Convert.ToSingle(textI_OUT_S_MeasMaxVal.Text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
 
             if (!checkUseExplicitFactors.Checked)
             {
@@ -746,10 +786,20 @@ namespace QuadaTo.Workspaces
             Single minReadVal, maxReadVal, minMeasVal, maxMeasVal;
             Single K, Q;
 
-            minReadVal = Convert.ToSingle(textI_OUT_T_ReadMinVal.Text);
-            maxReadVal = Convert.ToSingle(textI_OUT_T_ReadMaxVal.Text);
-            minMeasVal = Convert.ToSingle(textI_OUT_T_MeasMinVal.Text);
-            maxMeasVal = Convert.ToSingle(textI_OUT_T_MeasMaxVal.Text);
+            try
+            {
+                minReadVal = Convert.ToSingle(textI_OUT_T_ReadMinVal.Text);
+                maxReadVal = Convert.ToSingle(textI_OUT_T_ReadMaxVal.Text);
+                minMeasVal = Convert.ToSingle(textI_OUT_T_MeasMinVal.Text);
+                maxMeasVal = Convert.ToSingle(textI_OUT_T_MeasMaxVal.Text);
+            }
+            catch
+            {
+                timerCalibrationMonitoring.Start();
+                MonitoringBar.Start();
+                MainForm.Enabled = true;
+                throw;
+            }
 
             if (!checkUseExplicitFactors.Checked)
             {
