@@ -625,8 +625,9 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void timerDC_Inj_Monitoring_Tick(object sender, EventArgs e)
         {
-            // Ticks that arrive after the workspace has been removed from its parent do nothing.
-            if (this.Parent != null) // If the workspace is present then enter into the timer
+            // Ticks that arrive after the workspace has been removed from its parent, or while the
+            // previous refresh is still running, do nothing.
+            if (this.Parent != null && (RefreshDC_Inj_Measures_Thread == null || !RefreshDC_Inj_Measures_Thread.IsAlive)) // If the workspace is present then enter into the timer
             {
                 if (RefreshCalibrationMeasures_Thread != null)
                 {
