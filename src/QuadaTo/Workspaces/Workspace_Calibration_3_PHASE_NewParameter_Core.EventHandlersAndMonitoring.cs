@@ -691,7 +691,19 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = false;
 
             if (checkUseExplicitFactors.Checked == false)
-                Workspace_Calibration_1_PHASE_NewParameters.ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
+            {
+                try
+                {
+                    Workspace_Calibration_1_PHASE_NewParameters.ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
+                }
+                catch
+                {
+                    timerCalibrationMonitoring.Start();
+                    MonitoringBar.Start();
+                    MainForm.Enabled = true;
+                    return;
+                }
+            }
 
             Workspace_Calibration_1_PHASE_NewParameters.WriteCalibrationParameters(UnitSelection.UnitRow, new[] { PARS_LIST_GUI, PARS_LIST_GUI_Q }, (l, Par) => Array.IndexOf(l == 0 ? IndexesK : IndexesQ, Par._ID.Index) >= 0, null);
 
