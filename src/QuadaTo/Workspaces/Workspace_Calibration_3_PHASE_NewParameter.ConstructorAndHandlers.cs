@@ -1309,7 +1309,19 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = false;
 
             if (checkUseExplicitFactors.Checked == false)
-                Workspace_Calibration_1_PHASE_NewParameters.ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
+            {
+                try
+                {
+                    Workspace_Calibration_1_PHASE_NewParameters.ComputeCalibrationFactors(ReadMin, ReadMax, MeasMin, MeasMax, BoxK, BoxQ, 0);
+                }
+                catch
+                {
+                    timerCalibrationMonitoring.Start();
+                    MonitoringBar.Start();
+                    MainForm.Enabled = true;
+                    return;
+                }
+            }
 
             WriteCalibrationParameters(delegate (Parameter_ID ID, bool IsOffset)
             {
