@@ -309,7 +309,7 @@ namespace QuadaTo.Tests
                 Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_Measures");
                 Until(() => Find<TextBox>(C, "textI_OUT_T_ActualVal").Text != "", 5);   // the measures are polled every 2 s
                 string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_OUT_S_ActualVal").Text, Find<TextBox>(C, "textI_OUT_T_ActualVal").Text, Find<TextBox>(C, "textV_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_S_K").Text,
-                               "", "", "", "", "", "", "", "" };
+                               "", "", "", "", "", "", "", "", "" };
                 // read 100 and 200 where the meter shows 110 and 230: K = 1.2, Q = 230 - 1.2 * 200 = -10, as the unit holds it (Q15 of the output full scale)
                 Find<TextBox>(C, "textV_OUT_S_ReadMinVal").Text = "100"; Find<TextBox>(C, "textV_OUT_S_ReadMaxVal").Text = "200";
                 Find<TextBox>(C, "textV_OUT_S_MeasMinVal").Text = "110"; Find<TextBox>(C, "textV_OUT_S_MeasMaxVal").Text = "230";
@@ -322,6 +322,11 @@ namespace QuadaTo.Tests
                 s[8] = string.Join(" ", P.Notices.Skip(Notices)); s[9] = Find<TextBox>(C, "textV_OUT_S_K").Text; s[10] = Find<TextBox>(C, "textV_OUT_S_Q").Text;
                 SaveSpoilLoad(P, C, "textV_OUT_T_K").CopyTo(s, 11);
                 s[11] += " " + Find<CheckBox>(C, "checkUseExplicitFactors").Checked;
+                // DC injection page: a protection time above 255 is not sent, and the form and the page's polling come back
+                Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_DC_Inj");
+                Find<TextBox>(C, "textDC_Inj_LOW_THR_ProtTime").Text = "300";
+                Click(C, "butDC_Inj_ProtTime_Set_Click");
+                s[13] = P.Main.Enabled + " " + ((Timer)Field(C, "timerDC_Inj_Monitoring")).Enabled;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
@@ -330,6 +335,7 @@ namespace QuadaTo.Tests
             Assert.Contains(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("AllCalibrationsAreSetToDefaultValues"), Shown[8]);
             Assert.Equal(new[] { "1.000", "0.000", "1.000 True" }, Shown.Skip(9).Take(3));
             Assert.Contains("<PAR_Name>V_OUT_T_K</PAR_Name>", Shown[12]);
+            Assert.Equal("True True", Shown[13]);
         }
 
         /// <summary>
