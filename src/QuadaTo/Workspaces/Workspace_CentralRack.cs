@@ -1441,7 +1441,7 @@ namespace QuadaTo.Workspaces
             // --------------------
             // ---> FIXED PARS...
             // --------------------
-            fullS = File.ReadAllText(fixedPars[0].FullName);
+            fullS = File.ReadAllText(fixedPars[0].FullName).Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n";
             S = fullS;
 
             scanner = new Scanner();
@@ -1474,7 +1474,7 @@ namespace QuadaTo.Workspaces
             // --------------------
             // ---> NAT PARS...
             // --------------------
-            fullS = File.ReadAllText(natPars[0].FullName);
+            fullS = File.ReadAllText(natPars[0].FullName).Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n";
             S = fullS;
 
             scanner = new Scanner();
@@ -1506,7 +1506,7 @@ namespace QuadaTo.Workspaces
             // --------------------
             // ---> MASTER MODE PARS...
             // --------------------
-            fullS = File.ReadAllText(MasterModePars[0].FullName);
+            fullS = File.ReadAllText(MasterModePars[0].FullName).Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n";
             S = fullS;
 
             scanner = new Scanner();
@@ -1537,7 +1537,7 @@ namespace QuadaTo.Workspaces
             // --------------------
             // ---> CLASS PARS...
             // --------------------
-            fullS = File.ReadAllText(StrPars[0].FullName);
+            fullS = File.ReadAllText(StrPars[0].FullName).Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n";
             S = fullS;
 
             scanner = new Scanner();
