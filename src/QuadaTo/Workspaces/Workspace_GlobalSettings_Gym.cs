@@ -1815,10 +1815,6 @@ namespace QuadaTo.Workspaces
                 case 3: Policy = (byte)GS_Load_Policy.TEMPORARY_LIVE_RECOVERY; break;
             }
 
-            GS_OBJECT_ID GRD_ID =  new GS_OBJECT_ID(
-                Convert.ToByte(textGRID_ID_Low.Text, 16),
-                Convert.ToByte(textGRID_ID_High.Text, 16));
-
             // The index box is parsed as hex, matching the hex INDEX column of the country grid.
             switch (GS_Set_COUNTRY(
                    (Byte)UnitSelection.UnitRow["Address"],    // Unit Item Address 
