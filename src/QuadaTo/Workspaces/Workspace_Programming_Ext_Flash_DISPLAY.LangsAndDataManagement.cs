@@ -26,10 +26,14 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
-            // The new node's name and number are its index at the end of the branch. After
-            // deletions or reloads, names are renumbered by position.
+            // The new node's number is its index at the end of the branch. Its name, the key that
+            // finds its object, is "LANG_" with the first number from that index on that no other
+            // node of the branch uses.
             TreeNode tempNode = treeExtFlash.Nodes[1].Nodes.Add("LANG_" + treeExtFlash.Nodes[1].Nodes.Count);
-            tempNode.Name = "LANG_" + tempNode.Index;
+            int num = tempNode.Index;
+            while (treeExtFlash.Nodes[1].Nodes.ContainsKey("LANG_" + num))
+                num++;
+            tempNode.Name = "LANG_" + num;
             tempNode.Text = tempNode.Index + ". (" + textLANG_Label.Text + ")";
             tempNode.ImageIndex = 2;
             tempNode.SelectedImageIndex = 2;
@@ -183,7 +187,7 @@ namespace QuadaTo.Workspaces
                 // If no object owns the dropped node, count ends at Count and the indexer throws.
                 for (; count < listLANG_OBJECT.Count; count++)
                 {
-                    if (listLANG_OBJECT[count].MyNode == tempNode)
+                    if (listLANG_OBJECT[count].MyNode.Name == tempNode.Name)
                     {
                         break;
                     }
@@ -243,12 +247,12 @@ namespace QuadaTo.Workspaces
             {
                 // Only texts shorter than 4 characters are rejected. Longer ones are accepted and
                 // copied into the set-version field.
-                if (textFLASH_Version.Text.Length < 4)
+                if (textFLASH_ID.Text.Length < 4)
                 {
                     MessageBox.Show("The FLASH ID has to be 4 characters long!", "WARNING",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // Invalid entries fall back to this fixed default.
-                    textFLASH_Version.Text = "3L13";
+                    textFLASH_ID.Text = "3L13";
                 }
                 else
                     textFLASH_SetVersion.Text = textFLASH_Version.Text;
@@ -257,11 +261,11 @@ namespace QuadaTo.Workspaces
 
         void textFLASH_ID_Leave(object sender, EventArgs e)
         {
-            if (textFLASH_Version.Text.Length < 4)
+            if (textFLASH_ID.Text.Length < 4)
             {
                 MessageBox.Show("The FLASH ID has to be 4 characters long!", "WARNING",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                textFLASH_Version.Text = "3L13";
+                textFLASH_ID.Text = "3L13";
             }
             else
                 textFLASH_SetVersion.Text = textFLASH_Version.Text;
@@ -307,9 +311,9 @@ namespace QuadaTo.Workspaces
             {
                 if (!DataSaved)
                 {
-                    // This check matches the one in the load path: one unsaved grid or language
-                    // alone does not trigger the save prompt.
-                    if (listGRID_OBJECT.Count > 1 || listLANG_OBJECT.Count > 1)
+                    // This check matches the one in the load path: any unsaved grid or language
+                    // triggers the save prompt.
+                    if (listGRID_OBJECT.Count > 0 || listLANG_OBJECT.Count > 0)
                     {
                         if (MessageBox.Show("The current FLASH is not saved!" +
                                             "\r\nDo you wish to save before opening new object?", "WARNING",
@@ -556,12 +560,11 @@ namespace QuadaTo.Workspaces
                     DialogResult result = openFileDialog_XML_BIN.ShowDialog();
                     if (result == DialogResult.OK)
                     {
-                        // The save prompt appears only when more than one grid or language object
-                        // exists. A workspace holding a single unsaved object is replaced without
-                        // asking.
+                        // The save prompt appears whenever a grid or language object exists. Only a
+                        // workspace holding no object is replaced without asking.
                         if (!DataSaved)
                         {
-                            if (listGRID_OBJECT.Count > 1 || listLANG_OBJECT.Count > 1)
+                            if (listGRID_OBJECT.Count > 0 || listLANG_OBJECT.Count > 0)
                             {
                                 if (MessageBox.Show("The current FLASH is not saved!" +
                                                     "\r\nDo you wish to save before loading new object?", "WARNING",
