@@ -433,7 +433,7 @@ namespace QuadaTo.Workspaces
             }
 
             // The list is added in the same order as the tree children. RemoveObject and the
-            // renumbering loops rely on list index equal to node Index.
+            // renumbering loops pair list entries with nodes by Name.
             this.listGRID_OBJECT.Add(MyNewGRID_OBJECT);
 
             this.MyGRID_OBJECT = MyNewGRID_OBJECT;
@@ -543,7 +543,7 @@ namespace QuadaTo.Workspaces
             {
                 for (int i = 0; i < this.listGRID_OBJECT.Count; i++)
                 {
-                    if (this.listGRID_OBJECT[i].MyNode == this.treeExtFlash.SelectedNode)
+                    if (this.listGRID_OBJECT[i].MyNode.Name == this.treeExtFlash.SelectedNode.Name)
                     {
                         this.listGRID_OBJECT.RemoveAt(i);
                         break;
@@ -552,7 +552,7 @@ namespace QuadaTo.Workspaces
 
                 // An empty GRID_OBJECT has a null MyNode. Code further down uses that null to mean
                 // "nothing selected".
-                if (this.MyGRID_OBJECT.MyNode == this.treeExtFlash.SelectedNode)
+                if ((this.MyGRID_OBJECT.MyNode != null) && (this.MyGRID_OBJECT.MyNode.Name == this.treeExtFlash.SelectedNode.Name))
                 {
                     this.MyGRID_OBJECT = new GRID_OBJECT();
 
@@ -598,14 +598,15 @@ namespace QuadaTo.Workspaces
 
 
                 // The list entry is removed above and the tree node here. The renumbering below
-                // indexes the list by node Index, so both must have lost the same position.
+                // pairs nodes with objects by Name, as the move handlers do.
                 this.treeExtFlash.SelectedNode.Remove();
                 
                 foreach (TreeNode t in this.treeExtFlash.Nodes[0].Nodes)
                 {
                     // After removing item 1 of 0, 1 and 2, the old item 2 takes Index 1 and is
                     // shown as "1. …".
-                    t.Text = t.Index.ToString() + ". " + this.listGRID_OBJECT[t.Index].MyID_Char + " (" + this.listGRID_OBJECT[t.Index].MyID_Label + ")";
+                    GRID_OBJECT o = this.listGRID_OBJECT.Find(g => g.MyNode.Name == t.Name);
+                    t.Text = t.Index.ToString() + ". " + o.MyID_Char + " (" + o.MyID_Label + ")";
                 }
 
 
@@ -661,14 +662,14 @@ namespace QuadaTo.Workspaces
             {
                 for (int i = 0; i < this.listLANG_OBJECT.Count; i++)
                 {
-                    if (this.listLANG_OBJECT[i].MyNode == this.treeExtFlash.SelectedNode)
+                    if (this.listLANG_OBJECT[i].MyNode.Name == this.treeExtFlash.SelectedNode.Name)
                     {
                         this.listLANG_OBJECT.RemoveAt(i);
                         break;
                     }
                 }
 
-                if (this.MyLANG_OBJECT.MyNode == this.treeExtFlash.SelectedNode)
+                if ((this.MyLANG_OBJECT.MyNode != null) && (this.MyLANG_OBJECT.MyNode.Name == this.treeExtFlash.SelectedNode.Name))
                 {
                     this.MyLANG_OBJECT = new LANG_OBJECT();
 
@@ -693,7 +694,7 @@ namespace QuadaTo.Workspaces
                 foreach (TreeNode t in this.treeExtFlash.Nodes[1].Nodes)
                 {
                     // LANG nodes show only their position and label, with no ID character.
-                    t.Text = t.Index.ToString() + ". (" + this.listLANG_OBJECT[t.Index].MyID_Label + ")";
+                    t.Text = t.Index.ToString() + ". (" + this.listLANG_OBJECT.Find(o => o.MyNode.Name == t.Name).MyID_Label + ")";
                 }
 
                 try
