@@ -16,10 +16,10 @@ namespace QuadaTo.Workspaces
             MyDialogResult = MessageBox.Show("Do you wish to create a new FLASH?", "NEW FLASH", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (MyDialogResult == DialogResult.Yes)
             {
-                // The save offer appears only for an unsaved FLASH that holds more than one object
-                // of some kind, and the reset below goes ahead whatever the answer.
+                // The save offer appears for an unsaved FLASH that holds any object, and the
+                // reset below goes ahead whatever the answer.
                 if (DataSaved == false)
-                    if ((listGRID_OBJECT.Count > 1) || (listLANG_OBJECT.Count > 1) || (listMODEL_OBJECT.Count > 1))
+                    if ((listGRID_OBJECT.Count > 0) || (listLANG_OBJECT.Count > 0) || (listMODEL_OBJECT.Count > 0))
                         if (MessageBox.Show("The current FLASH is not saved!\r\nDo you wish to save before opening new object?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             butDataSave_Click(null, null);
 
@@ -397,9 +397,9 @@ namespace QuadaTo.Workspaces
                     {
                         if (DataSaved == false)
                         {
-                            // The unsaved prompt appears only when more than one grid or language
-                            // exists. Model count is not checked here, unlike New.
-                            if ((listGRID_OBJECT.Count > 1) || (listLANG_OBJECT.Count > 1))
+                            // The unsaved prompt appears when any grid or language exists. Model
+                            // count is not checked here, unlike New.
+                            if ((listGRID_OBJECT.Count > 0) || (listLANG_OBJECT.Count > 0))
                                 if (MessageBox.Show("The current FLASH is not saved!\r\nDo you wish to save before loading new object?", "WARNING", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                     butDataSave_Click(null, null);
                         }
