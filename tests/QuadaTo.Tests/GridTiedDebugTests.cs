@@ -257,6 +257,10 @@ namespace QuadaTo.Tests
                 byte[] Image = Enumerable.Range(0, 2048).Select(i => i < 1024 ? (byte)(i * 7) : (byte)0xFF).ToArray();
                 string Up = System.IO.Path.Combine(Dir, Tag + "up.ben"), Down = System.IO.Path.Combine(Dir, Tag + "down.ben");
                 System.IO.File.WriteAllBytes(Up, Image);
+                // then 1500 bytes, shorter than the 2 KiB typed: the rest of the last block reads as erased flash
+                byte[] Odd = Enumerable.Range(0, 1500).Select(i => (byte)(i * 3)).ToArray();
+                string OddUp = System.IO.Path.Combine(Dir, Tag + "odd_up.ben"), OddDown = System.IO.Path.Combine(Dir, Tag + "odd_down.ben");
+                System.IO.File.WriteAllBytes(OddUp, Odd);
                 P.Run(() =>
                 {
                     // the three-phase unit: the firmware updates of the other tests use the flash of units 2 and 3
@@ -271,11 +275,16 @@ namespace QuadaTo.Tests
                         Click(G, "butDebug_FlashAccess_Upload_Click");
                         P.FileAnswers.Enqueue(Down);
                         Click(G, "butDebug_FlashAccess_Download_Click");
+                        P.FileAnswers.Enqueue(OddUp);
+                        Click(G, "butDebug_FlashAccess_Upload_Click");
+                        P.FileAnswers.Enqueue(OddDown);
+                        Click(G, "butDebug_FlashAccess_Download_Click");
                         return 0;
                     }
                     finally { P.CloseUnit(); }
                 });
                 Assert.Equal(Image, System.IO.File.ReadAllBytes(Down));
+                Assert.Equal(Odd.Concat(Enumerable.Repeat((byte)0xFF, 548)).ToArray(), System.IO.File.ReadAllBytes(OddDown));
             }
             finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
         }
