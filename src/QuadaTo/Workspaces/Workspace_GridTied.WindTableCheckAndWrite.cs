@@ -290,6 +290,13 @@ namespace QuadaTo.Workspaces
                     this.ParentForm.Enabled = true;
                     return;
                 }
+                float vStart, tProtUv;
+                if (!float.TryParse(textVstart.Text, out vStart) || !float.TryParse(textTprot_UV.Text, out tProtUv))
+                {
+                    MessageBox.Show("The Vstart or UV protection time value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    this.ParentForm.Enabled = true;
+                    return;
+                }
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
                 Int16 pSlopeConv = GetConvVarFromReal((int)VARIABLES.TARGET_CONV_VAR.PSLOPE, pSlope, ((byte)UnitSelection.UnitRow["TypeChar"]));
                 AuroraComm.TX_DataBuffer[0] = (int)VARIABLES.TARGET_CONV_VAR.PSLOPE;
@@ -322,7 +329,6 @@ namespace QuadaTo.Workspaces
                 }
 
                 // Write Vstart
-                float vStart = Convert.ToSingle(textVstart.Text);
                 Int16 vStartConv = GetConvVarFromReal((int)VARIABLES.TARGET_CONV_VAR.VSTART, vStart, ((byte)UnitSelection.UnitRow["TypeChar"]));
                 AuroraComm.TX_DataBuffer[0] = (int)VARIABLES.TARGET_CONV_VAR.VSTART;
                 AuroraComm.TX_DataBuffer[1] = (byte)((vStartConv >> 8) & 0x00FF);
@@ -351,7 +357,6 @@ namespace QuadaTo.Workspaces
                 }
 
                 // Write T prot UV
-                float tProtUv = Convert.ToSingle(textTprot_UV.Text);
                 Int16 tProtUvConv = GetConvVarFromReal((int)VARIABLES.TARGET_CONV_VAR.TPROT_UV, tProtUv, ((byte)UnitSelection.UnitRow["TypeChar"]));
                 AuroraComm.TX_DataBuffer[0] = (int)VARIABLES.TARGET_CONV_VAR.TPROT_UV;
                 AuroraComm.TX_DataBuffer[1] = (byte)((tProtUvConv >> 8) & 0x00FF);
