@@ -306,6 +306,7 @@ namespace QuadaTo.Workspaces
             ushort MASK_CLEAR = 49151;
             ushort MASK_SET = 16384;
             ushort DI_STATUS_OLD;
+            bool STATUS_READ = false;
 
             ParentForm.Enabled = false;
 
@@ -320,7 +321,15 @@ namespace QuadaTo.Workspaces
                     DI_STATUS_OLD = AuroraComm.RX_Buffer[2];
                     DI_STATUS_OLD <<= 8;
                     DI_STATUS_OLD |= AuroraComm.RX_Buffer[3];
+                    STATUS_READ = true;
                 }
+            }
+
+            if (!STATUS_READ)
+            {
+                MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParentForm.Enabled = true;
+                return;
             }
 
             // The logic is reversed as above: switch on clears bit 14, switch off sets it.
