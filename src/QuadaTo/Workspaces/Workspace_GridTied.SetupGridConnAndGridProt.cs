@@ -819,6 +819,11 @@ namespace QuadaTo.Workspaces
                 DI_STATUS <<= 8;
                 DI_STATUS |= AuroraComm.RX_Buffer[3];
             }
+            else
+            {
+                MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             NationalInstruments.UI.WindowsForms.Switch[] Switches = GridProt_Switches();
             for (int i = 0; i < Switches.Length; i++)
