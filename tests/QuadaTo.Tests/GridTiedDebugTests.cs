@@ -195,6 +195,11 @@ namespace QuadaTo.Tests
                         Up("butEEPROM_Stats_Upload_Click", "stats2.bin");
                         Down("butEEPROM_Pars_Download_Click", "pars3.bin");
                         Down("butEEPROM_Stats_Download_Click", "stats3.bin");
+                        // a file shorter than the memory, taken after the size warning, then read back
+                        System.IO.File.WriteAllBytes(In("short.bin"), Pars.Take(8000).ToArray());
+                        P.Answers.Enqueue(DialogResult.Yes);
+                        Up("butEEPROM_Pars_Upload_Click", "short.bin");
+                        Down("butEEPROM_Pars_Download_Click", "short2.bin");
                         Up("butEEPROM_Pars_Upload_Click", "pars.bin");
                         Up("butEEPROM_Stats_Upload_Click", "stats.bin");
                         return new[] { "pars", "pars2", "pars3", "stats", "stats2", "stats3" }.Select(n => System.IO.File.ReadAllBytes(In(n + ".bin"))).ToArray();
@@ -205,6 +210,9 @@ namespace QuadaTo.Tests
                 Assert.Equal(Read[1], Read[2]);
                 Assert.Equal(Read[4], Read[5]);
                 Assert.NotEqual(Read[0], Read[1]);
+                byte[] Short = System.IO.File.ReadAllBytes(In("short2.bin"));
+                Assert.Equal(8192, Short.Length);
+                Assert.Equal(Read[1].Take(8000).ToArray(), Short.Take(8000).ToArray());
             }
             finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
         }
