@@ -310,9 +310,9 @@ namespace QuadaTo.Workspaces
         {
             string parValue;
 
-            // An edit in column 12 makes the value in column 13 be re-formatted through
+            // An edit in column 13 makes the value in column 13 be re-formatted through
             // GS_AdjustParValStr_ByParId, using mode 3 and this row's parameter id.
-            if (e.ColumnIndex == 12) // VarW
+            if (e.ColumnIndex == 13) // VarW
             {
                 try
                 {
