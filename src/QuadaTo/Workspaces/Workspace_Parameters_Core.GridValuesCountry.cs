@@ -138,6 +138,9 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridVARS_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             if (e.ColumnIndex == 1)
             {
                 DataGridViewCheckBoxCell _DataGridViewCheckBoxCell = (DataGridViewCheckBoxCell)gridVARS.Rows[e.RowIndex].Cells[1];
