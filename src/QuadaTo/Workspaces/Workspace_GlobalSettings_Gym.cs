@@ -992,6 +992,9 @@ namespace QuadaTo.Workspaces
         //------------------------------------------------------------------------
         private void gridVARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             // This handler is wired to both CellContentClick and CellContentDoubleClick, and it
             // toggles the checkbox itself. Each of those events flips the value once. The colour
             // changes only while the matching "marked only" option is checked; otherwise the
