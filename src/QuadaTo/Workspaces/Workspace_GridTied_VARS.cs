@@ -1015,6 +1015,9 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridVARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             DataGridViewCheckBoxCell cb = null;
             // The flag keeps the value set below: Mono's check box cell, left in edit mode by the
             // click, would commit a bool over it.
