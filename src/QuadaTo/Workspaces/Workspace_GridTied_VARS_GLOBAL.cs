@@ -1195,6 +1195,9 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridVARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             DataGridViewCheckBoxCell RowCell;
 
             // The check box cell has also entered edit with its own toggled state, which the grid
