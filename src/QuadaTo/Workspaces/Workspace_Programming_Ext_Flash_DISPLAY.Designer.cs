@@ -133,6 +133,9 @@ public partial class Workspace_Programming_Ext_Flash_DISPLAY : UserControl
 
         private void gridVARS_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
+
             if (e.ColumnIndex == 1)
             {
                 var cell = (DataGridViewCheckBoxCell)gridVARS.Rows[e.RowIndex].Cells[1];
