@@ -343,9 +343,6 @@ namespace QuadaTo.Workspaces
             bool LoadMODEL = false;
             if (MessageBox.Show("Do you want to load also FACTORY MODEL with this object?", "FACTORY MODEL LOAD", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) LoadMODEL = true;
 
-            // Convert.ToByte with base 16 throws on empty or non-hex text, and nothing in this
-            // method catches it.
-            Aurora_GlobalSettings.GS_OBJECT_ID GRIDID = new Aurora_GlobalSettings.GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
             byte policy = 0;
             // This maps the policy combo index to the byte sent to the unit. Index 3 maps to 0xFF.
             // Any other index, including -1 when nothing is selected, leaves the policy at 0.
@@ -402,7 +399,6 @@ namespace QuadaTo.Workspaces
         {
             if (MessageBox.Show("Do you really want to reset the COUNTRY selection?", "COUNTRY SELECTION", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-            Aurora_GlobalSettings.GS_OBJECT_ID GRIDID = new Aurora_GlobalSettings.GS_OBJECT_ID(Convert.ToByte(textGRID_ID_Low.Text, 16), Convert.ToByte(textGRID_ID_High.Text, 16));
             // Only the address and serial number are sent; reset depends on nothing else in the
             // form.
             if ((Op_Result)Aurora_GlobalSettings.GS_Reset_COUNTRY((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"]) != Op_Result.Ok)
