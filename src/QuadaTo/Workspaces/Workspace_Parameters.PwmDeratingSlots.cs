@@ -1273,6 +1273,8 @@ namespace QuadaTo.Workspaces
 
             // Disabling the parent blocks other commands from the user while the sequence runs.
             Parent.Enabled = false;
+            try
+            {
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
@@ -1428,6 +1430,9 @@ namespace QuadaTo.Workspaces
 
 
 
+            }
+            finally
+            {
             // Runs even when the write chain stopped early, so the unit leaves service mode after
             // a partial write.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -1435,6 +1440,7 @@ namespace QuadaTo.Workspaces
             Parent.Enabled = true;
 
             if (graphMonitoring) butDeratingSlot_Graph_Monitor_Click(null, null);
+            }
         }
     }
 }
