@@ -195,10 +195,14 @@ namespace QuadaTo.Tests
                 string[] s = Shown(W, Names);
                 Type(W, Names, new[] { "True", "True", "0", "0", "0", "0", "0", "0", "0" });
                 Click(W, "butThermalProtectionSlot_Set_Click");
+                // an empty threshold box: the Set stops without leaving the screen disabled
+                Find<TextBox>(W, "textThermalProtectionSlot_OTH").Text = "";
+                Click(W, "butThermalProtectionSlot_Set_Click");
+                s = s.Concat(new[] { W.Parent.Enabled.ToString() }).ToArray();
                 P.DisposeWorkspace(G);
                 return s;
             });
-            Assert.Equal(Values, Seen);
+            Assert.Equal(Values.Concat(new[] { "True" }), Seen);
         }
 
         [Fact]
