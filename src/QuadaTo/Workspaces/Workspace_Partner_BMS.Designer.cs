@@ -738,7 +738,7 @@ namespace QuadaTo.Workspaces
         //#################################
         private void gridPars_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell ChkBoxCell = (DataGridViewCheckBoxCell)gridPars.Rows[e.RowIndex].Cells[2];
                 if (!ChkBoxCell.ReadOnly)
