@@ -792,7 +792,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridIO_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell cell_flag_write = (DataGridViewCheckBoxCell)gridIO.Rows[e.RowIndex].Cells[2];
 
