@@ -944,7 +944,7 @@ namespace QuadaTo.Workspaces
 
 			DataGridViewCheckBoxCell CheckCell;
 
-			if( e.ColumnIndex == 2 )
+			if( e.ColumnIndex == 2 && e.RowIndex >= 0 )
 			{
 
 				CheckCell = (DataGridViewCheckBoxCell) gridPars.Rows[e.RowIndex].Cells[2];
