@@ -367,7 +367,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridPars_CellContentClick_1(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)this.gridPars.Rows[e.RowIndex].Cells[2];
                 if (!cell.ReadOnly)
