@@ -554,7 +554,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void gridPars_CellContentClick_1(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell MyCell = (DataGridViewCheckBoxCell)gridPars.Rows[e.RowIndex].Cells[2];
 
