@@ -380,7 +380,7 @@ namespace QuadaTo.Workspaces {
       /// is left as it is.
       /// </summary>
       private void gridPars_CellContentClick(object sender, DataGridViewCellEventArgs e) {
-         if (e.ColumnIndex == 2) {
+         if (e.ColumnIndex == 2 && e.RowIndex >= 0) {
             DataGridViewCheckBoxCell CheckBox = (DataGridViewCheckBoxCell)gridPars.Rows[e.RowIndex].Cells[2];
             if (!CheckBox.ReadOnly) {
                if (CheckBox.Value == CheckBox.FalseValue) {
