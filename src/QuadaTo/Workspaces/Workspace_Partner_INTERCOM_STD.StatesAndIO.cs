@@ -440,7 +440,7 @@ namespace QuadaTo.Workspaces
         {
 
 
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell cellCheck = (DataGridViewCheckBoxCell)gridIO.Rows[e.RowIndex].Cells[2];
 
