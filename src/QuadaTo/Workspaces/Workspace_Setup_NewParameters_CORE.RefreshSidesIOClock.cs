@@ -397,7 +397,7 @@ namespace QuadaTo.Workspaces
         void gridDigital_Inputs_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             //e.ColumnIndex == 2 --> SET button column index
-            if (e.ColumnIndex != 2) return;
+            if (e.ColumnIndex != 2 || e.RowIndex < 0) return;
 
             // List of all connected inverters
             DataTable Temp__Inverters_List = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
         void gridDigital_Outputs_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             //e.ColumnIndex == 2 --> SET button column index
-            if (e.ColumnIndex != 2) return;
+            if (e.ColumnIndex != 2 || e.RowIndex < 0) return;
 
             // List of all connected inverters
             DataTable Temp__Inverters_List = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
