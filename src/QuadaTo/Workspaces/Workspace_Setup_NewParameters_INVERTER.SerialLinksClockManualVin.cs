@@ -112,7 +112,7 @@ namespace QuadaTo.Workspaces
 
         private void gridDigital_Inputs_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataTable InvertersTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
 
@@ -152,7 +152,7 @@ namespace QuadaTo.Workspaces
 
         private void gridDigital_Outputs_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 DataTable InvertersTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
 
