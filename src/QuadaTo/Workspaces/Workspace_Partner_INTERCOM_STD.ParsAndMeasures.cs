@@ -319,8 +319,8 @@ namespace QuadaTo.Workspaces {
             }
             if ((string)gridPars.Rows[e.RowIndex].Cells[4].Value == "Int8") {
                try {
-                  short siLoadData = Convert.ToInt16((string)gridPars.Rows[e.RowIndex].Cells[1].Value);
-                  gridPars.Rows[e.RowIndex].Cells[1].Value = siLoadData + "";
+                  byte ubLoadData = Convert.ToByte((string)gridPars.Rows[e.RowIndex].Cells[1].Value);
+                  gridPars.Rows[e.RowIndex].Cells[1].Value = ubLoadData + "";
                }
                catch {
                   gridPars.CancelEdit();
