@@ -635,9 +635,8 @@ namespace QuadaTo.Workspaces
                 if (tabMain.SelectedTab == tabStates)
                 {
                     // The tab checks are independent ifs, so only the last match decides which
-                    // thread is created. If no listed tab is selected, RefreshMonitoring_Thread
-                    // keeps its previous Thread object, and Start on the next line throws because
-                    // a finished thread cannot be started again.
+                    // thread is created. If no listed tab is selected, the tick starts nothing,
+                    // since a finished thread cannot be started again.
                     RefreshMonitoring_Thread = new Thread(new ThreadStart(RefreshMonitoring_States));
                 }
                 if (tabMain.SelectedTab == tabMeasures)
@@ -648,6 +647,7 @@ namespace QuadaTo.Workspaces
                 {
                  RefreshMonitoring_Thread = new Thread(new ThreadStart(RefreshMonitoring_Measures_Calibration));
                 }
+                if (tabMain.SelectedTab != tabStates && tabMain.SelectedTab != tabMeasures && tabMain.SelectedTab != tabFuse_Calibration) return;
  
                
                 // Forces en-US culture on the worker thread so number formatting and parsing there
