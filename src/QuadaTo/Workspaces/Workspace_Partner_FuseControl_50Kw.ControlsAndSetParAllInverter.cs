@@ -601,6 +601,8 @@ namespace QuadaTo.Workspaces
                             continue;
 
                     //Extract Cell Par
+                    try
+                    {
                     AuroraComm.TX_DataBuffer[0] = Convert.ToByte(gridPars.Rows[row].Cells[3].Value);
                     AuroraComm.TX_DataBuffer[1] = Convert.ToByte((string)gridPars.Rows[row].Cells[5].Value);
 
@@ -688,6 +690,15 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[4] = f1[1];
                             AuroraComm.TX_DataBuffer[5] = f1[0];
                             break;
+                    }
+                    }
+                    catch
+                    {
+                        // Exit the Unit Service Mode and restore the UI before passing the error on.
+                        AuroraComm.SetValues.UnitServiceMode((byte)UnitRows[0]["Address"], (string)UnitRows[0]["SN"], false);
+                        AuroraLog.WaitForm.Hide();
+                        MainForm.Enabled = true;
+                        throw;
                     }
                     // A write counts as successful only when the exchange returns NoMsg and the
                     // first reply byte is ACK. Anything else stops and asks the operator whether
