@@ -440,9 +440,16 @@ namespace QuadaTo.Workspaces
             // -=-= send command =-=-
             AuroraComm.TX_DataBuffer[0] = (byte)(0xA3 + StringID);
             AuroraComm.TX_DataBuffer[1] = 0x65;
-            // The weight text must parse as a 16-bit signed integer. Only the low two bytes are
-            // sent, at positions 4..5, high byte first.
-            Int16 readvalue = Convert.ToInt16(tb.Text);
+            // The weight text must parse as a 16-bit signed integer, else nothing is sent. Only the
+            // low two bytes are sent, at positions 4..5, high byte first.
+            Int16 readvalue;
+            if (!Int16.TryParse(tb.Text, out readvalue))
+            {
+                AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
+            }
             Byte[] _buffer = BitConverter.GetBytes(readvalue);
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0x00;
