@@ -530,7 +530,7 @@ namespace QuadaTo.Workspaces
                             }
                         case 102:
                             {
-                                byte bit8_c = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
+                                sbyte bit8_c = (sbyte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                                 dataGridView_calibrationFuse.Rows[i].Cells[1].Value = bit8_c.ToString("0");
                                 break;
                             }
