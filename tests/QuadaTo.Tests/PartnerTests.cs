@@ -336,6 +336,12 @@ namespace QuadaTo.Tests
                 Assert.Equal(new[] { "ON-LINE", "008002" }, P.Run(() => new[] { "labelPresence", "labelSN" }.Select(n => F<Label>(Board, n).Text).ToArray()));
                 P.Run(() => { Page(Board, "tabPars"); return F<CheckBox>(Board, "checkWriteMarked").Checked = true; });
                 Assert.Equal("12.500", P.Run(() => WriteAndReadBack(Board, "Current check THR (ch. 1)", "12.5", Mark: "gridPARS_CellContentClick")));
+                // a click on the mark column's header (row -1) leaves the marks as they were
+                Assert.Equal(new[] { "Current check THR (ch. 1)" }, P.Run(() =>
+                {
+                    Click(Board, "gridPARS_CellContentClick", new DataGridViewCellEventArgs(2, -1));
+                    return F<DataGridView>(Board, "gridPars").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Style.BackColor == System.Drawing.Color.Red).Select(r => (string)r.Cells[0].Value).ToArray();
+                }));
                 Show(Board, "tabStates");
                 Show(Board, "tabMeasures");
                 // string voltages are the channel's input voltage, string currents a fifth of the channel's current
