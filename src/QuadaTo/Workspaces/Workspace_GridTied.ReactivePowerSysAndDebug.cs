@@ -147,10 +147,15 @@ namespace QuadaTo.Workspaces
             if (CosPhiMode10_Monitoring_Thread != null) { while (CosPhiMode10_Monitoring_Thread.ThreadState != ThreadState.Stopped) { Application.DoEvents(); } }
             timerCosPhiMode10_Monitoring.Stop(); MonitoringBar.Stop();
 
-            Workspace_ReactivePower_Testing_Mode10_Input_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_Q_U_Input_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
-            Workspace_ReactivePower_Testing_Mode10_Input_Lockin_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_Q_U_Input_Lockin_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
-
-            timerCosPhiMode10_Monitoring.Start(); MonitoringBar.Start();
+            try
+            {
+                Workspace_ReactivePower_Testing_Mode10_Input_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_Q_U_Input_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
+                Workspace_ReactivePower_Testing_Mode10_Input_Lockin_Offset._Value = new Value_Get(BitConverter.GetBytes(Convert.ToSingle(textCosPhi_Q_U_Input_Lockin_Offset.Text)), 0, false, DataType.DATA_TYPE_Float);
+            }
+            finally
+            {
+                timerCosPhiMode10_Monitoring.Start(); MonitoringBar.Start();
+            }
         }
 
         private void butDebug_UartTraffic_Click(object sender, EventArgs e)
