@@ -445,8 +445,14 @@ namespace QuadaTo.Workspaces
         {
             MainForm.Enabled = false;
             // Same as the controller version, but for the supervisor node.
-            textBox_ss.Text = SndCommandStatistics_Group((byte)Aurora_GlobalSettings.Node_ID.POW_Supervisor, Convert.ToInt32(textBox_offset.Text), Convert.ToInt32(textBox_Ndays.Text));
-            MainForm.Enabled = true;
+            try
+            {
+                textBox_ss.Text = SndCommandStatistics_Group((byte)Aurora_GlobalSettings.Node_ID.POW_Supervisor, Convert.ToInt32(textBox_offset.Text), Convert.ToInt32(textBox_Ndays.Text));
+            }
+            finally
+            {
+                MainForm.Enabled = true;
+            }
         }
     }
 }
