@@ -91,6 +91,11 @@ namespace QuadaTo.Workspaces
                 }
                 else
                 {
+                    if ((snChars.Length < 6) || (pnChars.Length < 6) || (weekYearChars.Length < 4) || (rackSnChars.Length < 6) || (rackPnChars.Length < 6))
+                    {
+                        MessageBox.Show("Invalid SN, PN, WY, RACK SN or RACK PN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     int rackNumber;
                     int startingAddress;
                     if (!int.TryParse(this.textSetRackNumber_Central.Text, out rackNumber) || !int.TryParse(this.textSetStartingAddress_Central.Text, out startingAddress))
@@ -203,6 +208,11 @@ namespace QuadaTo.Workspaces
                 }
                 else
                 {
+                    if ((snChars.Length < 6) || (pnChars.Length < 6) || (weekYearChars.Length < 4))
+                    {
+                        MessageBox.Show("Invalid SN, PN or WY!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     AuroraComm.SetValues.UnitServiceMode((byte) UnitSelection.UnitRow["Address"], (string) UnitSelection.UnitRow["SN"], true);
                     AuroraComm.TX_DataBuffer[0] = (byte) snChars[0];
                     AuroraComm.TX_DataBuffer[1] = (byte) snChars[1];
