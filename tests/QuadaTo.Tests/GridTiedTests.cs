@@ -81,6 +81,22 @@ namespace QuadaTo.Tests
             string Restored = P.Run(() => SetWY("25", "12"));
             Assert.Equal(new[] { "0726", "2512" }, new[] { Written, Restored });
             Assert.All(P.Notices.Skip(Before), n => Assert.StartsWith("OK", n));
+            // a part number shorter than six characters is refused before the SN is written
+            Before = P.Notices.Count;
+            P.Run(() =>
+            {
+                Workspace_GridTied W = P.OpenUnit(ThroughPlant: true);
+                try
+                {
+                    F<TabControl>(W, "tabMain").SelectedTab = F<TabPage>(W, "tabSetID");
+                    F<TextBox>(W, "textSetSN").Text = "100002";
+                    F<TextBox>(W, "textSetPN").Text = "3G97";
+                    Click(W, "butSetManufacturingData_Click", null, F<Button>(W, "butSetManufacturingData"));
+                    return 0;
+                }
+                finally { P.CloseUnit(); }
+            });
+            Assert.Equal(new[] { "ERROR: Invalid SN, PN or WY!" }, P.Notices.Skip(Before).ToArray());
         }
 
         [Fact]
