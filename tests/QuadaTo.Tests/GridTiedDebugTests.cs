@@ -133,7 +133,7 @@ namespace QuadaTo.Tests
                 // two commands: the grid voltage measure (59, 1) as a float at 2, the state reply (50) as it comes
                 string Config = System.IO.Path.Combine(Dir, Tag + "config.txt"), Log = System.IO.Path.Combine(Dir, Tag + "log.txt"), Saved = System.IO.Path.Combine(Dir, Tag + "saved.txt");
                 System.IO.File.WriteAllText(Config, "Grid voltage;9;59;1;0;0;0;0;0;true;;;2;Float;BigEndian;\r\nState;9;50;0;0;0;0;0;0;true;;;0;AllBuffer;BigEndian;\r\n");
-                P.Run(() =>
+                string[] Rows = P.Run(() =>
                 {
                     Workspace_GridTied G = P.OpenUnit();
                     try
@@ -152,8 +152,23 @@ namespace QuadaTo.Tests
                         P.FileAnswers.Enqueue(Saved);
                         Click(G, "buttonDataLogger_Save_Click", Sender: G);
                         Click(G, "buttonDataLogger_ClearFile_Click");
+                        // loaded at factory level, the grid's menu adds rows: delay rows added until the table is longer than the
+                        // grid shows each fill their own new row
+                        AccessLevel.AccessLevel_Type Was = AccessLevel.UnitWorkspace_AccessLevel;
+                        string[] Names;
+                        try
+                        {
+                            AccessLevel.UnitWorkspace_AccessLevel = AccessLevel.AccessLevel_Type.FACTORY;
+                            P.FileAnswers.Enqueue(Config);
+                            Click(G, "buttonDataLogger_Load_Click");
+                            for (int i = 0; i < 30; i++) Click(G, "toolStripMenuItem_AddDelayRow_s_Click");
+                            Names = F<DataGridView>(G, "gridDataLogger").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToArray();
+                        }
+                        finally { AccessLevel.UnitWorkspace_AccessLevel = Was; }
+                        P.FileAnswers.Enqueue(Config);
+                        Click(G, "buttonDataLogger_Load_Click");
                         F<TabControl>(G, "tabMain").SelectedTab = F<TabPage>(G, "tabMonitoring");
-                        return 0;
+                        return Names;
                     }
                     finally { P.CloseUnit(); }
                 });
@@ -162,6 +177,7 @@ namespace QuadaTo.Tests
                 Assert.All(new[] { 0, 1 }, i => Assert.Matches("^230.000;" + Time + ";0 6 2 2 2 0;" + Time + ";$", System.IO.File.ReadAllLines(Log)[i]));
                 Assert.Equal(2, System.IO.File.ReadAllLines(Log).Length);
                 Assert.Matches("^Grid voltage;2;59;1;0;0;0;0;0;true;230.000;" + Time + ";2;Float;BigEndian;$", System.IO.File.ReadAllLines(Saved)[0]);
+                Assert.Equal(new[] { "Grid voltage", "State" }.Concat(Enumerable.Repeat("Delay_[s]", 30)), Rows);
             }
             finally { foreach (string f in System.IO.Directory.GetFiles(Dir, Tag + "*")) System.IO.File.Delete(f); }
         }
