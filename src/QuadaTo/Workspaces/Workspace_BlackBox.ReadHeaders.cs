@@ -141,8 +141,8 @@ namespace QuadaTo.Workspaces
 
             //Reading of headers
             if (!b_buttonReadHeader_Click()) { TabControlEnableDisable(true); return; }
-            // Only the tab control is re-enabled after a successful read. On error,
-            // TabControlEnableDisable(true) runs instead.
+            // b_buttonReadHeader_Click returns true on error: a successful read re-enables every
+            // control, a failed one only the tab control.
             tabControl1.Enabled = true;
 
         }
