@@ -409,15 +409,31 @@ namespace QuadaTo.Workspaces
         private void butGlobal_SetAllUnit_Click(object sender, System.EventArgs e)
         {
             this.MainForm.Enabled = false;
+            bool monitoringWasEnabled = timerMonitoring.Enabled;
+            timerMonitoring.Stop();
             if (this.RefreshMonitoring_Thread != null)
                 while (this.RefreshMonitoring_Thread.ThreadState != ThreadState.Stopped)
                     Application.DoEvents();
             if (MessageBox.Show("Do you really want to change the inner settings on all connected units?",
                     "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
             {
-                // On cancel the form is enabled again here. The confirmed path below never calls
-                // MainForm.Enabled = true.
+                // On cancel the form is enabled again here. The confirmed path below enables it
+                // again after the loop.
                 this.MainForm.Enabled = true;
+                if (monitoringWasEnabled) timerMonitoring.Start();
+                return;
+            }
+
+            float chk_f;
+            short chk_h;
+            if (!float.TryParse(this.textCurrentCheckTHR_G1.Text, out chk_f)
+                || !float.TryParse(this.textcurrent_tolerance.Text, out chk_f)
+                || !float.TryParse(this.textOC_THR_G1.Text, out chk_f)
+                || !short.TryParse(this.textCurrentCheckTripTime.Text, out chk_h))
+            {
+                MessageBox.Show("Invalid parameter value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.MainForm.Enabled = true;
+                if (monitoringWasEnabled) timerMonitoring.Start();
                 return;
             }
 
@@ -446,14 +462,14 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = tmp_f1[2];
                 AuroraComm.TX_DataBuffer[4] = tmp_f1[1];
                 AuroraComm.TX_DataBuffer[5] = tmp_f1[0];
-                // The send result and status byte are ignored for this write. A failure here
-                // passes silently, and only the 0xCF write reports an error.
-                AuroraComm.TXRX.SendAuroraMessage(
+                // A failure of this write is reported in the same way as the 0xCF write.
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)this.UnitRows[0]["Address"],
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1);
+                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // THR_CURRENT_OFST_ERROR_G1
                 AuroraComm.TX_DataBuffer[0] = 0xCF;
@@ -485,12 +501,13 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = tmp_f1[2];
                 AuroraComm.TX_DataBuffer[4] = tmp_f1[1];
                 AuroraComm.TX_DataBuffer[5] = tmp_f1[0];
-                AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)this.UnitRows[0]["Address"],
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1);
+                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // OVER_CURRENT_DELAY
                 AuroraComm.TX_DataBuffer[0] = 0xC3;
@@ -498,21 +515,22 @@ namespace QuadaTo.Workspaces
                 // goes out as a 16-bit value in the low two bytes, so "500" is sent as 00 00 01
                 // F4.
                 AuroraComm.TX_DataBuffer[1] = 0x0B;
-                // The text fields are parsed inside the loop, so text that does not parse throws
-                // partway through. The current unit is then left in service mode and the form
-                // stays disabled.
+                // The text fields are parsed inside the loop; they are checked before the loop
+                // starts, so text that does not parse stops the operation before any unit is
+                // written.
                 short val_h1 = Convert.ToInt16(this.textCurrentCheckTripTime.Text);
                 tmp_f1 = BitConverter.GetBytes(val_h1);
                 AuroraComm.TX_DataBuffer[2] = 0x00;
                 AuroraComm.TX_DataBuffer[3] = 0x00;
                 AuroraComm.TX_DataBuffer[4] = tmp_f1[1];
                 AuroraComm.TX_DataBuffer[5] = tmp_f1[0];
-                AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)this.UnitRows[0]["Address"],
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1);
+                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitRows[0]["Address"], (string)this.UnitRows[0]["SN"], false);
                 // The fixed pause after leaving service mode gives each unit time before the next
@@ -521,6 +539,8 @@ namespace QuadaTo.Workspaces
             }
             this.RefreshGlobalSettings();
             AuroraLog.WaitForm.Hide();
+            this.MainForm.Enabled = true;
+            if (monitoringWasEnabled) timerMonitoring.Start();
         }
     }
 }
