@@ -606,6 +606,8 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] = Convert.ToByte(gridPars.Rows[row].Cells[3].Value);
                     AuroraComm.TX_DataBuffer[1] = Convert.ToByte((string)gridPars.Rows[row].Cells[5].Value);
 
+                    try
+                    {
                     switch (AuroraComm.TX_DataBuffer[1])
                     {
                         //FLOAT
@@ -699,6 +701,15 @@ namespace QuadaTo.Workspaces
                         AuroraLog.WaitForm.Hide();
                         MainForm.Enabled = true;
                         throw;
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        if (!(ex is FormatException || ex is OverflowException))
+                            throw;
+                        // The catch above has already left service mode and restored the UI.
+                        MessageBox.Show("Invalid value for par. (" + (string)gridPars.Rows[row].Cells[0].Value + " on Unit SN: " + UnitRows[0]["SN"].ToString() + " Addr. " + UnitRows[0]["Address"].ToString() + ").", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
                     // A write counts as successful only when the exchange returns NoMsg and the
                     // first reply byte is ACK. Anything else stops and asks the operator whether
