@@ -122,6 +122,16 @@ namespace QuadaTo.Workspaces
                     //
                     //elimina le tabPage di gesitone protetta dell'USC
                     tabMain.TabPages.Remove(this.tabPars);
+                    tabMain.TabPages.Remove(this.tabFuse_Calibration);
+                    if (!AccessLevel.IsParsAreaUnblocked)
+                    {
+                        tabMain.TabPages.Remove(this.tabGlobalSettings);
+                        tabMain.TabPages.Remove(this.tabSTRINGS_Settings);
+                    }
+
+                    gridMeasures.Columns[2].Visible = false;//elimina la colonna selezione
+                    gridMeasures.Columns[3].Visible = false;//elimina la colonna stato
+                    panelMeasures_Configure.Visible = false;
 
                     //
                     //
@@ -952,12 +962,13 @@ namespace QuadaTo.Workspaces
                 System.Threading.Thread.Sleep(50);
 
                 // Unlike the settings reads, this uses structure id 3 and does not use StructID.
-                // Byte 2 and byte 3 are not set here, so they keep whatever the last message left
-                // in the buffer.
+                // Byte 2 and byte 3 are cleared for every request.
                 AuroraComm.TX_DataBuffer[0] = 3;
                 // Registers run from 44 to 53 for strings 0 to 9. Rows 10 and 11, and rows 22 and
                 // up, are never touched here.
                 AuroraComm.TX_DataBuffer[1] = (byte)(44 + StringMeasure_Cnt);  //STRING_CURRENT_1A
+                AuroraComm.TX_DataBuffer[2] = 0x00;
+                AuroraComm.TX_DataBuffer[3] = 0x00;
 
                 byte SendResult = (byte)AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]),
                                                                     0x75,
