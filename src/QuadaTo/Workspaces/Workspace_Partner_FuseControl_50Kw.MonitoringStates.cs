@@ -1135,9 +1135,12 @@ namespace QuadaTo.Workspaces
                 if (!_Fuse_Control_states._Par_OV_OC_State.Par_OV_State_1)
                 {
 
-                    // The OV_1 light and the summary OV light both follow OV_State_1 alone.
+                    // The OV_1 light follows OV_State_1; the summary OV light is green only when all four OV flags are clear.
                     this.ledState_OV_1.BackgroundImage = global::QuadaTo.Properties.Resources.led_g;
-                    this.ledState_OV.BackgroundImage = global::QuadaTo.Properties.Resources.led_g;
+                    this.ledState_OV.BackgroundImage = ((!_Fuse_Control_states._Par_OV_OC_State.Par_OV_State_2)
+                        && (!_Fuse_Control_states._Par_OV_OC_State.Par_OV_State_3)
+                        && (!_Fuse_Control_states._Par_OV_OC_State.Par_OV_State_4))
+                        ? global::QuadaTo.Properties.Resources.led_g : global::QuadaTo.Properties.Resources.led_r;
                 }
                 else
                 {
