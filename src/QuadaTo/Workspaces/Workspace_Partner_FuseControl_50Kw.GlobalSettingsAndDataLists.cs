@@ -49,6 +49,8 @@ namespace QuadaTo.Workspaces
 
             // Service mode is entered before the first write and left after the last one.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"],true);
+            try
+            {
 
             // Each write is a 6-byte payload: two bytes select the parameter, and the last four
             // bytes carry the value, most significant byte first.
@@ -131,6 +133,15 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[5] = val[0];
 
             AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x7F, AuroraComm.TX_DataBuffer, true, 1);
+
+            }
+            catch (Exception)
+            {
+                AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
+            }
 
             // Service mode is left before the read-back so the refresh runs in normal mode.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
