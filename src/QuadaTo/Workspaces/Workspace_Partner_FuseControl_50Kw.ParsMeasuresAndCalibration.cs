@@ -24,6 +24,8 @@ namespace QuadaTo.Workspaces
             // Service mode is switched on before any write and switched off on both exit paths:
             // the abort below and the normal end of the loop.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            try
+            {
             for (int i = 0; i < gridPars.Rows.Count; i++)
             {
                 // Read-only value cells are never sent.
@@ -162,6 +164,11 @@ namespace QuadaTo.Workspaces
                     }
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error when writing parameters: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             AuroraLog.WaitForm.Hide();
         }
@@ -242,8 +249,13 @@ namespace QuadaTo.Workspaces
         }
         private void butPars_InsertData_Click(object sender, EventArgs e)
         {
-            // Convert.ToByte throws on text that is not a number from 0 to 255.
-            byte dataindex = Convert.ToByte(textDataIndex_Pars.Text);
+            // Text that is not a number from 0 to 255, or no selected type, stops the insert.
+            byte dataindex;
+            if (!byte.TryParse(textDataIndex_Pars.Text, out dataindex) || comboDataType_Pars.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please insert all data", "Warning");
+                return;
+            }
             string datatype_text = (string)comboDataType_Pars.SelectedItem;
             byte datatype = (byte)comboDataType_Pars.SelectedIndex;
             // The combo box position is mapped to a protocol type code through this table, so the
@@ -412,8 +424,14 @@ namespace QuadaTo.Workspaces
             UInt32 flags = 0;
 
             // The text box holds the current flag word in decimal and is the source of truth here.
-            // Text that is not a number throws.
-            flags = Convert.ToUInt32(textGroupCurrentCheckFlags.Text);
+            // Text that is not a number stops the write.
+            if (!UInt32.TryParse(textGroupCurrentCheckFlags.Text, out flags))
+            {
+                MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                MainForm.Enabled = true;
+                return;
+            }
 
             if (theSw.Value == true)
             {
@@ -481,9 +499,8 @@ namespace QuadaTo.Workspaces
                 }
                 else
                 {
-                    // Decoding follows byte 3 of the request. That byte holds the data type only
-                    // when StructID is 100; in offset mode it holds the offset's low byte.
-                    switch (AuroraComm.TX_DataBuffer[3])
+                    // Decoding follows the data type of the row, in both addressing modes.
+                    switch ((byte)Calibration_Pars[i].datatype)
                     {
                         case 0:
                             {
@@ -559,7 +576,7 @@ namespace QuadaTo.Workspaces
             }
             // Column 8 computes and sends the factors only once all four min/max cells hold
             // values.
-            if (e.ColumnIndex == 8)
+            if (e.ColumnIndex == 8 && e.RowIndex >= 0)
             {
                 if ((dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Read_min"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Read_max"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Meas_min"].Value != null) && (dataGridView_calibrationFuse.Rows[e.RowIndex].Cells["CH_Meas_max"].Value != null))
                 {
