@@ -565,6 +565,22 @@ namespace QuadaTo.Workspaces
             }
             
             //
+            float chk_float;
+            Int16 chk_int16;
+            if (!float.TryParse(textCurrentCheckTHR_G1.Text, out chk_float) ||
+                !float.TryParse(textcurrent_tolerance.Text, out chk_float) ||
+                !float.TryParse(textOC_THR_G1.Text, out chk_float) ||
+                !Int16.TryParse(textCurrentCheckTripTime.Text, out chk_int16) ||
+                !float.TryParse(textOV_THR_G1.Text, out chk_float))
+            {
+                MessageBox.Show("Invalid threshold value.",
+                                "ERROR",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Hand);
+                MainForm.Enabled = true;
+                return;
+            }
+
             DataTable TempTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
             
             //
@@ -598,8 +614,8 @@ namespace QuadaTo.Workspaces
                 // Type byte 0 marks the float parameters here, encoded high byte first like the
                 // calibration writes.
                 AuroraComm.TX_DataBuffer[1] = 0;
-                // A text that does not parse throws out of the handler while the unit is in
-                // service mode and MainForm is disabled. Each box is parsed again for every unit.
+                // The texts are checked before the loop, so these conversions do not throw.
+                // Each box is parsed again for every unit.
                 float f_value = Convert.ToSingle(textCurrentCheckTHR_G1.Text);
                 byte[] tmp_value = BitConverter.GetBytes(f_value);
                 AuroraComm.TX_DataBuffer[2] = tmp_value[3];
