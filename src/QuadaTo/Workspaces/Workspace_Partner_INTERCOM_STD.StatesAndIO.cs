@@ -308,10 +308,12 @@ namespace QuadaTo.Workspaces
             //Display waiting panel
             WaitForm.DisplayWaitPanel(0, gridIO.Rows.Count, 0, "Writing IO controls...");
 
-            // Outputs are written only with the unit in service mode. Both ways out of the loop,
-            // the abort below and the normal end, switch it off again. Any new early return must
-            // do the same.
+            // Outputs are written only with the unit in service mode. Every way out of the loop,
+            // the abort below, an exception and the normal end, switches it off again. Any new
+            // early return must do the same.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            try
+            {
             for (int i = 0; i < gridIO.Rows.Count; i++)
             {
 
@@ -398,6 +400,11 @@ namespace QuadaTo.Workspaces
                         }//Writing Outputs
                     }
             }//IO grid cycle
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             WaitForm.Hide();
 
