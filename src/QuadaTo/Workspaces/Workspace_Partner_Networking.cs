@@ -552,6 +552,7 @@ namespace QuadaTo.Workspaces
             // timerMonitoring
             // 
             this.timerMonitoring.Interval = 3000;
+            this.timerMonitoring.Tick += new System.EventHandler(this.timerMonitoring_Tick);
             // 
             // Workspace_Partner_Networking
             // 
@@ -920,6 +921,9 @@ namespace QuadaTo.Workspaces
             // Once the panel has been removed from its parent, ticks do nothing.
             if (Parent == null)
                 return;
+            // A pass still running keeps the shared buffers; the next tick tries again.
+            if (RefreshMonitoring_Thread != null && RefreshMonitoring_Thread.IsAlive)
+                return;
 
             if (tabMain.SelectedTab == tabMeasures)
                 RefreshMonitoring_Thread = new Thread(new ThreadStart(RefreshMonitoring_Measures));
@@ -946,7 +950,24 @@ namespace QuadaTo.Workspaces
             AuroraComm.SetValues.ucFindNewIntercomNode_and_SetAsTarget((Byte)UnitSelection.UnitRow["Address"], NodeTypeChar, ref TX_OK);
 
             int stride;
-            for (int x = 0; x < gridMeasures.Rows.Count; x++)
+            string[,] rowData = null;
+            try
+            {
+                Invoke((MethodInvoker)delegate
+                {
+                    rowData = new string[gridMeasures.Rows.Count, 2];
+                    for (int r = 0; r < gridMeasures.Rows.Count; r++)
+                    {
+                        rowData[r, 0] = (string)gridMeasures.Rows[r].Cells[2].Value;
+                        rowData[r, 1] = (string)gridMeasures.Rows[r].Cells[4].Value;
+                    }
+                });
+            }
+            catch
+            {
+                return;
+            }
+            for (int x = 0; x < rowData.GetLength(0); x++)
             {
                 // The shared request buffer is refilled on every row, because each message
                 // overwrites its contents.
@@ -955,8 +976,8 @@ namespace QuadaTo.Workspaces
 
                 if (RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] == 100)
                 {
-                    RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = Convert.ToByte((string)gridMeasures.Rows[x].Cells[2].Value); //Index
-                    RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = Convert.ToByte((string)gridMeasures.Rows[x].Cells[4].Value); //Type ID
+                    RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = Convert.ToByte(rowData[x, 0]); //Index
+                    RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = Convert.ToByte(rowData[x, 1]); //Type ID
                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = 0;
                 }
                 else
@@ -976,7 +997,7 @@ namespace QuadaTo.Workspaces
                       1) != AuroraComm.SerialCommStates.COMM_OK ||
                       RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
                 {
-                    gridMeasures.Rows[x].Cells[1].Value = "error";
+                    SetMeasureValue(x, "error");
                 }
                 else
                 {
@@ -987,61 +1008,75 @@ namespace QuadaTo.Workspaces
                     byte VALUE_UINT8;
                     Int32 VALUE_INT32;
                     Int16 VALUE_INT16;
-                    Byte VALUE_INT8;
+                    SByte VALUE_INT8;
 
-                    // The switch reads the type code back from request byte 3. For structure 100,
-                    // that byte is the row's type code (grid cell 4).
-                    switch (RenviLin.Aurora.AuroraComm.TX_DataBuffer[3])
+                    // The switch reads the row's type code (grid cell 4).
+                    switch (Convert.ToByte(rowData[x, 1]))
                     {
                         case 0:                                                                         //float 
                             // Values start at RX_Buffer offset 2 and are big-endian.
                             VALUE_FLOAT = AuroraUtility.Convert4ByteBigEndianInFloat(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_FLOAT.ToString("0.000");
+                            SetMeasureValue(x, VALUE_FLOAT.ToString("0.000"));
                             break;
                         case 10:                                                                        //UINT32
                         case 20:
                         case 110:
                             VALUE_UINT32 = AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_UINT32.ToString("0");
+                            SetMeasureValue(x, VALUE_UINT32.ToString("0"));
                             break;
                         case 30:                                                                        //PN
                             VALUE_PN = RenviLin.Aurora.AuroraComm.RX_Buffer[5].ToString() + "."
                                 + RenviLin.Aurora.AuroraComm.RX_Buffer[4].ToString() + "."
                                 + RenviLin.Aurora.AuroraComm.RX_Buffer[3].ToString() + "."
                                 + RenviLin.Aurora.AuroraComm.RX_Buffer[2].ToString();
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_PN;
+                            SetMeasureValue(x, VALUE_PN);
                             break;
                         case 11:                                                                        //UINT16
                             // Only the low 16 bits of the 32-bit big-endian word are kept. For
                             // example, 0x00012345 shows as 9029.
                             VALUE_UINT16 = (UInt16)AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_UINT16.ToString("0");
+                            SetMeasureValue(x, VALUE_UINT16.ToString("0"));
                             break;
                         case 12:                                                                        //UINT8
                         case 120:                                                                       //HEX
                             // Only the low byte is kept, and the HEX type (120) is shown as a
                             // decimal number like UINT8.
                             VALUE_UINT8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_UINT8.ToString("0");
+                            SetMeasureValue(x, VALUE_UINT8.ToString("0"));
                             break;
                         case 100:                                                                       //INT32
                             VALUE_INT32 = (Int32)AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_INT32.ToString("0");
+                            SetMeasureValue(x, VALUE_INT32.ToString("0"));
                             break;
                         case 101:                                                                       //INT16
                             // The low 16 bits are taken as signed, so 0x0000FFFF shows as -1.
                             VALUE_INT16 = (Int16)AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_INT16.ToString("0");
+                            SetMeasureValue(x, VALUE_INT16.ToString("0"));
                             break;
                         case 102:                                                                        //INT8
-                            VALUE_INT8 = (Byte)AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
-                            gridMeasures.Rows[x].Cells[1].Value = VALUE_INT8.ToString("0"); 
+                            VALUE_INT8 = (SByte)AuroraUtility.Convert4ByteBigEndianInUInt32(RenviLin.Aurora.AuroraComm.RX_Buffer, 2);
+                            SetMeasureValue(x, VALUE_INT8.ToString("0"));
                             break;
                         default:
                             break;
                     }
                 }
             }//for
+        }
+
+        private void SetMeasureValue(int row, string value)
+        {
+            try
+            {
+                Invoke((MethodInvoker)delegate
+                {
+                    if (row < gridMeasures.Rows.Count)
+                        gridMeasures.Rows[row].Cells[1].Value = value;
+                });
+            }
+            catch
+            {
+            }
         }
 
         #endregion
