@@ -505,6 +505,10 @@ namespace QuadaTo.Workspaces
 
             if (this.Parent != null)
             {
+                if (this.RefreshMonitoring_Thread != null && this.RefreshMonitoring_Thread.IsAlive)
+                {
+                    return;
+                }
                 if (this.tabMain.SelectedTab == this.tabStates)
                 {
                     this.RefreshMonitoring_Thread = new Thread(new ThreadStart(this.RefreshMonitoring_States));
@@ -555,7 +559,9 @@ namespace QuadaTo.Workspaces
                 // The float is taken as four big-endian bytes starting at RX_Buffer[2], after the
                 // status byte and one more byte.
                 float read_float = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                this.gridMeasures.Rows[i_for_gridMeasures].Cells[2].Value = read_float.ToString("0.000");
+                string read_text = read_float.ToString("0.000");
+                try { this.Invoke((MethodInvoker)delegate { this.gridMeasures.Rows[i_for_gridMeasures].Cells[2].Value = read_text; }); }
+                catch { return; }
             }
         }
 
