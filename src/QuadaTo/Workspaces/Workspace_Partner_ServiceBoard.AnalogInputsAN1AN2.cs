@@ -11,8 +11,8 @@ namespace QuadaTo.Workspaces{
 
         /// <summary>
         /// Writes AN2's settings as four service-mode messages in a fixed order: hardware config
-        /// word, gain, offset, then measurement unit. Only a communication failure stops the
-        /// sequence early. Every early exit turns service mode off and re-enables the parent form
+        /// word, gain, offset, then measurement unit. A communication failure or an unreadable
+        /// gain or offset stops the sequence early. Every early exit turns service mode off and re-enables the parent form
         /// before returning.
         /// </summary>
         private void butAN2_Set_Click(object sender, EventArgs e){
@@ -56,8 +56,14 @@ namespace QuadaTo.Workspaces{
             // slot for the mode set just above.
             if(comboMODE_AN2.SelectedItem as string=="CURRENT"){AuroraComm.TX_DataBuffer[0] = 0x02;}else{AuroraComm.TX_DataBuffer[0] = 0x03;}
             AuroraComm.TX_DataBuffer[1] = 0x00;
-            // Parsed with the current culture. Empty or non-numeric text throws a FormatException.
-            float temp_f=Convert.ToSingle(textGAIN_AN2.Text);
+            // Parsed with the current culture. Empty or non-numeric text ends the sequence early.
+            float temp_f;
+            if(!float.TryParse(textGAIN_AN2.Text, out temp_f)){
+                MessageBox.Show("Invalid value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
+                ParentForm.Enabled = true;
+                return;
+            }
             temp_bytes = BitConverter.GetBytes(temp_f);
             // The single-precision float is sent most significant byte first. For example, 1.0f
             // (0x3F800000) is sent as 3F 80 00 00.
@@ -76,7 +82,12 @@ namespace QuadaTo.Workspaces{
             // The offset parameter id also follows the mode, in the same way as the gain id.
             if(comboMODE_AN2.SelectedItem as string=="CURRENT"){AuroraComm.TX_DataBuffer[0] = 0x0C;}else{AuroraComm.TX_DataBuffer[0] = 0x0D;}
             AuroraComm.TX_DataBuffer[1] = 0x00;
-            temp_f=Convert.ToSingle(textOFFSET_AN2.Text);
+            if(!float.TryParse(textOFFSET_AN2.Text, out temp_f)){
+                MessageBox.Show("Invalid value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
+                ParentForm.Enabled = true;
+                return;
+            }
             temp_bytes = BitConverter.GetBytes(temp_f);
             AuroraComm.TX_DataBuffer[2] = temp_bytes[3];
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
@@ -154,7 +165,13 @@ namespace QuadaTo.Workspaces{
             // AN1's gain ids are 0x00 and 0x01, next to AN2's ids 0x02 and 0x03.
             if(comboMODE_AN1.SelectedItem as string=="CURRENT"){AuroraComm.TX_DataBuffer[0] = 0x00;}else{AuroraComm.TX_DataBuffer[0] = 0x01;}
             AuroraComm.TX_DataBuffer[1] = 0x00;
-            float temp_f=Convert.ToSingle(textGAIN_AN1.Text);
+            float temp_f;
+            if(!float.TryParse(textGAIN_AN1.Text, out temp_f)){
+                MessageBox.Show("Invalid value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
+                ParentForm.Enabled = true;
+                return;
+            }
             temp_bytes = BitConverter.GetBytes(temp_f);
             AuroraComm.TX_DataBuffer[2] = temp_bytes[3];
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
@@ -170,7 +187,12 @@ namespace QuadaTo.Workspaces{
             }
             if(comboMODE_AN1.SelectedItem as string=="CURRENT"){AuroraComm.TX_DataBuffer[0] = 0x0A;}else{AuroraComm.TX_DataBuffer[0] = 0x0B;}
             AuroraComm.TX_DataBuffer[1] = 0x00;
-            temp_f=Convert.ToSingle(textOFFSET_AN1.Text);
+            if(!float.TryParse(textOFFSET_AN1.Text, out temp_f)){
+                MessageBox.Show("Invalid value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
+                ParentForm.Enabled = true;
+                return;
+            }
             temp_bytes = BitConverter.GetBytes(temp_f);
             AuroraComm.TX_DataBuffer[2] = temp_bytes[3];
             AuroraComm.TX_DataBuffer[3] = temp_bytes[2];
