@@ -191,8 +191,8 @@ namespace QuadaTo.Workspaces {
 
         /// <summary>
         /// Writes four one-byte P settings in a single message. Convert.ToByte accepts only 0..255;
-        /// empty, non-numeric or out-of-range text throws after the unit has already entered
-        /// service mode and the form is disabled.
+        /// empty, non-numeric or out-of-range text shows an error, leaves service mode and
+        /// re-enables the form.
         /// </summary>
         private void butPMU_P_Set_Click(object sender, EventArgs e) {
             //Esperar a la actualizacíon de las variables
@@ -210,10 +210,19 @@ namespace QuadaTo.Workspaces {
             // selector 110.
             TX_DataBuffer[0] = 0;//MSB
             TX_DataBuffer[1] = (byte)110;//LSB
-            TX_DataBuffer[2] = Convert.ToByte(textP_Settings_Optional.Text);
-            TX_DataBuffer[3] = Convert.ToByte(textP_Settings_Smooth.Text);
-            TX_DataBuffer[4] = Convert.ToByte(textP_Settings_Timeout.Text);
-            TX_DataBuffer[5] = Convert.ToByte(textP_Settings_Mode.Text);
+            try {
+                TX_DataBuffer[2] = Convert.ToByte(textP_Settings_Optional.Text);
+                TX_DataBuffer[3] = Convert.ToByte(textP_Settings_Smooth.Text);
+                TX_DataBuffer[4] = Convert.ToByte(textP_Settings_Timeout.Text);
+                TX_DataBuffer[5] = Convert.ToByte(textP_Settings_Mode.Text);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException) {
+                MessageBox.Show("Invalid setting value (0-255).", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                //Conectar las variables monitorizadas
+                SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                ParentForm.Enabled = true;
+                return;
+            }
 
             if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
                 if (CommResult != SerialCommStates.COMM_OK) {
@@ -251,10 +260,19 @@ namespace QuadaTo.Workspaces {
 
             TX_DataBuffer[0] = 1;//MSB
             TX_DataBuffer[1] = (byte)110;//LSB
-            TX_DataBuffer[2] = Convert.ToByte(textQ_Settings_Optional.Text);
-            TX_DataBuffer[3] = Convert.ToByte(textQ_Settings_Smooth.Text);
-            TX_DataBuffer[4] = Convert.ToByte(textQ_Settings_Timeout.Text);
-            TX_DataBuffer[5] = Convert.ToByte(textQ_Settings_Mode.Text);
+            try {
+                TX_DataBuffer[2] = Convert.ToByte(textQ_Settings_Optional.Text);
+                TX_DataBuffer[3] = Convert.ToByte(textQ_Settings_Smooth.Text);
+                TX_DataBuffer[4] = Convert.ToByte(textQ_Settings_Timeout.Text);
+                TX_DataBuffer[5] = Convert.ToByte(textQ_Settings_Mode.Text);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException) {
+                MessageBox.Show("Invalid setting value (0-255).", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                //Conectar las variables monitorizadas
+                SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                ParentForm.Enabled = true;
+                return;
+            }
 
             if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0) {
                 if (CommResult != SerialCommStates.COMM_OK) {
@@ -403,6 +421,11 @@ namespace QuadaTo.Workspaces {
                 }
             }
             if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
+            float gain, offset;
+            if (!float.TryParse(textGAIN_AN3.Text, out gain) || !float.TryParse(textOFFSET_AN3.Text, out offset)) {
+                MessageBox.Show("Invalid gain or offset value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             ParentForm.Enabled = false;
             //Desconectar las variables monitorizadas
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
@@ -446,9 +469,9 @@ namespace QuadaTo.Workspaces {
                 TX_DataBuffer[0] = 7;
             }
             TX_DataBuffer[1] = 0;
-            // Convert.ToSingle uses the current culture, so the decimal separator depends on
-            // Windows settings. Bad text throws while the unit is in service mode.
-            float var = Convert.ToSingle(textGAIN_AN3.Text);
+            // Gain and offset were parsed with the current culture before any write, so the
+            // decimal separator depends on Windows settings.
+            float var = gain;
             byte[] HW_CONF_bits_a2 = BitConverter.GetBytes(var);
             // The float's IEEE 754 bytes go out most significant first; for example 1.0f is sent
             // as 3F 80 00 00.
@@ -475,7 +498,7 @@ namespace QuadaTo.Workspaces {
             }
 
             TX_DataBuffer[1] = 0;
-            var = Convert.ToSingle(textOFFSET_AN3.Text);
+            var = offset;
             HW_CONF_bits_a2 = BitConverter.GetBytes(var);
             TX_DataBuffer[2] = (byte)HW_CONF_bits_a2[3];//MSB
             TX_DataBuffer[3] = (byte)HW_CONF_bits_a2[2];
