@@ -88,10 +88,16 @@ namespace QuadaTo.Workspaces
             }
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = 0x00;
 
-            // Uses the current culture's decimal separator; text that does not parse throws
-            // FormatException here, after service mode was entered and with the form still
-            // disabled.
-            float _gain_mA = Convert.ToSingle(textGAIN_AN4.Text);
+            // Uses the current culture's decimal separator; text that does not parse leaves
+            // service mode and re-enables the form before returning.
+            float _gain_mA;
+            if (!float.TryParse(textGAIN_AN4.Text, out _gain_mA))
+            {
+                MessageBox.Show("Invalid gain value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                ParentForm.Enabled = true;
+                return;
+            }
             Values = BitConverter.GetBytes(_gain_mA);
             // BYTE 4
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = Values[3];
@@ -126,7 +132,14 @@ namespace QuadaTo.Workspaces
             }
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = 0x00;
 
-            float _offset_mA = Convert.ToSingle(textOFFSET_AN4.Text);
+            float _offset_mA;
+            if (!float.TryParse(textOFFSET_AN4.Text, out _offset_mA))
+            {
+                MessageBox.Show("Invalid offset value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
+                ParentForm.Enabled = true;
+                return;
+            }
             Values = BitConverter.GetBytes(_offset_mA);
             // BYTE 4
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = Values[3];
@@ -204,17 +217,17 @@ namespace QuadaTo.Workspaces
         {
             if (Parent != null)
             {
-                // A new thread is created only for the States or Measures tab; any other tab
-                // reuses the last thread object, and starting an already started thread throws
-                // ThreadStateException, as does a null field on the first tick.
+                // A new thread is created only for the States or Measures tab; on any other tab
+                // the tick does nothing.
                 if (tabMain.SelectedTab == tabStates)
                 {
                     RefreshMonitoring_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(RefreshMonitoring_States));
                 }
-                if (tabMain.SelectedTab == tabMeasures)
+                else if (tabMain.SelectedTab == tabMeasures)
                 {
                     RefreshMonitoring_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(RefreshMonitoring_Measures));
                 }
+                else return;
                 
                 // Fixes en-US so numbers formatted or parsed on the worker thread use '.' as the
                 // decimal separator, whatever the user's locale.
