@@ -650,6 +650,7 @@ namespace QuadaTo.Workspaces
             // timerMonitoring
             // 
             timerMonitoring.Interval = 3000;
+            timerMonitoring.Tick += new EventHandler(timerMonitoring_Tick);
             // 
             // Workspace_Partner_WiFi
             // 
@@ -694,6 +695,33 @@ namespace QuadaTo.Workspaces
                 {
                     MyBox.Text = Text;
                 }
+            }
+            catch { }
+        }
+
+        private int GetGridMeasuresRowCount()
+        {
+            try
+            {
+                return (int)this.Invoke(new Func<object>(() => gridMeasures.Rows.Count));
+            }
+            catch { return 0; }
+        }
+
+        private object GetGridMeasuresValue(int Row, int Col)
+        {
+            try
+            {
+                return this.Invoke(new Func<object>(() => gridMeasures.Rows[Row].Cells[Col].Value));
+            }
+            catch { return null; }
+        }
+
+        private void SetGridMeasuresValue(int Row, string Value)
+        {
+            try
+            {
+                this.Invoke(new MethodInvoker(() => gridMeasures.Rows[Row].Cells[1].Value = Value));
             }
             catch { }
         }
@@ -900,6 +928,7 @@ namespace QuadaTo.Workspaces
             // Parent is null once the workspace has been removed. No read is started then.
             if (Parent != null) //evita di richiamare monitoring se la pagina e' chiusa
             {
+                if (RefreshMonitoring_Thread != null && RefreshMonitoring_Thread.IsAlive) return;
                 if (tabMain.SelectedTab == tabMeasures)
                 {
                     // A new thread is made for each tick. A Thread object cannot be started twice.
@@ -928,7 +957,7 @@ namespace QuadaTo.Workspaces
             // The node is searched and targeted again on every cycle before the reads. '?' is used
             // when the partner has no NewIntercom_NodeId.
             AuroraComm.SetValues.ucFindNewIntercomNode_and_SetAsTarget((byte)UnitSelection.UnitRow["Address"], NodeType, ref TimeOut);
-            for (int i = 0; i < gridMeasures.Rows.Count; i++)
+            for (int i = 0; i < GetGridMeasuresRowCount(); i++)
             {
                 AuroraComm.TX_DataBuffer[0] = MyPartnerData.StructID;
                 AuroraComm.TX_DataBuffer[1] = (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.AccessDef.R; //read access
@@ -938,8 +967,8 @@ namespace QuadaTo.Workspaces
                 // Otherwise it carries a byte offset of row * 4.
                 if (AuroraComm.TX_DataBuffer[0] == 100)
                 {
-                    AuroraComm.TX_DataBuffer[2] = Convert.ToByte(gridMeasures.Rows[i].Cells[2].Value);
-                    AuroraComm.TX_DataBuffer[3] = Convert.ToByte(gridMeasures.Rows[i].Cells[4].Value);
+                    AuroraComm.TX_DataBuffer[2] = Convert.ToByte(GetGridMeasuresValue(i, 2));
+                    AuroraComm.TX_DataBuffer[3] = Convert.ToByte(GetGridMeasuresValue(i, 4));
                     AuroraComm.TX_DataBuffer[4] = 0; 
                 }
                 else
@@ -955,7 +984,7 @@ namespace QuadaTo.Workspaces
                 // skips decoding. The old value is not kept.
                 if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MsgBuffer.VarOpS, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
                 {
-                    gridMeasures.Rows[i].Cells[1].Value = "error";
+                    SetGridMeasuresValue(i, "error");
                     continue;
                 }
 
@@ -965,41 +994,41 @@ namespace QuadaTo.Workspaces
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.FLOAT:
                         // Every case reads the 4-byte big-endian value starting at RX_Buffer[2].
                         float Value_f = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_f.ToString("0.000");
+                        SetGridMeasuresValue(i, Value_f.ToString("0.000"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.UINT:
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.NOTE:
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.WH:
                         UInt32 Value_UInt32 = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_UInt32.ToString("0");
+                        SetGridMeasuresValue(i, Value_UInt32.ToString("0"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.IPv4:
                         string Ipv4 = AuroraComm.RX_Buffer[5].ToString() + "." + AuroraComm.RX_Buffer[4].ToString() + "." + AuroraComm.RX_Buffer[3].ToString() + "." + AuroraComm.RX_Buffer[2].ToString();
-                        gridMeasures.Rows[i].Cells[1].Value = Ipv4;
+                        SetGridMeasuresValue(i, Ipv4);
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.USHORT:
                         // The cast keeps only the low 16 bits: 0x00012345 shows as 9029.
                         UInt16 Value_UInt16 = (UInt16) AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_UInt16.ToString("0");
+                        SetGridMeasuresValue(i, Value_UInt16.ToString("0"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.UBYTE:
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.BOOL:
                         byte Value_Byte = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_Byte.ToString("0");
+                        SetGridMeasuresValue(i, Value_Byte.ToString("0"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.INT:
                         // The cast reinterprets the bits, so 0xFFFFFFFF shows as -1.
                         int Value_int = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_int.ToString("0");
+                        SetGridMeasuresValue(i, Value_int.ToString("0"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.SHORT:
                         // The low 16 bits are read as signed: 0x0000FFFF shows as -1.
                         short Value_short = (short)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_short.ToString("0");
+                        SetGridMeasuresValue(i, Value_short.ToString("0"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.SBYTE:
                         byte Value_sByte = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
-                        gridMeasures.Rows[i].Cells[1].Value = Value_sByte.ToString("0");
+                        SetGridMeasuresValue(i, Value_sByte.ToString("0"));
                         break;
                     default:
                         //Nothing to do
