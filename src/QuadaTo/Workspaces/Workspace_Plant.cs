@@ -495,7 +495,11 @@ namespace QuadaTo.Workspaces
             {
                 SetTankValueCallback d = new SetTankValueCallback(SetTankValue);
                 // This blocks the worker until the UI thread has set the tank value.
-                this.Invoke(d, new object[] { MyTank, Value });
+                try
+                {
+                    this.Invoke(d, new object[] { MyTank, Value });
+                }
+                catch { }
             }
             else
             {
@@ -511,7 +515,8 @@ namespace QuadaTo.Workspaces
         {
             // Ticks are ignored while the control has no parent, and also once ParentChanged has
             // set the freeze flag.
-            if (this.Parent != null && MonitoringFreeze==false)
+            if (this.Parent != null && MonitoringFreeze==false
+                && (RefreshPlantMeasures_Thread == null || !RefreshPlantMeasures_Thread.IsAlive))
             {
                 RefreshPlantMeasures_Thread = new Thread(RefreshPlantMeasures);
                 // The worker formats numbers with en-US, so the text boxes always use a dot as the
