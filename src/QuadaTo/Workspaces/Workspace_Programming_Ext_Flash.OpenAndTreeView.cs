@@ -479,10 +479,11 @@ namespace QuadaTo.Workspaces
         {
             // *** CHANGED? ***
             if (this.radioHEX.Checked == this.radioHEX_PrvChecked) return;
-            // Save the new state before converting. If a conversion throws partway, the flag
-            // already says the switch is done, so the rows processed up to that point stay in the
-            // new format and the rest stay in the old one.
-            this.radioHEX_PrvChecked = this.radioHEX.Checked;
+            // Every row is converted into a buffer first. The grid and the saved state change
+            // only when all rows convert, so a failed switch keeps the old format everywhere.
+            string[] NewValues = new string[this.gridVARS.Rows.Count];
+            try
+            {
 
 
             // *** SWITCH TO **DEC** FORMAT ***
@@ -493,7 +494,7 @@ namespace QuadaTo.Workspaces
                     string StringHEX = (string)this.gridVARS.Rows[GridRow].Cells[3].Value;
                     //
                     short shortBufferHEX = Convert.ToInt16(StringHEX.Replace("x", ""), 16);
-                    this.gridVARS.Rows[GridRow].Cells[3].Value = shortBufferHEX.ToString();
+                    NewValues[GridRow] = shortBufferHEX.ToString();
                 }
             }
 
@@ -508,9 +509,38 @@ namespace QuadaTo.Workspaces
                     // Going to hex: "X4" prints the full 16-bit pattern, so -1 becomes "0xFFFF"
                     // and 6699 becomes "0x1A2B". That makes the round trip through decimal give
                     // back the same text, as long as every cell holds a value that fits in Int16.
-                    this.gridVARS.Rows[GridRow].Cells[3].Value = "0x" + shortBufferDEC.ToString("X4");
+                    NewValues[GridRow] = "0x" + shortBufferDEC.ToString("X4");
                 }
             }
+            }
+            catch (Exception)
+            {
+                // - restore the previous format selection
+                if (this.radioHEX_PrvChecked)
+                {
+                    this.radioHEX.Checked = true;
+                }
+                else
+                {
+                    this.radioHEX.Checked = false;
+                    foreach (Control MyControl in this.radioHEX.Parent.Controls)
+                    {
+                        RadioButton MyRadio = MyControl as RadioButton;
+                        if (MyRadio != null && MyRadio != this.radioHEX)
+                        {
+                            MyRadio.Checked = true;
+                            break;
+                        }
+                    }
+                }
+                System.Windows.Forms.MessageBox.Show("Every value must be a number that fits in 16 bits. Format not changed.", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            for (int GridRow = 0; GridRow < NewValues.Length; GridRow++)
+            {
+                this.gridVARS.Rows[GridRow].Cells[3].Value = NewValues[GridRow];
+            }
+            this.radioHEX_PrvChecked = this.radioHEX.Checked;
         }
         #endregion
 
