@@ -253,6 +253,10 @@ namespace QuadaTo.Workspaces
                         break;
                     }
                 }
+                if (i_model >= treeExtFlash.Nodes[2].Nodes.Count)
+                {
+                    return;
+                }
                 //now find the model object
                 int i_obj = 0;
                 for (; i_obj < listMODEL_OBJECT.Count; i_obj++)
@@ -264,6 +268,10 @@ namespace QuadaTo.Workspaces
                 }
 
 
+                if (i_obj >= listMODEL_OBJECT.Count)
+                {
+                    return;
+                }
                 //copy all params
                 for (int i = 0; i < 255; i++)
                 {
