@@ -398,7 +398,10 @@ namespace QuadaTo.Workspaces
 
             AnimateWindow(MyNewGridObjectForm.Handle, 250, 0x00000010);
 
-            MyNewGridObjectForm.ShowDialog();
+            if (MyNewGridObjectForm.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
 
 
 
