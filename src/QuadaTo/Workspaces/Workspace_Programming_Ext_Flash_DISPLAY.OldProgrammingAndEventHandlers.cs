@@ -48,6 +48,14 @@ namespace QuadaTo.Workspaces
                 return;
             }
 
+            // The index block takes the first 4 characters of the ID and of the version.
+            if ((textFLASH_ID.Text.Length < 4) || (textFLASH_Version.Text.Length < 4))
+            {
+                MessageBox.Show("The FLASH ID and version have to be 4 characters long!", "WARNING",
+                          MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // The combo index doubles as the flash type. Index 0 writes from address 0, index 1
             // from the large-map base, and the ULTRA map is refused before anything is sent to the
             // unit.
