@@ -25,6 +25,8 @@ public partial class Workspace_Programming_Ext_Flash_DISPLAY : UserControl
                     }
                 }
 
+                if (j == treeExtFlash.Nodes[0].Nodes.Count) return;
+
                 for (k = 0; k < listGRID_OBJECT.Count; k++)
                 {
                     if (listGRID_OBJECT[k].MyNode.Name == treeExtFlash.Nodes[0].Nodes[j].Name)
@@ -32,6 +34,8 @@ public partial class Workspace_Programming_Ext_Flash_DISPLAY : UserControl
                         break;
                     }
                 }
+
+                if (k == listGRID_OBJECT.Count) return;
 
                 for (i = 0; i < 256; i++)
                 {
