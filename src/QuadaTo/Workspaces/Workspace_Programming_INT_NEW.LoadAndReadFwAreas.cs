@@ -362,6 +362,13 @@ namespace QuadaTo.Workspaces
                     if (!AuroraComm.AuroraConverter.SetConverter(132, AuroraComm.AuroraPort.BaudRate, 115200, AuroraComm.SerialModes.PROGRAMMING))
                     {
                         textCmdLog.Text += "FAILED!";
+                        if (!isBootMode)
+                        {
+                            AuroraComm.TX_DataBuffer[0] = 0x00;//Normal mode (19200 bps)!
+                            AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 10);
+                            AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
+                            AuroraComm.SetValues.UnitServiceMode(MyAddr, SN, false);
+                        }
                         AuroraLog.WaitForm.Hide();
                         return;
                     } else
