@@ -278,6 +278,8 @@ namespace QuadaTo.Workspaces
             this.textRS485_Addr.TabIndex = 54;
             this.textRS485_Addr.Text = "1";
             this.textRS485_Addr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textRS485_Addr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textRS485_Addr_KeyPress);
+            this.textRS485_Addr.Leave += new System.EventHandler(this.textRS485_Addr_Leave);
             // 
             // groupRS485_Converter_Settings
             // 
@@ -1179,7 +1181,7 @@ namespace QuadaTo.Workspaces
                 // This comparison is on object references, not string contents, because Value is
                 // typed as object. Skip state must therefore always be set by assigning the cell's
                 // own TrueValue or FalseValue objects. A null Value matches neither, so that row
-                // is not reset here and is not treated as skipped below.
+                // is not reset here and is skipped below only while hidden.
                 if (SkipOperation.Value == SkipOperation.FalseValue)
                 {
                     row.Cells[4].Value = "Idle";
@@ -1205,7 +1207,7 @@ namespace QuadaTo.Workspaces
                 DataGridViewCheckBoxCell SkipOperation = (DataGridViewCheckBoxCell)gridProgProgress.Rows[i].Cells[5];
                 // Skipped rows are still highlighted briefly, so the operator sees the run pass
                 // over them.
-                if (SkipOperation.Value == SkipOperation.TrueValue)
+                if (SkipOperation.Value == SkipOperation.TrueValue || !gridProgProgress.Rows[i].Visible)
                 {
                     Thread.Sleep(100);
                     continue;
@@ -1420,7 +1422,7 @@ namespace QuadaTo.Workspaces
         {
             // Toggles the skip flag and the row's icon and text together, then saves all seven
             // skip flags.
-            if (e.ColumnIndex == 5)
+            if (e.ColumnIndex == 5 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell SkipOperation = (DataGridViewCheckBoxCell)gridProgProgress.Rows[e.RowIndex].Cells[5];
                 if (SkipOperation.Value == SkipOperation.TrueValue)
@@ -1440,7 +1442,7 @@ namespace QuadaTo.Workspaces
                 SaveSkipOperationSettings();
             }
 
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 switch (e.RowIndex)
                 {
