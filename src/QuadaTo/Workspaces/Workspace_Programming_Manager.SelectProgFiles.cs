@@ -164,6 +164,7 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
+                        ProgFile_List = new List<FileInfo>();
                         System.Windows.Forms.MessageBox.Show("Cannot load update from .zip archive.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000);
                     }
                     #endregion
@@ -342,6 +343,12 @@ namespace QuadaTo.Workspaces
                         string _OutPath = System.IO.Path.GetFullPath(DstDirectory + "\\" + _Entry.Name);
                         if (!_OutPath.StartsWith(_DstRoot, StringComparison.OrdinalIgnoreCase))
                             throw new IOException("Archive entry \"" + _Entry.Name + "\" lies outside the destination folder.");
+
+                        if (_Entry.IsDirectory)
+                        {
+                            Directory.CreateDirectory(_OutPath);
+                            continue;
+                        }
 
                         FileInfo _F = new FileInfo(_OutPath);
                         // Creates subfolders for entries stored under directories inside the
