@@ -125,7 +125,7 @@ namespace QuadaTo.Workspaces
             txtReport += "- Reload parameters after global-settings update: " + checkExtFlashUpdate_ReloadPars.Checked.ToString() + "\r\n";
             if ((checkExtFlashUpdate_ReloadPars.Checked) && (groupParsReloadOptions.Visible))
             {
-                txtReport += "- Parameter reload mode: " + comboParsReloadOptions.SelectedItem.ToString();
+                txtReport += "- Parameter reload mode: " + Convert.ToString(comboParsReloadOptions.SelectedItem);
             }
             if (checkUseBootLevelForDisplayTarget.Checked)
             {
@@ -151,13 +151,14 @@ namespace QuadaTo.Workspaces
             }
 
             // The automatic report always goes under FW_update_reports in the startup folder. The
-            // folder must already exist, or File.CreateText throws.
+            // folder is created first if it is missing.
             string AutoRepoortPath = System.Windows.Forms.Application.StartupPath + "\\FW_update_reports\\DeviceUpdate_" + DateTime.Now.Day.ToString("00") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Year.ToString("0000") + "_" + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00") + ".txt";
             fi_Debug = new FileInfo(AutoRepoortPath);
 
             if (fi_Debug.Exists == false)
             {
                 // Creates the empty file at once, so the path exists before the first write.
+                Directory.CreateDirectory(fi_Debug.DirectoryName);
                 StreamWriter sw_Debug = File.CreateText(AutoRepoortPath);
                 sw_Debug.Close();
             }
@@ -173,22 +174,6 @@ namespace QuadaTo.Workspaces
                 // rights, is ignored.
                 try { System.Environment.SetEnvironmentVariable("TIB_VERSION", labelUpdateVersion.Text, EnvironmentVariableTarget.Machine); }
                 catch { Application.DoEvents(); }
-
-                // Resets each unit's status before the run. This also overwrites any earlier
-                // "Update failed!" text, so the resume search below only finds it if this loop
-                // does not run first.
-                for (int ip_unit = 0; ip_unit < gridAuroraProgrammableUnits.Rows.Count; ip_unit++)
-                {
-                    DataGridViewCheckBoxCell check_cell = (DataGridViewCheckBoxCell)gridAuroraProgrammableUnits.Rows[ip_unit].Cells[2];
-                    // Checkbox cells are compared by reference to TrueValue.
-                    if (check_cell.Value == check_cell.TrueValue) { gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].Value = "Waiting update operation start"; }
-                    else { gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].Value = "Update not required"; }
-
-                    gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].ToolTipText = "";
-
-                    DataGridViewImageCell progres_status = (DataGridViewImageCell)gridAuroraProgrammableUnits.Rows[ip_unit].Cells[4];
-                    progres_status.Value = QuadaTo.Properties.Resources.monitoring_pause;
-                }
 
                 //Start from the next device to be updated
                 if (checkRestartFromLastFailedOperation.Checked)
@@ -207,9 +192,25 @@ namespace QuadaTo.Workspaces
                     }
                 }
 
+                // Resets each unit's status before the run. This also overwrites any earlier
+                // "Update failed!" text, so the resume search above runs first.
+                for (int ip_unit = 0; ip_unit < gridAuroraProgrammableUnits.Rows.Count; ip_unit++)
+                {
+                    DataGridViewCheckBoxCell check_cell = (DataGridViewCheckBoxCell)gridAuroraProgrammableUnits.Rows[ip_unit].Cells[2];
+                    // Checkbox cells are compared by reference to TrueValue.
+                    if (check_cell.Value == check_cell.TrueValue) { gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].Value = "Waiting update operation start"; }
+                    else { gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].Value = "Update not required"; }
+
+                    gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].ToolTipText = "";
+
+                    DataGridViewImageCell progres_status = (DataGridViewImageCell)gridAuroraProgrammableUnits.Rows[ip_unit].Cells[4];
+                    progres_status.Value = QuadaTo.Properties.Resources.monitoring_pause;
+                }
+
                 gridAuroraProgrammableUnits.Enabled = false;
 
                 Boolean stop_all_updates = false;
+                Boolean any_unit_failed = false;
 
                 //Aurora (Re)program cycle
                 for (int ip_unit = resume_from_unit; ip_unit < APU_Unit_List.Count; ip_unit++)
@@ -1443,7 +1444,7 @@ namespace QuadaTo.Workspaces
                             if (fi_Debug != null) { StreamWriter sw_Debug = File.CreateText(fi_Debug.FullName); sw_Debug.Write(txtReport); sw_Debug.Close(); }
                         }
 
-                        if (stop_all_updates) { break; }
+                        if (stop_all_updates) { TEST_Passed = false; break; }
 
                         // The file list is emptied after the unit is processed, so a second run
                         // needs the files to be loaded again. This is why the end of the method
@@ -1456,7 +1457,7 @@ namespace QuadaTo.Workspaces
                         TimeSpan Duration = DateTime.Now - tStart;
                         if (IsInitialCfgWellReaded)
                         {
-                            TEST_Passed = true;
+                            TEST_Passed = !any_unit_failed;
 
                             // This restore only runs when every step of the unit succeeded. After
                             // a failed step, the unit keeps the values written at the start.
@@ -1556,7 +1557,7 @@ namespace QuadaTo.Workspaces
                                     Thread.Sleep(3000);
                                 }
 
-                                // Stops the remaining units. TEST_Passed is already true, and this
+                                // Stops the remaining units. TEST_Passed is already set, and this
                                 // unit's row already shows completed.
                                 if (stop_all_updates) { break; }
                             }
@@ -1564,6 +1565,7 @@ namespace QuadaTo.Workspaces
                         else
                         {
                             TEST_Passed = false;
+                            any_unit_failed = true;
 
                             gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].Value = "Update failed! (time = " + Duration.Hours.ToString("00") + "h : " + Duration.Minutes.ToString("00") + "m : " + Duration.Seconds.ToString("00") + "s)";
                             gridAuroraProgrammableUnits.Rows[ip_unit].Cells[3].ToolTipText = "(check unit info box in order to identify failed operations)";
