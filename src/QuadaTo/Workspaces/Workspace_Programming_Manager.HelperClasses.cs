@@ -169,10 +169,8 @@ namespace QuadaTo.Workspaces
             // call that is the empty dictionary, so quantities read 0 and lists come back empty.
             try
             {
-                // The query uses the static UnitAddress last set by a constructor, not the
-                // UnitAddr argument, so the address comes from whichever DeviceListMap was built
-                // most recently.
-                DeviceListMapDict = RenviLin.Aurora.AuroraPOWERCOM.POWERCOM_DEVICES_QuantityMap_Get(CanThereBeSameTypeDevices, UnitAddress);
+                // The query uses the UnitAddr argument given by the caller.
+                DeviceListMapDict = RenviLin.Aurora.AuroraPOWERCOM.POWERCOM_DEVICES_QuantityMap_Get(CanThereBeSameTypeDevices, UnitAddr);
             }
             catch
             {
