@@ -415,6 +415,8 @@ namespace QuadaTo.Workspaces
                     115200, AuroraComm.SerialModes.PROGRAMMING))
                 {
                     AuroraLog.WaitForm.Hide();
+                    gridAuroraProgrammableUnits.SelectionChanged += new System.EventHandler(this.gridAuroraProgrammableUnits_SelectionChanged);
+                    gridAuroraProgrammableUnits_SelectionChanged(null, null);
                     return;
                 }
             }
@@ -632,7 +634,7 @@ namespace QuadaTo.Workspaces
         {
             // Column 2 holds the selection checkbox. The unit check is run again on every click,
             // so a failing unit can never be ticked by hand.
-            if (e.ColumnIndex == 2) //SELECTION CHECK
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0) //SELECTION CHECK
             {
                 bool IsOk_Check = true; //VALIDATION	
                 APU_Unit CurrentApu = new APU_Unit();
