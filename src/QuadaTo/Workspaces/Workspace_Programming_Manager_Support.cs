@@ -282,7 +282,7 @@ namespace QuadaTo.Workspaces
 
 			else
 			{
-				radioUseAuroraConverter.Checked = false;
+				radioUseAuroraConverter.Checked = true;
 			}
 
 			str = Registry.Read("PROG_MANAGER.Communication", "AddrRange", "ALL");
