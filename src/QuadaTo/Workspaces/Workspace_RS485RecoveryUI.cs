@@ -78,13 +78,18 @@ namespace QuadaTo.Workspaces
             {
                 case 1:
                     // Scan a range of addresses
-                    Low = Convert.ToByte(this.text_MinAddress.Text);
-                    High = Convert.ToByte(this.text_MaxAddress.Text);
+                    if (!byte.TryParse(this.text_MinAddress.Text, out Low) || !byte.TryParse(this.text_MaxAddress.Text, out High))
+                    {
+                        return;
+                    }
                     break;
                 case 0:
                     // Scan a single address
-                    Low = Convert.ToByte(this.text_SingleAddress.Text);
-                    High = Convert.ToByte(this.text_SingleAddress.Text);
+                    if (!byte.TryParse(this.text_SingleAddress.Text, out Low))
+                    {
+                        return;
+                    }
+                    High = Low;
                     break;
             }
 
@@ -95,6 +100,8 @@ namespace QuadaTo.Workspaces
             AuroraLog.WaitForm.DisplayWaitPanel(Low, High, Low, "Searching...");
             // Disable this worksapce until the search is complete
             this.Enabled = false;
+            try
+            {
             // j is the next free grid row and advances only when a unit is actually listed.
             int j = 0;
             for (byte i = Low; i <= High; i++)
@@ -282,11 +289,20 @@ namespace QuadaTo.Workspaces
                         }
                     }
                 }
+                // Stop at High so a maximum of 255 does not wrap the byte counter
+                if (i == High)
+                {
+                    break;
+                }
             }
-            // Hide the WaitForm
-            AuroraLog.WaitForm.Hide();
-            // Enable this Workspace
-            this.Enabled = true;
+            }
+            finally
+            {
+                // Hide the WaitForm
+                AuroraLog.WaitForm.Hide();
+                // Enable this Workspace
+                this.Enabled = true;
+            }
             AuroraLog.StatusLabel.Text = "Working on " + AuroraComm.AuroraPort.PortName + " at " + AuroraComm.AuroraPort.BaudRate.ToString() + "bps...";
         }
 
@@ -420,6 +436,13 @@ namespace QuadaTo.Workspaces
                     }
 
                     System.Threading.Thread.Sleep(300);
+                    // Read the serial link slots of the clicked unit
+                    this._SerialLink_Slots = new SerialLink_Slots((byte)this.dataGridView_FoundUnits.Rows[e.RowIndex].Cells["Col_Address"].Value, this.dataGridView_FoundUnits.Rows[e.RowIndex].Cells["Col_SN"].Value.ToString(), true);
+                    if (MySerialLinkIndex >= this._SerialLink_Slots._List.Count)
+                    {
+                        MessageBox.Show("Error on serial link on index : " + MySerialLinkIndex.ToString(), "Error", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                        return;
+                    }
                     if (!this._SerialLink_Slots._List[MySerialLinkIndex].IsOk_Set((byte)this.dataGridView_FoundUnits.Rows[e.RowIndex].Cells["Col_Address"].Value, this.dataGridView_FoundUnits.Rows[e.RowIndex].Cells["Col_SN"].Value.ToString(), Convert.ToByte(this.dataGridView_FoundUnits.Rows[e.RowIndex].Cells["Col_Address"].Value.ToString()), SerialLink_Slots.SerialLink.BaudRate.Bps_19200, SerialLink_Slots.SerialLink.Protocol.Aurora_Slave, SerialLink_Slots.SerialLink.Parity.None))
                     {
                         MessageBox.Show("Error on serial link on index : " + MySerialLinkIndex.ToString(), "Error", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
