@@ -413,9 +413,9 @@ namespace QuadaTo.Workspaces
                     && ((byte)Temp__Inverters_List.Rows[uniCounter]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"] || !checkRestrictSetupOnlyToSameModels.Checked))   // Same models by CODE!!
                 {
                     // The mode, debouncing time and trigger are taken from the selected row and
-                    // the cached channel, and the address and serial passed are always those of
-                    // the selected unit, not of the unit this iteration is on.
-                    if (!_DIN_Slots._DIN_List[Convert.ToByte(gridDigital_Inputs.Rows[e.RowIndex].Cells["CH_DIN_SLOT_INDEX"].Value)].IsOk_Set((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], _DIN_Slots._DIN_Disable_Register
+                    // the cached channel, and the address and serial passed are those of the
+                    // unit this iteration is on.
+                    if (!_DIN_Slots._DIN_List[Convert.ToByte(gridDigital_Inputs.Rows[e.RowIndex].Cells["CH_DIN_SLOT_INDEX"].Value)].IsOk_Set((byte)Temp__Inverters_List.Rows[uniCounter]["Address"], (string)Temp__Inverters_List.Rows[uniCounter]["SN"], _DIN_Slots._DIN_Disable_Register
                                                                                                                                             , true
                                                                                                                                             , (DIN_Slots.DIN.Mode)Enum.Parse(typeof(DIN_Slots.DIN.Mode), (string)gridDigital_Inputs.Rows[e.RowIndex].Cells["CH_DIN_MODE"].Value)
                                                                                                                                             , _DIN_Slots._DIN_List[Convert.ToByte(gridDigital_Inputs.Rows[e.RowIndex].Cells["CH_DIN_SLOT_INDEX"].Value)]._Debouncing_Time_ms
@@ -453,7 +453,7 @@ namespace QuadaTo.Workspaces
                     && ((byte)Temp__Inverters_List.Rows[uniCounter]["Address"] == (byte)UnitSelection.UnitRow["Address"] || switchApplyToAllUnits.Value)                        // Selected unit only!
                     && ((byte)Temp__Inverters_List.Rows[uniCounter]["TypeChar"] == (byte)UnitSelection.UnitRow["TypeChar"] || !checkRestrictSetupOnlyToSameModels.Checked))   // Same models by CODE!!
                 {
-                    if (!_DIN_Slots._DOUT_List[Convert.ToByte(gridDigital_Outputs.Rows[e.RowIndex].Cells["CH_DOUT_SLOT_INDEX"].Value)].IsOk_Set((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], _DIN_Slots._DOUT_Disable_Register
+                    if (!_DIN_Slots._DOUT_List[Convert.ToByte(gridDigital_Outputs.Rows[e.RowIndex].Cells["CH_DOUT_SLOT_INDEX"].Value)].IsOk_Set((byte)Temp__Inverters_List.Rows[uniCounter]["Address"], (string)Temp__Inverters_List.Rows[uniCounter]["SN"], _DIN_Slots._DOUT_Disable_Register
                                                                                                                                             , true
                                                                                                                                             , (DIN_Slots.DOUT.Mode)Enum.Parse(typeof(DIN_Slots.DOUT.Mode), (string)gridDigital_Outputs.Rows[e.RowIndex].Cells["CH_DOUT_MODE"].Value)))
                     {
