@@ -322,27 +322,26 @@ namespace QuadaTo.Workspaces
 
     private void switchVoutAvgProtection_Set_Click(object sender, EventArgs e)
     {
-      // Lock the form for any other operation during this
-      this.ParentForm.Enabled = false;
-
       UInt16 bitMValue = 0x04000;
       UInt16 FinalANDauxValue = 0xBFFF;
 
       // Recomputed as the complement of bitMValue, so the starting literal is overwritten: 0x4000
-      // gives 0xBFFF, which clears only bit 14 of the low 16 bits. Because the mask is a UInt16
-      // promoted to UInt32, the upper 16 bits of ConfigValue are cleared as well.
+      // gives 0xBFFF, which clears only bit 14 of the low 16 bits. The upper 16 bits of
+      // ConfigValue are kept when the mask is applied.
       FinalANDauxValue = (UInt16)~bitMValue;
       UInt32 ConfigValue = 0;
 
-      // Throws on an empty or non-numeric text, before the form lock is released, so the parent
-      // form would stay disabled.
+      // Throws on an empty or non-numeric text, before the form is locked.
       ConfigValue = Convert.ToUInt32(text_configread.Text);
+
+      // Lock the form for any other operation during this
+      this.ParentForm.Enabled = false;
 
       if (switchVoutAvgProtection_Set.Value)
       {
         // Switch on clears the bit (enable); switch off sets it. Example: read value 20480
         // (0x5000) gives 4096 when on; 4096 gives 20480 when off.
-        ConfigValue &= FinalANDauxValue;
+        ConfigValue &= (UInt32)FinalANDauxValue | 0xFFFF0000;
       }
       else
       {
@@ -416,23 +415,23 @@ namespace QuadaTo.Workspaces
 
     private void switchVoutAvgDerating_Set_Click(object sender, EventArgs e)
     {
-      // Lock the form for any other operation during this
-      this.ParentForm.Enabled = false;
-
       UInt16 bitMValue = 0x8000;
       UInt16 FinalANDauxValue = 0x7FFF;
 
       // Same as above for bit 15: 0x8000 gives 0x7FFF. The upper 16 bits of the read value are
-      // also cleared when the switch is on.
+      // kept when the switch is on.
       FinalANDauxValue = (UInt16)~bitMValue;
       UInt32 ConfigValue = 0;
 
       ConfigValue = Convert.ToUInt32(text_configread.Text);
 
+      // Lock the form for any other operation during this
+      this.ParentForm.Enabled = false;
+
       if (switchVoutAvgDerating_Set.Value)
       {
         // Example: 40960 (0xA000) becomes 8192 (0x2000) when on; 8192 becomes 40960 when off.
-        ConfigValue &= FinalANDauxValue;
+        ConfigValue &= (UInt32)FinalANDauxValue | 0xFFFF0000;
       }
       else
       {
