@@ -346,40 +346,39 @@ namespace QuadaTo.Workspaces
                 switchOV8_enable.Value = false;
             }
 
-            // Bit 16 disables UV1. Only this test compares the masked value against its own mask.
+            // Bit 16 disables UV1.
             if ((x & ((uint)0x00010000)) == 0x00010000)//UVavg
             {
                 switchUV1_enable.Value = false;
             }
-            // The following tests compare against 0x00010000, not their own mask, so their masked
-            // value can never equal it and these branches are never taken; they all target UV1.
-            if ((x & ((uint)0x00020000)) == 0x00010000)//UV1_L1
+            // Bits 17 to 23 disable UV2 to UV8 in order.
+            if ((x & ((uint)0x00020000)) == 0x00020000)//UV1_L1
             {
-                switchUV1_enable.Value = false;
+                switchUV2_enable.Value = false;
             }
-            if ((x & ((uint)0x00040000)) == 0x00010000)//UV2_L1
+            if ((x & ((uint)0x00040000)) == 0x00040000)//UV2_L1
             {
-                switchUV1_enable.Value = false;
+                switchUV3_enable.Value = false;
             }
-            if ((x & ((uint)0x00080000)) == 0x00010000)//UV1_L2
+            if ((x & ((uint)0x00080000)) == 0x00080000)//UV1_L2
             {
-                switchUV1_enable.Value = false;
+                switchUV4_enable.Value = false;
             }
-            if ((x & ((uint)0x00100000)) == 0x00010000)//UV2_L2
+            if ((x & ((uint)0x00100000)) == 0x00100000)//UV2_L2
             {
-                switchUV1_enable.Value = false;
+                switchUV5_enable.Value = false;
             }
-            if ((x & ((uint)0x00200000)) == 0x00010000)//UV1_L3
+            if ((x & ((uint)0x00200000)) == 0x00200000)//UV1_L3
             {
-                switchUV1_enable.Value = false;
+                switchUV6_enable.Value = false;
             }
-            if ((x & ((uint)0x00400000)) == 0x00010000)//UV2_L2
+            if ((x & ((uint)0x00400000)) == 0x00400000)//UV2_L2
             {
-                switchUV1_enable.Value = false;
+                switchUV7_enable.Value = false;
             }
-            if ((x & ((uint)0x00800000)) == 0x00010000)//UV2_L3
+            if ((x & ((uint)0x00800000)) == 0x00800000)//UV2_L3
             {
-                switchUV1_enable.Value = false;
+                switchUV8_enable.Value = false;
             }
 
 
