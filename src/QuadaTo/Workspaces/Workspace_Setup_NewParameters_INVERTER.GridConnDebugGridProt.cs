@@ -23,11 +23,14 @@ namespace QuadaTo.Workspaces
 		private void butSetup_ACside_GridConn_Set_Click_1(System.Object sender, System.EventArgs e)
 		{
 			// Seconds typed in the box are turned into milliseconds in place before the write, for
-			// example 30 becomes 30000. The box keeps the converted text, so pressing Set twice
-			// without a refresh multiplies by 1000 again. A non-numeric entry throws here, before
-			// any unit is touched.
-			textTimeForGridCheck.Text = (Convert.ToInt32(textTimeForGridCheck.Text) * 1000).ToString();
-			textTimeForGridCheck_AfterGridFault.Text = (Convert.ToInt32(textTimeForGridCheck_AfterGridFault.Text) * 1000).ToString();
+			// example 30 becomes 30000. The typed text is put back after the write. A non-numeric
+			// entry throws here, before any box or unit is touched.
+			string gridCheckText = textTimeForGridCheck.Text;
+			string afterGridFaultText = textTimeForGridCheck_AfterGridFault.Text;
+			int gridCheckMs = Convert.ToInt32(gridCheckText) * 1000;
+			int afterGridFaultMs = Convert.ToInt32(afterGridFaultText) * 1000;
+			textTimeForGridCheck.Text = gridCheckMs.ToString();
+			textTimeForGridCheck_AfterGridFault.Text = afterGridFaultMs.ToString();
 
 			// Only the first rack's inverter table is used. Every row in it is visited, and the
 			// filters decide which rows are written.
@@ -86,6 +89,8 @@ namespace QuadaTo.Workspaces
 			}
 			UnitRows[0] = UnitSelection.UnitRow;
 			AuroraLog.WaitForm.Hide();
+			textTimeForGridCheck.Text = gridCheckText;
+			textTimeForGridCheck_AfterGridFault.Text = afterGridFaultText;
 
 			// Re-read the values from the unit first. The checks below then compare each edit box
 			// with the fresh read-back.
@@ -268,9 +273,10 @@ namespace QuadaTo.Workspaces
 		private void switchGridProt_Enable_Click(System.Object sender, System.EventArgs e)
 		{
 			// The parent form is disabled for the whole write so the user cannot flip another
-			// switch while this one is applied. An exception before the last line leaves the form
-			// disabled.
+			// switch while this one is applied. The form is enabled again when the handler ends,
+			// even after an exception.
 			this.ParentForm.Enabled = false;
+			try {
 
 			UInt32 RegisterBits_set = 0;
 			UInt32 RegisterBits_Reset = 0xFFFFFFFF;
@@ -374,8 +380,9 @@ namespace QuadaTo.Workspaces
 			AuroraLog.WaitForm.Hide();
 
 			Setup_RefreshAcSide_GridProt();
-
+			} finally {
 			this.ParentForm.Enabled = true;
+			}
 		}
 		#endregion
 
