@@ -22,10 +22,15 @@ namespace QuadaTo.Workspaces
 
             timerSetup_ACside_CEI021SPI.Enabled = false;
             
-            // Convert.ToUInt32 throws a FormatException if the stored-state box is empty or holds
-            // anything but a non-negative integer, and nothing here catches it. The page stays
-            // disabled and the poll timer stays off.
-            uint u32Val = Convert.ToUInt32(textSetup_ACside_CEI021SPI_LocCMD_DisReg_Read.Text);
+            // The stored-state box must hold a non-negative integer. If it does not, nothing is
+            // sent, the page is enabled again and polling resumes when monitoring is on.
+            uint u32Val;
+            if (!UInt32.TryParse(textSetup_ACside_CEI021SPI_LocCMD_DisReg_Read.Text, out u32Val))
+            {
+                timerSetup_ACside_CEI021SPI.Enabled = switchSetup_ACside_CEI021SPI_CommNetwork.Value;
+                MainForm.Enabled = true;
+                return;
+            }
             // The mask covers bit 0 and bit 16. In the refresh code these are the OF1 and UF1
             // flags. OF2 (bit 1) and UF2 (bit 17) keep their stored state whatever the radio
             // buttons say.
@@ -229,9 +234,14 @@ namespace QuadaTo.Workspaces
             // Send handlers spin on this flag before they touch the bus.
             IstimerSetup_ACside_CEI021SPI_TickRunning = true;
 
-            RefreshCEI021SPIParameters();
-
-            IstimerSetup_ACside_CEI021SPI_TickRunning = false;
+            try
+            {
+                RefreshCEI021SPIParameters();
+            }
+            finally
+            {
+                IstimerSetup_ACside_CEI021SPI_TickRunning = false;
+            }
         }
 
         /// <summary>
