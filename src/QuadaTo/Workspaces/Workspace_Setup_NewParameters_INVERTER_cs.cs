@@ -240,7 +240,7 @@ namespace QuadaTo.Workspaces
                                 {
                                     FileIni_AlarmList_Class ALRecord = FileIniClass.AlarmListLabel.Find(p => p.Label == Alarm);
 
-                                    gridAlarmContact_Conf.Rows[IndexALId].Cells[1].Value = ALRecord.Label;
+                                    gridAlarmContact_Conf.Rows[IndexALId].Cells[1].Value = (ALRecord != null) ? ALRecord.Label : "NONE";
                                 }
                             }
                             else
