@@ -439,10 +439,10 @@ namespace QuadaTo.Workspaces
                 {
                 try
                     {
-                    // A new thread is only made on the Measures tab. On other tabs Start is called
-                    // on a null or already started thread, which throws, and the empty catch turns
-                    // the tick into a no-op.
-                    if (tabMain.SelectedTab == tabMeasures)
+                    // A new thread is only made on the Measures tab with no pass still running.
+                    // Otherwise Start is called on a null or already started thread, which throws,
+                    // and the empty catch turns the tick into a no-op.
+                    if (tabMain.SelectedTab == tabMeasures && (RefreshMonitoring_Thread == null || !RefreshMonitoring_Thread.IsAlive))
                         RefreshMonitoring_Thread = new Thread(RefreshMonitoring_Measures);
                     
                     // en-US culture makes the "0.000" formats use a dot as decimal separator
@@ -549,7 +549,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void RefreshMonitoring_Measures()
             {            
-            for (int MyIndex = 0; MyIndex < gridMeasures.Rows.Count; MyIndex++)
+            for (int MyIndex = 0; MyIndex < GetMeasuresRowCount(); MyIndex++)
                 {
                 AuroraComm.TX_DataBuffer[0] = MyPartnerData.StructID;
                 AuroraComm.TX_DataBuffer[1] = 3;   //operation variable read
@@ -558,8 +558,8 @@ namespace QuadaTo.Workspaces
                 // byte 3 (column 4) is what the switch below decodes as the type code.
                 if (AuroraComm.TX_DataBuffer[0] == 100)
                     {
-                    AuroraComm.TX_DataBuffer[2] = Convert.ToByte((string)gridMeasures.Rows[MyIndex].Cells[2].Value);
-                    AuroraComm.TX_DataBuffer[3] = Convert.ToByte((string)gridMeasures.Rows[MyIndex].Cells[4].Value);
+                    AuroraComm.TX_DataBuffer[2] = Convert.ToByte(GetMeasuresCell(MyIndex, 2));
+                    AuroraComm.TX_DataBuffer[3] = Convert.ToByte(GetMeasuresCell(MyIndex, 4));
                     AuroraComm.TX_DataBuffer[4] = 0;
                     }
 
@@ -575,43 +575,43 @@ namespace QuadaTo.Workspaces
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
                 if (AuroraComm.RX_Buffer[0] != 0x00) return;
                
-                switch (AuroraComm.TX_DataBuffer[3])
+                switch (Convert.ToByte(GetMeasuresCell(MyIndex, 4)))
                     {
                     case 0:
                            // The reply payload starts at RX_Buffer[2] and is big-endian.
-                           gridMeasures.Rows[MyIndex].Cells[1].Value = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2).ToString("0.000");
+                           SetMeasuresCell(MyIndex, AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2).ToString("0.000"));
                            break;
 
                     case 10:
                     case 20:
                     case 30:
                     case 110:
-                        gridMeasures.Rows[MyIndex].Cells[1].Value = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString("0");
+                        SetMeasuresCell(MyIndex, AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2).ToString("0"));
                         break;
                         
                     case 11:
                         // Narrower types keep only the low bits of the 32-bit reply. Code 11 keeps
                         // 16 bits, and codes 12, 102 and 120 keep 8 bits.
-                        gridMeasures.Rows[MyIndex].Cells[1].Value = ((ushort)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0");
+                        SetMeasuresCell(MyIndex, ((ushort)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0"));
                         break;
 
                     case 12:
                     case 120:
-                        gridMeasures.Rows[MyIndex].Cells[1].Value = ((byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0");
+                        SetMeasuresCell(MyIndex, ((byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0"));
                         break;
 
                     case 100:
                         // Signed types reinterpret the bits. 0xFFFFFFFE gives -2 for code 100, and
                         // its low half 0xFFFE gives -2 for code 101.
-                        gridMeasures.Rows[MyIndex].Cells[1].Value = ((int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0");
+                        SetMeasuresCell(MyIndex, ((int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0"));
                         break;
 
                     case 101:
-                        gridMeasures.Rows[MyIndex].Cells[1].Value = ((short)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0");
+                        SetMeasuresCell(MyIndex, ((short)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0"));
                         break;
 
                     case 102:
-                        gridMeasures.Rows[MyIndex].Cells[1].Value = ((byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0");
+                        SetMeasuresCell(MyIndex, ((byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2)).ToString("0"));
                         break;
                     }
                 }
@@ -633,6 +633,36 @@ namespace QuadaTo.Workspaces
                 this.Invoke(d, new object[] { MyBox, Text });
                 }
             else MyBox.Text = Text;
+            }
+
+        private int GetMeasuresRowCount()
+            {
+            try
+                {
+                if (gridMeasures.InvokeRequired) return (int)this.Invoke(new Func<int>(GetMeasuresRowCount));
+                return gridMeasures.Rows.Count;
+                }
+            catch { return 0; }
+            }
+
+        private string GetMeasuresCell(int Row, int Col)
+            {
+            if (gridMeasures.InvokeRequired)
+                {
+                try { return (string)this.Invoke(new Func<int, int, string>(GetMeasuresCell), new object[] { Row, Col }); }
+                catch { return null; }
+                }
+            return (string)gridMeasures.Rows[Row].Cells[Col].Value;
+            }
+
+        private void SetMeasuresCell(int Row, string Text)
+            {
+            try
+                {
+                if (gridMeasures.InvokeRequired) this.Invoke(new Action<int, string>(SetMeasuresCell), new object[] { Row, Text });
+                else gridMeasures.Rows[Row].Cells[1].Value = Text;
+                }
+            catch { ;}
             }
         #endregion
 
