@@ -27,6 +27,8 @@ namespace QuadaTo.Workspaces_FormLike
             // Service mode is switched on before any register or EEPROM write. The _exit block
             // switches it off again on both the normal and the error path.
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
+            try
+            {
             // Set PM register address
             TX_DataBuffer[1] = 0x01;
             // Byte 1 stays 0x01 for all of the RAM writes below, because each of them changes only
@@ -57,8 +59,8 @@ namespace QuadaTo.Workspaces_FormLike
                     // 13. Indexes 0x08, 0x0A, 0x0D, 0x0E and 0x10 are not written here.
                     TX_DataBuffer[0] = 0x00;
                     // Convert.ToUInt32 throws on text that is not a whole number, on a negative
-                    // value, or on anything above 4294967295. Nothing here catches it, so the
-                    // method ends before _exit runs.
+                    // value, or on anything above 4294967295. The catch before _exit handles it,
+                    // so _exit still runs.
                     _u32 = Convert.ToUInt32(listStatsCounters.Items[0].Text);
                     // RAM values go most significant byte first into bytes 2 to 5. For example,
                     // 0x12345678 gives [2]=0x12, [3]=0x34, [4]=0x56, [5]=0x78.
@@ -480,6 +482,11 @@ namespace QuadaTo.Workspaces_FormLike
 
 
 
+            }
+            catch (Exception _ex) when (_ex is FormatException || _ex is OverflowException)
+            {
+                MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             // Both the error path and the normal path arrive here, so service mode is always
             // switched off once this label is reached.
             _exit:
