@@ -290,7 +290,7 @@ namespace QuadaTo.Workspaces_FormLike
                         
                         FileIniClass.AlarmListLabel.Find(AL => AL.AlarmIndex == LogItemBuffer[0]);
                     
-                    x.SubItems.Add(cc.Label);
+                    x.SubItems.Add(cc != null ? cc.Label : "");
 
                     
                     
