@@ -216,6 +216,7 @@ namespace QuadaTo.Workspaces_FormLike
                 {
                     RenviLin.Aurora.AuroraLog.WaitForm.Hide();
                     System.Windows.Forms.MessageBox.Show("Write error...", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                     return;
                 }
             }
