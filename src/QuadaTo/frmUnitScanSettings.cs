@@ -29,7 +29,10 @@ namespace QuadaTo
 
         private void cmdApplyUnitScanSettings_Click(object sender, EventArgs e)
         {
-            AuroraLog.MaxScanAddress = comboMaxScanAddress.SelectedIndex + 1;
+            if (comboMaxScanAddress.SelectedIndex >= 0)
+            {
+                AuroraLog.MaxScanAddress = comboMaxScanAddress.SelectedIndex + 1;
+            }
 
             string str1 = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
             this.MainFormStatusLabel.Text = string.Format(str1, AuroraLog.MaxScanAddress.ToString());
