@@ -164,6 +164,7 @@ namespace RenviLin.Aurora
             {
                 if (SetComm_FAST_MODE(UNIT_ExtFlash_FromBEN_Address, NumSerie, true, CONF_ExtFlash_FromBEN_UseConfigurableConverter, true) == false)
                 {
+                    AuroraComm.SetValues.UnitServiceMode(UNIT_ExtFlash_FromBEN_Address, NumSerie, false);
                     AuroraLog.WaitForm.Hide();
                     AuroraBootResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CannotSetFastModeOnSerialLine");
                     return AuroraBootResult;
