@@ -708,6 +708,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[1] = 0x00;
             if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 251, AuroraComm.TX_DataBuffer, true, 1) != 0)
             {
+                SetComm_NORMAL_MODE(UNIT_Address, UNIT_SN, false, CONF_UseConfigurableConverter, true);
                 return false;
             }
 
