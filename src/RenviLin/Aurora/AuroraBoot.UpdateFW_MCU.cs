@@ -136,6 +136,8 @@ namespace RenviLin.Aurora
                 // Set serial port in FAST MODE
                 if (!SetComm_FAST_MODE(UNIT_MCU_Address, auroraSN, true, CONF_MCU_UseConfigurableConverter, true))
                 {
+                    // Switch off SERVICE MODE
+                    SetValues.UnitServiceMode(UNIT_MCU_Address, auroraSN, false);
                     AuroraLog.WaitForm.Hide();
                     res.ResultStr = TranslateLabel.GetStringFromName("CannotSetFastModeOnSerialLine");
                     return res;
