@@ -522,6 +522,8 @@ namespace RenviLin.Aurora
             }
             else if (!SetComm_FAST_MODE(UNIT_DSP_Address, SN, true, CONF_DSP_UseConfigurableConverter, true))
             {
+                //EXIT FROM SERVICE MODE
+                AuroraComm.SetValues.UnitServiceMode(UNIT_DSP_Address, SN, false);
                 AuroraLog.WaitForm.Hide();
                 fwUpdateResult.ResultStr = LabelTranslation.GetStringFromName("CannotSetFastModeOnSerialLine");
                 return fwUpdateResult;
