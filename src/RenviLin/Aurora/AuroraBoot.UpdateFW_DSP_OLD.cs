@@ -1022,6 +1022,7 @@ namespace RenviLin.Aurora
             if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode leaving)";
+                Result.IsOk = false;
             }
             else
             {
