@@ -465,6 +465,7 @@ namespace RenviLin.Aurora
                     else if (!SetComm_FAST_MODE(UNIT_ExtFlash_Address, retString, true, CONF_ExtFlash_UseConfigurableConverter, true))
                     {
                         AuroraLog.WaitForm.Hide();
+                        AuroraComm.SetValues.UnitServiceMode(UNIT_ExtFlash_Address, retString, false);
                         ExtFlash_PROG_RESULT.ResultStr = TranslateLabel.GetStringFromName("CannotSetFastModeOnSerialLine");
                         return ExtFlash_PROG_RESULT;
                     }
@@ -812,10 +813,9 @@ namespace RenviLin.Aurora
                                     goto END_OF_CODE;
                                 }
 
-                                // The counter restarts at 0 for each half, so both halves send
-                                // variables 0–127; variables 128 and above are never written on
-                                // this path.
-                                int contatore_variabili = 0;
+                                // The counter starts at 128 * j, so the first half sends
+                                // variables 0–127 and the second half variables 128–255.
+                                int contatore_variabili = 128 * j;
                                 for (int k = 0; k < 4; k++)     //128x4=512
                                 {
                                     for (int l = 0; l < 128; l = l + 4)
