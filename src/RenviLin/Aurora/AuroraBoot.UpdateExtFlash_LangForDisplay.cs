@@ -258,6 +258,13 @@ namespace RenviLin.Aurora
                 if (ds.Tables.Contains("COUNTRY_TABLE"))
                 {
                     data_table_the_country_table = ds.Tables["COUNTRY_TABLE"];
+                    for (int r = 0; r < 256; r++)
+                    {
+                        if (((string)(data_table_the_country_table.Rows[r]["GRID_ID"])).Length == 0)
+                        {
+                            throw new InvalidDataException();
+                        }
+                    }
                 }
                 else
                 {
@@ -277,6 +284,10 @@ namespace RenviLin.Aurora
                     data_table_the_ID = ds.Tables["ID"];
                     FW_Version = (string)(data_table_the_ID.Rows[0]["VERSION_String"]);
                     GRID_ID = (string)(data_table_the_ID.Rows[0]["ID_String"]);
+                    if (GRID_ID.Length < 4 || FW_Version.Length < 4)
+                    {
+                        throw new InvalidDataException();
+                    }
                 }
                 else
                 {
@@ -594,6 +605,11 @@ namespace RenviLin.Aurora
                             {
 
                                 char[] message_array = LANG_Objects[x].MESSAGES[message_index].ToCharArray();
+                                if (message_array.Length < 16)
+                                {
+                                    uRetCode.ResultStr = TranslateLabel.GetStringFromName("CannotLoadFWFile");
+                                    goto END_ALL;
+                                }
 
                                 for (int j = 0; j < 16; j++)
                                 {
