@@ -139,6 +139,8 @@ namespace RenviLin.Aurora
                 }
 
                 // Add associated handlers
+                AuroraPort.ErrorReceived -= AuroraComm.TXRX.AuroraPort_ErrorReceived;
+                AuroraPort.DataReceived -= AuroraComm.TXRX.AuroraPort_DataReceived;
                 AuroraPort.ErrorReceived += AuroraComm.TXRX.AuroraPort_ErrorReceived;
                 AuroraPort.DataReceived += AuroraComm.TXRX.AuroraPort_DataReceived;
 
