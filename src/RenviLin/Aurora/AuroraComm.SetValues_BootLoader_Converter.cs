@@ -135,6 +135,9 @@ namespace RenviLin.Aurora
                             return false;
                     }
 
+                    if (DataString.Length < 6)
+                        return false;
+
                     // Entered only after the command is known to be valid, so an unsupported type
                     // never toggles service mode.
                     if (UnitServiceMode((byte)UnitRow["Address"], (String)UnitRow["SN"], true) == false)
@@ -142,8 +145,8 @@ namespace RenviLin.Aurora
 
                     PortConf.ChangeAuroraPortTimeout(AURORA_PARAMETERS_TIMEOUT);
 
-                    // Exactly six characters are sent. A shorter string throws
-                    // IndexOutOfRangeException while the unit is still in service mode; characters
+                    // Exactly six characters are sent. A shorter string returns false before
+                    // service mode is entered; characters
                     // past the sixth are dropped. Each char is cut to its low byte.
                     Char[] PVI_PN_chars = DataString.ToCharArray();
                     for (int i = 0; i < 6; i++)
@@ -178,10 +181,9 @@ namespace RenviLin.Aurora
 
                     PortConf.ChangeAuroraPortTimeout(AURORA_PARAMETERS_TIMEOUT);
 
-                    // Byte 0 is overwritten on the next line, so only TrafoType is sent in this
-                    // message.
+                    // Byte 0 selects the transformer type; byte 1 carries TrafoType.
                     TX_DataBuffer[0] = 1;
-                    TX_DataBuffer[0] = TrafoType;
+                    TX_DataBuffer[1] = TrafoType;
                     if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.SYSTEM_INFO_WRITING,
                                         TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
@@ -191,10 +193,9 @@ namespace RenviLin.Aurora
                         return false;
                     }
 
-                    // Byte 0 is overwritten on the next line, so only TrafoNum is sent in this
-                    // message.
+                    // Byte 0 selects the transformer count; byte 1 carries TrafoNum.
                     TX_DataBuffer[0] = 2;
-                    TX_DataBuffer[0] = TrafoNum;
+                    TX_DataBuffer[1] = TrafoNum;
                     if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.SYSTEM_INFO_WRITING,
                                         TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
