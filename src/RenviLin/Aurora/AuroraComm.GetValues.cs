@@ -202,10 +202,10 @@ namespace RenviLin.Aurora
                     MyInverterData.STATE_Values.STATE_Global = RenviLin.FileIni.FileIniClass.GlobalStateListLabel[RX_Buffer[1]];
                     MyInverterData.STATE_Values.STATE_Inverter = RenviLin.FileIni.FileIniClass.GlobalStateInvListLabel[RX_Buffer[2]];
 
-                    // Find returns null when no alarm entry matches byte 5, and reading Label on
-                    // that null throws.
+                    // Find returns null when no alarm entry matches byte 5; in that case the
+                    // alarm label is not updated.
                     RenviLin.FileIni.FileIni_AlarmList_Class islabel = RenviLin.FileIni.FileIniClass.AlarmListLabel.Find(delegate(RenviLin.FileIni.FileIni_AlarmList_Class AL) { return AL.AlarmIndex == RX_Buffer[5]; });
-                    MyInverterData.STATE_Values.STATE_Alarm = islabel.Label;
+                    if (islabel != null) MyInverterData.STATE_Values.STATE_Alarm = islabel.Label;
                 }
 
                 AuroraComm.TXRX.SendAuroraMessage(MyAddr, 67, TX_DataBuffer, true, 3);
