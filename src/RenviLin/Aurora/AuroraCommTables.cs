@@ -3765,10 +3765,10 @@ namespace RenviLin.Aurora
                             MyInverterData.STATE_Values._INPUT_DIGITS_SYS_3.AUX_DC_SWITCH_1 = MyBitArray1[0];
                             MyInverterData.STATE_Values._INPUT_DIGITS_SYS_3.AUX_DC_SWITCH_2 = MyBitArray1[1];
 
-                            // The byte shift keeps only the low nibble and moves it to the top.
-                            // For example, 0x2B becomes 0xB0, which is 176, and that shifted value
+                            // The byte shift keeps only the upper nibble and moves it to the bottom.
+                            // For example, 0x2B becomes 0x02, which is 2, and that shifted value
                             // is stored.
-                            MyByte1[0] <<= 4;
+                            MyByte1[0] >>= 4;
                             MyInverterData.STATE_Values._INPUT_DIGITS_SYS_3.MPPT_SWEEP_STATE = Convert.ToInt32(MyByte1[0]);
 
                             byte[] MyByte2 = { RX_Buffer[3] };
