@@ -220,9 +220,14 @@ namespace RenviLin.Aurora
                 case AuroraPOWERCOM.DataType.DATA_TYPE_String:
                 case AuroraPOWERCOM.DataType.DATA_TYPE_AlarmConf:
                     {
-                        // Every non-float type is parsed as UInt32. Negative text such as "-1"
-                        // throws OverflowException instead of producing a signed pattern, and a
-                        // null string gives 0.
+                        // Negative Int16 and Int32 text is parsed as Int32, so "-1" gives the signed
+                        // pattern. Everything else, including the unsigned text GetText_FromValue
+                        // shows for those types, is parsed as UInt32. A null string gives 0.
+                        if ((_DataType == AuroraPOWERCOM.DataType.DATA_TYPE_Int16 || _DataType == AuroraPOWERCOM.DataType.DATA_TYPE_Int32) && Str != null && Str.Contains("-"))
+                        {
+                            returnBytes = System.BitConverter.GetBytes(System.Convert.ToInt32(Str));
+                            break;
+                        }
                         uint val = System.Convert.ToUInt32(Str);
                         returnBytes = System.BitConverter.GetBytes(val);
                         break;
