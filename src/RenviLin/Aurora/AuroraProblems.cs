@@ -231,10 +231,10 @@ namespace RenviLin.Aurora
                             }
                             if (format == "int")
                             {
-                                // Value_0 is read as "code=label" pairs separated by ';'. A
-                                // trailing ';' leaves an empty last entry, whose Convert.ToInt32
-                                // throws only if no earlier pair matched.
-                                string[] valueArr = pbmrow["Value_0"].ToString().Split(';');
+                                // Value_0 is read as "code=label" pairs separated by ';'. Empty
+                                // entries, such as the one after a trailing ';', are dropped by
+                                // the split.
+                                string[] valueArr = pbmrow["Value_0"].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                                 for (int i = 0; i < valueArr.Count(); i++)
                                 {
                                     string[] valueInterArrayrr = valueArr[i].Split('=');
@@ -328,7 +328,7 @@ namespace RenviLin.Aurora
                            
                             if (format == "int")
                             {
-                                string[] valueArr = pbmrow["Value_0"].ToString().Split(';');
+                                string[] valueArr = pbmrow["Value_0"].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                                 for (int i = 0; i < valueArr.Count(); i++)
                                 {
                                     string[] valueInterArrayrr = valueArr[i].Split('=');
