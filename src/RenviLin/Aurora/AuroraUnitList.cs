@@ -465,6 +465,7 @@ namespace RenviLin.Aurora
 			ListViewItem listviewitem;
 			foreach (DataRow datarow in DeviceIDList.Rows)
 			{
+				listviewitem = null;
 				try
 				{
 					// This adds the item and 25 empty subitems first, so that columns 1 to 25
@@ -536,7 +537,7 @@ namespace RenviLin.Aurora
 					listviewitem.SubItems[24].Text = (String)datarow["ID_FamilyID"];
 					listviewitem.SubItems[25].Text = (String)datarow["ID_ProcessID"];
 				}
-				catch { }
+				catch { if (listviewitem != null) DeviceIDListView.Items.Remove(listviewitem); }
 			}
 			foreach (DataRow datarow in GridIDList.Rows)
 			{
@@ -550,6 +551,7 @@ namespace RenviLin.Aurora
 			}
 			foreach (DataRow datarow in FamilyIDList.Rows)
 			{
+				listviewitem = null;
 				try
 				{
 					listviewitem = FamilyIDListView.Items.Add((String)datarow["ID_Number"]);
@@ -563,10 +565,11 @@ namespace RenviLin.Aurora
 					listviewitem.SubItems.Add((String)datarow["ID_Bitmap"]);
 					listviewitem.SubItems.Add((String)datarow["ID_BitmapWind"]);
 				}
-				catch { }
+				catch { if (listviewitem != null) FamilyIDListView.Items.Remove(listviewitem); }
 			}
 			foreach (DataRow datarow in FamilyIDList_New.Rows)
 			{
+				listviewitem = null;
 				try
 				{
 					listviewitem = NewFamilyIDListView.Items.Add((String)datarow["ID_Number"]);
@@ -578,7 +581,7 @@ namespace RenviLin.Aurora
 					listviewitem.SubItems.Add((String)datarow["ID_Bitmap"]);
 					listviewitem.SubItems.Add((String)datarow["ID_BitmapWind"]);
 				}
-				catch { }
+				catch { if (listviewitem != null) NewFamilyIDListView.Items.Remove(listviewitem); }
 			}
 		}
 
