@@ -89,6 +89,8 @@ namespace RenviLin.Aurora
                     }
                     catch
                     {
+                        MyWA_List.Clear();
+                        throw;
                     }
                     finally
                     {
@@ -226,6 +228,12 @@ namespace RenviLin.Aurora
                     string DstFile = Path.GetFullPath(DstDirectory + "\\" + ze.Name);
                     if (!DstFile.StartsWith(DstRoot, StringComparison.OrdinalIgnoreCase))
                         continue;
+                    if (ze.IsDirectory)
+                    {
+                        Directory.CreateDirectory(DstFile);
+                        continue;
+                    }
+                    Directory.CreateDirectory(Path.GetDirectoryName(DstFile));
                     FileStream os = new FileStream(DstFile, FileMode.Create, FileAccess.Write);
                     int r;
                     byte[] buffer = new byte[BufferSize];
@@ -237,8 +245,10 @@ namespace RenviLin.Aurora
                     while (r > 0);
                     os.Close();
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
             zip.Close();
             fs.Close();
