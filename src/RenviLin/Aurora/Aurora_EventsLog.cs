@@ -172,7 +172,7 @@ namespace RenviLin.Aurora
                     j = VarLog_ActualItems;
 
                 //For any of the line records get the values
-                for (int i = 0; i < VarLog_WrittenItems; i++ )
+                for (int i = 0; i < Math.Min(VarLog_WrittenItems, 100); i++ )
                 {
                     AuroraLog.WaitForm.SetProgressBar(i);
                     // DoEvents keeps the wait form responsive during the long serial loop.
@@ -231,7 +231,7 @@ namespace RenviLin.Aurora
                         // recent change of each variable.
                         if (LOG_row._ROW.VAR_Index == _LOG.LOG_ROWS[_LOG.LOG_ROWS.Count - 1]._ROW.VAR_Index)
                         {
-                            LOG_row._ROW = _LOG.LOG_ROWS[_LOG.LOG_ROWS.Count - 1]._ROW;
+                            _LOG_GroupedVariables.LOG_ROWS[_LOG_GroupedVariables.LOG_ROWS.IndexOf(LOG_row)] = _LOG.LOG_ROWS[_LOG.LOG_ROWS.Count - 1];
                             IsNewVariable = false;
                             break;
                         }
