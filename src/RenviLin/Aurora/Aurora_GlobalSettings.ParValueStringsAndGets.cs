@@ -195,7 +195,7 @@ namespace RenviLin.Aurora
 
         /// <summary>
         /// Formats a value by group and data type. Only Float uses DecimalDigits; every other type
-        /// prints UI32 as an integer. For example, Float with 3 digits uses the pattern "0.000", so
+        /// prints UI32 as an integer, read as signed for the signed types. For example, Float with 3 digits uses the pattern "0.000", so
         /// 1.5 prints as "1.500". An unknown group returns an empty string.
         /// </summary>
         public static String GS_GetText_FromParValue(Parameter_ID Par_ID, Parameter_Value_Get Par_Value, uint DecimalDigits)
@@ -255,7 +255,10 @@ namespace RenviLin.Aurora
 
                         default:
 
-                            Res = Par_Value.UI32.ToString(ConvertionSring);
+                            if (Par_ID.DataType == 1) Res = ((sbyte)Par_Value.UI32).ToString(ConvertionSring);
+                            else if (Par_ID.DataType == 3) Res = ((Int16)Par_Value.UI32).ToString(ConvertionSring);
+                            else if (Par_ID.DataType == 5) Res = ((Int32)Par_Value.UI32).ToString(ConvertionSring);
+                            else Res = Par_Value.UI32.ToString(ConvertionSring);
 
                             break;
                     }
@@ -525,14 +528,22 @@ namespace RenviLin.Aurora
 
                         default:
                             // Only the exact ".000" suffix that the three-digit formatter produces
-                            // is removed; other fractions make Convert.ToUInt32 throw, and so do
-                            // negative values.
+                            // is removed; other fractions make the conversion throw, and so do
+                            // negative values for unsigned types. Signed types take negative text
+                            // as Int32 and other text, such as UI32.ToString(), as UInt32.
                             if (Str.Contains(".000"))
                             {
                                 Str = Str.Replace(".000", "");
                             }
-                            UInt32 _Val = Convert.ToUInt32(Str);
-                            res = BitConverter.GetBytes(_Val);
+                            if ((Par_ID.DataType == 1 || Par_ID.DataType == 3 || Par_ID.DataType == 5) && Str.Contains("-"))
+                            {
+                                res = BitConverter.GetBytes(Convert.ToInt32(Str));
+                            }
+                            else
+                            {
+                                UInt32 _Val = Convert.ToUInt32(Str);
+                                res = BitConverter.GetBytes(_Val);
+                            }
 
                             break;
                     }
@@ -783,8 +794,7 @@ namespace RenviLin.Aurora
 
 
         /// <summary>
-        /// Returns 0xFF when nothing matches. "P:String" is written by GS_GetStr_FromDataType but
-        /// is not mapped back here, and "I:Bool" is not mapped either. A string with no ':' throws
+        /// Returns 0xFF when nothing matches. A string with no ':' throws
         /// when index 1 is read.
         /// </summary>
         public static byte GS_GetDataType_FromStr(String Str)
@@ -844,6 +854,10 @@ namespace RenviLin.Aurora
                 {
                     Res = 8;
                 }
+                if (output_str_data[1] == "String")
+                {
+                    Res = 7;
+                }
 
 
 
@@ -896,6 +910,10 @@ namespace RenviLin.Aurora
                 if (output_str_data[1] == "String")
                 {
                     Res = 110;
+                }
+                if (output_str_data[1] == "Bool")
+                {
+                    Res = 120;
                 }
             }
 
@@ -1289,6 +1307,17 @@ namespace RenviLin.Aurora
             if (Result != Op_Result.Ok)
             {
                 return Result;
+            }
+
+            Result = GS_Get_Set_TargetParameter(UnitAddress, UnitSN, Op_Get_Set_TargetParameter.Get, Parameter_ID, ref Get_ID_If_Set);
+            if (Result != Op_Result.Ok)
+            {
+                return Result;
+            }
+
+            if (Parameter_ID.Index != Get_ID_If_Set.ID.Index || Parameter_ID.DataType != Get_ID_If_Set.ID.DataType)
+            {
+                return Op_Result.Error_TargetParNotSet;
             }
 
 
