@@ -74,7 +74,7 @@ namespace RenviLin.Aurora
                 // Operation compares the whole byte.
                 ID._Owner._GroupByte = Parameter_ID_Get_Bytes[StartIndex + 3];
                 ID._Owner._SharingMask = (byte)((Parameter_ID_Get_Bytes[StartIndex + 3] & 0x7F));
-                ID._Owner._Group = (Parameter_ID.Owner.Group)((byte)((Parameter_ID_Get_Bytes[StartIndex + 3] & 0x80) >> 7));
+                ID._Owner._Group = (Parameter_ID.Owner.Group)((byte)(Parameter_ID_Get_Bytes[StartIndex + 3] & 0x80));
                 ID._Owner._Node_ID = (Node_ID)(Parameter_ID_Get_Bytes[StartIndex + 4]);
                 switch (ID._Owner._Group)
                 {
@@ -105,9 +105,9 @@ namespace RenviLin.Aurora
             {
                 // The record is 45 bytes: a 5-byte ID at 0, a 23-byte configuration block at 5,
                 // and the properties at 28.
-                _ID = new Parameter_ID_Get(ParameterList_Item_Bytes, 0);
-                _Configuration = new Configuration(ParameterList_Item_Bytes, 5, PAR_ID, USER_PARS_List, UnitAddress, UnitSN, IsRequired_FormProcessing);
-                _Properties = new Properties(ParameterList_Item_Bytes, 28);
+                _ID = new Parameter_ID_Get(ParameterList_Item_Bytes, StartIndex);
+                _Configuration = new Configuration(ParameterList_Item_Bytes, StartIndex + 5, PAR_ID, USER_PARS_List, UnitAddress, UnitSN, IsRequired_FormProcessing);
+                _Properties = new Properties(ParameterList_Item_Bytes, StartIndex + 28);
             }
 
             public class Configuration
@@ -254,9 +254,9 @@ namespace RenviLin.Aurora
             /// </summary>
             public UserParameter_Item(byte[] UserParameter_Item_Bytes, int StartIndex)
             {
-                _ID = new Parameter_ID_Get(UserParameter_Item_Bytes, 0);
-                _Range = new Range(UserParameter_Item_Bytes, 5);
-                _Values = new Values(UserParameter_Item_Bytes, 14);
+                _ID = new Parameter_ID_Get(UserParameter_Item_Bytes, StartIndex);
+                _Range = new Range(UserParameter_Item_Bytes, StartIndex + 5);
+                _Values = new Values(UserParameter_Item_Bytes, StartIndex + 14);
             }
 
             public class Range
@@ -388,7 +388,7 @@ namespace RenviLin.Aurora
                 // All 256 entries are always added, with no end marker. Entries are 3 bytes each,
                 // so the table covers 768 bytes.
                 for (int i = 0; i < Table_Items_NUM; i++)
-                    Table_Items.Add(new Table_Item(Table_Bytes, i * 3));
+                    Table_Items.Add(new Table_Item(Table_Bytes, StartIndex + i * 3));
             }
             public class Table_Item
             {
