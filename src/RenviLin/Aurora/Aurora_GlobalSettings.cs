@@ -552,7 +552,7 @@ namespace RenviLin.Aurora
 			GS_Formula_Process_Operand Operand = GS_Formula_Process_Operand._LastValue_;
 			Parameter_Value_Get Operand_Value = null;
 
-			while (FormulaIndex < Formula_Size)
+			while (FormulaIndex < Formula_Size || Formula_Process_Step == GS_Formula_Process_Step.Execute_Op)
 			{
 				switch (Formula_Process_Step)
 				{
