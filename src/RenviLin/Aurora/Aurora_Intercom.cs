@@ -120,7 +120,7 @@ namespace RenviLin.Aurora
 
 				for (int j = 0; j < 4; j++)
 				{
-					if (LittleEndian)
+					if (!LittleEndian)
 						Bytes[j] = Value_Bytes[3 + StartIndex - j];
 					else
 						Bytes[j] = Value_Bytes[j + StartIndex];
