@@ -116,13 +116,13 @@ namespace RenviLin
                             I8 = (char)I16;
                             break;
                         case DataType.DATA_TYPE_Int8:
-                            I8 = BitConverter.ToChar(Value, 0);
-                            Float = I8;
-                            UI32 = (UInt32)I8;
-                            UI16 = (UInt16)I8;
-                            UI8 = (byte)I8;
-                            I32 = I8;
-                            I16 = (Int16)I8;
+                            I8 = (char)(sbyte)Value[0];
+                            Float = (sbyte)Value[0];
+                            UI32 = (UInt32)(sbyte)Value[0];
+                            UI16 = (UInt16)(sbyte)Value[0];
+                            UI8 = Value[0];
+                            I32 = (sbyte)Value[0];
+                            I16 = (sbyte)Value[0];
                             break;
                     }
 
