@@ -866,7 +866,7 @@ namespace RenviLin.FileIni
                             {
                                 if (strField[j] != "")
                                 {
-                                    VarListIni[var].VarList[j].Tollerance_Value = Convert.ToSingle(strField[j]);
+                                    VarListIni[var].VarList[j].Tollerance_Value = Convert.ToSingle(strField[j], System.Globalization.CultureInfo.InvariantCulture);
                                 }
                             }
                             catch
@@ -880,7 +880,7 @@ namespace RenviLin.FileIni
                             {
                                 if (strField[j] != "")
                                 {
-                                    VarListIni[var].VarList[j].Convertion_Value = Convert.ToSingle(strField[j]);
+                                    VarListIni[var].VarList[j].Convertion_Value = Convert.ToSingle(strField[j], System.Globalization.CultureInfo.InvariantCulture);
                                 }
                             }
                             catch
