@@ -252,6 +252,10 @@ namespace RenviLin.Aurora
                                     // Each language table must have at least MESSAGES.Length rows,
                                     // or loading fails.
                                     lang_od.MESSAGES[j] = (string)BinFileData.Tables[k].Rows[j]["MSG_String"];
+                                    if (lang_od.MESSAGES[j].Length < 16)
+                                    {
+                                        throw new InvalidDataException();
+                                    }
                                 }
                                 LANG_LIST.Add(lang_od);
                             }
@@ -342,6 +346,13 @@ namespace RenviLin.Aurora
                         if (BinFileData.Tables.Contains("COUNTRY_TABLE"))
                         {
                             TABLE_INDEX = BinFileData.Tables["COUNTRY_TABLE"];
+                            for (int r = 0; r < 256; r++)
+                            {
+                                if (((string)TABLE_INDEX.Rows[r]["GRID_ID"]).Length == 0)
+                                {
+                                    throw new InvalidDataException();
+                                }
+                            }
                         }
                         else
                         {
@@ -364,6 +375,10 @@ namespace RenviLin.Aurora
                             // Only the first row of the ID table is used.
                             ExtFlash_ProgFwVersionString = (string)xmlDataTable_ID.Rows[0]["VERSION_String"];
                             ExtFlash_ProgFwIDString = (string)xmlDataTable_ID.Rows[0]["ID_String"];
+                            if (ExtFlash_ProgFwIDString.Length < 4 || ExtFlash_ProgFwVersionString.Length < 4)
+                            {
+                                throw new InvalidDataException();
+                            }
                         }
                         else
                         {
@@ -990,8 +1005,7 @@ namespace RenviLin.Aurora
                                         {
                                             // Each message takes 32 bytes: 16 characters, each
                                             // followed by a zero byte. Messages shorter than 16
-                                            // characters throw an IndexOutOfRangeException that
-                                            // nothing here catches.
+                                            // characters were refused when the file was loaded.
                                             for (int l = 0; l < 128; l += 32)   //32 per message -> 16 letters+'\0'
                                             {
                                                 char[] msg_id_char = LANG_LIST[i].MESSAGES[msg_crc16].ToCharArray();
@@ -1307,8 +1321,8 @@ namespace RenviLin.Aurora
                     }
 
                     char[] id_temp_char = ExtFlash_ProgFwIDString.ToCharArray();
-                    // The ID and version must each have at least 4 characters, or this throws
-                    // outside any catch.
+                    // The ID and version have at least 4 characters; shorter ones were refused
+                    // when the file was loaded.
                     AuroraComm.TX_DataBuffer[0] = (byte)id_temp_char[0];        /* Firmware Identifier - 4 bytes */
                     AuroraComm.TX_DataBuffer[1] = (byte)id_temp_char[1];
                     AuroraComm.TX_DataBuffer[2] = (byte)id_temp_char[2];
