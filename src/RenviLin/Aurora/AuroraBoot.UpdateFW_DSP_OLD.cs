@@ -134,6 +134,7 @@ namespace RenviLin.Aurora
             {
                 if (!SetComm_FAST_MODE(UNIT_DSP_OLD_Address, UNIT_SN, true, UNIT_DSP_OLD_UseConfigurableConverter, IsVerifyRequired: true))
                 {
+                    AuroraComm.SetValues.UnitServiceMode(UNIT_DSP_OLD_Address, UNIT_SN, false);
                     AuroraLog.WaitForm.Hide();
 
                     Result.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CannotSetFastModeOnSerialLine");
