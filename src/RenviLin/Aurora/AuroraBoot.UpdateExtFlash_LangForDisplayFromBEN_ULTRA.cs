@@ -354,6 +354,7 @@ namespace RenviLin.Aurora
             }
             else if (!SetComm_FAST_MODE(UNIT_ExtFlash_ULTRA_Address, UnitSN, true, CONF_ExtFlash_ULTRA_UseConfigurableConverter, true))
             {
+                AuroraComm.SetValues.UnitServiceMode(UNIT_ExtFlash_ULTRA_Address, UnitSN, false);
                 AuroraLog.WaitForm.Hide();
                 FileUpdateResult.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CannotSetFastModeOnSerialLine");
                 return FileUpdateResult;
