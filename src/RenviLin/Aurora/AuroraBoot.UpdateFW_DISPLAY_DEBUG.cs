@@ -113,6 +113,7 @@ namespace RenviLin.Aurora
 				// and normal-mode calls agree.
 				if (!AuroraBoot.SetComm_FAST_MODE(UNIT_DISPLAY_DEBUG_Address, serialNumber, true, UNIT_DISPLAY_DEBUG_UseConfigurableConverter, true))
 				{
+					AuroraComm.SetValues.UnitServiceMode(UNIT_DISPLAY_DEBUG_Address, serialNumber, false);
 					WaitForm.Hide();
 					fwUpdateResult.ResultStr = TranslateLabel.GetStringFromName("CannotSetFastModeOnSerialLine");
 					return fwUpdateResult;
