@@ -319,9 +319,14 @@ namespace QuadaTo.Tests
                     AuroraComm.TXRX.SendAuroraMessage(3, 2, AuroraComm.TX_DataBuffer, true, 3);
                     Index += System.Text.Encoding.ASCII.GetString(AuroraComm.RX_Buffer, 2, 4);
                 }
-                return new[] { Read, Failed, Index.Substring(0, 10) };
+                // a target beyond the base unit (the display editor's 11) takes a grid in two 512-byte halves: the second from variable 128
+                AuroraBoot.UpdateExtFlash(Edited, 3, 11, AuroraBoot.ExtFlashProg_DeviceType.PVI_TRIO_30_OrSimilar, false, false, true, false, false);
+                BitConverter.GetBytes(AuroraBoot.EXT_FLASH_GRID_LANG_START_ADDR_PVI_TRIO_30 + (uint)AuroraBoot.GRID_OBJECTS_START + 512).CopyTo(AuroraComm.TX_DataBuffer, 0);
+                AuroraComm.TX_DataBuffer[4] = 0;
+                AuroraComm.TXRX.SendAuroraMessage(3, 2, AuroraComm.TX_DataBuffer, true, 3);
+                return new[] { Read, Failed, Index.Substring(0, 10), AuroraComm.RX_Buffer[3].ToString() };
             }, 300);
-            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF" }, r);
+            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF", "128" }, r);
         }
     }
 }
