@@ -643,6 +643,8 @@ namespace QuadaTo.Tests
                     return new[] { Single, Type(Find<TextBox>(W, "text_MinAddress"), "a9b"), Type(Find<TextBox>(W, "text_MaxAddress"), "a9b") };
                 });
                 Assert.Equal(new[] { "9", "9", "9" }, Typed);
+                // Start with the box left empty scans nothing
+                Assert.Empty(P.Run(() => Discover(0, "")));
             }
             finally
             {
