@@ -108,6 +108,14 @@ namespace QuadaTo.Workspaces
 					if (!AuroraComm.AuroraConverter.SetConverter(132, AuroraComm.AuroraPort.BaudRate, 115200, AuroraComm.SerialModes.PROGRAMMING))
 					{
 						textCmdLog.Text += "FAILED!";
+						// The unit is already in service and FAST mode: put it back, as the exit path below does.
+						if (!IsOk_BurnInBootMode)
+						{
+							AuroraComm.TX_DataBuffer[0] = 0;
+							AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 10);
+							AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
+							AuroraComm.SetValues.UnitServiceMode(MyAddr, StrSN, false);
+						}
 						return;
 					}
 					else
