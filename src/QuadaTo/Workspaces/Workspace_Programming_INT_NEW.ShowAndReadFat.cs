@@ -353,6 +353,14 @@ namespace QuadaTo.Workspaces
                 if (AuroraConverter.SetConverter(132, AuroraPort.BaudRate, 115200, SerialModes.PROGRAMMING) == false)
                 {
                     textCmdLog.Text += "FAILED!";
+                    // The unit is already in service and fast mode: put it back, as the exit path below does.
+                    if (StayInServiceMode == false)
+                    {
+                        TX_DataBuffer[0] = 0;
+                        TXRX.SendAuroraMessage(MyAddr, AuroraCommands.CHANGE_RS485_MODE, TX_DataBuffer, true, 3);
+                        AuroraConverter.SetConverter(10, AuroraPort.BaudRate, 19200, SerialModes.NORMAL);
+                        SetValues.UnitServiceMode(MyAddr, MyUnitSnStr, false);
+                    }
                     return;
                 }
 
