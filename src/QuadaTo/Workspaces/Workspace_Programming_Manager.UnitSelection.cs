@@ -152,7 +152,7 @@ namespace QuadaTo.Workspaces
                 if (DT.Rows[i]["ID_ProcessID"].Equals("NEW"))
                 {
                     // Define a new list opening the Device List File
-                    this.deviceListMap.CreateDeviceListMap(true, System.Convert.ToByte((string)this.gridAuroraProgrammableUnits.Rows[i].Cells[0].Value));
+                    this.deviceListMap.CreateDeviceListMap(true, this.SelectedAPU_Unit.Address);
 
                     // Get DSP table
                     System.Data.DataTable DT1 = (System.Data.DataTable)DT.Rows[i]["DSP_Table"];
