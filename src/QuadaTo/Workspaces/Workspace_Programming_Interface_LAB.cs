@@ -1059,6 +1059,11 @@ namespace QuadaTo.Workspaces
                             // is non-null there, so extraction goes on with the next entry.
                             continue;
                         }
+                        if (entry.IsDirectory)
+                        {
+                            Directory.CreateDirectory(FileToCreate.FullName);
+                            continue;
+                        }
                         DirectoryInfo DirToCreate = FileToCreate.Directory;
 
                         if (!DirToCreate.Exists)
