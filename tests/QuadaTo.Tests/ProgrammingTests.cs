@@ -153,6 +153,8 @@ namespace QuadaTo.Tests
                 Find<TextBox>(M, "textSingleAddr").Text = "2";
                 Click(M, "butRefresh_APU_List_Click");
                 DataGridView Units = Find<DataGridView>(M, "gridAuroraProgrammableUnits");
+                // a click on the header of the selection column
+                Click(M, "gridAuroraProgrammableUnits_CellContentClick", new DataGridViewCellEventArgs(2, -1), Units);
                 string Found = Units.Rows.Count + " " + Units.Rows[0].Cells[1].Value;
                 string State = ManagerUpdate(M, Tibs[0]).Split('(')[0];
                 string Installed = Firmware(2);
