@@ -360,10 +360,10 @@ namespace QuadaTo.Workspaces
                     }
                     else
                     {
-                        // Table lookup is by both ID bytes. The flash type text is then read from
-                        // the row selected in comboType, so that combo must be set first.
+                        // Table lookup is by both ID bytes. The flash type is then taken from the
+                        // found row.
                         comboType.SelectedIndex = AuroraUnitList.Get_UnitListComboBox_FromIDChar_SelectedIndex((byte)TableRow["IDByte"], (byte)TableRow["SecondaryIDByte"]);
-                        comboFlashType.SelectedItem = (string)AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["FlashTypeString"];
+                        comboFlashType.SelectedItem = (string)TableRow["FlashTypeString"];
                         butFLASH_Load.Enabled = true;
                         butFLASH_Read.Enabled = true;
                         // Returns early, so the slower authentication-key path runs only when the
