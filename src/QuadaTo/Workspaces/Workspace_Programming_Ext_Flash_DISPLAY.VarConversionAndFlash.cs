@@ -337,10 +337,9 @@ namespace QuadaTo
                         MessageBox.Show(msg, "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         return;
                     }
-                    // The flash type combo is set from the table row at the comboType index, so
-                    // the unit list combo and the flash device table must share the same order.
+                    // The flash type combo is set from the table row found.
                     comboType.SelectedIndex = AuroraUnitList.Get_UnitListComboBox_FromIDChar_SelectedIndex((byte)drow["IDByte"], (byte)drow["SecondaryIDByte"]);
-                    comboFlashType.SelectedItem = (string)AuroraVars.Aurora_ExtFlashDevice_Table.Rows[comboType.SelectedIndex]["FlashTypeString"];
+                    comboFlashType.SelectedItem = (string)drow["FlashTypeString"];
                     butFLASH_Load.Enabled = true;
                     butFLASH_Read.Enabled = true;
                     return;
