@@ -416,11 +416,19 @@ namespace QuadaTo.Workspaces
             DialogResult result = saveFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                SaveGridLangOnFile(saveFileDialog.FileName);
-                textCurrentFilePath.Text = saveFileDialog.FileName;
-                DataSaved = true;
-                this.butDataSave.BackgroundImage = QuadaTo.Properties.Resources.ok_32;
-                this.labelDataState.Text = "FLASH IS UP TO DATE";
+                try
+                {
+                    SaveGridLangOnFile(saveFileDialog.FileName);
+                    textCurrentFilePath.Text = saveFileDialog.FileName;
+                    DataSaved = true;
+                    this.butDataSave.BackgroundImage = QuadaTo.Properties.Resources.ok_32;
+                    this.labelDataState.Text = "FLASH IS UP TO DATE";
+                }
+                catch (Exception err)
+                {
+                    MessageBox.Show(err.Message, "ERROR",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
