@@ -165,7 +165,15 @@ namespace QuadaTo.Workspaces
 
             if (MyDialogResult == DialogResult.OK)
             {
-                SaveGridLangOnFile(saveFileDialog.FileName);
+                try
+                {
+                    SaveGridLangOnFile(saveFileDialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 textCurrentFilePath.Text = saveFileDialog.FileName;
                 // The state turns to saved only after the dialog is confirmed and the file has
