@@ -575,7 +575,15 @@ namespace QuadaTo.Workspaces
                     butFLASH_Save_Click(null, null);
                     return;
                 }
-                SaveGridLangOnFile(textCurrentFilePath.Text);
+                try
+                {
+                    SaveGridLangOnFile(textCurrentFilePath.Text);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 // The clean state is set only when this path saves. The Save As path handles it
                 // separately.
                 DataSaved = true;
