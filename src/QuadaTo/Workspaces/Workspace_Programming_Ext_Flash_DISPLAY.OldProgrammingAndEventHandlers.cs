@@ -765,7 +765,16 @@ namespace QuadaTo.Workspaces
                     butFLASH_Save_Click(null, null);
                 else
                 {
-                    SaveGridLangOnFile(textCurrentFilePath.Text);
+                    try
+                    {
+                        SaveGridLangOnFile(textCurrentFilePath.Text);
+                    }
+                    catch (Exception err)
+                    {
+                        MessageBox.Show(err.Message, "ERROR",
+                                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
 
                     // The saved state and indicator are updated only on this direct save path.
                     DataSaved = true;
