@@ -563,13 +563,13 @@ namespace QuadaTo.Workspaces
             #endregion
             #endregion
 
-            // The tree node is added right after the dialog closes, even if it was cancelled,
-            // using whatever ID_Char and ID_Label the form holds.
+            // The tree node is added right after the dialog is confirmed, using the ID_Char and
+            // ID_Label the form holds. A cancelled dialog adds nothing.
             frmNewGridObject fFormNew = new frmNewGridObject(this.treeExtFlash);
 
             // Animates the dialog window for 250 ms before showing it as a modal dialog.
             AnimateWindow(fFormNew.Handle, 250, uint.Parse("10", NumberStyles.HexNumber));
-            fFormNew.ShowDialog();
+            if (fFormNew.ShowDialog() != DialogResult.OK) return;
 
             // *** UPDATE TREEVIEW SELECTION MENU ***
             TreeNodeCollection nodes = this.treeExtFlash.Nodes[0].Nodes;
