@@ -79,8 +79,10 @@ namespace QuadaTo.Workspaces
             {
                 return;
             }
-            radioHEX_MODEL_PrvChecked = radioHEX_MODEL.Checked;
-
+            // every row is converted first: the grid and the saved state change only when all rows convert
+            string[] NewValues = new string[gridMODEL_VARS.Rows.Count];
+            try
+            {
             if (!radioHEX_MODEL.Checked)
             {
 
@@ -88,7 +90,7 @@ namespace QuadaTo.Workspaces
                 {
                     string sVal = (string)gridMODEL_VARS.Rows[i].Cells[3].Value;
                     short sHEX_Val = Convert.ToInt16(sVal.Replace("x", ""), 16);
-                    gridMODEL_VARS.Rows[i].Cells[3].Value = sHEX_Val.ToString();
+                    NewValues[i] = sHEX_Val.ToString();
                 }
 
             }
@@ -98,10 +100,22 @@ namespace QuadaTo.Workspaces
                 for (int i = 0; i < gridMODEL_VARS.Rows.Count; i++)
                 {
                     short sDec_Val = Convert.ToInt16((string)gridMODEL_VARS.Rows[i].Cells[3].Value);
-                    gridMODEL_VARS.Rows[i].Cells[3].Value = "0x" + sDec_Val.ToString("X4");
+                    NewValues[i] = "0x" + sDec_Val.ToString("X4");
                 }
 
             }
+            }
+            catch (Exception)
+            {
+                if (radioHEX_MODEL_PrvChecked) radioHEX_MODEL.Checked = true; else radioDEC_MODEL.Checked = true;
+                MessageBox.Show("Every value must be a number that fits in 16 bits. Format not changed.", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            for (int i = 0; i < NewValues.Length; i++)
+            {
+                gridMODEL_VARS.Rows[i].Cells[3].Value = NewValues[i];
+            }
+            radioHEX_MODEL_PrvChecked = radioHEX_MODEL.Checked;
         }
 
         private void gridMODEL_VARS_CellContentClick(Object sender, DataGridViewCellEventArgs e)
