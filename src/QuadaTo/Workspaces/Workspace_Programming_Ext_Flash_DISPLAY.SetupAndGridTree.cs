@@ -348,8 +348,11 @@ namespace QuadaTo.Workspaces
             }
 
 
-            this.radioHEX_PrvChecked = this.radioHEX.Checked;
-
+            // Every row is converted first. The grid and the saved state change only when all
+            // rows convert, so a failed switch keeps the old format everywhere.
+            string[] NewValues = new string[this.gridVARS.Rows.Count];
+            try
+            {
             if (this.radioHEX.Checked == false)
             {
                 for (int i = 0; i < this.gridVARS.Rows.Count; i++)
@@ -360,7 +363,7 @@ namespace QuadaTo.Workspaces
 
                     Int16 iii = Convert.ToInt16(sss.Replace("x", ""), 16);
 
-                    this.gridVARS.Rows[i].Cells[3].Value = iii.ToString();
+                    NewValues[i] = iii.ToString();
                 }
             }
             else
@@ -371,9 +374,21 @@ namespace QuadaTo.Workspaces
                     // 16-bit pattern, "0xFFFF", so a round trip gives back the same text.
                     Int16 iii = Convert.ToInt16((string)this.gridVARS.Rows[i].Cells[3].Value);
 
-                    this.gridVARS.Rows[i].Cells[3].Value = "0x" + iii.ToString("X4");
+                    NewValues[i] = "0x" + iii.ToString("X4");
                 }
             }
+            }
+            catch (Exception)
+            {
+                if (this.radioHEX_PrvChecked) this.radioHEX.Checked = true; else this.radioDEC.Checked = true;
+                System.Windows.Forms.MessageBox.Show("Every value must be a number that fits in 16 bits. Format not changed.", "WARNING", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                return;
+            }
+            for (int i = 0; i < NewValues.Length; i++)
+            {
+                this.gridVARS.Rows[i].Cells[3].Value = NewValues[i];
+            }
+            this.radioHEX_PrvChecked = this.radioHEX.Checked;
         }
 
         /// <summary>
