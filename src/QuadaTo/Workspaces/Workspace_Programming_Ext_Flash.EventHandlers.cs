@@ -32,6 +32,12 @@ namespace QuadaTo.Workspaces
                 MessageBox.Show("The FLASH has to contain at least 1 GRID object and 1 LANG object!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // The index block takes the first 4 characters of the ID and of the version
+            if ((textFLASH_ID.Text.Length < 4) || (textFLASH_Version.Text.Length < 4))
+            {
+                MessageBox.Show("The FLASH ID and version have to be 4 characters long!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             // Set start address
             UInt32 myStartAddress = 0;
@@ -434,7 +440,7 @@ namespace QuadaTo.Workspaces
 
             // Set FLASH_ID_CODE and FLASH_VERSION
             char[] FLASH_ID = textFLASH_ID.Text.ToCharArray();
-            // Both text boxes must hold at least 4 characters, or this indexing throws.
+            // Both text boxes hold at least 4 characters (checked at the start).
             TX_DataBuffer[0] = (byte)FLASH_ID[0];
             TX_DataBuffer[1] = (byte)FLASH_ID[1];
             TX_DataBuffer[2] = (byte)FLASH_ID[2];
