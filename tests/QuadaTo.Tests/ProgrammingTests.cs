@@ -295,6 +295,17 @@ namespace QuadaTo.Tests
                 P.Answers.Enqueue(DialogResult.Yes);
                 Click(X, "butFLASH_New_Click");
                 NewGrid(X, "E");
+                // a value that does not fit 16 bits: the switch to DEC keeps HEX and every cell as it was
+                Show(X, "tabMain", "tabHandleGRID");
+                DataGridView Vars = Find<DataGridView>(X, "gridVARS");
+                object Was = Vars.Rows[0].Cells[3].Value;
+                Vars.Rows[0].Cells[3].Value = "0x0010";
+                Vars.Rows[1].Cells[3].Value = "0x12345";
+                Find<RadioButton>(X, "radioDEC").Checked = true;
+                Click(X, "radioHEX_DEC_Click");
+                string Switch = Find<RadioButton>(X, "radioHEX").Checked + " " + Vars.Rows[0].Cells[3].Value;
+                Vars.Rows[0].Cells[3].Value = Vars.Rows[1].Cells[3].Value = Was;
+                Show(X, "tabMain", "tabManage");
                 Find<TextBox>(X, "textFLASH_ID").Text = "EF16";
                 Find<TextBox>(X, "textFLASH_Version").Text = "F002";
                 P.FileAnswers.Enqueue(Xml);
@@ -326,9 +337,9 @@ namespace QuadaTo.Tests
                 BitConverter.GetBytes(AuroraBoot.EXT_FLASH_GRID_LANG_START_ADDR_PVI_TRIO_30 + (uint)AuroraBoot.GRID_OBJECTS_START + 512).CopyTo(AuroraComm.TX_DataBuffer, 0);
                 AuroraComm.TX_DataBuffer[4] = 0;
                 AuroraComm.TXRX.SendAuroraMessage(3, 2, AuroraComm.TX_DataBuffer, true, 3);
-                return new[] { Read, Failed, Index.Substring(0, 10), AuroraComm.RX_Buffer[3].ToString() };
+                return new[] { Read, Failed, Index.Substring(0, 10), AuroraComm.RX_Buffer[3].ToString(), Switch };
             }, 300);
-            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF", "128" }, r);
+            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF", "128", "True 0x0010" }, r);
         }
     }
 }
