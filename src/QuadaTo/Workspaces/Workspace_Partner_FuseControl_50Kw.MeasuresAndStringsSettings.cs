@@ -94,9 +94,8 @@ namespace QuadaTo.Workspaces
                                 gridMeasures.Rows[i].Cells[1].Value = value_int16.ToString("0");
                                 break;
                             case 0x66:
-                                // This is cast to an unsigned byte, so 0xFF shows as 255, not as a
-                                // negative number.
-                                byte value_int8 = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
+                                // The low 8 bits are reinterpreted as signed, so 0xFF shows as -1.
+                                sbyte value_int8 = (sbyte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                                 gridMeasures.Rows[i].Cells[1].Value = value_int8.ToString("0");
                                 break;
                         }
