@@ -308,7 +308,18 @@ namespace QuadaTo.Tests
             {
                 // (parameters first: the measures tab's timer would read in between)
                 Assert.Equal("12.500", P.Run(() => WriteAndReadBack(Board, "Current tolerance string 1", "12.5", "butWriteVARS_Click_1", "butReadVARS_Click_1", "gridPars_CellContentClick_1")));
+                // a trip time beyond 16 bits (the box takes it): Set reports it and gives the window back
+                Assert.True(P.Run(() =>
+                {
+                    Page(Board, "tabGlobalSettings");
+                    F<TextBox>(Board, "textCurrentCheckTripTime").Text = "40000";
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(Board, "butGlobal_Set_Click");
+                    return P.Main.Enabled;
+                }));
                 Assert.Equal("Input 1 current=8.200", ReadTab(Board, "tabMeasures", "gridMeasures")[1]);
+                // a click on the calibration grid's header of column 8 (row -1) sends nothing
+                P.Run(() => { Page(Board, "tabFuse_Calibration"); Click(Board, "dataGridView_calibrationFuse_CellClick", new DataGridViewCellEventArgs(8, -1)); return 0; });
             }
             finally { P.Run(() => { P.CloseUnit(); return 0; }); AccessLevel.UnitWorkspace_AccessLevel = Level; }
         }
