@@ -405,10 +405,9 @@ namespace QuadaTo.Workspaces
                     continue;
                 }
 
-                // The reply is decoded according to the data-type byte that was sent. In the
-                // offset branch that byte is the low byte of the offset, not a type code, so a row
-                // whose offset matches no type code leaves its cell unchanged.
-                switch (AuroraComm.TX_DataBuffer[3])
+                // The reply is decoded according to the data type of the row, in both addressing
+                // modes.
+                switch ((byte)Calibration_Pars[r].datatype)
                 {
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Float):
                         float String_Current1_Measures = (float)AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
