@@ -72,10 +72,14 @@ namespace QuadaTo.Workspaces
               break;
             case 12:
             case 120:
-            case 102:
               // Only the low 8 bits are kept. A reply of 0x00000105 shows as 5.
               byte bValue = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
               gridMeasures.Rows[i].Cells[1].Value = bValue.ToString("0");
+              break;
+            case 102:
+              // The low 8 bits are reinterpreted as signed, so 0x000000FF shows as -1.
+              sbyte sbValue = (sbyte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
+              gridMeasures.Rows[i].Cells[1].Value = sbValue.ToString("0");
               break;
             case 100:
               // The bits are reinterpreted as signed, so 0xFFFFFFFF shows as -1.
@@ -536,6 +540,16 @@ namespace QuadaTo.Workspaces
         // warning message
         DialogResult dlg = MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
         if (dlg == System.Windows.Forms.DialogResult.No) { MainForm.Enabled = true; return; }
+        // a value that does not parse stops the set before service mode is entered
+        float chkF;
+        Int16 chkI;
+        if (!float.TryParse(textCurrentCheckTHR_G1.Text, out chkF) || !float.TryParse(textcurrent_tolerance.Text, out chkF)
+          || !float.TryParse(textOC_THR_G1.Text, out chkF) || !Int16.TryParse(textCurrentCheckTripTime.Text, out chkI))
+        {
+          MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          MainForm.Enabled = true;
+          return;
+        }
         //Set service mode
         AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
         
