@@ -693,6 +693,8 @@ namespace QuadaTo.Workspaces
             // Writes are bracketed by service mode on and off. Every exit path, including the user
             // choosing No, turns it off again before returning.
             AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], true);
+            try
+            {
             for (int i = 0; i < this.gridPars.Rows.Count; i++)
             {
                 // Read-only value cells are never written. When "write marked" is on, only rows
@@ -824,6 +826,11 @@ namespace QuadaTo.Workspaces
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error when writing parameters: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // Service mode is turned off after the loop even when some writes failed and the user
             // chose to continue.
