@@ -134,9 +134,10 @@ namespace QuadaTo.Workspaces {
 
          WaitForm.DisplayWaitPanel(0, gridPars.Rows.Count, 0, "Writing parameters...");         
          // Service mode is switched on before the first write and must be switched off on every
-         // exit: the abort below and the normal end both do this.
+         // exit: the abort below, a value that fails to convert and the normal end all do this.
          AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
+         try {
          for (int r = 0; r < gridPars.Rows.Count; r++) {
             // Read-only value cells are never sent.
             if (!gridPars.Rows[r].Cells[1].ReadOnly) {
@@ -241,6 +242,10 @@ namespace QuadaTo.Workspaces {
                   }
                }
             }
+         }
+         }
+         catch (Exception ex) {
+            MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
          }
 
          AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
