@@ -988,8 +988,8 @@ namespace QuadaTo.Workspaces
                     continue;
                 }
 
-                //Decod data received
-                switch (AuroraComm.TX_DataBuffer[3])
+                //Decod data received (by the row's type code, cell 4)
+                switch (Convert.ToByte(GetGridMeasuresValue(i, 4)))
                 {
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.FLOAT:
                         // Every case reads the 4-byte big-endian value starting at RX_Buffer[2].
@@ -1027,7 +1027,7 @@ namespace QuadaTo.Workspaces
                         SetGridMeasuresValue(i, Value_short.ToString("0"));
                         break;
                     case (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MeasureType.SBYTE:
-                        byte Value_sByte = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
+                        sbyte Value_sByte = (sbyte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         SetGridMeasuresValue(i, Value_sByte.ToString("0"));
                         break;
                     default:
