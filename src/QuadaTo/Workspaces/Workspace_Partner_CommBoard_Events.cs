@@ -211,12 +211,19 @@ namespace QuadaTo.Workspaces
             if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                 return;
 
+            float gain, offset;
+            if (!float.TryParse(textGAIN_AN2.Text, out gain) || !float.TryParse(textOFFSET_AN2.Text, out offset))
+            {
+                MessageBox.Show("Invalid gain or offset value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], true);
 
             AuroraComm.TX_DataBuffer[0] = 0x2;
             AuroraComm.TX_DataBuffer[1] = 24;
-            // Convert.ToSingle parses with the current culture's decimal separator.
-            float tmp = Convert.ToSingle(textGAIN_AN2.Text);
+            // Gain and offset were parsed above with the current culture's decimal separator.
+            float tmp = gain;
             byte[] tmpbytes = BitConverter.GetBytes(tmp);
             // BitConverter returns the float's bytes least significant first on little-endian
             // Windows, so they are copied in reverse to send the value most significant byte
@@ -250,7 +257,7 @@ namespace QuadaTo.Workspaces
             // to item.
             AuroraComm.TX_DataBuffer[0] = 0x2;
             AuroraComm.TX_DataBuffer[1] = 26;
-            tmp = Convert.ToSingle(textOFFSET_AN2.Text);
+            tmp = offset;
             tmpbytes = BitConverter.GetBytes(tmp);
             AuroraComm.TX_DataBuffer[2] = tmpbytes[3];
             AuroraComm.TX_DataBuffer[3] = tmpbytes[2];
@@ -329,11 +336,18 @@ namespace QuadaTo.Workspaces
             if (MessageBox.Show("Do you really want to change the inner settings?", "Confirm Operation", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                 return;
 
+            float gain, offset;
+            if (!float.TryParse(textGAIN_AN1.Text, out gain) || !float.TryParse(textOFFSET_AN1.Text, out offset))
+            {
+                MessageBox.Show("Invalid gain or offset value.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], true);
 
             AuroraComm.TX_DataBuffer[0] = 0x2;
             AuroraComm.TX_DataBuffer[1] = 23;
-            float tmp = Convert.ToSingle(textGAIN_AN1.Text);
+            float tmp = gain;
             byte[] tmpbytes = BitConverter.GetBytes(tmp);
             AuroraComm.TX_DataBuffer[2] = tmpbytes[3];
             AuroraComm.TX_DataBuffer[3] = tmpbytes[2];
@@ -360,7 +374,7 @@ namespace QuadaTo.Workspaces
 
             AuroraComm.TX_DataBuffer[0] = 0x2;
             AuroraComm.TX_DataBuffer[1] = 25;
-            tmp = Convert.ToSingle(textOFFSET_AN1.Text);
+            tmp = offset;
             tmpbytes = BitConverter.GetBytes(tmp);
             AuroraComm.TX_DataBuffer[2] = tmpbytes[3];
             AuroraComm.TX_DataBuffer[3] = tmpbytes[2];
