@@ -217,8 +217,9 @@ namespace QuadaTo.Workspaces
         {
             if (Parent != null)
             {
-                // A new thread is created only for the States or Measures tab; on any other tab
-                // the tick does nothing.
+                // A new thread is created only for the States or Measures tab; on any other tab,
+                // or while the previous poll still runs, the tick does nothing.
+                if (RefreshMonitoring_Thread != null && RefreshMonitoring_Thread.IsAlive) return;
                 if (tabMain.SelectedTab == tabStates)
                 {
                     RefreshMonitoring_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(RefreshMonitoring_States));
