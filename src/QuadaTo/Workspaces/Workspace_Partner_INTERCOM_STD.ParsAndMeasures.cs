@@ -688,12 +688,12 @@ namespace QuadaTo.Workspaces {
 
       /// <summary>
       /// Polls only while the control has a parent. A new thread is created only while the States
-      /// tab is selected, and errors from creating or starting it are ignored.
+      /// tab is selected and no poll still runs, and errors from creating or starting it are ignored.
       /// </summary>
       private void timerMonitoring_States_Tick(object sender, EventArgs e) {
          if (this.Parent != null) {
             try {
-               if (tabMain.SelectedTab == tabStates) {
+               if (tabMain.SelectedTab == tabStates && (RefreshMonitoring_Thread == null || !RefreshMonitoring_Thread.IsAlive)) {
                   RefreshMonitoring_Thread = new Thread(new ThreadStart(RefreshMonitoring_States));
                }
                // The polling thread formats and parses numbers with en-US rules, whatever the
