@@ -423,10 +423,10 @@ namespace QuadaTo.Workspaces
                 {
                 try
                     {
-                    // A new thread is only made on the Measures tab. On other tabs Start is called
-                    // on a null or already started thread, which throws, and the empty catch turns
-                    // the tick into a no-op.
-                    if (tabMain.SelectedTab == tabMeasures)
+                    // A new thread is only made on the Measures tab with no pass still running.
+                    // Otherwise Start is called on a null or already started thread, which throws,
+                    // and the empty catch turns the tick into a no-op.
+                    if (tabMain.SelectedTab == tabMeasures && (RefreshMonitoring_Thread == null || !RefreshMonitoring_Thread.IsAlive))
                         RefreshMonitoring_Thread = new Thread(RefreshMonitoring_Measures);
                     
                     // en-US culture makes the "0.000" formats use a dot as decimal separator
