@@ -315,8 +315,9 @@ namespace QuadaTo.Workspaces
         }
 
         /// <summary>
-        /// A new refresh thread is created only while the States tab is shown. On other tabs the
-        /// previous thread object is started again, which throws; the empty catch swallows that.
+        /// A new refresh thread is created only while the States tab is shown and no refresh still
+        /// runs. Otherwise the previous thread object is started again, which throws; the empty
+        /// catch swallows that.
         /// </summary>
         private void timerMonitoring_States_Tick(object sender, EventArgs e)
         {
@@ -324,7 +325,7 @@ namespace QuadaTo.Workspaces
             {
                 try
                 {
-                    if (this.tabMain.SelectedTab == this.tabStates)
+                    if (this.tabMain.SelectedTab == this.tabStates && (this.RefreshMonitoring_Thread == null || !this.RefreshMonitoring_Thread.IsAlive))
                     {
                         this.RefreshMonitoring_Thread = new Thread(RefreshMonitoring_States);
                     }
