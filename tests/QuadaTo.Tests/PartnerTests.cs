@@ -236,6 +236,10 @@ namespace QuadaTo.Tests
                     Control Board = OpenPartner("SERVICE", "INVERTER100006");
                     Page(Board, "tabANA_Settings");
                     F<ComboBox>(Board, "comboMODE_AN1").SelectedItem = "VOLTAGE";
+                    // an unreadable AN3 gain (its box keeps what is typed): nothing is set and the window stays usable
+                    F<TextBox>(Board, "textGAIN_AN3").Text = "x";
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Click(Board, "butAN3_Set_Click");
                     F<TextBox>(Board, "textGAIN_AN1").Text = "2.5";
                     F<TextBox>(Board, "textOFFSET_AN1").Text = "-0.25";
                     F<TextBox>(Board, "textMU_AN1").Text = "V";
