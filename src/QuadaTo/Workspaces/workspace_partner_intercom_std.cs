@@ -465,17 +465,22 @@ namespace QuadaTo.Workspaces
         private void RefreshMonitoring_States() { RefreshMonitoring_States(gridStates, MyPartnerData, UnitSelection); }
         internal static void RefreshMonitoring_States(DataGridView gridStates, Workspace_GridTied.PartnerDevice MyPartnerData, AuroraData.UnitSelection UnitSelection)
             {
+            // The thread reads the rows once and writes each value back on the grid's UI thread.
+            string[,] Rows = null;
+            try { gridStates.Invoke((MethodInvoker)delegate { Rows = new string[gridStates.Rows.Count, 2]; for (int r = 0; r < Rows.GetLength(0); r++) { Rows[r, 0] = (string)gridStates.Rows[r].Cells[2].Value; Rows[r, 1] = (string)gridStates.Rows[r].Cells[3].Value; } }); }
+            catch { return; }
+            Action<int, string> SetValue = (Row, Text) => { try { gridStates.Invoke((MethodInvoker)delegate { if (Row < gridStates.Rows.Count) gridStates.Rows[Row].Cells[1].Value = Text; }); } catch { ;} };
             int MyMemIndex = 0;
-            for (int MyIndex = 0; MyIndex < gridStates.Rows.Count; MyIndex++)
+            for (int MyIndex = 0; MyIndex < Rows.GetLength(0); MyIndex++)
                 {
                 AuroraComm.TX_DataBuffer[0] = MyPartnerData.StructID;              
                 AuroraComm.TX_DataBuffer[1] = 2;   //operation variable read
 
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Byte")                 
-                    MyMemIndex = Convert.ToByte((string)gridStates.Rows[MyIndex].Cells[2].Value);
+                if (Rows[MyIndex, 1] == "Byte")                 
+                    MyMemIndex = Convert.ToByte(Rows[MyIndex, 0]);
                 // Slots are 6 bytes apart starting at offset 16. Slot 3 starts at 16 + 3*6 = 34.
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Slot")                 
-                    MyMemIndex = 16 + Convert.ToByte((string)gridStates.Rows[MyIndex].Cells[2].Value) * 6;
+                if (Rows[MyIndex, 1] == "Slot")                 
+                    MyMemIndex = 16 + Convert.ToByte(Rows[MyIndex, 0]) * 6;
                 
                 byte[] MyData = new byte[8];
                 // A slot's value takes the first 4 bytes and its type code is byte 4, so 8 bytes
@@ -495,10 +500,10 @@ namespace QuadaTo.Workspaces
                     MyMemIndex += 4;  //next grp of 4 bytes
                     }
 
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Byte")                
-                    gridStates.Rows[MyIndex].Cells[1].Value = MyData[0].ToString();  
+                if (Rows[MyIndex, 1] == "Byte")                
+                    SetValue(MyIndex, MyData[0].ToString());
                                 
-                if ((string)gridStates.Rows[MyIndex].Cells[3].Value == "Slot")
+                if (Rows[MyIndex, 1] == "Slot")
                     {
                     // These values are decoded with BitConverter, which follows host byte order,
                     // unlike the big-endian decoding in the measures refresh. An unknown type code
@@ -506,35 +511,35 @@ namespace QuadaTo.Workspaces
                     switch (MyData[4])
                         {
                         case 0:                             
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToSingle(MyData, 0).ToString("0.000");
+                            SetValue(MyIndex, BitConverter.ToSingle(MyData, 0).ToString("0.000"));
                             break;
 
                         case 10:
                         case 20:                        
                         case 30:
                         case 110:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToUInt32(MyData, 0).ToString("0");
+                            SetValue(MyIndex, BitConverter.ToUInt32(MyData, 0).ToString("0"));
                             break;
 
                         case 11:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToUInt16(MyData, 0).ToString("0");
+                            SetValue(MyIndex, BitConverter.ToUInt16(MyData, 0).ToString("0"));
                             break;
 
                         case 12:
                         case 120:
-                            gridStates.Rows[MyIndex].Cells[1].Value = MyData[0].ToString("0");
+                            SetValue(MyIndex, MyData[0].ToString("0"));
                             break;
 
                         case 100:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToInt32(MyData, 0).ToString("0");
+                            SetValue(MyIndex, BitConverter.ToInt32(MyData, 0).ToString("0"));
                             break;
 
                         case 101:
-                            gridStates.Rows[MyIndex].Cells[1].Value = BitConverter.ToInt16(MyData, 0).ToString("0");
+                            SetValue(MyIndex, BitConverter.ToInt16(MyData, 0).ToString("0"));
                             break;
 
                         case 102:
-                            gridStates.Rows[MyIndex].Cells[1].Value = MyData[0].ToString("0");
+                            SetValue(MyIndex, MyData[0].ToString("0"));
                             break;
                         }
                     }                
