@@ -16,9 +16,15 @@ namespace QuadaTo.Workspaces
             # region refresh measures
             int i;
 
-            for (i = 0; i < gridMeasures.Rows.Count; i++)
+            // The thread reads the rows once and writes each value back on the UI thread.
+            object[,] Rows = null;
+            try { Invoke((MethodInvoker)delegate { Rows = new object[gridMeasures.Rows.Count, 2]; for (int r = 0; r < Rows.GetLength(0); r++) { Rows[r, 0] = gridMeasures.Rows[r].Cells[2].Value; Rows[r, 1] = gridMeasures.Rows[r].Cells[4].Value; } }); }
+            catch { return; }
+            Action<int, string> SetValue = (Row, Text) => { try { Invoke((MethodInvoker)delegate { if (Row < gridMeasures.Rows.Count) gridMeasures.Rows[Row].Cells[1].Value = Text; }); } catch { } };
+
+            for (i = 0; i < Rows.GetLength(0); i++)
             {
-                Console.WriteLine("Execution Start" + DateTime.Now.ToString() + " " + i.ToString() + "/" + gridMeasures.Rows.Count);
+                Console.WriteLine("Execution Start" + DateTime.Now.ToString() + " " + i.ToString() + "/" + Rows.GetLength(0));
 
                 AuroraComm.TX_DataBuffer[0] = MyPartnerData.StructID;    //Struct ID
                 AuroraComm.TX_DataBuffer[1] = 3;   //Command Type
@@ -27,8 +33,8 @@ namespace QuadaTo.Workspaces
                 //### check if the StructID is 100 ###
                 if (AuroraComm.TX_DataBuffer[0] == 100)
                 {
-                    AuroraComm.TX_DataBuffer[2] = Convert.ToByte(gridMeasures.Rows[i].Cells[2].Value);   //Volatile STRUCT data index (low bits)
-                    AuroraComm.TX_DataBuffer[3] = Convert.ToByte(gridMeasures.Rows[i].Cells[4].Value);   //Volatile STRUCT data index (high bits) & volatile STRUCT data type
+                    AuroraComm.TX_DataBuffer[2] = Convert.ToByte(Rows[i, 0]);   //Volatile STRUCT data index (low bits)
+                    AuroraComm.TX_DataBuffer[3] = Convert.ToByte(Rows[i, 1]);   //Volatile STRUCT data index (high bits) & volatile STRUCT data type
                     AuroraComm.TX_DataBuffer[4] = 0;   //volatile STRUCT x = 0
                 }
                 else
@@ -53,34 +59,34 @@ namespace QuadaTo.Workspaces
                 //......................................
 
                 //---------------------------------------
-                switch (Convert.ToByte(gridMeasures.Rows[i].Cells[4].Value))
+                switch (Convert.ToByte(Rows[i, 1]))
                 {
                     //float type
                     case 0:
                         float MyFloatValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyFloatValue.ToString("0.000");
+                        SetValue(i, MyFloatValue.ToString("0.000"));
                         break;
 
                     //Performance Index
                     case 10:
                         uint MyUInt32Value = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyUInt32Value.ToString("0");
+                        SetValue(i, MyUInt32Value.ToString("0"));
                         break;
 
                     //UInt16
                     case 11:
                         ushort MyUInt16Value = (ushort)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyUInt16Value.ToString("0");
+                        SetValue(i, MyUInt16Value.ToString("0"));
                         break;
 
                     //UInt8
                     case 12:
                         byte MyUInt8Value = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyUInt8Value.ToString("0");
+                        SetValue(i, MyUInt8Value.ToString("0"));
                         break;
 
                     //Time
@@ -88,42 +94,42 @@ namespace QuadaTo.Workspaces
                     case 30:
                         uint MyTimeValue = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyTimeValue.ToString("0");
+                        SetValue(i, MyTimeValue.ToString("0"));
                         break;
 
                     //Int32
                     case 100:
                         int MyInt32Value = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyInt32Value.ToString("0");
+                        SetValue(i, MyInt32Value.ToString("0"));
                         break;
 
                     //Int16
                     case 101:
                         short MyInt16Value = (short)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyInt16Value.ToString("0");
+                        SetValue(i, MyInt16Value.ToString("0"));
                         break;
 
                     //Int8
                     case 102:
                         byte MyInt8Value = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyInt8Value.ToString("0");
+                        SetValue(i, MyInt8Value.ToString("0"));
                         break;
 
                     //String (shown as raw value)
                     case 110:
                         uint MyStringValue = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyStringValue.ToString("0");
+                        SetValue(i, MyStringValue.ToString("0"));
                         break;
 
                     //IP Address
                     case 120:
                         byte MyIPAddress_byte = (byte)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 
-                        gridMeasures.Rows[i].Cells[1].Value = MyIPAddress_byte.ToString("0");
+                        SetValue(i, MyIPAddress_byte.ToString("0"));
                         break;
                 }
                 //---------------------------------------
