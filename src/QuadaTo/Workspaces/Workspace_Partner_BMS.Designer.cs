@@ -420,6 +420,8 @@ namespace QuadaTo.Workspaces
                     true);
 
             //write all driven parameters
+            try
+            {
             for (int i = 0; i < gridPars.Rows.Count; i++)
             {
                 if (!gridPars.Rows[i].Cells[1].ReadOnly)
@@ -559,6 +561,11 @@ namespace QuadaTo.Workspaces
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             //release the unit from service mode
