@@ -666,6 +666,8 @@ namespace QuadaTo.Workspaces
             // the user choosing No, must take it out of service mode again.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             
+            try
+            {
             for (int i=0 ; i<gridIO.Rows.Count ; i++)
             {
                 // Input rows have a read-only value cell from insertion, so they are never
@@ -750,6 +752,11 @@ namespace QuadaTo.Workspaces
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
