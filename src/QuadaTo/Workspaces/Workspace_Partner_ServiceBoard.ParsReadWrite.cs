@@ -269,9 +269,11 @@ namespace QuadaTo.Workspaces
             AuroraLog.WaitForm.DisplayWaitPanel(0, gridPars.Rows.Count, 0, "Writing parameters...");
 
             // Service mode is turned on before any write. An exception inside the loop, such as a
-            // failed conversion, would leave it on.
+            // failed conversion, is shown and the write ends as normal, leaving it.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
             
+            try
+            {
             for (int i = 0; i <= (gridPars.Rows.Count - 1); i++)
             {
                 // Read-only value cells are never sent.
@@ -476,6 +478,11 @@ namespace QuadaTo.Workspaces
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
