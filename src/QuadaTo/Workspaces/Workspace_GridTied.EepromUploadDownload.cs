@@ -89,8 +89,8 @@ namespace QuadaTo.Workspaces
             AuroraLog.WaitForm.DisplayWaitPanel(0, tot_bytes, 0, "WRITING EEPROM");
 
             // Service mode is entered before programming. Every path that reaches the end leaves
-            // it, either through the restart and rescan or through the else branch below. The
-            // converter-failure return leaves it set.
+            // it, either through the restart and rescan, the else branch below or the
+            // converter-failure return.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             // Byte 0 = 1 with command 1 comes before the switch to 115200 bps PROGRAMMING mode,
@@ -101,6 +101,10 @@ namespace QuadaTo.Workspaces
             {
                 if (AuroraComm.AuroraConverter.SetConverter(132, AuroraComm.AuroraPort.BaudRate, 115200, AuroraComm.SerialModes.PROGRAMMING) == false)
                 {
+                    AuroraComm.TX_DataBuffer[0] = 0;
+                    AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)1, AuroraComm.TX_DataBuffer, true, 3);
+                    AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
+                    AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                     AuroraLog.WaitForm.Hide();
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -241,6 +245,10 @@ namespace QuadaTo.Workspaces
             {
                 if (AuroraComm.AuroraConverter.SetConverter(132, AuroraComm.AuroraPort.BaudRate, 115200, AuroraComm.SerialModes.PROGRAMMING) == false)
                 {
+                    AuroraComm.TX_DataBuffer[0] = 0;
+                    AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)1, AuroraComm.TX_DataBuffer, true, 3);
+                    AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
+                    AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                     AuroraLog.WaitForm.Hide();
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -339,6 +347,9 @@ namespace QuadaTo.Workspaces
             {
                 if (AuroraComm.AuroraConverter.SetConverter(132, AuroraComm.AuroraPort.BaudRate, 115200, AuroraComm.SerialModes.PROGRAMMING) == false)
                 {
+                    AuroraComm.TX_DataBuffer[0] = 0;
+                    AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)1, AuroraComm.TX_DataBuffer, true, 3);
+                    AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
                     AuroraLog.WaitForm.Hide();
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
