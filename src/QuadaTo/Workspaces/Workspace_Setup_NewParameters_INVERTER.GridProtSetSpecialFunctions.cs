@@ -536,7 +536,6 @@ namespace QuadaTo.Workspaces
         {
             //-[ NEW FORM PARS MANAGEMENT ]-//
             #region "Set new parameter logic"
-            this.ParentForm.Enabled = false;
             ushort Mask = 0xFFFE;
             // The complement of 0xFFFE is 0x0001, so this switch sets or clears bit 0 of the value
             // read from text_configread. For example, 4 becomes 5 when on, and 5 becomes 4 when
@@ -544,12 +543,13 @@ namespace QuadaTo.Workspaces
             ushort Bit_Mask = (ushort)(~Mask);
             uint INPUT_ABILITIES = 0;
             // The source is text_configread, but the result goes to text_config. Convert.ToUInt32
-            // throws on empty, non-numeric or negative text.
+            // throws on empty, non-numeric or negative text, before the form is locked.
             INPUT_ABILITIES = Convert.ToUInt32(text_configread.Text);
+            this.ParentForm.Enabled = false;
             if (switchVoutAvgProtection_Set.Value)
                 INPUT_ABILITIES |= Bit_Mask;
             else
-                INPUT_ABILITIES &= Mask;
+                INPUT_ABILITIES &= Mask | 0xFFFF0000;
             text_config.Text = INPUT_ABILITIES.ToString();
 
             DataTable devTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
@@ -607,17 +607,17 @@ namespace QuadaTo.Workspaces
         {
             //-[ NEW FORM PARS MANAGEMENT ]-//
             #region "Set new parameter logic"
-            this.ParentForm.Enabled = false;
             ushort Mask = 0xFFFD;
             // The complement of 0xFFFD is 0x0002, so this switch works on bit 1. For example, 5
             // becomes 7 when on, and 7 becomes 5 when off.
             ushort Bit_Mask = (ushort)(~Mask);
             uint INPUT_ABILITIES = 0;
             INPUT_ABILITIES = Convert.ToUInt32(text_configread.Text);
+            this.ParentForm.Enabled = false;
             if (switchVoutAvgDerating_Set.Value)
                 INPUT_ABILITIES |= Bit_Mask;
             else
-                INPUT_ABILITIES &= Mask;
+                INPUT_ABILITIES &= Mask | 0xFFFF0000;
             text_config.Text = INPUT_ABILITIES.ToString();
 
             DataTable devTable = (DataTable)AuroraData.rackTable.Rows[0]["Inverters"];
