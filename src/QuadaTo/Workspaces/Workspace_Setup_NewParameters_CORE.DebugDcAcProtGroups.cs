@@ -416,7 +416,6 @@ namespace QuadaTo.Workspaces
         //  ---------------------------------- FUNCTIONS ----------------------------------   //
         private void switchGridProt_Enable_Click(object sender, EventArgs e)
         {
-            ParentForm.Enabled = false;
             UInt32 RemoveProtMask = 0;
             UInt32 setprot = 0xFFFFFFFF;
             Switch SwObj = (Switch)sender;
@@ -471,6 +470,7 @@ namespace QuadaTo.Workspaces
 
             UInt32 setprot_ = 0;
             setprot_ = Convert.ToUInt32(text_registergridprot_Read.Text);
+            ParentForm.Enabled = false;
             if (SwObj.Value)
             {
                 setprot_ &= setprot; //logic and -----> '&'
