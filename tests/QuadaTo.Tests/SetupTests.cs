@@ -364,18 +364,21 @@ namespace QuadaTo.Tests
                 Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
                 TextBox OV2 = Find<TextBox>(S, "textOV2_Read");
                 NationalInstruments.UI.WindowsForms.Switch OV1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchOV1_enable");
-                Func<string> Shown = () => OV2.Text + " " + OV1.Value + " " + Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable").Value;
+                NationalInstruments.UI.WindowsForms.Switch UV2 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV2_enable");
+                Func<string> Shown = () => OV2.Text + " " + OV1.Value + " " + Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable").Value + " " + UV2.Value;
                 string Before = OV2.Text;
                 Find<TextBox>(S, "textOV2").Text = "287.500";
                 OV1.Value = false;
+                UV2.Value = false;
                 Click(S, "button1_Click");
                 string Written = Shown();
                 Find<TextBox>(S, "textOV2").Text = Before;
                 OV1.Value = true;
+                UV2.Value = true;
                 Click(S, "button1_Click");
-                return string.Join(" | ", Written, Shown() == Before + " True True");
+                return string.Join(" | ", Written, Shown() == Before + " True True True");
             });
-            Assert.Equal("287.500 False True | True", Seen);
+            Assert.Equal("287.500 False True False | True", Seen);
         }
 
         /// <summary>
