@@ -78,6 +78,25 @@ namespace QuadaTo.Tests
         }
 
         /// <summary>
+        /// The core's Vout average protection switch, turned on: the UV1 step disabled on the voltage page (bit 16 of the
+        /// same register 513) stays disabled. Returns "UV1 " and the UV1 switch as read again, then enables UV1 again.
+        /// </summary>
+        private static string VoutAvgSwitchKeepsUv1Off(UserControl S)
+        {
+            Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
+            NationalInstruments.UI.WindowsForms.Switch UV1 = Find<NationalInstruments.UI.WindowsForms.Switch>(S, "switchUV1_enable");
+            UV1.Value = false;
+            Click(S, "button1_Click");
+            Show(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating");
+            Click(S, "switchVoutAvgProtection_Set_Click");
+            Show(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_V");
+            string Seen = "UV1 " + UV1.Value;
+            UV1.Value = true;
+            Click(S, "button1_Click");
+            return Seen;
+        }
+
+        /// <summary>
         /// Writes Value through the page's Set handler and reads the page again, then writes back what was there.
         /// Returns "EDIT written read-again restored" (restored: True when the page shows what it showed before).
         /// </summary>
@@ -167,6 +186,7 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "textMaxVAC_HighProt", "textMaxVAC_HighProt_Read", "butSetup_ACside_GridProt_Set_Click", "276.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_OFderating", "textMaxFAC_ForDeratingStart", "textMaxFAC_ForDeratingStart_Read", "butSetup_ACside_OFderating_Set_Click", "50.200"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_VgridAvgDerating", "textVoutAvgDerating_THR", "textVoutAvgDerating_THR_Read", "butSetup_ACside_VoutAvgDerating_Set_Click", "253.000"),
+                VoutAvgSwitchKeepsUv1Off(S),
                 DeltaFRoundTrip(S, "0.500"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
@@ -176,7 +196,7 @@ namespace QuadaTo.Tests
             {
                 "Workspace_Setup_NewParameters_CORE",
                 Expected("textVstart_1", "420.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxVAC_HighProt", "276.000"),
-                Expected("textMaxFAC_ForDeratingStart", "50.200"), Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"),
+                Expected("textMaxFAC_ForDeratingStart", "50.200"), Expected("textVoutAvgDerating_THR", "253.000"), "UV1 False", Expected("textAntiIslanding_MaxDeltaF", "0.500"),
                 Expected("text_ai_confregister_FShift", "4"), Expected("TEXT_LVRT_SET", "1.000"), Expected("textMaxVgnd", "40.000"),
             }, Seen);
         }
