@@ -315,7 +315,10 @@ namespace RenviLin.Aurora
                         default:
 
 
-                            Res = Par_Value.UI32.ToString(ConvertionSring);
+                            if (Par_ID.DataType == 102) Res = ((sbyte)Par_Value.UI32).ToString(ConvertionSring);
+                            else if (Par_ID.DataType == 101) Res = ((Int16)Par_Value.UI32).ToString(ConvertionSring);
+                            else if (Par_ID.DataType == 100) Res = ((Int32)Par_Value.UI32).ToString(ConvertionSring);
+                            else Res = Par_Value.UI32.ToString(ConvertionSring);
 
 
                             break;
@@ -589,8 +592,15 @@ namespace RenviLin.Aurora
                             {
                                 Str = Str.Replace(".000", "");
                             }
-                            UInt32 Val = Convert.ToUInt32(Str);
-                            res = BitConverter.GetBytes(Val);
+                            if ((Par_ID.DataType == 100 || Par_ID.DataType == 101 || Par_ID.DataType == 102) && Str.Contains("-"))
+                            {
+                                res = BitConverter.GetBytes(Convert.ToInt32(Str));
+                            }
+                            else
+                            {
+                                UInt32 Val = Convert.ToUInt32(Str);
+                                res = BitConverter.GetBytes(Val);
+                            }
 
                             break;
                     }
