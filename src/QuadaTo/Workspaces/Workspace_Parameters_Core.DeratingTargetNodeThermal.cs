@@ -258,9 +258,10 @@ namespace QuadaTo.Workspaces
                                                                                                              PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_INTERCOM.DATA_TYPE_UInt8))
                        )
                     {
-                        // The cell has to hold a string that parses as a UInt32; a null or
-                        // non-numeric value throws here.
-                        uint u32 = Convert.ToUInt32((string)gridVARS.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        // The cell has to hold a string that parses as a UInt32, or as an Int32
+                        // when negative (a signed type); a non-numeric value throws here.
+                        string Cell = (string)gridVARS.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                        uint u32 = Cell != null && Cell.Contains("-") ? unchecked((uint)Convert.ToInt32(Cell)) : Convert.ToUInt32(Cell);
                         byte[] bU32 = BitConverter.GetBytes(u32);
                         // The raw 32-bit word goes to the dialog in host byte order, and the
                         // dialog interprets it by the parameter's data type.
@@ -279,7 +280,8 @@ namespace QuadaTo.Workspaces
                                                                                                              PARS_LIST[e.RowIndex]._ID.ID.DataType == (int)Parameter_ID.DataType_INTERCOM.DATA_TYPE_UInt8))
                         )
                     {
-                        uint u32 = Convert.ToUInt32((string)gridVARS.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        string Cell = (string)gridVARS.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                        uint u32 = Cell != null && Cell.Contains("-") ? unchecked((uint)Convert.ToInt32(Cell)) : Convert.ToUInt32(Cell);
                         byte[] bU32 = BitConverter.GetBytes(u32);
                         Parameter_Value_Get parValue = new Parameter_Value_Get(bU32, 0);
 
