@@ -203,15 +203,13 @@ namespace RenviLin.Aurora
 
 					//signed 8
 					case DataType.DATA_TYPE_Int8:
-						// ToChar reads 2 bytes, so Int8 comes out as a 16-bit value built from
-						// bytes 0 and 1.
-						I8 = BitConverter.ToChar(Bytes, 0);
-						Float = I8;
-						UI32 = I8;
-						UI16 = I8;
-						UI8 = (Byte)I8;
-						I32 = I8;
-						I16 = (Int16)I8;
+						I8 = (Char)(SByte)Bytes[0];
+						Float = (SByte)Bytes[0];
+						UI32 = (UInt32)(SByte)Bytes[0];
+						UI16 = (UInt16)(SByte)Bytes[0];
+						UI8 = Bytes[0];
+						I32 = (SByte)Bytes[0];
+						I16 = (SByte)Bytes[0];
 						break;
 				}
 
