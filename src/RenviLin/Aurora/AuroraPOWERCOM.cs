@@ -363,17 +363,14 @@ namespace RenviLin.Aurora
                         }
                     case AuroraPOWERCOM.DataType.DATA_TYPE_Int8:
                         {
-                            // BitConverter.ToChar reads two bytes, _OutBytes[0] and [1], as one
-                            // UTF-16 code unit. I8 can therefore hold values up to 65535, not just
-                            // one byte.
-                            this.I8 = System.BitConverter.ToChar(_OutBytes, 0);
+                            this.I8 = (char)(sbyte)_OutBytes[0];
 
-                            this.Float = (float)this.I8;
-                            this.UI32 = (UInt32)(this.I8);
-                            this.UI16 = (UInt16)(this.I8);
-                            this.UI8 = ((byte)this.I8);
-                            this.I32 = (int)this.I8;
-                            this.I16 = ((short)this.I8);
+                            this.Float = (float)(sbyte)_OutBytes[0];
+                            this.UI32 = (UInt32)(sbyte)_OutBytes[0];
+                            this.UI16 = (UInt16)(sbyte)_OutBytes[0];
+                            this.UI8 = _OutBytes[0];
+                            this.I32 = (int)(sbyte)_OutBytes[0];
+                            this.I16 = (short)(sbyte)_OutBytes[0];
                             break;
                         }
 
