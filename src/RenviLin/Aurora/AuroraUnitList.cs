@@ -541,13 +541,14 @@ namespace RenviLin.Aurora
 			}
 			foreach (DataRow datarow in GridIDList.Rows)
 			{
+				listviewitem = null;
 				try
 				{
 					listviewitem = GridIDListView.Items.Add((String)datarow["ID_Char"]);
 					listviewitem.SubItems.Add((String)datarow["ID_Label"]);
 					listviewitem.SubItems.Add((String)datarow["ID_Description"]);
 				}
-				catch { }
+				catch { if (listviewitem != null) GridIDListView.Items.Remove(listviewitem); }
 			}
 			foreach (DataRow datarow in FamilyIDList.Rows)
 			{
