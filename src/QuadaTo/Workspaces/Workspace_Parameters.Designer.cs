@@ -546,6 +546,7 @@ namespace QuadaTo.Workspaces
             dataGridViewCellStyle27.SelectionBackColor = System.Drawing.Color.White;
             dataGridViewCellStyle27.SelectionForeColor = System.Drawing.Color.Black;
             this.gridVARS.RowsDefaultCellStyle = dataGridViewCellStyle27;
+            this.gridVARS.RowTemplate.Height = 22;
             this.gridVARS.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridVARS.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);
             this.gridVARS.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);

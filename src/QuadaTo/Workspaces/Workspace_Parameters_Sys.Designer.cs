@@ -953,6 +953,7 @@ namespace QuadaTo.Workspaces
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.White;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
             this.gridVARS.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.gridVARS.RowTemplate.Height = 22;
             this.toolTip_butGS_Refresh.SetToolTip(this.gridVARS, resources.GetString("gridVARS.ToolTip"));
             this.gridVARS.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);
             this.gridVARS.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVARS_CellContentClick);
