@@ -66,7 +66,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
                 //invio il reset dell'offset
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
                         AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraLog.WaitForm.Hide();
@@ -102,7 +102,7 @@ namespace QuadaTo.Workspaces
 
                     AuroraComm.TX_DataBuffer[0] = (byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC;
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                             AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.DSP_VALUES_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC]) != 0 ||
                             AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -169,7 +169,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
             //invio il nuovo offset
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -262,7 +262,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
             //invio valore impostato
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_MEASURE]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -566,7 +566,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)V_OUT_DcDc_k_Register;
 
             //invio valore impostato
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
@@ -589,7 +589,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)V_OUT_DcDc_q_Register;
 
             //invio valore impostato
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                 AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != 0 ||
                     AuroraComm.RX_Buffer[0] != 0)
             {

@@ -494,7 +494,7 @@ namespace QuadaTo.Workspaces
                 // POWERCOM commands and is not a system controller. Otherwise the old setup page
                 // is used.
                 if (((bool)UnitSelection.UnitRow["POWERCOM_Commands_Supported"]) &&
-                    (((byte)UnitSelection.UnitRow["TypeChar"]) != ((byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)))
+                    (((byte)UnitSelection.UnitRow["TypeChar"]) != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER))
                 {
                     // The visibility checks make this idempotent, so repeated refreshes do not add
                     // the same page to tabMain twice.
@@ -555,7 +555,7 @@ namespace QuadaTo.Workspaces
                 // a system controller, a new instance is created and added on every visit, so it
                 // is always built against the currently selected unit row. When the instance
                 // already exists, the null test inside the second operand is always true.
-                if ((Setup_NewParameters == null) || ((Setup_NewParameters != null) && ((byte)UnitSelection.UnitRow["TypeChar"] == (byte)AuroraCommands.VersionReadingParameters.PVI_AURORA_CENTRAL_CORE || (byte)UnitSelection.UnitRow["TypeChar"] == (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)))
+                if ((Setup_NewParameters == null) || ((Setup_NewParameters != null) && ((byte)UnitSelection.UnitRow["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_AURORA_CENTRAL_CORE || (byte)UnitSelection.UnitRow["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)))
                 {
                     Setup_NewParameters = new Workspace_Setup_NewParameters(UnitSelection, MonitoringBar, MainForm, this, MyAuroraTree);
                     tabSetup_NewParameters.Controls.Add(Setup_NewParameters);
@@ -574,7 +574,7 @@ namespace QuadaTo.Workspaces
             {
                 // Configuration settings are hidden for a system controller. Every other unit type
                 // shows them.
-                if ((byte)UnitSelection.UnitRow["TypeChar"] == (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)UnitSelection.UnitRow["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     groupSetup_ConfSettings.Visible = false;
                 }
@@ -771,7 +771,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 // Default model
-                TX_DataBuffer[0] = (byte)AuroraCommands.ServiceMode.READ_SPECIFIC_PARAMETER_OF_A_SPECIFIC_INVERTER__WRKODE;
+                TX_DataBuffer[0] = AuroraCommands.ServiceMode.READ_SPECIFIC_PARAMETER_OF_A_SPECIFIC_INVERTER__WRKODE;
                 // This reads the default model through the service-mode parameter read. Byte 2 of
                 // the reply is used directly as an index into comboModel's items, so the combo
                 // list order has to match the unit's model numbering.
@@ -899,7 +899,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 // Default model
-                TX_DataBuffer[0] = (byte)AuroraCommands.ServiceMode.READ_SPECIFIC_PARAMETER_OF_A_SPECIFIC_INVERTER__WRKODE;
+                TX_DataBuffer[0] = AuroraCommands.ServiceMode.READ_SPECIFIC_PARAMETER_OF_A_SPECIFIC_INVERTER__WRKODE;
                 // As on the standard ID page, reply byte 2 indexes comboModel_Central directly.
                 if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                            AuroraCommands.ServiceMode.READ_PARAMETERS_FROM_INVERTERS,
@@ -977,7 +977,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 // Default model
-                TX_DataBuffer[0] = (byte)AuroraCommands.ServiceMode.READ_SPECIFIC_PARAMETER_OF_A_SPECIFIC_INVERTER__WRKODE;
+                TX_DataBuffer[0] = AuroraCommands.ServiceMode.READ_SPECIFIC_PARAMETER_OF_A_SPECIFIC_INVERTER__WRKODE;
                 // As on the other ID pages, reply byte 2 indexes comboModel_SysCo directly.
                 if (TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                            AuroraCommands.ServiceMode.READ_PARAMETERS_FROM_INVERTERS,
@@ -1145,7 +1145,7 @@ namespace QuadaTo.Workspaces
                                 tabCalibration.Controls.Add(Calibration_Interface_3_PHASE_NewParameters);
                             }
                         }
-                        else if ((byte)UnitSelection.UnitRow["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_AURORA_CENTRAL_CORE)
+                        else if ((byte)UnitSelection.UnitRow["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_AURORA_CENTRAL_CORE)
                         {
                             Calibration_Interface_3_PHASE_NewParameters = new Workspace_Calibration_3_PHASE_NewParameter(UnitSelection, MonitoringBar, MainForm, this);
                             tabCalibration.Controls.Add(Calibration_Interface_3_PHASE_NewParameters);
@@ -1153,7 +1153,7 @@ namespace QuadaTo.Workspaces
                             // loads the values of its initially selected calibration tab at once.
                             Calibration_Interface_3_PHASE_NewParameters.tabCalibration_Options_SelectedIndexChanged(null, null);
                         }
-                        else if ((byte)UnitSelection.UnitRow["TypeChar"] == (byte)AuroraCommands.VersionReadingParameters.PVI_AURORA_CENTRAL_CORE)
+                        else if ((byte)UnitSelection.UnitRow["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_AURORA_CENTRAL_CORE)
                         {
                             Calibration_Interface_3_PHASE_NewParameters_Core = new Workspace_Calibration_3_PHASE_NewParameter_Core(UnitSelection, MonitoringBar, MainForm, this);
                             tabCalibration.Controls.Add(Calibration_Interface_3_PHASE_NewParameters_Core);
@@ -1189,7 +1189,7 @@ namespace QuadaTo.Workspaces
             {
                 // The grouper is hidden for a system controller. The power reduction settings are
                 // read for every unit type.
-                if ((byte)UnitSelection.UnitRow["TypeChar"] == (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)UnitSelection.UnitRow["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     grouper5.Visible = false;
                 }
@@ -1209,7 +1209,7 @@ namespace QuadaTo.Workspaces
             {
                 // The grouper is hidden for a system controller. The remaining reactive power
                 // pages work the same way for every unit type.
-                if ((byte)UnitSelection.UnitRow["TypeChar"] == (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)UnitSelection.UnitRow["TypeChar"] == AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     grouper4.Visible = false;
                 }

@@ -193,7 +193,7 @@ namespace QuadaTo.Workspaces
                             // The label list is chosen by the selected unit, not by the unit being
                             // read. A system controller uses AlarmListLabel_Sys and every other
                             // type uses AlarmListLabel. The two branches apply the same rules.
-                            if ((byte)Workspace_GridTied.UnitSelection.UnitRow["TypeChar"] != (byte)AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                            if ((byte)Workspace_GridTied.UnitSelection.UnitRow["TypeChar"] != AuroraComm.AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                             {
                                 //search of alram name string + value
                                 FileIni_AlarmList_Class t = FileIniClass.AlarmListLabel.Find(AL => AL.AlarmIndex == ReadBuffer[0]);

@@ -805,7 +805,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0x02] = 0x01;
             // A transport error or a nonzero first response byte counts as a failure. In that case
             // no polling happens.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
                 || AuroraComm.RX_Buffer[0x00] != 0x00)
             {
                 MessageBox.Show("Communication error", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -831,7 +831,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0x00] = 0x5A;
                     AuroraComm.TX_DataBuffer[0x01] = (byte)Operation;
                     AuroraComm.TX_DataBuffer[0x02] = 0x00;
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
                         || AuroraComm.RX_Buffer[0x00] != 0x00)
                     {
                         MessageBox.Show("Communication error", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

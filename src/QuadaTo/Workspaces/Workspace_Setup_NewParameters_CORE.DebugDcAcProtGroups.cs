@@ -91,7 +91,7 @@ namespace QuadaTo.Workspaces
             {
                 UnitRows[0] = Table_Unit.Rows[countarray];
 
-                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct eventStruct_global = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
 
@@ -172,7 +172,7 @@ namespace QuadaTo.Workspaces
             {
                 UnitRows[0] = Table_Unit.Rows[countarray];
 
-                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct eventStruct_global = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
 
@@ -258,7 +258,7 @@ namespace QuadaTo.Workspaces
             {
                 UnitRows[0] = Table_Unit.Rows[countarray];
 
-                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct eventStruct_global = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
 
@@ -314,7 +314,7 @@ namespace QuadaTo.Workspaces
             {
                 UnitRows[0] = Table_Unit.Rows[countarray];
 
-                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct eventStruct_global = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
 
@@ -366,7 +366,7 @@ namespace QuadaTo.Workspaces
 
             for (int countarray = 0; countarray < Table_Unit.Rows.Count; countarray++)
             {
-                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     UnitRows[0] = Table_Unit.Rows[countarray];
 
@@ -490,7 +490,7 @@ namespace QuadaTo.Workspaces
             {
                 UnitRows[0] = Table_Unit.Rows[countarray];
 
-                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != (byte)AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
+                if ((byte)Table_Unit.Rows[countarray]["TypeChar"] != AuroraCommands.VersionReadingParameters.PVI_SYSTEM_CONTROLLER)
                 {
                     Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct eventStruct_global = new Aurora_GlobalSettings.Parameters_GUI.EVENT_Struct();
 

@@ -184,7 +184,7 @@ namespace RenviLin.Aurora
                     // Byte 0 selects the transformer type; byte 1 carries TrafoType.
                     TX_DataBuffer[0] = 1;
                     TX_DataBuffer[1] = TrafoType;
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.SYSTEM_INFO_WRITING,
+                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.SYSTEM_INFO_WRITING,
                                         TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
@@ -196,7 +196,7 @@ namespace RenviLin.Aurora
                     // Byte 0 selects the transformer count; byte 1 carries TrafoNum.
                     TX_DataBuffer[0] = 2;
                     TX_DataBuffer[1] = TrafoNum;
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.SYSTEM_INFO_WRITING,
+                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.SYSTEM_INFO_WRITING,
                                         TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
@@ -268,7 +268,7 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)AuroraCommands.VAR_WRITING, TX_DataBuffer,
+                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.VAR_WRITING, TX_DataBuffer,
                             true, 3) == (int)SerialCommStates.COMM_OK)
                         {
                             if (RX_Buffer[0] == (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK)
@@ -413,7 +413,7 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[3] = (Byte)(FlashAddr >> 24);
                 // The reply is not requested (false), with the standard delay between consecutive
                 // transfers.
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.SET_FLASH_ADDRESS, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.SET_FLASH_ADDRESS, TX_DataBuffer,
                                                 false, AURORA_DEFAULT_DELAY_BETWEEN_CONSECUTIVE_TRANSFERS) == (int)SerialCommStates.COMM_OK)
                 {
                     // The 32-bit return code sits in reply bytes 2 to 5, low byte first; for
@@ -445,7 +445,7 @@ namespace RenviLin.Aurora
                 for (int i = 0; i < PROG_TX_DATA_BYTES; i++)
                     TX_DataBuffer[i] = DataBuffer[i];
 
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.FILL_FLASH_BUFFER, TX_DataBuffer, false, 1) == (int)SerialCommStates.COMM_OK)
+                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.FILL_FLASH_BUFFER, TX_DataBuffer, false, 1) == (int)SerialCommStates.COMM_OK)
                 {
                     ReturnCode = RX_Buffer[5];
                     ReturnCode <<= 8;
@@ -471,7 +471,7 @@ namespace RenviLin.Aurora
                 // The page number is sent low byte first.
                 TX_DataBuffer[0] = (Byte)(PageAddr);
                 TX_DataBuffer[1] = (Byte)(PageAddr >> 8);
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.WRITE_FLASH_PAGE, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.WRITE_FLASH_PAGE, TX_DataBuffer,
                                                 true, 100) == (int)SerialCommStates.COMM_OK)
                 {
                     ReturnCode = RX_Buffer[5];
@@ -500,7 +500,7 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[2] = (Byte)(FlashAddr >> 16);
                 TX_DataBuffer[3] = (Byte)(FlashAddr >> 24);
 
-                if ((int)TXRX.SendAuroraMessage(Addr, (byte)AuroraCommands.READ_FLASH_BUFFER, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.READ_FLASH_BUFFER, TX_DataBuffer,
                                                 true, 3) == (int)SerialCommStates.COMM_OK)
                 {
                     for (int i = 0; i < PROG_TX_DATA_BYTES; i++)
@@ -650,7 +650,7 @@ namespace RenviLin.Aurora
 
                 // The reply is ignored and the method always returns true, even when the converter
                 // did not change.
-                TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_BAUDRATE,
+                TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_BAUDRATE,
                                     TX_DataBuffer, true, 3);
 
                 PortConf.ChangeSerialMode(SerialModes.NORMAL);
@@ -674,7 +674,7 @@ namespace RenviLin.Aurora
                 // Byte 0 carries the new TX length; on success or failure the port ends in
                 // NewSerialMode.
                 TX_DataBuffer[0] = TX_length;
-                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_TX_LENGTH,
+                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_TX_LENGTH,
                                     TX_DataBuffer, true, 3) != (int)SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeSerialMode(NewSerialMode);
@@ -702,7 +702,7 @@ namespace RenviLin.Aurora
                 // touched.
                 AuroraComm.AuroraPort.BaudRate = OldBaudRate;
                 TX_DataBuffer[0] = TX_length;
-                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_TX_LENGTH,
+                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_TX_LENGTH,
                      TX_DataBuffer, true, 3) != (int)SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeSerialMode(ExitSerialMode);
@@ -742,7 +742,7 @@ namespace RenviLin.Aurora
                     // switch before the rate is checked.
                     System.Threading.Thread.Sleep(250);
                     //When switching from low boud-rate to high boude-rate, switch boudrate and then send message, otherwise the board prevents sending message at new boud-rate.
-                    TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_SET_BAUDRATE,
+                    TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_BAUDRATE,
                                 TX_DataBuffer, true, 3);
                     System.Threading.Thread.Sleep(250);
 
@@ -750,7 +750,7 @@ namespace RenviLin.Aurora
                     // the next try.
                     AuroraComm.AuroraPort.BaudRate = NewBaudRate;
 
-                    if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
+                    if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
                                             true, 3) == (int)SerialCommStates.COMM_OK)
                     {
                         ConverterUpdated = true;
@@ -788,7 +788,7 @@ namespace RenviLin.Aurora
                 // Switch on converter timeout mode.
                 PortConf.ChangeSerialMode(SerialModes.CONVERTER);
 
-                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_READ_TX_LENGTH, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_TX_LENGTH, TX_DataBuffer,
                              true, 3) == (int)SerialCommStates.COMM_OK)
                 {
                     // Returns 0 when the read fails, so 0 cannot be told apart from a real length
@@ -809,7 +809,7 @@ namespace RenviLin.Aurora
 
                 PortConf.ChangeSerialMode(SerialModes.CONVERTER);
 
-                if ((int)TXRX.SendAuroraMessage(255, (byte)AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
+                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
                 		true, 3) == (int)SerialCommStates.COMM_OK)
                 {
                     // The firmware string is the first six reply bytes read as ASCII.
