@@ -718,7 +718,7 @@ namespace QuadaTo.Workspaces
 
                 // A write counts as failed when the send itself fails or when the first reply
                 // byte is nonzero.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     // A reply code of 0x35 gets the bad-value message. Any other failure gets
                     // the generic message.
@@ -734,7 +734,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] = 138;
                     AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
                     AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -795,7 +795,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 137;
                 AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0x35)
                         MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -807,7 +807,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] = 138;
                     AuroraComm.TX_DataBuffer[1] = (byte)(ManualVin_Mask >> 8);
                     AuroraComm.TX_DataBuffer[2] = (byte)(ManualVin_Mask);
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         MessageBox.Show(TranslateLabel.GetStringFromName("CannotSetVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -854,7 +854,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[1] = (byte)(IuVinVal >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)(IuVinVal);
 
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 if (AuroraComm.RX_Buffer[0] == 0x35)
                                     MessageBox.Show(TranslateLabel.GetStringFromName("BadVinRefValue"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
