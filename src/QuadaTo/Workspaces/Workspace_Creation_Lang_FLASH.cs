@@ -719,13 +719,13 @@ namespace QuadaTo.Workspaces
             FLASH_Programming_Dealer_Short_Form_Information[0xc4] = (byte)(targetAddress >> 0x18);
 
             ByteArray.AddRange(FLASH_Programming_Dealer_Short_Form_Information);
-            List<byte> list2 = new List<byte>();
+            List<byte> body = new List<byte>();
             // 0xEFE00 bytes of 0xFF. With the 0x200-byte header the file is always 0xF0000 bytes
             // (983,040), whatever the number of objects. Unused slots and skipped objects keep
             // this fill.
             for (int j = 0; j < 0xefe00; j++)
             {
-                list2.Add(0xff);
+                body.Add(0xff);
             }
             for (int k = 0; k < this.listLANG_OBJECT.Count; k++)
             {
@@ -738,7 +738,7 @@ namespace QuadaTo.Workspaces
                     int slotStart = 0xe00 + (0xfc00 * k);
                     for (int m = 0; m < 0x7e0; m++)
                     {
-                        char[] chArray = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
+                        char[] message = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
                         for (int n = 0; n < 0x10; n++)
                         {
                             // Each message takes 0x20 bytes: its 16 characters go to even offsets
@@ -747,47 +747,47 @@ namespace QuadaTo.Workspaces
                             // character 2 lands at body offset 0xE00 + 0x20 + 4 = 0xE24. Only the
                             // first 16 characters are read, so every stored message must be at
                             // least that long.
-                            list2[slotStart + ((m * 0x20) + (n * 2))] = (byte)chArray[n];
-                            list2[(slotStart + ((m * 0x20) + (n * 2))) + 1] = 0xff;
+                            body[slotStart + ((m * 0x20) + (n * 2))] = (byte)message[n];
+                            body[(slotStart + ((m * 0x20) + (n * 2))) + 1] = 0xff;
                         }
                     }
                 }
             }
-            char[] chArray2 = this.textFLASH_ID.Text.ToCharArray();
-            list2[0] = (byte)chArray2[0];
-            list2[1] = (byte)chArray2[1];
-            list2[2] = (byte)chArray2[2];
-            list2[3] = (byte)chArray2[3];
-            char[] chArray3 = this.textFLASH_Version.Text.ToCharArray();
-            list2[4] = (byte)chArray3[0];
-            list2[5] = (byte)chArray3[1];
-            list2[6] = (byte)chArray3[2];
-            list2[7] = (byte)chArray3[3];
+            char[] flashId = this.textFLASH_ID.Text.ToCharArray();
+            body[0] = (byte)flashId[0];
+            body[1] = (byte)flashId[1];
+            body[2] = (byte)flashId[2];
+            body[3] = (byte)flashId[3];
+            char[] flashVersion = this.textFLASH_Version.Text.ToCharArray();
+            body[4] = (byte)flashVersion[0];
+            body[5] = (byte)flashVersion[1];
+            body[6] = (byte)flashVersion[2];
+            body[7] = (byte)flashVersion[3];
             // Body bytes 8 to 57 are zeroed. Bytes 0x3A to 0x48 then hold one flag per slot: 1 for
             // a listed object whose label is not "<EMPTY>", and 0 otherwise, including slots
             // beyond the list's length.
             for (int offset = 0; offset < 50; offset++)
             {
-                list2[8 + offset] = 0;
+                body[8 + offset] = 0;
             }
             for (int p = 0; p < 15; p++)
             {
                 // The Count check covers lists holding fewer than 15 objects.
                 if ((p < this.listLANG_OBJECT.Count) && (this.listLANG_OBJECT[p].MyID_Label != "<EMPTY>"))
                 {
-                    list2[0x3a + p] = 1;
+                    body[0x3a + p] = 1;
                 }
                 else
                 {
-                    list2[0x3a + p] = 0;
+                    body[0x3a + p] = 0;
                 }
             }
-            ByteArray.AddRange(list2.ToArray());
+            ByteArray.AddRange(body.ToArray());
             byte lowByte;
             byte highByte;
             // Called with the body length and the header size 0x200 as start offset. The two
             // result bytes go to header offsets 0x97 and 0x98, low byte first.
-            Crc16Static.CalcCrc16(ByteArray.ToArray(), list2.Count, 0x200, out lowByte, out highByte, false);
+            Crc16Static.CalcCrc16(ByteArray.ToArray(), body.Count, 0x200, out lowByte, out highByte, false);
             ByteArray[0x97] = lowByte;
             ByteArray[0x98] = highByte;
             // This call is given the first 510 header bytes from offset 0. Those bytes include the
