@@ -342,16 +342,16 @@ namespace QuadaTo.Workspaces
 
     private void Setup_Digital_IO_Refresh()
     {
-      frmWait frmWait1 = new frmWait();
+      frmWait waitForm = new frmWait();
       this.MainForm.Enabled = false;
-      frmWait1.Show();
+      waitForm.Show();
       // Reading the slots blocks on the unit at the selected address and serial number; the wait
       // form covers only this read, not the grid filling below.
       this._DIN_Slots = new Aurora_GlobalSettings.DIN_Slots((byte) this.UnitSelection.UnitRow["Address"], (string) this.UnitSelection.UnitRow["SN"], false, false);
       this.MainForm.Enabled = true;
-      frmWait1.Hide();
+      waitForm.Hide();
       this.gridDigital_Inputs.Rows.Clear();
-      string str1 = "";
+      string inputLabel = "";
       foreach (Aurora_GlobalSettings.DIN_Slots.DIN din in this._DIN_Slots._DIN_List)
       {
         // Only present, enabled inputs whose mode is not Custom are listed, so grid row numbers do
@@ -365,36 +365,36 @@ namespace QuadaTo.Workspaces
             this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = din._Slot_Index.ToString();
           else if (this.gridDigital_Inputs.Rows.Count == 1)
           {
-            str1 = " R1 ";
-            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = " ( " + din._Slot_Index.ToString() + " ) " + str1;
+            inputLabel = " R1 ";
+            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = " ( " + din._Slot_Index.ToString() + " ) " + inputLabel;
           }
           else
           {
             // Row count is already incremented by the Add above, so 2 means the second listed
             // input.
-            str1 = this.gridDigital_Inputs.Rows.Count != 2 ? "" : " R2 ";
-            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = " ( " + din._Slot_Index.ToString() + " ) " + str1;
+            inputLabel = this.gridDigital_Inputs.Rows.Count != 2 ? "" : " R2 ";
+            this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_INDEX"].Value = " ( " + din._Slot_Index.ToString() + " ) " + inputLabel;
           }
           this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_SLOT_INDEX"].Value = din._Slot_Index.ToString();
-          DataGridViewComboBoxCell gridDigitalInputs = (DataGridViewComboBoxCell) this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_MODE"];
+          DataGridViewComboBoxCell modeCell = (DataGridViewComboBoxCell) this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_MODE"];
           foreach (string name in Enum.GetNames(typeof (Aurora_GlobalSettings.DIN_Slots.DIN.Mode)))
           {
-            if (name.ToString() != Aurora_GlobalSettings.DIN_Slots.DIN.Mode.Custom.ToString())
-              gridDigitalInputs.Items.Add(name.ToString());
+            if (name != Aurora_GlobalSettings.DIN_Slots.DIN.Mode.Custom.ToString())
+              modeCell.Items.Add(name);
           }
           // The combo items skip Custom, so indexing by the numeric mode value lines up only while
           // Custom comes after every other member of the enum; rows with Custom mode are filtered
           // out above, so it is never looked up here.
-          gridDigitalInputs.Value = gridDigitalInputs.Items[checked ((int) (byte) (uint) din._Mode)];
-          DataGridViewButtonCell gridDigitalInputs1 = (DataGridViewButtonCell) this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_SET"];
-          gridDigitalInputs1.FlatStyle = FlatStyle.Flat;
-          gridDigitalInputs1.Style.BackColor = Color.Tomato;
-          gridDigitalInputs1.Style.SelectionBackColor = Color.Tomato;
-          gridDigitalInputs1.Value = "SET";
+          modeCell.Value = modeCell.Items[checked ((int) (byte) (uint) din._Mode)];
+          DataGridViewButtonCell setCell = (DataGridViewButtonCell) this.gridDigital_Inputs.Rows[checked (this.gridDigital_Inputs.Rows.Count - 1)].Cells["CH_DIN_SET"];
+          setCell.FlatStyle = FlatStyle.Flat;
+          setCell.Style.BackColor = Color.Tomato;
+          setCell.Style.SelectionBackColor = Color.Tomato;
+          setCell.Value = "SET";
         }
       }
       this.gridDigital_Outputs.Rows.Clear();
-      string str2 = "";
+      string outputLabel = "";
       foreach (Aurora_GlobalSettings.DIN_Slots.DOUT dout in this._DIN_Slots._DOUT_List)
       {
         if (dout._Present && dout._Enabled && dout._Mode != Aurora_GlobalSettings.DIN_Slots.DOUT.Mode.Custom)
@@ -406,29 +406,29 @@ namespace QuadaTo.Workspaces
             this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = dout._Slot_Index.ToString();
           else if (this.gridDigital_Outputs.Rows.Count == 1)
           {
-            str2 = " ALARM ";
-            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = " ( " + dout._Slot_Index.ToString() + " ) " + str2;
+            outputLabel = " ALARM ";
+            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = " ( " + dout._Slot_Index.ToString() + " ) " + outputLabel;
           }
           else
           {
-            str2 = this.gridDigital_Outputs.Rows.Count != 2 ? "" : " AUX ";
-            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = " ( " + dout._Slot_Index.ToString() + " ) " + str2;
+            outputLabel = this.gridDigital_Outputs.Rows.Count != 2 ? "" : " AUX ";
+            this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_INDEX"].Value = " ( " + dout._Slot_Index.ToString() + " ) " + outputLabel;
           }
           this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_SLOT_INDEX"].Value = dout._Slot_Index.ToString();
-          DataGridViewComboBoxCell gridDigitalOutputs = (DataGridViewComboBoxCell) this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_MODE"];
+          DataGridViewComboBoxCell modeCell = (DataGridViewComboBoxCell) this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_MODE"];
           foreach (string name in Enum.GetNames(typeof (Aurora_GlobalSettings.DIN_Slots.DOUT.Mode)))
           {
-            if (name.ToString() != Aurora_GlobalSettings.DIN_Slots.DOUT.Mode.Custom.ToString())
-              gridDigitalOutputs.Items.Add(name.ToString());
+            if (name != Aurora_GlobalSettings.DIN_Slots.DOUT.Mode.Custom.ToString())
+              modeCell.Items.Add(name);
           }
           // Same rule as the inputs: the item index equals the numeric DOUT mode only if Custom is
           // not placed before any listed mode in the enum.
-          gridDigitalOutputs.Value = gridDigitalOutputs.Items[checked ((int) (byte) (uint) dout._Mode)];
-          DataGridViewButtonCell gridDigitalOutputs1 = (DataGridViewButtonCell) this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_SET"];
-          gridDigitalOutputs1.FlatStyle = FlatStyle.Flat;
-          gridDigitalOutputs1.Style.BackColor = Color.Tomato;
-          gridDigitalOutputs1.Style.SelectionBackColor = Color.Tomato;
-          gridDigitalOutputs1.Value = "SET";
+          modeCell.Value = modeCell.Items[checked ((int) (byte) (uint) dout._Mode)];
+          DataGridViewButtonCell setCell = (DataGridViewButtonCell) this.gridDigital_Outputs.Rows[checked (this.gridDigital_Outputs.Rows.Count - 1)].Cells["CH_DOUT_SET"];
+          setCell.FlatStyle = FlatStyle.Flat;
+          setCell.Style.BackColor = Color.Tomato;
+          setCell.Style.SelectionBackColor = Color.Tomato;
+          setCell.Value = "SET";
         }
       }
     }
