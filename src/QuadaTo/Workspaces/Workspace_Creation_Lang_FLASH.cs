@@ -228,7 +228,7 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void butFLASH_Load_Click(object sender, EventArgs e)
         {
-            DataSet set1 = new DataSet();
+            DataSet set = new DataSet();
             if (this.openFileDialog_XML_BIN.ShowDialog() == DialogResult.OK)
             {
                 // The prompt appears whenever at least one object exists, so only an unsaved FLASH
@@ -239,10 +239,10 @@ namespace QuadaTo.Workspaces
                 }
                 try
                 {
-                    DataTable table4;
+                    DataTable langTable;
                     DataColumn column;
-                    LANG_OBJECT lANG_OBJECT;
-                    string str;
+                    LANG_OBJECT langObject;
+                    string tableName;
                     int num;
                     TreeNode node;
                     // The path is set to "..." first, so if loading fails the save button goes
@@ -255,7 +255,7 @@ namespace QuadaTo.Workspaces
                     // read.
                     using (XmlReader reader = XmlReader.Create(this.openFileDialog_XML_BIN.FileName, readerSettings))
                     {
-                        set1.ReadXml(reader);
+                        set.ReadXml(reader);
                     }
                     this.listLANG_OBJECT.Clear();
                     this.treeLangFlash.Nodes[0].Nodes.Clear();
@@ -268,53 +268,53 @@ namespace QuadaTo.Workspaces
                         this.listLANGS.Items[i].SubItems[0].Text = "                ";
                     }
                     this.listLANGS.Enabled = false;
-                    for (int j = 0; j < set1.Tables.Count; j++)
+                    for (int j = 0; j < set.Tables.Count; j++)
                     {
-                        table4 = new DataTable();
-                        column = table4.Columns.Add("MSG_Number", typeof(string));
-                        table4.Columns.Add("MSG_String", typeof(string));
-                        table4.PrimaryKey = new DataColumn[] { column };
+                        langTable = new DataTable();
+                        column = langTable.Columns.Add("MSG_Number", typeof(string));
+                        langTable.Columns.Add("MSG_String", typeof(string));
+                        langTable.PrimaryKey = new DataColumn[] { column };
                         // Only tables whose first column is "MSG_Number" are language objects; the
                         // ID table starts with "ID_String" and is skipped here. Objects are
                         // appended in the file's table order, and the number in the table name is
                         // ignored.
-                        if (set1.Tables[j].Columns[0].Caption == table4.Columns[0].Caption)
+                        if (set.Tables[j].Columns[0].Caption == langTable.Columns[0].Caption)
                         {
-                            lANG_OBJECT = new LANG_OBJECT();
-                            str = set1.Tables[j].TableName;
+                            langObject = new LANG_OBJECT();
+                            tableName = set.Tables[j].TableName;
                             // The label is everything after the first underscore that remains once
                             // "LANG_" is removed: "LANG_3_English" gives "3_English", then
                             // "English". Replace also strips any "LANG_" inside the label itself.
-                            str = str.Replace("LANG_", "");
-                            char[] chArray = str.ToCharArray();
-                            lANG_OBJECT.MyID_Label = "";
-                            bool flag = false;
-                            for (num = 0; num < chArray.Length; num++)
+                            tableName = tableName.Replace("LANG_", "");
+                            char[] tableNameChars = tableName.ToCharArray();
+                            langObject.MyID_Label = "";
+                            bool afterUnderscore = false;
+                            for (num = 0; num < tableNameChars.Length; num++)
                             {
-                                if (flag)
+                                if (afterUnderscore)
                                 {
-                                    lANG_OBJECT.MyID_Label = lANG_OBJECT.MyID_Label + chArray[num];
+                                    langObject.MyID_Label = langObject.MyID_Label + tableNameChars[num];
                                 }
-                                if (chArray[num] == '_')
+                                if (tableNameChars[num] == '_')
                                 {
-                                    flag = true;
+                                    afterUnderscore = true;
                                 }
                             }
                             // Rows are read by position, not by MSG_Number. A table with fewer
                             // than 0x7E0 rows throws into the outer catch after the current FLASH
                             // has already been cleared.
-                            for (num = 0; num < lANG_OBJECT.MESSAGES.Length; num++)
+                            for (num = 0; num < langObject.MESSAGES.Length; num++)
                             {
-                                lANG_OBJECT.MESSAGES[num] = (string)set1.Tables[j].Rows[num]["MSG_String"];
+                                langObject.MESSAGES[num] = (string)set.Tables[j].Rows[num]["MSG_String"];
                             }
                             node = this.treeLangFlash.Nodes[0].Nodes.Add("");
                             node.Name = "LANG_" + node.Index.ToString();
-                            node.Text = node.Index.ToString() + ". (" + lANG_OBJECT.MyID_Label + ")";
+                            node.Text = node.Index.ToString() + ". (" + langObject.MyID_Label + ")";
                             node.ImageIndex = 2;
                             node.SelectedImageIndex = 2;
                             node.EnsureVisible();
-                            lANG_OBJECT.MyNode = node;
-                            this.listLANG_OBJECT.Add(lANG_OBJECT);
+                            langObject.MyNode = node;
+                            this.listLANG_OBJECT.Add(langObject);
                         }
                     }
                     DataTable table = new DataTable("ID");
@@ -324,9 +324,9 @@ namespace QuadaTo.Workspaces
                     table.Columns.Add("Memory_Start", typeof(string));
                     table.PrimaryKey = new DataColumn[] { column2 };
 
-                    if (set1.Tables.Contains("ID"))
+                    if (set.Tables.Contains("ID"))
                     {
-                        table = set1.Tables["ID"];
+                        table = set.Tables["ID"];
                         textFLASH_Version.Text = (string)table.Rows[0]["VERSION_String"];
                         textFLASH_SetVersion.Text = (string)table.Rows[0]["VERSION_String"];
                         textFLASH_ID.Text = (string)table.Rows[0]["ID_String"];
@@ -839,22 +839,21 @@ namespace QuadaTo.Workspaces
                         break;
                     }
                 }
-                _ = this.listLANG_OBJECT[objectIndex];
                 // The table name is "LANG_<list index>_<label>". Loading takes the label from
                 // after the first underscore and ignores the number. Tables are written in tree
                 // order, so a reload rebuilds the list in tree order.
-                DataTable table4 = new DataTable("LANG_" + objectIndex.ToString() + "_" + this.listLANG_OBJECT[objectIndex].MyID_Label);
-                DataColumn column2 = table4.Columns.Add("MSG_Number", typeof(string));
-                table4.Columns.Add("MSG_String", typeof(string));
-                table4.PrimaryKey = new DataColumn[] { column2 };
+                DataTable langTable = new DataTable("LANG_" + objectIndex.ToString() + "_" + this.listLANG_OBJECT[objectIndex].MyID_Label);
+                DataColumn column2 = langTable.Columns.Add("MSG_Number", typeof(string));
+                langTable.Columns.Add("MSG_String", typeof(string));
+                langTable.PrimaryKey = new DataColumn[] { column2 };
                 for (i = 0; i < this.listLANG_OBJECT[objectIndex].MESSAGES.Length; i++)
                 {
-                    DataRow row2 = table4.NewRow();
+                    DataRow row2 = langTable.NewRow();
                     row2["MSG_Number"] = i.ToString();
                     row2["MSG_String"] = this.listLANG_OBJECT[objectIndex].MESSAGES[i];
-                    table4.Rows.Add(row2);
+                    langTable.Rows.Add(row2);
                 }
-                set.Tables.Add(table4);
+                set.Tables.Add(langTable);
             }
             set.WriteXml(FileName);
         }
