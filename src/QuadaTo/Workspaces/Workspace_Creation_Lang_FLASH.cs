@@ -243,7 +243,7 @@ namespace QuadaTo.Workspaces
                     DataColumn column;
                     LANG_OBJECT langObject;
                     string tableName;
-                    int num;
+                    int index;
                     TreeNode node;
                     // The path is set to "..." first, so if loading fails the save button goes
                     // through Save As instead of writing to the previous path.
@@ -289,13 +289,13 @@ namespace QuadaTo.Workspaces
                             char[] tableNameChars = tableName.ToCharArray();
                             langObject.MyID_Label = "";
                             bool afterUnderscore = false;
-                            for (num = 0; num < tableNameChars.Length; num++)
+                            for (index = 0; index < tableNameChars.Length; index++)
                             {
                                 if (afterUnderscore)
                                 {
-                                    langObject.MyID_Label = langObject.MyID_Label + tableNameChars[num];
+                                    langObject.MyID_Label = langObject.MyID_Label + tableNameChars[index];
                                 }
-                                if (tableNameChars[num] == '_')
+                                if (tableNameChars[index] == '_')
                                 {
                                     afterUnderscore = true;
                                 }
@@ -303,9 +303,9 @@ namespace QuadaTo.Workspaces
                             // Rows are read by position, not by MSG_Number. A table with fewer
                             // than 0x7E0 rows throws into the outer catch after the current FLASH
                             // has already been cleared.
-                            for (num = 0; num < langObject.MESSAGES.Length; num++)
+                            for (index = 0; index < langObject.MESSAGES.Length; index++)
                             {
-                                langObject.MESSAGES[num] = (string)set.Tables[j].Rows[num]["MSG_String"];
+                                langObject.MESSAGES[index] = (string)set.Tables[j].Rows[index]["MSG_String"];
                             }
                             node = this.treeLangFlash.Nodes[0].Nodes.Add("");
                             node.Name = "LANG_" + node.Index.ToString();
@@ -358,9 +358,9 @@ namespace QuadaTo.Workspaces
                     this.butDataSave.BackgroundImage = Resources.ok_32;
                     this.labelDataState.Text = "FLASH IS UP TO DATE";
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    MessageBox.Show(exception1.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(exception.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -420,12 +420,12 @@ namespace QuadaTo.Workspaces
                 TreeNode node = this.treeLangFlash.Nodes[0].Nodes.Add("LANG_" + this.treeLangFlash.Nodes[0].Nodes.Count.ToString());
                 // The Name "LANG_<number>", unique within the tree, is the key that save and move
                 // use to find a node's object.
-                int num = node.Index;
-                while (this.treeLangFlash.Nodes[0].Nodes.ContainsKey("LANG_" + num.ToString()))
+                int nameNumber = node.Index;
+                while (this.treeLangFlash.Nodes[0].Nodes.ContainsKey("LANG_" + nameNumber.ToString()))
                 {
-                    num++;
+                    nameNumber++;
                 }
-                node.Name = "LANG_" + num.ToString();
+                node.Name = "LANG_" + nameNumber.ToString();
                 node.Text = node.Index.ToString() + ". (" + this.textLANG_Label.Text + ")";
                 node.ImageIndex = 2;
                 node.SelectedImageIndex = 2;
@@ -553,17 +553,17 @@ namespace QuadaTo.Workspaces
                 {
                     foreach (TreeNode node2 in this.treeLangFlash.Nodes[0].Nodes)
                     {
-                        int num;
-                        for (num = 0; num < this.listLANG_OBJECT.Count; num++)
+                        int objectIndex;
+                        for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                         {
-                            if (this.listLANG_OBJECT[num].MyNode.Name == node2.Name)
+                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node2.Name)
                             {
                                 break;
                             }
                         }
                         // Every node is renumbered from its new index and keeps its object's
                         // label.
-                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[num].MyID_Label + ")";
+                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
                     }
                 }
                 try
@@ -590,15 +590,15 @@ namespace QuadaTo.Workspaces
                 {
                     foreach (TreeNode node2 in this.treeLangFlash.Nodes[0].Nodes)
                     {
-                        int num;
-                        for (num = 0; num < this.listLANG_OBJECT.Count; num++)
+                        int objectIndex;
+                        for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                         {
-                            if (this.listLANG_OBJECT[num].MyNode.Name == node2.Name)
+                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node2.Name)
                             {
                                 break;
                             }
                         }
-                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[num].MyID_Label + ")";
+                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
                     }
                 }
                 try
@@ -799,11 +799,11 @@ namespace QuadaTo.Workspaces
 
             // File.Create replaces any existing file at this path.
             FileStream stream = File.Create(FilePath);
-            int num = 0;
-            while (num < ByteArray.Count)
+            int byteIndex = 0;
+            while (byteIndex < ByteArray.Count)
             {
-                stream.WriteByte(ByteArray[num]);
-                num++;
+                stream.WriteByte(ByteArray[byteIndex]);
+                byteIndex++;
             }
             stream.Close();
         }
@@ -998,7 +998,7 @@ namespace QuadaTo.Workspaces
 
         private void textUInt32_HEX_KeyPress(object sender, KeyPressEventArgs e)
         {
-            uint num;
+            uint value;
             TextBox box = (TextBox)sender;
             if (e.KeyChar == '\r')
             {
@@ -1006,8 +1006,8 @@ namespace QuadaTo.Workspaces
                 {
                     // Parses hex and rewrites it as eight uppercase digits, so "200000" becomes
                     // "00200000". Text that is not hex or exceeds 32 bits becomes "00000000".
-                    num = Convert.ToUInt32(box.Text, 0x10);
-                    box.Text = num.ToString("X8");
+                    value = Convert.ToUInt32(box.Text, 0x10);
+                    box.Text = value.ToString("X8");
                 }
                 catch
                 {
@@ -1018,12 +1018,12 @@ namespace QuadaTo.Workspaces
 
         private void textUInt32_HEX_Leave(object sender, EventArgs e)
         {
-            uint num;
+            uint value;
             TextBox box = (TextBox)sender;
             try
             {
-                num = Convert.ToUInt32(box.Text, 0x10);
-                box.Text = num.ToString("X8");
+                value = Convert.ToUInt32(box.Text, 0x10);
+                box.Text = value.ToString("X8");
             }
             catch
             {
@@ -1064,25 +1064,25 @@ namespace QuadaTo.Workspaces
             // Only language nodes are accepted, and DragEnter sets the Copy effect for them alone.
             if ((e.Effect == DragDropEffects.Copy) && data.Name.Contains("LANG"))
             {
-                int num = 0;
-                while (num < this.listLANG_OBJECT.Count)
+                int index = 0;
+                while (index < this.listLANG_OBJECT.Count)
                 {
-                    if (this.listLANG_OBJECT[num].MyNode.Name == data.Name)
+                    if (this.listLANG_OBJECT[index].MyNode.Name == data.Name)
                     {
                         break;
                     }
-                    num++;
+                    index++;
                 }
                 // The dropped node is matched to its object by Name.
-                this.MyLANG_OBJECT = this.listLANG_OBJECT[num];
+                this.MyLANG_OBJECT = this.listLANG_OBJECT[index];
                 this.treeLANG_Selection.Nodes[0].Name = data.Name;
                 this.treeLANG_Selection.Nodes[0].ImageIndex = 0;
                 this.treeLANG_Selection.Nodes[0].SelectedImageIndex = 0;
-                num = 0;
-                while (num < this.listLANGS.Items.Count)
+                index = 0;
+                while (index < this.listLANGS.Items.Count)
                 {
-                    this.listLANGS.Items[num].SubItems[0].Text = this.MyLANG_OBJECT.MESSAGES[num];
-                    num++;
+                    this.listLANGS.Items[index].SubItems[0].Text = this.MyLANG_OBJECT.MESSAGES[index];
+                    index++;
                 }
                 this.textLANG_Label.Text = this.MyLANG_OBJECT.MyID_Label;
                 this.listLANGS.Enabled = true;

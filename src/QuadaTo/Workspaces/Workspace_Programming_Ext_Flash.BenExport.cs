@@ -273,11 +273,11 @@ namespace QuadaTo.Workspaces
 
             // File.Create replaces any existing file at this path.
             FileStream stream = File.Create(FilePath);
-            int num = 0;
-            while (num < ByteArray.Count)
+            int byteIndex = 0;
+            while (byteIndex < ByteArray.Count)
             {
-                stream.WriteByte(ByteArray[num]);
-                num++;
+                stream.WriteByte(ByteArray[byteIndex]);
+                byteIndex++;
             }
             stream.Close();
         }
