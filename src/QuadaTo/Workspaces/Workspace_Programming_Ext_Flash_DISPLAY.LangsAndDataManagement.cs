@@ -30,10 +30,10 @@ namespace QuadaTo.Workspaces
             // finds its object, is "LANG_" with the first number from that index on that no other
             // node of the branch uses.
             TreeNode tempNode = treeExtFlash.Nodes[1].Nodes.Add("LANG_" + treeExtFlash.Nodes[1].Nodes.Count);
-            int num = tempNode.Index;
-            while (treeExtFlash.Nodes[1].Nodes.ContainsKey("LANG_" + num))
-                num++;
-            tempNode.Name = "LANG_" + num;
+            int nameNumber = tempNode.Index;
+            while (treeExtFlash.Nodes[1].Nodes.ContainsKey("LANG_" + nameNumber))
+                nameNumber++;
+            tempNode.Name = "LANG_" + nameNumber;
             tempNode.Text = tempNode.Index + ". (" + textLANG_Label.Text + ")";
             tempNode.ImageIndex = 2;
             tempNode.SelectedImageIndex = 2;
