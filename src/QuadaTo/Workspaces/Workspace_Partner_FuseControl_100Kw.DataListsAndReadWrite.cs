@@ -18,17 +18,17 @@ namespace QuadaTo.Workspaces
         private void switchDcStringsSelfTest_Set_Click(object sender, EventArgs e)
         {
             this.MainForm.Enabled = false;
-            ushort num = 0;
+            ushort selfTestValue = 0;
             if (this.switchDcStringsSelfTest_Set.Value)
             {
-                num = 1;
+                selfTestValue = 1;
             }
             AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], true);
             AuroraComm.TX_DataBuffer[0] = 230;
             // The value is sent high byte first in bytes 1 and 2, after the command byte 230. On
             // gives 230, 0, 1.
-            AuroraComm.TX_DataBuffer[1] = (byte)(num >> 8);
-            AuroraComm.TX_DataBuffer[2] = (byte)num;
+            AuroraComm.TX_DataBuffer[1] = (byte)(selfTestValue >> 8);
+            AuroraComm.TX_DataBuffer[2] = (byte)selfTestValue;
             if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Service mode is turned off before the error box is shown, so the unit is not
