@@ -185,7 +185,7 @@ namespace RenviLin
 
                 // The exchange fails if the send returns non-zero or the device puts a non-zero
                 // status in reply byte 0.
-                if (((int)AuroraComm.TXRX.SendAuroraMessage(UnitAddress, Aurora_CommID__Data_Link, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, Aurora_CommID__Data_Link, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     Result = Data_Op_Result.Error_Communication;
                     // Device status codes are mapped only when the transport itself succeeded. Any

@@ -212,7 +212,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte) u32_LenghtLo;
                 // Command 0 starts a read of the current page into the unit's RAM.
                 AuroraComm.TX_DataBuffer[0] = 0;
-                if ((int) AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0x00)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0x00)
                 {
                     b_WasThereAnError = true;
                     break;
@@ -223,7 +223,7 @@ namespace QuadaTo.Workspaces
                 do
                 {
                     //again wait until the microcontroller starts copying bytes into RAM
-                    if ((int) AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0x00)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0x00)
                     {
                         b_WasThereAnError = true;
                         break;
@@ -239,7 +239,7 @@ namespace QuadaTo.Workspaces
                     // Command 4 fetches the copied bytes; the 100 header bytes start at offset 2
                     // of the reply.
                     AuroraComm.TX_DataBuffer[0] = 4;
-                    if ((int) AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0x00)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0x00)
                     {
                         b_WasThereAnError = true;
                         break;

@@ -138,12 +138,12 @@ namespace QuadaTo.Workspaces
                 // A write counts as done only if the transport returns ERR_OK and the first reply
                 // byte is also ERR_OK. If either fails, the remaining write is skipped, and K may
                 // then be stored while Q is not.
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"], 
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -159,12 +159,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x8D;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"],
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -183,12 +183,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x2E;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"], 
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -204,12 +204,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x8E;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"],
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -309,12 +309,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x2F;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"], 
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -330,12 +330,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x8F;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"],
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -352,12 +352,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x30;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"], 
                     55, 
                     AuroraComm.TX_DataBuffer, 
                     true, 
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),
@@ -376,12 +376,12 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x90;
                 AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
                 AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(
+                if (AuroraComm.TXRX.SendAuroraMessage(
                     (byte)UnitSelection.UnitRow["Address"],
                     55,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                    3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),
@@ -483,12 +483,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 207;
             AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -502,12 +502,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 208;
             AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -603,12 +603,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x35;
             AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -622,12 +622,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x36;
             AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -719,12 +719,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x37;
             AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -738,12 +738,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x38;
             AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -835,12 +835,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x39;
             AuroraComm.TX_DataBuffer[1] = (Byte)(KPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(KPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -854,12 +854,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x3A;
             AuroraComm.TX_DataBuffer[1] = (Byte)(QPart >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(QPart);
-            if ((int)AuroraComm.TXRX.SendAuroraMessage(
+            if (AuroraComm.TXRX.SendAuroraMessage(
                 (byte)UnitSelection.UnitRow["Address"],
                 55,
                 AuroraComm.TX_DataBuffer,
                 true,
-                3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
+                3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK ||
                 AuroraComm.RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -683,8 +683,8 @@ namespace QuadaTo.Workspaces
       // value computed below comes out as 0.
       float NULL_REF_VALUE = 0;
       AuroraComm.TX_DataBuffer[0] = 202;
-      if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-      MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+      if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
+      MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
       {
         if (AuroraComm.RX_Buffer[0] == 0)
         {
@@ -743,8 +743,8 @@ namespace QuadaTo.Workspaces
       // holds, not what was typed.
       AuroraComm.TX_DataBuffer[0] = 65; // Get actual Deltat Value
 
-      if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-        MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+      if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
+        MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
       {
         if (AuroraComm.RX_Buffer[0] == 0)
         {

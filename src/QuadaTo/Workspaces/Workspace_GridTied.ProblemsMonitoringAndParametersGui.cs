@@ -67,7 +67,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[5] = Convert.ToByte(Func5);
                     // A row only updates when the send returns 0 and the first received byte is 0.
                     // Otherwise its result cell keeps the value from the previous pass.
-                    if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Command, AuroraComm.TX_DataBuffer, true, 0) == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Command, AuroraComm.TX_DataBuffer, true, 0) == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (AuroraComm.RX_Buffer[0] == 0)
                         {

@@ -152,7 +152,7 @@ namespace QuadaTo.Workspaces
             // RX_Buffer[2]. A reply counts only if the send returned 0 and the status byte
             // RX_Buffer[0] is 0.
             AuroraComm.TX_DataBuffer[0] = (byte)0;
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 P_REG_MaxPower = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textP_REG_MaxVal.Text = P_REG_MaxPower.ToString("0");
@@ -161,7 +161,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)5;
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 P_REG_NomPower = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textP_REG_MaxVal_CosPhi_0_9.Text = P_REG_NomPower.ToString("0");
@@ -169,7 +169,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)3;    // Smax (CosPhi)
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 P_REG_Smax = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textP_REG_Smax.Text = P_REG_Smax.ToString("0");
@@ -177,7 +177,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)10;    // Tsmooth min
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 P_REG_MinSmoothTime = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textP_REG_MinSmoothTime.Text = P_REG_MinSmoothTime.ToString("0.00");
@@ -245,13 +245,13 @@ namespace QuadaTo.Workspaces
             Q_REG_Limit = 0.0f;
 
             AuroraComm.TX_DataBuffer[0] = (byte)3;    // Smax (CosPhi)
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 P_REG_Smax = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)1;    // Qmax
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 Q_REG_Qmax = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textQ_REG_MaxVal.Text = Q_REG_Qmax.ToString("0");
@@ -259,7 +259,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)2;    // MinCosPhi
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 Q_REG_MinCosPhi = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textQ_REG_MinCosPhi.Text = Q_REG_MinCosPhi.ToString("0.000");
@@ -267,7 +267,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)11;   // Tsmooth min
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 Q_REG_MinSmoothTime = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textQ_REG_MinSmoothTime.Text = Q_REG_MinSmoothTime.ToString("0.00");
@@ -275,7 +275,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = (byte)4;    // Qlimit
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 Q_REG_Limit = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textQ_REG_Limit.Text = Q_REG_Limit.ToString("0");
@@ -362,7 +362,7 @@ namespace QuadaTo.Workspaces
 
                 case 1:
                     AuroraComm.TX_DataBuffer[0] = (byte)17;
-                    if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)128, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                     {
                         // The regulation mode code is taken from byte 5 of the sub-code 17 reply.
                         switch (AuroraComm.RX_Buffer[5])

@@ -71,7 +71,7 @@ namespace QuadaTo.Workspaces
 
                 // The reply to command 108 counts only when the send returns 0 and the first reply
                 // byte is also 0.
-                if (((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                 {
                     // RX_Buffer[4] is the high byte and RX_Buffer[5] the low byte. For example,
                     // 0x01 and 0x2C give 300. Because the result must be a valid row index, it has
@@ -161,7 +161,7 @@ namespace QuadaTo.Workspaces
                                 // the days, because the pointer request only touches bytes 0 and
                                 // 1.
                                 AuroraComm.TX_DataBuffer[2] = val;
-                                if (((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 111, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 111, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                                 {
                                     // Reads a 4-byte big-endian unsigned value starting at
                                     // RX_Buffer[2].
@@ -185,7 +185,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = (byte)(temp >> 8);
                             // The pointer is read again on every day pass, so the red mark follows
                             // the unit's current position while the read is in progress.
-                            if (((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 79, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 79, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                             {
                                 // The pointer reply is little-endian, with RX_Buffer[3] as the
                                 // high byte and RX_Buffer[2] as the low byte. For example, 0x12

@@ -139,7 +139,7 @@ namespace QuadaTo.Workspaces
                                             // parameter helpers; a zero return means the exchange
                                             // completed, and the status in the reply is then
                                             // checked separately.
-                                            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                             {
                                                 if (AuroraComm.RX_Buffer[0] == (byte)Aurora_GlobalSettings.Op_Result.Ok)
                                                 {

@@ -29,7 +29,7 @@ namespace QuadaTo.Workspaces
             // gives 230, 0, 1.
             AuroraComm.TX_DataBuffer[1] = (byte)(selfTestValue >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)selfTestValue;
-            if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Service mode is turned off before the error box is shown, so the unit is not
                 // left in service mode while the dialog waits.
@@ -581,7 +581,7 @@ namespace QuadaTo.Workspaces
                 {
                     AuroraComm.TX_DataBuffer[1] = (byte) i;
                 }
-                if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string message = "";
                     // A transport failure is reported first. Only when the exchange itself
@@ -799,7 +799,7 @@ namespace QuadaTo.Workspaces
                     }
                     // Each write is sent with 1 as the last argument, where reads use 3. A
                     // non-zero send result or a non-zero first reply byte counts as failure.
-                    if ((int)AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x7f, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x7f, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         string message = "";
                         if ((int)AuroraComm.CommResult != 0)

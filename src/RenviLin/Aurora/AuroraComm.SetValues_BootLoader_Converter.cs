@@ -48,8 +48,8 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)(AuroraCommands.VAR_WRITING_GRID_TIED), TX_DataBuffer,
-                            true, 3) == (int)SerialCommStates.COMM_OK)
+                        if (TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)(AuroraCommands.VAR_WRITING_GRID_TIED), TX_DataBuffer,
+                            true, 3) == SerialCommStates.COMM_OK)
                         {
                             // A reply that arrives intact can still report a refused write; only
                             // TRANSMISSION_OK counts as success, anything else is retried.
@@ -268,8 +268,8 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.VAR_WRITING, TX_DataBuffer,
-                            true, 3) == (int)SerialCommStates.COMM_OK)
+                        if (TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.VAR_WRITING, TX_DataBuffer,
+                            true, 3) == SerialCommStates.COMM_OK)
                         {
                             if (RX_Buffer[0] == (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK)
                             {
@@ -360,8 +360,8 @@ namespace RenviLin.Aurora
 
                     do
                     {
-                        if ((int)TXRX.SendAuroraMessage(Addr, (byte)(AuroraCommands.EEprom_STATS_WRITING), TX_DataBuffer,
-                            true, 3) == (int)SerialCommStates.COMM_OK)
+                        if (TXRX.SendAuroraMessage(Addr, (byte)(AuroraCommands.EEprom_STATS_WRITING), TX_DataBuffer,
+                            true, 3) == SerialCommStates.COMM_OK)
                         {
                             if (RX_Buffer[0] == (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK)
                             {
@@ -413,8 +413,8 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[3] = (Byte)(FlashAddr >> 24);
                 // The reply is not requested (false), with the standard delay between consecutive
                 // transfers.
-                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.SET_FLASH_ADDRESS, TX_DataBuffer,
-                                                false, AURORA_DEFAULT_DELAY_BETWEEN_CONSECUTIVE_TRANSFERS) == (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(Addr, AuroraCommands.SET_FLASH_ADDRESS, TX_DataBuffer,
+                                                false, AURORA_DEFAULT_DELAY_BETWEEN_CONSECUTIVE_TRANSFERS) == SerialCommStates.COMM_OK)
                 {
                     // The 32-bit return code sits in reply bytes 2 to 5, low byte first; for
                     // example 2..5 = 01 00 00 00 gives 1.
@@ -445,7 +445,7 @@ namespace RenviLin.Aurora
                 for (int i = 0; i < PROG_TX_DATA_BYTES; i++)
                     TX_DataBuffer[i] = DataBuffer[i];
 
-                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.FILL_FLASH_BUFFER, TX_DataBuffer, false, 1) == (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(Addr, AuroraCommands.FILL_FLASH_BUFFER, TX_DataBuffer, false, 1) == SerialCommStates.COMM_OK)
                 {
                     ReturnCode = RX_Buffer[5];
                     ReturnCode <<= 8;
@@ -471,8 +471,8 @@ namespace RenviLin.Aurora
                 // The page number is sent low byte first.
                 TX_DataBuffer[0] = (Byte)(PageAddr);
                 TX_DataBuffer[1] = (Byte)(PageAddr >> 8);
-                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.WRITE_FLASH_PAGE, TX_DataBuffer,
-                                                true, 100) == (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(Addr, AuroraCommands.WRITE_FLASH_PAGE, TX_DataBuffer,
+                                                true, 100) == SerialCommStates.COMM_OK)
                 {
                     ReturnCode = RX_Buffer[5];
                     ReturnCode <<= 8;
@@ -500,8 +500,8 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[2] = (Byte)(FlashAddr >> 16);
                 TX_DataBuffer[3] = (Byte)(FlashAddr >> 24);
 
-                if ((int)TXRX.SendAuroraMessage(Addr, AuroraCommands.READ_FLASH_BUFFER, TX_DataBuffer,
-                                                true, 3) == (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(Addr, AuroraCommands.READ_FLASH_BUFFER, TX_DataBuffer,
+                                                true, 3) == SerialCommStates.COMM_OK)
                 {
                     for (int i = 0; i < PROG_TX_DATA_BYTES; i++)
                     {
@@ -570,8 +570,8 @@ namespace RenviLin.Aurora
                     AuroraComm.AuroraPort.BaudRate = BaudRateItem;
 
                     // Try to detect converter at current baud rate.
-                    if ((int)TXRX.SendAuroraMessage(255, (Byte) AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
-                                                true, 3) == (int)SerialCommStates.COMM_OK)
+                    if (TXRX.SendAuroraMessage(255, (Byte) AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
+                                                true, 3) == SerialCommStates.COMM_OK)
                     {
                         // On success the baud rate and port name are saved to the registry so the
                         // next start can reuse them.
@@ -674,8 +674,8 @@ namespace RenviLin.Aurora
                 // Byte 0 carries the new TX length; on success or failure the port ends in
                 // NewSerialMode.
                 TX_DataBuffer[0] = TX_length;
-                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_TX_LENGTH,
-                                    TX_DataBuffer, true, 3) != (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_TX_LENGTH,
+                                    TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeSerialMode(NewSerialMode);
                     return false;
@@ -702,8 +702,8 @@ namespace RenviLin.Aurora
                 // touched.
                 AuroraComm.AuroraPort.BaudRate = OldBaudRate;
                 TX_DataBuffer[0] = TX_length;
-                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_TX_LENGTH,
-                     TX_DataBuffer, true, 3) != (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_SET_TX_LENGTH,
+                     TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeSerialMode(ExitSerialMode);
                     return false;
@@ -750,8 +750,8 @@ namespace RenviLin.Aurora
                     // the next try.
                     AuroraComm.AuroraPort.BaudRate = NewBaudRate;
 
-                    if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
-                                            true, 3) == (int)SerialCommStates.COMM_OK)
+                    if (TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
+                                            true, 3) == SerialCommStates.COMM_OK)
                     {
                         ConverterUpdated = true;
                         break;
@@ -788,8 +788,8 @@ namespace RenviLin.Aurora
                 // Switch on converter timeout mode.
                 PortConf.ChangeSerialMode(SerialModes.CONVERTER);
 
-                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_TX_LENGTH, TX_DataBuffer,
-                             true, 3) == (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_TX_LENGTH, TX_DataBuffer,
+                             true, 3) == SerialCommStates.COMM_OK)
                 {
                     // Returns 0 when the read fails, so 0 cannot be told apart from a real length
                     // of 0.
@@ -809,8 +809,8 @@ namespace RenviLin.Aurora
 
                 PortConf.ChangeSerialMode(SerialModes.CONVERTER);
 
-                if ((int)TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
-                		true, 3) == (int)SerialCommStates.COMM_OK)
+                if (TXRX.SendAuroraMessage(255, AuroraCommands.CONVERTER_READ_FW, TX_DataBuffer,
+                		true, 3) == SerialCommStates.COMM_OK)
                 {
                     // The firmware string is the first six reply bytes read as ASCII.
                     return_val = Encoding.ASCII.GetString(RX_Buffer, 0, 6);

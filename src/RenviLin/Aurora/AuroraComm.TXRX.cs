@@ -56,7 +56,7 @@ namespace RenviLin.Aurora
                     // The unit counts as restarted only when the exchange ends Idle and the reply
                     // status byte RX_Buffer[0] is zero. Any other outcome uses up one attempt and
                     // waits one second more.
-                    if ((int)AuroraComm.TXRX.SendAuroraMessage(Address, 0x48, AuroraComm.TX_DataBuffer, true, 1) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(Address, 0x48, AuroraComm.TX_DataBuffer, true, 1) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                     {
                         //--------------------------------
                         // Attesa di avvio
@@ -137,7 +137,7 @@ namespace RenviLin.Aurora
                     Application.DoEvents();
                     k = k + 1;
                     // Success needs both an Idle exchange and a zero status byte in RX_Buffer[0].
-                    if ((int)AuroraComm.TXRX.SendAuroraMessage(Address, 0x48, AuroraComm.TX_DataBuffer, true, 1) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(Address, 0x48, AuroraComm.TX_DataBuffer, true, 1) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                     {
                         //--------------------------------
                         // Attesa di avvio
@@ -205,7 +205,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[1] = SingleGlobal;
                 // The value is read only after an Idle exchange with status byte RX_Buffer[0]
                 // equal to zero. The 3 is the attempt count passed to SendAuroraMessage.
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 3) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     // The float is the four big-endian bytes starting at RX_Buffer[2]. Bytes 0 and
                     // 1 hold the reply header.
@@ -225,7 +225,7 @@ namespace RenviLin.Aurora
 
                 AuroraComm.TX_DataBuffer[0] = Par;
                 AuroraComm.TX_DataBuffer[1] = SingleGlobal;
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInFloat(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -258,7 +258,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = 0x06;                                 // READ 4 BYTE
                 AuroraComm.TX_DataBuffer[5] = ModuleIndex;                          // Channel LeakCurrent
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, 3) == ((int)Aurora.AuroraComm.SerialCommStates.COMM_OK) && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     // DSP replies are decoded little-endian from RX_Buffer[2], unlike the
                     // big-endian standard reads above.
@@ -285,7 +285,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = 0x06;                                 // READ 4 BYTE
                 AuroraComm.TX_DataBuffer[5] = ModuleIndex;                          // Channel LeakCurrent
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == ((int)Aurora.AuroraComm.SerialCommStates.COMM_OK) && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteLittleEndianInFloat(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -314,7 +314,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = 0x08;                                 // READ 4 BYTE
                 AuroraComm.TX_DataBuffer[5] = ModuleIndex;                          // Channel LeakCurrent
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, 3) == ((int)Aurora.AuroraComm.SerialCommStates.COMM_OK) && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteLittleEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -339,7 +339,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = 0x08;                                 // READ 4 BYTE
                 AuroraComm.TX_DataBuffer[5] = ModuleIndex;                          // Channel LeakCurrent
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == ((int)Aurora.AuroraComm.SerialCommStates.COMM_OK) && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteLittleEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -368,7 +368,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = 0x04;                                 // READ 4 BYTE
                 AuroraComm.TX_DataBuffer[5] = ModuleIndex;                          // Channel LeakCurrent
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, 3) == ((int)Aurora.AuroraComm.SerialCommStates.COMM_OK) && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     r = AuroraUtility.Convert4ByteLittleEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -393,7 +393,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[4] = 0x04;                                 // READ 4 BYTE
                 AuroraComm.TX_DataBuffer[5] = ModuleIndex;                          // Channel LeakCurrent
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == ((int)Aurora.AuroraComm.SerialCommStates.COMM_OK) && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x92, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     r = AuroraUtility.Convert4ByteLittleEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -413,10 +413,10 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[0] = (byte)((Addr) - 1);                               // Indirizzo Stringa 001-002-003-004    (001-002 LATO ALTO - 003-004 LATO BASSO)
                 AuroraComm.TX_DataBuffer[1] = Par;                                              // Valore = corrente
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(ManagerAddr,
+                if (AuroraComm.TXRX.SendAuroraMessage(ManagerAddr,
                                     Cmd,
                                     AuroraComm.TX_DataBuffer,
-                                    true, 3) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK &&
+                                    true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK &&
                                     AuroraComm.RX_Buffer[0] == 0)
                 {
                     // Decoded big-endian from offset 2, like the standard float reads.
@@ -434,10 +434,10 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[0] = (byte)((Addr) - 1);                               // Indirizzo Stringa 001-002-003-004    (001-002 LATO ALTO - 003-004 LATO BASSO)
                 AuroraComm.TX_DataBuffer[1] = Par;                                              // Valore = corrente
 
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(ManagerAddr,
+                if (AuroraComm.TXRX.SendAuroraMessage(ManagerAddr,
                                     Cmd,
                                     AuroraComm.TX_DataBuffer,
-                                    true, MaxSendAttempts) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK &&
+                                    true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK &&
                                     AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
@@ -458,7 +458,7 @@ namespace RenviLin.Aurora
 
                 AuroraComm.TX_DataBuffer[0] = Par;
                 AuroraComm.TX_DataBuffer[1] = SingleGlobal;
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 3) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -473,7 +473,7 @@ namespace RenviLin.Aurora
 
                 AuroraComm.TX_DataBuffer[0] = Par;
                 AuroraComm.TX_DataBuffer[1] = SingleGlobal;
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -492,7 +492,7 @@ namespace RenviLin.Aurora
 
                 AuroraComm.TX_DataBuffer[0] = Par;
                 AuroraComm.TX_DataBuffer[1] = SingleGlobal;
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 3) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -507,7 +507,7 @@ namespace RenviLin.Aurora
 
                 AuroraComm.TX_DataBuffer[0] = Par;
                 AuroraComm.TX_DataBuffer[1] = SingleGlobal;
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -528,7 +528,7 @@ namespace RenviLin.Aurora
 
                 // The value is read only on an Idle exchange with zero status. Otherwise 0 is
                 // returned.
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x53, AuroraComm.TX_DataBuffer, true, 3) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x53, AuroraComm.TX_DataBuffer, true, 3) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -540,7 +540,7 @@ namespace RenviLin.Aurora
                 uint f;
 
                 f = 0;
-                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, 0x53, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Addr, 0x53, AuroraComm.TX_DataBuffer, true, MaxSendAttempts) == Aurora.AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     f = AuroraUtility.Convert4ByteBigEndianInUInt32(Aurora.AuroraComm.RX_Buffer, 2);
                 }
@@ -729,10 +729,10 @@ namespace RenviLin.Aurora
                             for (k = 0; k <= 4; k = k + 4)
                             {
                                 AuroraComm.TX_DataBuffer[1] = (byte)k;
-                                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                                if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                     Cmd,
                                                     AuroraComm.TX_DataBuffer,
-                                                    true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                    true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     if (k == 0)
                                     {
@@ -788,10 +788,10 @@ namespace RenviLin.Aurora
                             for (k = 6; k <= 0x0A; k = k + 4)
                             {
                                 AuroraComm.TX_DataBuffer[1] = (byte)k;
-                                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                                if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                     Cmd,
                                                     AuroraComm.TX_DataBuffer,
-                                                    true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                    true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     if (k == 6)
                                     {
@@ -836,10 +836,10 @@ namespace RenviLin.Aurora
                             for (k = 0x0C; k == 0x0C; k = k + 4)
                             {
                                 AuroraComm.TX_DataBuffer[1] = (byte)k;
-                                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                                if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                     Cmd,
                                                     AuroraComm.TX_DataBuffer,
-                                                    true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                    true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     s = System.Text.Encoding.ASCII.GetString(AuroraComm.RX_Buffer, 2, 4);
                                 }
@@ -875,10 +875,10 @@ namespace RenviLin.Aurora
                             for (k = 0; k <= 4; k = k + 4)
                             {
                                 AuroraComm.TX_DataBuffer[1] = (byte)k;
-                                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                                if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                     Cmd,
                                                     AuroraComm.TX_DataBuffer,
-                                                    true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                    true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     if (k == 0)
                                     {
@@ -922,10 +922,10 @@ namespace RenviLin.Aurora
                             for (k = 6; k <= 0x0A; k = k + 4)
                             {
                                 AuroraComm.TX_DataBuffer[1] = (byte)k;
-                                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                                if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                     Cmd,
                                                     AuroraComm.TX_DataBuffer,
-                                                    true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                    true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     if (k == 6)
                                     {
@@ -969,10 +969,10 @@ namespace RenviLin.Aurora
                             for (k = 0x0C; k == 0x0C; k = k + 4)
                             {
                                 AuroraComm.TX_DataBuffer[1] = (byte)k;
-                                if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                                if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                     Cmd,
                                                     AuroraComm.TX_DataBuffer,
-                                                    true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                    true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     s = System.Text.Encoding.ASCII.GetString(AuroraComm.RX_Buffer, 2, 4);
                                 }
@@ -1008,10 +1008,10 @@ namespace RenviLin.Aurora
                         AuroraComm.TX_DataBuffer[1] = 0;
                         while (true)
                         {
-                            if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr,
+                            if (AuroraComm.TXRX.SendAuroraMessage(Addr,
                                                 Cmd,
                                                 AuroraComm.TX_DataBuffer,
-                                                true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                                                true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 // The exchange ended Idle, but a non-zero status byte means the
                                 // device reported an error. The loop stops after this one reply in
@@ -1048,7 +1048,7 @@ namespace RenviLin.Aurora
                     // A "continue" inside the inner switch restarts this while loop and resends
                     // the command. A "break" inside the switch only leaves the switch, and the
                     // break after it ends the loop.
-                    if ((int)AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 2) == (int)Aurora.AuroraComm.SerialCommStates.COMM_OK)
+                    if (AuroraComm.TXRX.SendAuroraMessage(Addr, Cmd, AuroraComm.TX_DataBuffer, true, 2) == Aurora.AuroraComm.SerialCommStates.COMM_OK)
                     {
                         switch ((int)DataType)
                         {

@@ -25,8 +25,7 @@ namespace RenviLin.Aurora
         public enum SerialCommStates
         {
             /// <summary>
-            /// Results returned by SendAuroraMessage; callers compare against COMM_OK only, after
-            /// casting to int.
+            /// Results returned by SendAuroraMessage; callers compare against COMM_OK only.
             /// </summary>
             COMM_OK,                 // Communication OK
             BAD_CRC,                 // CRC not match
