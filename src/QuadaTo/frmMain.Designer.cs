@@ -2020,9 +2020,9 @@ namespace QuadaTo
 		private void toolAbout_AuroraService_Click(object sender, EventArgs e)
 		{
 			TopMost = false;
-			frmAuroraService Calendar = new frmAuroraService(SharedData);
-			AnimateWindow(Calendar.Handle, 250u, uint.Parse("10", NumberStyles.HexNumber));
-			Calendar.ShowDialog();
+			frmAuroraService AuroraService = new frmAuroraService(SharedData);
+			AnimateWindow(AuroraService.Handle, 250u, uint.Parse("10", NumberStyles.HexNumber));
+			AuroraService.ShowDialog();
 		}
 
 		private void programMANAGERToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2085,9 +2085,9 @@ namespace QuadaTo
 		private void auroraServiceToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			TopMost = false;
-			frmAuroraService Calendar = new frmAuroraService(SharedData);
-			AnimateWindow(Calendar.Handle, 250u, uint.Parse("10", NumberStyles.HexNumber));
-			Calendar.ShowDialog();
+			frmAuroraService AuroraService = new frmAuroraService(SharedData);
+			AnimateWindow(AuroraService.Handle, 250u, uint.Parse("10", NumberStyles.HexNumber));
+			AuroraService.ShowDialog();
 		}
 
 		private void toolSetupAreaAccess_Click(object sender, EventArgs e)
