@@ -58,8 +58,8 @@ namespace QuadaTo
             // the status bar shows the error instead.
             if (AuroraComm.PortConf.ConfigureAuroraPort((string)comboCOM.SelectedItem, System.Convert.ToInt32(comboBaudRate.SelectedItem), 300))
             {
-                string str1 = TranslateLabel.GetStringFromName("WorkingOnXAtXbps");
-                SharedData.StatusLabel.Text = string.Format(str1, (string)comboCOM.SelectedItem, (string)comboBaudRate.SelectedItem);
+                string workingOnXAtXbps = TranslateLabel.GetStringFromName("WorkingOnXAtXbps");
+                SharedData.StatusLabel.Text = string.Format(workingOnXAtXbps, (string)comboCOM.SelectedItem, (string)comboBaudRate.SelectedItem);
 
                 // SAVE INTO REGISTRY
                 Registry.Write("Settings", "COM.BaudRate", (string)comboBaudRate.SelectedItem);

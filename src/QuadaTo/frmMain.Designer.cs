@@ -1490,8 +1490,8 @@ namespace QuadaTo
 			MainSplitterDistance = splitMainPanelSplit.SplitterDistance;
 			SharedData.StatusLabel = statusCOM;
 			SharedData.StatusLabel.Text = TranslateLabel.GetStringFromName("COMNotConfigured");
-			string text = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
-			statusMaxScanAddr.Text = string.Format(text, ((byte)64).ToString());
+			string maxRS485AddressIsX = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
+			statusMaxScanAddr.Text = string.Format(maxRS485AddressIsX, ((byte)64).ToString());
 			SetMainFormAccessLevel(AccessLevel.MainForm_AccessLevel);
 			AccessLevel.MainForm_AccessLevel_Changed += AccessLevel_MainForm_AccessLevel_Changed;
 		}
@@ -1569,8 +1569,8 @@ namespace QuadaTo
 				SharedData.COM_name = Registry.Read("Settings", "COM.PortName", "COM1");
 				if (PortConf.ConfigureAuroraPort(SharedData.COM_name, SharedData.COM_baudrate, 300))
 				{
-					string s = TranslateLabel.GetStringFromName("WorkingOnXAtXbps");
-					SharedData.StatusLabel.Text = string.Format(s, SharedData.COM_name, SharedData.COM_baudrate.ToString());
+					string workingOnXAtXbps = TranslateLabel.GetStringFromName("WorkingOnXAtXbps");
+					SharedData.StatusLabel.Text = string.Format(workingOnXAtXbps, SharedData.COM_name, SharedData.COM_baudrate.ToString());
 				}
 			}
 			catch (Exception ex)
@@ -1580,8 +1580,8 @@ namespace QuadaTo
 			try
 			{
 				AuroraLog.MaxScanAddress = int.Parse(Registry.Read("Settings", "RS485_SCAN.MaxAddress", ((byte)64).ToString()));
-				string s2 = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
-				statusMaxScanAddr.Text = string.Format(s2, AuroraLog.MaxScanAddress.ToString());
+				string maxRS485AddressIsX = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
+				statusMaxScanAddr.Text = string.Format(maxRS485AddressIsX, AuroraLog.MaxScanAddress.ToString());
 			}
 			catch (Exception ex)
 			{

@@ -34,8 +34,8 @@ namespace QuadaTo
                 AuroraLog.MaxScanAddress = comboMaxScanAddress.SelectedIndex + 1;
             }
 
-            string str1 = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
-            this.MainFormStatusLabel.Text = string.Format(str1, AuroraLog.MaxScanAddress.ToString());
+            string maxRS485AddressIsX = TranslateLabel.GetStringFromName("MaxRS485AddressIsX");
+            this.MainFormStatusLabel.Text = string.Format(maxRS485AddressIsX, AuroraLog.MaxScanAddress.ToString());
 
             // The new limit and status text apply either way; only the registry copy depends on
             // the checkbox.

@@ -26,8 +26,8 @@ namespace RenviLin.Aurora
 			// touched.
 			if (UNIT_DISPLAY_DEBUG_UnitId != 11)
 			{
-				string stringFromName = TranslateLabel.GetStringFromName("UpdateFunctionHasToBeUsedForDisplayX");
-				fwUpdateResult.ResultStr = string.Format(stringFromName, UNIT_DISPLAY_DEBUG_UnitId.ToString());
+				string updateFunctionHasToBeUsedForDisplayX = TranslateLabel.GetStringFromName("UpdateFunctionHasToBeUsedForDisplayX");
+				fwUpdateResult.ResultStr = string.Format(updateFunctionHasToBeUsedForDisplayX, UNIT_DISPLAY_DEBUG_UnitId.ToString());
 				return fwUpdateResult;
 			}
 			if (UNIT_DISPLAY_DEBUG_ProgMethodString == "OLD")
@@ -431,8 +431,8 @@ namespace RenviLin.Aurora
 				}
 				default:
 				{
-					string stringFromName1 = TranslateLabel.GetStringFromName("UnknownAppStateX");
-					fwUpdateResult.ResultStr = string.Format(stringFromName1, AuroraComm.RX_Buffer[2].ToString());
+					string unknownAppStateX = TranslateLabel.GetStringFromName("UnknownAppStateX");
+					fwUpdateResult.ResultStr = string.Format(unknownAppStateX, AuroraComm.RX_Buffer[2].ToString());
 					break;
 				}
 			}
