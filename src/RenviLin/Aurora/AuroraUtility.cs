@@ -435,8 +435,8 @@ namespace RenviLin.Aurora
             // try to get the whole "product" name
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                byte tmp1 = 255;
-                byte tmp2 = 255;
+                byte rowIDByte = 255;
+                byte rowSecondaryIDByte = 255;
 
                 FamID = "";
 
@@ -446,13 +446,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(FamID));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(FamID));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(FamID);
+                            rowIDByte = Convert.ToByte(FamID);
                         }
                         catch
                         {
@@ -467,14 +467,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     string IDLabel = (string)row["ID_Label"];
                     return IDLabel;
@@ -494,13 +494,13 @@ namespace RenviLin.Aurora
         public static string GetAuroraUnitNominalPower(byte IDByte, byte SecondaryIDByte)
         {
             string DevChar = "";
-            byte tmp1 = 255;
-            byte tmp2 = 255;
+            byte rowIDByte = 255;
+            byte rowSecondaryIDByte = 255;
 
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                tmp1 = 255;
-                tmp2 = 255;
+                rowIDByte = 255;
+                rowSecondaryIDByte = 255;
                 DevChar = "";
 
                 try
@@ -509,13 +509,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(DevChar));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(DevChar));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(DevChar);
+                            rowIDByte = Convert.ToByte(DevChar);
                         }
                         catch
                         {
@@ -530,14 +530,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     string IDLabel = (string)row["ID_NomPower"];
                     return IDLabel;
@@ -553,13 +553,13 @@ namespace RenviLin.Aurora
         public static string GetAuroraUnitOutputType(byte IDByte, byte SecondaryIDByte)
         {
             string DevChar = "";
-            byte tmp1 = 255;
-            byte tmp2 = 255;
+            byte rowIDByte = 255;
+            byte rowSecondaryIDByte = 255;
 
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                tmp1 = 255;
-                tmp2 = 255;
+                rowIDByte = 255;
+                rowSecondaryIDByte = 255;
                 DevChar = "";
 
                 try
@@ -568,13 +568,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(DevChar));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(DevChar));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(DevChar);
+                            rowIDByte = Convert.ToByte(DevChar);
                         }
                         catch
                         {
@@ -589,14 +589,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     string Data = (string)row["ID_OutputType"];
                     return Data;
@@ -612,13 +612,13 @@ namespace RenviLin.Aurora
         public static string GetAuroraUnitInputChannels(byte IDByte, byte SecondaryIDByte)
         {
             string DevChar = "";
-            byte tmp1 = 255;
-            byte tmp2 = 255;
+            byte rowIDByte = 255;
+            byte rowSecondaryIDByte = 255;
 
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                tmp1 = 255;
-                tmp2 = 255;
+                rowIDByte = 255;
+                rowSecondaryIDByte = 255;
                 DevChar = "";
 
                 try
@@ -627,13 +627,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(DevChar));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(DevChar));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(DevChar);
+                            rowIDByte = Convert.ToByte(DevChar);
                         }
                         catch
                         {
@@ -648,14 +648,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     string Data = (string)row["ID_InputChannels"];
                     return Data;
@@ -672,13 +672,13 @@ namespace RenviLin.Aurora
         {
             List<string> PartnerList = new List<string>();
             string DevChar = "";
-            byte tmp1 = 255;
-            byte tmp2 = 255;
+            byte rowIDByte = 255;
+            byte rowSecondaryIDByte = 255;
 
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                tmp1 = 255;
-                tmp2 = 255;
+                rowIDByte = 255;
+                rowSecondaryIDByte = 255;
                 DevChar = "";
 
                 try
@@ -687,13 +687,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(DevChar));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(DevChar));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(DevChar);
+                            rowIDByte = Convert.ToByte(DevChar);
                         }
                         catch
                         {
@@ -708,14 +708,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     //PartnerList
                     if ((string)row["partner_1"] != "(none)") PartnerList.Add((string)row["partner_1"]);
@@ -740,13 +740,13 @@ namespace RenviLin.Aurora
         {
             List<float> MeasureFactorList = new List<float>();
             string DevChar = "";
-            byte tmp1 = 255;
-            byte tmp2 = 255;
+            byte rowIDByte = 255;
+            byte rowSecondaryIDByte = 255;
 
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                tmp1 = 255;
-                tmp2 = 255;
+                rowIDByte = 255;
+                rowSecondaryIDByte = 255;
                 DevChar = "";
 
                 try
@@ -755,13 +755,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(DevChar));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(DevChar));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(DevChar);
+                            rowIDByte = Convert.ToByte(DevChar);
                         }
                         catch
                         {
@@ -776,14 +776,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     MeasureFactorList.Add(Convert.ToSingle((string)row["FS_V_IN"]));
                     MeasureFactorList.Add(Convert.ToSingle((string)row["FS_I_IN"]));
@@ -805,13 +805,13 @@ namespace RenviLin.Aurora
         public static string GetAuroraUnitFamilyID(byte IDByte, byte SecondaryIDByte)
         {
             string DevChar = "";
-            byte tmp1 = 255;
-            byte tmp2 = 255;
+            byte rowIDByte = 255;
+            byte rowSecondaryIDByte = 255;
 
             foreach (DataRow row in AuroraUnitList.DeviceIDList.Rows)
             {
-                tmp1 = 255;
-                tmp2 = 255;
+                rowIDByte = 255;
+                rowSecondaryIDByte = 255;
                 DevChar = "";
 
                 try
@@ -820,13 +820,13 @@ namespace RenviLin.Aurora
 
                     try
                     {
-                        tmp1 = Convert.ToByte(Convert.ToChar(DevChar));
+                        rowIDByte = Convert.ToByte(Convert.ToChar(DevChar));
                     }
                     catch
                     {
                         try
                         {
-                            tmp1 = Convert.ToByte(DevChar);
+                            rowIDByte = Convert.ToByte(DevChar);
                         }
                         catch
                         {
@@ -841,14 +841,14 @@ namespace RenviLin.Aurora
 
                 try
                 {
-                    tmp2 = Convert.ToByte(row["ID_Char_Secondary"]);
+                    rowSecondaryIDByte = Convert.ToByte(row["ID_Char_Secondary"]);
                 }
                 catch
                 {
                     continue;
                 }
 
-                if (IDByte == tmp1 && SecondaryIDByte == tmp2)
+                if (IDByte == rowIDByte && SecondaryIDByte == rowSecondaryIDByte)
                 {
                     string Data = (string)row["ID_FamilyID"];
                     return Data;
