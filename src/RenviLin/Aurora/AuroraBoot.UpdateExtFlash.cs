@@ -201,7 +201,7 @@ namespace RenviLin.Aurora
                                     {
                                         // A value that does not parse as UInt16 is swallowed and
                                         // leaves Val at its default instead of failing the load.
-                                        grid_od.VARS[j].Val = (ushort)Convert.ToUInt16(aux8Str);
+                                        grid_od.VARS[j].Val = Convert.ToUInt16(aux8Str);
                                     }
                                     catch
                                     {
@@ -286,7 +286,7 @@ namespace RenviLin.Aurora
 
                                 // A non-numeric or out-of-range model number throws here, and the
                                 // whole file is rejected.
-                                model_od.MyID_Number = (byte)Convert.ToByte(aux8Str);
+                                model_od.MyID_Number = Convert.ToByte(aux8Str);
                                 // If no underscore follows index 6, indexchar stays 0, so the ID
                                 // character is read from index 1.
                                 model_od.MyID_Char = tableChars[indexchar + 1];
@@ -301,7 +301,7 @@ namespace RenviLin.Aurora
                                     aux8Str = (string)BinFileData.Tables[k].Rows[j]["MODEL_VAR_Value"];
                                     try
                                     {
-                                    model_od.VARS[j].Val = (ushort)Convert.ToUInt16(aux8Str);
+                                    model_od.VARS[j].Val = Convert.ToUInt16(aux8Str);
                                     }
                                     catch
                                     {
@@ -325,7 +325,7 @@ namespace RenviLin.Aurora
                                         // not caught and aborts loading. Convert.ToSingle uses the
                                         // current culture, so the decimal separator follows system
                                         // settings.
-                                        model_od.PARS[j] = (float)Convert.ToSingle((string)BinFileData.Tables[k].Rows[j]["MODEL_PAR_Value"]);
+                                        model_od.PARS[j] = Convert.ToSingle((string)BinFileData.Tables[k].Rows[j]["MODEL_PAR_Value"]);
                                     }
                                 }
                                 MODEL_LIST.Add(model_od);
@@ -1387,7 +1387,7 @@ namespace RenviLin.Aurora
                                 {
                                     // A LANG_CODE that does not parse as a byte is written as 0
                                     // rather than failing.
-                                    AuroraComm.TX_DataBuffer[j * 2 + 1] = (byte)Convert.ToByte(retrStr);
+                                    AuroraComm.TX_DataBuffer[j * 2 + 1] = Convert.ToByte(retrStr);
                                 }
                                 catch
                                 {
