@@ -1656,7 +1656,7 @@ namespace RenviLin.Aurora
 
                         // Find returns null when no alarm matches the byte, and the next line then
                         // reads .Label from that result.
-                        FileIni_AlarmList_Class currentAL = FileIniClass.AlarmListLabel.Find(delegate(FileIni_AlarmList_Class AL) { return AL.AlarmIndex == (byte)RX_Buffer[5]; });
+                        FileIni_AlarmList_Class currentAL = FileIniClass.AlarmListLabel.Find(delegate(FileIni_AlarmList_Class AL) { return AL.AlarmIndex == RX_Buffer[5]; });
 
                         MyInverterData.STATE_Values.STATE_Alarm = currentAL.Label;
                         if (MyInverterData.STATE_Values.STATE_Alarm == "- - -")
@@ -2122,7 +2122,7 @@ namespace RenviLin.Aurora
                             // here.
                             MyInverterData.STATE_Values.STATE_Inverter = FileIniClass.GlobalStateInvListLabel[RX_Buffer[2]];
 
-                            FileIni_AlarmList_Class currentAL = FileIniClass.AlarmListLabel.Find(delegate(FileIni_AlarmList_Class AL) { return AL.AlarmIndex == (byte)RX_Buffer[5]; });
+                            FileIni_AlarmList_Class currentAL = FileIniClass.AlarmListLabel.Find(delegate(FileIni_AlarmList_Class AL) { return AL.AlarmIndex == RX_Buffer[5]; });
 
                             MyInverterData.STATE_Values.STATE_Alarm = currentAL.Label;
                         }
@@ -3305,7 +3305,7 @@ namespace RenviLin.Aurora
 
                             // The alarm lookup uses the system controller alarm list. Find returns
                             // null when the byte has no entry.
-                            FileIni_AlarmList_Class currentAL = FileIniClass.AlarmListLabel_Sys.Find(delegate(FileIni_AlarmList_Class AL) { return AL.AlarmIndex == (byte)RX_Buffer[5]; });
+                            FileIni_AlarmList_Class currentAL = FileIniClass.AlarmListLabel_Sys.Find(delegate(FileIni_AlarmList_Class AL) { return AL.AlarmIndex == RX_Buffer[5]; });
 
                             MyInverterData.STATE_Values.STATE_Alarm = currentAL.Label;
 
