@@ -942,16 +942,16 @@ namespace RenviLin.Aurora
             // and data starts at byte 2.
             AuroraComm.TX_DataBuffer[0] = (byte)Section;
 
-            byte[] _t1 = new byte[2];
-            _t1 = BitConverter.GetBytes(Data_Offset);
-            AuroraComm.TX_DataBuffer[1] = _t1[1];
-            AuroraComm.TX_DataBuffer[2] = _t1[0];
+            byte[] offsetBytes = new byte[2];
+            offsetBytes = BitConverter.GetBytes(Data_Offset);
+            AuroraComm.TX_DataBuffer[1] = offsetBytes[1];
+            AuroraComm.TX_DataBuffer[2] = offsetBytes[0];
 
 
-            byte[] _t = new byte[2];
-            _t = BitConverter.GetBytes(USER_PAR_Row_Index);
-            AuroraComm.TX_DataBuffer[3] = _t[1];
-            AuroraComm.TX_DataBuffer[4] = _t[0];
+            byte[] rowIndexBytes = new byte[2];
+            rowIndexBytes = BitConverter.GetBytes(USER_PAR_Row_Index);
+            AuroraComm.TX_DataBuffer[3] = rowIndexBytes[1];
+            AuroraComm.TX_DataBuffer[4] = rowIndexBytes[0];
 
 
 
@@ -978,16 +978,16 @@ namespace RenviLin.Aurora
 
             AuroraComm.TX_DataBuffer[0] = (byte)Section;
 
-            byte[] _t1 = new byte[2];
-            _t1 = BitConverter.GetBytes(Data_Offset);
-            AuroraComm.TX_DataBuffer[1] = _t1[1];
-            AuroraComm.TX_DataBuffer[2] = _t1[0];
+            byte[] offsetBytes = new byte[2];
+            offsetBytes = BitConverter.GetBytes(Data_Offset);
+            AuroraComm.TX_DataBuffer[1] = offsetBytes[1];
+            AuroraComm.TX_DataBuffer[2] = offsetBytes[0];
 
 
-            byte[] _t = new byte[2];
-            _t = BitConverter.GetBytes(USER_PAR_Row_Index);
-            AuroraComm.TX_DataBuffer[3] = _t[1];
-            AuroraComm.TX_DataBuffer[4] = _t[0];
+            byte[] rowIndexBytes = new byte[2];
+            rowIndexBytes = BitConverter.GetBytes(USER_PAR_Row_Index);
+            AuroraComm.TX_DataBuffer[3] = rowIndexBytes[1];
+            AuroraComm.TX_DataBuffer[4] = rowIndexBytes[0];
 
 
 
@@ -1025,10 +1025,10 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[2] = 0; //in this section Data_Offset is ignored since one block is 125 bytes fixed
 
 
-            byte[] _t = new byte[2];
-            _t = BitConverter.GetBytes(USER_PAR_Row_Index);
-            AuroraComm.TX_DataBuffer[3] = _t[1];
-            AuroraComm.TX_DataBuffer[4] = _t[0];
+            byte[] rowIndexBytes = new byte[2];
+            rowIndexBytes = BitConverter.GetBytes(USER_PAR_Row_Index);
+            AuroraComm.TX_DataBuffer[3] = rowIndexBytes[1];
+            AuroraComm.TX_DataBuffer[4] = rowIndexBytes[0];
 
 
 
@@ -1071,16 +1071,16 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[0] = 100;
 
 
-            byte[] _t = new byte[2];
-            _t = BitConverter.GetBytes(Data_Offset);
-            AuroraComm.TX_DataBuffer[1] = _t[1];
-            AuroraComm.TX_DataBuffer[2] = _t[0];
+            byte[] offsetBytes = new byte[2];
+            offsetBytes = BitConverter.GetBytes(Data_Offset);
+            AuroraComm.TX_DataBuffer[1] = offsetBytes[1];
+            AuroraComm.TX_DataBuffer[2] = offsetBytes[0];
 
 
-            byte[] _t1 = new byte[2];
-            _t1 = BitConverter.GetBytes(USER_PAR_Row_Index);
-            AuroraComm.TX_DataBuffer[3] = _t1[1];
-            AuroraComm.TX_DataBuffer[4] = _t1[0];
+            byte[] rowIndexBytes = new byte[2];
+            rowIndexBytes = BitConverter.GetBytes(USER_PAR_Row_Index);
+            AuroraComm.TX_DataBuffer[3] = rowIndexBytes[1];
+            AuroraComm.TX_DataBuffer[4] = rowIndexBytes[0];
 
 
 
@@ -1113,12 +1113,12 @@ namespace RenviLin.Aurora
             // byte, node id.
             AuroraComm.TX_DataBuffer[0] = (byte)Operation;
 
-            byte[] _t = new byte[2];
+            byte[] indexBytes = new byte[2];
             // The index is sent high byte first: BitConverter gives little-endian bytes on
-            // Windows, so _t[1] is the high byte. For example, index 0x0102 goes out as 01 02.
-            _t = BitConverter.GetBytes(Parameter_ID_Set.Index);
-            AuroraComm.TX_DataBuffer[1] = _t[1];
-            AuroraComm.TX_DataBuffer[2] = _t[0];
+            // Windows, so indexBytes[1] is the high byte. For example, index 0x0102 goes out as 01 02.
+            indexBytes = BitConverter.GetBytes(Parameter_ID_Set.Index);
+            AuroraComm.TX_DataBuffer[1] = indexBytes[1];
+            AuroraComm.TX_DataBuffer[2] = indexBytes[0];
             AuroraComm.TX_DataBuffer[3] = Parameter_ID_Set.DataType;
             AuroraComm.TX_DataBuffer[4] = (byte)Parameter_ID_Set._Owner._GroupByte;
             AuroraComm.TX_DataBuffer[5] = (byte)Parameter_ID_Set._Owner._Node_ID;
