@@ -124,34 +124,34 @@ namespace RenviLin.Aurora
                         {
                             //------------------------------------------------------
                             //Load VARs data from file
-                            DataTable xmlDataTable = new DataTable();
-                            DataColumn dcVAR_Number = xmlDataTable.Columns.Add("VAR_Number", System.Type.GetType("System.String"));
-                            xmlDataTable.Columns.Add("VAR_Value"  , System.Type.GetType("System.Int32" ));
-                            xmlDataTable.Columns.Add("VAR_Used"   , System.Type.GetType("System.Boolean"));
-                            xmlDataTable.PrimaryKey = new DataColumn[] { dcVAR_Number };
+                            DataTable varsTemplate = new DataTable();
+                            DataColumn dcVAR_Number = varsTemplate.Columns.Add("VAR_Number", System.Type.GetType("System.String"));
+                            varsTemplate.Columns.Add("VAR_Value"  , System.Type.GetType("System.Int32" ));
+                            varsTemplate.Columns.Add("VAR_Used"   , System.Type.GetType("System.Boolean"));
+                            varsTemplate.PrimaryKey = new DataColumn[] { dcVAR_Number };
 
                             //------------------------------------------------------
                             //Load MSGs data from file
-                            DataTable xmlDataTable2 = new DataTable();
-                            DataColumn dcMSG_Number = xmlDataTable2.Columns.Add("MSG_Number", System.Type.GetType("System.String"));
-                            xmlDataTable2.Columns.Add("MSG_String", System.Type.GetType("System.String"));
-                            xmlDataTable2.PrimaryKey = new DataColumn[] { dcMSG_Number };
+                            DataTable msgsTemplate = new DataTable();
+                            DataColumn dcMSG_Number = msgsTemplate.Columns.Add("MSG_Number", System.Type.GetType("System.String"));
+                            msgsTemplate.Columns.Add("MSG_String", System.Type.GetType("System.String"));
+                            msgsTemplate.PrimaryKey = new DataColumn[] { dcMSG_Number };
 
                             //----------------------------------------------------------
                             //Load MODEL VARs + default PARs data from file
-                            DataTable xmlDataTable3 = new DataTable();
-                            DataColumn dcMODEL_VAR_Label = xmlDataTable3.Columns.Add("MODEL_VAR_Number", System.Type.GetType("System.String"));
-                            xmlDataTable3.Columns.Add("MODEL_VAR_Value", System.Type.GetType("System.Int32"));
-                            xmlDataTable3.Columns.Add("MODEL_VAR_Used", System.Type.GetType("System.Boolean"));
-                            xmlDataTable3.Columns.Add("MODEL_PAR_Value", System.Type.GetType("System.String"));
-                            xmlDataTable3.PrimaryKey = new DataColumn[] { dcMODEL_VAR_Label };
+                            DataTable modelTemplate = new DataTable();
+                            DataColumn dcMODEL_VAR_Label = modelTemplate.Columns.Add("MODEL_VAR_Number", System.Type.GetType("System.String"));
+                            modelTemplate.Columns.Add("MODEL_VAR_Value", System.Type.GetType("System.Int32"));
+                            modelTemplate.Columns.Add("MODEL_VAR_Used", System.Type.GetType("System.Boolean"));
+                            modelTemplate.Columns.Add("MODEL_PAR_Value", System.Type.GetType("System.String"));
+                            modelTemplate.PrimaryKey = new DataColumn[] { dcMODEL_VAR_Label };
 
                             //---------------------------------------------------------------------
                             // Parsing the loaded data to the appropriate DataTable
 
                             //-------------
                             //GRID Objects
-                            if (BinFileData.Tables[k].Columns[0].Caption == xmlDataTable.Columns[0].Caption)
+                            if (BinFileData.Tables[k].Columns[0].Caption == varsTemplate.Columns[0].Caption)
                             {
                                 AuroraBoot.GRID_OBJECT grid_od = new AuroraBoot.GRID_OBJECT();
                                 for (int j = 0; j < grid_od.VARS.Length; j++)
@@ -224,7 +224,7 @@ namespace RenviLin.Aurora
                             }
                             //-----------
                             //LANG Objects
-                            if (BinFileData.Tables[k].Columns[0].Caption == xmlDataTable2.Columns[0].Caption)
+                            if (BinFileData.Tables[k].Columns[0].Caption == msgsTemplate.Columns[0].Caption)
                             {
                                 AuroraBoot.LANG_OBJECT lang_od = new AuroraBoot.LANG_OBJECT();
 
@@ -261,7 +261,7 @@ namespace RenviLin.Aurora
                             }
                             //------------
                             //MODEL Objects
-                            if (BinFileData.Tables[k].Columns[0].Caption == xmlDataTable3.Columns[0].Caption)
+                            if (BinFileData.Tables[k].Columns[0].Caption == modelTemplate.Columns[0].Caption)
                             {
                                 AuroraBoot.MODEL_OBJECT model_od = new AuroraBoot.MODEL_OBJECT();
                                 for (int j = 0; j < model_od.VARS.Length; j++)
