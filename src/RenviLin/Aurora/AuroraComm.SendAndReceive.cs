@@ -278,9 +278,9 @@ namespace RenviLin.Aurora
                             // finally releases that same object even if AuroraPort is replaced
                             // meanwhile.
                             System.Threading.Monitor.Enter(port = AuroraPort, ref lockTaken); // This avoids that the initial checks in the loop could be passed if the port changes before the lock
-                            var Dummy = new byte[AuroraPort.BytesToRead];
-                            AuroraPort.Read(Dummy, 0, Dummy.Length); // Move serial port buffer in the local buffer
-                            RX_Queue.AddRange(Dummy); // Copy new byte in the Rx queue
+                            var PortBytes = new byte[AuroraPort.BytesToRead];
+                            AuroraPort.Read(PortBytes, 0, PortBytes.Length); // Move serial port buffer in the local buffer
+                            RX_Queue.AddRange(PortBytes); // Copy new byte in the Rx queue
                             IsLastAnswerTotallyEmpty = false; // In any case if this event happens, this means there was an answer
 
                             // CRC calculation must be done after full message acquisition.
