@@ -288,8 +288,7 @@ namespace RenviLin.Aurora
                             {
                                 // A frame is complete at RX_ByteSize + 2 bytes (8 in NORMAL mode).
                                 // Bytes beyond that stay queued for the next frame.
-                                var Dummy2 = RX_Queue.GetRange(0, RX_ByteSize + 2);
-                                RX_Buffer = Dummy2.ToArray();
+                                RX_Buffer = RX_Queue.GetRange(0, RX_ByteSize + 2).ToArray();
                                 // The CRC check runs on its own thread; RX_Flag is set only when it
                                 // has ended, so the sender sees its result (BAD_CRC included).
                                 var RxThread = new System.Threading.Thread(AnalyzeRxMessage); // THIS IS INSERTED TO REDUCE THE TIME NECESSARY TO LOAD THE BUFFER
