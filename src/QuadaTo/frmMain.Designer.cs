@@ -1776,7 +1776,7 @@ namespace QuadaTo
 
 		private void buttonOpenConf_Click(object sender, EventArgs e)
 		{
-			DialogResult result = openFileDialog.ShowDialog();
+			openFileDialog.ShowDialog();
 		}
 
 		private void cmdTEST_Click(object sender, EventArgs e)
