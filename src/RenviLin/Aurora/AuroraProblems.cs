@@ -237,11 +237,11 @@ namespace RenviLin.Aurora
                                 string[] valueArr = pbmrow["Value_0"].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                                 for (int i = 0; i < valueArr.Count(); i++)
                                 {
-                                    string[] valueInterArrayrr = valueArr[i].Split('=');
-                                    if (value.I32 == Convert.ToInt32(valueInterArrayrr[0]))  // esempio => 0=PVGCP_NoParam; 
+                                    string[] codeAndLabel = valueArr[i].Split('=');
+                                    if (value.I32 == Convert.ToInt32(codeAndLabel[0]))  // esempio => 0=PVGCP_NoParam; 
                                     {
 
-                                        pbm.sValues.Add(valueInterArrayrr[1]);
+                                        pbm.sValues.Add(codeAndLabel[1]);
                                         // The first matching code wins; duplicates later in the
                                         // list are ignored.
                                         break;
@@ -331,13 +331,13 @@ namespace RenviLin.Aurora
                                 string[] valueArr = pbmrow["Value_0"].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                                 for (int i = 0; i < valueArr.Count(); i++)
                                 {
-                                    string[] valueInterArrayrr = valueArr[i].Split('=');
+                                    string[] codeAndLabel = valueArr[i].Split('=');
                                     // Example: value 0 with Value_0 "0=PVGCP_NoParam;" yields the
                                     // label "PVGCP_NoParam".
-                                    if (value == Convert.ToInt32(valueInterArrayrr[0]))  // esempio => 0=PVGCP_NoParam; 
+                                    if (value == Convert.ToInt32(codeAndLabel[0]))  // esempio => 0=PVGCP_NoParam; 
                                     {
 
-                                        pbm.sValues.Add(valueInterArrayrr[1]);
+                                        pbm.sValues.Add(codeAndLabel[1]);
                                         break;
                                     }
 
