@@ -159,14 +159,14 @@ namespace RenviLin.Aurora
             public static bool SetUnitClock(DataRow UnitRow, DateTime MyTime)
             {
                 byte[] PPVal = new byte[] { 0, 0, 0, 0 };
-                int SecSiness;
+                int SecondsSince2000;
                 // The clock is sent as whole seconds since 2000-01-01. For example, 2000-01-02
                 // 00:00:00 gives 86400. A date before 2000 gives a negative count.
                 DateTime T0t = new DateTime(2000, 1, 1, 0, 0, 0, 0);
 
-                SecSiness = (int)(MyTime - T0t).TotalSeconds;
-                AuroraComm.MyWrittenSecs = SecSiness;
-                PPVal = AuroraUtility.ConvertInt32in4B(SecSiness);
+                SecondsSince2000 = (int)(MyTime - T0t).TotalSeconds;
+                AuroraComm.MyWrittenSecs = SecondsSince2000;
+                PPVal = AuroraUtility.ConvertInt32in4B(SecondsSince2000);
 
                 // The bytes are sent reversed relative to the order returned by ConvertInt32in4B.
                 TX_DataBuffer[0] = PPVal[3];
