@@ -227,7 +227,7 @@ namespace RenviLin.Aurora
             for (int i = 0; i < GridObjectCount; i++)
             {
                 UInt16 ChecksumWrongCounter = 0, ChecksumCheck = 0;
-                UInt16 ChecksumCheck2 = 0;
+                UInt16 ChecksumReceived = 0;
                 int NumCommError = 0;
 
                 Progress++;
@@ -315,11 +315,11 @@ Start4096_1:
                     }
                     // The unit returns the checksum least significant byte first, at RX_Buffer[2]
                     // and [3].
-                    ChecksumCheck2 = AuroraComm.RX_Buffer[3];
-                    ChecksumCheck2 <<= 8;
-                    ChecksumCheck2 |= AuroraComm.RX_Buffer[2];
+                    ChecksumReceived = AuroraComm.RX_Buffer[3];
+                    ChecksumReceived <<= 8;
+                    ChecksumReceived |= AuroraComm.RX_Buffer[2];
 
-                    if (ChecksumCheck == ChecksumCheck2)
+                    if (ChecksumCheck == ChecksumReceived)
                     {
                     }
                     else
@@ -405,7 +405,7 @@ Start4096_2:
                     AuroraLog.WaitForm.SetProgressBar(Progress);
                     System.Windows.Forms.Application.DoEvents();
                     UInt16 ChecksumWrongCounter = 0, ChecksumCheck = 0;
-                    UInt16 ChecksumCheck2 = 0;
+                    UInt16 ChecksumReceived = 0;
                     int NumCommError = 0;
                     if (UNIT_ExtFlash_FromBEN_Type != ExtFlashProg_DeviceType.PVI_TRIO_8_OrSimilar) //skip for PVI_TRIO_8
                     {
@@ -472,11 +472,11 @@ Start25344_4:
                                 AuroraBootResult.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                                 goto End1;
                             }
-                            ChecksumCheck2 = AuroraComm.RX_Buffer[3];
-                            ChecksumCheck2 <<= 8;
-                            ChecksumCheck2 |= AuroraComm.RX_Buffer[2];
+                            ChecksumReceived = AuroraComm.RX_Buffer[3];
+                            ChecksumReceived <<= 8;
+                            ChecksumReceived |= AuroraComm.RX_Buffer[2];
 
-                            if (ChecksumCheck == ChecksumCheck2)
+                            if (ChecksumCheck == ChecksumReceived)
                             {
                             }
                             else
