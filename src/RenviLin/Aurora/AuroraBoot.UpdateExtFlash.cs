@@ -504,7 +504,7 @@ namespace RenviLin.Aurora
                             // device type. The 500 ms pause gives the erase time to settle before
                             // writing starts.
                             AuroraComm.TX_DataBuffer[0] = 0;
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 7, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, AuroraComm.AuroraCommands.EXT_FLASH_CHIP_ERASE, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 ExtFlash_PROG_RESULT.ResultStr = "ERROR - Communication timeout (external flash chip erase)";
                                 goto END_OF_CODE;
@@ -536,7 +536,7 @@ namespace RenviLin.Aurora
                                     AuroraComm.TX_DataBuffer[3] = (byte)(sAddress >> 24);
                                     AuroraComm.TX_DataBuffer[4] = 2;
                                     AuroraComm.TX_DataBuffer[5] = UNIT_ExtFlash_TargetUnitType;
-                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, 3, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_Address, AuroraComm.AuroraCommands.EXT_FLASH_ERASE, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ExtFlash_PROG_RESULT.ResultStr = 
                                             TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + 
