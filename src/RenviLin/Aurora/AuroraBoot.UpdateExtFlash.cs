@@ -173,12 +173,12 @@ namespace RenviLin.Aurora
                                 // as 0xFF.
                                 if (BinFileData.Tables[k].TableName.Contains("@@@"))
                                 {
-                                    int iii = BinFileData.Tables[k].TableName.IndexOf("@@@");
-                                    for (int l = 7; l < iii; l++)
+                                    int separatorIndex = BinFileData.Tables[k].TableName.IndexOf("@@@");
+                                    for (int l = 7; l < separatorIndex; l++)
                                     {
                                         grid_od.MyID_Label += tableChars[l];
                                     }
-                                    for (int l = iii + 3; l < tableChars.Length; l++)
+                                    for (int l = separatorIndex + 3; l < tableChars.Length; l++)
                                     {
                                         grid_od.MyID_DisplayLabel += tableChars[l];
                                     }
