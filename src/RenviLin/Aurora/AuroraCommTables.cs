@@ -2029,11 +2029,11 @@ namespace RenviLin.Aurora
                             GetParUsi = AuroraComm.GetValues.AuroraGridTied.GetParametersUsiVar(MyUnitRow_GetData, 0x89);
                             // This runs even when the read failed. GetRealVarFromConv then
                             // converts whatever Int16Value the result holds.
-                            float _val2 = Workspace_GridTied.GetRealVarFromConv(0x89, GetParUsi.Int16Value, (byte)MyUnitRow_GetData["TypeChar"]);
+                            float mpptSetPoint = Workspace_GridTied.GetRealVarFromConv(0x89, GetParUsi.Int16Value, (byte)MyUnitRow_GetData["TypeChar"]);
 
                             // Only one setpoint applies in this mode, and the second slot is
                             // forced to 0.
-                            MyInverterData.DC_Values.MPPT_SetPoint_Run[0] = _val2;
+                            MyInverterData.DC_Values.MPPT_SetPoint_Run[0] = mpptSetPoint;
                             MyInverterData.DC_Values.MPPT_SetPoint_Run[1] = 0x00;
 
                             break;
