@@ -429,7 +429,7 @@ namespace QuadaTo.Workspaces
             }
             // The list entry is marked only when its index text matches the start slot, so the
             // current write position shows in sky blue.
-            if (listENE_Buffer.Items[RefCounter].SubItems[1].Text.ToString() == RefCounter.ToString())
+            if (listENE_Buffer.Items[RefCounter].SubItems[1].Text == RefCounter.ToString())
             {
                 listENE_Buffer.Items[RefCounter].SubItems[2].BackColor = System.Drawing.Color.SkyBlue;
                 listENE_Buffer.Items[RefCounter].SubItems[1].BackColor = System.Drawing.Color.SkyBlue;
@@ -578,7 +578,7 @@ namespace QuadaTo.Workspaces
                 Intcounter = Convert.ToInt32(listStatsCounters.Items[15].SubItems[2].Text);
                 RefCounter = Intcounter;
             }
-            if (listENE_Buffer.Items[RefCounter].SubItems[1].Text.ToString() == RefCounter.ToString())
+            if (listENE_Buffer.Items[RefCounter].SubItems[1].Text == RefCounter.ToString())
             {
                 listENE_Buffer.Items[RefCounter].SubItems[2].BackColor = System.Drawing.Color.SkyBlue;
                 listENE_Buffer.Items[RefCounter].SubItems[1].BackColor = System.Drawing.Color.SkyBlue;

@@ -699,7 +699,7 @@ namespace QuadaTo.Workspaces
                                 LV.SubItems.Add("N/A");
 
                             if (data_type != "255")
-                                LV.SubItems.Add(data_type.ToString());
+                                LV.SubItems.Add(data_type);
                             else
                                 LV.SubItems.Add("N/A");
 
