@@ -176,11 +176,11 @@ namespace QuadaTo.Workspaces
                 // because enabled never turns back to true inside the loop.
                 for (int ch = 0; ch < 8; ch++)
                 {
-                    if (c_BbHeaderDownload.st_Value[(int)ch].e_Type == e_BB_TYPE.e_BB_TYPE_EndOfArray)
+                    if (c_BbHeaderDownload.st_Value[ch].e_Type == e_BB_TYPE.e_BB_TYPE_EndOfArray)
                     {
                         enabled = false;
                     }
-                    chart1.Series[(int)ch].Enabled = enabled;
+                    chart1.Series[ch].Enabled = enabled;
                 }
                 chart1.Invalidate();
                 chart1.Update();

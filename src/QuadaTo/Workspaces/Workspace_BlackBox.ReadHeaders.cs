@@ -246,7 +246,7 @@ namespace QuadaTo.Workspaces
                     }
                     for (int i = 0; i < 100; i++)
                     {
-                        TmpHeader[i] = (byte) AuroraComm.RX_Buffer[i + 2];
+                        TmpHeader[i] = AuroraComm.RX_Buffer[i + 2];
                     }
                     // The page start address picks the header buffer, so the page step must stay
                     // at 100 for these cases to match.

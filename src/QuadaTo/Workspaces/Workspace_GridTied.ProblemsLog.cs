@@ -651,7 +651,7 @@ namespace QuadaTo.Workspaces
                             // Get_Label leaves its result in File_Ini_extended_value. Those static
                             // fields are read by the code below and are reset to null at the end
                             // of every entry, so that a label is not carried over to the next row.
-                            AuroraAlarmLabels.Labels.Get_Label(param_code, (byte)data_type_int, (byte)ReadBuffer[7], tmp);
+                            AuroraAlarmLabels.Labels.Get_Label(param_code, (byte)data_type_int, ReadBuffer[7], tmp);
 
                             // Data type 8 (Flags) lists every set-bit label followed by a comma.
                             // Any other type shows the SubLabel, or a date when the type is 0x14,

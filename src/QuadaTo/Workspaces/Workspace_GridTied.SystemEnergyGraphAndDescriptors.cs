@@ -922,7 +922,7 @@ namespace QuadaTo.Workspaces
         {
             // The value is parsed with the current culture, so the decimal separator follows the
             // user's settings. Non-numeric text throws here.
-            float temp = (float)Convert.ToSingle(text_RadioFrequencyInjection_Set.Text, Application.CurrentCulture);
+            float temp = Convert.ToSingle(text_RadioFrequencyInjection_Set.Text, Application.CurrentCulture);
             if ((temp < 1000) && (temp != 0))
             {
                 text_RadioFrequencyInjection_Set.Text = "1000";

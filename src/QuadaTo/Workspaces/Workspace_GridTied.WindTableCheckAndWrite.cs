@@ -244,8 +244,8 @@ namespace QuadaTo.Workspaces
             double[] yy = new double[NumPoints + 1];
             for (int xi = 0; xi <= NumPoints; xi++)
             {
-                xx[xi] = (double)Convert.ToDouble((String)gridWIND_TABLE.Rows[xi].Cells[1].Value);
-                yy[xi] = (double)Convert.ToDouble((String)gridWIND_TABLE.Rows[xi].Cells[2].Value);
+                xx[xi] = Convert.ToDouble((String)gridWIND_TABLE.Rows[xi].Cells[1].Value);
+                yy[xi] = Convert.ToDouble((String)gridWIND_TABLE.Rows[xi].Cells[2].Value);
             }
             graphWIND_TABLE.Graph.Plots[0].PlotXY(xx, yy);
 

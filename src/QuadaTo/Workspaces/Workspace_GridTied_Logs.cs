@@ -41,8 +41,8 @@ namespace QuadaTo.Workspaces
                         // The index word comes back in one 4-byte read. Byte 2 of the reply is the
                         // last-written slot and byte 3 is the number of stored entries.
                         int VarsLogAddress = VAR_LOG_INDEX_ADDR;
-                        TX_DataBuffer[1] = (Byte)((Int32)VarsLogAddress);
-                        TX_DataBuffer[0] = (Byte)((Int32)VarsLogAddress >> 8);
+                        TX_DataBuffer[1] = (Byte)VarsLogAddress;
+                        TX_DataBuffer[0] = (Byte)(VarsLogAddress >> 8);
 
                         // A read counts as successful only when the send returns 0 and the first
                         // reply byte is also 0.
@@ -93,8 +93,8 @@ namespace QuadaTo.Workspaces
 
                                 for (int j = 0; j < 2; j++)
                                 {
-                                    TX_DataBuffer[1] = (Byte)((Int32)VarsLogAddress);
-                                    TX_DataBuffer[0] = (Byte)((Int32)VarsLogAddress >> 8);
+                                    TX_DataBuffer[1] = (Byte)VarsLogAddress;
+                                    TX_DataBuffer[0] = (Byte)(VarsLogAddress >> 8);
                                     VarsLogAddress += 4;
 
                                     if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0
@@ -178,7 +178,7 @@ namespace QuadaTo.Workspaces
 
                                 // VarLabels must hold an entry for every variable number a unit
                                 // can report, because it is indexed directly by byte 0.
-                                Item.SubItems.Add(VarLabels[(Byte)_time_bytes[0]]);
+                                Item.SubItems.Add(VarLabels[_time_bytes[0]]);
 
                                 // A 0xFF in any of the 7 password bytes marks the slot as
                                 // unwritten. In that case both the source and password columns get
@@ -688,10 +688,10 @@ namespace QuadaTo.Workspaces
                 // 32-bit value.
                 TX_DataBuffer[0] = 0x00;
 
-                TX_DataBuffer[1] = (Byte)((Int32)i & 0xFF);
-                TX_DataBuffer[2] = (Byte)((Int32)i >> 8);
-                TX_DataBuffer[3] = (Byte)((Int32)i >> 16);
-                TX_DataBuffer[4] = (Byte)((Int32)i >> 24);
+                TX_DataBuffer[1] = (Byte)(i & 0xFF);
+                TX_DataBuffer[2] = (Byte)(i >> 8);
+                TX_DataBuffer[3] = (Byte)(i >> 16);
+                TX_DataBuffer[4] = (Byte)(i >> 24);
 
                 if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_DOWNLOAD, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
                 {

@@ -54,7 +54,7 @@ namespace QuadaTo.Workspaces
 
                 ReadValue.UI32 = (uint)Param_Index;
                 ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_TypeField << 16);
-                ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_DevId << 24);
+                ReadValue.UI32 = ReadValue.UI32 + (uint)(Param_DevId << 24);
                 ParID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[0].Clone();
                 // The basic parameters of a slot take 7 consecutive indexes. Slot 2 starts 14
                 // indexes after slot 0, so every element of SUPERVISOR_Fan_Slot_FIRST is shifted
@@ -69,7 +69,7 @@ namespace QuadaTo.Workspaces
 
                 ReadValue.UI32 = (uint)Param_Index;
                 ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_TypeField << 16);
-                ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_DevId << 24);
+                ReadValue.UI32 = ReadValue.UI32 + (uint)(Param_DevId << 24);
                 ParID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[1].Clone();
                 ParID.Index += (ushort)(7 * TargetCombBoxIndex);
                 if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ParID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParID, ReadValue.UI32.ToString())) != 0)
@@ -83,7 +83,7 @@ namespace QuadaTo.Workspaces
 
                 ReadValue.UI32 = (uint)Param_Index;
                 ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_TypeField << 16);
-                ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_DevId << 24);
+                ReadValue.UI32 = ReadValue.UI32 + (uint)(Param_DevId << 24);
                 ParID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[0].Clone();
                 // The extended parameters use a separate block with 16 indexes per slot. Slot 2 is
                 // offset by 32 from the SUPERVISOR_Fan_Slot_FIRST_ext entries.
@@ -103,7 +103,7 @@ namespace QuadaTo.Workspaces
 
                     ReadValue.UI32 = (uint)Param_Index;
                     ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_TypeField << 16);
-                    ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_DevId << 24);
+                    ReadValue.UI32 = ReadValue.UI32 + (uint)(Param_DevId << 24);
                     ParID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST_ext[4].Clone();
                     ParID.Index += (ushort)(TargetCombBoxIndex * 16);
                     if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ParID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParID, ReadValue.UI32.ToString())) != 0)
@@ -119,7 +119,7 @@ namespace QuadaTo.Workspaces
 
                 ReadValue.UI32 = (uint)Param_Index;
                 ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_TypeField << 16);
-                ReadValue.UI32 = ReadValue.UI32 + (uint)((byte)Param_DevId << 24);
+                ReadValue.UI32 = ReadValue.UI32 + (uint)(Param_DevId << 24);
                 ParID = RenviLin.Aurora.Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_Fan_Slot_FIRST[2].Clone();
                 ParID.Index += (ushort)(7 * TargetCombBoxIndex);
                 if (RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ParID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParID, ReadValue.UI32.ToString())) != 0)
@@ -366,7 +366,7 @@ namespace QuadaTo.Workspaces
                 // combo box positions. For example, custom 5 is written as 65541. This is the
                 // reverse of the decoding in butDINSlot_Get_Click.
                 if (checkDIN_CustomMode.Checked == true)
-                    ReadValue.UI32 = (uint)(Convert.ToUInt32(textDIN_CustomMode.Text) + 0x10000);
+                    ReadValue.UI32 = Convert.ToUInt32(textDIN_CustomMode.Text) + 0x10000;
                 else
                     ReadValue.UI32 = (uint)(comboDINMode.SelectedIndex);
 

@@ -147,7 +147,7 @@ namespace QuadaTo.Workspaces
                         // Command 83 with sub-code 250 carries the external-signal on/off. Bytes
                         // 2–5 are zeroed so that data left over in the shared buffer is not sent.
                         AuroraComm.TX_DataBuffer[0] = 250; //Set Mode Packet Identification
-                        AuroraComm.TX_DataBuffer[1] = (byte)u8EnableParameter; //ON/OFF
+                        AuroraComm.TX_DataBuffer[1] = u8EnableParameter; //ON/OFF
                         AuroraComm.TX_DataBuffer[2] = 0;
                         AuroraComm.TX_DataBuffer[3] = 0;
                         AuroraComm.TX_DataBuffer[4] = 0;
@@ -538,7 +538,7 @@ namespace QuadaTo.Workspaces
 
             // Only bytes 0 and 1 are set. The rest of the shared buffer is sent as it was left.
             AuroraComm.TX_DataBuffer[0] = 249; //Set Mode Packet Identification
-            AuroraComm.TX_DataBuffer[1] = (byte)EnableByte; //ON/OFF
+            AuroraComm.TX_DataBuffer[1] = EnableByte; //ON/OFF
 
             int comm_status = (int)AuroraComm.TXRX.SendAuroraMessage(UnitAddress, (byte)83, AuroraComm.TX_DataBuffer, true, 3);
             if ((comm_status != 0)         //error in transmitting

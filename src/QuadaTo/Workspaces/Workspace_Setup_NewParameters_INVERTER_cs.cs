@@ -150,7 +150,7 @@ namespace QuadaTo.Workspaces
                             // A clear recipient bit means the alarm feeds this slot. The row is
                             // then checked and editable. A set bit greys the row and locks the
                             // selection and latch cells.
-                            if (((UInt32)AL_Recipient & (UInt32)0x00000001 << ALIndex) == 0)
+                            if ((AL_Recipient & (UInt32)0x00000001 << ALIndex) == 0)
                             {
                                 checkCell.Value = checkCell.TrueValue;
 
@@ -191,7 +191,7 @@ namespace QuadaTo.Workspaces
 
                             checkCell = (DataGridViewCheckBoxCell)gridAlarmContact_Conf.Rows[IndexSlot * 32 + ALIndex].Cells[3];
 
-                            if (((UInt32)AL_Sel & (UInt32)0x00000001 << ALIndex) != 0)
+                            if ((AL_Sel & (UInt32)0x00000001 << ALIndex) != 0)
                                 checkCell.Value = checkCell.TrueValue;
                             else
                                 checkCell.Value = checkCell.FalseValue;
@@ -201,7 +201,7 @@ namespace QuadaTo.Workspaces
                             // A clear latch bit shows "NO LATCH" and a set bit shows "LATCH".
                             // These strings must match the combo cell's items and the text
                             // compared in the Set handler.
-                            if (((UInt32)AL_Latch & (UInt32)0x00000001 << ALIndex) == 0)
+                            if ((AL_Latch & (UInt32)0x00000001 << ALIndex) == 0)
                                 comboCell.Value = "NO LATCH";
                             else
                                 comboCell.Value = "LATCH";
