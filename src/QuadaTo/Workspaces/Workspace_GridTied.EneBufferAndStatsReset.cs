@@ -29,11 +29,11 @@ namespace QuadaTo.Workspaces
             byte tipo;
             int k;
 
-            foreach (ListViewItem v1 in listENE_Buffer.Items)
+            foreach (ListViewItem item in listENE_Buffer.Items)
             {
-                v1.BackColor = Color.White;
-                v1.SubItems[1].BackColor = Color.White;
-                v1.SubItems[2].BackColor = Color.White;
+                item.BackColor = Color.White;
+                item.SubItems[1].BackColor = Color.White;
+                item.SubItems[2].BackColor = Color.White;
             }
             // The cursor stays hidden until a full pass and the pointer read are done. The early
             // returns on a read error leave it hidden and skip the graph refresh.

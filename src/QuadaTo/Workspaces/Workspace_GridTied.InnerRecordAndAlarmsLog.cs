@@ -476,9 +476,9 @@ namespace QuadaTo.Workspaces
                                         if (AL.AlarmIndex == 76)
                                         {
                                             uint uit = (uint)fp;
-                                            DateTime dt1 = new DateTime(2000, 1, 1, 0, 0, 0, 0);
-                                            dt1 = dt1.AddSeconds(uit);
-                                            fault += " (" + dt.ToShortDateString() + " " + dt1.ToShortTimeString() + ")";
+                                            DateTime valueTime = new DateTime(2000, 1, 1, 0, 0, 0, 0);
+                                            valueTime = valueTime.AddSeconds(uit);
+                                            fault += " (" + dt.ToShortDateString() + " " + valueTime.ToShortTimeString() + ")";
                                         }
                                     }
                                 }

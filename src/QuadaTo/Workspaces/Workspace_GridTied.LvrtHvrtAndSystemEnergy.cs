@@ -508,7 +508,7 @@ namespace QuadaTo.Workspaces
         #endregion
         public void but_Read_SystemEnergy_Click(object sender, EventArgs e)
         {
-            ListViewItem item1 = null;
+            ListViewItem item = null;
 
             graphENE_Buffer_SistemEnergy.Graph.Cursors[1].Visible = false;
             graphENE_Buffer_SistemEnergy.Graph.Cursors[2].Visible = false;
@@ -613,13 +613,13 @@ namespace QuadaTo.Workspaces
                 listENE_Buffer_SystemEnergy.Items.Clear();
                 for (int i = 0; i <= dtemp; i++)
                 {
-                    item1 = listENE_Buffer_SystemEnergy.Items.Add("0");
-                    item1.UseItemStyleForSubItems = false;
+                    item = listENE_Buffer_SystemEnergy.Items.Add("0");
+                    item.UseItemStyleForSubItems = false;
 
-                    SI = item1.SubItems.Add(i.ToString());
+                    SI = item.SubItems.Add(i.ToString());
                     SI.BackColor = Color.LightYellow;
 
-                    SI = item1.SubItems.Add("0");
+                    SI = item.SubItems.Add("0");
                     SI.BackColor = Color.LightYellow;
 
 
