@@ -153,10 +153,9 @@ namespace QuadaTo.Workspaces
 				// sends the limits unhalved.
 				if ((string)comboPhaseMode.SelectedItem == "SPLIT")
 				{
-					float MaxVolSplit = MaxVolRead;
 					// The value is converted with id 124 but written as parameter 24. The minimum
 					// limit below does the same with 123 and 23.
-					short MaxVolSplitConv = GetConvVarFromReal(124, MaxVolSplit, (byte)UnitSelection.UnitRow["TypeChar"]);
+					short MaxVolSplitConv = GetConvVarFromReal(124, MaxVolRead, (byte)UnitSelection.UnitRow["TypeChar"]);
 					// Integer division truncates: 4801 becomes 2400.
 					MaxVolSplitConv /= 2;
 					AuroraComm.TX_DataBuffer[0] = 24;
@@ -172,8 +171,7 @@ namespace QuadaTo.Workspaces
 					}
 					else
 					{
-						float MinVolSplit = MinVolRead;
-						short MinVolSplitConv = GetConvVarFromReal(123, MinVolSplit, (byte)UnitSelection.UnitRow["TypeChar"]);
+						short MinVolSplitConv = GetConvVarFromReal(123, MinVolRead, (byte)UnitSelection.UnitRow["TypeChar"]);
 						MinVolSplitConv /= 2;
 						AuroraComm.TX_DataBuffer[0] = 23;
 						AuroraComm.TX_DataBuffer[1] = (byte)(MinVolSplitConv >> 8);
@@ -188,8 +186,7 @@ namespace QuadaTo.Workspaces
 				}
 				else
 				{
-					float MaxVolSingle = MaxVolRead;
-					short MaxVolSingleConv = GetConvVarFromReal(124, MaxVolSingle, (byte)UnitSelection.UnitRow["TypeChar"]);
+					short MaxVolSingleConv = GetConvVarFromReal(124, MaxVolRead, (byte)UnitSelection.UnitRow["TypeChar"]);
 					AuroraComm.TX_DataBuffer[0] = 24;
 					AuroraComm.TX_DataBuffer[1] = (byte)(MaxVolSingleConv >> 8);
 					AuroraComm.TX_DataBuffer[2] = (byte)(MaxVolSingleConv & 255);
@@ -201,8 +198,7 @@ namespace QuadaTo.Workspaces
 					}
 					else
 					{
-						float MinVolSingle = MinVolRead;
-						short MinVolSingleConv = GetConvVarFromReal(123, MinVolSingle, (byte)UnitSelection.UnitRow["TypeChar"]);
+						short MinVolSingleConv = GetConvVarFromReal(123, MinVolRead, (byte)UnitSelection.UnitRow["TypeChar"]);
 						AuroraComm.TX_DataBuffer[0] = 23;
 						AuroraComm.TX_DataBuffer[1] = (byte)(MinVolSingleConv >> 8);
 						AuroraComm.TX_DataBuffer[2] = (byte)(MinVolSingleConv & 255);
