@@ -621,14 +621,14 @@ namespace QuadaTo.Workspaces
                 // Get last 2 characters of year
                 int myYear = myCal.GetYear(DateTime.Now);
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                sb.Append(myYear.ToString("D2")); sb.Remove(0, 2); string sb1 = sb.ToString();
+                sb.Append(myYear.ToString("D2")); sb.Remove(0, 2); string shortYear = sb.ToString();
 
                 if (checkActualWY.Checked == true)
                 {
                     //Yes
                     textSetWeek.Text = myWeek.ToString("00");
 
-                    textSetYear.Text = sb1;
+                    textSetYear.Text = shortYear;
 
                     textSetWeek.Enabled = false;
                     textSetYear.Enabled = false;
@@ -650,14 +650,14 @@ namespace QuadaTo.Workspaces
                 // Get last 2 characters of year
                 int myYear = myCal.GetYear(DateTime.Now);
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                sb.Append(myYear.ToString("D2")); sb.Remove(0, 2); string sb1 = sb.ToString();
+                sb.Append(myYear.ToString("D2")); sb.Remove(0, 2); string shortYear = sb.ToString();
 
                 if (checkActualWY_Central.Checked == true)
                 {
                     //Yes
                     textSetWeek_Central.Text = myWeek.ToString("00");
 
-                    textSetYear_Central.Text = sb1;
+                    textSetYear_Central.Text = shortYear;
 
                     textSetWeek_Central.Enabled = false;
                     textSetYear_Central.Enabled = false;
@@ -679,13 +679,13 @@ namespace QuadaTo.Workspaces
                 // Get last 2 characters of year
                 int myYear = myCal.GetYear(DateTime.Now);
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                sb.Append(myYear.ToString("D2")); sb.Remove(0, 2); string sb1 = sb.ToString();
+                sb.Append(myYear.ToString("D2")); sb.Remove(0, 2); string shortYear = sb.ToString();
 
                 if (checkActualWY_SysCo.Checked == true)
                 {
                     //Yes
                     textSetWeek_SysCo.Text = myWeek.ToString("00");
-                    textSetYear_SysCo.Text = sb1;
+                    textSetYear_SysCo.Text = shortYear;
 
                     textSetWeek_SysCo.Enabled = false;
                     textSetYear_SysCo.Enabled = false;
