@@ -5,8 +5,6 @@ using NationalInstruments.UI.WindowsForms;
 using Microsoft.VisualBasic;
 using System.Threading;
 
-using WSMS = System.Net;
-
 using static RenviLin.Aurora.AuroraComm;
 using static RenviLin.Aurora.AuroraLog;
 using static RenviLin.Aurora.Aurora_GlobalSettings;
