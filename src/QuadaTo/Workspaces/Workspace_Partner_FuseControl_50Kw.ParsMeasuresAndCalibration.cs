@@ -134,26 +134,26 @@ namespace QuadaTo.Workspaces
                         != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             {
-                                string str1;
+                                string message;
                                 if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                                 {
-                                    str1 = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
+                                    message = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                                 }
                                 else if (AuroraComm.RX_Buffer[0] == 56)
                                 {
-                                    str1 = "Value not available error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
+                                    message = "Value not available error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                                 }
                                 else if (AuroraComm.RX_Buffer[0] == 52)
                                 {
-                                    str1 = "Undefined parameter error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
+                                    message = "Undefined parameter error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                                 }
                                 else
                                 {
-                                    str1 = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
+                                    message = "Communication error when writing par. (" + (string)gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                                 }
                                 // Answering No ends the run and leaves service mode. Answering Yes
                                 // continues with the next row.
-                                if (MessageBox.Show(str1, "ERROR", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                                if (MessageBox.Show(message, "ERROR", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                                 {
                                     AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                                     AuroraLog.WaitForm.Hide();
