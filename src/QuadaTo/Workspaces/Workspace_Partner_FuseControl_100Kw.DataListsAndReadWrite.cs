@@ -627,7 +627,7 @@ namespace QuadaTo.Workspaces
                         case 110:
                             // The four characters sit in RX_Buffer[2..5] and are read from index 5
                             // down to 2, so the first displayed character comes from the last
-                            // byte. The write path puts chArray[0] into TX_DataBuffer[5] to match.
+                            // byte. The write path puts asciiChars[0] into TX_DataBuffer[5] to match.
                             this.gridPars.Rows[i].Cells[1].Value = Convert.ToChar(AuroraComm.RX_Buffer[5]).ToString() + Convert.ToChar(AuroraComm.RX_Buffer[4]).ToString() + Convert.ToChar(AuroraComm.RX_Buffer[3]).ToString() + Convert.ToChar(AuroraComm.RX_Buffer[2]).ToString();
                             break;
                         case 10:
@@ -679,7 +679,7 @@ namespace QuadaTo.Workspaces
 
         private void butWriteVARS_Click_1(object sender, EventArgs e)
         {
-            byte[] numArray;
+            byte[] valueBytes;
             // Same wait as on read: the monitoring thread must be stopped before the shared
             // buffers are used.
             if (this.RefreshMonitoring_Thread != null)
@@ -713,15 +713,15 @@ namespace QuadaTo.Workspaces
                         case 0:
                         {
                             float dblValue = Convert.ToSingle((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(dblValue);
+                            valueBytes = BitConverter.GetBytes(dblValue);
                             // BitConverter gives the float's bytes in machine order, little-endian
                             // on Windows, so they are copied in reverse to send the value most
                             // significant byte first, as Convert4ByteBigEndianInFloat expects on
                             // read-back.
-                            AuroraComm.TX_DataBuffer[2] = numArray[3];
-                            AuroraComm.TX_DataBuffer[3] = numArray[2];
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            AuroraComm.TX_DataBuffer[2] = valueBytes[3];
+                            AuroraComm.TX_DataBuffer[3] = valueBytes[2];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                         case 110:
@@ -729,7 +729,7 @@ namespace QuadaTo.Workspaces
                             string str = (string)this.gridPars.Rows[i].Cells[1].Value;
                             // The unit stores exactly four characters. Longer text is cut to the
                             // first four and shorter text is padded on the right with spaces, so
-                            // chArray always has indices 0 to 3.
+                            // asciiChars always has indices 0 to 3.
                             if (str.Length > 4)
                             {
                                 str = str.Remove(4);
@@ -738,37 +738,37 @@ namespace QuadaTo.Workspaces
                             {
                                 str = str.PadRight(4, ' ');
                             }
-                            char[] chArray = str.ToCharArray();
+                            char[] asciiChars = str.ToCharArray();
                             // Characters are cast straight to bytes, so only the low 8 bits of
                             // each char are sent. For "AB" the padded "AB  " goes out as ' ', ' ',
                             // 'B', 'A' in bytes 2 to 5.
-                            AuroraComm.TX_DataBuffer[2] = (byte) chArray[3];
-                            AuroraComm.TX_DataBuffer[3] = (byte) chArray[2];
-                            AuroraComm.TX_DataBuffer[4] = (byte) chArray[1];
-                            AuroraComm.TX_DataBuffer[5] = (byte) chArray[0];
+                            AuroraComm.TX_DataBuffer[2] = (byte) asciiChars[3];
+                            AuroraComm.TX_DataBuffer[3] = (byte) asciiChars[2];
+                            AuroraComm.TX_DataBuffer[4] = (byte) asciiChars[1];
+                            AuroraComm.TX_DataBuffer[5] = (byte) asciiChars[0];
                             break;
                         }
                         case 100:
                         {
                             int int32Value = Convert.ToInt32((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(int32Value);
-                            AuroraComm.TX_DataBuffer[2] = numArray[3];
-                            AuroraComm.TX_DataBuffer[3] = numArray[2];
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            valueBytes = BitConverter.GetBytes(int32Value);
+                            AuroraComm.TX_DataBuffer[2] = valueBytes[3];
+                            AuroraComm.TX_DataBuffer[3] = valueBytes[2];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                         case 0x65:
                         {
                             short int16Value = Convert.ToInt16((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(int16Value);
+                            valueBytes = BitConverter.GetBytes(int16Value);
                             // A 16-bit value still fills the 4-byte field. Bytes 2 and 3 are
                             // zeroed and the two value bytes are sent high byte first. For -2 that
                             // gives 00 00 FF FE.
                             AuroraComm.TX_DataBuffer[2] = 0;
                             AuroraComm.TX_DataBuffer[3] = 0;
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                         case 0x66:
@@ -789,11 +789,11 @@ namespace QuadaTo.Workspaces
                             // 00 00 01 02.
                             uint tx;
                             tx = Convert.ToUInt32((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(tx);
-                            AuroraComm.TX_DataBuffer[2] = numArray[3];
-                            AuroraComm.TX_DataBuffer[3] = numArray[2];
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            valueBytes = BitConverter.GetBytes(tx);
+                            AuroraComm.TX_DataBuffer[2] = valueBytes[3];
+                            AuroraComm.TX_DataBuffer[3] = valueBytes[2];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                     }
