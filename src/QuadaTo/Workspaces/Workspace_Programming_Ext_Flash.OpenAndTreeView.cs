@@ -80,10 +80,10 @@ namespace QuadaTo.Workspaces
             tooltipLoadGlobalSettings.SetToolTip(this.butOpenDefValXlsFile, "Load global-settings XLS workbook.");
             tooltipLoadGlobalSettings_Values.SetToolTip(this.butLoadDefVal, "Load parameter values from global-settings worksheet.");
 
-            FlashTreeMenuPicSet.Images.Add((Image)Properties.Resources.folder);
-            FlashTreeMenuPicSet.Images.Add((Image)Properties.Resources.grid_object);
-            FlashTreeMenuPicSet.Images.Add((Image)Properties.Resources.lang_object);
-            FlashTreeMenuPicSet.Images.Add((Image)Properties.Resources.model_object);
+            FlashTreeMenuPicSet.Images.Add(Properties.Resources.folder);
+            FlashTreeMenuPicSet.Images.Add(Properties.Resources.grid_object);
+            FlashTreeMenuPicSet.Images.Add(Properties.Resources.lang_object);
+            FlashTreeMenuPicSet.Images.Add(Properties.Resources.model_object);
             //
             this.treeExtFlash.ImageList = FlashTreeMenuPicSet;
             //
@@ -97,9 +97,9 @@ namespace QuadaTo.Workspaces
             //--------------------------------
             this.treeGRID_Selection.ImageList = new ImageList();
             this.treeGRID_Selection.ImageList.ImageSize = new Size(32, 32);
-            this.treeGRID_Selection.ImageList.Images.Add((Image)Properties.Resources.grid_object_big);
-            this.treeGRID_Selection.ImageList.Images.Add((Image)Properties.Resources.grid_object_big_NEW);
-            this.treeGRID_Selection.ImageList.Images.Add((Image)new Bitmap(32, 32));                                    // --- 2 ---
+            this.treeGRID_Selection.ImageList.Images.Add(Properties.Resources.grid_object_big);
+            this.treeGRID_Selection.ImageList.Images.Add(Properties.Resources.grid_object_big_NEW);
+            this.treeGRID_Selection.ImageList.Images.Add(new Bitmap(32, 32));                                    // --- 2 ---
             //--------------------------------
             this.treeGRID_Selection.Nodes[0].ImageIndex = 2;
             this.treeGRID_Selection.Nodes[0].SelectedImageIndex = 2;
@@ -107,8 +107,8 @@ namespace QuadaTo.Workspaces
             //--------------------------------
             this.treeLANG_Selection.ImageList = new ImageList();
             this.treeLANG_Selection.ImageList.ImageSize = new Size(32, 32);
-            this.treeLANG_Selection.ImageList.Images.Add((Image)Properties.Resources.lang_object_big_DEF);
-            this.treeLANG_Selection.ImageList.Images.Add((Image)new Bitmap(32, 32));                                    // --- 1 ---
+            this.treeLANG_Selection.ImageList.Images.Add(Properties.Resources.lang_object_big_DEF);
+            this.treeLANG_Selection.ImageList.Images.Add(new Bitmap(32, 32));                                    // --- 1 ---
             //--------------------------------
             this.treeLANG_Selection.Nodes[0].ImageIndex = 1;
             this.treeLANG_Selection.Nodes[0].SelectedImageIndex = 1;
@@ -116,8 +116,8 @@ namespace QuadaTo.Workspaces
             //--------------------------------
             this.treeMODEL_Selection.ImageList = new ImageList();
             this.treeMODEL_Selection.ImageList.ImageSize = new Size(32, 32);
-            this.treeMODEL_Selection.ImageList.Images.Add((Image)Properties.Resources.model_object_big);
-            this.treeMODEL_Selection.ImageList.Images.Add((Image)new Bitmap(32, 32));                                    // --- 1 ---            
+            this.treeMODEL_Selection.ImageList.Images.Add(Properties.Resources.model_object_big);
+            this.treeMODEL_Selection.ImageList.Images.Add(new Bitmap(32, 32));                                    // --- 1 ---            
             //--------------------------------
             this.treeMODEL_Selection.Nodes[0].ImageIndex = 1;
             this.treeMODEL_Selection.Nodes[0].SelectedImageIndex = 1;
@@ -130,10 +130,10 @@ namespace QuadaTo.Workspaces
             //--------------------------------
             MyImageListDrag.Imagelist = new ImageList();
             MyImageListDrag.Imagelist.ImageSize = new Size(32, 32);
-            MyImageListDrag.Imagelist.Images.Add((Image)new Bitmap(32, 32));
-            MyImageListDrag.Imagelist.Images.Add((Image)Properties.Resources.grid_object_big);
-            MyImageListDrag.Imagelist.Images.Add((Image)Properties.Resources.lang_object_big_DEF);
-            MyImageListDrag.Imagelist.Images.Add((Image)Properties.Resources.model_object_big);
+            MyImageListDrag.Imagelist.Images.Add(new Bitmap(32, 32));
+            MyImageListDrag.Imagelist.Images.Add(Properties.Resources.grid_object_big);
+            MyImageListDrag.Imagelist.Images.Add(Properties.Resources.lang_object_big_DEF);
+            MyImageListDrag.Imagelist.Images.Add(Properties.Resources.model_object_big);
             #endregion
 
             
