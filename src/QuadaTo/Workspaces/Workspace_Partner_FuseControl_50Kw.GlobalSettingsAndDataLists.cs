@@ -74,7 +74,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 156;
             AuroraComm.TX_DataBuffer[1] = 0;
 
-            NewValue = Convert.ToSingle((string)textcurrent_tolerance.Text);
+            NewValue = Convert.ToSingle(textcurrent_tolerance.Text);
             val = BitConverter.GetBytes(NewValue);
 
             AuroraComm.TX_DataBuffer[2] = val[3];
@@ -107,7 +107,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = 11;
 
             // Convert.ToInt16 throws on text that is not a whole number in -32768..32767.
-            short TripTime = Convert.ToInt16((string)textCurrentCheckTripTime.Text);
+            short TripTime = Convert.ToInt16(textCurrentCheckTripTime.Text);
             val = BitConverter.GetBytes(TripTime);
 
             // The trip time fills only the low two bytes of the four-byte value field, high byte
