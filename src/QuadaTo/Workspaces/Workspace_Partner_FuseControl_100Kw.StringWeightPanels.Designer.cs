@@ -13,7 +13,7 @@ namespace QuadaTo.Workspaces {
         private void InitializeComponentPart3() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Workspace_Partner_FuseControl_100Kw));
 
-            panel17_3A.Controls.Add((Control)switchCurrentCheck17);
+            panel17_3A.Controls.Add(switchCurrentCheck17);
             resources.ApplyResources(panel17_3A, "panel17_3A");
             panel17_3A.Name = "panel17_3A";
 
