@@ -651,7 +651,7 @@ namespace QuadaTo.Workspaces
             {
                 Byte temp8 = Convert.ToByte(temp);
                 if (temp8 < 1) temp8 = 1;
-                textRS485_Addr.Text = ((Byte)temp8).ToString();
+                textRS485_Addr.Text = temp8.ToString();
             }
             catch
             {
