@@ -410,8 +410,8 @@ namespace QuadaTo.Workspaces
                 switch ((byte)Calibration_Pars[r].datatype)
                 {
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Float):
-                        float String_Current1_Measures = (float)AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                        dataGridView_calibrationFuse.Rows[r].Cells[1].Value = String_Current1_Measures.ToString("0.000");
+                        float reading_float = (float)AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
+                        dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_float.ToString("0.000");
                         break;
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_UInt32):
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_DateTimeSecs):
