@@ -410,14 +410,14 @@ namespace QuadaTo.Workspaces
                 switch ((byte)Calibration_Pars[r].datatype)
                 {
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_Float):
-                        float reading_float = (float)AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
+                        float reading_float = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_float.ToString("0.000");
                         break;
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_UInt32):
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_DateTimeSecs):
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_IP_Addr):
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_TextStr):
-                        uint reading_u32 = (uint)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
+                        uint reading_u32 = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                         dataGridView_calibrationFuse.Rows[r].Cells[1].Value = reading_u32.ToString("0");
                         break;
                     case ((byte)Aurora_Intercom.DataType.DATA_TYPE_UInt16):
