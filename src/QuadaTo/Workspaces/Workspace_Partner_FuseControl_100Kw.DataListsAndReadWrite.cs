@@ -36,7 +36,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 // A clean exchange whose reply code is not 0x35 is reported as out of range. A
                 // transport failure, or reply code 0x35, is reported as a communication error.
-                if (((int)AuroraComm.CommResult == 0) && (AuroraComm.RX_Buffer[0] != 0x35))
+                if ((AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] != 0x35))
                 {
                     MessageBox.Show("Parameter value is out of range.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -586,7 +586,7 @@ namespace QuadaTo.Workspaces
                     string message = "";
                     // A transport failure is reported first. Only when the exchange itself
                     // succeeded are the error codes in RX_Buffer[0] told apart.
-                    if ((int)AuroraComm.CommResult != 0)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         message = "Communication error when reading par. (" + (string)this.gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     }
@@ -802,7 +802,7 @@ namespace QuadaTo.Workspaces
                     if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x7f, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         string message = "";
-                        if ((int)AuroraComm.CommResult != 0)
+                        if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             message = "Communication error when writing par. (" + (string)this.gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                         }
