@@ -174,7 +174,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)InputValue;
 
             // Success needs both a zero return from the send and a zero first reply byte.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) == 0 &&
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                 AuroraComm.RX_Buffer[0] == 0)
             {
                 // Service mode is left on both the success path and the failure path, so the unit
@@ -802,7 +802,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[1] = (byte)i;
                 }
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 3) == 0 &&
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                     AuroraComm.RX_Buffer[0] == 0)
                 {
 

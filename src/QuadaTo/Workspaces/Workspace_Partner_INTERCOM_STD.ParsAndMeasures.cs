@@ -47,7 +47,7 @@ namespace QuadaTo.Workspaces {
 
             // A read counts as failed when the send returns nonzero or when the first reply byte
             // is not zero. The data itself starts at RX_Buffer[2].
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0x00) {
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0x00) {
                string strMessageBoxText = "";
                // A link failure is reported before any reply code, because RX_Buffer holds no
                // valid reply in that case.
@@ -219,7 +219,7 @@ namespace QuadaTo.Workspaces {
                   }
 
                   // A first reply byte of zero means the unit accepted the value.
-                  if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0x00) {
+                  if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0x00) {
                     string strMessageBoxText;
                     if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK) {
                       strMessageBoxText = "Communication error when writing par. (" + (string)gridPars.Rows[r].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";

@@ -136,7 +136,7 @@ namespace QuadaTo.Workspaces
 				// Byte 0 of the shared buffer is not set here and still holds what an earlier send
 				// left in it.
 				AuroraComm.TX_DataBuffer[1] = (byte)MyMCU_Row["EXT_FLASH_ID"];
-                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 251, AuroraComm.TX_DataBuffer, true, 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 251, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "FAILED!";
                 }
@@ -301,7 +301,7 @@ namespace QuadaTo.Workspaces
 						textCmdLog.Text += "\r\n- Verify APP. mode " + att.ToString() + "/" + "60... ";
 						Application.DoEvents();
 
-						if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 97, AuroraComm.TX_DataBuffer, true, 3) != 0)
+						if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 97, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
 						{
 							if (att < 60)
 							{
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
 			// whether the send succeeds or not.
 			AuroraComm.PortConf.ChangeAuroraPortTimeout(60000);
 
-			if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, (byte)240, AuroraComm.TX_DataBuffer, true, 1) != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, (byte)240, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
 			{
 				OpResult = false;
 			}
