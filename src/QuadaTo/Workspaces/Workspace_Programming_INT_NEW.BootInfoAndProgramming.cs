@@ -95,7 +95,7 @@ namespace QuadaTo.Workspaces
                     // Command 1 with data byte 1 selects FAST mode. The unit is told first, at the
                     // current rate, and the host side follows below. Its result is not checked.
                     AuroraComm.TX_DataBuffer[0] = 1;
-                    AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 1);
+                    AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 1);
                 }
 
 				// Both paths move the host link to 115200 bps in PROGRAMMING mode. The matching
@@ -112,7 +112,7 @@ namespace QuadaTo.Workspaces
 						if (!IsOk_BurnInBootMode)
 						{
 							AuroraComm.TX_DataBuffer[0] = 0;
-							AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 10);
+							AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 10);
 							AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
 							AuroraComm.SetValues.UnitServiceMode(MyAddr, StrSN, false);
 						}
@@ -211,7 +211,7 @@ namespace QuadaTo.Workspaces
 					textCmdLog.Text += "\r\n- Switch to NORMAL mode... OK";
 					Application.DoEvents();
 					AuroraComm.TX_DataBuffer[0] = 0;
-					AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 10);
+					AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 10);
 				}
 
 				if (radioUseAuroraConverter.Checked)
