@@ -408,8 +408,8 @@ namespace QuadaTo.Workspaces
                 {
                     try
                     {
-                        float dblValue = Convert.ToSingle((string)this.gridPars.Rows[e.RowIndex].Cells[1].Value);
-                        this.gridPars.Rows[e.RowIndex].Cells[1].Value = dblValue.ToString("0.000");
+                        float floatValue = Convert.ToSingle((string)this.gridPars.Rows[e.RowIndex].Cells[1].Value);
+                        this.gridPars.Rows[e.RowIndex].Cells[1].Value = floatValue.ToString("0.000");
                     }
                     catch
                     {
@@ -620,8 +620,8 @@ namespace QuadaTo.Workspaces
                     {
                         case 0:
                         {
-                            float dblValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                            this.gridPars.Rows[i].Cells[1].Value = dblValue.ToString("0.000");
+                            float floatValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
+                            this.gridPars.Rows[i].Cells[1].Value = floatValue.ToString("0.000");
                             break;
                         }
                         case 110:
@@ -712,8 +712,8 @@ namespace QuadaTo.Workspaces
                     {
                         case 0:
                         {
-                            float dblValue = Convert.ToSingle((string)this.gridPars.Rows[i].Cells[1].Value);
-                            valueBytes = BitConverter.GetBytes(dblValue);
+                            float floatValue = Convert.ToSingle((string)this.gridPars.Rows[i].Cells[1].Value);
+                            valueBytes = BitConverter.GetBytes(floatValue);
                             // BitConverter gives the float's bytes in machine order, little-endian
                             // on Windows, so they are copied in reverse to send the value most
                             // significant byte first, as Convert4ByteBigEndianInFloat expects on
