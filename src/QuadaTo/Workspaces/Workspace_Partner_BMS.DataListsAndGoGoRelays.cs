@@ -69,8 +69,8 @@ namespace QuadaTo.Workspaces
 
                         // Column 2 is a checkbox that always starts unchecked, whatever the file
                         // holds for it.
-                        DataGridViewCheckBoxCell dataGridViewCheckBoxCell = (DataGridViewCheckBoxCell)gridIO.Rows[gridIO.Rows.Count - 1].Cells[2];
-                        dataGridViewCheckBoxCell.Value = dataGridViewCheckBoxCell.FalseValue;
+                        DataGridViewCheckBoxCell cell_flag_write = (DataGridViewCheckBoxCell)gridIO.Rows[gridIO.Rows.Count - 1].Cells[2];
+                        cell_flag_write.Value = cell_flag_write.FalseValue;
 
                         // Column 4 holds the direction. For an exact "Input", columns 1 and 2 are
                         // locked and greyed. For an exact "Output", they are editable and white.
