@@ -101,71 +101,71 @@ namespace QuadaTo.Workspaces
                     // polls in this order.
                     foreach (XmlNode node in stateInverterRows)
                 {
-                    XmlNodeList item = node.SelectNodes("Item");
+                    XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                    foreach (XmlNode itemList in item)
+                    foreach (XmlNode itemNode in itemNodes)
                     {
                         measElement = new AuroraInverterData.MeasElement();
-                        measElement.MeasType = itemList["Item_Type"].InnerText;
-                        measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                        measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                        measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
+                        measElement.MeasType = itemNode["Item_Type"].InnerText;
+                        measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                        measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                        measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
                         // A missing child element or a non-integer offset throws, leaving the
                         // items already added in the list.
-                        measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                        measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                        measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                        measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                        measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                        measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                 }
                 foreach (XmlNode node in measureInverterRows)
                 {
-                    XmlNodeList item = node.SelectNodes("Item");
+                    XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                    foreach (XmlNode itemList in item)
+                    foreach (XmlNode itemNode in itemNodes)
                     {
                         measElement = new AuroraInverterData.MeasElement();
-                        measElement.MeasType = itemList["Item_Type"].InnerText;
-                        measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                        measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                        measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
-                        measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                        measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                        measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                        measElement.MeasType = itemNode["Item_Type"].InnerText;
+                        measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                        measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                        measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
+                        measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                        measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                        measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                     }
                     foreach (XmlNode node in meterInverterRows)
                     {
-                        XmlNodeList item = node.SelectNodes("Item");
+                        XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                    foreach (XmlNode itemList in item)
+                    foreach (XmlNode itemNode in itemNodes)
                     {
                         measElement = new AuroraInverterData.MeasElement();
-                        measElement.MeasType = itemList["Item_Type"].InnerText;
-                        measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                        measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                        measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
-                        measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                        measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                        measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                        measElement.MeasType = itemNode["Item_Type"].InnerText;
+                        measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                        measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                        measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
+                        measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                        measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                        measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                     }
                     foreach (XmlNode node in synopticItemsRows)
                     {
-                        XmlNodeList item = node.SelectNodes("Item");
+                        XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                        foreach (XmlNode itemList in item)
+                        foreach (XmlNode itemNode in itemNodes)
                         {
                             measElement = new AuroraInverterData.MeasElement();
-                            measElement.MeasType = itemList["Item_Type"].InnerText;
-                            measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                            measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                            measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
-                            measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                            measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                            measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                            measElement.MeasType = itemNode["Item_Type"].InnerText;
+                            measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                            measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                            measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
+                            measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                            measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                            measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                 }
