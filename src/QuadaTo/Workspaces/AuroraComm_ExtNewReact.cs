@@ -215,7 +215,7 @@ namespace QuadaTo.Workspaces
                 // Bytes from index 2 onward go to the send call as payload. Address and command
                 // are passed separately.
                 System.Array.Copy(TxDataBuffer, 2, tx_diagnostic_dataBufNn, 0, 130);
-                // A reply counts only when the send returns AE_OK and the first byte of the shared
+                // A reply counts only when the send returns COMM_OK and the first byte of the shared
                 // RX buffer is 0. Other replies add no value for this measurement.
                 if (AuroraComm.TXRX.SendAuroraMessage(TxDataBuffer[(int)AuroraCom.UnitAddr], TxDataBuffer[(int)AuroraCom.Cmd], tx_diagnostic_dataBufNn, true, 3)
                                                                                                                == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK && RenviLin.Aurora.AuroraComm.RX_Buffer[(int)AuroraCom.UnitAddr] == 0)
