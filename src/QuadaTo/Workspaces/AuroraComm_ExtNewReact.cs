@@ -201,7 +201,7 @@ namespace QuadaTo.Workspaces
                 // The frame string is split on ';'. Tokens 1 to 7 fill bytes 1 to 7; token 0 is
                 // ignored because the address comes from the selected unit. Fewer than 8 tokens
                 // throws.
-                String[] tokens = System.Text.RegularExpressions.Regex.Split(measurement.MeasTxFrame.ToString(), delimiter);
+                String[] tokens = System.Text.RegularExpressions.Regex.Split(measurement.MeasTxFrame, delimiter);
                 TxDataBuffer[(int)AuroraCom.UnitAddr] = unitAddress;
                 TxDataBuffer[(int)AuroraCom.Cmd] = Convert.ToByte(tokens[1]);
                 TxDataBuffer[(int)AuroraCom.CmdType] = Convert.ToByte(tokens[2]);
