@@ -274,7 +274,7 @@ namespace QuadaTo.Workspaces
             //Id: 0x75
             //Sub: 0x90
             //------------------------------------------------------
-            RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = (byte)MyPartnerData.StructID;
+            RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = MyPartnerData.StructID;
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(0x90);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(0);
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(0);
