@@ -134,7 +134,7 @@ namespace QuadaTo.Workspaces
             // There is one row per message, so a row index is a message index. Rows below 0x6E0
             // are standard messages (gold) and the rest, up to 0x7DF, are alarm messages (green).
             // Only the first row of each group gets a comment.
-            for (int i = 0; i < 0x7e0; i++)
+            for (int i = 0; i < LANG_MSG_NUM; i++)
             {
                 // 16 spaces, the width of one message, serve as an empty placeholder.
                 ListViewItem item = this.listLANGS.Items.Add("                ");
@@ -408,9 +408,9 @@ namespace QuadaTo.Workspaces
         private void butLANG_New_Click(object sender, EventArgs e)
         {
             // 15 matches the 15 slots and slot flags of the exported image.
-            if (this.listLANG_OBJECT.Count == 15)
+            if (this.listLANG_OBJECT.Count == LANG_OBJECT_NUM)
             {
-                MessageBox.Show("FLASH can contain " + 15.ToString() + " or less LANG objects!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("FLASH can contain " + LANG_OBJECT_NUM.ToString() + " or less LANG objects!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
@@ -729,14 +729,14 @@ namespace QuadaTo.Workspaces
             }
             for (int k = 0; k < this.listLANG_OBJECT.Count; k++)
             {
-                if (this.listLANG_OBJECT[k].MyID_Label != "<EMPTY>")
+                if (this.listLANG_OBJECT[k].MyID_Label != LANG_OBJECT_LABEL_Empty)
                 {
                     // Each language object owns a 0xFC00-byte slot chosen by its position k in
                     // listLANG_OBJECT, not by tree order. The body starts 0x200 bytes into the
                     // file, so slot k begins at file offset 0x1000 + 0xFC00 * k. Slot 14, the
                     // last, ends at body offset 0xED200, which is inside the 0xEFE00-byte body.
-                    int slotStart = 0xe00 + (0xfc00 * k);
-                    for (int m = 0; m < 0x7e0; m++)
+                    int slotStart = 0xe00 + (LANG_OBJECT_SIZE * k);
+                    for (int m = 0; m < LANG_MSG_NUM; m++)
                     {
                         char[] message = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
                         for (int n = 0; n < 0x10; n++)
@@ -770,10 +770,10 @@ namespace QuadaTo.Workspaces
             {
                 body[8 + offset] = 0;
             }
-            for (int p = 0; p < 15; p++)
+            for (int p = 0; p < LANG_OBJECT_NUM; p++)
             {
                 // The Count check covers lists holding fewer than 15 objects.
-                if ((p < this.listLANG_OBJECT.Count) && (this.listLANG_OBJECT[p].MyID_Label != "<EMPTY>"))
+                if ((p < this.listLANG_OBJECT.Count) && (this.listLANG_OBJECT[p].MyID_Label != LANG_OBJECT_LABEL_Empty))
                 {
                     body[0x3a + p] = 1;
                 }
@@ -1724,7 +1724,7 @@ namespace QuadaTo.Workspaces
             /// Entries stay null until creation or loading fills them. Editing keeps each entry at
             /// 16 characters.
             /// </summary>
-            public string[] MESSAGES = new string[0x7e0];
+            public string[] MESSAGES = new string[LANG_MSG_NUM];
 
             public LANG_OBJECT()
             {
