@@ -318,11 +318,11 @@ namespace QuadaTo.Workspaces
                         }
                     }
                     DataTable table = new DataTable("ID");
-                    DataColumn column2 = table.Columns.Add("ID_String", typeof(string));
+                    DataColumn idStringColumn = table.Columns.Add("ID_String", typeof(string));
                     table.Columns.Add("VERSION_String", typeof(string));
                     table.Columns.Add("Memory_Owner_ID", typeof(string));
                     table.Columns.Add("Memory_Start", typeof(string));
-                    table.PrimaryKey = new DataColumn[] { column2 };
+                    table.PrimaryKey = new DataColumn[] { idStringColumn };
 
                     if (set.Tables.Contains("ID"))
                     {
@@ -482,10 +482,10 @@ namespace QuadaTo.Workspaces
                 if (e.Label.Length > 0x10)
                 {
                     e.CancelEdit = true;
-                    char[] chArray = e.Label.ToCharArray();
+                    char[] labelChars = e.Label.ToCharArray();
                     for (i = 0; i < 0x10; i++)
                     {
-                        str = str + chArray[i];
+                        str = str + labelChars[i];
                     }
                     this.listLANGS.Items[e.Item].Text = str;
                 }
@@ -551,19 +551,19 @@ namespace QuadaTo.Workspaces
                 this.treeLangFlash.SelectedNode = node;
                 if (node.Name.Contains("LANG"))
                 {
-                    foreach (TreeNode node2 in this.treeLangFlash.Nodes[0].Nodes)
+                    foreach (TreeNode langNode in this.treeLangFlash.Nodes[0].Nodes)
                     {
                         int objectIndex;
                         for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                         {
-                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node2.Name)
+                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == langNode.Name)
                             {
                                 break;
                             }
                         }
                         // Every node is renumbered from its new index and keeps its object's
                         // label.
-                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
+                        langNode.Text = langNode.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
                     }
                 }
                 try
@@ -588,17 +588,17 @@ namespace QuadaTo.Workspaces
                 this.treeLangFlash.SelectedNode = node;
                 if (node.Name.Contains("LANG"))
                 {
-                    foreach (TreeNode node2 in this.treeLangFlash.Nodes[0].Nodes)
+                    foreach (TreeNode langNode in this.treeLangFlash.Nodes[0].Nodes)
                     {
                         int objectIndex;
                         for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                         {
-                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node2.Name)
+                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == langNode.Name)
                             {
                                 break;
                             }
                         }
-                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
+                        langNode.Text = langNode.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
                     }
                 }
                 try
@@ -843,9 +843,9 @@ namespace QuadaTo.Workspaces
                 // after the first underscore and ignores the number. Tables are written in tree
                 // order, so a reload rebuilds the list in tree order.
                 DataTable langTable = new DataTable("LANG_" + objectIndex.ToString() + "_" + this.listLANG_OBJECT[objectIndex].MyID_Label);
-                DataColumn column2 = langTable.Columns.Add("MSG_Number", typeof(string));
+                DataColumn msgNumberColumn = langTable.Columns.Add("MSG_Number", typeof(string));
                 langTable.Columns.Add("MSG_String", typeof(string));
-                langTable.PrimaryKey = new DataColumn[] { column2 };
+                langTable.PrimaryKey = new DataColumn[] { msgNumberColumn };
                 for (i = 0; i < this.listLANG_OBJECT[objectIndex].MESSAGES.Length; i++)
                 {
                     DataRow row2 = langTable.NewRow();
