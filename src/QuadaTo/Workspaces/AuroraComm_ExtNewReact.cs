@@ -101,71 +101,71 @@ namespace QuadaTo.Workspaces
                     // polls in this order.
                     foreach (XmlNode node in stateInverterRows)
                 {
-                    XmlNodeList item = node.SelectNodes("Item");
+                    XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                    foreach (XmlNode itemList in item)
+                    foreach (XmlNode itemNode in itemNodes)
                     {
                         measElement = new AuroraInverterData.MeasElement();
-                        measElement.MeasType = itemList["Item_Type"].InnerText;
-                        measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                        measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                        measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
+                        measElement.MeasType = itemNode["Item_Type"].InnerText;
+                        measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                        measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                        measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
                         // A missing child element or a non-integer offset throws, leaving the
                         // items already added in the list.
-                        measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                        measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                        measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                        measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                        measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                        measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                 }
                 foreach (XmlNode node in measureInverterRows)
                 {
-                    XmlNodeList item = node.SelectNodes("Item");
+                    XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                    foreach (XmlNode itemList in item)
+                    foreach (XmlNode itemNode in itemNodes)
                     {
                         measElement = new AuroraInverterData.MeasElement();
-                        measElement.MeasType = itemList["Item_Type"].InnerText;
-                        measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                        measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                        measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
-                        measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                        measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                        measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                        measElement.MeasType = itemNode["Item_Type"].InnerText;
+                        measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                        measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                        measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
+                        measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                        measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                        measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                     }
                     foreach (XmlNode node in meterInverterRows)
                     {
-                        XmlNodeList item = node.SelectNodes("Item");
+                        XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                    foreach (XmlNode itemList in item)
+                    foreach (XmlNode itemNode in itemNodes)
                     {
                         measElement = new AuroraInverterData.MeasElement();
-                        measElement.MeasType = itemList["Item_Type"].InnerText;
-                        measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                        measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                        measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
-                        measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                        measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                        measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                        measElement.MeasType = itemNode["Item_Type"].InnerText;
+                        measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                        measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                        measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
+                        measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                        measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                        measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                     }
                     foreach (XmlNode node in synopticItemsRows)
                     {
-                        XmlNodeList item = node.SelectNodes("Item");
+                        XmlNodeList itemNodes = node.SelectNodes("Item");
 
-                        foreach (XmlNode itemList in item)
+                        foreach (XmlNode itemNode in itemNodes)
                         {
                             measElement = new AuroraInverterData.MeasElement();
-                            measElement.MeasType = itemList["Item_Type"].InnerText;
-                            measElement.MeasLabel = itemList["Item_Label"].InnerText;
-                            measElement.MeasProtocol = itemList["Item_Comm_Protocol"].InnerText;
-                            measElement.MeasTxFrame = itemList["Item_TX_Frame"].InnerText;
-                            measElement.MeasRxOffset = int.Parse(itemList["Item_RX_Offset"].InnerText);
-                            measElement.MeasDataType = itemList["Item_Data_Type"].InnerText;
-                            measElement.MeasNetworkByteOrder = itemList["Item_Endianess"].InnerText;
+                            measElement.MeasType = itemNode["Item_Type"].InnerText;
+                            measElement.MeasLabel = itemNode["Item_Label"].InnerText;
+                            measElement.MeasProtocol = itemNode["Item_Comm_Protocol"].InnerText;
+                            measElement.MeasTxFrame = itemNode["Item_TX_Frame"].InnerText;
+                            measElement.MeasRxOffset = int.Parse(itemNode["Item_RX_Offset"].InnerText);
+                            measElement.MeasDataType = itemNode["Item_Data_Type"].InnerText;
+                            measElement.MeasNetworkByteOrder = itemNode["Item_Endianess"].InnerText;
                         MeasElementList.Add(measElement);
                     }
                 }
@@ -201,7 +201,7 @@ namespace QuadaTo.Workspaces
                 // The frame string is split on ';'. Tokens 1 to 7 fill bytes 1 to 7; token 0 is
                 // ignored because the address comes from the selected unit. Fewer than 8 tokens
                 // throws.
-                String[] tokens = System.Text.RegularExpressions.Regex.Split(measurement.MeasTxFrame.ToString(), delimiter);
+                String[] tokens = System.Text.RegularExpressions.Regex.Split(measurement.MeasTxFrame, delimiter);
                 TxDataBuffer[(int)AuroraCom.UnitAddr] = unitAddress;
                 TxDataBuffer[(int)AuroraCom.Cmd] = Convert.ToByte(tokens[1]);
                 TxDataBuffer[(int)AuroraCom.CmdType] = Convert.ToByte(tokens[2]);
@@ -215,7 +215,7 @@ namespace QuadaTo.Workspaces
                 // Bytes from index 2 onward go to the send call as payload. Address and command
                 // are passed separately.
                 System.Array.Copy(TxDataBuffer, 2, tx_diagnostic_dataBufNn, 0, 130);
-                // A reply counts only when the send returns AE_OK and the first byte of the shared
+                // A reply counts only when the send returns COMM_OK and the first byte of the shared
                 // RX buffer is 0. Other replies add no value for this measurement.
                 if (AuroraComm.TXRX.SendAuroraMessage(TxDataBuffer[(int)AuroraCom.UnitAddr], TxDataBuffer[(int)AuroraCom.Cmd], tx_diagnostic_dataBufNn, true, 3)
                                                                                                                == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK && RenviLin.Aurora.AuroraComm.RX_Buffer[(int)AuroraCom.UnitAddr] == 0)

@@ -134,7 +134,7 @@ namespace QuadaTo.Workspaces
             // There is one row per message, so a row index is a message index. Rows below 0x6E0
             // are standard messages (gold) and the rest, up to 0x7DF, are alarm messages (green).
             // Only the first row of each group gets a comment.
-            for (int i = 0; i < 0x7e0; i++)
+            for (int i = 0; i < LANG_MSG_NUM; i++)
             {
                 // 16 spaces, the width of one message, serve as an empty placeholder.
                 ListViewItem item = this.listLANGS.Items.Add("                ");
@@ -318,11 +318,11 @@ namespace QuadaTo.Workspaces
                         }
                     }
                     DataTable table = new DataTable("ID");
-                    DataColumn column2 = table.Columns.Add("ID_String", typeof(string));
+                    DataColumn idStringColumn = table.Columns.Add("ID_String", typeof(string));
                     table.Columns.Add("VERSION_String", typeof(string));
                     table.Columns.Add("Memory_Owner_ID", typeof(string));
                     table.Columns.Add("Memory_Start", typeof(string));
-                    table.PrimaryKey = new DataColumn[] { column2 };
+                    table.PrimaryKey = new DataColumn[] { idStringColumn };
 
                     if (set.Tables.Contains("ID"))
                     {
@@ -408,9 +408,9 @@ namespace QuadaTo.Workspaces
         private void butLANG_New_Click(object sender, EventArgs e)
         {
             // 15 matches the 15 slots and slot flags of the exported image.
-            if (this.listLANG_OBJECT.Count == 15)
+            if (this.listLANG_OBJECT.Count == LANG_OBJECT_NUM)
             {
-                MessageBox.Show("FLASH can contain " + 15.ToString() + " or less LANG objects!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("FLASH can contain " + LANG_OBJECT_NUM.ToString() + " or less LANG objects!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
@@ -482,10 +482,10 @@ namespace QuadaTo.Workspaces
                 if (e.Label.Length > 0x10)
                 {
                     e.CancelEdit = true;
-                    char[] chArray = e.Label.ToCharArray();
+                    char[] labelChars = e.Label.ToCharArray();
                     for (i = 0; i < 0x10; i++)
                     {
-                        str = str + chArray[i];
+                        str = str + labelChars[i];
                     }
                     this.listLANGS.Items[e.Item].Text = str;
                 }
@@ -551,19 +551,19 @@ namespace QuadaTo.Workspaces
                 this.treeLangFlash.SelectedNode = node;
                 if (node.Name.Contains("LANG"))
                 {
-                    foreach (TreeNode node2 in this.treeLangFlash.Nodes[0].Nodes)
+                    foreach (TreeNode langNode in this.treeLangFlash.Nodes[0].Nodes)
                     {
                         int objectIndex;
                         for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                         {
-                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node2.Name)
+                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == langNode.Name)
                             {
                                 break;
                             }
                         }
                         // Every node is renumbered from its new index and keeps its object's
                         // label.
-                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
+                        langNode.Text = langNode.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
                     }
                 }
                 try
@@ -588,17 +588,17 @@ namespace QuadaTo.Workspaces
                 this.treeLangFlash.SelectedNode = node;
                 if (node.Name.Contains("LANG"))
                 {
-                    foreach (TreeNode node2 in this.treeLangFlash.Nodes[0].Nodes)
+                    foreach (TreeNode langNode in this.treeLangFlash.Nodes[0].Nodes)
                     {
                         int objectIndex;
                         for (objectIndex = 0; objectIndex < this.listLANG_OBJECT.Count; objectIndex++)
                         {
-                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == node2.Name)
+                            if (this.listLANG_OBJECT[objectIndex].MyNode.Name == langNode.Name)
                             {
                                 break;
                             }
                         }
-                        node2.Text = node2.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
+                        langNode.Text = langNode.Index.ToString() + ". (" + this.listLANG_OBJECT[objectIndex].MyID_Label + ")";
                     }
                 }
                 try
@@ -729,14 +729,14 @@ namespace QuadaTo.Workspaces
             }
             for (int k = 0; k < this.listLANG_OBJECT.Count; k++)
             {
-                if (this.listLANG_OBJECT[k].MyID_Label != "<EMPTY>")
+                if (this.listLANG_OBJECT[k].MyID_Label != LANG_OBJECT_LABEL_Empty)
                 {
                     // Each language object owns a 0xFC00-byte slot chosen by its position k in
                     // listLANG_OBJECT, not by tree order. The body starts 0x200 bytes into the
                     // file, so slot k begins at file offset 0x1000 + 0xFC00 * k. Slot 14, the
                     // last, ends at body offset 0xED200, which is inside the 0xEFE00-byte body.
-                    int slotStart = 0xe00 + (0xfc00 * k);
-                    for (int m = 0; m < 0x7e0; m++)
+                    int slotStart = 0xe00 + (LANG_OBJECT_SIZE * k);
+                    for (int m = 0; m < LANG_MSG_NUM; m++)
                     {
                         char[] message = this.listLANG_OBJECT[k].MESSAGES[m].ToCharArray();
                         for (int n = 0; n < 0x10; n++)
@@ -770,10 +770,10 @@ namespace QuadaTo.Workspaces
             {
                 body[8 + offset] = 0;
             }
-            for (int p = 0; p < 15; p++)
+            for (int p = 0; p < LANG_OBJECT_NUM; p++)
             {
                 // The Count check covers lists holding fewer than 15 objects.
-                if ((p < this.listLANG_OBJECT.Count) && (this.listLANG_OBJECT[p].MyID_Label != "<EMPTY>"))
+                if ((p < this.listLANG_OBJECT.Count) && (this.listLANG_OBJECT[p].MyID_Label != LANG_OBJECT_LABEL_Empty))
                 {
                     body[0x3a + p] = 1;
                 }
@@ -843,9 +843,9 @@ namespace QuadaTo.Workspaces
                 // after the first underscore and ignores the number. Tables are written in tree
                 // order, so a reload rebuilds the list in tree order.
                 DataTable langTable = new DataTable("LANG_" + objectIndex.ToString() + "_" + this.listLANG_OBJECT[objectIndex].MyID_Label);
-                DataColumn column2 = langTable.Columns.Add("MSG_Number", typeof(string));
+                DataColumn msgNumberColumn = langTable.Columns.Add("MSG_Number", typeof(string));
                 langTable.Columns.Add("MSG_String", typeof(string));
-                langTable.PrimaryKey = new DataColumn[] { column2 };
+                langTable.PrimaryKey = new DataColumn[] { msgNumberColumn };
                 for (i = 0; i < this.listLANG_OBJECT[objectIndex].MESSAGES.Length; i++)
                 {
                     DataRow row2 = langTable.NewRow();
@@ -1724,7 +1724,7 @@ namespace QuadaTo.Workspaces
             /// Entries stay null until creation or loading fills them. Editing keeps each entry at
             /// 16 characters.
             /// </summary>
-            public string[] MESSAGES = new string[0x7e0];
+            public string[] MESSAGES = new string[LANG_MSG_NUM];
 
             public LANG_OBJECT()
             {

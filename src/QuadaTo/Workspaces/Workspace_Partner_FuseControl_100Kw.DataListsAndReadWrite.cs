@@ -36,7 +36,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitSelection.UnitRow["Address"], (string)this.UnitSelection.UnitRow["SN"], false);
                 // A clean exchange whose reply code is not 0x35 is reported as out of range. A
                 // transport failure, or reply code 0x35, is reported as a communication error.
-                if (((int)AuroraComm.CommResult == 0) && (AuroraComm.RX_Buffer[0] != 0x35))
+                if ((AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] != 0x35))
                 {
                     MessageBox.Show("Parameter value is out of range.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -408,8 +408,8 @@ namespace QuadaTo.Workspaces
                 {
                     try
                     {
-                        float dblValue = Convert.ToSingle((string)this.gridPars.Rows[e.RowIndex].Cells[1].Value);
-                        this.gridPars.Rows[e.RowIndex].Cells[1].Value = dblValue.ToString("0.000");
+                        float floatValue = Convert.ToSingle((string)this.gridPars.Rows[e.RowIndex].Cells[1].Value);
+                        this.gridPars.Rows[e.RowIndex].Cells[1].Value = floatValue.ToString("0.000");
                     }
                     catch
                     {
@@ -586,7 +586,7 @@ namespace QuadaTo.Workspaces
                     string message = "";
                     // A transport failure is reported first. Only when the exchange itself
                     // succeeded are the error codes in RX_Buffer[0] told apart.
-                    if ((int)AuroraComm.CommResult != 0)
+                    if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         message = "Communication error when reading par. (" + (string)this.gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                     }
@@ -620,14 +620,14 @@ namespace QuadaTo.Workspaces
                     {
                         case 0:
                         {
-                            float dblValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
-                            this.gridPars.Rows[i].Cells[1].Value = dblValue.ToString("0.000");
+                            float floatValue = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
+                            this.gridPars.Rows[i].Cells[1].Value = floatValue.ToString("0.000");
                             break;
                         }
                         case 110:
                             // The four characters sit in RX_Buffer[2..5] and are read from index 5
                             // down to 2, so the first displayed character comes from the last
-                            // byte. The write path puts chArray[0] into TX_DataBuffer[5] to match.
+                            // byte. The write path puts asciiChars[0] into TX_DataBuffer[5] to match.
                             this.gridPars.Rows[i].Cells[1].Value = Convert.ToChar(AuroraComm.RX_Buffer[5]).ToString() + Convert.ToChar(AuroraComm.RX_Buffer[4]).ToString() + Convert.ToChar(AuroraComm.RX_Buffer[3]).ToString() + Convert.ToChar(AuroraComm.RX_Buffer[2]).ToString();
                             break;
                         case 10:
@@ -679,7 +679,7 @@ namespace QuadaTo.Workspaces
 
         private void butWriteVARS_Click_1(object sender, EventArgs e)
         {
-            byte[] numArray;
+            byte[] valueBytes;
             // Same wait as on read: the monitoring thread must be stopped before the shared
             // buffers are used.
             if (this.RefreshMonitoring_Thread != null)
@@ -712,16 +712,16 @@ namespace QuadaTo.Workspaces
                     {
                         case 0:
                         {
-                            float dblValue = Convert.ToSingle((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(dblValue);
+                            float floatValue = Convert.ToSingle((string)this.gridPars.Rows[i].Cells[1].Value);
+                            valueBytes = BitConverter.GetBytes(floatValue);
                             // BitConverter gives the float's bytes in machine order, little-endian
                             // on Windows, so they are copied in reverse to send the value most
                             // significant byte first, as Convert4ByteBigEndianInFloat expects on
                             // read-back.
-                            AuroraComm.TX_DataBuffer[2] = numArray[3];
-                            AuroraComm.TX_DataBuffer[3] = numArray[2];
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            AuroraComm.TX_DataBuffer[2] = valueBytes[3];
+                            AuroraComm.TX_DataBuffer[3] = valueBytes[2];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                         case 110:
@@ -729,7 +729,7 @@ namespace QuadaTo.Workspaces
                             string str = (string)this.gridPars.Rows[i].Cells[1].Value;
                             // The unit stores exactly four characters. Longer text is cut to the
                             // first four and shorter text is padded on the right with spaces, so
-                            // chArray always has indices 0 to 3.
+                            // asciiChars always has indices 0 to 3.
                             if (str.Length > 4)
                             {
                                 str = str.Remove(4);
@@ -738,37 +738,37 @@ namespace QuadaTo.Workspaces
                             {
                                 str = str.PadRight(4, ' ');
                             }
-                            char[] chArray = str.ToCharArray();
+                            char[] asciiChars = str.ToCharArray();
                             // Characters are cast straight to bytes, so only the low 8 bits of
                             // each char are sent. For "AB" the padded "AB  " goes out as ' ', ' ',
                             // 'B', 'A' in bytes 2 to 5.
-                            AuroraComm.TX_DataBuffer[2] = (byte) chArray[3];
-                            AuroraComm.TX_DataBuffer[3] = (byte) chArray[2];
-                            AuroraComm.TX_DataBuffer[4] = (byte) chArray[1];
-                            AuroraComm.TX_DataBuffer[5] = (byte) chArray[0];
+                            AuroraComm.TX_DataBuffer[2] = (byte) asciiChars[3];
+                            AuroraComm.TX_DataBuffer[3] = (byte) asciiChars[2];
+                            AuroraComm.TX_DataBuffer[4] = (byte) asciiChars[1];
+                            AuroraComm.TX_DataBuffer[5] = (byte) asciiChars[0];
                             break;
                         }
                         case 100:
                         {
                             int int32Value = Convert.ToInt32((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(int32Value);
-                            AuroraComm.TX_DataBuffer[2] = numArray[3];
-                            AuroraComm.TX_DataBuffer[3] = numArray[2];
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            valueBytes = BitConverter.GetBytes(int32Value);
+                            AuroraComm.TX_DataBuffer[2] = valueBytes[3];
+                            AuroraComm.TX_DataBuffer[3] = valueBytes[2];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                         case 0x65:
                         {
                             short int16Value = Convert.ToInt16((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(int16Value);
+                            valueBytes = BitConverter.GetBytes(int16Value);
                             // A 16-bit value still fills the 4-byte field. Bytes 2 and 3 are
                             // zeroed and the two value bytes are sent high byte first. For -2 that
                             // gives 00 00 FF FE.
                             AuroraComm.TX_DataBuffer[2] = 0;
                             AuroraComm.TX_DataBuffer[3] = 0;
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                         case 0x66:
@@ -789,11 +789,11 @@ namespace QuadaTo.Workspaces
                             // 00 00 01 02.
                             uint tx;
                             tx = Convert.ToUInt32((string)this.gridPars.Rows[i].Cells[1].Value);
-                            numArray = BitConverter.GetBytes(tx);
-                            AuroraComm.TX_DataBuffer[2] = numArray[3];
-                            AuroraComm.TX_DataBuffer[3] = numArray[2];
-                            AuroraComm.TX_DataBuffer[4] = numArray[1];
-                            AuroraComm.TX_DataBuffer[5] = numArray[0];
+                            valueBytes = BitConverter.GetBytes(tx);
+                            AuroraComm.TX_DataBuffer[2] = valueBytes[3];
+                            AuroraComm.TX_DataBuffer[3] = valueBytes[2];
+                            AuroraComm.TX_DataBuffer[4] = valueBytes[1];
+                            AuroraComm.TX_DataBuffer[5] = valueBytes[0];
                             break;
                         }
                     }
@@ -802,7 +802,7 @@ namespace QuadaTo.Workspaces
                     if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x7f, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         string message = "";
-                        if ((int)AuroraComm.CommResult != 0)
+                        if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             message = "Communication error when writing par. (" + (string)this.gridPars.Rows[i].Cells[0].Value + ").\r\n\r\nDo you wish to continue the operation?";
                         }

@@ -74,7 +74,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 156;
             AuroraComm.TX_DataBuffer[1] = 0;
 
-            NewValue = Convert.ToSingle((string)textcurrent_tolerance.Text);
+            NewValue = Convert.ToSingle(textcurrent_tolerance.Text);
             val = BitConverter.GetBytes(NewValue);
 
             AuroraComm.TX_DataBuffer[2] = val[3];
@@ -107,7 +107,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = 11;
 
             // Convert.ToInt16 throws on text that is not a whole number in -32768..32767.
-            short TripTime = Convert.ToInt16((string)textCurrentCheckTripTime.Text);
+            short TripTime = Convert.ToInt16(textCurrentCheckTripTime.Text);
             val = BitConverter.GetBytes(TripTime);
 
             // The trip time fills only the low two bytes of the four-byte value field, high byte
@@ -174,7 +174,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)InputValue;
 
             // Success needs both a zero return from the send and a zero first reply byte.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) == 0 &&
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                 AuroraComm.RX_Buffer[0] == 0)
             {
                 // Service mode is left on both the success path and the failure path, so the unit
@@ -802,7 +802,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[1] = (byte)i;
                 }
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 3) == 0 &&
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x75, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK &&
                     AuroraComm.RX_Buffer[0] == 0)
                 {
 

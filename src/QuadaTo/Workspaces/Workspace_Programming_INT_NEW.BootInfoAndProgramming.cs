@@ -95,7 +95,7 @@ namespace QuadaTo.Workspaces
                     // Command 1 with data byte 1 selects FAST mode. The unit is told first, at the
                     // current rate, and the host side follows below. Its result is not checked.
                     AuroraComm.TX_DataBuffer[0] = 1;
-                    AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 1);
+                    AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 1);
                 }
 
 				// Both paths move the host link to 115200 bps in PROGRAMMING mode. The matching
@@ -112,7 +112,7 @@ namespace QuadaTo.Workspaces
 						if (!IsOk_BurnInBootMode)
 						{
 							AuroraComm.TX_DataBuffer[0] = 0;
-							AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 10);
+							AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 10);
 							AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
 							AuroraComm.SetValues.UnitServiceMode(MyAddr, StrSN, false);
 						}
@@ -136,7 +136,7 @@ namespace QuadaTo.Workspaces
 				// Byte 0 of the shared buffer is not set here and still holds what an earlier send
 				// left in it.
 				AuroraComm.TX_DataBuffer[1] = (byte)MyMCU_Row["EXT_FLASH_ID"];
-                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 251, AuroraComm.TX_DataBuffer, true, 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 251, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "FAILED!";
                 }
@@ -211,7 +211,7 @@ namespace QuadaTo.Workspaces
 					textCmdLog.Text += "\r\n- Switch to NORMAL mode... OK";
 					Application.DoEvents();
 					AuroraComm.TX_DataBuffer[0] = 0;
-					AuroraComm.TXRX.SendAuroraMessage(MyAddr, 1, AuroraComm.TX_DataBuffer, true, 10);
+					AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.CHANGE_RS485_MODE, AuroraComm.TX_DataBuffer, true, 10);
 				}
 
 				if (radioUseAuroraConverter.Checked)
@@ -301,7 +301,7 @@ namespace QuadaTo.Workspaces
 						textCmdLog.Text += "\r\n- Verify APP. mode " + att.ToString() + "/" + "60... ";
 						Application.DoEvents();
 
-						if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 97, AuroraComm.TX_DataBuffer, true, 3) != 0)
+						if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 97, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
 						{
 							if (att < 60)
 							{
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
 			// whether the send succeeds or not.
 			AuroraComm.PortConf.ChangeAuroraPortTimeout(60000);
 
-			if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, (byte)240, AuroraComm.TX_DataBuffer, true, 1) != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, (byte)240, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
 			{
 				OpResult = false;
 			}
