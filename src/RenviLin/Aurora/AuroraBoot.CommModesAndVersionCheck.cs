@@ -45,7 +45,7 @@ namespace RenviLin.Aurora
 
                 if (IsVerifyRequired)
                 {
-                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 251, AuroraComm.TX_DataBuffer, true, 3) == 0) //Provo comunicazione su baudrate a 115K2: 251 = comando di test
+                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 251, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) //Provo comunicazione su baudrate a 115K2: 251 = comando di test
                         break; //Se comunicazione OK, esco e torno 1 alias nessun errore
                     else
                     {
@@ -101,7 +101,7 @@ namespace RenviLin.Aurora
 
                 if (IsVerifyRequired)
                 {
-                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 50, AuroraComm.TX_DataBuffer, true, 3) == 0) //Provo comunicazione su baudrate a 19K2: 50 = comando di test
+                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 50, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) //Provo comunicazione su baudrate a 19K2: 50 = comando di test
                         break; //Se comunicazione OK, esco e torno 1 alias nessun errore
                     else
                     {
@@ -250,7 +250,7 @@ namespace RenviLin.Aurora
 
                     case 'C': //intercom: 130 READ INSIDE FAT START REGISTER (ADDRESS 0x8180XXXX)
                         AuroraComm.TX_DataBuffer[0] = 2;
-                        if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 82, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 82, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                         {
                             ActFwVersionStr = "";
                             for (int ic = 0; ic < 4; ic++)
@@ -268,7 +268,7 @@ namespace RenviLin.Aurora
                             // 00 01 and 26 as 00 1A.
                             AuroraComm.TX_DataBuffer[2] = (byte)(NumWord >> 8);
                             AuroraComm.TX_DataBuffer[3] = (byte)(NumWord);
-                            if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 byte FirstWord = AuroraComm.RX_Buffer[2];
                                 if (FirstWord != (byte)0)
@@ -277,7 +277,7 @@ namespace RenviLin.Aurora
                                     NumWord = 26;
                                     AuroraComm.TX_DataBuffer[2] = (byte)(NumWord >> 8);
                                     AuroraComm.TX_DataBuffer[3] = (byte)(NumWord);
-                                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ActFwVersionStr = "";
                                         for (int ic = 0; ic < 4; ic++)
@@ -297,7 +297,7 @@ namespace RenviLin.Aurora
                             NumWord = 1;
                             AuroraComm.TX_DataBuffer[2] = (byte)(NumWord >> 8);
                             AuroraComm.TX_DataBuffer[3] = (byte)(NumWord);
-                            if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 byte FirstWord = AuroraComm.RX_Buffer[2];
                                 if (FirstWord != (byte)0)
@@ -306,7 +306,7 @@ namespace RenviLin.Aurora
                                     NumWord = 26;
                                     AuroraComm.TX_DataBuffer[2] = (byte)(NumWord >> 8);
                                     AuroraComm.TX_DataBuffer[3] = (byte)(NumWord);
-                                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ActFwVersionStr = "";
                                         for (int ic = 0; ic < 4; ic++)
@@ -326,7 +326,7 @@ namespace RenviLin.Aurora
                             NumWord = 1;
                             AuroraComm.TX_DataBuffer[2] = (byte)(NumWord >> 8);
                             AuroraComm.TX_DataBuffer[3] = (byte)(NumWord);
-                            if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 byte FirstWord = AuroraComm.RX_Buffer[2];
                                 if (FirstWord != (byte)0)
@@ -335,7 +335,7 @@ namespace RenviLin.Aurora
                                     NumWord = 26;
                                     AuroraComm.TX_DataBuffer[2] = (byte)(NumWord >> 8);
                                     AuroraComm.TX_DataBuffer[3] = (byte)(NumWord);
-                                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 116, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         ActFwVersionStr = "";
                                         for (int ic = 0; ic < 4; ic++)
@@ -350,7 +350,7 @@ namespace RenviLin.Aurora
 
                     case 'A': //DSP CONTROL
                         AuroraComm.TX_DataBuffer[0] = 0x6E; //110
-                        if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 130, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 130, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                         {
                             // The two reply bytes form a big-endian word shown as 4 hex digits.
                             // Example: 0x12 and 0x34 give "1234".
@@ -363,7 +363,7 @@ namespace RenviLin.Aurora
 
                     case 'B': //DSP INVERTER
                         AuroraComm.TX_DataBuffer[0] = 0x1C; //28
-                        if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 130, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 130, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                         {
                             ushort VALUE = AuroraComm.RX_Buffer[2];
                             VALUE = (ushort)(VALUE << 8);
@@ -376,7 +376,7 @@ namespace RenviLin.Aurora
             if (DeviceIdStr == "FLASH") //EXT FLASH USER'S DATA PURPOSE: 113 READ EXT FLASH ADDRESS
             {
                 AuroraComm.TX_DataBuffer[0] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 113, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 113, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     ActFwVersionStr = "";
                     for (int ic = 0; ic < 4; ic++)
@@ -505,7 +505,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[3] = (byte)(MyVal >> 24);
                 AuroraComm.TX_DataBuffer[4] = 2;
                 AuroraComm.TX_DataBuffer[5] = 0;
-                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 3, AuroraComm.TX_DataBuffer, true, 10) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 3, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MyRetVal.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashErase"); ;
                     AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
@@ -539,7 +539,7 @@ Retry_Point:
                     AuroraComm.TX_DataBuffer[1] = (byte)(MyVal >> 8);
                     AuroraComm.TX_DataBuffer[2] = (byte)(MyVal >> 16);
                     AuroraComm.TX_DataBuffer[3] = (byte)(MyVal >> 24);
-                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 4, AuroraComm.TX_DataBuffer, false, 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 4, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         MyRetVal.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                         goto ExitPoint;
@@ -552,7 +552,7 @@ Retry_Point:
                 {
                     for (int kc = 0; kc < 128; kc++)
                         AuroraComm.TX_DataBuffer[kc] = FwFileList[1024 * ic + jc * 128 + kc];
-                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 5, AuroraComm.TX_DataBuffer, false, 1) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         NumRetries = NumRetries + 1;
                         if (NumRetries > 20)
@@ -569,7 +569,7 @@ Retry_Point:
                 AuroraComm.TX_DataBuffer[1] = 0;
                 // The commit waits for an answer with a count of 100, longer than the other steps,
                 // because this is when the page is actually written.
-                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 6, AuroraComm.TX_DataBuffer, true, 100) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(MyAddr, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MyRetVal.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " +  TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                     goto ExitPoint;

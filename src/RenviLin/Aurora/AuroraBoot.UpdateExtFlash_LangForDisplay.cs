@@ -406,7 +406,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[3] = (byte)(temp_uint >> 24);
                 AuroraComm.TX_DataBuffer[4] = 2;
                 AuroraComm.TX_DataBuffer[5] = m_verbose;
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x03, AuroraComm.TX_DataBuffer, true, 10) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x03, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashErase");
                     AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
@@ -457,7 +457,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TX_DataBuffer[1] = (byte)(temp_uint >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)(temp_uint >> 16);
                         AuroraComm.TX_DataBuffer[3] = (byte)(temp_uint >> 24);
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x04, AuroraComm.TX_DataBuffer, false, 10) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x04, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                             goto END_ALL;
@@ -488,7 +488,7 @@ namespace RenviLin.Aurora
                             {
                                 calculated_CRC = (ushort)(calculated_CRC + AuroraComm.TX_DataBuffer[l]);
                             }
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 crc_communication_fail_count += 1;
                                 // Up to 20 failed chunk sends are retried within a block before
@@ -514,7 +514,7 @@ namespace RenviLin.Aurora
                         // SEND SET NORMAL READ/WRITE
                         AuroraComm.TX_DataBuffer[0] = m_verbose;
                         AuroraComm.TX_DataBuffer[1] = 0;
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x06, AuroraComm.TX_DataBuffer, true, 100) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x06, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                             goto END_ALL;
@@ -537,7 +537,7 @@ namespace RenviLin.Aurora
                             AuroraComm.TX_DataBuffer[6] = (byte)(temp_uint >> 8);
                             AuroraComm.TX_DataBuffer[7] = (byte)(temp_uint >> 16);
                             AuroraComm.TX_DataBuffer[8] = (byte)(temp_uint >> 24);
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x02, AuroraComm.TX_DataBuffer, true, 10) != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x02, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 uRetCode.ResultStr = "ERROR - Communication timeout (external flash block crc check)";
                                 goto END_ALL;
@@ -594,7 +594,7 @@ namespace RenviLin.Aurora
                         AuroraComm.TX_DataBuffer[1] = (byte)(temp_uint >> 8);
                         AuroraComm.TX_DataBuffer[2] = (byte)(temp_uint >> 16);
                         AuroraComm.TX_DataBuffer[3] = (byte)(temp_uint >> 24);
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x04, AuroraComm.TX_DataBuffer, false, 10) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x04, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                             goto END_ALL;
@@ -620,7 +620,7 @@ namespace RenviLin.Aurora
                                 message_index += 1;
 
                             }
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 crc_communication_fail_count += 1;
                                 if (crc_communication_fail_count > 20)
@@ -642,7 +642,7 @@ namespace RenviLin.Aurora
                         // SEND SET NORMAL READ/WRITE
                         AuroraComm.TX_DataBuffer[0] = m_verbose;
                         AuroraComm.TX_DataBuffer[1] = 0;
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x06, AuroraComm.TX_DataBuffer, true, 100) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x06, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                         {
                             uRetCode.ResultStr = "ERROR - Communication timeout (external flash write 512 B)";
                             goto END_ALL;
@@ -669,7 +669,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[2] = (byte)(temp_uint >> 16);
             AuroraComm.TX_DataBuffer[3] = (byte)(temp_uint >> 24);
             System.Threading.Thread.Sleep(50);
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x04, AuroraComm.TX_DataBuffer, false, 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x04, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                 goto END_ALL;
@@ -716,7 +716,7 @@ namespace RenviLin.Aurora
             }
 
             System.Threading.Thread.Sleep(50);
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                 goto END_ALL;
@@ -746,7 +746,7 @@ namespace RenviLin.Aurora
                     }
                 }
                 System.Threading.Thread.Sleep(50);
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x05, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashFillBuffer");
                     goto END_ALL;
@@ -759,7 +759,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[0] = m_verbose;
             AuroraComm.TX_DataBuffer[1] = 0;
             System.Threading.Thread.Sleep(50);
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x06, AuroraComm.TX_DataBuffer, true, 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_ExtFlash_LangForDisplay_Address, 0x06, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 uRetCode.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                 goto END_ALL;

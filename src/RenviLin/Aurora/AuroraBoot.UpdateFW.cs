@@ -329,7 +329,7 @@ namespace RenviLin.Aurora
                                     // 10 waits of 1 s each. A failed send counts separately, also
                                     // up to 10 times. After either limit, the timeout is restored
                                     // and the method jumps to the QUIT label.
-                                    while (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 3, AuroraComm.TX_DataBuffer, true, 1) != 0
+                                    while (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 3, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
                                         || AuroraComm.RX_Buffer[0] != 0x00)
                                     {
                                         if (AuroraComm.RX_Buffer[0] != 0x00)
@@ -398,7 +398,7 @@ namespace RenviLin.Aurora
                                         AuroraComm.TX_DataBuffer[2] = (byte)(Current_Flash_Page_Addr >> 16);                        
                                         AuroraComm.TX_DataBuffer[3] = (byte)(Current_Flash_Page_Addr >> 24);
                                         //SEND PAGE ADDRESS
-                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 4, AuroraComm.TX_DataBuffer, true, 100) != 0)
+                                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 4, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                                         {
                                             FW_Update_Result.ResultStr = LabelTranslation.TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + LabelTranslation.TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                                             goto FW_UPDATE_RESULT_QUIT;
@@ -418,7 +418,7 @@ namespace RenviLin.Aurora
                                                     }                                                        
                                                 }
 
-                                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != 0) //DISABLE STANDAR MSG
+                                                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK) //DISABLE STANDAR MSG
                                                 {
                                                     UPDATE_DATA_TX_ATTEMPTS_COUNTER++;
                                                     // Up to 20 chunk failures are allowed per block,
@@ -443,7 +443,7 @@ namespace RenviLin.Aurora
                                         // Commits the filled buffer to flash. A busy reply allows
                                         // 10 waits of 1 s each; failed sends are allowed up to 100
                                         // retries under a 1 s port timeout.
-                                        while (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 6, AuroraComm.TX_DataBuffer, true, 1) != 0 ||
+                                        while (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 6, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK ||
                                             AuroraComm.RX_Buffer[0] != 0x00)
                                         {
                                             if (AuroraComm.RX_Buffer[0] != 0x00)
@@ -487,7 +487,7 @@ namespace RenviLin.Aurora
                             // matching version counts as success; anything else ends at QUIT. In
                             // either case SetComm_NORMAL_MODE has already been called here, and it
                             // is called again at QUIT.
-                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 240, AuroraComm.TX_DataBuffer, true, 1) != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 240, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 AuroraComm.PortConf.ChangeAuroraPortTimeout(300);// set back timeout to default
                                 AuroraLog.WaitForm.Hide();
@@ -706,7 +706,7 @@ namespace RenviLin.Aurora
 
             //ATTEMPT AN ACCESS TO UNIT VIA MSG 251-MSG REQ FLASH STATUS
             AuroraComm.TX_DataBuffer[1] = 0x00;
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 251, AuroraComm.TX_DataBuffer, true, 1) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_Address, 251, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 SetComm_NORMAL_MODE(UNIT_Address, UNIT_SN, false, CONF_UseConfigurableConverter, true);
                 return false;

@@ -133,7 +133,7 @@ namespace RenviLin.Aurora
 			// The boot-mode command gets a 60 s timeout; every path after the send resets it to
 			// the 300 ms default.
 			AuroraComm.PortConf.ChangeAuroraPortTimeout(60000);
-			if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DISPLAY_DEBUG_Address, 240, AuroraComm.TX_DataBuffer, true, 1) != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DISPLAY_DEBUG_Address, 240, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
 			{
 				AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
 				fwUpdateResult.ResultStr = string.Concat(TranslateLabel.GetStringFromName("CommunicationTimeout"), " ", TranslateLabel.GetStringFromName("SetBootMode"));
@@ -216,7 +216,7 @@ namespace RenviLin.Aurora
 				AuroraComm.TX_DataBuffer[0] = unitId;
 				AuroraComm.TX_DataBuffer[1] = 10;
 				AuroraComm.PortConf.ChangeAuroraPortTimeout(95000);
-				if (AuroraComm.TXRX.SendAuroraMessage(address, 6, AuroraComm.TX_DataBuffer, true, 2) != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage(address, 6, AuroraComm.TX_DataBuffer, true, 2) != AuroraComm.SerialCommStates.COMM_OK)
 				{
 					AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
 				}
@@ -240,7 +240,7 @@ namespace RenviLin.Aurora
 				AuroraComm.TX_DataBuffer[3] = (byte)(sectorAddress >> 24);
 				AuroraComm.TX_DataBuffer[4] = 2;
 				AuroraComm.TX_DataBuffer[5] = unitId;
-				if (AuroraComm.TXRX.SendAuroraMessage(address, 3, AuroraComm.TX_DataBuffer, true, 10) != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage(address, 3, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
 				{
 					AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
 					fwUpdateResult.ResultStr = string.Concat(TranslateLabel.GetStringFromName("CommunicationTimeout"), " ", TranslateLabel.GetStringFromName("ExtFlashErase"));
@@ -269,7 +269,7 @@ namespace RenviLin.Aurora
 					AuroraComm.TX_DataBuffer[1] = (byte)(blockStart >> 8);
 					AuroraComm.TX_DataBuffer[2] = (byte)(blockStart >> 16);
 					AuroraComm.TX_DataBuffer[3] = (byte)(blockStart >> 24);
-					if (AuroraComm.TXRX.SendAuroraMessage(address, 4, AuroraComm.TX_DataBuffer, true, 100) != 0)
+					if (AuroraComm.TXRX.SendAuroraMessage(address, 4, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
 					{
 						fwUpdateResult.ResultStr = string.Concat(TranslateLabel.GetStringFromName("CommunicationTimeout"), " ", TranslateLabel.GetStringFromName("ExtFlashSetAddress"));
 						return false;
@@ -290,7 +290,7 @@ namespace RenviLin.Aurora
 									AuroraComm.TX_DataBuffer[byteIndex] = firmware[blockStart + chunkOffset + byteIndex];
 								}
 							}
-							if (AuroraComm.TXRX.SendAuroraMessage(address, 5, AuroraComm.TX_DataBuffer, true, 1) != 0)
+							if (AuroraComm.TXRX.SendAuroraMessage(address, 5, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
 							{
 								retries++;
 								if (retries > 20)
@@ -310,7 +310,7 @@ namespace RenviLin.Aurora
 				AuroraComm.TX_DataBuffer[0] = unitId;
 				AuroraComm.TX_DataBuffer[1] = 0;
 				AuroraComm.PortConf.ChangeAuroraPortTimeout(1000);
-				if (AuroraComm.TXRX.SendAuroraMessage(address, 6, AuroraComm.TX_DataBuffer, true, 100) != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage(address, 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
 				{
 					fwUpdateResult.ResultStr = string.Concat(TranslateLabel.GetStringFromName("CommunicationTimeout"), " ", TranslateLabel.GetStringFromName("ExtFlashWrite512B"));
 					AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
@@ -327,7 +327,7 @@ namespace RenviLin.Aurora
 			AuroraComm.TX_DataBuffer[1] = 1;
 			AuroraComm.TX_DataBuffer[2] = unitId;
 			AuroraComm.PortConf.ChangeAuroraPortTimeout(60000);
-			if (AuroraComm.TXRX.SendAuroraMessage(address, 240, AuroraComm.TX_DataBuffer, true, 1) != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage(address, 240, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
 			{
 				AuroraComm.PortConf.ChangeAuroraPortTimeout(300);
 				return true;

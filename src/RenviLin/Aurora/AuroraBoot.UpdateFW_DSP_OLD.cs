@@ -177,7 +177,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[0] = 0;
             AuroraComm.TX_DataBuffer[1] = UnitDspProgMode;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
 
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode setting)";
@@ -195,7 +195,7 @@ namespace RenviLin.Aurora
             // The unit gets 1.5 s after the mode change before its boot state is queried.
             Thread.Sleep(1500);
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
 
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode verifying)";
@@ -306,7 +306,7 @@ namespace RenviLin.Aurora
             // Byte 0 = 1 is the erase argument. Only this byte is set for the erase command.
             AuroraComm.TX_DataBuffer[0] = 0x01;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspEraseApp, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspEraseApp, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
 
                 Result.ResultStr = "ERROR - Communication timeout (DSP flash erase)";
@@ -323,7 +323,7 @@ namespace RenviLin.Aurora
 
                 Thread.Sleep(1000);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     break;
                 }
@@ -442,7 +442,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[2] = (byte)(ADR >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(ADR >> 24);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 10) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 10) == AuroraComm.SerialCommStates.COMM_OK)
                 {
 
                     X = 0;
@@ -464,7 +464,7 @@ namespace RenviLin.Aurora
 
                         }
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 1) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 1) != AuroraComm.SerialCommStates.COMM_OK)
                         {
 
                             // On a failed chunk, the position is rewound by every byte sent for
@@ -524,7 +524,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[6] = (byte)(X >> 24);
 
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1) != AuroraComm.SerialCommStates.COMM_OK)
                 {
 
                     // A failed copy rewinds the block and repeats it from setting the address.
@@ -543,7 +543,7 @@ namespace RenviLin.Aurora
 
                     //VERIFY BOOT READY STATE AFTER FW COPY OPERATION
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                         goto ExitFromProgramming;
@@ -632,7 +632,7 @@ namespace RenviLin.Aurora
 
             //CHECK BOOT FAT STATE AFTER FAT WRITING COMPLETED - OPERATION RESULT
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                 goto ExitFromProgramming;
@@ -751,7 +751,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[2] = (byte)(ADR >> 16);
                 AuroraComm.TX_DataBuffer[3] = (byte)(ADR >> 24);
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 10) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspSetFwWriteAddress, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 10) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     X = 0;
 
@@ -769,7 +769,7 @@ namespace RenviLin.Aurora
 
                         }
 
-                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 1) != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspUploadFwBlock128, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: false, MaxSendAttempts: 1) != AuroraComm.SerialCommStates.COMM_OK)
                         {
 
                             BytesToProgram -= X;
@@ -821,7 +821,7 @@ namespace RenviLin.Aurora
                 AuroraComm.TX_DataBuffer[6] = (byte)(X >> 24);
 
 
-                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.DspCopyFwBytesFromOwnRam, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 1) != AuroraComm.SerialCommStates.COMM_OK)
                 {
 
                     BytesToProgram -= X;
@@ -837,7 +837,7 @@ namespace RenviLin.Aurora
 
                     Thread.Sleep(200);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                         goto ExitFromProgramming;
@@ -919,7 +919,7 @@ namespace RenviLin.Aurora
             // read.
             Thread.Sleep(500);
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP boot state check)";
                 goto ExitFromProgramming;
@@ -1020,7 +1020,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[1] = UnitDspProgMode;
             AuroraComm.TX_DataBuffer[2] = AfterProgramFlag;
 
-            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.SetDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 Result.ResultStr = "ERROR - Communication timeout (DSP prog. mode leaving)";
                 Result.IsOk = false;
@@ -1043,7 +1043,7 @@ namespace RenviLin.Aurora
                     // The DSP gets 2 s after leaving programming mode before the final check.
                     Thread.Sleep(2000);
 
-                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(UNIT_DSP_OLD_Address, (int)AuroraReceiving.Enumerations.AuroraCommandCodes.VerifyDspProgramMode, AuroraComm.TX_DataBuffer, InsertDelayBetweenConsecutiveTransfers: true, MaxSendAttempts: 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         Result.ResultStr = "ERROR - Communication timeout (DSP final boot state check)";
                         Result.IsOk = false;

@@ -180,7 +180,7 @@ namespace RenviLin.Aurora
                 // The backup is given up to 95 s. Its result is ignored: the update goes on
                 // whether or not the backup succeeded.
                 PortConf.ChangeAuroraPortTimeout(95000);
-                if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x06, TX_DataBuffer, true, 2) != 0)
+                if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x06, TX_DataBuffer, true, 2) != SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeAuroraPortTimeout(300);
                 }
@@ -209,7 +209,7 @@ namespace RenviLin.Aurora
                 TX_DataBuffer[4] = 0x02;
                 TX_DataBuffer[5] = UNIT_MCU_UnitId;
                 
-                if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x03, TX_DataBuffer, true, 10) != 0)
+                if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x03, TX_DataBuffer, true, 10) != SerialCommStates.COMM_OK)
                 {
                     PortConf.ChangeAuroraPortTimeout(300);
                     res.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashErase");
@@ -250,7 +250,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[1] = (byte)(memAddress >> 8);
                     TX_DataBuffer[2] = (byte)(memAddress >> 16);
                     TX_DataBuffer[3] = (byte)(memAddress >> 24);
-                    if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x04, TX_DataBuffer, true, 100) != 0)
+                    if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x04, TX_DataBuffer, true, 100) != SerialCommStates.COMM_OK)
                     {
                         res.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                         goto Terminate;
@@ -271,7 +271,7 @@ namespace RenviLin.Aurora
                             // Chunks for boot level 0 are sent with the flag false, while the
                             // 512-byte path below sends them with true. Chunk messages here
                             // therefore differ from the other levels.
-                            if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x05, TX_DataBuffer, false, 1) != 0)
+                            if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x05, TX_DataBuffer, false, 1) != SerialCommStates.COMM_OK)
                             {
                                 resendstep++;
                                 // A page is resent at most 20 times, that is 21 attempts in all.
@@ -288,7 +288,7 @@ namespace RenviLin.Aurora
                     }
                     TX_DataBuffer[0] = UNIT_MCU_UnitId;
                     TX_DataBuffer[1] = 0x00;
-                    if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x06, TX_DataBuffer, true, 100) != 0)
+                    if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x06, TX_DataBuffer, true, 100) != SerialCommStates.COMM_OK)
                     {
                         res.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite1kB");
                         goto Terminate;
@@ -314,7 +314,7 @@ namespace RenviLin.Aurora
                     TX_DataBuffer[1] = (byte)(memAddress >> 8);
                     TX_DataBuffer[2] = (byte)(memAddress >> 16);
                     TX_DataBuffer[3] = (byte)(memAddress >> 24);
-                    if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x04, TX_DataBuffer, true, 100) != 0)
+                    if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x04, TX_DataBuffer, true, 100) != SerialCommStates.COMM_OK)
                     {
                         res.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashSetAddress");
                         goto Terminate;
@@ -328,7 +328,7 @@ namespace RenviLin.Aurora
                                     {
                                         TX_DataBuffer[j] = programData[step + i + j];
                                     }
-                                if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x05, TX_DataBuffer, true, 1) != 0)
+                                if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x05, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK)
                                 {
                                     resendstep++;
                                     if (resendstep <= 20)
@@ -344,7 +344,7 @@ namespace RenviLin.Aurora
                         TX_DataBuffer[0] = UNIT_MCU_UnitId;
                         TX_DataBuffer[1] = 0x00;
                         PortConf.ChangeAuroraPortTimeout(1000);
-                        if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x06, TX_DataBuffer, true, 100) != 0)
+                        if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0x06, TX_DataBuffer, true, 100) != SerialCommStates.COMM_OK)
                         {
                             res.ResultStr = TranslateLabel.GetStringFromName("CommunicationTimeout") + " " + TranslateLabel.GetStringFromName("ExtFlashWrite512B");
                             PortConf.ChangeAuroraPortTimeout(300);
@@ -364,7 +364,7 @@ namespace RenviLin.Aurora
             TX_DataBuffer[1] = 1;
             TX_DataBuffer[2] = UNIT_MCU_UnitId;
             PortConf.ChangeAuroraPortTimeout(60000);
-            if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0xf0, TX_DataBuffer, true, 1) != 0)
+            if (TXRX.SendAuroraMessage(UNIT_MCU_Address, 0xf0, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK)
             {
                 PortConf.ChangeAuroraPortTimeout(300);
                 // A failed send here does not count as a failure. Once internal programming has

@@ -55,7 +55,7 @@ namespace RenviLin.Aurora
                 // NUL resets the port and is retried, sharing RetryIndex with send failures.
                 do
                 {
-                    if (AuroraComm.TXRX.SendAuroraMessage(ManagerAddr, FirstCommand, TX_DataBuffer, true, 3) == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(ManagerAddr, FirstCommand, TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     {
 
                         //Data reading ok

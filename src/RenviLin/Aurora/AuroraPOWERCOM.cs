@@ -427,7 +427,7 @@ namespace RenviLin.Aurora
 
             // Failure is either a non-zero return from SendAuroraMessage or a non-zero first reply
             // byte. Both cases give Error_Communication.
-            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 129, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 return Op_Result.Error_Communication;
             }
@@ -475,7 +475,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[4] = Input_Value._Bytes[1];
             AuroraComm.TX_DataBuffer[5] = Input_Value._Bytes[0];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 129, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 return Op_Result.Error_Communication;
             }
@@ -696,7 +696,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[2] = x_Bytes[0]; // ID offset
             AuroraComm.TX_DataBuffer[3] = x_Bytes[1]; // ID offset
 
-            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 146, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 146, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 return Op_Result.Error_Communication;
             }
@@ -724,7 +724,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[4] = TARGET_ID; //Target ID
             AuroraComm.TX_DataBuffer[5] = TARGET_ModuleIndex; //Target index
 
-            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 253, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 253, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
             {
                 for (int i = 0; i < 3; i++)
                 {
@@ -745,7 +745,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[4] = TARGET_ID; //Target ID
             AuroraComm.TX_DataBuffer[5] = TARGET_ModuleIndex; //Target index
 
-            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 253, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 253, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
             {
                 for (int i = 0; i < 2; i++)
                 {
@@ -777,7 +777,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[4] = 0;
             AuroraComm.TX_DataBuffer[5] = Module_Index;
 
-            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 161, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage(UnitAddress, 161, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 return Op_Result.Error_Communication;
             }

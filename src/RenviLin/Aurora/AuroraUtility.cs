@@ -1414,7 +1414,7 @@ namespace RenviLin.Aurora
             AuroraComm.TX_DataBuffer[2] = 0;
             AuroraComm.TX_DataBuffer[3] = 0;
             AuroraComm.TX_DataBuffer[4] = 0;
-            if (AuroraComm.TXRX.SendAuroraMessage(iAdd, 108, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(iAdd, 108, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Error on writing RAM.\r\nThe procedure will be aborted...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
