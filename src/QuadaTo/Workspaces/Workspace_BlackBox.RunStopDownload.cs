@@ -23,7 +23,7 @@ namespace QuadaTo.Workspaces
             // here and 1 in Stop; byte 1 selects the header's event number. A non-zero send result
             // or a non-zero first reply byte skips the rest and goes straight to leaving
             // programming mode.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9F, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9F, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 Application.DoEvents();
             }
@@ -70,7 +70,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)sizeHigh;
                 AuroraComm.TX_DataBuffer[1] = (byte)sizeLow;
                 AuroraComm.TX_DataBuffer[0] = 1;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     Application.DoEvents();
                 }
@@ -80,7 +80,7 @@ namespace QuadaTo.Workspaces
                     // pause blocks the UI thread.
                     Thread.Sleep(500);
                     AuroraComm.TX_DataBuffer[0] = 2;
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     {
                         Application.DoEvents();
                     }
@@ -112,7 +112,7 @@ namespace QuadaTo.Workspaces
             // 1 is sent here where Run sends 0x10. Everything else in the frame is the same.
             AuroraComm.TX_DataBuffer[0] = 1;
             AuroraComm.TX_DataBuffer[1] = (byte)this.c_BbHeader[(int)this.u8_Header].e_NumEvent;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9F, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9F, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 Application.DoEvents();
             }
@@ -151,7 +151,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)sizeHigh;
                 AuroraComm.TX_DataBuffer[1] = (byte)sizeLow;
                 AuroraComm.TX_DataBuffer[0] = 1;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     Application.DoEvents();
                 }
@@ -159,7 +159,7 @@ namespace QuadaTo.Workspaces
                 {
                     Thread.Sleep(500);
                     AuroraComm.TX_DataBuffer[0] = 2;
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     {
                         Application.DoEvents();
                     }
@@ -307,7 +307,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)TX_OffsHSB;
             AuroraComm.TX_DataBuffer[1] = (byte)TX_OffsMSB;
             AuroraComm.TX_DataBuffer[0] = 0;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
             {
                 MessageBox.Show("Error on request read command sending.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
@@ -355,7 +355,7 @@ namespace QuadaTo.Workspaces
                 ////////////////////////////////////////////////////////
                 AuroraComm.TX_DataBuffer[0] = 2;
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                 {
                     MessageBox.Show("Error on monitor request command sending.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return 1;
@@ -378,7 +378,7 @@ namespace QuadaTo.Workspaces
                 {
                     AuroraComm.TX_DataBuffer[0] = 4;
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 0x9E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         MessageBox.Show("Error on read data buffer command sending.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return 1;

@@ -66,7 +66,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)DualByteWord;
 
                 //invio il reset dell'offset
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != AuroraComm.SerialCommStates.COMM_OK ||
                         AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraLog.WaitForm.Hide();
@@ -103,7 +103,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] = (byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC;
 
                     if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
-                            AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.DSP_VALUES_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC]) != 0 ||
+                            AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.DSP_VALUES_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.GET_DSP_VALUES_ENUM.INVERTER_CURRENT_DC]) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                     {
                         AuroraLog.WaitForm.Hide();
@@ -170,7 +170,7 @@ namespace QuadaTo.Workspaces
 
             //invio il nuovo offset
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
-                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != 0 ||
+                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_READ]) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
                 // This path always hides the wait panel, even in explicit mode where it was never
@@ -263,7 +263,7 @@ namespace QuadaTo.Workspaces
 
             //invio valore impostato
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
-                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_MEASURE]) != 0 ||
+                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.DC_INJECTION_OFFSET_MEASURE]) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),
@@ -567,7 +567,7 @@ namespace QuadaTo.Workspaces
 
             //invio valore impostato
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
-                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != 0 ||
+                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),
@@ -590,7 +590,7 @@ namespace QuadaTo.Workspaces
 
             //invio valore impostato
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], RenviLin.Aurora.AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
-                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != 0 ||
+                AuroraComm.TX_DataBuffer, true, AuroraComm.Parameter.PARAMETERS_SIZE[(byte)RenviLin.Aurora.AuroraComm.Parameter.SET_PARAMETERS_ENUM.V_OUT_DCDC_K_REGISTER]) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"),

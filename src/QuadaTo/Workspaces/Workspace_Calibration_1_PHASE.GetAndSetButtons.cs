@@ -482,7 +482,7 @@ namespace QuadaTo.Workspaces
             // A nonzero return from SendAuroraMessage or a nonzero first reply byte both count as
             // a failure. The user is told, monitoring is restarted, and the form is re-enabled
             // before returning.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -494,7 +494,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 134;
             AuroraComm.TX_DataBuffer[1] = (byte)(Q_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Q_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -614,7 +614,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 135;
             AuroraComm.TX_DataBuffer[1] = (byte)(K_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(K_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -626,7 +626,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 136;
             AuroraComm.TX_DataBuffer[1] = (byte)(Q_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Q_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -745,7 +745,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 29;
             AuroraComm.TX_DataBuffer[1] = (byte)(K_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(K_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -757,7 +757,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 40;
             AuroraComm.TX_DataBuffer[1] = (byte)(Q_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Q_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -876,7 +876,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 41;
             AuroraComm.TX_DataBuffer[1] = (byte)(K_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(K_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -888,7 +888,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 42;
             AuroraComm.TX_DataBuffer[1] = (byte)(Q_scaled >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(Q_scaled & 0xFF);
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show(UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError"), UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();

@@ -480,7 +480,7 @@ namespace QuadaTo.Workspaces
             // A message counts as failed if the send returns non-zero or if the unit answers with
             // a non-zero first byte. On failure the offset is not written, so gain always goes
             // before offset.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -493,7 +493,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x86;
             AuroraComm.TX_DataBuffer[1] = (byte)(pga_offset >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)pga_offset;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -591,7 +591,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x87;
             AuroraComm.TX_DataBuffer[1] = (byte)(pga_gain >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)pga_gain;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -602,7 +602,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x88;
             AuroraComm.TX_DataBuffer[1] = (byte)(pga_offset >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)pga_offset;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 timerCalibrationMonitoring.Start();
@@ -704,7 +704,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x1D;
                 AuroraComm.TX_DataBuffer[1] = (byte)(pga_gain >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)pga_gain;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -718,7 +718,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x83;
                 AuroraComm.TX_DataBuffer[1] = (byte)(pga_gain >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)pga_gain;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -734,7 +734,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x28;
                 AuroraComm.TX_DataBuffer[1] = (byte)(pga_offset >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)pga_offset;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();
@@ -748,7 +748,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[0] = 0x84;
                 AuroraComm.TX_DataBuffer[1] = (byte)(pga_offset >> 8);
                 AuroraComm.TX_DataBuffer[2] = (byte)pga_offset;
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     timerCalibrationMonitoring.Start();

@@ -39,7 +39,7 @@ namespace QuadaTo.Workspaces
                 // Sub-code 0x02 reads the enable mask for group i. The 32-bit word is big-endian
                 // in RX_Buffer[2..5]. For example, bytes 00 00 01 00 give 0x00000100, which is bit
                 // 8, row i * 32 + 8.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == 0 && AuroraComm.RX_Buffer[0] == 0x00)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x00)
                 {
                     UInt32 temp = AuroraComm.RX_Buffer[5];
                     temp += (UInt32)AuroraComm.RX_Buffer[4] << 8;
@@ -117,7 +117,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)i;
                 // Sub-code 0x00 reads the word behind column 3. Here a set bit means checked,
                 // unlike the enable mask above.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == 0 && AuroraComm.RX_Buffer[0] == 0x00)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x00)
                 {
                     UInt32 temp = AuroraComm.RX_Buffer[5];
                     temp += (UInt32)AuroraComm.RX_Buffer[4] << 8;
@@ -150,7 +150,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)i;
                 // Sub-code 0x04 reads the latch mask. A set bit shows "LATCH" and a clear bit
                 // shows "NO LATCH". A failed read defaults the whole group to "NO LATCH".
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == 0 && AuroraComm.RX_Buffer[0] == 0x00)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x00)
                 {
                     UInt32 temp = AuroraComm.RX_Buffer[5];
                     temp += (UInt32)AuroraComm.RX_Buffer[4] << 8;
@@ -191,7 +191,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)i;
                 // Sub-code 0x06 returns a four-character alarm code in RX_Buffer[2..5], one byte
                 // per character. The code "E000" and any failed read are both shown as "NONE".
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == 0 && AuroraComm.RX_Buffer[0] == 0x00)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 0x03) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x00)
                 {
                     String textString = String.Empty;
                     textString += (char)AuroraComm.RX_Buffer[2];
@@ -307,7 +307,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[4] = (byte)(var >> 16);
                             AuroraComm.TX_DataBuffer[3] = (byte)(var >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)var;
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 3) != 0 || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00)
                             {
                                 if (AuroraComm.RX_Buffer[0] != 0x00)
                                 {
@@ -347,7 +347,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[4] = (byte)(var >> 16);
                             AuroraComm.TX_DataBuffer[3] = (byte)(var >> 8);
                             AuroraComm.TX_DataBuffer[2] = (byte)var;
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 3) != 0 || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 0x72, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00)
                             {
                                 if (AuroraComm.RX_Buffer[0] != 0x00)
                                 {
@@ -396,7 +396,7 @@ namespace QuadaTo.Workspaces
                 // byte. The address is sent high byte first: 0x7F25 goes out as 7F 25.
                 AuroraComm.TX_DataBuffer[0] = temp[1];
                 AuroraComm.TX_DataBuffer[1] = temp[0];
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x18, AuroraComm.TX_DataBuffer, true, 3) != 0 || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x18, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00)
                 {
                     MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -526,7 +526,7 @@ namespace QuadaTo.Workspaces
                         // Read-modify-write: the 16-bit value is read big-endian from
                         // RX_Buffer[2..3], and only the switch bits are changed. For example, a
                         // read of 0x1201 with only FreqDrift on becomes 0x1300.
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0 && (UInt16)(AuroraComm.RX_Buffer[0]) == 0x00)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && (UInt16)(AuroraComm.RX_Buffer[0]) == 0x00)
                         {
                             TEMP_Var3 = AuroraComm.RX_Buffer[2];
                             TEMP_Var3 <<= 8;
@@ -559,7 +559,7 @@ namespace QuadaTo.Workspaces
 
                         // Read FW var 57 - 0x0005
                         AuroraComm.TX_DataBuffer[0] = 0x05;
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0 && (UInt16)(AuroraComm.RX_Buffer[0]) == 0x00)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && (UInt16)(AuroraComm.RX_Buffer[0]) == 0x00)
                         {
                             TEMP_Var4 = AuroraComm.RX_Buffer[2];
                             TEMP_Var4 <<= 8;
@@ -588,7 +588,7 @@ namespace QuadaTo.Workspaces
                         // The written word is sent high byte first, after the index byte.
                         AuroraComm.TX_DataBuffer[1] = (Byte)(TEMP_Var3 >> 8);
                         AuroraComm.TX_DataBuffer[2] = (Byte)TEMP_Var3;
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00))
                         {
                             MessageBox.Show((string)T.Rows[i]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -598,7 +598,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[0] = 0x05;
                             AuroraComm.TX_DataBuffer[1] = (Byte)(TEMP_Var4 >> 8);
                             AuroraComm.TX_DataBuffer[2] = (Byte)TEMP_Var4;
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)T.Rows[i]["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || (UInt16)(AuroraComm.RX_Buffer[0]) != 0x00))
                             {
                                 MessageBox.Show((string)T.Rows[i]["SN"] + "- Writing parameters error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }

@@ -38,7 +38,7 @@ namespace QuadaTo.Workspaces
 				
 				// A request counts as good only if the send returns 0 and RX byte 0 is 0. Every
 				// field comes back as a big-endian float that starts at RX byte 2.
-				if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)EvType.GetAutotestReport, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+				if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)EvType.GetAutotestReport, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 				{
 					RX_Data = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 					
@@ -153,7 +153,7 @@ namespace QuadaTo.Workspaces
 				Autotest_Index = (byte)comboAutotest_Type.SelectedIndex;
 				AuroraComm.TX_DataBuffer[0] = Autotest_Index;
 				
-				if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)EvType.StartAutotest, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)EvType.StartAutotest, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					gridAutotest.Rows[Autotest_Index].Cells[1].Value = "Comm. error";
 					return;
@@ -205,7 +205,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = Autotest_Index;
 			AuroraComm.TX_DataBuffer[1] = 0;
 			// A failed poll is dropped without any message, and the next tick tries again.
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)EvType.GetAutotestReport, AuroraComm.TX_DataBuffer, true, 1) != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)EvType.GetAutotestReport, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK)
 				return;
 			
 			if(AuroraComm.RX_Buffer[0] != 0)
@@ -292,7 +292,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
 			AuroraComm.TX_DataBuffer[0] = (byte)Autotest.AutoTest;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -320,7 +320,7 @@ namespace QuadaTo.Workspaces
 				AuroraComm.TX_DataBuffer[1] = 1;
 			else
 				AuroraComm.TX_DataBuffer[1] = 0;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				MessageBox.Show("Cannot send debug command!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
@@ -328,7 +328,7 @@ namespace QuadaTo.Workspaces
 		private void butSelfTestResRefresh_Click(object sender, EventArgs e)
 		{
 			AuroraComm.TX_DataBuffer[0] = (byte)Debug.SystemSettingMode;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{
 				MessageBox.Show("Cannot send debug command!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
@@ -386,7 +386,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[2] = (byte)(Timeout >> 8);
 			AuroraComm.TX_DataBuffer[3] = (byte)(Timeout >> 16);
 			AuroraComm.TX_DataBuffer[4] = (byte)(Timeout >> 24);
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				MessageBox.Show("Cannot send debug command!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
@@ -403,7 +403,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
 			AuroraComm.TX_DataBuffer[0] = (byte)Debug.ResetGraphicDisplayLed_Fast;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{	
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Cannot send debug command!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
 			// after the parameter number in byte 0.
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)Cnv_Value;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{                                                                   
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -466,7 +466,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 89;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)Cnv_Value;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{                                                                   
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -492,7 +492,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 97;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)Cnv_Value;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{                                                                   
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -518,7 +518,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 98;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)Cnv_Value;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{                                                                   
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -544,7 +544,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 165;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)Cnv_Value;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{                                                                   
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -570,7 +570,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 166;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)Cnv_Value;
-			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{                                                                   
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -35,7 +35,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[1] = (byte)(ConvertedValue >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)ConvertedValue;        //less signif. byte
             //send Tx and wait for Rx
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 // Service mode is dropped before reporting, so a failed write does not leave the
                 // unit in service mode.
@@ -80,7 +80,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[1] = (byte)(ConvertedValue >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)ConvertedValue;        //less signif. byte
             //send Tx and wait for Rx
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -134,7 +134,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 160; //Force Master
 
             // Command 83 carries a single data byte, so only byte 0 is sent.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, TX_DataBuffer, true, 1) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Cannot send debug command!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -174,7 +174,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[2] = (byte)ConvertedValue;        //less signif. byte
             // The two thresholds are written one after another; if the first succeeds and the
             // second fails, the unit keeps the new LVRT value with the old full-output value.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -191,7 +191,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 84;
             TX_DataBuffer[1] = (byte)(ConvertedValue >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)ConvertedValue;        //less signif. byte
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -234,7 +234,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 85;
             TX_DataBuffer[1] = (byte)(TempValue >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)TempValue;        //less signif. byte
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -276,7 +276,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 231;
             TX_DataBuffer[1] = (byte)(TempValue >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)TempValue;        //less signif. byte
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -332,7 +332,7 @@ namespace QuadaTo.Workspaces
 
                 // A reply with status 0 and state 200 ends the test at once; any comm failure on
                 // this query counts as a good cycle.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 50, TX_DataBuffer, true, 1) == 0 && RX_Buffer[0] == 0 && RX_Buffer[1] == 200)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 50, TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && RX_Buffer[0] == 0 && RX_Buffer[1] == 200)
                 {
                     // i is zero-based, so the count shown is one less than the cycle number
                     // displayed in the text box.
@@ -391,7 +391,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 232;
             TX_DataBuffer[1] = (byte)(TempValue_K >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)TempValue_K;        //less signif. byte
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -402,7 +402,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[0] = 233;
             TX_DataBuffer[1] = (byte)(TempValue_Qu >> 8); //most signif. byte
             TX_DataBuffer[2] = (byte)TempValue_Qu;        //less signif. byte
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -47,7 +47,7 @@ namespace QuadaTo.Workspaces
                     // A request fails if the send returns nonzero or the first reply byte is
                     // nonzero. Rows already read before the failure stay in the grid, and
                     // monitoring is restarted before returning.
-                    if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 122, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         MessageBox.Show("Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         timerCosPhiMode9_Monitoring.Start();
@@ -166,7 +166,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[3] = bytes[2];
                         AuroraComm.TX_DataBuffer[4] = bytes[1];
                         AuroraComm.TX_DataBuffer[5] = bytes[0];
-                        if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 122, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             // Service mode is switched off before reporting the error, so the unit
                             // does not stay in that mode.
@@ -249,7 +249,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[5] = bytes[0];
                             // Units earlier in the loop have already been written when a later one
                             // fails. Only the remaining units are left untouched.
-                            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(InvTable.Rows[k]["Address"]), 122, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(InvTable.Rows[k]["Address"]), 122, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(InvTable.Rows[k]["Address"]), Convert.ToString(InvTable.Rows[k]["SN"]), false);
 
@@ -625,7 +625,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = bytes[1];
             AuroraComm.TX_DataBuffer[4] = bytes[0];
 
-            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode(Convert.ToByte(UnitSelection.UnitRow["Address"]), Convert.ToString(UnitSelection.UnitRow["SN"]), false);
                 MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

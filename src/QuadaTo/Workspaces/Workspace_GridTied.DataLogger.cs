@@ -111,7 +111,7 @@ namespace QuadaTo.Workspaces
                             // A nonzero return from the send, or a nonzero first reply byte, both
                             // count as a communication error for this row. The reply decoding
                             // below is then skipped.
-                            if (AuroraComm.TXRX.SendAuroraMessage(Cmd, Add, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 0) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage(Cmd, Add, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 0) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 IsCommError = true;
 
                             // Time of this reply as milliseconds since midnight: the elapsed
@@ -572,7 +572,7 @@ namespace QuadaTo.Workspaces
             else
                 AuroraComm.TX_DataBuffer[1] = 1;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 System.Windows.Forms.MessageBox.Show("Comm. error!", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             else
                 System.Windows.Forms.MessageBox.Show("Debug parameter was set on unit.", "OK", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -595,7 +595,7 @@ namespace QuadaTo.Workspaces
             for (int i = 0; i < 4; i++)
                 AuroraComm.TX_DataBuffer[5 - i] = tmpval[i];
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 System.Windows.Forms.MessageBox.Show("Comm. error!", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 // Timers ON
@@ -623,7 +623,7 @@ namespace QuadaTo.Workspaces
             for (int i = 0; i < 4; i++)
                 AuroraComm.TX_DataBuffer[5 - i] = tmpval[i];
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 System.Windows.Forms.MessageBox.Show("Comm. error!", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
@@ -648,7 +648,7 @@ namespace QuadaTo.Workspaces
             for (int i = 0; i < 4; i++)
                 AuroraComm.TX_DataBuffer[5 - i] = tmpval[i];
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 System.Windows.Forms.MessageBox.Show("Comm. error!", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             else
                 System.Windows.Forms.MessageBox.Show("Debug parameter was set on unit.", "OK", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -665,7 +665,7 @@ namespace QuadaTo.Workspaces
             else
                 AuroraComm.TX_DataBuffer[2] = 0x00;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Service mode is turned off again on both the failure path and the success path.
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);

@@ -323,7 +323,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 59;
             // A nonzero return from the send and a nonzero first reply byte are both treated as a
             // failure.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -343,7 +343,7 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[1] = 1;
             }
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -360,7 +360,7 @@ namespace QuadaTo.Workspaces
         {
             // If the status request fails, the tick is skipped silently. The fault LED and the
             // speed texts keep their last values.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 86, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 86, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return;
             }
@@ -407,7 +407,7 @@ namespace QuadaTo.Workspaces
             {
                 // Read the last energy buffer position
                 AuroraComm.TX_DataBuffer[0] = 0x11;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)(0x6C), AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)(0x6C), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -477,7 +477,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(GetBuffer);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(id);
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -560,7 +560,7 @@ namespace QuadaTo.Workspaces
             {
                 // Read the last energy buffer position
                 AuroraComm.TX_DataBuffer[0] = 0x11;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)(0x6C), AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)(0x6C), AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -616,7 +616,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(GetBuffer);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(id);
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x53, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {

@@ -49,7 +49,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0;
             AuroraComm.TX_DataBuffer[3] = 0;
             AuroraComm.TX_DataBuffer[4] = 0;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 10, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 10, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -134,7 +134,7 @@ namespace QuadaTo.Workspaces
                 // is. Bytes past the end of the file are sent as zero.
                 for (int j = 0; j < 128; j++)
                     AuroraComm.TX_DataBuffer[j] = (i + j < m_memory.Length) ? m_memory[i + j] : (byte)0;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 12, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 12, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     complete = false;
@@ -205,7 +205,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0;
             AuroraComm.TX_DataBuffer[3] = 0;
             AuroraComm.TX_DataBuffer[4] = 0;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 10, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 10, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -269,7 +269,7 @@ namespace QuadaTo.Workspaces
 
                 for (int j = 0; j < 128; j++)
                     AuroraComm.TX_DataBuffer[j] = (i + j < m_memory.Length) ? m_memory[i + j] : (byte)0;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 12, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 12, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     complete = false;
@@ -326,7 +326,7 @@ namespace QuadaTo.Workspaces
             bool complete = false;
 
             AuroraComm.TX_DataBuffer[0] = 1;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 10, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 10, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -376,7 +376,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte((i >> 16) & 255);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte((i >> 24) & 255);
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 11, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 11, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     complete = false;
@@ -476,7 +476,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 1;
             AuroraComm.TX_DataBuffer[1] = langCode;
             // Command 115 is sent with selector 1 and the code in byte 1.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 115, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 115, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Service mode is dropped on both the error and the success paths, so the unit
                 // never stays in service mode after a comm failure.

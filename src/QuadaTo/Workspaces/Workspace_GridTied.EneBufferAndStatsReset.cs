@@ -66,7 +66,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = tipo;
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                       (byte)Aurora_Command.COMMAND_111_ENERGIE_DAILY_READ,
-                                                      AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                                      AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     // A non-zero status byte stops the whole read at the first failing day. Rows
                     // already filled keep their new text.
@@ -113,7 +113,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = (byte)(k >> 8);
             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                   (byte)Aurora_Command.COMMAND_79_MEMORY_READ,
-                                                  AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                                  AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (AuroraComm.RX_Buffer[0] == 0)
                 {
@@ -213,7 +213,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[5] = buffer_4byte[0];
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                       (byte)Aurora_Command.COMMAND_112_ENERGIE_DAILY_WRITE,
-                                                      AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                                      AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -339,7 +339,7 @@ namespace QuadaTo.Workspaces
                 // reports success.
                 if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                       (byte)Aurora_Command.COMMAND_33_ENERGIE_MANAGEMENT,
-                                                      AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                      AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                     AuroraComm.RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Reset error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -375,7 +375,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[0] = 104;
                         if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                               (byte)Aurora_Command.COMMAND_83_MEMORY_STATE,
-                                                              AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                              AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             AuroraLog.WaitForm.Hide();
@@ -453,7 +453,7 @@ namespace QuadaTo.Workspaces
                     if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                           (byte)Aurora_Command.
                                                               COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                          AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                          AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                         AuroraComm.RX_Buffer[0] != 0)
                     {
                         AuroraLog.WaitForm.Hide();
@@ -477,7 +477,7 @@ namespace QuadaTo.Workspaces
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                   (byte)Aurora_Command.
                                                                       COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                                  AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                                  AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraLog.WaitForm.Hide();
@@ -501,7 +501,7 @@ namespace QuadaTo.Workspaces
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                   (byte)Aurora_Command.
                                                                       COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                                  AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                                  AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraLog.WaitForm.Hide();
@@ -527,7 +527,7 @@ namespace QuadaTo.Workspaces
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                   (byte)Aurora_Command.
                                                                       COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                                  AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                                  AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraLog.WaitForm.Hide();
@@ -551,7 +551,7 @@ namespace QuadaTo.Workspaces
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                   (byte)Aurora_Command.
                                                                       COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                                  AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                                  AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraLog.WaitForm.Hide();
@@ -569,7 +569,7 @@ namespace QuadaTo.Workspaces
                         if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                               (byte)Aurora_Command.
                                                                   COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                              AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                              AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             // There is no return here, but control still falls through to the
@@ -588,7 +588,7 @@ namespace QuadaTo.Workspaces
                             if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                   (byte)Aurora_Command.
                                                                       COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP,
-                                                                  AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                                  AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraLog.WaitForm.Hide();
@@ -616,7 +616,7 @@ namespace QuadaTo.Workspaces
                                     if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                           (byte)Aurora_Command.
                                                                               COMMAND_33_ENERGIE_MANAGEMENT,
-                                                                          AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                                                                          AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                         AuroraComm.RX_Buffer[0] != 0)
                                     {
                                         AuroraLog.WaitForm.Hide();
@@ -733,7 +733,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[4] = (byte)(Vals[k] >> 8);
                     AuroraComm.TX_DataBuffer[3] = (byte)(Vals[k] >> 16);
                     AuroraComm.TX_DataBuffer[2] = (byte)(Vals[k] >> 24);
-                    if (AuroraComm.TXRX.SendAuroraMessage(Address, (byte)Aurora_Command.COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                    if (AuroraComm.TXRX.SendAuroraMessage(Address, (byte)Aurora_Command.COMMAND_108_STATISTICS_ADVANCED_MANUAL_OP, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                         AuroraComm.RX_Buffer[0] != 0)
                     {
                         InitOk = false;

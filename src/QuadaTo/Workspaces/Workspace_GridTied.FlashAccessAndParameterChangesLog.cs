@@ -98,7 +98,7 @@ namespace QuadaTo
 
                     AuroraComm.TX_DataBuffer[4] = (byte)2;
                     AuroraComm.TX_DataBuffer[5] = (byte)0;
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 3, AuroraComm.TX_DataBuffer, true, 10) != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 3, AuroraComm.TX_DataBuffer, true, 10) != AuroraComm.SerialCommStates.COMM_OK)
                     {
                         MessageBox.Show("Comm. error! (erase memory)", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         com_Error = true;
@@ -154,7 +154,7 @@ namespace QuadaTo
                             AuroraComm.TX_DataBuffer[3] = (byte)(mem_Addr >> 24);
                             // Command 4 sets where the next block goes; it is sent before the
                             // eight data frames below.
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 4, AuroraComm.TX_DataBuffer, false, 10) != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 4, AuroraComm.TX_DataBuffer, false, 10) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 MessageBox.Show("Comm. error! (set memory address)", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
@@ -169,7 +169,7 @@ namespace QuadaTo
                                     AuroraComm.TX_DataBuffer[loop2] = memImage[loop + loop_Tmp + loop2];
                                 }
 
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 5, AuroraComm.TX_DataBuffer, false, 1) != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 5, AuroraComm.TX_DataBuffer, false, 1) != AuroraComm.SerialCommStates.COMM_OK)
                                 {
                                     MessageBox.Show("Comm. error! (fill memory buffer)", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     com_Error = true;
@@ -188,7 +188,7 @@ namespace QuadaTo
 
                             // Command 6 follows the eight frames of a block, with a 100 ms wait
                             // before the next one.
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 6, AuroraComm.TX_DataBuffer, true, 100) != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 6, AuroraComm.TX_DataBuffer, true, 100) != AuroraComm.SerialCommStates.COMM_OK)
                             {
                                 MessageBox.Show("Comm. error! (write data)", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
@@ -340,7 +340,7 @@ namespace QuadaTo
                                     AuroraComm.TX_DataBuffer[1] = span_Tmp;
                                     AuroraComm.TX_DataBuffer[2] = 0x04;
                                     AuroraComm.TX_DataBuffer[3] = (byte)(loop2 * 4);
-                                    if (AuroraComm.TXRX.SendAuroraMessage((byte)tempTable.Rows[loop]["Address"], 0x83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                                    if (AuroraComm.TXRX.SendAuroraMessage((byte)tempTable.Rows[loop]["Address"], 0x83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                     {
                                         com_Error = true;
 
@@ -490,7 +490,7 @@ namespace QuadaTo
                                 AuroraComm.SetValues.UnitServiceMode((byte)tempTable.Rows[loop]["Address"], (String)tempTable.Rows[loop]["SN"], true);
 
                                 AuroraComm.TX_DataBuffer[0] = 0x15;
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)tempTable.Rows[loop]["Address"], 0x62, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)tempTable.Rows[loop]["Address"], 0x62, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     MessageBox.Show("SN" + (String)tempTable.Rows[loop]["SN"] + "- Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     AuroraComm.SetValues.UnitServiceMode((byte)tempTable.Rows[loop]["Address"], (String)tempTable.Rows[loop]["SN"], false);

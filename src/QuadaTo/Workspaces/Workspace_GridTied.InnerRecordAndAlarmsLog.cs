@@ -45,7 +45,7 @@ namespace QuadaTo.Workspaces
             // count, read here.
             AuroraComm.TX_DataBuffer[1] = 0;
             AuroraComm.TX_DataBuffer[0] = 30;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
             {
                 RecordElements = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                 this.textInnerRecordsNum.Text = RecordElements.ToString();
@@ -60,7 +60,7 @@ namespace QuadaTo.Workspaces
             // Variable 31 is the record pointer. Byte 1 is still 0 from above, so this is also a
             // read.
             AuroraComm.TX_DataBuffer[0] = 31;
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
             {
                 RecordPointer = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
                 this.textInnerRecordPointer.Text = RecordPointer.ToString();
@@ -114,7 +114,7 @@ namespace QuadaTo.Workspaces
 
                         AuroraComm.TX_DataBuffer[1] = (byte)RecordPointerAddr;
                         AuroraComm.TX_DataBuffer[0] = (byte)((RecordPointerAddr) >> 8);
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 79, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 79, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             // The four bytes arrive in the opposite order to what
                             // Convert4ByteBigEndianInUInt32 expects, so they are reversed in place
@@ -146,7 +146,7 @@ namespace QuadaTo.Workspaces
                             RecordElementsAddr = RecordPointerAddr + 4 + 4 * k;
                             AuroraComm.TX_DataBuffer[1] = (byte)RecordElementsAddr;
                             AuroraComm.TX_DataBuffer[0] = (byte)((RecordElementsAddr) >> 8);
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 79, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 79, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                             {
                                 fpArray[0] = AuroraComm.RX_Buffer[2];
                                 fpArray[1] = AuroraComm.RX_Buffer[3];
@@ -273,7 +273,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = (byte)((varToWrite) >> 8);
             AuroraComm.TX_DataBuffer[3] = (byte)((varToWrite) >> 16);
             AuroraComm.TX_DataBuffer[2] = (byte)((varToWrite) >> 24);
-            if (!((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0)))
+            if (!((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0)))
             {
                 MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -287,7 +287,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = (byte)((varToWrite) >> 8);
             AuroraComm.TX_DataBuffer[3] = (byte)((varToWrite) >> 16);
             AuroraComm.TX_DataBuffer[2] = (byte)((varToWrite) >> 24);
-            if (!((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0)))
+            if (!((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0)))
             {
                 MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -302,7 +302,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[4] = (byte)((varToWrite) >> 8);
             AuroraComm.TX_DataBuffer[3] = (byte)((varToWrite) >> 16);
             AuroraComm.TX_DataBuffer[2] = (byte)((varToWrite) >> 24);
-            if (!((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0)))
+            if (!((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 108, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0)))
             {
                 MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -338,7 +338,7 @@ namespace QuadaTo.Workspaces
                         i = ALARM_LOG_INDEX_ADDR;
                         AuroraComm.TX_DataBuffer[1] = (byte)i;
                         AuroraComm.TX_DataBuffer[0] = (byte)(i >> 8);
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)nameValue["Address"], 24, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte)nameValue["Address"], 24, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         {
                             if (this.radioReadAlarms.Checked == true)
                             {
@@ -393,7 +393,7 @@ namespace QuadaTo.Workspaces
                                 AuroraComm.TX_DataBuffer[1] = (byte)u;
                                 AuroraComm.TX_DataBuffer[0] = (byte)(u >> 8);
                                 u = u + 4;
-                                if ((AuroraComm.TXRX.SendAuroraMessage((byte)nameValue["Address"], 24, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage((byte)nameValue["Address"], 24, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                                 {
                                     LogItemBuffer[part*4 + 0] = AuroraComm.RX_Buffer[2];
                                     LogItemBuffer[part*4 + 1] = AuroraComm.RX_Buffer[3];

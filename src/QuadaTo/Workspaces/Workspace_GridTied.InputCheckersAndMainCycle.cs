@@ -839,7 +839,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0xD7;
             AuroraComm.TX_DataBuffer[1] = (Byte)(Index >> 8);
             AuroraComm.TX_DataBuffer[2] = (Byte)(Index);
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Cannot set model!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -888,7 +888,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (Byte)(Index);
             // The write uses the same command and reply check as the model write. Only the
             // selector byte 0xDA differs.
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 MessageBox.Show("Cannot set MPPT type!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -920,7 +920,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0xD8;
             AuroraComm.TX_DataBuffer[1] = Convert.ToByte(textHW_SubVersion_char0.Text, 16);
             AuroraComm.TX_DataBuffer[2] = Convert.ToByte(textHW_SubVersion_char1.Text, 16);
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
                 MessageBox.Show("Cannot set HW sub-version!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

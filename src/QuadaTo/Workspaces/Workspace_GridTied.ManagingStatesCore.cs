@@ -72,7 +72,7 @@ namespace QuadaTo.Workspaces
                 // is entered on a transport failure (nonzero return) or on a device error code in
                 // the first reply byte. The same test and message pattern repeats after every send
                 // below.
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     // A nonzero first reply byte is a code reported by the device and picks a
                     // specific message. When it is zero and the send still failed, the failure is
@@ -121,7 +121,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(tempByte[2]);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(tempByte[1]);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(tempByte[0]);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -156,7 +156,7 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(9);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(1);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -187,7 +187,7 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(9);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(0);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -225,7 +225,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(4);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(66);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -257,7 +257,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(0);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -303,7 +303,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(tempByte[2]);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(tempByte[1]);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(tempByte[0]);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -336,7 +336,7 @@ namespace QuadaTo.Workspaces
                 // stop, 0 for resume.
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(2);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(1);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -369,7 +369,7 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(2);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(0);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -402,7 +402,7 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(5);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(0);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -437,7 +437,7 @@ namespace QuadaTo.Workspaces
                 // and 1 turns it off.
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(1);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(0);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -470,7 +470,7 @@ namespace QuadaTo.Workspaces
             {
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(1);
                 AuroraComm.TX_DataBuffer[1] = Convert.ToByte(1);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -504,7 +504,7 @@ namespace QuadaTo.Workspaces
                 // Only byte 0 is written. Every other byte of TX_DataBuffer is sent as left by
                 // earlier frames.
                 AuroraComm.TX_DataBuffer[0] = Convert.ToByte(8);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 102, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -544,7 +544,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(17);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(252);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -580,7 +580,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(0);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -626,7 +626,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(2);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(252);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {
@@ -661,7 +661,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[3] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[4] = Convert.ToByte(0);
                 AuroraComm.TX_DataBuffer[5] = Convert.ToByte(1);
-                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != 0 | AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(Convert.ToByte(UnitSelection.UnitRow["Address"]), 129, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK | AuroraComm.RX_Buffer[0] != 0)
                 {
                     if (AuroraComm.RX_Buffer[0] != 0)
                     {

@@ -39,7 +39,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[3] = (byte) snChars[3];
                     AuroraComm.TX_DataBuffer[4] = (byte) snChars[4];
                     AuroraComm.TX_DataBuffer[5] = (byte) snChars[5];
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 62, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 62, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     {
                         MessageBox.Show("Cannot write SN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -51,7 +51,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[3] = (byte) pnChars[3];
                         AuroraComm.TX_DataBuffer[4] = (byte) pnChars[4];
                         AuroraComm.TX_DataBuffer[5] = (byte) pnChars[5];
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x33, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x33, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                         {
                             MessageBox.Show("Cannot write PN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -61,7 +61,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[1] = (byte) weekYearChars[1];
                             AuroraComm.TX_DataBuffer[2] = (byte) weekYearChars[2];
                             AuroraComm.TX_DataBuffer[3] = (byte) weekYearChars[3];
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x40, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x40, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                             {
                                 MessageBox.Show("Cannot write WY!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
@@ -110,7 +110,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[3] = (byte) snChars[3];
                     AuroraComm.TX_DataBuffer[4] = (byte) snChars[4];
                     AuroraComm.TX_DataBuffer[5] = (byte) snChars[5];
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x3E, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x3E, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     {
                         MessageBox.Show("Cannot write SN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -122,7 +122,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[3] = (byte) pnChars[3];
                         AuroraComm.TX_DataBuffer[4] = (byte) pnChars[4];
                         AuroraComm.TX_DataBuffer[5] = (byte) pnChars[5];
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x33, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x33, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                         {
                             MessageBox.Show("Cannot write PN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -132,7 +132,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[1] = (byte) weekYearChars[1];
                             AuroraComm.TX_DataBuffer[2] = (byte) weekYearChars[2];
                             AuroraComm.TX_DataBuffer[3] = (byte) weekYearChars[3];
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x40, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x40, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                             {
                                 MessageBox.Show("Cannot write WY!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
@@ -144,7 +144,7 @@ namespace QuadaTo.Workspaces
                                 AuroraComm.TX_DataBuffer[3] = (byte) rackSnChars[3];
                                 AuroraComm.TX_DataBuffer[4] = (byte) rackSnChars[4];
                                 AuroraComm.TX_DataBuffer[5] = (byte) rackSnChars[5];
-                                if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x6a, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x6a, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                 {
                                     MessageBox.Show("Cannot write RACK SN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
@@ -156,7 +156,7 @@ namespace QuadaTo.Workspaces
                                     AuroraComm.TX_DataBuffer[3] = (byte) rackPnChars[3];
                                     AuroraComm.TX_DataBuffer[4] = (byte) rackPnChars[4];
                                     AuroraComm.TX_DataBuffer[5] = (byte) rackPnChars[5];
-                                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x68, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x68, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                     {
                                         MessageBox.Show("Cannot write RACK PN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     }
@@ -169,7 +169,7 @@ namespace QuadaTo.Workspaces
                                         AuroraComm.TX_DataBuffer[3] = rackNumberBytes[2];
                                         AuroraComm.TX_DataBuffer[4] = rackNumberBytes[1];
                                         AuroraComm.TX_DataBuffer[5] = rackNumberBytes[0];
-                                        if (((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x90, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0)) || (AuroraComm.RX_Buffer[2] != 0))
+                                        if (((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x90, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) || (AuroraComm.RX_Buffer[2] != 0))
                                         {
                                             MessageBox.Show("Cannot write Rack Number!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         }
@@ -220,7 +220,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[3] = (byte) snChars[3];
                     AuroraComm.TX_DataBuffer[4] = (byte) snChars[4];
                     AuroraComm.TX_DataBuffer[5] = (byte) snChars[5];
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 62, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 62, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     {
                         MessageBox.Show("Cannot write SN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -232,7 +232,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[3] = (byte) pnChars[3];
                         AuroraComm.TX_DataBuffer[4] = (byte) pnChars[4];
                         AuroraComm.TX_DataBuffer[5] = (byte) pnChars[5];
-                        if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x33, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                        if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x33, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                         {
                             MessageBox.Show("Cannot write PN!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -242,7 +242,7 @@ namespace QuadaTo.Workspaces
                             AuroraComm.TX_DataBuffer[1] = (byte) weekYearChars[1];
                             AuroraComm.TX_DataBuffer[2] = (byte) weekYearChars[2];
                             AuroraComm.TX_DataBuffer[3] = (byte) weekYearChars[3];
-                            if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x40, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 0x40, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                             {
                                 MessageBox.Show("Cannot write WY!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }

@@ -50,7 +50,7 @@ namespace QuadaTo.Workspaces
 
             AuroraComm.TX_DataBuffer[0] = 0x04;
             AuroraComm.TX_DataBuffer[1] = 0x03;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 if (AuroraComm.RX_Buffer[0] == 0x00)
                 {
                     // The threshold value starts at offset 2 of the reply, as a 4-byte big-endian
@@ -60,21 +60,21 @@ namespace QuadaTo.Workspaces
                     textVin_THR_1_Read.Text = Xtdr[1].ToString("0.0");
                     AuroraComm.TX_DataBuffer[0] = 0x04;
                     AuroraComm.TX_DataBuffer[1] = 0x04;
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                         if (AuroraComm.RX_Buffer[0] == 0x00)
                         {
                             Xtdr[2] = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                             textVin_THR_2_Read.Text = Xtdr[2].ToString("0.0");
                             AuroraComm.TX_DataBuffer[0] = 0x04;
                             AuroraComm.TX_DataBuffer[1] = 0x05;
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                 if (AuroraComm.RX_Buffer[0] == 0x00)
                                 {
                                     Xtdr[3] = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                                     textVin_THR_3_Read.Text = Xtdr[3].ToString("0.0");
                                     AuroraComm.TX_DataBuffer[0] = 0x04;
                                     AuroraComm.TX_DataBuffer[1] = 0x06;
-                                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                         if (AuroraComm.RX_Buffer[0] == 0x00)
                                         {
                                             // The derating start for the power curve has no
@@ -84,7 +84,7 @@ namespace QuadaTo.Workspaces
 
                                             AuroraComm.TX_DataBuffer[0] = 0x04;
                                             AuroraComm.TX_DataBuffer[1] = 0x02;
-                                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                                 if (AuroraComm.RX_Buffer[0] == 0x00)
                                                 {
                                                     // The unit reports the derating width, not its end
@@ -97,7 +97,7 @@ namespace QuadaTo.Workspaces
 
                                                     AuroraComm.TX_DataBuffer[0] = 0x04;
                                                     AuroraComm.TX_DataBuffer[1] = 0x07;
-                                                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                                                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                                         if (AuroraComm.RX_Buffer[0] == 0x00)
                                                         {
                                                             // The two points before the second threshold share
@@ -108,7 +108,7 @@ namespace QuadaTo.Workspaces
 
                                                             AuroraComm.TX_DataBuffer[0] = 0x04;
                                                             AuroraComm.TX_DataBuffer[1] = 0x08;
-                                                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                                                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                                                                 if (AuroraComm.RX_Buffer[0] == 0x00)
                                                                 {
                                                                     // The last three points share the second level, so

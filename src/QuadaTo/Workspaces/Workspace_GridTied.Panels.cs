@@ -136,7 +136,7 @@ namespace QuadaTo.Workspaces {
             ushort Setup_RegisterValue = 0;
 
             // If the read fails or the unit answers with a non-zero status, nothing is written.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0)) {
                 // The register comes back high byte first in RX_Buffer[2] and low byte in
                 // RX_Buffer[3], e.g. 0x12, 0x34 gives 0x1234.
                 Setup_RegisterValue = (ushort)(AuroraComm.RX_Buffer[2]);
@@ -230,7 +230,7 @@ namespace QuadaTo.Workspaces {
 
                     // The loop ends at the first poll that gets a zero status. If no poll
                     // succeeds, the cycle still goes on after about 120 s.
-                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], STATISTICS_GRAPH_Rows, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0)) {
+                    if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], STATISTICS_GRAPH_Rows, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0)) {
                         break;
                     }
 
@@ -304,7 +304,7 @@ namespace QuadaTo.Workspaces {
             AuroraComm.TX_DataBuffer[1] = (byte)(PAC_Val >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(PAC_Val);
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)AuroraComm.Variables.PAC, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)AuroraComm.Variables.PAC, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) {
                 MessageBox.Show("Cannot set power limit!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // On failure service mode is turned off again. On success it is left on and the
@@ -496,7 +496,7 @@ namespace QuadaTo.Workspaces {
             AuroraComm.TX_DataBuffer[2] = (byte)(FlashPointer >> 16);
             AuroraComm.TX_DataBuffer[3] = (byte)(FlashPointer >> 24);
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 45, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 45, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) {
                 MessageBox.Show("Comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             } else {
@@ -517,7 +517,7 @@ namespace QuadaTo.Workspaces {
             AuroraComm.TX_DataBuffer[1] = RamByte_Offset;
             AuroraComm.TX_DataBuffer[2] = RamByte_Value;
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 46, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 46, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) {
                 MessageBox.Show("Comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             } else {
@@ -554,7 +554,7 @@ namespace QuadaTo.Workspaces {
             AuroraComm.TX_DataBuffer[0] = 0x00;
             AuroraComm.TX_DataBuffer[1] = 0x02;
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 48, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 48, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) {
                 MessageBox.Show("Comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             } else {
@@ -567,7 +567,7 @@ namespace QuadaTo.Workspaces {
             AuroraComm.TX_DataBuffer[0] = 0x00;
             AuroraComm.TX_DataBuffer[1] = 0x03;
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 48, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 48, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) {
                 MessageBox.Show("Comm. error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             } else {
@@ -645,7 +645,7 @@ namespace QuadaTo.Workspaces {
             AuroraComm.TX_DataBuffer[1] = (byte)(DC_Injection_AutoCompensation >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(DC_Injection_AutoCompensation);
             
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)AuroraComm.Variables.DCinjCompPower, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0)) {
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (int)AuroraComm.Variables.DCinjCompPower, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0)) {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 

@@ -121,7 +121,7 @@ namespace QuadaTo.Workspaces
                             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                 116,
                                                                 TX_DataBuffer,
-                                                                true, (byte)1) == 0) &&
+                                                                true, (byte)1) == SerialCommStates.COMM_OK) &&
                                 RX_Buffer[0] == 0) // use okay
                             {
                                 // A zero in RX_Buffer[3] marks the board as absent. Odd icon
@@ -168,7 +168,7 @@ namespace QuadaTo.Workspaces
                             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                 116,
                                                                 TX_DataBuffer,
-                                                                true, (byte)1) == 0) &&
+                                                                true, (byte)1) == SerialCommStates.COMM_OK) &&
                                 RX_Buffer[0] == 0) // use okay
                             {
                                 // The message count arrives little-endian, lowest byte first,
@@ -190,7 +190,7 @@ namespace QuadaTo.Workspaces
                             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                 116,
                                                                 TX_DataBuffer,
-                                                                true, (byte)1) == 0) &&
+                                                                true, (byte)1) == SerialCommStates.COMM_OK) &&
                                 RX_Buffer[0] == 0) // use okay
                             {
                                 if (RX_Buffer[2] == 0)
@@ -227,7 +227,7 @@ namespace QuadaTo.Workspaces
                                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                                     116,
                                                                     TX_DataBuffer,
-                                                                    true, (byte)1) != 0) || (RX_Buffer[0] != 0))
+                                                                    true, (byte)1) != SerialCommStates.COMM_OK) || (RX_Buffer[0] != 0))
                                 {
                                     robi = true;
                                 }
@@ -327,7 +327,7 @@ namespace QuadaTo.Workspaces
                     if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                         116,
                                                         TX_DataBuffer,
-                                                        true, (byte)1) == 0) &&
+                                                        true, (byte)1) == SerialCommStates.COMM_OK) &&
                         RX_Buffer[0] == 0) // use okay
                     {
                         if (RX_Buffer[3] == 0)
@@ -361,7 +361,7 @@ namespace QuadaTo.Workspaces
                     if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                         116,
                                                         TX_DataBuffer,
-                                                        true, (byte)1) == 0) &&
+                                                        true, (byte)1) == SerialCommStates.COMM_OK) &&
                         RX_Buffer[0] == 0) // use okay
                     {
                         int find_value = RX_Buffer[2] << 0;
@@ -379,7 +379,7 @@ namespace QuadaTo.Workspaces
                     if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                         116,
                                                         TX_DataBuffer,
-                                                        true, (byte)1) == 0) &&
+                                                        true, (byte)1) == SerialCommStates.COMM_OK) &&
                         RX_Buffer[0] == 0) // use okay
                     {
                         if (RX_Buffer[2] == 0)
@@ -412,7 +412,7 @@ namespace QuadaTo.Workspaces
                         if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                             116,
                                                             TX_DataBuffer,
-                                                            true, (byte)1) != 0) || (RX_Buffer[0] != 0))
+                                                            true, (byte)1) != SerialCommStates.COMM_OK) || (RX_Buffer[0] != 0))
                         {
                             robi = true;
                         }
@@ -493,7 +493,7 @@ namespace QuadaTo.Workspaces
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                     83,
                                                     TX_DataBuffer,
-                                                    true, (byte)3) != 0) ||
+                                                    true, (byte)3) != SerialCommStates.COMM_OK) ||
                     (RX_Buffer[0] != 0))
                 {
                     // On the first failed row the read stops. Rows already filled stay in the
@@ -517,7 +517,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                 83,
                                                 TX_DataBuffer,
-                                                true, (byte)3) != 0) ||
+                                                true, (byte)3) != SerialCommStates.COMM_OK) ||
                 (RX_Buffer[0] != 0))// use nook
             {
                 textPowerGraphDate.Text = "( not available )";
@@ -571,7 +571,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                                 83,
                                                 TX_DataBuffer,
-                                                true, (byte)3) != 0) ||
+                                                true, (byte)3) != SerialCommStates.COMM_OK) ||
                 (RX_Buffer[0] != 0))// use nook
             {
                 // After a failed read both knobs are set to zero, so a failure looks the same as a

@@ -103,7 +103,7 @@ namespace QuadaTo.Workspaces
                                 // 0x35 together with a CommResult of Ok marks the end of the log
                                 // and is not reported. Any other failure shows an error and sets
                                 // comm_error.
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)inverterTable.Rows[i]["Address"], 0x83, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)inverterTable.Rows[i]["Address"], 0x83, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     log_read = true;
                                     if (AuroraComm.CommResult == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0x35)   //if log is empty
@@ -799,7 +799,7 @@ namespace QuadaTo.Workspaces
 
                             // The message sends only the byte 0x0A or 0x0B. A nonzero return or a
                             // nonzero status byte counts as a failure.
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)inverterTable.Rows[i]["Address"], 0x62, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)inverterTable.Rows[i]["Address"], 0x62, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 // No comm
                                 MessageBox.Show("SN" + (string)inverterTable.Rows[i]["SN"] + "- Communication error.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -227,7 +227,7 @@ namespace QuadaTo.Workspaces
 
                 // A transfer counts as ok only if the send returns 0 and the first reply byte is
                 // 0. Anything else counts as failed.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_PING, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) { Debug_UartTraffic_Transfers_Ok++; }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_PING, AuroraComm.TX_DataBuffer, false, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0) { Debug_UartTraffic_Transfers_Ok++; }
                 else { Debug_UartTraffic_Transfers_Failed++; }
 
                 // The denominator is never zero, because one of the two counters was just
@@ -258,7 +258,7 @@ namespace QuadaTo.Workspaces
 
             // Data byte 0 = 1 requests the switch to Modbus.
             AuroraComm.TX_DataBuffer[0] = 1;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FORCE_PROTOCOL_MODBUS, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)Command_Input.AURORA_GUI_FORCE_PROTOCOL_MODBUS, AuroraComm.TX_DataBuffer, false, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 MessageBox.Show("Protocol was switched to MODBUS RTU.\r\n\r\nCommunication link using Aurora protocol is no more available.", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -295,12 +295,12 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x0A;
             // Reply byte 2 is read as the card state. A byte outside the enum range still casts
             // and is shown as its number.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) { try { _SD_Card_State = (SD_Card_State)AuroraComm.RX_Buffer[2]; } catch { } }
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, false, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0) { try { _SD_Card_State = (SD_Card_State)AuroraComm.RX_Buffer[2]; } catch { } }
             SetTextBox(textDebug_SD_Card_State, _SD_Card_State.ToString());
 
             //Get SD update feedback status
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x0A;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, false, 1) == 0 && AuroraComm.RX_Buffer[0] == 0) 
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, false, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0) 
             { 
                 // In this reply, byte 4 is the update state, byte 3 the total number of targets
                 // and byte 2 the processed count.
@@ -325,7 +325,7 @@ namespace QuadaTo.Workspaces
             // Subcommand 0x64 with data byte 2 = 1 launches the SD update. The refuse handler
             // sends the same frame with 0.
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x64; AuroraComm.TX_DataBuffer[2] = 0x01; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = 0x00; AuroraComm.TX_DataBuffer[5] = 0x00;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) { if (AuroraComm.RX_Buffer[0] == 0) { } }
 
             // Service mode is cleared and monitoring restarted whatever the reply was.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -341,7 +341,7 @@ namespace QuadaTo.Workspaces
 
             // Same frame as the launch request, except data byte 2 = 0 refuses the update.
             AuroraComm.TX_DataBuffer[0] = 0x5C; AuroraComm.TX_DataBuffer[1] = 0x64; AuroraComm.TX_DataBuffer[2] = 0x00; AuroraComm.TX_DataBuffer[3] = 0x00; AuroraComm.TX_DataBuffer[4] = 0x00; AuroraComm.TX_DataBuffer[5] = 0x00;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) { if (AuroraComm.RX_Buffer[0] == 0) { } }
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
             timerDebug_FwUpdate.Start(); MonitoringBar.Start();
@@ -361,7 +361,7 @@ namespace QuadaTo.Workspaces
                 // The combo index is sent as the field number, so the order of combo items must
                 // match the unit's field numbering.
                 AuroraComm.TX_DataBuffer[3] = (byte)comboDebug_AlarmProfile_Field.SelectedIndex;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -389,7 +389,7 @@ namespace QuadaTo.Workspaces
                 // Low byte goes to data byte 4 and high byte to byte 5 on a little-endian host,
                 // which matches how the read handler decodes the value.
                 AuroraComm.TX_DataBuffer[4] = _value_Array[0]; AuroraComm.TX_DataBuffer[5] = _value_Array[1];
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) { if (AuroraComm.RX_Buffer[0] == 0) { } }
             }
             catch { }
             // Sits outside the try, so service mode is cleared even when parsing or sending fails.
@@ -402,7 +402,7 @@ namespace QuadaTo.Workspaces
             try
             {
                 AuroraComm.TX_DataBuffer[0] = 0x0F1; AuroraComm.TX_DataBuffer[1] = 0x65;
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) { if (AuroraComm.RX_Buffer[0] == 0) { } }
             }
             catch { }
             // Cleared outside the try, so the unit never stays in service mode because of an
@@ -418,7 +418,7 @@ namespace QuadaTo.Workspaces
                 // Group 0xF2 with byte 1 = the global state code to simulate. The code must fit in
                 // a byte, or nothing is sent.
                 AuroraComm.TX_DataBuffer[0] = 0x0F2; AuroraComm.TX_DataBuffer[1] = Convert.ToByte(textDebug_SimulateGlobalState_Code.Text);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == 0) { if (AuroraComm.RX_Buffer[0] == 0) { } }
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], AuroraComm.AuroraCommands.DEBUG_COMMAND, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) { if (AuroraComm.RX_Buffer[0] == 0) { } }
             }
             catch { }
             // Cleared outside the try for the same reason as in the alarm handlers.

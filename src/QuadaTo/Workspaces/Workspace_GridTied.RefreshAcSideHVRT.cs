@@ -27,7 +27,7 @@ namespace QuadaTo.Workspaces
             TEXT_LFRT_READ.Text = "   ";
 
             AuroraComm.TX_DataBuffer[0] = 0xCC;
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -46,7 +46,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x5C;
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -74,7 +74,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0xDB;  
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -99,7 +99,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0xF5;  
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -115,7 +115,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x54; //address2 HVRT val +
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -146,7 +146,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0xF6;
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -171,7 +171,7 @@ namespace QuadaTo.Workspaces
             // The value is sent high byte first in TX bytes 1 and 2, after the code in byte 0.
             AuroraComm.TX_DataBuffer[1] = (byte)(UsiVar >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)(UsiVar);
-            if (hfrtOk && ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0)
+            if (hfrtOk && ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK)
                 ||
             (AuroraComm.RX_Buffer[0] != 0x00)))
             {

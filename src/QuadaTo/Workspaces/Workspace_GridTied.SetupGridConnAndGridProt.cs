@@ -772,7 +772,7 @@ namespace QuadaTo.Workspaces
             ushort DI_STATUS = 0;
 
             AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 DI_STATUS = AuroraComm.RX_Buffer[2];
                 DI_STATUS <<= 8;
@@ -813,7 +813,7 @@ namespace QuadaTo.Workspaces
 
             ushort DI_STATUS = 0;
             AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 DI_STATUS = AuroraComm.RX_Buffer[2];
                 DI_STATUS <<= 8;

@@ -21,7 +21,7 @@ namespace QuadaTo.Workspaces
             // Every read follows one pattern: the variable code goes in the first TX byte, and the
             // reply counts only if the send returns 0 and RX_Buffer[0] is 0x00.
             AuroraComm.TX_DataBuffer[0] = 0x4F;
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -41,7 +41,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x5E; //lim. min V
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -57,7 +57,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x5F; //lim max F
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -74,7 +74,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x27;//lim min Hz
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -90,7 +90,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x26;//delay time Hz
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -106,7 +106,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x0F; //delay time
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -128,7 +128,7 @@ namespace QuadaTo.Workspaces
             // This read has no else branch; if it fails, the slow-ramp label, textVar93_Read and
             // the slew-rate box keep their earlier text.
             AuroraComm.TX_DataBuffer[0] = 0x5D;
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -163,7 +163,7 @@ namespace QuadaTo.Workspaces
            
             // funzione 58
             AuroraComm.TX_DataBuffer[0] = 0x58; //delay time
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -179,7 +179,7 @@ namespace QuadaTo.Workspaces
             }
 
             AuroraComm.TX_DataBuffer[0] = 0x59; //delay time
-            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                 &&
                 (AuroraComm.RX_Buffer[0] == 0x00))
             {
@@ -203,7 +203,7 @@ namespace QuadaTo.Workspaces
                 groupBox_normalrampup.Visible = true;
 
                 AuroraComm.TX_DataBuffer[0] = 0xCD;
-                if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     &&
                     (AuroraComm.RX_Buffer[0] == 0x00))
                 {

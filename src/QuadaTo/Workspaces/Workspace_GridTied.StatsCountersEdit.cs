@@ -131,7 +131,7 @@ namespace QuadaTo.Workspaces
 			// A write counts as failed if the send returns non-zero or the unit answers with a
 			// non-zero first reply byte. Either case on this first frame skips every counter write
 			// and the EEPROM step.
-			if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+			if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 			{
 				MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -157,7 +157,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -171,7 +171,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -185,7 +185,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -199,7 +199,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -213,7 +213,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -227,7 +227,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -247,7 +247,7 @@ namespace QuadaTo.Workspaces
 					{
 						RenviLin.Aurora.AuroraComm.TX_DataBuffer[5 - i] = floatBytes[i];
 					}
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -262,7 +262,7 @@ namespace QuadaTo.Workspaces
 					{
 						RenviLin.Aurora.AuroraComm.TX_DataBuffer[5 - j] = floatBytes[j];
 					}
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -278,7 +278,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -292,7 +292,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -306,7 +306,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -320,7 +320,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -334,7 +334,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -351,7 +351,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -366,7 +366,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(counterValue >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(counterValue >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(counterValue >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;
@@ -382,7 +382,7 @@ namespace QuadaTo.Workspaces
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)(eepromCommand >> 8);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[3] = (byte)(eepromCommand >> 16);
 					RenviLin.Aurora.AuroraComm.TX_DataBuffer[2] = (byte)(eepromCommand >> 24);
-					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != 0 || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
+					if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)Workspace_GridTied.UnitSelection.UnitRow["Address"], 108, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
 					{
 						MessageBox.Show("Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						writeOk = false;

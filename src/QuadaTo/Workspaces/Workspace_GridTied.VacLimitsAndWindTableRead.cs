@@ -25,7 +25,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[2] = (byte)(MinInsertVoltageConv & 255);
 			// A write counts as done only if the call returns 0 and the unit answers with status 0
 			// in RX_Buffer[0].
-			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -35,7 +35,7 @@ namespace QuadaTo.Workspaces
 				// Only byte 0 is changed here, so this second command 55 frame still carries bytes
 				// 1 and 2 from the write above.
 				AuroraComm.TX_DataBuffer[0] = 112;
-				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 					MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -74,7 +74,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 201;
 			AuroraComm.TX_DataBuffer[1] = (byte)(NomVolConv >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)(NomVolConv & 255);
-			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -106,7 +106,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 10;
 			AuroraComm.TX_DataBuffer[1] = (byte)(GridAverageMaxVoltageConv >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)(GridAverageMaxVoltageConv & 255);
-			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -142,7 +142,7 @@ namespace QuadaTo.Workspaces
 			AuroraComm.TX_DataBuffer[0] = 219;
 			AuroraComm.TX_DataBuffer[1] = (byte)(PhaseMode >> 8);
 			AuroraComm.TX_DataBuffer[2] = (byte)(PhaseMode & 255);
-			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+			if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 			{
 				AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 				MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -161,7 +161,7 @@ namespace QuadaTo.Workspaces
 					AuroraComm.TX_DataBuffer[0] = 24;
 					AuroraComm.TX_DataBuffer[1] = (byte)(MaxVolSplitConv >> 8);
 					AuroraComm.TX_DataBuffer[2] = (byte)(MaxVolSplitConv & 255);
-					if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+					if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 					{
 						AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 						MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -176,7 +176,7 @@ namespace QuadaTo.Workspaces
 						AuroraComm.TX_DataBuffer[0] = 23;
 						AuroraComm.TX_DataBuffer[1] = (byte)(MinVolSplitConv >> 8);
 						AuroraComm.TX_DataBuffer[2] = (byte)(MinVolSplitConv & 255);
-						if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+						if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 						{
 							AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 							MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -190,7 +190,7 @@ namespace QuadaTo.Workspaces
 					AuroraComm.TX_DataBuffer[0] = 24;
 					AuroraComm.TX_DataBuffer[1] = (byte)(MaxVolSingleConv >> 8);
 					AuroraComm.TX_DataBuffer[2] = (byte)(MaxVolSingleConv & 255);
-					if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+					if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 					{
 						AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 						MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -202,7 +202,7 @@ namespace QuadaTo.Workspaces
 						AuroraComm.TX_DataBuffer[0] = 23;
 						AuroraComm.TX_DataBuffer[1] = (byte)(MinVolSingleConv >> 8);
 						AuroraComm.TX_DataBuffer[2] = (byte)(MinVolSingleConv & 255);
-						if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+						if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 						{
 							AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 							MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -261,7 +261,7 @@ namespace QuadaTo.Workspaces
 				// enable flag in RX_Buffer[2].
 				AuroraComm.TX_DataBuffer[0] = i;
 				AuroraComm.TX_DataBuffer[1] = 1;
-				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					AuroraLog.WaitForm.Hide();
 					MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -270,7 +270,7 @@ namespace QuadaTo.Workspaces
 				RealPar = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 				gridWIND_TABLE.Rows[(int)i].Cells[1].Value = RealPar.ToString("0.00");
 				AuroraComm.TX_DataBuffer[1] = 2;
-				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					AuroraLog.WaitForm.Hide();
 					MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -280,7 +280,7 @@ namespace QuadaTo.Workspaces
 				// Column 2 is shown without decimals. The cell-edit handler uses the same format.
 				gridWIND_TABLE.Rows[(int)i].Cells[2].Value = RealPar.ToString("0");
 				AuroraComm.TX_DataBuffer[1] = 3;
-				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					AuroraLog.WaitForm.Hide();
 					MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -289,7 +289,7 @@ namespace QuadaTo.Workspaces
 				RealPar = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 				gridWIND_TABLE.Rows[(int)i].Cells[3].Value = RealPar.ToString("0.00");
 				AuroraComm.TX_DataBuffer[1] = 4;
-				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					AuroraLog.WaitForm.Hide();
 					MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -298,7 +298,7 @@ namespace QuadaTo.Workspaces
 				RealPar = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 				gridWIND_TABLE.Rows[(int)i].Cells[4].Value = RealPar.ToString("0.00");
 				AuroraComm.TX_DataBuffer[1] = 0;
-				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+				if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 110, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
 				{
 					AuroraLog.WaitForm.Hide();
 					MessageBox.Show("Comm. error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -484,7 +484,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (Byte)(MemLocation);
             // A nonzero return from SendAuroraMessage, or a nonzero first reply byte, counts as
             // failure, and the sequence stops before the next location is touched.
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"],false);
                 MessageBox.Show("Cannot read EEPROM!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -498,7 +498,7 @@ namespace QuadaTo.Workspaces
             // buffer is overwritten by each send, so these copies must come before the next send.
             AuroraComm.TX_DataBuffer[4] = AuroraComm.RX_Buffer[4];
             AuroraComm.TX_DataBuffer[5] = AuroraComm.RX_Buffer[5];
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"],false);
                 MessageBox.Show("Cannot read EEPROM!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -510,7 +510,7 @@ namespace QuadaTo.Workspaces
             MemLocation = 0x402;
             AuroraComm.TX_DataBuffer[0] = (Byte)(MemLocation >> 8);
             AuroraComm.TX_DataBuffer[1] = (Byte)(MemLocation);
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"],false);
                 MessageBox.Show("Cannot read EEPROM!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -522,7 +522,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = 0xff; // for THIS message, one byte should be 0xff
             AuroraComm.TX_DataBuffer[4] = AuroraComm.RX_Buffer[4];
             AuroraComm.TX_DataBuffer[5] = AuroraComm.RX_Buffer[5];
-            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], TX_MessageLength, AuroraComm.TX_DataBuffer, false, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 AuroraComm.SetValues.UnitServiceMode((Byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"],false);
                 MessageBox.Show("Cannot read EEPROM!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

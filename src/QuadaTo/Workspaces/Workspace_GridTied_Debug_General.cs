@@ -118,7 +118,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = byteByte[1];
                 AuroraComm.TX_DataBuffer[3] = byteByte[0];
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 45, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 45, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -191,7 +191,7 @@ namespace QuadaTo.Workspaces
                                                             CmdAddr_ReadEEPROM,
                                                             AuroraComm.TX_DataBuffer,
                                                             false,
-                                                            3) == 0)
+                                                            3) == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (AuroraComm.RX_Buffer[0] == 0)
                         {
@@ -305,7 +305,7 @@ namespace QuadaTo.Workspaces
                                                                 CmdAddr_EEPROMWriting,
                                                                 AuroraComm.TX_DataBuffer,
                                                                 false,
-                                                                3) == 0)
+                                                                3) == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (AuroraComm.RX_Buffer[0] == 0)
                         {
@@ -436,7 +436,7 @@ namespace QuadaTo.Workspaces
                                                             CmdAddr_EEPROMWriting,
                                                             AuroraComm.TX_DataBuffer,
                                                             false,
-                                                            3) == 0)
+                                                            3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -492,7 +492,7 @@ namespace QuadaTo.Workspaces
                                                             CmdAddr_ReadEEPROM,
                                                             AuroraComm.TX_DataBuffer,
                                                             false,
-                                                            3) == 0)
+                                                            3) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {

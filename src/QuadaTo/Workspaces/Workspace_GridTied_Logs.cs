@@ -46,7 +46,7 @@ namespace QuadaTo.Workspaces
 
                         // A read counts as successful only when the send returns 0 and the first
                         // reply byte is also 0.
-                        if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0 && RX_Buffer[0] == 0)
+                        if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK && RX_Buffer[0] == 0)
                         {
                             _lastIdx = RX_Buffer[2];
                             i = RX_Buffer[3];
@@ -97,7 +97,7 @@ namespace QuadaTo.Workspaces
                                     TX_DataBuffer[0] = (Byte)(VarsLogAddress >> 8);
                                     VarsLogAddress += 4;
 
-                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0
+                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK
                                         && RX_Buffer[0] == 0)
                                     {
                                         _time_bytes[j * 4] = RX_Buffer[2];
@@ -129,7 +129,7 @@ namespace QuadaTo.Workspaces
                                     TX_DataBuffer[0] = (Byte)((Int32)VarsPswlogAddress >> 8);
                                     VarsPswlogAddress += 4;
 
-                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == 0
+                                    if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], (Byte)Aurora_Command.COMMAND_79_MEMORY_READ, TX_DataBuffer, true, 3) == SerialCommStates.COMM_OK
                                         && RX_Buffer[0] == 0)
                                     {
                                         psw_bytes[j * 4] = RX_Buffer[2];
@@ -282,7 +282,7 @@ namespace QuadaTo.Workspaces
                                 TX_DataBuffer[0] = 11;
                             }
 
-                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], AuroraCommands.RESET_LOG, TX_DataBuffer, true, 3) != 0
+                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], AuroraCommands.RESET_LOG, TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK
                                 || RX_Buffer[0] != 0)
                             {
                                 MessageBox.Show((String)RackTable.Rows[k]["SN"] + "- Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -329,7 +329,7 @@ namespace QuadaTo.Workspaces
                             // log.
                             TX_DataBuffer[0] = (Byte)12;
 
-                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], AuroraCommands.RESET_LOG, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+                            if (TXRX.SendAuroraMessage((Byte)RackTable.Rows[k]["Address"], AuroraCommands.RESET_LOG, TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                             {
                                 MessageBox.Show((String)RackTable.Rows[k]["SN"] + "- Write error...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 SetValues.UnitServiceMode((Byte)RackTable.Rows[k]["Address"], (String)RackTable.Rows[k]["SN"], false);
@@ -635,7 +635,7 @@ namespace QuadaTo.Workspaces
             //=== CHECK EEPROM SIZE
             TX_DataBuffer[0] = (Byte)VAR.CODE_EEPROM_SIZE;
 
-            if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_READ_INFO, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+            if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_READ_INFO, TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
             {
                 MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -693,7 +693,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[3] = (Byte)(i >> 16);
                 TX_DataBuffer[4] = (Byte)(i >> 24);
 
-                if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_DOWNLOAD, TX_DataBuffer, true, 3) != 0 || RX_Buffer[0] != 0)
+                if (TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], AuroraCommands.EEPROM_DOWNLOAD, TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK || RX_Buffer[0] != 0)
                 {
                     MessageBox.Show("Communication error!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     _readError = true;

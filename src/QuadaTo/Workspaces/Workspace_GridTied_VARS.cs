@@ -222,7 +222,7 @@ namespace QuadaTo.Workspaces
                         // indec variabile da leggere
                         AuroraComm.TX_DataBuffer[0] = (byte)dy;
                         // Preparazione Comunicazione
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MESSAGE_ID, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MESSAGE_ID, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             WaitForm.Hide();
                             MessageBox.Show("Cannot read VAR " + dy + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -248,7 +248,7 @@ namespace QuadaTo.Workspaces
                         if (checkReadFromDsp.Checked == true)
                         {
                             // Preparazione Comunicazione
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 WaitForm.Hide();
                                 MessageBox.Show("Cannot read VAR " + dy + " on DSP!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -335,7 +335,7 @@ namespace QuadaTo.Workspaces
                         AuroraComm.TX_DataBuffer[2] = (byte)myconv;
                         MESSAGE_ID = 55;
   
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MESSAGE_ID, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MESSAGE_ID, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                         {
                             WaitForm.Hide();
                             // A nonzero status byte means the unit refused the value. If it is
@@ -371,7 +371,7 @@ namespace QuadaTo.Workspaces
                             // once per written row while read-back is on.
                             System.Threading.Thread.Sleep(50);
                             // Preparazione Comunicazione
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 WaitForm.Hide();
                                 MessageBox.Show("Cannot read-back VAR " + dy + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -394,7 +394,7 @@ namespace QuadaTo.Workspaces
                             if (checkReadFromDsp.Checked == true)
                             {
                                 // Preparazione Comunicazione
-                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                                 {
                                     WaitForm.Hide();
                                     MessageBox.Show("Cannot read-back VAR " + dy + "!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -200,7 +200,7 @@ namespace QuadaTo.Workspaces
                         // 130 below reads the DSP copy. Both need a zero return and a zero status
                         // in RX_Buffer[0]. The (byte) casts on UnitRow fields are unboxing casts,
                         // so Address and TypeChar must be stored as byte, not int.
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 1) == 0 &&
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK &&
                             AuroraComm.RX_Buffer[0] == 0)
                         {
                             // Replies carry the value big-endian in bytes 2 and 3: 0x12 and 0x34
@@ -226,7 +226,7 @@ namespace QuadaTo.Workspaces
                             gridVARS.Rows[i].Cells[3].Value = VarReal.ToString("0.00000");
 
                             //import VAR from DSP
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 1) == 0 &&
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK &&
                                 AuroraComm.RX_Buffer[0] == 0)
                             {
                                 // The DSP request reused TX_DataBuffer with VarNum still in byte
@@ -287,7 +287,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[0] = VarNum;
                     // Any failed read hides the wait panel and ends the whole pass. Rows already
                     // read keep their new values.
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Workspace_GridTied_VARS_GLOBAL.MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Workspace_GridTied_VARS_GLOBAL.MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                         AuroraComm.RX_Buffer[0] != 0)
                     {
                         AuroraLog.WaitForm.Hide();
@@ -383,7 +383,7 @@ namespace QuadaTo.Workspaces
                     if (checkReadFromDsp.Checked == true)
                     {
                         // A failed DSP read also ends the whole pass.
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             AuroraLog.WaitForm.Hide();
@@ -529,7 +529,7 @@ namespace QuadaTo.Workspaces
 
                     // 55 is the message code used for writing a VAR. Success needs a zero return
                     // and a zero status byte in RX_Buffer[0].
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 55, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                         AuroraComm.RX_Buffer[0] != 0)
                     {
                         AuroraLog.WaitForm.Hide();
@@ -563,7 +563,7 @@ namespace QuadaTo.Workspaces
                         // The read-back reuses TX_DataBuffer, whose byte 0 still holds VarNum from
                         // the write. The value read back is only displayed, never compared with
                         // the one written.
-                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Workspace_GridTied_VARS_GLOBAL.MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], Workspace_GridTied_VARS_GLOBAL.MCU_VARS_NUM, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                             AuroraComm.RX_Buffer[0] != 0)
                         {
                             AuroraLog.WaitForm.Hide();
@@ -584,7 +584,7 @@ namespace QuadaTo.Workspaces
                         //read DSP VAR
                         if (checkReadFromDsp.Checked == true)
                         {
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != 0 ||
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 130, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK ||
                                 AuroraComm.RX_Buffer[0] != 0)
                             {
                                 AuroraLog.WaitForm.Hide();

@@ -130,7 +130,7 @@ namespace QuadaTo.Workspaces
                                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = float_bytes[1];
                                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[5] = float_bytes[0];
 
-                                    if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == 0)
+                                    if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                                     {
                                         if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                                         {
@@ -486,7 +486,7 @@ namespace QuadaTo.Workspaces
                 else
                     RenviLin.Aurora.AuroraComm.TX_DataBuffer[0] = (byte)((byte)(comboDeratingSlot_Sel.SelectedIndex << 4) | 0x08);
                 RenviLin.Aurora.AuroraComm.TX_DataBuffer[1] = (byte)(0x04);
-                if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x94, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == 0)
+                if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x94, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                     {
@@ -604,7 +604,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = float_bytes[1];
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[5] = float_bytes[0];
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 83, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 3) == RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK)
             {
                 if (RenviLin.Aurora.AuroraComm.RX_Buffer[0] == 0x00)
                 {

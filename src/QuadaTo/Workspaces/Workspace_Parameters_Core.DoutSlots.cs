@@ -98,7 +98,7 @@ namespace QuadaTo
                             // reads the polarity mask and 4 reads the latchable mask. A non-zero
                             // transport result or a non-zero status in RX byte 0 stops the whole
                             // read.
-                            if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                 {
                                 readFailed = true;
                                 break;
@@ -115,7 +115,7 @@ namespace QuadaTo
                             // READ POLARITY MASK
                             AuroraComm.TX_DataBuffer[0] = 0;
                             AuroraComm.TX_DataBuffer[1] = (Byte)i;
-                            if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                 {
                                 readFailed = true;
                                 break;
@@ -129,7 +129,7 @@ namespace QuadaTo
                             // READ LATCHABLE MASK
                             AuroraComm.TX_DataBuffer[0] = 4;
                             AuroraComm.TX_DataBuffer[1] = (Byte)i;
-                            if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                            if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                 {
                                 readFailed = true;
                                 break;
@@ -218,7 +218,7 @@ namespace QuadaTo
                                 // Subcommand 6 returns a four-character label for alarm i in RX
                                 // bytes 2..5, one byte per char. A failed request is shown the
                                 // same way as an unassigned slot, "NONE".
-                                if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                                     {
                                     String alarmLabel = "";
 
@@ -361,7 +361,7 @@ namespace QuadaTo
                                 // A failed write leaves only the current group's loop. Later
                                 // groups are not written, and the remaining groups keep their
                                 // previous values on the unit.
-                                if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                     {
                                     break;
                                     }
@@ -385,7 +385,7 @@ namespace QuadaTo
                                 AuroraComm.TX_DataBuffer[3] = (Byte)(alarm_Mask_LatchableMask >> 8);
                                 AuroraComm.TX_DataBuffer[2] = (Byte)(alarm_Mask_LatchableMask);
 
-                                if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 114, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                                     {
                                     break;
                                     }
@@ -533,7 +533,7 @@ namespace QuadaTo
                     Application.DoEvents();
                     attempt++;
 
-                    if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 72, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                    if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 72, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                         break;
 
                     Thread.Sleep(1000);
@@ -680,7 +680,7 @@ namespace QuadaTo
                                     // reply's RX bytes 2..5 hold a big-endian float shown as
                                     // Ioffset.
                                     AuroraComm.TX_DataBuffer[1] = (Byte)((index << 4) | 3);
-                                    if (((Int32)AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) == 0) && (AuroraComm.RX_Buffer[0] == 0))
+                                    if ((AuroraComm.TXRX.SendAuroraMessage((Byte)UnitSelection.UnitRow["Address"], 83, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK) && (AuroraComm.RX_Buffer[0] == 0))
                                         {
                                         Single tmp3 = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
 

@@ -64,7 +64,7 @@ namespace QuadaTo.Workspaces
                                 TX_DataBuffer[4] = ptrLogItem;
                                 TX_DataBuffer[5] = 0;
 
-                                if (TXRX.SendAuroraMessage((byte)dtRackInverters.Rows[i]["Address"], 0x96, TX_DataBuffer, true, 3) != 0)
+                                if (TXRX.SendAuroraMessage((byte)dtRackInverters.Rows[i]["Address"], 0x96, TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK)
                                 {
                                     // This reply skips the entry rather than ending the read. The
                                     // remaining chunks are not requested and no row is added.

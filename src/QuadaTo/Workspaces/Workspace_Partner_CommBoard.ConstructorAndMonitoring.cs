@@ -438,7 +438,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)((regOffset) >> 8);
                 // The unit address is unboxed straight to byte, so the "Address" column must hold
                 // a byte; any other type throws InvalidCastException.
-                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, true, 1) != 0) return;
+                if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
                 // A nonzero status byte ends the pass early. Rows already read keep their new
                 // value and the rest keep the previous one until the next tick.
                 if (AuroraComm.RX_Buffer[0] != 0) return;
@@ -468,7 +468,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = (byte)((regOffset) >> 8);
             // If either read fails or returns a nonzero status, the method returns before touching
             // any LED, so every LED keeps its last shown state.
-            if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, true, 1) != 0) return;
+            if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
             if (AuroraComm.RX_Buffer[0] != 0) return;
             for (int cont = 0; cont < 4; cont++)
             {
@@ -480,7 +480,7 @@ namespace QuadaTo.Workspaces
             regOffset = 4;
             AuroraComm.TX_DataBuffer[3] = (byte)(regOffset);
             AuroraComm.TX_DataBuffer[2] = (byte)((regOffset) >> 8);
-            if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, true, 1) != 0) return;
+            if (AuroraComm.TXRX.SendAuroraMessage(((byte)UnitSelection.UnitRow["Address"]), 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) return;
             if (AuroraComm.RX_Buffer[0] != 0) return;
             for (int cont = 0; cont < 2; cont++)
             {

@@ -65,7 +65,7 @@ namespace QuadaTo.Workspaces
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 												  117, 
 												  AuroraComm.TX_DataBuffer, 
-												  true, 1) != 0 
+												  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 				||
 				AuroraComm.RX_Buffer[0] != 0 )
 			{
@@ -220,7 +220,7 @@ namespace QuadaTo.Workspaces
 				if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 													  117, 
 													  AuroraComm.TX_DataBuffer, 
-													  true, 1) != 0 
+													  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 					||
 					AuroraComm.RX_Buffer[0] != 0 )
 				{
@@ -443,7 +443,7 @@ namespace QuadaTo.Workspaces
 				if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 													  117, 
 													  AuroraComm.TX_DataBuffer, 
-													  true, 1) != 0 
+													  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 					||
 					AuroraComm.RX_Buffer[0] != 0 )
 				{
@@ -537,7 +537,7 @@ namespace QuadaTo.Workspaces
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 												  117, 
 												  AuroraComm.TX_DataBuffer, 
-												  true, 1) != 0 
+												  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 				||
 				AuroraComm.RX_Buffer[0] != 0 )
 			{
@@ -555,7 +555,7 @@ namespace QuadaTo.Workspaces
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 												  117, 
 												  AuroraComm.TX_DataBuffer, 
-												  true, 1) != 0 
+												  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 				||
 				AuroraComm.RX_Buffer[0] != 0 )
 			{
@@ -573,7 +573,7 @@ namespace QuadaTo.Workspaces
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 												  117, 
 												  AuroraComm.TX_DataBuffer, 
-												  true, 1) != 0 
+												  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 				||
 				AuroraComm.RX_Buffer[0] != 0 )
 			{
@@ -591,7 +591,7 @@ namespace QuadaTo.Workspaces
 			if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 												  117, 
 												  AuroraComm.TX_DataBuffer, 
-												  true, 1) != 0 
+												  true, 1) != AuroraComm.SerialCommStates.COMM_OK 
 				||
 				AuroraComm.RX_Buffer[0] != 0 )
 			{
@@ -645,7 +645,7 @@ namespace QuadaTo.Workspaces
 				if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 													  117, 
 													  AuroraComm.TX_DataBuffer, 
-													  true, 3) != 0 
+													  true, 3) != AuroraComm.SerialCommStates.COMM_OK 
 					||
 					AuroraComm.RX_Buffer[0] != 0 )
 				{
@@ -829,7 +829,7 @@ namespace QuadaTo.Workspaces
 						if( AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 
 															  118, 
 															  AuroraComm.TX_DataBuffer, 
-															  true, 1) != 0
+															  true, 1) != AuroraComm.SerialCommStates.COMM_OK
 							||
 							AuroraComm.RX_Buffer[0] != 0 )
 						{

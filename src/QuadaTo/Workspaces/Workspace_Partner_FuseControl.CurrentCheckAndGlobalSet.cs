@@ -144,7 +144,7 @@ namespace QuadaTo.Workspaces
             // A write fails on either a non-zero send result or a non-zero first reply byte.
             // Service mode is switched off before any message box appears, so the unit does not
             // stay in service mode while the dialog waits.
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -283,7 +283,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -416,7 +416,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -649,7 +649,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -678,7 +678,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -707,7 +707,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -736,7 +736,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -765,7 +765,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = setValue[2];
             AuroraComm.TX_DataBuffer[2] = setValue[3];
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x76, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],
@@ -818,7 +818,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[1] = (byte)(setFlag >> 8);
             AuroraComm.TX_DataBuffer[2] = (byte)setFlag;
 
-            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+            if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x37, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
             {
                 //Deactive Service Mode
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"],

@@ -56,7 +56,7 @@ namespace QuadaTo.Workspaces
                 
                 // A failure is either a nonzero return from the send or a nonzero status byte in
                 // RX_Buffer[0]. CommResult tells the two apart.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x075, AuroraComm.TX_DataBuffer, true, 3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x075, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     AuroraLog.WaitForm.Hide();
 
@@ -121,7 +121,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[4] = b[1];
                     AuroraComm.TX_DataBuffer[5] = b[0];
 
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x076, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x076, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     {
                         AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 
@@ -163,7 +163,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = (byte)data_addr;
             AuroraComm.TX_DataBuffer[2] = (byte)(data_addr >> 8);
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x074, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x074, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return;
             }
@@ -181,7 +181,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = (byte)data_addr;
             AuroraComm.TX_DataBuffer[2] = (byte)(data_addr >> 8);
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x074, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x074, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 return;
             }
@@ -425,7 +425,7 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[2] = (byte)(data_addr >> 8);
 
                 // Polling stops at the first failure, so rows after it keep their previous values.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x074, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x074, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     return;
                 }
@@ -520,7 +520,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[3] = b[2];
             AuroraComm.TX_DataBuffer[2] = b[3];
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x076, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 0x076, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 // Service mode is left before the error is reported, so the unit is not left in it
                 // after a failed write.

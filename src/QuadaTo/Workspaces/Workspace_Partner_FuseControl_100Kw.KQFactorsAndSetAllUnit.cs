@@ -115,7 +115,7 @@ namespace QuadaTo.Workspaces
                 0x7F,
                 AuroraComm.TX_DataBuffer,
                 true,
-                1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 string errstr = "";
                 // A transport failure is checked before the status byte, because RX_Buffer may not
@@ -207,7 +207,7 @@ namespace QuadaTo.Workspaces
                 0x7F,
                 AuroraComm.TX_DataBuffer,
                 true,
-                1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 string errstr = "";
                 if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
@@ -272,7 +272,7 @@ namespace QuadaTo.Workspaces
                     0x75,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string errstr = "";
                     if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
@@ -336,7 +336,7 @@ namespace QuadaTo.Workspaces
                     0x75,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    3) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    3) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string errstr = "";
                     if (AuroraComm.CommResult != AuroraComm.SerialCommStates.COMM_OK)
@@ -468,7 +468,7 @@ namespace QuadaTo.Workspaces
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // THR_CURRENT_OFST_ERROR_G1
@@ -485,7 +485,7 @@ namespace QuadaTo.Workspaces
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     // This error is only reported. The loop goes on to the next parameters and
                     // units without asking the user.
@@ -506,7 +506,7 @@ namespace QuadaTo.Workspaces
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // OVER_CURRENT_DELAY
@@ -529,7 +529,7 @@ namespace QuadaTo.Workspaces
                     0x7F,
                     AuroraComm.TX_DataBuffer,
                     true,
-                    1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                    1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                     MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 AuroraComm.SetValues.UnitServiceMode((byte)this.UnitRows[0]["Address"], (string)this.UnitRows[0]["SN"], false);

@@ -44,7 +44,7 @@ namespace QuadaTo.Workspaces
           }
           // A read counts as failed if the send returns non-zero or if the unit's status byte
           // RX_Buffer[0] is non-zero. The value itself starts at RX_Buffer[2].
-          if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+          if(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
           {
             gridMeasures.Rows[i].Cells[1].Value = "error";
           }
@@ -196,7 +196,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = (byte)newVAL[1];
         AuroraComm.TX_DataBuffer[5] = (byte)newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           //exit service mode
           AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
@@ -277,7 +277,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           // Unlike the weight path, this path reaches the exit-service-mode call below on failure
           // as well, and it also refreshes.
@@ -350,7 +350,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           //exit service mode
           AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], false);
@@ -562,7 +562,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
@@ -576,7 +576,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
@@ -590,7 +590,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
@@ -607,7 +607,7 @@ namespace QuadaTo.Workspaces
         AuroraComm.TX_DataBuffer[4] = newVAL[1];
         AuroraComm.TX_DataBuffer[5] = newVAL[0];
         // Send Message
-        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+        if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
         {
           MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

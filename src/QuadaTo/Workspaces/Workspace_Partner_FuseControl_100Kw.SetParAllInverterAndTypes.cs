@@ -195,7 +195,7 @@ namespace QuadaTo.Workspaces
 
                             // A write counts as failed when the send returns nonzero or when the
                             // first reply byte is nonzero.
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitRows[0]["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != 0
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitRows[0]["Address"], 127, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
                                 || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 string ERROR_MSG = "";

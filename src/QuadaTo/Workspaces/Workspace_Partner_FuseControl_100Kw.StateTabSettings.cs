@@ -42,7 +42,7 @@ AuroraComm.TX_DataBuffer[ 3] =  0;
 // The weight is stored only when the send call returns 0 and the first reply byte is 0. On any
 // failure the field keeps whatever value it had before, so the indicator below shows the last good
 // reading rather than an error state.
-if(AuroraComm.TXRX.SendAuroraMessage(( byte)  UnitSelection.UnitRow[ "Address"],  117,  AuroraComm.TX_DataBuffer,  true,  3) ==  0 &&  AuroraComm.RX_Buffer[ 0] ==  0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte)  UnitSelection.UnitRow[ "Address"],  117,  AuroraComm.TX_DataBuffer,  true,  3) ==  AuroraComm.SerialCommStates.COMM_OK &&  AuroraComm.RX_Buffer[ 0] ==  0)
 	{
 // The 32-bit big-endian value read from RX_Buffer at offset 2 is cut to its low 16 bits by the
 // short cast, so a device reply of 0x0000FFFF lands here as -1 and 0x00010005 as 5. The -1 that
@@ -60,7 +60,7 @@ AuroraComm.TX_DataBuffer[3] = 0;
 // Each request is sent synchronously to the address in the selected unit row and waits for its
 // reply. With 24 of these in a row, the total time on the UI thread grows with the per-request
 // timeout when the device does not answer.
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight2 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_2 = Current_tempWeight2;
@@ -69,7 +69,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_2 = Current_tempWeight2;
 AuroraComm.TX_DataBuffer[1] = 165;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight3 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_3 = Current_tempWeight3;
@@ -78,7 +78,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_3 = Current_tempWeight3;
 AuroraComm.TX_DataBuffer[1] = 166;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight4 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_4 = Current_tempWeight4;
@@ -87,7 +87,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_4 = Current_tempWeight4;
 AuroraComm.TX_DataBuffer[1] = 167;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight5 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_5 = Current_tempWeight5;
@@ -96,7 +96,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_5 = Current_tempWeight5;
 AuroraComm.TX_DataBuffer[1] = 168;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight6 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_6 = Current_tempWeight6;
@@ -105,7 +105,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_6 = Current_tempWeight6;
 AuroraComm.TX_DataBuffer[1] = 169;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight7 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_7 = Current_tempWeight7;
@@ -114,7 +114,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_7 = Current_tempWeight7;
 AuroraComm.TX_DataBuffer[1] = 170;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight8 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_8 = Current_tempWeight8;
@@ -123,7 +123,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_8 = Current_tempWeight8;
 AuroraComm.TX_DataBuffer[1] = 171;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight9 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_9 = Current_tempWeight9;
@@ -132,7 +132,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_9 = Current_tempWeight9;
 AuroraComm.TX_DataBuffer[1] = 172;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight10 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_10 = Current_tempWeight10;
@@ -141,7 +141,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_10 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 173;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight11 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_11 = Current_tempWeight11;
@@ -150,7 +150,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_11 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 174;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight12 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_12 = Current_tempWeight12;
@@ -159,7 +159,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_12 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 175;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight13 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_13 = Current_tempWeight13;
@@ -168,7 +168,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_13 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 176;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight14 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_14 = Current_tempWeight14;
@@ -177,7 +177,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_14 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 177;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight15 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_15 = Current_tempWeight15;
@@ -186,7 +186,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_15 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 178;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight16 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_16 = Current_tempWeight16;
@@ -195,7 +195,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_16 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 179;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight17 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_17 = Current_tempWeight17;
@@ -204,7 +204,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_17 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 180;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight18 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_18 = Current_tempWeight18;
@@ -213,7 +213,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_18 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 181;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight19 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_19 = Current_tempWeight19;
@@ -222,7 +222,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_19 = Current_tempWeight1
 AuroraComm.TX_DataBuffer[1] = 182;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage(( byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight20 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_20 = Current_tempWeight20;
@@ -231,7 +231,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_20 = Current_tempWeight2
 AuroraComm.TX_DataBuffer[1] = 183;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight21 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_21 = Current_tempWeight21;
@@ -240,7 +240,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_21 = Current_tempWeight2
 AuroraComm.TX_DataBuffer[1] = 184;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight22 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_22 = Current_tempWeight22;
@@ -249,7 +249,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_22 = Current_tempWeight2
 AuroraComm.TX_DataBuffer[1] = 185;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight23 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_23 = Current_tempWeight23;
@@ -258,7 +258,7 @@ _Fuse_Control_Parameters._Current_Weight.Current_Weight_23 = Current_tempWeight2
 AuroraComm.TX_DataBuffer[1] = 186;
 AuroraComm.TX_DataBuffer[2] = 101;
 AuroraComm.TX_DataBuffer[3] = 0;
-if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+if(AuroraComm.TXRX.SendAuroraMessage((byte) UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
 	{
 short Current_tempWeight24 = (short)  AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
 _Fuse_Control_Parameters._Current_Weight.Current_Weight_24 = Current_tempWeight24;

@@ -58,7 +58,7 @@ namespace QuadaTo.Workspaces
                 // A return value of 0 together with a 0 status in RX_Buffer[0] are both needed
                 // before any control is touched. If either fails, that string's controls keep
                 // their previous state.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {
@@ -517,7 +517,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[3] = 0;
                     // The text boxes are updated only when the send returns 0 and the status byte
                     // is 0. Otherwise they keep their previous text.
-                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (AuroraComm.RX_Buffer[0] == 0)
                         {
@@ -624,7 +624,7 @@ namespace QuadaTo.Workspaces
                 // The request code is 0x2C plus i. The value 0x2C is 44 and i = 9 gives 0x35,
                 // which is 53. This gives the DB 44 to DB 53 range named above.
                 AuroraComm.TX_DataBuffer[1] = (byte)(0x2C + i);
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     if (AuroraComm.RX_Buffer[0] == 0)
                     {

@@ -78,7 +78,7 @@ namespace QuadaTo.Workspaces
                     // A nonzero send result or a nonzero first reply byte aborts the whole
                     // refresh, so every light keeps its last state.
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -115,7 +115,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -143,7 +143,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -171,7 +171,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -199,7 +199,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -229,7 +229,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -257,7 +257,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -283,7 +283,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -312,7 +312,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -339,7 +339,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -378,7 +378,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {
@@ -406,7 +406,7 @@ namespace QuadaTo.Workspaces
                     AuroraComm.TX_DataBuffer[2] = (byte)(StartDataPos >> 8);
 
                     if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
-                                116, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                                116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                     { return; } // If a command went badly then exit
                     else
                     {

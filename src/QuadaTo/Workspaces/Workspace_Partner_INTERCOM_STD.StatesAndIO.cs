@@ -217,7 +217,7 @@ namespace QuadaTo.Workspaces
                 // A nonzero return from the send is a link failure. RX_Buffer[0] is the unit's
                 // status byte, and || short-circuits, so it is only looked at when the send
                 // returned 0.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, 3) != 0
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, 3) != AuroraComm.SerialCommStates.COMM_OK
                      || AuroraComm.RX_Buffer[0] != 0)
                 {
                     string tst = "";
@@ -374,7 +374,7 @@ namespace QuadaTo.Workspaces
 
                             // Same error rule as reading. The last else below covers any other
                             // nonzero status byte.
-                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, 1) != 0
+                            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 145, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK
                                  || AuroraComm.RX_Buffer[0] != 0)
                             {
                                 string tst = "";

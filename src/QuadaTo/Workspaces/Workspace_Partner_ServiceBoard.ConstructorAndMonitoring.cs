@@ -552,7 +552,7 @@ namespace QuadaTo.Workspaces
                 }
                 // The exchange counts as good only when the send returns 0 and the first reply
                 // byte is 0. Anything else ends the whole pass.
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     return;
                 }
@@ -598,7 +598,7 @@ namespace QuadaTo.Workspaces
 
             // On any communication failure all four inputs show "???" rather than keeping stale
             // states.
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 116, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
             {
                 SetLabel(this.labelDIN_State_K1, "???");
                 SetLabel(this.labelDIN_State_K2, "???");
@@ -720,7 +720,7 @@ namespace QuadaTo.Workspaces
             // Request 117 with selector 27 reads the board's digital input enable mask.
             AuroraComm.TX_DataBuffer[0] = this.MyPartnerData.StructID;
             AuroraComm.TX_DataBuffer[1] = 27;
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 &&
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK &&
                     AuroraComm.RX_Buffer[0] == 0)
             {
                 // The four reply bytes from RX_Buffer[2] to RX_Buffer[5] are assembled most
@@ -770,7 +770,7 @@ namespace QuadaTo.Workspaces
 
 
 
-                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], Command_Code, AuroraComm.TX_DataBuffer, true, 1) != 0 || AuroraComm.RX_Buffer[0] != 0)
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)this.UnitSelection.UnitRow["Address"], Command_Code, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK || AuroraComm.RX_Buffer[0] != 0)
                 {
                     // A failed read marks only this row's unit as unknown and the loop moves on to
                     // the next channel.

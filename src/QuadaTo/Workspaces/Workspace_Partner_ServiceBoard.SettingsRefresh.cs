@@ -44,7 +44,7 @@ namespace QuadaTo.Workspaces
 
             // A request only counts as successful when the send returns 0 and the first reply byte
             // is 0. Any other outcome falls back to defaults or "???".
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 // The reply data starts at RX_Buffer[2] as a 4-byte big-endian value.
                 HW_CONF_bits = AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
@@ -89,7 +89,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float gain_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textGAIN_AN1_Read.Text = gain_read.ToString("0.000");
@@ -105,7 +105,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float offset_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textOFFSET_AN1_Read.Text = offset_read.ToString("0.000");
@@ -120,7 +120,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 // The characters arrive in reverse order, so byte 5 is the first character shown
                 // and byte 2 the last.
@@ -148,7 +148,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float gain_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textGAIN_AN2_Read.Text = gain_read.ToString("0.000");
@@ -162,7 +162,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float offset_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textOFFSET_AN2_Read.Text = offset_read.ToString("0.000");
@@ -175,7 +175,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 textMU_AN2_Read.Text = "" + (char)AuroraComm.RX_Buffer[5] + (char)AuroraComm.RX_Buffer[4] + (char)AuroraComm.RX_Buffer[3] + (char)AuroraComm.RX_Buffer[2];
                 if (textMU_AN2_Read.Text == "----") switchAN2_enable.Value = false;
@@ -197,7 +197,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 // The PTC text is used only to set the enable switch and is never displayed.
                 string txtPTC = "" + (char)AuroraComm.RX_Buffer[5] + (char)AuroraComm.RX_Buffer[4] + (char)AuroraComm.RX_Buffer[3] + (char)AuroraComm.RX_Buffer[2];
@@ -221,7 +221,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float gain_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textGAIN_AN3_Read.Text = gain_read.ToString("0.000");
@@ -235,7 +235,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float offset_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textOFFSET_AN3_Read.Text = offset_read.ToString("0.000");
@@ -248,7 +248,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 textMU_AN3_Read.Text = "" + (char)AuroraComm.RX_Buffer[5] + (char)AuroraComm.RX_Buffer[4] + (char)AuroraComm.RX_Buffer[3] + (char)AuroraComm.RX_Buffer[2];
                 if (textMU_AN3_Read.Text == "----") switchAN3_enable.Value = false;
@@ -269,7 +269,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float gain_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textGAIN_AN4_Read.Text = gain_read.ToString("0.000");
@@ -283,7 +283,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x00;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 float offset_read = AuroraUtility.Convert4ByteBigEndianInFloat(AuroraComm.RX_Buffer, 2);
                 textOFFSET_AN4_Read.Text = offset_read.ToString("0.000");
@@ -296,7 +296,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 textMU_AN4_Read.Text = "" + (char)AuroraComm.RX_Buffer[5] + (char)AuroraComm.RX_Buffer[4] + (char)AuroraComm.RX_Buffer[3] + (char)AuroraComm.RX_Buffer[2];
                 if (textMU_AN4_Read.Text == "----") switchAN4_enable.Value = false;
@@ -334,7 +334,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x0A;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 // The board value is used directly as the combo index. A value outside the item
                 // range makes SelectedIndex throw, and nothing catches it here, so the form would
@@ -350,7 +350,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x0A;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 comboAUX_RS485_Protocol.SelectedIndex = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
             }
@@ -379,7 +379,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x0A;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 // Only this read is guarded against an out-of-range index. The string/central read
                 // below is not guarded.
@@ -409,7 +409,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x0A;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 comboPMU_StringCentral.SelectedIndex = (int)AuroraUtility.Convert4ByteBigEndianInUInt32(AuroraComm.RX_Buffer, 2);
             }
@@ -423,7 +423,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 // Byte order matches the unit-text reads: byte 5 holds the mode, 4 the timeout, 3
                 // the smoothing and 2 the optional value. Each byte is shown as an unsigned number
@@ -447,7 +447,7 @@ namespace QuadaTo.Workspaces
             AuroraComm.TX_DataBuffer[2] = 0x6E;
             AuroraComm.TX_DataBuffer[3] = 0;
 
-            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == 0 && AuroraComm.RX_Buffer[0] == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 117, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
             {
                 textQ_Settings_Mode_Read.Text = AuroraComm.RX_Buffer[5].ToString();
                 textQ_Settings_Timeout_Read.Text = AuroraComm.RX_Buffer[4].ToString();

@@ -58,7 +58,7 @@ namespace QuadaTo.Workspaces
 
             // A step counts as failed only when CommResult is nonzero. A nonzero send result or a
             // nonzero first reply byte with CommResult zero falls through to the next step.
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != 0
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                        || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 if (RenviLin.Aurora.AuroraComm.CommResult != 0)
@@ -109,7 +109,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[5] = Values[0];
 
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != 0
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                        || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 if (RenviLin.Aurora.AuroraComm.CommResult != 0)
@@ -150,7 +150,7 @@ namespace QuadaTo.Workspaces
             // BYTE 1
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[5] = Values[0];
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != 0
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                        || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 if (RenviLin.Aurora.AuroraComm.CommResult != 0)
@@ -177,7 +177,7 @@ namespace QuadaTo.Workspaces
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[4] = (byte)_Chars_MU[1];
             RenviLin.Aurora.AuroraComm.TX_DataBuffer[5] = (byte)_Chars_MU[0];
 
-            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != 0
+            if (RenviLin.Aurora.AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 127, RenviLin.Aurora.AuroraComm.TX_DataBuffer, true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK
                        || RenviLin.Aurora.AuroraComm.RX_Buffer[0] != 0)
             {
                 if (RenviLin.Aurora.AuroraComm.CommResult != 0)

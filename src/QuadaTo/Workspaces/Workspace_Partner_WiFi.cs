@@ -982,7 +982,7 @@ namespace QuadaTo.Workspaces
                 
                 // A nonzero send result or a nonzero first reply byte marks the row "error" and
                 // skips decoding. The old value is not kept.
-                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MsgBuffer.VarOpS, AuroraComm.TX_DataBuffer, true, 1) != 0) || (AuroraComm.RX_Buffer[0] != 0))
+                if ((AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], (byte)RenviLin.Aurora.AuroraComm.IntercomRegVar.MsgBuffer.VarOpS, AuroraComm.TX_DataBuffer, true, 1) != AuroraComm.SerialCommStates.COMM_OK) || (AuroraComm.RX_Buffer[0] != 0))
                 {
                     SetGridMeasuresValue(i, "error");
                     continue;

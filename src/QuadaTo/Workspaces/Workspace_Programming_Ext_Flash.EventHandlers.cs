@@ -123,7 +123,7 @@ namespace QuadaTo.Workspaces
                     WaitForm.SetProgressBar(progressStep);
                     Application.DoEvents();
                     TX_DataBuffer[0] = 0;
-                    if (TXRX.SendAuroraMessage(deviceAddressHex, 7, TX_DataBuffer, true, 10) != 0)
+                    if (TXRX.SendAuroraMessage(deviceAddressHex, 7, TX_DataBuffer, true, 10) != SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "FAILED!";
                         goto End_Programming;
@@ -154,7 +154,7 @@ namespace QuadaTo.Workspaces
                         TX_DataBuffer[3] = (Byte)(myAddress >> 24);
                         TX_DataBuffer[4] = 2;
                         TX_DataBuffer[5] = 0;
-                        if (TXRX.SendAuroraMessage(deviceAddressHex, 3, TX_DataBuffer, true, 1) != 0)
+                        if (TXRX.SendAuroraMessage(deviceAddressHex, 3, TX_DataBuffer, true, 1) != SerialCommStates.COMM_OK)
                         {
                             textCmdLog.Text += "FAILED!";
                             goto End_Programming;
@@ -192,7 +192,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[3] = (byte)((blockStartAddress >> 24) & 0xFF);
                 // The start address is set once per block, and each following fill message adds
                 // the next 128 bytes to the unit's buffer.
-                if (TXRX.SendAuroraMessage(deviceAddressHex, 4, TX_DataBuffer, false, 10) != 0)
+                if (TXRX.SendAuroraMessage(deviceAddressHex, 4, TX_DataBuffer, false, 10) != SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "\r\n--> GRID object " + loopGridObject.ToString() + "... FAILED! (set write-address operation)";
                     goto End_Programming;
@@ -220,7 +220,7 @@ namespace QuadaTo.Workspaces
                         gridBufferChecksum += TX_DataBuffer[loopChecksum];
 
                     // Fill flash-buffer with 128 bytes
-                    if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != 0)
+                    if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != SerialCommStates.COMM_OK)
                     {
                         loopRetry++;
                         if (loopRetry > 20)
@@ -241,7 +241,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[1] = 0;
                 // This commits the buffered 1 KB. It waits up to 100, longer than the other steps,
                 // and the short sleep afterwards gives the write time before the checksum is read.
-                if (TXRX.SendAuroraMessage(deviceAddressHex, 6, TX_DataBuffer, true, 100) != 0)
+                if (TXRX.SendAuroraMessage(deviceAddressHex, 6, TX_DataBuffer, true, 100) != SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "\r\n--> GRID object " + loopGridObject.ToString() + "... FAILED! (write 1 KB operation)";
                     goto End_Programming;
@@ -260,7 +260,7 @@ namespace QuadaTo.Workspaces
                 TX_DataBuffer[6] = (byte)(flashChecksumLength >> 8);
                 TX_DataBuffer[7] = (byte)(flashChecksumLength >> 16);
                 TX_DataBuffer[8] = (byte)(flashChecksumLength >> 24);
-                if (TXRX.SendAuroraMessage(deviceAddressHex, 2, TX_DataBuffer, true, 10) != 0)
+                if (TXRX.SendAuroraMessage(deviceAddressHex, 2, TX_DataBuffer, true, 10) != SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "\r\n--> GRID object " + loopGridObject.ToString() + "... FAILED! (read write block checksum)";
                     goto End_Programming;
@@ -320,7 +320,7 @@ namespace QuadaTo.Workspaces
                     TX_DataBuffer[1] = (byte)((blockStartAddress >> 8) & 0xFF);
                     TX_DataBuffer[2] = (byte)((blockStartAddress >> 16) & 0xFF);
                     TX_DataBuffer[3] = (byte)((blockStartAddress >> 24) & 0xFF);
-                    if (TXRX.SendAuroraMessage(deviceAddressHex, 4, TX_DataBuffer, false, 10) != 0)
+                    if (TXRX.SendAuroraMessage(deviceAddressHex, 4, TX_DataBuffer, false, 10) != SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "\r\n--> LANG object " + loopLangObject.ToString() + "... FAILED! (set write-address operation)";
                         goto End_Programming;
@@ -349,7 +349,7 @@ namespace QuadaTo.Workspaces
                             langBufferChecksum += TX_DataBuffer[loopChecksum];
 
                         // Fill flash-buffer with 128 bytes
-                        if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != 0)
+                        if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != SerialCommStates.COMM_OK)
                         {
                             loopRetry++;
                             if (loopRetry > 20)
@@ -370,7 +370,7 @@ namespace QuadaTo.Workspaces
                     // Write flash page
                     TX_DataBuffer[0] = 0;
                     TX_DataBuffer[1] = 0;
-                    if (TXRX.SendAuroraMessage(deviceAddressHex, 6, TX_DataBuffer, true, 100) != 0)
+                    if (TXRX.SendAuroraMessage(deviceAddressHex, 6, TX_DataBuffer, true, 100) != SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "\r\n--> LANG object " + loopLangObject.ToString() + "... FAILED! (write 1 KB operation)";
                         goto End_Programming;
@@ -388,7 +388,7 @@ namespace QuadaTo.Workspaces
                     TX_DataBuffer[6] = (byte)(flashChecksumLength >> 8);
                     TX_DataBuffer[7] = (byte)(flashChecksumLength >> 16);
                     TX_DataBuffer[8] = (byte)(flashChecksumLength >> 24);
-                    if (TXRX.SendAuroraMessage(deviceAddressHex, 2, TX_DataBuffer, true, 10) != 0)
+                    if (TXRX.SendAuroraMessage(deviceAddressHex, 2, TX_DataBuffer, true, 10) != SerialCommStates.COMM_OK)
                     {
                         textCmdLog.Text += "\r\n--> LANG object " + loopLangObject.ToString() + "... FAILED! (read write block checksum)";
                         goto End_Programming;
@@ -432,7 +432,7 @@ namespace QuadaTo.Workspaces
             TX_DataBuffer[1] = (byte)(myStartAddress >> 8);
             TX_DataBuffer[2] = (byte)(myStartAddress >> 16);
             TX_DataBuffer[3] = (byte)(myStartAddress >> 24);
-            if (TXRX.SendAuroraMessage(deviceAddressHex, 4, TX_DataBuffer, false, 10) != 0)
+            if (TXRX.SendAuroraMessage(deviceAddressHex, 4, TX_DataBuffer, false, 10) != SerialCommStates.COMM_OK)
             {
                 textCmdLog.Text += "FAILED! (set write-address operation)";
                 goto End_Programming;
@@ -469,7 +469,7 @@ namespace QuadaTo.Workspaces
             }
 
             // Fill flash-buffer
-            if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != 0)
+            if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != SerialCommStates.COMM_OK)
             {
                 textCmdLog.Text += "FAILED! (fill-buffer operation - INDEX)";
                 goto End_Programming;
@@ -496,7 +496,7 @@ namespace QuadaTo.Workspaces
                     }
                 }
 
-                if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != 0)
+                if (TXRX.SendAuroraMessage(deviceAddressHex, 5, TX_DataBuffer, false, 1) != SerialCommStates.COMM_OK)
                 {
                     textCmdLog.Text += "FAILED! (fill-buffer operation - COUNTRY TABLE)";
                     goto End_Programming;
@@ -505,7 +505,7 @@ namespace QuadaTo.Workspaces
             // Write flash page
             TX_DataBuffer[0] = 0;
             TX_DataBuffer[1] = 0;
-            if (TXRX.SendAuroraMessage(deviceAddressHex, 6, TX_DataBuffer, true, 10) != 0) textCmdLog.Text += "FAILED! (write 1 KB operation)";
+            if (TXRX.SendAuroraMessage(deviceAddressHex, 6, TX_DataBuffer, true, 10) != SerialCommStates.COMM_OK) textCmdLog.Text += "FAILED! (write 1 KB operation)";
             else textCmdLog.Text += "OK";
         // Every failure after the unit entered fast mode jumps here, so the unit is always put
         // back to normal speed and out of service mode.

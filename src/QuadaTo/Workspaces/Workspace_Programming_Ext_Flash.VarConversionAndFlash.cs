@@ -331,7 +331,7 @@ namespace QuadaTo.Workspaces
             byte AddressToRead = Convert.ToByte((string)comboDeviceAddress.SelectedItem);
 
             // read devid to know which device we are trying to read
-            if (AuroraComm.TXRX.SendAuroraMessage(AddressToRead, 58, AuroraComm.TX_DataBuffer, true, 3) == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(AddressToRead, 58, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 // A first status byte of zero means the reply carries a valid ID char in byte 2.
                 if (AuroraComm.RX_Buffer[0] == 0)
@@ -343,7 +343,7 @@ namespace QuadaTo.Workspaces
                     byte TxDevIDSecCharValue = 0xff;
 
                     AuroraComm.TX_DataBuffer[0] = 2;
-                    if (AuroraComm.TXRX.SendAuroraMessage(AddressToRead, 137, AuroraComm.TX_DataBuffer, true, 3) == 0)
+                    if (AuroraComm.TXRX.SendAuroraMessage(AddressToRead, 137, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
                     {
                         if (AuroraComm.RX_Buffer[0] != 51)
                         {
@@ -390,7 +390,7 @@ namespace QuadaTo.Workspaces
 
             bool Auth_key_Read_OK=false;
             char[] key = new char[8];
-            if (AuroraComm.TXRX.SendAuroraMessage(AddressToRead, 251, AuroraComm.TX_DataBuffer, true, 1) == 0)
+            if (AuroraComm.TXRX.SendAuroraMessage(AddressToRead, 251, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
             {
 
                 key[0]  = (char)AuroraComm.RX_Buffer[6];

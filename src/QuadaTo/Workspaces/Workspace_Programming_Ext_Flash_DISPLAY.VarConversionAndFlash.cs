@@ -320,14 +320,14 @@ namespace QuadaTo
                 byte sec_id_char;
 
                 if (AuroraComm.TXRX.SendAuroraMessage(device_address, 58,
-                                                            AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] == 0)
+                                                            AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] == 0)
                 {
                     id_char = AuroraComm.RX_Buffer[2];
                     char idchar = (char)id_char;
                     sec_id_char = (byte)0xFF;
                     AuroraComm.TX_DataBuffer[0] = 2;
                     if (AuroraComm.TXRX.SendAuroraMessage(device_address, 137,
-                                                            AuroraComm.TX_DataBuffer, true, 3) == 0 && AuroraComm.RX_Buffer[0] != 0x33)
+                                                            AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK && AuroraComm.RX_Buffer[0] != 0x33)
                         sec_id_char = AuroraComm.RX_Buffer[1];
 
                     DataRow drow = AuroraVars.Aurora_ExtFlashDevice_FindTableRow(id_char, sec_id_char);
@@ -363,7 +363,7 @@ namespace QuadaTo
 
                 bool getKeyOk = false;
                 char[] aux_key = new char[8];
-                if (AuroraComm.TXRX.SendAuroraMessage(device_address, 251, AuroraComm.TX_DataBuffer, true, 1) == 0)
+                if (AuroraComm.TXRX.SendAuroraMessage(device_address, 251, AuroraComm.TX_DataBuffer, true, 1) == AuroraComm.SerialCommStates.COMM_OK)
                 {
                     aux_key[0] = (char)AuroraComm.RX_Buffer[6];
                     aux_key[1] = (char)AuroraComm.RX_Buffer[7];
