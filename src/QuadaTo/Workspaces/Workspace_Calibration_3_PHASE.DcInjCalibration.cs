@@ -30,7 +30,7 @@ namespace QuadaTo.Workspaces
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                       AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                                       TX_DataBuffer,
-                                      true, 1) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                      true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                       (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
 					// Comm Error ... Initialize Samples Index and Buffer
@@ -54,7 +54,7 @@ namespace QuadaTo.Workspaces
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                       AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                                       TX_DataBuffer,
-                                      true, 1) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                      true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                       (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
 					// Comm Error ... Initialize Samples Index and Buffer
@@ -75,7 +75,7 @@ namespace QuadaTo.Workspaces
                 if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                       AuroraComm.AuroraCommands.VAR_READING_GRID_TIED,
                                       TX_DataBuffer,
-                                      true, 1) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                      true, 1) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                       (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
                 {
 					// Comm Error ... Initialize Samples Index and Buffer
@@ -402,7 +402,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                   AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                   (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
 				SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -564,7 +564,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                   AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                   (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
 				SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -625,7 +625,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                   AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                   (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
 				SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -687,7 +687,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                   AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                   (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -826,7 +826,7 @@ namespace QuadaTo.Workspaces
             if ((TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"],
                                   AuroraComm.AuroraCommands.VAR_WRITING_GRID_TIED,
                                   TX_DataBuffer,
-                                  true, 3) != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
+                                  true, 3) != RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK) ||
                                   (RX_Buffer[0] != (int)RenviLin.Aurora.AuroraComm.SerialCommStates.COMM_OK))
             {
                 SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);

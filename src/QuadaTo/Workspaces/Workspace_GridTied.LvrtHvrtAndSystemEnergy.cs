@@ -91,7 +91,7 @@ namespace QuadaTo.Workspaces
                 // offset above nominal VAC and the low byte is the LVRT value. It is read first so
                 // the byte not being edited can be written back unchanged.
                 AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.VACAutorange;
-                if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer)) == 0
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == 0)
                 {
 
@@ -156,7 +156,7 @@ namespace QuadaTo.Workspaces
 
                 //Read and visualize the value
                 AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.VACAutorange;
-                if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer)) == 0
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == 0)
                 {
                     short read_scaled_value = 0;
@@ -178,7 +178,7 @@ namespace QuadaTo.Workspaces
             if (senderButton == button_LVRT_SET)
             {
                 AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.VACAutorange;
-                if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer)) == 0
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == 0)
                 {
                     APPOGGIO = Convert.ToSingle(TEXT_HVRT_APPOGGIO.Text);
@@ -218,7 +218,7 @@ namespace QuadaTo.Workspaces
                 }
 
                 AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.VACAutorange;
-                if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer)) == 0
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK
                     && AuroraComm.RX_Buffer[0] == 0)
                 {
 
@@ -383,7 +383,7 @@ namespace QuadaTo.Workspaces
 
             // Read Var 
             AuroraComm.TX_DataBuffer[0] = (byte)Globals.Variables.LIMIT_FLAGS;
-            if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer)) == 0
+            if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], MCU_VARS_NUM, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK
                 && AuroraComm.RX_Buffer[0] == 0)
             {
                 read_temp = AuroraComm.RX_Buffer[2];
@@ -665,8 +665,8 @@ namespace QuadaTo.Workspaces
                     }
                     AuroraComm.TX_DataBuffer[2] = dataBufVariable;
 
-                    if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 
-                        (byte)Aurora_Command.COMMAND_111_ENERGIE_DAILY_READ, AuroraComm.TX_DataBuffer)) == (int)AuroraComm.SerialCommStates.COMM_OK 
+                    if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 
+                        (byte)Aurora_Command.COMMAND_111_ENERGIE_DAILY_READ, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK 
                             && AuroraComm.RX_Buffer[0] == 0)
                     {
                         // Selector 0 is decoded as a big-endian float and every other selector as
@@ -692,8 +692,8 @@ namespace QuadaTo.Workspaces
                 AuroraComm.TX_DataBuffer[1] = (byte)pointer; // lower
                 AuroraComm.TX_DataBuffer[0] = (byte)(pointer >> 8); // higher
 
-                if (Convert.ToInt32(AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 
-                    (byte)Aurora_Command.COMMAND_79_MEMORY_READ, AuroraComm.TX_DataBuffer)) == (int)AuroraComm.SerialCommStates.COMM_OK 
+                if (AuroraComm.TXRX.SendAuroraMessage((byte)UnitSelection.UnitRow["Address"], 
+                    (byte)Aurora_Command.COMMAND_79_MEMORY_READ, AuroraComm.TX_DataBuffer) == AuroraComm.SerialCommStates.COMM_OK 
                         && AuroraComm.RX_Buffer[0] == 0)
                 {
                     // Unlike the variable reads above, this pointer comes back with its high byte

@@ -154,8 +154,8 @@ namespace RenviLin.Aurora
 
                     // Single attempt, no retry loop: a failed send or a non-OK reply both leave
                     // service mode and return false.
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)CmdToUse, TX_DataBuffer,
-                                                                            true, 3)) != (int)SerialCommStates.COMM_OK)
+                    if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], (byte)CmdToUse, TX_DataBuffer,
+                                                                            true, 3) != SerialCommStates.COMM_OK)
                                                                                         || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
                         UnitServiceMode((byte)UnitRow["Address"], (String)UnitRow["SN"], false);
@@ -184,8 +184,8 @@ namespace RenviLin.Aurora
                     // Byte 0 selects the transformer type; byte 1 carries TrafoType.
                     TX_DataBuffer[0] = 1;
                     TX_DataBuffer[1] = TrafoType;
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.SYSTEM_INFO_WRITING,
-                                        TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
+                    if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.SYSTEM_INFO_WRITING,
+                                        TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
                         UnitServiceMode((byte)UnitRow["Address"], (String)UnitRow["SN"], false);
@@ -196,8 +196,8 @@ namespace RenviLin.Aurora
                     // Byte 0 selects the transformer count; byte 1 carries TrafoNum.
                     TX_DataBuffer[0] = 2;
                     TX_DataBuffer[1] = TrafoNum;
-                    if (((int)(TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.SYSTEM_INFO_WRITING,
-                                        TX_DataBuffer, true, 3)) != (int)SerialCommStates.COMM_OK)
+                    if ((TXRX.SendAuroraMessage((byte)UnitRow["Address"], AuroraCommands.SYSTEM_INFO_WRITING,
+                                        TX_DataBuffer, true, 3) != SerialCommStates.COMM_OK)
                                      || (RX_Buffer[0] != (byte)GetValues.AuroraTransmissionState.TRANSMISSION_OK))
                     {
                         UnitServiceMode((byte)UnitRow["Address"], (String)UnitRow["SN"], false);
