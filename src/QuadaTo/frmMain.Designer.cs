@@ -1447,15 +1447,15 @@ namespace QuadaTo
 				AuthorizationRuleCollection oAcl = oDirSec.GetAccessRules(true, true, typeof(NTAccount));
 				foreach (FileSystemAccessRule oAr in oAcl)
 				{
-					if (oAr.IdentityReference.ToString() == "BUILTIN\\Users" && oAr.FileSystemRights == FileSystemRights.FullControl && oAr.AccessControlType == AccessControlType.Allow)
+					if (oAr.IdentityReference.ToString() == "BUILTIN\\Users" && (oAr.FileSystemRights & FileSystemRights.Modify) == FileSystemRights.Modify && oAr.AccessControlType == AccessControlType.Allow)
 					{
 						HaveAdminPrivileges = true;
 					}
 				}
 				if (!HaveAdminPrivileges)
 				{
-					FileSystemAccessRule oFullControlRule = new FileSystemAccessRule("BUILTIN\\Users", FileSystemRights.FullControl, AccessControlType.Allow);
-					oDirSec.AddAccessRule(oFullControlRule);
+					FileSystemAccessRule oModifyRule = new FileSystemAccessRule("BUILTIN\\Users", FileSystemRights.Modify, AccessControlType.Allow);
+					oDirSec.AddAccessRule(oModifyRule);
 					Directory.SetAccessControl(AppDomain.CurrentDomain.BaseDirectory, oDirSec);
 				}
 			}
