@@ -216,13 +216,13 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_VAC_PH_PH_Set_Click(object sender, System.EventArgs e)
         {
+            // Text that does not parse as a number throws here, before service mode is switched
+            // on.
+            float value_float = Convert.ToSingle(textMAX_VAC_PH_PH.Text);
+
             // Service mode wraps only the write; it is switched off before the read-back, which
             // runs outside service mode.
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            // Text that does not parse as a number throws here, before service mode is used for
-            // the write.
-            float value_float = Convert.ToSingle(textMAX_VAC_PH_PH.Text);
             // The typed value is converted to the unit's 16-bit encoding for this parameter and
             // unit type, then sent high byte first in bytes 1 and 2, with the parameter number in
             // byte 0.
@@ -258,9 +258,9 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_VAC_PH_PH_Set_Click(object sender, System.EventArgs e)
         {
+            float value_float = Convert.ToSingle(textMIN_VAC_PH_PH.Text);
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float value_float = Convert.ToSingle(textMIN_VAC_PH_PH.Text);
             // Same flow as the other limit setters, for parameter 73.
             Int16 value_u16 = GetConvVarFromReal(73, value_float, (byte)UnitSelection.UnitRow["TypeChar"]); //convert
 
@@ -291,9 +291,9 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_VAC_PH_PH_UL_Set_Click(object sender, System.EventArgs e)
         {
+            float value_float = Convert.ToSingle(textMAX_VAC_PH_PH_UL.Text);
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float value_float = Convert.ToSingle(textMAX_VAC_PH_PH_UL.Text);
             // Same flow as the other limit setters, for parameter 77.
             Int16 value_u16 = GetConvVarFromReal(77, value_float, (byte)UnitSelection.UnitRow["TypeChar"]); //convert
 
@@ -324,9 +324,9 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_VAC_PH_PH_UL_Set_Click(object sender, System.EventArgs e)
         {
+            float value_float = Convert.ToSingle(textMIN_VAC_PH_PH_UL.Text);
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float value_float = Convert.ToSingle(textMIN_VAC_PH_PH_UL.Text);
             // Same flow as the other limit setters, for parameter 76.
             Int16 value_u16 = GetConvVarFromReal(76, value_float, (byte)UnitSelection.UnitRow["TypeChar"]); //convert
 
