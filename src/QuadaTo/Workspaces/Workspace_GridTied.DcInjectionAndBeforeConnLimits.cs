@@ -149,11 +149,12 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_FAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
+            // Convert.ToSingle throws if the text is not a number, before service mode is switched
+            // on.
+            float TempFloat = Convert.ToSingle(textMAX_FAC_BeforeConn.Text);
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float TempFloat = Convert.ToSingle(textMAX_FAC_BeforeConn.Text);
             // The typed value is converted to the unit's register form, which depends on TypeChar.
-            // Convert.ToSingle throws if the text is not a number.
             short Temp16Val = GetConvVarFromReal(0x5F, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             AuroraComm.TX_DataBuffer[0] = 0x5F;
@@ -184,9 +185,9 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_FAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
+            float TempFloat = Convert.ToSingle(textMIN_FAC_BeforeConn.Text);
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float TempFloat = Convert.ToSingle(textMIN_FAC_BeforeConn.Text);
             short Temp16Val = GetConvVarFromReal(0x27, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             AuroraComm.TX_DataBuffer[0] = 0x27;
@@ -213,9 +214,9 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_VAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
+            float TempFloat = Convert.ToSingle(textMAX_VAC_BeforeConn.Text);
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float TempFloat = Convert.ToSingle(textMAX_VAC_BeforeConn.Text);
             short Temp16Val = GetConvVarFromReal(0x4F, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             AuroraComm.TX_DataBuffer[0] = 0x4F;
@@ -242,9 +243,9 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_VAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
+            float TempFloat = Convert.ToSingle(textMIN_VAC_BeforeConn.Text);
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
-            float TempFloat = Convert.ToSingle(textMIN_VAC_BeforeConn.Text);
             short Temp16Val = GetConvVarFromReal(0x5E, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             AuroraComm.TX_DataBuffer[0] = 0x5E;
@@ -271,14 +272,13 @@ namespace QuadaTo.Workspaces
 
         void butDeltaP_Hz_Set_Click(object sender, EventArgs e)
         {
+            float TempFloat = Convert.ToSingle(textDeltaP_Hz.Text);
             // The periodic refresh is stopped while this write runs. It is started again on both
             // exit paths, but only when IsBDEW_RefreshEnabled is set.
             timerBDEW_SettingsRefresh.Stop();
             MonitoringBar.Stop();
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-            float TempFloat = Convert.ToSingle(textDeltaP_Hz.Text);
             // The entry is in percent and is sent as a fraction, so 40 becomes 0.4.
             TempFloat /= 100f;
 
@@ -311,17 +311,17 @@ namespace QuadaTo.Workspaces
 
         void butVar85_Set_Click(object sender, EventArgs e)
         {
+            // One register carries two fields: the low byte holds the derating mode index and the
+            // high byte holds the buffer size. Index 2 with size 10 gives 0x0A02 (2562).
+            // Convert.ToByte throws for sizes above 255 or for non-numeric text, before the
+            // refresh is stopped and service mode is switched on.
+            UInt16 RegBuffer = (UInt16)comboOF_DeratingMode.SelectedIndex;
+            RegBuffer |= (UInt16)(Convert.ToByte(textFreqBufferSize.Text) << 8);
+
             timerBDEW_SettingsRefresh.Stop();
             MonitoringBar.Stop();
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
-
-
-            // One register carries two fields: the low byte holds the derating mode index and the
-            // high byte holds the buffer size. Index 2 with size 10 gives 0x0A02 (2562).
-            // Convert.ToByte throws for sizes above 255 or for non-numeric text.
-            UInt16 RegBuffer = (UInt16)comboOF_DeratingMode.SelectedIndex;
-            RegBuffer |= (UInt16)(Convert.ToByte(textFreqBufferSize.Text) << 8);
 
             short Temp16Val = GetConvVarFromReal(0x55, RegBuffer, (byte)UnitSelection.UnitRow["TypeChar"]);
 
