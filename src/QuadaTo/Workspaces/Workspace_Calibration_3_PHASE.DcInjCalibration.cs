@@ -733,10 +733,18 @@ namespace QuadaTo.Workspaces
             {
 
             }
-            // Wait for Samples
-            while (!DC_Inj_SampleBufferFull)
+            // Wait for Samples. A unit that stops answering resets the window on every poll, so
+            // the wait ends after twice the time of a full window with a communication error.
+            int SampleWaitStart = Environment.TickCount;
+            while (!DC_Inj_SampleBufferFull && Environment.TickCount - SampleWaitStart < 2 * DC_Inj_SampleNum_MAX * timerDC_Inj_Monitoring.Interval)
             {
                 System.Windows.Forms.Application.DoEvents();
+            }
+            if (!DC_Inj_SampleBufferFull)
+            {
+                MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
             }
 
             // Stop Timers

@@ -39,10 +39,18 @@ namespace QuadaTo.Workspaces
             }
 
             // A full sample buffer is required so that shortDC_Inj_S_Val is a complete average
-            // before it is used. This loop has no timeout.
-            while (!DC_Inj_SampleBufferFull)
+            // before it is used. A unit that stops answering resets the window on every poll, so
+            // the wait ends after twice the time of a full window with a communication error.
+            int SampleWaitStart = Environment.TickCount;
+            while (!DC_Inj_SampleBufferFull && Environment.TickCount - SampleWaitStart < 2 * DC_Inj_SampleNum_MAX * timerDC_Inj_Monitoring.Interval)
             {
                 Application.DoEvents();
+            }
+            if (!DC_Inj_SampleBufferFull)
+            {
+                MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
             }
 
             timerDC_Inj_Monitoring.Stop();
@@ -175,9 +183,16 @@ namespace QuadaTo.Workspaces
             {
             }
 
-            while (!DC_Inj_SampleBufferFull)
+            int SampleWaitStart = Environment.TickCount;
+            while (!DC_Inj_SampleBufferFull && Environment.TickCount - SampleWaitStart < 2 * DC_Inj_SampleNum_MAX * timerDC_Inj_Monitoring.Interval)
             {
                 Application.DoEvents();
+            }
+            if (!DC_Inj_SampleBufferFull)
+            {
+                MessageBox.Show(TranslateLabel.GetStringFromName("CommunicationError"), TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MainForm.Enabled = true;
+                return;
             }
 
             timerDC_Inj_Monitoring.Stop();
