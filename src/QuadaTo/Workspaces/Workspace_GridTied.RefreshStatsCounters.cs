@@ -106,7 +106,7 @@ namespace QuadaTo.Workspaces
             Application.DoEvents();
 
             // Runs only once. Each "break" below ends the readout at the first communication error
-            // and jumps straight to the timer restore and column resize.
+            // and jumps straight to leaving service mode, the timer restore and column resize.
             do
             {
                 // Energy measurement (TODAY)
@@ -1424,10 +1424,6 @@ namespace QuadaTo.Workspaces
                         }
                         break;
                     }
-
-                    // Service mode is switched off only here, after every stored memory read has
-                    // completed.
-                    AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
                 }
                 else
                 {
@@ -1444,6 +1440,10 @@ namespace QuadaTo.Workspaces
                     }
                 }
             } while (false);
+
+            // Service mode is switched off here, after the last read, on every path out of the
+            // readout above.
+            AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
 
             // Restart monitoring if needed
             if (RestoreStatsMonitoringTimer)
