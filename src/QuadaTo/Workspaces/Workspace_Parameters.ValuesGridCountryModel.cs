@@ -248,6 +248,9 @@ namespace QuadaTo.Workspaces
                                                                                 (UInt16)i, ref Data) != Op_Result.Ok)
                 {
                     MessageBox.Show("Error during the download process.", "INDEX", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    WaitForm.Hide();
+                    ParentForm.Enabled = true;
+                    return;
                 }
                 for (int j = 0; j < 4; j++)
                     if ((i + j) < INDEX_SIZE) INDEX_DATA[i + j] = Data[j];
