@@ -309,7 +309,7 @@ namespace QuadaTo.Tests
                 Find<TabControl>(C, "tabCalibration_Options").SelectedTab = Find<TabPage>(C, "tabCalibration_Measures");
                 Until(() => Find<TextBox>(C, "textI_OUT_T_ActualVal").Text != "", 5);   // the measures are polled every 2 s
                 string[] s = { C.GetType().Name, Find<TextBox>(C, "textV_OUT_S_ActualVal").Text, Find<TextBox>(C, "textI_OUT_T_ActualVal").Text, Find<TextBox>(C, "textV_IN_1_ActualVal").Text, Find<TextBox>(C, "textV_OUT_S_K").Text,
-                               "", "", "", "", "", "", "", "", "" };
+                               "", "", "", "", "", "", "", "", "", "" };
                 // read 100 and 200 where the meter shows 110 and 230: K = 1.2, Q = 230 - 1.2 * 200 = -10, as the unit holds it (Q15 of the output full scale)
                 Find<TextBox>(C, "textV_OUT_S_ReadMinVal").Text = "100"; Find<TextBox>(C, "textV_OUT_S_ReadMaxVal").Text = "200";
                 Find<TextBox>(C, "textV_OUT_S_MeasMinVal").Text = "110"; Find<TextBox>(C, "textV_OUT_S_MeasMaxVal").Text = "230";
@@ -327,6 +327,18 @@ namespace QuadaTo.Tests
                 Find<TextBox>(C, "textDC_Inj_LOW_THR_ProtTime").Text = "300";
                 Click(C, "butDC_Inj_ProtTime_Set_Click");
                 s[13] = P.Main.Enabled + " " + ((Timer)Field(C, "timerDC_Inj_Monitoring")).Enabled;
+                // a unit that stops answering: the R read correction gives up waiting for its samples with a communication error
+                System.Data.DataRow Unit = ((RenviLin.Aurora.AuroraData.UnitSelection)Field(C, "UnitSelection")).UnitRow;
+                byte Address = (byte)Unit["Address"];
+                Unit["Address"] = (byte)30;
+                int Before = P.Notices.Count;
+                try
+                {
+                    Until(() => !(bool)Field(C, "DC_Inj_SampleBufferFull"), 5);
+                    Click(C, "butSetToZero_DC_Inj_R_READ_Click");
+                }
+                finally { Unit["Address"] = Address; }
+                s[14] = string.Join(" ", P.Notices.Skip(Before)) + " " + P.Main.Enabled;
                 P.CloseUnit(BackToFirstTab: true);
                 return s;
             });
@@ -336,6 +348,7 @@ namespace QuadaTo.Tests
             Assert.Equal(new[] { "1.000", "0.000", "1.000 True" }, Shown.Skip(9).Take(3));
             Assert.Contains("<PAR_Name>V_OUT_T_K</PAR_Name>", Shown[12]);
             Assert.Equal("True True", Shown[13]);
+            Assert.Equal(QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("Error") + ": " + QuadaTo.UtilityClasses.LabelTranslation.TranslateLabel.GetStringFromName("CommunicationError") + " True", Shown[14]);
         }
 
         /// <summary>

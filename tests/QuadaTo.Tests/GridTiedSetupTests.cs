@@ -287,11 +287,21 @@ namespace QuadaTo.Tests
                 F<TextBox>(G, "textMAX_VAC").Text = Before;
                 Click(G, "butMAX_VAC_Set_Click");
                 string Restored = F<TextBox>(G, "textMAX_VAC_Read").Text;
+                // a limit that is not a number is not sent, and the unit is not left in service mode
+                string NotANumber = "";
+                foreach (string Limit in new[] { "MAX_VAC_PH_PH", "MAX_FAC_BeforeConn" })
+                {
+                    F<TextBox>(G, "text" + Limit).Text = "x";
+                    try { Click(G, "but" + Limit + "_Set_Click"); }
+                    catch (TargetInvocationException ex) when (ex.InnerException is FormatException) { }
+                    NotANumber += InServiceMode(G) + " ";
+                }
                 P.DisposeWorkspace(G);
-                return new[] { Before, Written, Refreshed, Restored };
+                return new[] { Before, Written, Refreshed, Restored, NotANumber };
             });
             Assert.Equal(new[] { "264.00", "264.00" }, new[] { Seen[1], Seen[2] });
             Assert.Equal(Seen[0], Seen[3]);
+            Assert.Equal("False False ", Seen[4]);
         }
 
         [Fact]

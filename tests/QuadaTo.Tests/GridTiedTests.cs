@@ -117,15 +117,19 @@ namespace QuadaTo.Tests
                     List.Items[0].Text = "4321";
                     Click(W, "butStatsCounters_Write_Click");
                     List.Items[0].Text = "0";
+                    // without the stored memory readout the unit is taken out of service mode all the same
+                    F<CheckBox>(W, "checkStatsCounters_ReadEEPROM").Checked = false;
                     Click(W, "butStatsCounters_Refresh_Click");
                     string Read = List.Items[0].SubItems[2].Text;
+                    bool Service = InServiceMode(W);
+                    F<CheckBox>(W, "checkStatsCounters_ReadEEPROM").Checked = true;
                     List.Items[0].Text = Old;
                     Click(W, "butStatsCounters_Write_Click");
-                    return new[] { Read, List.Items[0].SubItems[1].Text };
+                    return new[] { Read, List.Items[0].SubItems[1].Text, Service.ToString() };
                 }
                 finally { P.CloseUnit(); }
             });
-            Assert.Equal(new[] { "4321", "ENERGY (today) Wh" }, Shown);
+            Assert.Equal(new[] { "4321", "ENERGY (today) Wh", "False" }, Shown);
         }
 
         [Fact]

@@ -136,12 +136,20 @@ namespace QuadaTo.Tests
                 string[] s = { string.Join(" | ", Find<ComboBox>(W, "comboGRID_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
                     string.Join(" | ", Find<ComboBox>(W, "comboMODEL_Objects").Items.Cast<string>().Select(i => i.TrimEnd())),
                     string.Join(" | ", Find<ComboBox>(W, "comboBox_indexcountry").Items.Cast<string>()),
-                    Find<Label>(W, "labelMODEL_actual_ID").Text.TrimEnd(), Find<TextBox>(W, "textMODEL_ID_Low").Text + Find<TextBox>(W, "textMODEL_ID_High").Text };
+                    Find<Label>(W, "labelMODEL_actual_ID").Text.TrimEnd(), Find<TextBox>(W, "textMODEL_ID_Low").Text + Find<TextBox>(W, "textMODEL_ID_High").Text, "" };
+                // an index the unit does not give: one notice, and the lists stay as they were
+                System.Data.DataRow Unit = ((AuroraData.UnitSelection)Field(W, "UnitSelection")).UnitRow;
+                byte Address = (byte)Unit["Address"];
+                Unit["Address"] = (byte)30;
+                int Before = P.Notices.Count;
+                try { Click(W, "butCOUNTRY_Get_Click"); }
+                finally { Unit["Address"] = Address; }
+                s[5] = string.Join(" | ", P.Notices.Skip(Before)) + " " + (string.Join(" | ", Find<ComboBox>(W, "comboGRID_Objects").Items.Cast<string>().Select(i => i.TrimEnd())) == s[0]);
                 P.DisposeWorkspace(G);
                 return s;
             });
             Assert.Equal(new[] { "<01, 00> - VDE 0126-1-1 | <02, 00> - CEI 0-21 | <03, 00> - RD 1699", "<01, 00> - 3.0 kW | <02, 00> - 3.6 kW | <03, 00> - 4.2 kW",
-                "VDE 0126-1-1 <Index : 00> | CEI 0-21 <Index : 01> | RD 1699 <Index : 02>", "01, 00 - 3.0 kW", "0100" }, Seen);
+                "VDE 0126-1-1 <Index : 00> | CEI 0-21 <Index : 01> | RD 1699 <Index : 02>", "01, 00 - 3.0 kW", "0100", "INDEX: Error during the download process. True" }, Seen);
         }
 
         [Fact]

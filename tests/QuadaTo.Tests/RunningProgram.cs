@@ -248,6 +248,17 @@ namespace QuadaTo.Tests
             Until(() => false, Seconds);
         }
 
+        /// <summary>Whether the unit a screen works on is in service mode: the stand-in's command 84 switches it and answers the new state, so it is sent back once more when it switched in.</summary>
+        public static bool InServiceMode(object Screen)
+        {
+            System.Data.DataRow Unit = ((AuroraData.UnitSelection)Field(Screen, "UnitSelection")).UnitRow;
+            AuroraUtility.CalculateServiceModePassword((string)Unit["SN"]).CopyTo(AuroraComm.TX_DataBuffer, 0);
+            AuroraComm.TXRX.SendAuroraMessage((byte)Unit["Address"], 84, AuroraComm.TX_DataBuffer, true, 1);
+            if (AuroraComm.RX_Buffer[2] == 0) return true;
+            AuroraComm.TXRX.SendAuroraMessage((byte)Unit["Address"], 84, AuroraComm.TX_DataBuffer, true, 1);
+            return false;
+        }
+
         /// <summary>Opens a page of the grid-tied workspace's Debug tab (away and back if it is shown, so the page is read anew).</summary>
         public static void ShowDebugPage(Workspace_GridTied G, string Page)
         {
