@@ -289,11 +289,13 @@ namespace RenviLin.Aurora
                                 // A frame is complete at RX_ByteSize + 2 bytes (8 in NORMAL mode).
                                 // Bytes beyond that stay queued for the next frame.
                                 RX_Buffer = RX_Queue.GetRange(0, RX_ByteSize + 2).ToArray();
+                                // The frame leaves the queue before the CRC check starts, as a bad CRC
+                                // clears the queue from that thread.
+                                RX_Queue.RemoveRange(0, RX_ByteSize + 2);
                                 // The CRC check runs on its own thread; RX_Flag is set only when it
                                 // has ended, so the sender sees its result (BAD_CRC included).
                                 var RxThread = new System.Threading.Thread(AnalyzeRxMessage); // THIS IS INSERTED TO REDUCE THE TIME NECESSARY TO LOAD THE BUFFER
                                 RxThread.Start(); // This will start the monitored CRC thread which can not lock the UI without causing a critical failure
-                                RX_Queue.RemoveRange(0, RX_ByteSize + 2);
                                 RxThread.Join();
                                 RX_Flag = true;
                             }
