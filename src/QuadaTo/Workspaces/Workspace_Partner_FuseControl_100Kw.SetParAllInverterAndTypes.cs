@@ -184,13 +184,14 @@ namespace QuadaTo.Workspaces
                                     break;
                             }
                             }
-                            catch
+                            catch (Exception ex)
                             {
-                                // Exit the Unit Service Mode and restore the UI before passing the error on.
+                                // Exit the Unit Service Mode, restore the UI and show the error.
                                 AuroraComm.SetValues.UnitServiceMode((byte)UnitRows[0]["Address"], (String)UnitRows[0]["SN"], false);
                                 AuroraLog.WaitForm.Hide();
                                 MainForm.Enabled = true;
-                                throw;
+                                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
                             }
 
                             // A write counts as failed when the send returns nonzero or when the
