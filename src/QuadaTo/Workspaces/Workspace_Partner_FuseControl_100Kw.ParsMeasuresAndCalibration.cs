@@ -362,6 +362,12 @@ namespace QuadaTo.Workspaces
             MainForm.Enabled = true;
 			RefreshStringCurrentTolerancePanel();
             }
+            catch (Exception ex)
+            {
+                // Exit the Unit Service Mode (only a logout when it was not entered yet) and show the error.
+                AuroraComm.SetValues.UnitServiceMode((byte)(UnitSelection.UnitRow["Address"]), (string)(UnitSelection.UnitRow["SN"]), false);
+                System.Windows.Forms.MessageBox.Show(ex.Message, "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
             finally
             {
                 MainForm.Enabled = true;
