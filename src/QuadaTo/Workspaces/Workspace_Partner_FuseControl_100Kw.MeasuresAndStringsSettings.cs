@@ -261,13 +261,20 @@ namespace QuadaTo.Workspaces
         // A No answer returns before service mode is entered, so nothing is left to undo apart
         // from re-enabling the form.
         if (dlg == System.Windows.Forms.DialogResult.No) { MainForm.Enabled = true; return; } 
+        // a value that does not parse stops the set before service mode is entered
+        float chkF;
+        if (!float.TryParse(tb.Text, out chkF))
+        {
+          MessageBox.Show("Error Setting Parameter.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          MainForm.Enabled = true;
+          return;
+        }
         //Set service mode
         AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
         
         AuroraComm.TX_DataBuffer[0] = (byte)(54+iTH_CODE); // target user msg id
         AuroraComm.TX_DataBuffer[1] = 0;
-        // Convert.ToSingle throws on text it cannot parse. The text boxes' Leave and KeyPress
-        // handlers normalise it beforehand.
+        // The text was checked above, before service mode was entered.
         float fVAL = Convert.ToSingle(tb.Text);
         byte[] newVAL = System.BitConverter.GetBytes(fVAL);
         // The float's bytes are reversed to big-endian. For example, 1.5f (bytes 00 00 C0 3F on
