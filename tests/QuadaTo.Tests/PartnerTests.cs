@@ -328,6 +328,51 @@ namespace QuadaTo.Tests
             finally { P.Run(() => { P.CloseUnit(); return 0; }); AccessLevel.UnitWorkspace_AccessLevel = Level; }
         }
 
+        [Fact]
+        public void StringBoardIn100kWWorkspace_AFlagWordOrValueThatDoesNotConvert_IsShownAndGivesTheWindowBack()
+        {
+            // no tree node opens the 100 kW workspace (README): it is put in the string board's place, on the same board
+            Control Board = P.Run(() =>
+            {
+                Control Std = OpenPartner("STRING", "INVERTER100006");
+                Workspace_GridTied W = (Workspace_GridTied)P.Workspace();
+                Control Big = new Workspace_Partner_FuseControl_100Kw((RenviLin.Aurora.AuroraData.UnitSelection)Field(W, "UnitSelection"), W.MonitoringBar, P.Main, ((System.Collections.Generic.List<Workspace_GridTied.PartnerDevice>)Field(W, "PartnerDevice_List"))[F<TreeView>(W, "treePartners").SelectedNode.Index]);
+                Std.Parent.Controls.Add(Big);
+                Std.Parent.Controls.Remove(Std);
+                Std.Dispose();
+                return Big;
+            });
+            try
+            {
+                string[] Shown = P.Run(() =>
+                {
+                    // string 1 checked (its current-check switch shows), then that switch: the flag word is empty until a switch has set it
+                    Page(Board, "tabSTRINGS_Settings");
+                    NationalInstruments.UI.WindowsForms.Switch String1 = F<NationalInstruments.UI.WindowsForms.Switch>(Board, "switchStringCheck_1_1A");
+                    String1.Value = true;
+                    Click(Board, "switchStringCheck_Click", Sender: String1);
+                    int Notices = P.Notices.Count;
+                    Click(Board, "switchCurrentCheck_Click", Sender: F<Control>(Board, "switchCurrentCheck1"));
+                    string[] s = { P.Main.Enabled + " " + InServiceMode(Board) + " " + (P.Notices.Count - Notices), "" };
+                    String1.Value = false;
+                    Click(Board, "switchStringCheck_Click", Sender: String1);
+                    // a value of a numeric type that is not a number, written to all units
+                    Page(Board, "tabPars");
+                    DataGridViewRow Row = F<DataGridView>(Board, "gridPars").Rows.Cast<DataGridViewRow>().First(r => (r.Cells[5].Value + "") != "110");
+                    Row.Cells[1].Value = "x";
+                    Click(Board, "gridPars_CellContentClick_1", new DataGridViewCellEventArgs(2, Row.Index));
+                    P.Answers.Enqueue(DialogResult.Yes);
+                    Notices = P.Notices.Count;
+                    Click(Board, "button_setpar_allInverter_Click", Sender: F<Button>(Board, "button_setpar_allInverter"));
+                    s[1] = P.Main.Enabled + " " + (P.Notices.Count - Notices);
+                    return s;
+                });
+                // each: the error shown once (after the confirmation), the window usable, the unit out of service mode
+                Assert.Equal(new[] { "True False 1", "True 2" }, Shown);
+            }
+            finally { P.Run(() => { P.CloseUnit(); return 0; }); }
+        }
+
         /// <summary>Shows TAB of BOARD and waits for the reading it starts.</summary>
         private void Show(Control Board, string Tab)
         {
