@@ -159,7 +159,8 @@ namespace RenviLin.Aurora
         }
 
         /// <summary>
-        /// This overload runs the same chunked read but leaves Parameter_Descriptor unassigned.
+        /// This overload runs the same chunked read and builds Parameter_Descriptor without a user
+        /// parameter list.
         /// </summary>
         public static Aurora_GlobalSettings.Op_Result GS_Get_TargetParameter_Descriptor(byte UnitAddress, string UnitSN, Aurora_GlobalSettings.Parameter_ID Parameter_ID, ref Aurora_GlobalSettings.ParameterList_Item Parameter_Descriptor, bool IsRequired_FormProcessing)
         {
@@ -184,6 +185,7 @@ namespace RenviLin.Aurora
                 }
             }
 
+            Parameter_Descriptor = new ParameterList_Item(P, 0, Parameter_ID, null, UnitAddress, UnitSN, IsRequired_FormProcessing);
             return Op_Result.Ok;
         }
 
