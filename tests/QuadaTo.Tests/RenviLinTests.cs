@@ -84,6 +84,16 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void GlobalSettings_TargetParameterDescriptorIsBuilt()
+        {
+            // the overload without a user parameter list
+            Aurora_GlobalSettings.ParameterList_Item Descriptor = null;
+            Aurora_GlobalSettings.Op_Result Result = P.Run(() => Aurora_GlobalSettings.GS_Get_TargetParameter_Descriptor(2, "100002", Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_DisableRegister.Clone(), ref Descriptor, false));
+            Assert.Equal(Aurora_GlobalSettings.Op_Result.Ok, Result);
+            Assert.NotNull(Descriptor);
+        }
+
+        [Fact]
         public void FirmwareUpdate_InstallsASmallImage()
         {
             // FAT (512 bytes, offsets of AuroraBoot.InitFatTable) and one 256-byte page
