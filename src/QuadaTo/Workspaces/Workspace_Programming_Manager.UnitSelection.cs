@@ -411,7 +411,8 @@ namespace QuadaTo.Workspaces
             {
                 // Flash rows prefer any XML file, and the last XML file in the list wins. Only
                 // when no XML file exists does a .ben file whose name starts with 'X' take its
-                // place. Flash links are written for every unit, not just the selected one.
+                // place. Flash links are written for the units of the selected unit's model, as
+                // the .ben links below are.
                 if ((string)MyGrid.Rows[i].Cells[2].Value == "Flash")
                 {
                     bool MCU_HaveFlash = false;
@@ -422,9 +423,12 @@ namespace QuadaTo.Workspaces
                             MyGrid.Rows[i].Visible = true;
                             for (int k = 0; k < APU_Unit_List.Count; k++)
                             {
-                                this.APU_Unit_List[k].ProgFile_List[i].ProgId = "Flash";
-                                this.APU_Unit_List[k].ProgFile_List[i].ProgNum = System.Convert.ToByte((string)MyGrid.Rows[i].Cells[3].Value);
-                                this.APU_Unit_List[k].ProgFile_List[i].Info = this.ProgFile_List[j];
+                                if (this.APU_Unit_List[k].APU_Row == APU_Row)
+                                {
+                                    this.APU_Unit_List[k].ProgFile_List[i].ProgId = "Flash";
+                                    this.APU_Unit_List[k].ProgFile_List[i].ProgNum = System.Convert.ToByte((string)MyGrid.Rows[i].Cells[3].Value);
+                                    this.APU_Unit_List[k].ProgFile_List[i].Info = this.ProgFile_List[j];
+                                }
                             }
                             MCU_HaveFlash = true;
                         }
@@ -442,9 +446,12 @@ namespace QuadaTo.Workspaces
                                     MyGrid.Rows[i].Visible = true;
                                     for (int k = 0; k < APU_Unit_List.Count; k++)
                                     {
-                                        this.APU_Unit_List[k].ProgFile_List[i].ProgId = "Flash";
-                                        this.APU_Unit_List[k].ProgFile_List[i].ProgNum = System.Convert.ToByte((string)MyGrid.Rows[i].Cells[3].Value);
-                                        this.APU_Unit_List[k].ProgFile_List[i].Info = this.ProgFile_List[j];
+                                        if (this.APU_Unit_List[k].APU_Row == APU_Row)
+                                        {
+                                            this.APU_Unit_List[k].ProgFile_List[i].ProgId = "Flash";
+                                            this.APU_Unit_List[k].ProgFile_List[i].ProgNum = System.Convert.ToByte((string)MyGrid.Rows[i].Cells[3].Value);
+                                            this.APU_Unit_List[k].ProgFile_List[i].Info = this.ProgFile_List[j];
+                                        }
                                     }
                                 }
                             }
