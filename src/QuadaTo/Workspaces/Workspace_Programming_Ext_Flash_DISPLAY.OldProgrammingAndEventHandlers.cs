@@ -106,8 +106,8 @@ namespace QuadaTo.Workspaces
             Application.DoEvents();
 
             // Service mode needs the serial number just read. Once this succeeds, every later exit
-            // path except a converter failure runs the NORMAL-mode and service-mode-exit steps at
-            // the end.
+            // path except a failed converter switch back to NORMAL at the end runs the NORMAL-mode
+            // and service-mode-exit steps.
             if (!AuroraComm.SetValues.UnitServiceMode(DST, SN, true))
             {
                 textCmdLog.Text += "FAILED!";
@@ -137,6 +137,11 @@ namespace QuadaTo.Workspaces
                 if (!AuroraComm.AuroraConverter.SetConverter(132, AuroraComm.AuroraPort.BaudRate, 115200, AuroraComm.SerialModes.PROGRAMMING))
                 {
                     textCmdLog.Text += "FAILED!";
+                    // The unit is already in service and FAST mode: put it back, as the end does.
+                    AuroraComm.TX_DataBuffer[0] = 0;
+                    AuroraComm.TXRX.SendAuroraMessage(DST, CmdCode_SetMode, AuroraComm.TX_DataBuffer, true, 10);
+                    AuroraComm.AuroraConverter.SetConverter(10, AuroraComm.AuroraPort.BaudRate, 19200, AuroraComm.SerialModes.NORMAL);
+                    AuroraComm.SetValues.UnitServiceMode(DST, SN, false);
                     AuroraLog.WaitForm.Hide();
                     return;
                 }
