@@ -100,6 +100,11 @@ namespace QuadaTo.Workspaces
                 if (!(AuroraConverter.SetConverter(132, AuroraPort.BaudRate, 115200, SerialModes.PROGRAMMING)))
                 {
                     textCmdLog.Text += "FAILED!";
+                    // The unit is already in service and FAST mode: put it back, as the end does.
+                    TX_DataBuffer[0] = 0;
+                    TXRX.SendAuroraMessage(deviceAddressHex, 1, TX_DataBuffer, true, 10);
+                    AuroraConverter.SetConverter(10, AuroraPort.BaudRate, 19200, SerialModes.NORMAL);
+                    SetValues.UnitServiceMode(deviceAddressHex, unitSerialNumber, false);
                     WaitForm.Hide();
                     return;
                 }
