@@ -517,6 +517,14 @@ namespace QuadaTo
             }
             private void butFLASH_Import_Click(object sender, EventArgs e)
             {
+                // The export takes the first 4 characters of the set version, the ID and the version.
+                if ((textFLASH_SetVersion.Text.Length < 4) || (textFLASH_ID.Text.Length < 4) || (textFLASH_Version.Text.Length < 4))
+                {
+                    MessageBox.Show("The FLASH ID, version and set version have to be 4 characters long!", "WARNING",
+                              MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
                 saveFileDialog_BEN.FileName = "X_" + textFLASH_SetVersion.Text + "_FLASH.ben";
                 DialogResult res = saveFileDialog_BEN.ShowDialog();
                 if (res == DialogResult.OK)
