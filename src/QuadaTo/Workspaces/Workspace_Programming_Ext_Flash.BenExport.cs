@@ -165,9 +165,9 @@ namespace QuadaTo.Workspaces
             FLASH_Programming_Dealer_Short_Form_Information[0x3f] = 7;
             FLASH_Programming_Dealer_Short_Form_Information[0x40] = 0x7f;
 
-            // There is no catch here, so an ID shorter than four characters throws out of the
-            // export. A short set version or an empty owner ID does the same. Nothing reaches the
-            // disk in that case, because the file is created only after the whole image is built.
+            // The export click has checked the ID, version and set version. There is no catch
+            // here, so an empty owner ID throws out of the export. Nothing reaches the disk in
+            // that case, because the file is created only after the whole image is built.
             MyChar = this.textFLASH_ID.Text.ToCharArray();
             FLASH_Programming_Dealer_Short_Form_Information[0x6d] = (byte)MyChar[0];
             FLASH_Programming_Dealer_Short_Form_Information[110] = (byte)MyChar[1];

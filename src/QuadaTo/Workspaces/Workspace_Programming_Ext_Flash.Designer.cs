@@ -415,6 +415,13 @@ namespace QuadaTo.Workspaces
 
         private void butFLASH_Export_New_Click(object sender, EventArgs e)
         {
+            // The export takes the first 4 characters of the set version, the ID and the version.
+            if ((textFLASH_SetVersion.Text.Length < 4) || (textFLASH_ID.Text.Length < 4) || (textFLASH_Version.Text.Length < 4))
+            {
+                MessageBox.Show("The FLASH ID, version and set version have to be 4 characters long!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             saveFileDialog_BEN.FileName = "K_" + textFLASH_SetVersion.Text + "_LANG_FLASH.ben";
             DialogResult dr = saveFileDialog_BEN.ShowDialog();
             if (dr == System.Windows.Forms.DialogResult.OK)

@@ -522,6 +522,13 @@ namespace QuadaTo.Workspaces
 
         private void butFLASH_Import_Click(object sender, EventArgs e)
         {
+            // The export takes the first 4 characters of the set version, the ID and the version.
+            if ((textFLASH_SetVersion.Text.Length < 4) || (textFLASH_ID.Text.Length < 4) || (textFLASH_Version.Text.Length < 4))
+            {
+                MessageBox.Show("The FLASH ID, version and set version have to be 4 characters long!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // The proposed file name is built from the set-version text box. The file is written
             // only if the dialog is confirmed.
             saveFileDialog_BEN.FileName = "X_" + textFLASH_SetVersion.Text + "_FLASH.ben";
