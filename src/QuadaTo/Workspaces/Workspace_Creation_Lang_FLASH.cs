@@ -216,6 +216,13 @@ namespace QuadaTo.Workspaces
 
         private void butFLASH_Export_New_Click(object sender, EventArgs e)
         {
+            // The export takes the first 4 characters of the set version, the ID and the version.
+            if ((this.textFLASH_SetVersion.Text.Length < 4) || (this.textFLASH_ID.Text.Length < 4) || (this.textFLASH_Version.Text.Length < 4))
+            {
+                MessageBox.Show("The FLASH ID, version and set version have to be 4 characters long!", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
             this.saveFileDialog_BEN.FileName = $"K_{this.textFLASH_SetVersion.Text}_LANG_FLASH.ben";
             if (this.saveFileDialog_BEN.ShowDialog() == DialogResult.OK)
             {
@@ -691,9 +698,9 @@ namespace QuadaTo.Workspaces
             {
             }
 
-            // There is no catch here, so an ID shorter than four characters throws out of the
-            // export. A short set version or an empty owner ID does the same. Nothing reaches the
-            // disk in that case, because the file is created only after the whole image is built.
+            // The export click has checked the ID, version and set version. There is no catch
+            // here, so an empty owner ID throws out of the export. Nothing reaches the disk in
+            // that case, because the file is created only after the whole image is built.
             MyChar = this.textFLASH_ID.Text.ToCharArray();
             FLASH_Programming_Dealer_Short_Form_Information[0x6d] = (byte)MyChar[0];
             FLASH_Programming_Dealer_Short_Form_Information[110] = (byte)MyChar[1];
