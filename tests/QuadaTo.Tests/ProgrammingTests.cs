@@ -243,7 +243,7 @@ namespace QuadaTo.Tests
             Directory.CreateDirectory(Dir);
             string Xml = Path.Combine(Dir, "L001_FLASH.xml"), Ben = Path.Combine(Dir, "K_L001_LANG_FLASH.ben");
             File.Delete(Xml); File.Delete(Ben);
-            P.Run(() =>
+            string Short = P.Run(() =>
             {
                 Control L = OpenFromMenu("toolCreate_LangFlash_Click");
                 Show(L, "tabMain", "tabHandleLANG");
@@ -259,16 +259,45 @@ namespace QuadaTo.Tests
                 Find<TextBox>(L, "textLANG_MemoryStart").Text = "100000";
                 P.FileAnswers.Enqueue(Xml);
                 Click(L, "butFLASH_Save_Click");
+                // a set version of three characters: the export refuses it
+                Find<TextBox>(L, "textFLASH_SetVersion").Text = "L01";
+                int Before = P.Notices.Count;
+                P.FileAnswers.Enqueue(Ben);
+                Click(L, "butFLASH_Export_New_Click");
+                P.FileAnswers.Clear();
+                string Refused = string.Join("|", P.Notices.Skip(Before));
+                Find<TextBox>(L, "textFLASH_SetVersion").Text = "L001";
                 P.FileAnswers.Enqueue(Ben);
                 Click(L, "butFLASH_Export_New_Click");
                 CloseWorkspace();
-                return 0;
+                return Refused;
             });
+            Assert.Equal("WARNING: The FLASH ID, version and set version have to be 4 characters long!", Short);
             Assert.Contains("HELLO", File.ReadAllText(Xml));
             byte[] Image = File.ReadAllBytes(Ben);
             // the FAT names the version; the first message of language 0 sits at 0x200 + 0xE00, one character a word
             Assert.Equal("L001", System.Text.Encoding.ASCII.GetString(Image, 0x22, 4));
             Assert.Equal("HELLO", new string(Enumerable.Range(0, 5).Select(i => (char)Image[0x1000 + 2 * i]).ToArray()));
+        }
+
+        [Fact]
+        public void ExtFlashDisplay_ExportRefusesAShortSetVersion()
+        {
+            string r = P.Run(() =>
+            {
+                Control X = OpenFromMenu("toolProg_ExtFlash_DISPLAY_Click");
+                Show(X, "tabMain", "tabManage");
+                Find<TextBox>(X, "textFLASH_ID").Text = "EF16";
+                Find<TextBox>(X, "textFLASH_Version").Text = "H001";
+                Find<TextBox>(X, "textFLASH_SetVersion").Text = "H01";
+                int Before = P.Notices.Count;
+                P.FileAnswers.Enqueue(Path.Combine(Path.GetTempPath(), "prog_display_FLASH.ben"));
+                Click(X, "butFLASH_Import_Click");
+                P.FileAnswers.Clear();
+                CloseWorkspace();
+                return string.Join("|", P.Notices.Skip(Before));
+            });
+            Assert.Equal("WARNING: The FLASH ID, version and set version have to be 4 characters long!", r);
         }
 
         /// <summary>Adds a grid object through the program's dialog.</summary>
@@ -306,6 +335,14 @@ namespace QuadaTo.Tests
                 string Switch = Find<RadioButton>(X, "radioHEX").Checked + " " + Vars.Rows[0].Cells[3].Value;
                 Vars.Rows[0].Cells[3].Value = Vars.Rows[1].Cells[3].Value = Was;
                 Show(X, "tabMain", "tabManage");
+                // an ID of three characters: the export refuses it
+                Find<TextBox>(X, "textFLASH_SetVersion").Text = "F002";
+                Find<TextBox>(X, "textFLASH_ID").Text = "EF1";
+                int Before = P.Notices.Count;
+                P.FileAnswers.Enqueue(Xml + ".ben");
+                Click(X, "butFLASH_Import_Click");
+                P.FileAnswers.Clear();
+                string Short = string.Join("|", P.Notices.Skip(Before));
                 Find<TextBox>(X, "textFLASH_ID").Text = "EF16";
                 Find<TextBox>(X, "textFLASH_Version").Text = "F002";
                 P.FileAnswers.Enqueue(Xml);
@@ -337,9 +374,10 @@ namespace QuadaTo.Tests
                 BitConverter.GetBytes(AuroraBoot.EXT_FLASH_GRID_LANG_START_ADDR_PVI_TRIO_30 + (uint)AuroraBoot.GRID_OBJECTS_START + 512).CopyTo(AuroraComm.TX_DataBuffer, 0);
                 AuroraComm.TX_DataBuffer[4] = 0;
                 AuroraComm.TXRX.SendAuroraMessage(3, 2, AuroraComm.TX_DataBuffer, true, 3);
-                return new[] { Read, Failed, Index.Substring(0, 10), AuroraComm.RX_Buffer[3].ToString(), Switch };
+                return new[] { Read, Failed, Index.Substring(0, 10), AuroraComm.RX_Buffer[3].ToString(), Switch, Short };
             }, 300);
-            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF", "128", "True 0x0010" }, r);
+            Assert.Equal(new[] { "GRID_E", "", "EF16F002EF", "128", "True 0x0010",
+                "WARNING: The FLASH ID, version and set version have to be 4 characters long!" }, r);
         }
     }
 }
