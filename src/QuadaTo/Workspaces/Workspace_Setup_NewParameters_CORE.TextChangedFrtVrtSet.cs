@@ -215,9 +215,16 @@ namespace QuadaTo.Workspaces
             uint   iValue;
 
             TextBox currentTextBox = (TextBox)sender;
-            // Convert.ToSingle uses the current culture and throws on empty or non-numeric text,
-            // for example while a box is being cleared.
-            fValue = Convert.ToSingle(currentTextBox.Text);
+            // Convert.ToSingle uses the current culture. Empty or non-numeric text, for example
+            // while a box is being cleared, leaves the raw box as it is.
+            try
+            {
+                fValue = Convert.ToSingle(currentTextBox.Text);
+            }
+            catch
+            {
+                return;
+            }
             // The cast drops the fraction: 2.7 becomes 2, so converted values that differ only
             // after the decimal point give the same raw value.
             iValue = (uint)fValue;
