@@ -527,7 +527,6 @@ namespace QuadaTo.Workspaces {
 		private void switchSetup_Debug_DCR_Click(Object sender, EventArgs e)
 		{
 			// Debug control register: DC_CR, bits 0..3
-			ParentForm.Enabled = false;
 			// If the sender is none of the four switches, the mask stays 0. OR with 0 and AND with
 			// ~0 then leave the value unchanged, and the write still runs.
 			uint bitmask = 0b0;
@@ -550,8 +549,10 @@ namespace QuadaTo.Workspaces {
 			uint valueINT;
 			
 			// The base is the last read DC_CR value, so each click changes one bit against the
-			// unit's state. For example, read 0b0101 with Bit1 on gives 0b0111.
+			// unit's state. For example, read 0b0101 with Bit1 on gives 0b0111. Empty or
+			// non-numeric read text throws here, before the form is locked.
 			valueINT = Convert.ToUInt32(textSetup_Debug_DCR_Read.Text);
+			ParentForm.Enabled = false;
 			if (myswitch.Value == true) {
 				valueINT = valueINT | bitmask;
 			} else {

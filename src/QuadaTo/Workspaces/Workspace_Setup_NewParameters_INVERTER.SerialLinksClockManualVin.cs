@@ -372,14 +372,15 @@ namespace QuadaTo.Workspaces
             }
 
             //DCR
-            uint Temp_UI = Convert.ToUInt32(textSetup_Debug_DCR_Read.Text);
+            uint Temp_UI;
+            uint.TryParse(textSetup_Debug_DCR_Read.Text, out Temp_UI);
             if ((Temp_UI & 0x01) == 0x01) { switchSetup_Debug_DCR_Bit0.Value = true; } else { switchSetup_Debug_DCR_Bit0.Value = false; }
             if ((Temp_UI & 0x02) == 0x02) { switchSetup_Debug_DCR_Bit1.Value = true; } else { switchSetup_Debug_DCR_Bit1.Value = false; }
             if ((Temp_UI & 0x04) == 0x04) { switchSetup_Debug_DCR_Bit2.Value = true; } else { switchSetup_Debug_DCR_Bit2.Value = false; }
             if ((Temp_UI & 0x08) == 0x08) { switchSetup_Debug_DCR_Bit3.Value = true; } else { switchSetup_Debug_DCR_Bit3.Value = false; }
 
             //SUCR
-            Temp_UI = Convert.ToUInt32(textSetup_Debug_SUCR_Read.Text);
+            uint.TryParse(textSetup_Debug_SUCR_Read.Text, out Temp_UI);
             if ((Temp_UI & 0x01) == 0x01) { switchSetup_Debug_SUCR_Enable.Value = true; } else { switchSetup_Debug_SUCR_Enable.Value = false; }
 
             //MPPT...
