@@ -23,7 +23,6 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void switchGridProt_F_Enable_Click(object sender, EventArgs e)
         {
-            ParentForm.Enabled = false;
             UInt32 status = 0;
             UInt32 statusXOR = 0xFFFFFFFF;
             var switchSender = (Switch) sender;
@@ -64,8 +63,9 @@ namespace QuadaTo.Workspaces
             // (status 1) turned on gives 3 & ~1 = 2; turning it off again gives 2 | 1 = 3.
             statusXOR = ~status;
             // The read box must hold a plain unsigned decimal. Empty or non-numeric text makes
-            // Convert.ToUInt32 throw before anything is written.
+            // Convert.ToUInt32 throw before anything is written and before the form is locked.
             var registerFM = Convert.ToUInt32(text_registergridprot_F_Read.Text);
+            ParentForm.Enabled = false;
             if ((bool)switchSender.Value) {registerFM &= statusXOR;}
             else {registerFM |= status;}
             text_registergridprot_F.Text = registerFM.ToString();
@@ -160,7 +160,6 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void combo_ActiveAI_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ParentForm.Enabled = false;
             // 0xFFFFFFFE clears only bit 0. For example, 5 & 0xFFFFFFFE = 4 and 4 | 1 = 5.
             const UInt32 statusXOROne = 0xFFFFFFFE;
             const UInt32 statusOne    = 0x00000001;
@@ -168,6 +167,7 @@ namespace QuadaTo.Workspaces
             var registerFDriftRead = Convert.ToUInt32(text_ai_confregister_FDrift_read.Text);
             var registerFShiftRead = Convert.ToUInt32(text_ai_confregister_FShift_read.Text);
             var registerFActiveRead = Convert.ToUInt32(text_ai_confregister_reactive_read.Text);
+            ParentForm.Enabled = false;
 
             #region Mode FDrift FShift FActive
             // For any other index, such as -1 when nothing is selected, the set boxes keep their
@@ -263,11 +263,11 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void combo_PassiveAI_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ParentForm.Enabled = false;
             const UInt32 status_XOR_ONE = 0xFFFFFFFE;
             const UInt32 status_ONE     = 0x00000001;
             //Passive AI
             var registerFDerivateRead  = Convert.ToUInt32(text_ai_confregister_FDerivate_read.Text);
+            ParentForm.Enabled = false;
             #region Mode FDerivate
             // FDerivate |0| PAI OFF
             // FDerivate |1| PAI ON
