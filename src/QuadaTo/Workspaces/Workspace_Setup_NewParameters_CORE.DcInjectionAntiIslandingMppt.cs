@@ -104,9 +104,6 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void switchGridProt_F_Enable_Click(object sender, EventArgs e)
         {
-            // The parent form stays disabled until the refresh at the end, so the DoEvents calls
-            // inside the loop do not let the user start another write.
-            this.ParentForm.Enabled = false;
             uint BIT_SET_F = 0;
             uint BIT_MASK_F = uint.MaxValue;
 
@@ -154,8 +151,12 @@ namespace QuadaTo.Workspaces
             UInt32 OnlyPowerReg = 0;
 
             // Built from the last read-back, not the edit box. Throws on text that is not an
-            // unsigned 32-bit number, such as empty or negative text.
+            // unsigned 32-bit number, such as empty or negative text, before the form is locked.
             OnlyPowerReg = Convert.ToUInt32(text_registergridprot_F_Read.Text);
+
+            // The parent form stays disabled until the refresh at the end, so the DoEvents calls
+            // inside the loop do not let the user start another write.
+            this.ParentForm.Enabled = false;
 
             if (switchMain.Value)
             {
@@ -284,16 +285,15 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void combo_ActiveAI_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.ParentForm.Enabled = false;
-
             uint BIT_SET = 1;
             uint BIT_MASK = ~(BIT_SET);
 
             // All three read-back boxes must hold unsigned 32-bit numbers, or the conversion
-            // throws before any write.
+            // throws before any write and before the form is locked.
             uint regFDriftVal = Convert.ToUInt32(text_ai_confregister_FDrift_read.Text);
             uint regFShiftVal = Convert.ToUInt32(text_ai_confregister_FShift_read.Text);
             uint regReactiVal = Convert.ToUInt32(text_ai_confregister_reactive_read.Text);
+            this.ParentForm.Enabled = false;
 
             // An index outside 0..3 leaves the edit boxes as they were, but the write below still
             // runs.
@@ -392,12 +392,11 @@ namespace QuadaTo.Workspaces
         /// </summary>
         private void combo_PassiveAI_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.ParentForm.Enabled = false;
-
             uint BIT_SET = 1;
             uint BIT_MASK = ~(BIT_SET);
 
             uint regFDerivateVal = Convert.ToUInt32(text_ai_confregister_FDerivate_read.Text);
+            this.ParentForm.Enabled = false;
 
             if (combo_PassiveAI.SelectedIndex == 0)
             {

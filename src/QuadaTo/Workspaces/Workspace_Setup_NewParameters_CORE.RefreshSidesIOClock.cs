@@ -69,7 +69,7 @@ namespace QuadaTo.Workspaces
             UInt32 Value;
 
             // VAC_T86 enabled
-            Value = Convert.ToUInt32(text_registergridprot_Read.Text);
+            uint.TryParse(text_registergridprot_Read.Text, out Value);
             // Each enabled-bit test clears its switch; all switches were set true above, so a
             // protection whose bit is clear stays enabled. Mask 0x02 (bit 1), 0x0001 (bit 0),
             // 0x00010000 (bit 16) and 0x00020000 (bit 17) each map to one threshold.
@@ -85,7 +85,7 @@ namespace QuadaTo.Workspaces
             if ((Value & 0x00020000) == 0x00020000) switchMinVAC_HighProt_Enable.Value = false;
 
             // FAC_T92 enabled
-            Value = Convert.ToUInt32(text_registergridprot_F_Read.Text);
+            uint.TryParse(text_registergridprot_F_Read.Text, out Value);
             if ((Value & 0x02) == 0x02) switchMaxFAC_HighProt_Enable.Value = false;
 
             // FAC_T94
@@ -98,7 +98,7 @@ namespace QuadaTo.Workspaces
             if ((Value & 0x00020000) == 0x00020000) switchMinFAC_HighProt_Enable.Value = false;
 
             // Dual / Single - phase switch setting from slave unit or master unit
-            Value = Convert.ToUInt32(textSPLIT_SINGLE_PHASE.Text);
+            uint.TryParse(textSPLIT_SINGLE_PHASE.Text, out Value);
 
             // Only bit 0 is kept; the same text box is rewritten with "1" or "0", so any other
             // bits read from the unit are dropped from the display.
