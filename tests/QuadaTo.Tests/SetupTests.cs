@@ -131,6 +131,24 @@ namespace QuadaTo.Tests
             return string.Join(" ", "ManualVin_ch1", Written, Again, Convert.ToString(Grid[1, 0].Value) == Before);
         }
 
+        /// <summary>
+        /// A switch that builds its register from a read box, clicked after the page was read while the unit was silent
+        /// (the box shows "error"): returns "SWITCH form-enabled in-service-mode" and reads the page again.
+        /// </summary>
+        private string AfterFailedRead(UserControl S, string Option, string AcPage, string Switch, string Handler)
+        {
+            System.Data.DataRow Unit = ((AuroraData.UnitSelection)Field(S, "UnitSelection")).UnitRow;
+            byte Address = (byte)Unit["Address"];
+            Unit["Address"] = (byte)30;
+            try { Show(S, Option, AcPage); }
+            finally { Unit["Address"] = Address; }
+            try { Click(S, Handler, null, Find<NationalInstruments.UI.WindowsForms.Switch>(S, Switch)); }
+            catch (TargetInvocationException ex) when (ex.InnerException is FormatException) { }
+            string Seen = string.Join(" ", Switch, P.Main.Enabled, InServiceMode(S));
+            Show(S, Option, AcPage);
+            return Seen;
+        }
+
         private static string Expected(string Edit, string Value)
         {
             return string.Join(" ", Edit, Value, Value, true);
@@ -151,12 +169,15 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F", "textBox134", "textBox129", "button2_Click", "51.500"),
+                AfterFailedRead(S, "tabSetup_Debug", null, "switchSetup_Debug_DCR_Bit0", "switchSetup_Debug_DCR_Click"),
+                AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "switchMaxFAC_HighProt_Enable", "switchGridProt_F_Enable_Click"),
             });
             Assert.Equal(new[]
             {
                 Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
                 Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
-                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"),
+                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"), "switchSetup_Debug_DCR_Bit0 True False",
+                "switchMaxFAC_HighProt_Enable True False",
             }, Seen);
         }
 
@@ -191,6 +212,7 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_AntiIslanding", "text_ai_confregister_FShift", "text_ai_confregister_FShift_read", "butSetup_ACside_AntiIslanding_Set_Click", "4"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
+                AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "switchMaxFAC_HighProt_Enable", "switchGridProt_F_Enable_Click"),
             });
             Assert.Equal(new[]
             {
@@ -198,6 +220,7 @@ namespace QuadaTo.Tests
                 Expected("textVstart_1", "420.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxVAC_HighProt", "276.000"),
                 Expected("textMaxFAC_ForDeratingStart", "50.200"), Expected("textVoutAvgDerating_THR", "253.000"), "UV1 False", Expected("textAntiIslanding_MaxDeltaF", "0.500"),
                 Expected("text_ai_confregister_FShift", "4"), Expected("TEXT_LVRT_SET", "1.000"), Expected("textMaxVgnd", "40.000"),
+                "switchMaxFAC_HighProt_Enable True False",
             }, Seen);
         }
 
