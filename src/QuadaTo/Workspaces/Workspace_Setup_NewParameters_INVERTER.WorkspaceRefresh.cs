@@ -515,7 +515,8 @@ namespace QuadaTo.Workspaces
                 AuroraLog.WaitForm.SetProgressBar(i + 1);
                 Application.DoEvents();
             }
-            uint x = Convert.ToUInt32(text_gndkitenable_read.Text);
+            uint x;
+            uint.TryParse(text_gndkitenable_read.Text, out x);
             // Bit 18 set (mask 0x00040000) means the grounding kit is off; a clear bit shows it as
             // on.
             if ((x & ((uint)0x00040000)) == 0x00040000)//POS 19 of the register
@@ -527,12 +528,15 @@ namespace QuadaTo.Workspaces
                 switchGroundingKit.Value = true;
             }
 
-            // Round-trips the read value through Int32 to normalise its text; it throws if the
-            // field is not an integer.
-            textMinR_ISO_Read_new.Text = Convert.ToInt32(textMinR_ISO_Read_new.Text).ToString();
+            // Round-trips the read value through Int32 to normalise its text; a field that is not
+            // an integer (a failed read) is left as it is.
+            int readValue;
+            if (int.TryParse(textMinR_ISO_Read_new.Text, out readValue))
+                textMinR_ISO_Read_new.Text = readValue.ToString();
             // Trip time is read in milliseconds and shown in seconds with integer division, for
             // example 2500 becomes 2.
-            textTimeR_ISO_Read.Text = (Convert.ToInt32(textTimeR_ISO_Read.Text) / 1000).ToString();
+            if (int.TryParse(textTimeR_ISO_Read.Text, out readValue))
+                textTimeR_ISO_Read.Text = (readValue / 1000).ToString();
             Application.DoEvents();
             MainForm.Enabled = true;
             AuroraLog.WaitForm.Hide();

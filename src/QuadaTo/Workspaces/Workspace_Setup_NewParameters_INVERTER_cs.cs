@@ -17,9 +17,11 @@ namespace QuadaTo.Workspaces
     {
         private void text_KRiso_read_TextChanged(object sender, EventArgs e)
         {
-            // The value is parsed from textMinR_ISO_Read, not from the sender. Convert.ToSingle
-            // throws on text that is not a number.
-            textMinR_ISO_Read_new.Text = (System.Convert.ToSingle(textMinR_ISO_Read.Text)).ToString();
+            // The value is parsed from textMinR_ISO_Read, not from the sender. Text that is not a
+            // number (a failed read) leaves textMinR_ISO_Read_new as it is.
+            float minR;
+            if (float.TryParse(textMinR_ISO_Read.Text, out minR))
+                textMinR_ISO_Read_new.Text = minR.ToString();
 
         }
 
