@@ -133,7 +133,7 @@ namespace QuadaTo.Tests
 
         /// <summary>
         /// A switch that builds its register from a read box, clicked after the page was read while the unit was silent
-        /// (the box shows "error"): returns "SWITCH form-enabled in-service-mode" and reads the page again.
+        /// (the box shows "error"; no switch: the page only): returns "SWITCH form-enabled in-service-mode" and reads the page again.
         /// </summary>
         private string AfterFailedRead(UserControl S, string Option, string AcPage, string Switch, string Handler)
         {
@@ -142,7 +142,7 @@ namespace QuadaTo.Tests
             Unit["Address"] = (byte)30;
             try { Show(S, Option, AcPage); }
             finally { Unit["Address"] = Address; }
-            try { Click(S, Handler, null, Find<NationalInstruments.UI.WindowsForms.Switch>(S, Switch)); }
+            try { if (Handler != null) Click(S, Handler, null, Find<NationalInstruments.UI.WindowsForms.Switch>(S, Switch)); }
             catch (TargetInvocationException ex) when (ex.InnerException is FormatException) { }
             string Seen = string.Join(" ", Switch, P.Main.Enabled, InServiceMode(S));
             Show(S, Option, AcPage);
@@ -171,13 +171,14 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F", "textBox134", "textBox129", "button2_Click", "51.500"),
                 AfterFailedRead(S, "tabSetup_Debug", null, "switchSetup_Debug_DCR_Bit0", "switchSetup_Debug_DCR_Click"),
                 AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "switchMaxFAC_HighProt_Enable", "switchGridProt_F_Enable_Click"),
+                AfterFailedRead(S, "tabSetup_GFI", null, "GFI", null),
             });
             Assert.Equal(new[]
             {
                 Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
                 Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
                 Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"), "switchSetup_Debug_DCR_Bit0 True False",
-                "switchMaxFAC_HighProt_Enable True False",
+                "switchMaxFAC_HighProt_Enable True False", "GFI True False",
             }, Seen);
         }
 
