@@ -81,14 +81,10 @@ namespace QuadaTo.Tests
             Aurora_GlobalSettings.Op_Result Result = P.Run(() => Aurora_GlobalSettings.GS_Get_HeaderSection_Data(2, Aurora_GlobalSettings.Header_Section.FAT, 0, ref Data));
             Assert.Equal(Aurora_GlobalSettings.Op_Result.Ok, Result);
             Assert.Equal(new byte[4], Data);
-        }
 
-        [Fact]
-        public void GlobalSettings_TargetParameterDescriptorIsBuilt()
-        {
-            // the overload without a user parameter list
+            // the target parameter descriptor, by the overload without a user parameter list
             Aurora_GlobalSettings.ParameterList_Item Descriptor = null;
-            Aurora_GlobalSettings.Op_Result Result = P.Run(() => Aurora_GlobalSettings.GS_Get_TargetParameter_Descriptor(2, "100002", Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_DisableRegister.Clone(), ref Descriptor, false));
+            Result = P.Run(() => Aurora_GlobalSettings.GS_Get_TargetParameter_Descriptor(2, "100002", Aurora_GlobalSettings.POWERCOM_StandardParameter_IDs.SUPERVISOR_ThermalProtection_DisableRegister.Clone(), ref Descriptor, false));
             Assert.Equal(Aurora_GlobalSettings.Op_Result.Ok, Result);
             Assert.NotNull(Descriptor);
         }
