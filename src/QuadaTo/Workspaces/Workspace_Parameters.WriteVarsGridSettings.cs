@@ -895,13 +895,14 @@ namespace QuadaTo.Workspaces
                     foreach (DataGridViewRow row in this.gridVARS.Rows)
                     {
                         // Rows whose first cell is "N/A" are never exported. The remaining filters
-                        // must all pass: the row is read-marked (yellow) or the option for
+                        // must all pass: the row is read-marked (CH_R_VAR) or the option for
                         // read-marked rows only is off; the row is invalid or gold, or the option
                         // for invalid values only is off; and the owner is a PCOM node, or the
                         // PCOM-only option is off.
                         if ((string)row.Cells[0].Value != "N/A")
                         {
-                            if ((row.Cells["CH_READ"].Style.BackColor == Color.Yellow) || (this.checkSaveOnlyReadMarkedValues.Checked == false))
+                            DataGridViewCheckBoxCell my_check = (DataGridViewCheckBoxCell)row.Cells["CH_R_VAR"];
+                            if ((my_check.Value == my_check.TrueValue) || (this.checkSaveOnlyReadMarkedValues.Checked == false))
                             {
                                 if ((this.checkSaveRunValues_Invalidonly.Checked == false) || ((string)row.Cells["CH_VAL_NODE_CONF"].Value == "N/A") || ((string)row.Cells["CH_VAL_NODE_RUN_TIME"].Value == "N/A" || row.Cells["CH_VAL_NODE_RUN_TIME"].Style.BackColor == Color.Gold))
                                 {

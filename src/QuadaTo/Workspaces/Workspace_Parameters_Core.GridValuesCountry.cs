@@ -631,10 +631,10 @@ namespace QuadaTo.Workspaces
                         if (((String)_DataGridViewRow.Cells[0].Value) != "N/A")
                         {
                             // When the save is limited to read-marked values, a row counts as
-                            // read-marked only through the Yellow colour of its read cell. Rows
-                            // marked while highlighting was off therefore stay white and are left
-                            // out.
-                            if (_DataGridViewRow.Cells["CH_READ"].Style.BackColor == Color.Yellow || checkSaveOnlyReadMarkedValues.Checked == false)
+                            // read-marked through its read mark (CH_R_VAR), whatever the colour
+                            // of its read cell.
+                            DataGridViewCheckBoxCell _DataGridViewCheckBoxCell = (DataGridViewCheckBoxCell)_DataGridViewRow.Cells["CH_R_VAR"];
+                            if (_DataGridViewCheckBoxCell.Value == _DataGridViewCheckBoxCell.TrueValue || checkSaveOnlyReadMarkedValues.Checked == false)
                             {
                                 DataRow _WSParameters_Data_Work = _Data_Xml.NewRow();
 
