@@ -248,6 +248,10 @@ namespace QuadaTo.Workspaces
 
             
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
             // Leaves service mode after a success and after any break.
@@ -388,6 +392,10 @@ namespace QuadaTo.Workspaces
                 // left.
                 RenviLin.Aurora.Aurora_GlobalSettings.GS_Set_TargetParameter_UserValue((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], ParID, RenviLin.Aurora.Aurora_GlobalSettings.GS_GetParvalueBytes_FromStr(ParID, ReadValue.UI32.ToString()));
             } while (false);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
