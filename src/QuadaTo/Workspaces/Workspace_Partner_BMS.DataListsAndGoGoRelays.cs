@@ -344,7 +344,7 @@ namespace QuadaTo.Workspaces
             }
 
             // Relay Mode
-            AuroraComm.TX_DataBuffer[1] = (byte)(PAR_ID_GoGoRelays_Slot_Relay_Modes_Entry.Index + GO_GO_RELAYS_Relay_Selection);
+            AuroraComm.TX_DataBuffer[1] = (byte)(PAR_ID_GoGoRelays_Slot_Relay_Modes_Entry.Index + comboGoGoRelays_Relay_Sel.SelectedIndex);
             AuroraComm.TX_DataBuffer[2] = PAR_ID_GoGoRelays_Slot_Relay_Modes_Entry.DataType;
             AuroraComm.TX_DataBuffer[3] = 0;
 
