@@ -138,9 +138,9 @@ namespace QuadaTo.Workspaces
                         }
                     }
                 }
+                WaitForm.Hide();
+                MessageBox.Show("Cannot verify communication presence after system reset.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            WaitForm.Hide();
-            MessageBox.Show("Cannot verify communication presence after system reset.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             this.ParentForm.Enabled = true;
         }
     }
