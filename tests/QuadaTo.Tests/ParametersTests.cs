@@ -92,12 +92,19 @@ namespace QuadaTo.Tests
                 Control W = OpenParameters("INVERTER100005", out G);
                 DataGridViewRow[] Rows = Find<DataGridView>(W, "gridVARS").Rows.Cast<DataGridViewRow>().Where(r => r.Visible).ToArray();
                 DataGridViewRow Vff = Rows.Single(r => (string)r.Cells["CH_PAR_ID_Index"].Value == "7694");
-                string[] s = { W.GetType().Name, Rows.Count(r => (string)r.Cells["CH_READ"].Value == "N/A").ToString(), (string)Vff.Cells["CH_DESC"].Value, (string)Vff.Cells["CH_READ"].Value, Find<Label>(W, "labelGS_State_Main").Text, string.Join(" ", P.Notices.Skip(Notices)) };
+                string[] s = { W.GetType().Name, Rows.Count(r => (string)r.Cells["CH_READ"].Value == "N/A").ToString(), (string)Vff.Cells["CH_DESC"].Value, (string)Vff.Cells["CH_READ"].Value, Find<Label>(W, "labelGS_State_Main").Text, string.Join(" ", P.Notices.Skip(Notices)), "" };
+                // a fan slot minimum that is not a number: a notice, the screen usable again and the unit out of service mode
+                Find<TabControl>(W, "tabOption_Slots").SelectedTab = Find<TabPage>(W, "tabOption_FanSlots");
+                Click(W, "butFanSlot_Get_Click");
+                Find<TextBox>(W, "textFanSlot_IMin").Text = "x";
+                Notices = P.Notices.Count;
+                Click(W, "butFanSlot_Set_Click");
+                s[6] = P.Notices.Count - Notices + " " + W.Parent.Enabled + " " + InServiceMode(W);
                 P.DisposeWorkspace(G);
                 return s;
             });
             // every row read; the descriptor from CONF_files/POWERCOM_Parameters.xml
-            Assert.Equal(new[] { "Workspace_Parameters_Core", "0", "V FF K - Index (7694)", "1.0000", "Ok", "" }, Seen);
+            Assert.Equal(new[] { "Workspace_Parameters_Core", "0", "V FF K - Index (7694)", "1.0000", "Ok", "", "1 True False" }, Seen);
         }
 
         [Fact]
@@ -115,13 +122,22 @@ namespace QuadaTo.Tests
                 Vff.Cells["CH_W_REAL"].Value = "9";
                 P.FileAnswers.Enqueue(File_);
                 Click(W, "butValues_Load_Click");
-                string[] s = { (string)Vff.Cells["CH_W_REAL"].Value, Vff.Cells["CH_W_VAR"].Value.ToString(), File.ReadAllText(File_).Split(new[] { "<Parameters_Values>" }, StringSplitOptions.None).Length - 1 + "", Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible).ToString() };
+                string[] s = { (string)Vff.Cells["CH_W_REAL"].Value, Vff.Cells["CH_W_VAR"].Value.ToString(), File.ReadAllText(File_).Split(new[] { "<Parameters_Values>" }, StringSplitOptions.None).Length - 1 + "", Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible).ToString(), "" };
+                // only the read-marked row is saved when the save is limited to them, with read highlighting off
+                Find<CheckBox>(W, "checkReadChecked").Checked = false;
+                Find<CheckBox>(W, "checkSaveOnlyReadMarkedValues").Checked = true;
+                Click(W, "butClearREAD_Marked_Click");
+                ((DataGridViewCheckBoxCell)Vff.Cells["CH_R_VAR"]).Value = ((DataGridViewCheckBoxCell)Vff.Cells["CH_R_VAR"]).TrueValue;
+                P.FileAnswers.Enqueue(File_.Replace(".xml", "-marked.xml"));
+                Click(W, "butValues_Save_Click");
+                s[4] = File.ReadAllText(File_.Replace(".xml", "-marked.xml")).Split(new[] { "<Parameters_Values>" }, StringSplitOptions.None).Length - 1 + "";
                 P.DisposeWorkspace(G);
                 return s;
             });
             File.Delete(File_);
+            File.Delete(File_.Replace(".xml", "-marked.xml"));
             // the value read from the unit comes back, marked for writing; the file holds every row of the list
-            Assert.Equal(new[] { "1.0000", "true", Seen[3], Seen[3] }, Seen);
+            Assert.Equal(new[] { "1.0000", "true", Seen[3], Seen[3], "1" }, Seen);
         }
 
         [Fact]
