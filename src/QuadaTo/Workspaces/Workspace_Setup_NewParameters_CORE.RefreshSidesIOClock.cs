@@ -189,7 +189,7 @@ namespace QuadaTo.Workspaces
             UInt32 Value;
 
             // GFlag
-            Value = Convert.ToUInt32(text_multiplemaxscan.Text);
+            uint.TryParse(text_multiplemaxscan.Text, out Value);
             if ((Value & 0x0001) != 0x1) switchScan_Enable.Value = false;     // Single MPPT
             else switchScan_Enable.Value = true;    // Multiple MPPT
 

@@ -21,7 +21,7 @@ namespace QuadaTo.Workspaces
       Parameters_GUI.EVENT_Struct EVENT_struct = new Parameters_GUI.EVENT_Struct();
       // Each refresh disables the main form and shows progress, then pumps messages after every
       // parameter so the wait panel repaints during the slow reads; the form is re-enabled only at
-      // the end, so an exception in between leaves it disabled.
+      // the end.
       WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count, 0, "REFRESHING AC SIDE OF DERATING");
       Application.DoEvents();
       int lastIndex = checked (PARS_LIST_GUI_AC_OFDERATING.Parameter_GUI_List.Count - 1);
@@ -69,9 +69,10 @@ namespace QuadaTo.Workspaces
         this.comboOF_DeratingType.SelectedIndex = 0;
       }
       // The device reports this time in milliseconds and it is shown in seconds; integer division
-      // truncates, so 2500 is shown as 2. A non-numeric text here throws, and the main form then
-      // stays disabled.
-      this.textRestoreTime_AfterOFDerating_Read.Text = (Convert.ToInt32(this.textRestoreTime_AfterOFDerating_Read.Text) / 1000).ToString();
+      // truncates, so 2500 is shown as 2. A non-numeric text (a failed read) is left as it is.
+      int readValue;
+      if (int.TryParse(this.textRestoreTime_AfterOFDerating_Read.Text, out readValue))
+        this.textRestoreTime_AfterOFDerating_Read.Text = (readValue / 1000).ToString();
       Application.DoEvents();
       this.MainForm.Enabled = true;
       WaitForm.Hide();
@@ -281,15 +282,19 @@ namespace QuadaTo.Workspaces
         this.dataSetup_CCside_MPPT_ManualVin_Enable.BeginEdit(true);
         this.dataSetup_CCside_MPPT_ManualVin_References.BeginEdit(true);
         // Undervoltage time and scan period are converted from milliseconds to whole seconds,
-        // truncating, e.g. 1500 becomes 1.
-        this.textT_UV_Read.Text = (Convert.ToInt32(this.textT_UV_Read.Text) / 1000).ToString();
-        uint multipleMaxScan = Convert.ToUInt32(this.text_multiplemaxscan.Text);
+        // truncating, e.g. 1500 becomes 1. A non-numeric text (a failed read) is left as it is.
+        int readValue;
+        if (int.TryParse(this.textT_UV_Read.Text, out readValue))
+          this.textT_UV_Read.Text = (readValue / 1000).ToString();
+        uint multipleMaxScan;
+        uint.TryParse(this.text_multiplemaxscan.Text, out multipleMaxScan);
         // Bit 1 of the multiple max scan register enables scanning.
         if (((int) multipleMaxScan & 2) != 2)
           this.switchScan_Enable.Value = false;
         else
           this.switchScan_Enable.Value = true;
-        this.textScan_Period_Read.Text = (Convert.ToInt32(this.textScan_Period_Read.Text) / 1000).ToString();
+        if (int.TryParse(this.textScan_Period_Read.Text, out readValue))
+          this.textScan_Period_Read.Text = (readValue / 1000).ToString();
         Application.DoEvents();
         this.MainForm.Enabled = true;
         WaitForm.Hide();
@@ -314,14 +319,19 @@ namespace QuadaTo.Workspaces
           ++index;
         }
         // Bit 0 of the configuration register enables the slow ramp.
-        if (((int) Convert.ToUInt32(this.textregisterconf_Read.Text) & 1) != 1)
+        uint registerConf;
+        uint.TryParse(this.textregisterconf_Read.Text, out registerConf);
+        if (((int) registerConf & 1) != 1)
           this.switchSlowRamp_Enable.Value = false;
         else
           this.switchSlowRamp_Enable.Value = true;
         // Both grid check times arrive in milliseconds and are shown in seconds, truncated by
-        // integer division.
-        this.textTimeForGridCheck_AfterGridFault_Read.Text = (Convert.ToInt32(this.textTimeForGridCheck_AfterGridFault_Read.Text) / 1000).ToString();
-        this.textTimeForGridCheck_Read.Text = (Convert.ToInt32(this.textTimeForGridCheck_Read.Text) / 1000).ToString();
+        // integer division; a non-numeric text (a failed read) is left as it is.
+        int readValue;
+        if (int.TryParse(this.textTimeForGridCheck_AfterGridFault_Read.Text, out readValue))
+          this.textTimeForGridCheck_AfterGridFault_Read.Text = (readValue / 1000).ToString();
+        if (int.TryParse(this.textTimeForGridCheck_Read.Text, out readValue))
+          this.textTimeForGridCheck_Read.Text = (readValue / 1000).ToString();
         Application.DoEvents();
         this.MainForm.Enabled = true;
         WaitForm.Hide();
