@@ -169,16 +169,18 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F", "textBox134", "textBox129", "button2_Click", "51.500"),
+                AfterFailedRead(S, "tabSetup_CCside", null, "DC", null),
                 AfterFailedRead(S, "tabSetup_Debug", null, "switchSetup_Debug_DCR_Bit0", "switchSetup_Debug_DCR_Click"),
                 AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "switchMaxFAC_HighProt_Enable", "switchGridProt_F_Enable_Click"),
+                AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridConn", "GridConn", null),
                 AfterFailedRead(S, "tabSetup_GFI", null, "GFI", null),
             });
             Assert.Equal(new[]
             {
                 Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
                 Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
-                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"), "switchSetup_Debug_DCR_Bit0 True False",
-                "switchMaxFAC_HighProt_Enable True False", "GFI True False",
+                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"), "DC True False", "switchSetup_Debug_DCR_Bit0 True False",
+                "switchMaxFAC_HighProt_Enable True False", "GridConn True False", "GFI True False",
             }, Seen);
         }
 
@@ -214,6 +216,7 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_HVRT", "TEXT_LVRT_SET", "TEXT_LVRT_READ", "button_LVRT_SET_Click", "1.000"),
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "switchMaxFAC_HighProt_Enable", "switchGridProt_F_Enable_Click"),
+                AfterFailedRead(S, "tabSetup_CCside", null, "DC", null),
             });
             Assert.Equal(new[]
             {
@@ -221,7 +224,7 @@ namespace QuadaTo.Tests
                 Expected("textVstart_1", "420.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxVAC_HighProt", "276.000"),
                 Expected("textMaxFAC_ForDeratingStart", "50.200"), Expected("textVoutAvgDerating_THR", "253.000"), "UV1 False", Expected("textAntiIslanding_MaxDeltaF", "0.500"),
                 Expected("text_ai_confregister_FShift", "4"), Expected("TEXT_LVRT_SET", "1.000"), Expected("textMaxVgnd", "40.000"),
-                "switchMaxFAC_HighProt_Enable True False",
+                "switchMaxFAC_HighProt_Enable True False", "DC True False",
             }, Seen);
         }
 
