@@ -57,9 +57,9 @@ namespace RenviLin.Aurora
             {
                 switch (FwType)
                 {
-                    // This branch reads while i is less than or equal to the length.
+                    // This branch reads every byte of the file, and nothing more.
                     case FW_FileType.bin:
-                        while (i <= fs.Length)
+                        while (i < fs.Length)
                         {
                             FwFile.FW_ByteStream.Add((byte)fs.ReadByte());
                             i++;
