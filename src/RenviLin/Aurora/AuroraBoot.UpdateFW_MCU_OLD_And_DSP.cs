@@ -67,9 +67,11 @@ namespace RenviLin.Aurora
 
             // 0x32 is sent first and 0xF0 only if it is answered; the result of 0xF0 is not
             // checked, and the boot mode check further down catches a unit that did not switch.
+            // Data byte 0 = 1 asks the unit to enter boot mode (0 leaves it, see step 5).
             if (AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0x32, AuroraComm.TX_DataBuffer, true, 3) == AuroraComm.SerialCommStates.COMM_OK)
             {
                 System.Windows.Forms.Application.DoEvents();
+                AuroraComm.TX_DataBuffer[0] = 0x01;
                 AuroraComm.TXRX.SendAuroraMessage(UNIT_MCU_OLD_Address, (byte)0xF0, AuroraComm.TX_DataBuffer, true, 3);
             }
 
