@@ -469,10 +469,15 @@ namespace RenviLin.Aurora
                             for (int i = 0; i < 128; i = i + 32)
                             {
 
-                                // Each message must have at least 16 characters or indexing throws
-                                // outside any catch. Each character becomes its low byte followed
-                                // by 0x00, giving 32 bytes per message.
+                                // A message shorter than 16 characters ends the write through
+                                // END_ALL. Each character becomes its low byte followed by 0x00,
+                                // giving 32 bytes per message.
                                 char[] message_array = LANG_Objects[x].MESSAGES[message_index].ToCharArray();
+                                if (message_array.Length < 16)
+                                {
+                                    uRetCode.ResultStr = TranslateLabel.GetStringFromName("CannotLoadFWFile");
+                                    goto END_ALL;
+                                }
 
                                 for (int j = 0; j < 16; j++)
                                 {
