@@ -120,6 +120,16 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void FirmwareFile_BinIsLoadedAsItsBytes()
+        {
+            string Bin = Path.Combine(Path.GetTempPath(), "C013.bin");
+            File.WriteAllBytes(Bin, new byte[] { 1, 2, 3, 4 });
+            AuroraBoot.AuroraFW_FILE Fw = P.Run(() => AuroraBoot.LoadFW_FILE(Bin, AuroraBoot.FW_FileType.bin));
+            Assert.True(Fw.FileGood);
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, Fw.FW_ByteStream.ToArray());
+        }
+
+        [Fact]
         public void IniFiles_LoadTheLabels()
         {
             string Error;
