@@ -565,8 +565,8 @@ namespace RenviLin.Aurora
                 // characters, so both kinds of failure use up the same budget.
                 int k, j;
                 int iVer;
-                // In cases 0, 1, 8, 9, 10 and the non-central case 6, the command is sent with
-                // whatever TX_DataBuffer already holds, because those cases do not write it.
+                // In cases 0, 1, 8, 9 and 10, the command is sent with whatever TX_DataBuffer
+                // already holds, because those cases do not write it.
                 ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
                 k = 0;
                 j = 0;
@@ -653,6 +653,7 @@ namespace RenviLin.Aurora
                         {
                             // Aurora Inverting
                             Cmd = 0x48;
+                            AuroraComm.TX_DataBuffer[0] = 1;
                         }
                         break;
                     case 7:
