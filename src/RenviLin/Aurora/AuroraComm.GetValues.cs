@@ -189,7 +189,7 @@ namespace RenviLin.Aurora
                 }
 
                 //get data STATE
-                AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AURORA_DEFAULT_DELAY_BETWEEN_TX_ATTEMPTS, TX_DataBuffer, true, 3);
+                AuroraComm.TXRX.SendAuroraMessage(MyAddr, AuroraComm.AuroraCommands.STATE_REQUEST, TX_DataBuffer, true, 3);
                 if ((CommResult != SerialCommStates.COMM_OK) | (RX_Buffer[0] != 0x00))
                 {
                     ErrCnt++;
