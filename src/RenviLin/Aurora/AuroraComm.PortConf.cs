@@ -119,6 +119,7 @@ namespace RenviLin.Aurora
                 // This timeout is not given to the SerialPort. It is stored in RX_Timeout_ms and
                 // used by the reply wait loop in SendAuroraMessage.
                 ChangeAuroraPortTimeout(TimeoutMillisecs);
+                WaitTimer.Tick -= WaitTimer_Tick;
                 WaitTimer.Tick += WaitTimer_Tick;
 
                 // Port opening
