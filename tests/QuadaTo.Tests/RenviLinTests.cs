@@ -55,11 +55,15 @@ namespace QuadaTo.Tests
             {
                 GetValues.RequestFloatValue(2, 59, 1, 0),
                 GetValues.RequestUInt32Value(2, 78, 5, 0),
-                GetValues.RequestInverterStringData(3, GetValues.AuroraStringData.SN)
+                GetValues.RequestInverterStringData(3, GetValues.AuroraStringData.SN),
+                GetValues.RequestInverterStringData(2, GetValues.AuroraStringData.C_subFW_VER),
+                GetValues.RequestInverterStringData(2, GetValues.AuroraStringData.C_FW_VER)
             });
             Assert.Equal(230f, (float)Values[0]);
             Assert.InRange((uint)Values[1], 1234567u, 1300000u);
             Assert.Equal("100003", (string)Values[2]);
+            // the supervisor's version, whatever parameter the sub version read left behind
+            Assert.Equal(new[] { "C205", "C012" }, new[] { (string)Values[3], (string)Values[4] });
         }
 
         [Fact]
