@@ -787,8 +787,8 @@ namespace QuadaTo.Workspaces
 							case 32:
 							case 33:
 								// The text is parsed as an unsigned integer and sent big-endian,
-								// mirroring the read. Text left unparseable by a failed edit in
-								// gridPars_CellEndEdit ends the write in the catch below.
+								// mirroring the read. Text that does not parse ends the write in
+								// the catch below.
 								uLongNumber = System.Convert.ToUInt32((string) gridPars.Rows[i].Cells[1].Value);
 								AuroraComm.TX_DataBuffer[2] = (byte) (uLongNumber >> 24);
 								AuroraComm.TX_DataBuffer[3] = (byte) (uLongNumber >> 16);
@@ -902,8 +902,8 @@ namespace QuadaTo.Workspaces
 
 						// Writing the parsed value back normalises the text, for example "007"
 						// becomes "7". Text that fails to parse as an unsigned 32-bit number, such
-						// as a negative, a fraction or anything over 4294967295, ends in
-						// CancelEdit.
+						// as a negative, a fraction or anything over 4294967295, resets the cell
+						// to "0".
 						uLongNumber = Convert.ToUInt32((string) gridPars.Rows[e.RowIndex].Cells[1].Value);
 						gridPars.Rows[e.RowIndex].Cells[1].Value = uLongNumber.ToString();
 
@@ -911,6 +911,7 @@ namespace QuadaTo.Workspaces
 					catch
 					{
 						gridPars.CancelEdit();
+						gridPars.Rows[e.RowIndex].Cells[1].Value = "0";
 					}
 
 				}
@@ -929,6 +930,7 @@ namespace QuadaTo.Workspaces
 					catch
 					{
 						gridPars.CancelEdit();
+						gridPars.Rows[e.RowIndex].Cells[1].Value = "0.000";
 					}
 
 				}

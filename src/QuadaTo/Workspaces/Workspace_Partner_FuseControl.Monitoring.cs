@@ -439,7 +439,7 @@ namespace QuadaTo.Workspaces
 
         /// <summary>
         /// Normalises a typed parameter to three decimals so write-back parses the same text. Input
-        /// that cannot be parsed cancels the edit instead of being stored.
+        /// that cannot be parsed resets the cell to "0.000" instead of being stored.
         /// </summary>
         private void gridPars_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -453,6 +453,7 @@ namespace QuadaTo.Workspaces
                catch
                {
                     gridPars.CancelEdit();
+                    gridPars.Rows[e.RowIndex].Cells[1].Value = "0.000";
                }
             }
         }
