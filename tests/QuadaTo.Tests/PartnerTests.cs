@@ -396,6 +396,13 @@ namespace QuadaTo.Tests
                 Assert.Equal(new[] { "ON-LINE", "008002" }, P.Run(() => new[] { "labelPresence", "labelSN" }.Select(n => F<Label>(Board, n).Text).ToArray()));
                 P.Run(() => { Page(Board, "tabPars"); return F<CheckBox>(Board, "checkWriteMarked").Checked = true; });
                 Assert.Equal("12.500", P.Run(() => WriteAndReadBack(Board, "Current check THR (ch. 1)", "12.5", Mark: "gridPARS_CellContentClick")));
+                // text that is not a number, typed into a value cell that is then left, is not kept
+                Assert.Equal("0.000", P.Run(() =>
+                {
+                    DataGridView Grid = F<DataGridView>(Board, "gridPars");
+                    Grid.CurrentCell = Grid.Rows[1].Cells[1]; Grid.BeginEdit(true); Grid.EditingControl.Text = "abc"; Grid.EndEdit();
+                    return (string)Grid.Rows[1].Cells[1].Value;
+                }));
                 // a click on the mark column's header (row -1) leaves the marks as they were
                 Assert.Equal(new[] { "Current check THR (ch. 1)" }, P.Run(() =>
                 {
