@@ -373,13 +373,17 @@ namespace QuadaTo.Workspaces
 		}
 		private void butRisoTimeoutSet_Click(object sender, EventArgs e)
 		{
+			// Empty text, text that is not a number, or a negative or too large value is shown as
+			// an error before service mode is entered.
+			uint Timeout;
+			if (!uint.TryParse(textRisoTimeout.Text, out Timeout))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
 			AuroraComm.TX_DataBuffer[0] = (byte)Debug.SetRisoTimeouts;
-			// Convert.ToUInt32 throws on empty text, on text that is not a number, or on a
-			// negative or too large value. That happens after service mode has been entered, so
-			// the later leave never runs.
-			uint Timeout = Convert.ToUInt32(textRisoTimeout.Text);
 			// The timeout is sent little-endian in TX bytes 1 to 4. Example: 1000 (0x3E8) is sent
 			// as E8 03 00 00.
 			AuroraComm.TX_DataBuffer[1] = (byte)Timeout;
@@ -424,11 +428,15 @@ namespace QuadaTo.Workspaces
 		/// </summary>
 		private void butOV_Time_INV_Set_Click(object sender, EventArgs e)
 		{
+			// Empty or bad text is shown as an error before service mode is entered.
+			float Value;
+			if (!float.TryParse(textOV_Time_INV.Text, out Value))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
-			// Convert.ToSingle throws on empty or bad text after service mode has been entered. In
-			// that case the leave is never reached.
-			float Value = Convert.ToSingle(textOV_Time_INV.Text);
 			// The real value is turned into the unit's 16-bit form. The conversion depends on the
 			// parameter number and on the unit's TypeChar.
 			short Cnv_Value = GetConvVarFromReal(88, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
@@ -459,9 +467,14 @@ namespace QuadaTo.Workspaces
 		}
 		private void butUV_Time_INV_Set_Click(object sender, EventArgs e)
 		{
+			float Value;
+			if (!float.TryParse(textUV_Time_INV.Text, out Value))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
-			float Value = Convert.ToSingle(textUV_Time_INV.Text);
 			short Cnv_Value = GetConvVarFromReal(89, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 89;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
@@ -485,9 +498,14 @@ namespace QuadaTo.Workspaces
 		}
 		private void butOF_Time_INV_Set_Click(object sender, EventArgs e)
 		{
+			float Value;
+			if (!float.TryParse(textOF_Time_INV.Text, out Value))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
-			float Value = Convert.ToSingle(textOF_Time_INV.Text);
 			short Cnv_Value = GetConvVarFromReal(97, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 97;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
@@ -511,9 +529,14 @@ namespace QuadaTo.Workspaces
 		}
 		private void butUF_Time_INV_Set_Click(object sender, EventArgs e)
 		{
+			float Value;
+			if (!float.TryParse(textUF_Time_INV.Text, out Value))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
-			float Value = Convert.ToSingle(textUF_Time_INV.Text);
 			short Cnv_Value = GetConvVarFromReal(98, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 98;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
@@ -537,9 +560,14 @@ namespace QuadaTo.Workspaces
 		}
 		private void butOV_Time_BST_Set_Click(object sender, EventArgs e)
 		{
+			float Value;
+			if (!float.TryParse(textOV_Time_BST.Text, out Value))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
-			float Value = Convert.ToSingle(textOV_Time_BST.Text);
 			short Cnv_Value = GetConvVarFromReal(165, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 165;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);
@@ -563,9 +591,14 @@ namespace QuadaTo.Workspaces
 		}
 		private void butUV_Time_BST_Set_Click(object sender, EventArgs e)
 		{
+			float Value;
+			if (!float.TryParse(textUV_Time_BST.Text, out Value))
+			{
+				MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], UnitSelection.UnitRow["SN"].ToString(), true);
 			
-			float Value = Convert.ToSingle(textUV_Time_BST.Text);
 			short Cnv_Value = GetConvVarFromReal(166, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
 			AuroraComm.TX_DataBuffer[0] = 166;
 			AuroraComm.TX_DataBuffer[1] = (byte)(Cnv_Value >> 8);

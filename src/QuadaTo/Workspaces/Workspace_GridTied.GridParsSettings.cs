@@ -419,12 +419,18 @@ namespace QuadaTo.Workspaces
         {
             GetValues.GetInt16Result CMDresult;
 
+            // float.TryParse parses with the current culture, so the decimal separator follows
+            // the Windows regional settings. Text that does not parse is shown as an error here,
+            // before service mode is switched on.
+            float Value;
+            if (!float.TryParse(textMAX_FAC.Text, out Value))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Service mode is switched on before any write. Every return path below switches it
             // off again.
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-            // Convert.ToSingle parses with the current culture, so the decimal separator follows
-            // the Windows regional settings.
-            float Value = Convert.ToSingle(textMAX_FAC.Text);
             // The real value is scaled to the unit's 16-bit form using the VAR number and the
             // unit's TypeChar. The same VAR number must be used here and in the read-back.
             var ValueConvertedToInt16 = GetConvVarFromReal(17, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
@@ -484,8 +490,13 @@ namespace QuadaTo.Workspaces
         {
             GetValues.GetInt16Result CMDresult;
 
+            float Value;
+            if (!float.TryParse(textMIN_FAC.Text, out Value))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-            float Value = Convert.ToSingle(textMIN_FAC.Text);
             var ValueConvertedToInt16 = GetConvVarFromReal(18, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
             AuroraComm.TX_DataBuffer[0] = 18; //MIN_FAC VAR
             AuroraComm.TX_DataBuffer[1] = (byte)(ValueConvertedToInt16 >> 8);
@@ -529,8 +540,13 @@ namespace QuadaTo.Workspaces
         {
             GetValues.GetInt16Result CMDresult;
 
+            float Value;
+            if (!float.TryParse(textMAX_VAC_VH.Text, out Value))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-            float Value = Convert.ToSingle(textMAX_VAC_VH.Text);
             var ValueConvertedToInt16 = GetConvVarFromReal(9, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
             AuroraComm.TX_DataBuffer[0] = 9; //MAX_VH VAR
             AuroraComm.TX_DataBuffer[1] = (byte)(ValueConvertedToInt16 >> 8);
@@ -578,8 +594,13 @@ namespace QuadaTo.Workspaces
         {
             GetValues.GetInt16Result CMDresult;
 
+            float Value;
+            if (!float.TryParse(textMAX_VAC.Text, out Value))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-            float Value = Convert.ToSingle(textMAX_VAC.Text);
             var ValueConvertedToInt16 = GetConvVarFromReal(124, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
             AuroraComm.TX_DataBuffer[0] = 124; //MAX_VAC VAR (effective max VDC)
             AuroraComm.TX_DataBuffer[1] = (byte)(ValueConvertedToInt16 >> 8);
@@ -637,8 +658,13 @@ namespace QuadaTo.Workspaces
         {
             GetValues.GetInt16Result CMDresult;
 
+            float Value;
+            if (!float.TryParse(textMIN_VAC.Text, out Value))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (String)UnitSelection.UnitRow["SN"], true);
-            float Value = Convert.ToSingle(textMIN_VAC.Text);
             var ValueConvertedToInt16 = GetConvVarFromReal(123, Value, (byte)UnitSelection.UnitRow["TypeChar"]);
 
             AuroraComm.TX_DataBuffer[0] = 123; //min_VAC VAR (effective min VDC)
