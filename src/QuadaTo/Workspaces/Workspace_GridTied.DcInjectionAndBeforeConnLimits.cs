@@ -149,9 +149,13 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_FAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
-            // Convert.ToSingle throws if the text is not a number, before service mode is switched
-            // on.
-            float TempFloat = Convert.ToSingle(textMAX_FAC_BeforeConn.Text);
+            // Text that is not a number is shown as an error before service mode is switched on.
+            float TempFloat;
+            if (!float.TryParse(textMAX_FAC_BeforeConn.Text, out TempFloat))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             // The typed value is converted to the unit's register form, which depends on TypeChar.
@@ -185,7 +189,12 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_FAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
-            float TempFloat = Convert.ToSingle(textMIN_FAC_BeforeConn.Text);
+            float TempFloat;
+            if (!float.TryParse(textMIN_FAC_BeforeConn.Text, out TempFloat))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             short Temp16Val = GetConvVarFromReal(0x27, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
@@ -214,7 +223,12 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_VAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
-            float TempFloat = Convert.ToSingle(textMAX_VAC_BeforeConn.Text);
+            float TempFloat;
+            if (!float.TryParse(textMAX_VAC_BeforeConn.Text, out TempFloat))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             short Temp16Val = GetConvVarFromReal(0x4F, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
@@ -243,7 +257,12 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_VAC_BeforeConn_Set_Click(object sender, EventArgs e)
         {
-            float TempFloat = Convert.ToSingle(textMIN_VAC_BeforeConn.Text);
+            float TempFloat;
+            if (!float.TryParse(textMIN_VAC_BeforeConn.Text, out TempFloat))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             short Temp16Val = GetConvVarFromReal(0x5E, TempFloat, (byte)UnitSelection.UnitRow["TypeChar"]);
@@ -272,7 +291,12 @@ namespace QuadaTo.Workspaces
 
         void butDeltaP_Hz_Set_Click(object sender, EventArgs e)
         {
-            float TempFloat = Convert.ToSingle(textDeltaP_Hz.Text);
+            float TempFloat;
+            if (!float.TryParse(textDeltaP_Hz.Text, out TempFloat))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // The periodic refresh is stopped while this write runs. It is started again on both
             // exit paths, but only when IsBDEW_RefreshEnabled is set.
             timerBDEW_SettingsRefresh.Stop();
@@ -313,10 +337,16 @@ namespace QuadaTo.Workspaces
         {
             // One register carries two fields: the low byte holds the derating mode index and the
             // high byte holds the buffer size. Index 2 with size 10 gives 0x0A02 (2562).
-            // Convert.ToByte throws for sizes above 255 or for non-numeric text, before the
-            // refresh is stopped and service mode is switched on.
+            // A size above 255 or non-numeric text is shown as an error before the refresh is
+            // stopped and service mode is switched on.
+            byte BufferSize;
+            if (!byte.TryParse(textFreqBufferSize.Text, out BufferSize))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             UInt16 RegBuffer = (UInt16)comboOF_DeratingMode.SelectedIndex;
-            RegBuffer |= (UInt16)(Convert.ToByte(textFreqBufferSize.Text) << 8);
+            RegBuffer |= (UInt16)(BufferSize << 8);
 
             timerBDEW_SettingsRefresh.Stop();
             MonitoringBar.Stop();

@@ -216,9 +216,14 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_VAC_PH_PH_Set_Click(object sender, System.EventArgs e)
         {
-            // Text that does not parse as a number throws here, before service mode is switched
-            // on.
-            float value_float = Convert.ToSingle(textMAX_VAC_PH_PH.Text);
+            // Text that does not parse as a number is shown as an error here, before service mode
+            // is switched on.
+            float value_float;
+            if (!float.TryParse(textMAX_VAC_PH_PH.Text, out value_float))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // Service mode wraps only the write; it is switched off before the read-back, which
             // runs outside service mode.
@@ -258,7 +263,12 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_VAC_PH_PH_Set_Click(object sender, System.EventArgs e)
         {
-            float value_float = Convert.ToSingle(textMIN_VAC_PH_PH.Text);
+            float value_float;
+            if (!float.TryParse(textMIN_VAC_PH_PH.Text, out value_float))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             // Same flow as the other limit setters, for parameter 73.
@@ -291,7 +301,12 @@ namespace QuadaTo.Workspaces
 
         private void butMAX_VAC_PH_PH_UL_Set_Click(object sender, System.EventArgs e)
         {
-            float value_float = Convert.ToSingle(textMAX_VAC_PH_PH_UL.Text);
+            float value_float;
+            if (!float.TryParse(textMAX_VAC_PH_PH_UL.Text, out value_float))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             // Same flow as the other limit setters, for parameter 77.
@@ -324,7 +339,12 @@ namespace QuadaTo.Workspaces
 
         private void butMIN_VAC_PH_PH_UL_Set_Click(object sender, System.EventArgs e)
         {
-            float value_float = Convert.ToSingle(textMIN_VAC_PH_PH_UL.Text);
+            float value_float;
+            if (!float.TryParse(textMIN_VAC_PH_PH_UL.Text, out value_float))
+            {
+                MessageBox.Show("The value has a wrong format.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             RenviLin.Aurora.AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             // Same flow as the other limit setters, for parameter 76.
