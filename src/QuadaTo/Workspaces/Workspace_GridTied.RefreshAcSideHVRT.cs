@@ -179,9 +179,8 @@ namespace QuadaTo.Workspaces
                 this.TEXT_LFRT_READ.Text = "0.00"; 
             }
 
-             // RX_Buffer[0] here is whatever the write reply left in it, and it is compared
-             // against a grid-standard code.
-             if (AuroraComm.RX_Buffer[0] == (byte)VarWindow.Combo_GridStandards._Standard_IT ) 
+             // The unit's grid standard (cmd 58 [3], kept in the unit row) decides the section.
+             if ((Byte)UnitSelection.UnitRow["GridStandard"] == (byte)VarWindow.Combo_GridStandards._Standard_IT ) 
              { 
                 groupBox_FaultRideTrough.Visible = false;
                 // ISrule21 in the unit row follows whether the ride-through section is shown.
