@@ -614,11 +614,14 @@ namespace QuadaTo.Tests
                     Click(G, "butDebug_UartTraffic_Click");
                     Until(() => F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text.Length > 0 && int.Parse(F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text) >= 5, 10);
                     Click(G, "butDebug_UartTraffic_Click");
-                    return new[] { int.Parse(F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text) >= 5 ? "5+" : "", F<TextBox>(G, "textDebug_UartTraffic_Transfers_Failed").Text, F<TextBox>(G, "textDebug_UartTraffic_Transfers_Perc").Text, F<Button>(G, "butDebug_UartTraffic").Text };
+                    // an isolation test timeout that is not a number is not sent, and the unit is not left in service mode
+                    F<TextBox>(G, "textRisoTimeout").Text = "x";
+                    Click(G, "butRisoTimeoutSet_Click");
+                    return new[] { int.Parse(F<TextBox>(G, "textDebug_UartTraffic_Transfers_Ok").Text) >= 5 ? "5+" : "", F<TextBox>(G, "textDebug_UartTraffic_Transfers_Failed").Text, F<TextBox>(G, "textDebug_UartTraffic_Transfers_Perc").Text, F<Button>(G, "butDebug_UartTraffic").Text, InServiceMode(G).ToString() };
                 }
                 finally { P.CloseUnit(); }
             });
-            Assert.Equal(new[] { "5+", "0", "0.000", "UART TRAFFIC TEST" }, Shown);
+            Assert.Equal(new[] { "5+", "0", "0.000", "UART TRAFFIC TEST", "False" }, Shown);
         }
     }
 }

@@ -107,12 +107,19 @@ namespace QuadaTo.Tests
                 for (int i = 0; i < In.Length; i++) F<TextBox>(G, In[i]).Text = Before[i];
                 Click(G, "butSetup_ACside_GridConn_Set_Click");
                 string[] Restored = Texts(G, Read);
+                // a unit of the Italian grid standard: the ride-through section is hidden and the unit row says so
+                System.Data.DataRow Unit = ((AuroraData.UnitSelection)Field(G, "UnitSelection")).UnitRow;
+                Unit["GridStandard"] = (byte)'I';
+                try { ShowSetupPage(G, "tabSetup_ACside", "tabSetup_ACside_HVRT"); }
+                finally { Unit["GridStandard"] = (byte)'E'; }
+                string[] Italian = { ((Control)Field(G, "groupBox_FaultRideTrough")).Visible + " " + Unit["ISrule21"] };
                 P.DisposeWorkspace(G);
-                return new[] { Before, Written, Refreshed, Restored };
+                return new[] { Before, Written, Refreshed, Restored, Italian };
             });
             Assert.Equal(new[] { "264.0", "184.0", "52.00", "47.00", "30", "300" }, Seen[1]);
             Assert.Equal(Seen[1], Seen[2]);
             Assert.Equal(Seen[0], Seen[3]);
+            Assert.Equal(new[] { "False False" }, Seen[4]);
         }
 
         [Fact]
@@ -289,19 +296,20 @@ namespace QuadaTo.Tests
                 string Restored = F<TextBox>(G, "textMAX_VAC_Read").Text;
                 // a limit that is not a number is not sent, and the unit is not left in service mode
                 string NotANumber = "";
-                foreach (string Limit in new[] { "MAX_VAC_PH_PH", "MAX_FAC_BeforeConn" })
+                int Notices = P.Notices.Count;
+                foreach (string Limit in new[] { "MAX_VAC_PH_PH", "MAX_FAC_BeforeConn", "MAX_FAC", "OV_Time_INV" })
                 {
                     F<TextBox>(G, "text" + Limit).Text = "x";
-                    try { Click(G, "but" + Limit + "_Set_Click"); }
-                    catch (TargetInvocationException ex) when (ex.InnerException is FormatException) { }
+                    Click(G, "but" + Limit + "_Set_Click");
                     NotANumber += InServiceMode(G) + " ";
                 }
+                NotANumber += string.Join(" | ", P.Notices.Skip(Notices));
                 P.DisposeWorkspace(G);
                 return new[] { Before, Written, Refreshed, Restored, NotANumber };
             });
             Assert.Equal(new[] { "264.00", "264.00" }, new[] { Seen[1], Seen[2] });
             Assert.Equal(Seen[0], Seen[3]);
-            Assert.Equal("False False ", Seen[4]);
+            Assert.Equal("False False False False " + string.Join(" | ", Enumerable.Repeat("ERROR: The value has a wrong format.", 4)), Seen[4]);
         }
 
         [Fact]
