@@ -51,6 +51,8 @@ namespace QuadaTo.Workspaces
             AuroraLog.WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
             Application.DoEvents();
             
+            try
+            {
             // Service mode must be on before any calibration value is written. It is switched off
             // again after both loops, however they end.
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
@@ -239,6 +241,14 @@ namespace QuadaTo.Workspaces
                 AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
                 Application.DoEvents();
             }
+            }
+            catch (Exception ex)
+            {
+                // A box that does not convert (such as the "error" a failed read leaves) ends the
+                // writing. The error is shown, and the unit still leaves service mode below.
+                AuroraLog.WaitForm.Hide();
+                MessageBox.Show(ex.Message, LabelTranslation.TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 			
 			/* Whatever happens */
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
@@ -247,8 +257,8 @@ namespace QuadaTo.Workspaces
             AuroraLog.WaitForm.Hide();
 
 			// Restores the state the method started from: refreshed settings, running monitoring,
-			// and an enabled main form. This runs after both the success path and the
-			// blocking-error path.
+			// and an enabled main form. This runs after the success path, the blocking-error
+			// path and a value that does not convert.
 			RefreshCalibrationSettings();	
 			timerCalibrationMonitoring.Start();	
 			MonitoringBar.Start();
@@ -677,7 +687,8 @@ namespace QuadaTo.Workspaces
 
         // Writes the entries of the calibration lists that Pick takes (list number, entry), set
         // first to Values[list] when Values are given, in service mode and with the wait panel.
-        // A blocking error ends the writing: false then. The storage screen writes through it too.
+        // A blocking error or a box that does not convert ends the writing: false then. The storage
+        // screen writes through it too.
         internal static bool WriteCalibrationParameters(DataRow UnitRow, Parameters_GUI[] Lists, Func<int, Parameters_GUI.Parameter_GUI, bool> Pick, string[] Values)
         {
             Parameters_GUI.EVENT_Struct Errors = new Parameters_GUI.EVENT_Struct();
@@ -690,6 +701,8 @@ namespace QuadaTo.Workspaces
             AuroraComm.SetValues.UnitServiceMode((byte)UnitRow["Address"], (string)UnitRow["SN"], true);
 
             bool BlockingError = false;
+            try
+            {
             for (int l = 0; l < Lists.Length && !BlockingError; l++)
             {
                 for (int i = 0; i < Lists[l].Parameter_GUI_List.Count; i++)
@@ -708,6 +721,14 @@ namespace QuadaTo.Workspaces
                     AuroraLog.WaitForm.SetProgressBar(AuroraLog.WaitForm.GetProgressBarValue() + 1);
                     Application.DoEvents();
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                // A box that does not convert ends the writing as a blocking error does.
+                AuroraLog.WaitForm.Hide();
+                MessageBox.Show(ex.Message, TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BlockingError = true;
             }
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitRow["Address"], (string)UnitRow["SN"], false);

@@ -748,6 +748,8 @@ namespace QuadaTo.Workspaces
             WaitForm.DisplayWaitPanel(0, PARS_LIST_GUI.Parameter_GUI_List.Count + PARS_LIST_GUI_Q.Parameter_GUI_List.Count, 0, TranslateLabel.GetStringFromName("ParsWrite"));
             Application.DoEvents();
 
+            try
+            {
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], true);
 
             for (int j = 0; j < PARS_LIST_GUI.Parameter_GUI_List.Count; j++)
@@ -778,6 +780,14 @@ namespace QuadaTo.Workspaces
 
                 WaitForm.SetProgressBar(WaitForm.GetProgressBarValue() + 1);
                 Application.DoEvents();
+            }
+            }
+            catch (Exception ex)
+            {
+                // A box that does not convert ends the writing. The error is shown, and service
+                // mode is still left below.
+                WaitForm.Hide();
+                MessageBox.Show(ex.Message, TranslateLabel.GetStringFromName("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             AuroraComm.SetValues.UnitServiceMode((byte)UnitSelection.UnitRow["Address"], (string)UnitSelection.UnitRow["SN"], false);
