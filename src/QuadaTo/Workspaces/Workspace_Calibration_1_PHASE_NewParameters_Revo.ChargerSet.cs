@@ -129,7 +129,7 @@ namespace QuadaTo.Workspaces
 					break;
 			}
 			}
-			catch
+			catch (Exception ex)
 			{
 				timerCalibrationMonitoring.Start();
 				if (!this.checkUseExplicitFactors.Checked)
@@ -137,7 +137,8 @@ namespace QuadaTo.Workspaces
 					this.MonitoringBar.Start();
 				}
 				MainForm.Enabled = true;
-				throw;
+				MessageBox.Show(ex.Message);
+				return;
 			}
 
 			Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
@@ -311,7 +312,7 @@ Do_Exit:
 					break;
 			}
 			}
-			catch
+			catch (Exception ex)
 			{
 				timerCalibrationMonitoring.Start();
 				if (!this.checkUseExplicitFactors.Checked)
@@ -319,7 +320,8 @@ Do_Exit:
 					this.MonitoringBar.Start();
 				}
 				MainForm.Enabled = true;
-				throw;
+				MessageBox.Show(ex.Message);
+				return;
 			}
 
 			Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
@@ -500,7 +502,7 @@ Do_Exit:
 					break;
 			}
 			}
-			catch
+			catch (Exception ex)
 			{
 				timerCalibrationMonitoring.Start();
 				if (!this.checkUseExplicitFactors.Checked)
@@ -508,7 +510,8 @@ Do_Exit:
 					this.MonitoringBar.Start();
 				}
 				MainForm.Enabled = true;
-				throw;
+				MessageBox.Show(ex.Message);
+				return;
 			}
 
 			Parameters_GUI.EVENT_Struct EVENT = new Parameters_GUI.EVENT_Struct();
