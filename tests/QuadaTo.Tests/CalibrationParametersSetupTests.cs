@@ -90,6 +90,31 @@ namespace QuadaTo.Tests
         }
 
         [Fact]
+        public void Calibration_ExplicitGainThatIsNotANumber_SetAllAndSetShowTheError_TheUnitLeavesServiceMode()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenCalibration(2);
+                Find<CheckBox>(C, "checkUseExplicitFactors").Checked = true;
+                string[] s = new string[2];
+                string[] Handlers = { "butSetAll_Click", "butV_OUT_SET_Click" };
+                for (int h = 0; h < Handlers.Length; h++)
+                {
+                    // the gain box as a failed read leaves it
+                    Find<TextBox>(C, "textV_OUT_K").Text = "error";
+                    int Notices = P.Notices.Count;
+                    try { Click(C, Handlers[h]); } catch (System.Reflection.TargetInvocationException) { }
+                    s[h] = P.Main.Enabled + " " + InServiceMode(C) + " " + ((Timer)Field(C, "timerCalibrationMonitoring")).Enabled + " " + (P.Notices.Count - Notices) + " " + Find<TextBox>(C, "textV_OUT_K").Text;
+                }
+                Find<CheckBox>(C, "checkUseExplicitFactors").Checked = false;
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            // the error shown once, the window usable, the unit out of service mode, the gain read back from the unit
+            Assert.Equal(new[] { "True False True 1 1.000", "True False True 1 1.000" }, Shown);
+        }
+
+        [Fact]
         public void Parameters_WriteOneParameter_ReadsItBack()
         {
             string[] Shown = P.Run(() =>

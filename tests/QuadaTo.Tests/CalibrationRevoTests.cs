@@ -87,6 +87,31 @@ namespace QuadaTo.Tests
     
 
         [Fact]
+        public void RevoCalibration_ExplicitGainThatIsNotANumber_ChargerSetAndSetAllShowTheError_TheUnitLeavesServiceMode()
+        {
+            string[] Shown = P.Run(() =>
+            {
+                Control C = OpenRevo();
+                Find<CheckBox>(C, "checkUseExplicitFactors").Checked = true;
+                string[][] Cases = { new[] { "textVbulkCharger_K_CH1", "butVbulkCharger_SET_Click" }, new[] { "textV_OUT_K", "butSetAll_Click" } };
+                string[] s = new string[Cases.Length];
+                for (int c = 0; c < Cases.Length; c++)
+                {
+                    Find<TextBox>(C, Cases[c][0]).Text = "x";
+                    int Notices = P.Notices.Count;
+                    bool Escaped = false;
+                    try { Click(C, Cases[c][1]); } catch (System.Reflection.TargetInvocationException) { Escaped = true; }
+                    s[c] = Escaped + " " + P.Main.Enabled + " " + InServiceMode(C) + " " + ((Timer)Field(C, "timerCalibrationMonitoring")).Enabled + " " + P.Notices.Skip(Notices).Count(n => n.Contains("Input string"));
+                }
+                Find<CheckBox>(C, "checkUseExplicitFactors").Checked = false;
+                P.CloseUnit(BackToFirstTab: true);
+                return s;
+            });
+            // the conversion error shown once, not thrown out of the click; the window usable, the unit out of service mode
+            Assert.Equal(new[] { "False True False True 1", "False True False True 1" }, Shown);
+        }
+
+        [Fact]
         public void RevoCalibration_ChargerGroup_SetsTheBatterySideVoltageThenResetAll()
         {
             string[] Shown = P.Run(() =>
