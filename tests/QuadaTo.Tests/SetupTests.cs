@@ -44,7 +44,7 @@ namespace QuadaTo.Tests
                     P.CloseUnit(BackToFirstTab: true);
                     AccessLevel.UnitWorkspace_AccessLevel = Was;
                 }
-            });
+            }, 600);   // every page shown is read from the unit, value by value
         }
 
         /// <summary>Shows a page of the panel (an option tab, then the AC-side tab within it): the panel reads it from the unit.</summary>
@@ -169,6 +169,20 @@ namespace QuadaTo.Tests
                 RoundTrip(S, "tabSetup_GFI", null, "textMaxVgnd", "textMaxVgnd_Read", "butSetup_GFI_Set_Click", "40.000"),
                 RoundTrip(S, "tabSetup_NightMode", null, "textMaxVin_BeforeConn", "textMaxVin_BeforeConn_Read", "button_Set_NightMode_Click", "480.000"),
                 RoundTrip(S, "tabSetup_ACside", "tabSetup_ACside_GridProt_New_F", "textBox134", "textBox129", "button2_Click", "51.500"),
+            });
+            Assert.Equal(new[]
+            {
+                Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
+                Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
+                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"),
+            }, Seen);
+        }
+
+        [Fact]
+        public void InverterPages_ReadWhileTheUnitIsSilent_TheWindowStaysUsableAndTheUnitOutOfServiceMode()
+        {
+            string[] Seen = OnSetup("INVERTER100002", S => new[]
+            {
                 AfterFailedRead(S, "tabSetup_CCside", null, "DC", null),
                 AfterFailedRead(S, "tabSetup_Debug", null, "switchSetup_Debug_DCR_Bit0", "switchSetup_Debug_DCR_Click"),
                 AfterFailedRead(S, "tabSetup_ACside", "tabSetup_ACside_GridProt", "switchMaxFAC_HighProt_Enable", "switchGridProt_F_Enable_Click"),
@@ -177,10 +191,7 @@ namespace QuadaTo.Tests
             });
             Assert.Equal(new[]
             {
-                Expected("textVstart_1", "215.500"), Expected("ManualVin_ch1", "300.000"), Expected("textMaxVAC_BeforeConn", "262.000"), Expected("textMaxFAC_ForDeratingStart", "50.200"),
-                Expected("textVoutAvgDerating_THR", "253.000"), Expected("textAntiIslanding_MaxDeltaF", "0.500"), Expected("text_ai_confregister_FShift", "4"), Expected("textMaxVgnd", "40.000"),
-                Expected("textMaxVin_BeforeConn", "480.000"), Expected("textBox134", "51.500"), "DC True False", "switchSetup_Debug_DCR_Bit0 True False",
-                "switchMaxFAC_HighProt_Enable True False", "GridConn True False", "GFI True False",
+                "DC True False", "switchSetup_Debug_DCR_Bit0 True False", "switchMaxFAC_HighProt_Enable True False", "GridConn True False", "GFI True False",
             }, Seen);
         }
 
